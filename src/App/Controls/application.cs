@@ -1,0 +1,434 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using System.IO;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Localization;
+
+namespace App.Controls;
+
+/// <summary>
+/// Base for import steps. It keeps the text-import settings, builds a typed schema table from a
+/// FieldTable, and makes unique timestamped names.
+/// </summary>
+public abstract class ImportBase {
+
+public enum Phase {
+Primary=0,
+Secondary,
+Tertiary
+}
+
+/// <summary>
+/// These are one-letter field type codes. CodeTime and CodeText share "T", so a type code cannot
+/// tell those two apart.
+/// </summary>
+internal const string CodeChar = "C";
+internal const string CodeDate = "D";
+internal const string CodeInteger = "I";
+internal const string CodeLogical = "L";
+internal const string CodeMemo = "M";
+internal const string CodeNumeric = "N";
+internal const string CodeTime = "T";
+internal const string CodeText = "T";
+
+public enum Slot {
+Slot0=0,
+Slot1, Slot2, Slot3, Slot4, Slot5, Slot6, Slot7, Slot8, Slot9
+}
+
+public enum Level {
+Level1=1, Level2, Level3, Level4, Level5, Level6, Level7
+}
+
+public enum Option {
+Choice0=0, Choice1, Choice2, Choice3
+}
+
+protected int bufferSize;
+protected string template;
+protected bool skipHeader;
+protected string separator;
+protected string prefix;
+protected int step;
+protected int retryCount;
+protected string suffix;
+protected string terminator;
+
+private string lastStamp;
+private int stampSequence;
+
+internal abstract ImportBase Process();
+internal abstract ImportBase.Phase Process(bool NDebug = false);
+internal abstract void Prepare();
+internal abstract string Build();
+internal abstract string Compose();
+internal abstract string Process(List<string> Path);
+internal abstract string Process(List<string> Path, string Path2);
+internal abstract string Process(string Path, string Path2);
+internal abstract string Process(string Path, string Path2, string Path3);
+internal abstract string Process(string Path, string Path2, string Path3, string Path4);
+internal abstract string Process(string Path, string Path2, string Path3, string Path4, string Path5);
+internal abstract string Prepare(string File, string Path);
+internal abstract string Prepare(string File, string Path, string CurrentDirectory);
+internal abstract string Process(string File);
+internal abstract string Build(string Dir, string Drive);
+internal abstract DateTime Collect();
+internal abstract string Convert();
+internal abstract string Describe();
+internal abstract string Build(string Dir, string Drive, string UNCPath);
+internal abstract string Prepare(string Dir, string Path, string Drive, string UNCPath);
+internal abstract string Process(string Dir, string Path, string Drive, string UNCPath, List<string> UNCPath2);
+internal abstract string Process(string Dir, string Path, List<string> UNCPath);
+internal abstract string Dispatch();
+internal abstract string Build(string Dir, string Path, string Drive, string UNCPath);
+internal abstract string Prepare(string Dir, string Path, string Drive, string UNCPath, string UNCPath2);
+internal abstract string Compose(string Drive, string UNCPath);
+internal abstract string Compose(string Drive, string UNCPath, string UNCPath2);
+internal abstract string Prepare(string Dir);
+internal abstract string Collect(string Drive, string UNCPath);
+internal abstract string Compose(string Dir, string Path, string Drive, string UNCPath);
+internal abstract string Build(string Dir, string Path, string Drive, string UNCPath, string UNCPath2);
+internal abstract string Convert(string Drive, string UNCPath);
+internal abstract string Collect(string Drive, string UNCPath, string UNCPath2);
+internal abstract string Build(string Dir);
+internal abstract string Describe(string Drive, string UNCPath);
+internal abstract string Emit();
+internal abstract string Compose(string Dir);
+internal abstract string Extract();
+internal abstract string Fetch();
+internal abstract string Process(string FileName, int hFile);
+internal abstract string Process(string FileName, int hFile, int Default);
+internal abstract string Collect(string Dir, string Path, string Drive, string UNCPath);
+internal abstract string Compose(string Dir, string Path, string Drive, string UNCPath, string UNCPath2);
+internal abstract string Dispatch(string Drive, string UNCPath);
+internal abstract string Convert(string Drive, string UNCPath, string UNCPath2);
+internal abstract string Collect(string Dir);
+internal abstract string Emit(string Drive, string UNCPath);
+internal abstract string Format();
+internal abstract string Generate();
+internal abstract void Extract(string Drive, string UNCPath);
+internal abstract void Process(string Drive, ImportBase.Slot UNCPath, object UNCPath2);
+internal abstract void Process(string Drive, ImportBase.Slot UNCPath, int hFile, object UNCPath2);
+internal abstract void Process(string Drive, ImportBase.Slot UNCPath, int hFile, int Field, object UNCPath2);
+internal abstract void Gather();
+internal abstract void Convert(string Dir);
+internal abstract void Hold();
+internal abstract void Describe(string Drive);
+internal abstract void Dispatch(string Dir);
+internal abstract void Handle();
+internal abstract void Emit(string Drive);
+internal abstract void Initialize();
+internal abstract void Process(ImportBase.Slot UNCPath);
+internal abstract void Process(ImportBase.Slot UNCPath, int UNCPath2);
+internal abstract void Process(ImportBase.Slot UNCPath, int Dir, int Path);
+internal abstract object Extract(string UNCPath);
+internal abstract object Process(string Dir, bool Path);
+internal abstract object Process(string Dir, ImportBase.Option Path);
+internal abstract object Process(string Dir, ImportBase.Option Path, bool UNCPath);
+internal abstract string Label { get; }
+internal abstract string Caption { get; }
+internal abstract string Header(bool NDebug = false);
+internal abstract void Convert(string Dir, string Path, string Drive, string UNCPath);
+internal abstract void Process(string Dir, string Path, string Drive, FieldTable UNCPath, bool UNCPath2);
+internal abstract void Process(string Dir, string Path, string Drive, SchemaNode UNCPath, bool UNCPath2);
+internal abstract void Describe(string Dir, string Path, string Drive, string UNCPath);
+internal abstract void Process(string Dir, string Path, string Drive, string[] UNCPath);
+internal abstract void Dispatch(string Dir, string Path, string Drive, string UNCPath);
+internal abstract void Describe(string Dir, string Path, string Drive);
+internal abstract void Process(string Dir, string Path, string Drive, bool UNCPath);
+internal abstract void Dispatch(string Dir, string Path, string Drive);
+internal abstract void Process(string Dir, string Path, string Drive, ImportSettings[] UNCPath);
+internal abstract void Process(string Dir, string Path, string Drive, List<ImportSettings> UNCPath);
+internal abstract void Process(string Dir, string Path, string Drive, string pszFail, string pszFail2, ImportBase.Level UNCPath, int UNCPath2, int UNCPath3);
+internal abstract void Prepare(string Dir, string Path, string Drive, string pszFail, string pszFail2, ImportBase.Level UNCPath, int pszFail3, int pszFail4);
+internal abstract void Process(string Dir, string Path, string Drive, string pszFail, string pszFail2, ImportBase.Level UNCPath, int pszFail3, int pszFail4, string pszFail5);
+internal abstract void Collect(string Dir, string Path, string Drive, string pszFail, string pszFail2);
+internal abstract bool Fetch(string Dir, string Path);
+internal abstract DataTable Fetch(string Dir);
+internal abstract DataTable Format(string Dir, string Path);
+internal abstract bool Emit(string Dir, string Path, string Drive);
+internal abstract void Extract(string Dir, string Path, string Drive);
+internal abstract string Fetch(string Dir, string Path, string Drive);
+internal abstract void Emit(string Dir, string Path, string Drive, string UNCPath);
+internal abstract void Extract(string Dir, string Path, string Drive, string UNCPath);
+internal abstract void Process(string Dir, string Path, string Drive, string[] UNCPath, string pszFail);
+internal abstract void Process(string Dir, string Path, string Drive, DataTable UNCPath);
+internal abstract bool Process(SchemaNode Data);
+internal abstract decimal Prepare(SchemaNode Data);
+internal abstract int Build(SchemaNode Data);
+internal abstract string Compose(SchemaNode Data);
+internal abstract uint Collect(SchemaNode Data);
+internal abstract ulong Convert(SchemaNode Data);
+internal abstract void Prepare(string Dir, string Path, string Drive, DataTable UNCPath);
+internal abstract string[] Build(string Dir, string Path, string Drive, DataTable UNCPath);
+internal abstract int Process(string Dir, string Path, string Drive, StreamReader UNCPath, string[,] UNCPath2);
+internal abstract void Process(string Dir, string Path, string Drive, SchemaNode UNCPath);
+internal abstract DataTable Describe(SchemaNode Data);
+internal abstract DataTable Process(SchemaNode Data, string UNCPath);
+internal abstract DataTable[] Process(string Dir, SchemaNode[] Path);
+internal abstract DataTable[] Process(string Dir, SchemaNode[] Path, string Drive);
+internal abstract string Dispatch(SchemaNode Data);
+internal abstract DataTable Emit(SchemaNode Data);
+internal abstract string Extract(SchemaNode Data);
+internal abstract void Compose(string Dir, string Path, string Drive, DataTable UNCPath);
+internal abstract void Collect(string Dir, string Path, string Drive, DataTable UNCPath);
+internal abstract void Process(SectionDef Error);
+internal abstract void Process(string Dir, SectionDef[] Path);
+internal abstract string Format(string Ext);
+internal abstract string Prepare(string Ext, bool FileName);
+internal abstract string Generate(string FileName);
+internal abstract string Gather(string Dir);
+internal abstract string Format(string Dir, string Path, string Drive);
+internal abstract string Fetch(string Dir, string Path, string Drive, string Src);
+internal abstract string Convert(string Dir, string Path, string Drive, string UNCPath, string UNCPath2);
+internal abstract string Generate(string Dir, string Path);
+internal abstract string Generate(string Dir, string Path, string Drive);
+internal abstract string Process(string Dir, string Path, string Drive, FieldTable UNCPath);
+internal abstract string Process(string Dir, string Path, string Drive, FieldTable UNCPath, string UNCPath2);
+internal abstract string Hold(string Dir);
+internal abstract string Gather(string Dir, string Path);
+internal abstract DateTime ReadTimestamp();
+internal abstract string Complete();
+internal abstract bool Process(int hFile);
+
+/// <summary>
+/// Defaults: a buffer of 300, a step of 1, five retries, no header skip, and empty text for every
+/// string setting. The stamp state starts empty, so the first MakeUniqueName call always starts a
+/// new stamp.
+/// </summary>
+protected ImportBase() {
+   bufferSize = 300;
+   template = StringTable.GetText4();
+   skipHeader = false;
+   separator = StringTable.GetText4();
+   prefix = StringTable.GetText4();
+   step = 1;
+   retryCount = 5;
+   suffix = StringTable.GetText4();
+   terminator = StringTable.GetText4();
+   lastStamp = StringTable.GetText4();
+   stampSequence = 0;
+}
+
+public int BufferSize {
+   get {
+      int Copy;
+      Copy = bufferSize;
+      return Copy;
+   }
+   set {
+      bufferSize = value;
+   }
+} /* property BufferSize */
+
+/// <summary>
+/// Builds one column per FieldTable row, in row order, named and captioned by the field name. A
+/// field list with no rows gives a table with no columns.
+/// </summary>
+public DataTable BuildSchemaTable(FieldTable MemVars) {
+   DataTable Copy;
+   DataTable SchTbl;
+   DataColumn item;
+   int i;
+   string sType;
+   SchTbl = new DataTable();
+   item = new DataColumn();
+   // The checked subtraction cannot overflow for a count of zero or more. With no rows the upper
+   // bound is -1 and the loop body never runs.
+   var loopTo = checked(MemVars.GetRowCount() - 1);
+   for (i = 0; i <= loopTo; i++) {
+      item = new DataColumn();
+      item.Caption = MemVars.GetName(i);
+      item.ColumnName = MemVars.GetName(i);
+      // One field name is matched exactly, with case counted, before any type code. It always
+      // becomes an unsigned 64-bit column whatever its type code.
+      if ((Operators.CompareString(MemVars.GetName(i), StringTable.CachedString305(), false) == 0)) {
+         item.DataType = typeof(UInt64);
+         item.DefaultValue = 0;
+      } else {
+         sType = MemVars.GetFieldType(i);
+         // Type codes that match no case leave the column at the DataColumn default of string with
+         // no default value. Matching is ordinal and case-sensitive.
+         switch (sType) {
+            case var @case when Operators.CompareString(@case, StringTable.CachedString306(), false) == 0: {
+                  item.DataType = typeof(string);
+                  item.DefaultValue = StringTable.GetText4();
+                  break;
+               }
+
+            case var case1 when Operators.CompareString(case1, StringTable.CachedString307(), false) == 0: {
+                  item.DataType = typeof(uint);
+                  item.DefaultValue = 0;
+                  break;
+               }
+
+            case var case2 when Operators.CompareString(case2, StringTable.CachedString308(), false) == 0: {
+                  item.DataType = typeof(bool);
+                  // The default is the integer 0 set on a bool column. DataColumn converts
+                  // defaults to the column type, so this yields false.
+                  item.DefaultValue = 0;
+                  break;
+               }
+
+            case var case3 when Operators.CompareString(case3, StringTable.CachedString309(), false) == 0: {
+                  item.DataType = typeof(string);
+                  item.DefaultValue = StringTable.GetText4();
+                  break;
+               }
+
+            case var case4 when Operators.CompareString(case4, StringTable.CachedString310(), false) == 0: {
+                  item.DataType = typeof(Decimal);
+                  item.DefaultValue = 0;
+                  break;
+               }
+
+            case var case5 when Operators.CompareString(case5, StringTable.CachedString311(), false) == 0: {
+                  item.DataType = typeof(DateTime);
+                  // The date column defaults to 1900-01-01 at midnight rather than
+                  // DateTime.MinValue.
+                  item.DefaultValue = new DateTime(1900, 1, 1, 0, 0, 0);
+                  break;
+               }
+         }
+      } /* if */
+      SchTbl.Columns.Add(item);
+   } /* for */
+   // Column names in the returned table are looked up with case counted, so two fields that differ
+   // only in case map to separate columns.
+   SchTbl.CaseSensitive = true;
+   Copy = SchTbl;
+   return Copy;
+} /* function BuildSchemaTable */
+
+public string Template {
+   get {
+      string Copy;
+      Copy = template;
+      return Copy;
+   }
+   set {
+      template = value;
+   }
+} /* property Template */
+
+public bool SkipHeader {
+   get {
+      bool Copy;
+      Copy = skipHeader;
+      return Copy;
+   }
+   set {
+      skipHeader = value;
+   }
+} /* property SkipHeader */
+
+public int Step {
+   get {
+      int Copy;
+      Copy = step;
+      return Copy;
+   }
+   set {
+      step = value;
+   }
+} /* property Step */
+
+public int RetryCount {
+   get {
+      int Copy;
+      Copy = retryCount;
+      return Copy;
+   }
+   set {
+      retryCount = value;
+   }
+} /* property RetryCount */
+
+public string Separator {
+   get {
+      string Copy;
+      Copy = separator;
+      return Copy;
+   }
+   set {
+      separator = value;
+   }
+} /* property Separator */
+
+public string Prefix {
+   get {
+      string Copy;
+      Copy = prefix;
+      return Copy;
+   }
+   set {
+      prefix = value;
+   }
+} /* property Prefix */
+
+public string Suffix {
+   get {
+      string Copy;
+      Copy = suffix;
+      return Copy;
+   }
+   set {
+      suffix = value;
+   }
+} /* property Suffix */
+
+public string Terminator {
+   get {
+      string Copy;
+      Copy = terminator;
+      return Copy;
+   }
+   set {
+      terminator = value;
+   }
+} /* property Terminator */
+
+/// <summary>
+/// Builds a name from the footer text in lower case, a separator, the formatted timestamp, a
+/// sequence number, a second separator and a token. The sequence restarts at 0 when the formatted
+/// time changes and goes up by one for each call within the same stamp. For example, three calls
+/// inside one stamp give sequence 0, 1 and 2.
+/// </summary>
+public string MakeUniqueName() {
+   string Copy;
+   DateTime Now;
+   Now = DateAndTime.Now;
+   if ((Operators.CompareString(Now.ToString(StringTable.CachedString312()), lastStamp, false) != 0)) {
+      // The clock is read again here, so the stored stamp can be later than the one just compared.
+      // A following call in that same period still counts up from 0.
+      Now = DateAndTime.Now;
+      this.lastStamp = Now.ToString(StringTable.CachedString312());
+      stampSequence = 0;
+   } else {
+      // The checked add throws on overflow rather than wrapping to a negative sequence.
+      stampSequence = checked(stampSequence + 1);
+   } /* if */
+   Copy = AppConfig.FooterText.ToLower() + StringTable.CachedString313() + lastStamp + stampSequence.ToString() + StringTable.CachedString314() + Utilities.CreateToken();
+   return Copy;
+} /* function MakeUniqueName */
+
+/// <summary>
+/// Shows a fixed error box and then closes every form through Utilities.CloseAllForms, so the
+/// caller should expect the UI to be gone afterwards.
+/// </summary>
+public virtual void ShowError() {
+   MessageBox.Show(StringTable.CachedString315(), StringTable.CachedString316(), MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+   Utilities.CloseAllForms();
+} /* procedure ShowError */
+
+/// <summary>
+/// Throwing the passed exception again replaces its stack trace with one that starts here.
+/// </summary>
+internal void Rethrow(Exception Err) {
+   throw Err;
+} /* procedure Rethrow */
+
+} /* class ImportBase */

@@ -1,0 +1,913 @@
+#pragma warning disable 1591
+
+namespace Branches
+{
+    using Microsoft.VisualBasic;
+    using Microsoft.VisualBasic.CompilerServices;
+    using System;
+    using System.CodeDom.Compiler;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+
+    public partial class InvoiceEditForm : App.Controls.FileDropControl
+    {
+        /// <summary>
+        /// Loads the voucher named by NameTextBox and AmountTextBox into the form. Returns false
+        /// and leaves every table and grid untouched when the header query finds no row; ao only
+        /// decides whether the user is told. On success all six tables are cleared and refilled, so
+        /// anything held in them beforehand is lost.
+        /// </summary>
+        private bool LoadRecord(bool ao)
+        {
+            App.Controls.SchemaNode ap = new App.Controls.SchemaNode();
+
+            // Until a voucher is loaded only the two key fields and RefreshButton are usable;
+            // every detail field, the staff lookup, the grid and the three action buttons start
+            // disabled and read-only. The later validators re-enable them once an edit passes.
+            this.NameTextBox().SetEditable(true);
+            this.AmountTextBox().SetEditable(true);
+            this.RefreshButton().A(true);
+            this.ZoneField().a(false);
+            this.TagTextBox().SetEditable(false);
+            this.ResetButton().A(false);
+            this.ExtraTextBox().SetEditable(false);
+            this.CheckField().a(false);
+            this.GetCurrencyBox().A(false);
+            this.GetExchRateBox().a(false);
+            this.GetInChargeBox().SetEditable(false);
+            this.GetSearchStaffButton().A(false);
+            ((App.Controls.ExtendedDataGrid)this.ResultsGrid()).SetStylingEnabled(false);
+            this.ResultsGrid().ReadOnly = true;
+            this.ResultsGrid().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.ExportButton().A(false);
+            this.PrintButton().A(false);
+            this.SubmitButton().A(false);
+            // The same SchemaNode is reused for every query in this method, so Reset must run
+            // before each new set of Title, Description, Note, Name, Alias and Destination, or
+            // settings from the previous query would carry over.
+            ap.Reset();
+            ap.Title(StartupChecks.DataSource);
+            ap.Description(StartupChecks.SessionToken);
+            ap.Note(Localization.StringTable.LS());
+            ap.Name(StartupChecks.ActiveStore.B());
+            // The filter joins three field-equals-value terms with the same joiner and a b() term
+            // between each: the name key, the amount key and the currency code. The header,
+            // account-detail, line, summary and history queries all select on the same key fields.
+            string aq = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString214()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.currencyCodeLabel) + Localization.StringTable.CachedString216();
+            ap.Alias(aq);
+            ap.Destination(Localization.StringTable.US());
+            DataTable ar = StartupChecks.ActiveStore.D(ap);
+            // An empty header result is the only failure path; every later step reads Rows[0]
+            // without a count check and relies on this branch having been skipped.
+            bool @as = ar.Rows.Count == 0;
+            bool at;
+            string au, av;
+            bool aw;
+
+            if (@as)
+            {
+                at = ao;
+                if (at)
+                {
+                    au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.Us(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                    av = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.Us(), Localization.StringTable.UT(), global::App.AppConfig.LastFileName);
+                    MessageBox.Show(av, au, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                }
+
+                aw = false;
+            }
+            else
+            {
+                // isDirty stays true for the whole reload and is cleared only at the end, so
+                // change handlers fired by the assignments below can see that the form is being
+                // filled by code.
+                this.isDirty = true;
+                // runningTotal is rebuilt from scratch as the sum of the line amounts in the loop
+                // below; leaving the old value would double it on a second load.
+                this.runningTotal = new decimal(0L);
+                this.headerTable.Clear();
+                this.acctDetailTable.Clear();
+                this.lineTable.Clear();
+                this.custTable.Clear();
+                this.summaryTable.Clear();
+                this.historyTable.Clear();
+                this.GetCurrencyBox().Items.Clear();
+                this.ResultsGrid().Rows.Clear();
+                // Only the first header row is copied, so a key that matches several headers shows
+                // the first one returned.
+                this.headerTable.Rows.Add(ar.Rows[0].ItemArray);
+                this.ZoneField().a(this.headerTable.Rows[0][Localization.StringTable.CachedString856()].ToString());
+                ap.Reset();
+                ap.Title(StartupChecks.DataSource);
+                ap.Description(StartupChecks.SessionToken);
+                ap.Note(Localization.StringTable.LR());
+                ap.Name(StartupChecks.ActiveStore.B());
+                aq = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                ap.Alias(aq);
+                ap.Destination(Localization.StringTable.Ut());
+                this.acctDetailTable = StartupChecks.ActiveStore.D(ap);
+                // acctDetailTable is replaced, not filled, and Rows[0] is read straight away, so
+                // the account-detail query must return at least one row for any voucher whose
+                // header exists.
+                this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
+                // ClientInfo is loaded with the account code so the b() and a() reads just after
+                // it return that account's fields; the line loop reloads it per line, so
+                // ClientInfo ends up holding the last line's account.
+                StartupChecks.ClientInfo.A(this.TagTextBox().Text);
+
+                bool bk;
+                // When the language check fails, bk is false and the reference falls back to the
+                // lZ field; otherwise the lz field is used whenever it is not the GetText4 value.
+                if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
+                    bk = (Operators.CompareString(StartupChecks.ClientInfo.b(Localization.StringTable.lz()), Localization.StringTable.GetText4(), false) != 0);
+                } else {
+                    bk = false;
+                }
+                bool ax = bk;
+                if (ax)
+                {
+                    this.ReferenceTextBox().Text = StartupChecks.ClientInfo.b(Localization.StringTable.lz());
+                }
+                else
+                {
+                    this.ReferenceTextBox().Text = StartupChecks.ClientInfo.b(Localization.StringTable.lZ());
+                }
+
+                this.ExtraTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
+                this.CheckField().a(this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString());
+                // The currency box gets only the voucher's own currency on load; ValidateCode
+                // rebuilds the list when the account changes.
+                this.GetCurrencyBox().Items.Add(this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString());
+                ((System.Windows.Forms.ComboBox)this.GetCurrencyBox()).Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString();
+                decimal ay = Conversions.ToDecimal(this.acctDetailTable.Rows[0][Localization.StringTable.Lz()]);
+                this.GetExchRateBox().A(ay);
+                this.GetInChargeBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.lm()].ToString();
+                // An in-charge code made only of spaces counts as empty, so no staff lookup runs
+                // and the name box gets the GetText4 value.
+                bool az = this.GetInChargeBox().Text.Trim().Length != 0;
+                DataTable ba;
+                bool bb;
+
+                if (az)
+                {
+                    ap.Reset();
+                    ap.Title(StartupChecks.DataSource);
+                    ap.Description(StartupChecks.SessionToken);
+                    ap.Note(Localization.StringTable.UU());
+                    ap.Name(StartupChecks.ActiveStore.B());
+                    ap.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216());
+                    ap.Destination(Localization.StringTable.UV());
+                    // ba.Rows[0] is read without a count check, so a stored in-charge code must
+                    // still exist in the staff table or this load throws.
+                    ba = StartupChecks.ActiveStore.D(ap);
+
+                    bool bl;
+                    if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
+                        // The Uv column is preferred when it is not blank; otherwise UW is shown.
+                        // If the language check fails, UW is always used.
+                        bl = ba.Rows[0][Localization.StringTable.Uv()].ToString().Trim().Length != 0;
+                    } else {
+                        bl = false;
+                    }
+                    bb = bl;
+
+                    if (bb)
+                    {
+                        this.GetInChargeNameBox().Text = ba.Rows[0][Localization.StringTable.Uv()].ToString();
+                    }
+                    else
+                    {
+                        this.GetInChargeNameBox().Text = ba.Rows[0][Localization.StringTable.UW()].ToString();
+                    }
+                }
+                else
+                {
+                    this.GetInChargeNameBox().Text = Localization.StringTable.GetText4();
+                }
+
+                ap.Reset();
+                ap.Title(StartupChecks.DataSource);
+                ap.Description(StartupChecks.SessionToken);
+                ap.Note(Localization.StringTable.tr());
+                ap.Name(StartupChecks.ActiveStore.B());
+                aq = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                ap.Alias(aq);
+                ap.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString305()));
+                ap.Destination(Localization.StringTable.Uw());
+                // The line query also sets a Mapping; the summary and history queries use the same
+                // pattern.
+                this.lineTable = StartupChecks.ActiveStore.D(ap);
+                // bc is the last index, so an empty line table gives bc = -1 and the loop body
+                // never runs. CodeTextBox and the other fields filled after the loop read
+                // lineTable.Rows[0] and custTable.Rows[0] directly, so a voucher with no lines
+                // throws there.
+                int bc = this.lineTable.Rows.Count - 1;
+                int bd = 0;
+
+                bool be;
+                while (bd <= bc)
+                {
+                    StartupChecks.ClientInfo.A(this.lineTable.Rows[bd][Localization.StringTable.CachedString849()].ToString());
+                    // custTable, the grid and lineTable are kept in step by index: each pass adds
+                    // one custTable row and one grid row, then writes to row bd of each. Adding
+                    // rows anywhere else would shift the indexes.
+                    this.custTable.Rows.Add(new object[0]);
+                    this.ResultsGrid().Rows.Add();
+                    // Grid column 1 is never written here; columns 0, 2, 3 and 4 take the account
+                    // code, the lu and lv fields and the amount.
+                    this.ResultsGrid().Rows[bd].Cells[0].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[bd][Localization.StringTable.CachedString849()]);
+                    this.ResultsGrid().Rows[bd].Cells[2].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[bd][Localization.StringTable.lu()]);
+                    this.ResultsGrid().Rows[bd].Cells[3].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[bd][Localization.StringTable.lv()]);
+                    ((App.StyledTextCell) this.ResultsGrid().Rows[bd].Cells[4]).set_NumericValue(Conversions.ToDecimal(this.lineTable.Rows[bd][Localization.StringTable.lb()]));
+
+                    bool bm;
+                    if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
+                        bm = StartupChecks.ClientInfo.b(Localization.StringTable.lz()).Trim().Length != 0;
+                    } else {
+                        bm = false;
+                    }
+                    bool bq = bm;
+                    if (bq)
+                    {
+                        this.custTable.Rows[bd][Localization.StringTable.sb()] = StartupChecks.ClientInfo.b(Localization.StringTable.lz());
+                    }
+                    else
+                    {
+                        this.custTable.Rows[bd][Localization.StringTable.sb()] = StartupChecks.ClientInfo.b(Localization.StringTable.lZ());
+                    }
+
+                    this.custTable.Rows[bd][Localization.StringTable.Uo()] = StartupChecks.ClientInfo.a(Localization.StringTable.Kr());
+                    this.custTable.Rows[bd][Localization.StringTable.Lc()] = StartupChecks.ClientInfo.b(Localization.StringTable.CachedString369());
+                    this.custTable.Rows[bd][Localization.StringTable.UM()] = StartupChecks.ClientInfo.a(Localization.StringTable.MB());
+                    // The per-line lookup runs only when the trimmed lu value differs from
+                    // GetText4. That makes the empty-value check inside unreachable unless
+                    // GetText4 itself is a non-empty value.
+                    be = Operators.CompareString(this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString().Trim(), Localization.StringTable.GetText4(), false) != 0;
+
+                    if (be)
+                    {
+                        ap.Reset();
+                        ap.Title(StartupChecks.DataSource);
+                        ap.Description(StartupChecks.SessionToken);
+                        ap.Note(Localization.StringTable.LT());
+                        ap.Name(StartupChecks.ActiveStore.B());
+                        ap.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LT(), Localization.StringTable.lu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString()) + Localization.StringTable.CachedString216());
+                        ap.Destination(Localization.StringTable.UX());
+                        // bf.Rows[0] is read in the else branch without a count check, so a line's
+                        // lu value must match a row.
+                        DataTable bf = StartupChecks.ActiveStore.D(ap);
+
+                        bool bg = this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString().Trim().Length == 0;
+                        bool bh;
+
+                        if (bg)
+                        {
+                            this.custTable.Rows[bd][Localization.StringTable.UP()] = Localization.StringTable.GetText4();
+                        }
+                        else
+                        {
+                            bool bn;
+                            if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
+                                bn = bf.Rows[0][Localization.StringTable.Ux()].ToString().Trim().Length != 0;
+                            } else {
+                                bn = false;
+                            }
+                            bh = bn;
+                            if (bh)
+                            {
+                                this.custTable.Rows[bd][Localization.StringTable.UP()] = bf.Rows[0][Localization.StringTable.Ux()].ToString();
+                            }
+                            else
+                            {
+                                this.custTable.Rows[bd][Localization.StringTable.UP()] = bf.Rows[0][Localization.StringTable.UY()].ToString();
+                            }
+                        }
+                    }
+
+                    // Example: line amounts 100.00, 250.50 and -20.00 give runningTotal 330.50,
+                    // the value PreviewPanel shows.
+                    this.runningTotal = decimal.Add(this.runningTotal, Conversions.ToDecimal(this.lineTable.Rows[bd][Localization.StringTable.lb()]));
+                    // The checked block makes the index increment throw on overflow instead of
+                    // wrapping.
+                    checked
+                    {
+                        ++bd;
+                    }
+                }
+
+                ap.Reset();
+                ap.Title(StartupChecks.DataSource);
+                ap.Description(StartupChecks.SessionToken);
+                ap.Note(Localization.StringTable.LW());
+                ap.Name(StartupChecks.ActiveStore.B());
+                aq = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                ap.Alias(aq);
+                ap.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString305()));
+                ap.Destination(Localization.StringTable.Uy());
+                this.summaryTable = StartupChecks.ActiveStore.D(ap);
+                ap.Reset();
+                ap.Title(StartupChecks.DataSource);
+                ap.Description(StartupChecks.SessionToken);
+                ap.Note(Localization.StringTable.lT());
+                ap.Name(StartupChecks.ActiveStore.B());
+                aq = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                ap.Alias(aq);
+                ap.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString305()));
+                ap.Destination(Localization.StringTable.UZ());
+                this.historyTable = StartupChecks.ActiveStore.D(ap);
+                this.CodeTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
+                this.NotesTextBox().Text = this.custTable.Rows[0][Localization.StringTable.sb()].ToString();
+                this.RegionTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lu()].ToString();
+                this.SearchTextBox().Text = this.custTable.Rows[0][Localization.StringTable.UP()].ToString();
+                this.EmailTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lv()].ToString();
+                this.PreviewPanel().A(this.runningTotal);
+                this.ZipTextBox().Text = this.headerTable.Rows[0][Localization.StringTable.Kl()].ToString();
+                App.Controls.OverwriteTextBox bo = this.PhoneTextBox();
+                System.DateTime bi = Conversions.ToDate(this.headerTable.Rows[0][Localization.StringTable.KL()]);
+                bo.Text = bi.ToString(Localization.StringTable.Uz());
+                // The KS flag decides whether the lD and lc fields mean anything; when it is
+                // false, both boxes get the GetText4 value and the stored values are not shown.
+                bool bj = Conversions.ToBoolean(this.headerTable.Rows[0][Localization.StringTable.KS()]);
+                if (bj)
+                {
+                    this.StreetTextBox().Text = this.headerTable.Rows[0][Localization.StringTable.lD()].ToString();
+                    App.Controls.OverwriteTextBox bp = this.CityTextBox();
+                    bi = Conversions.ToDate(this.headerTable.Rows[0][Localization.StringTable.lc()]);
+                    bp.Text = bi.ToString(Localization.StringTable.Uz());
+                }
+                else
+                {
+                    this.StreetTextBox().Text = Localization.StringTable.GetText4();
+                    this.CityTextBox().Text = Localization.StringTable.GetText4();
+                }
+
+                // Cleared only after every field is filled, so handlers that check isDirty treat
+                // all of the assignments above as made by code.
+                this.isDirty = false;
+                aw = true;
+            }
+
+            return aw;
+        }
+
+        /// <summary>
+        /// Opens the account search. On Cancel the tag box keeps its text and gets focus; otherwise
+        /// the chosen code is written in and the CachedString245 keystroke is queued so the box's
+        /// own key handling and validation run as if the user had typed it.
+        /// </summary>
+        private void OpenLookupDialog()
+        {
+            AccountSearchForm ao = new AccountSearchForm(this.dbConnection);
+            bool ap = ao.ShowDialog() == DialogResult.Cancel;
+
+            if (ap)
+            {
+                ao.Close();
+                this.TagTextBox().Focus();
+                this.TagTextBox().SelectionLength = 0;
+            }
+            else
+            {
+                this.TagTextBox().Text = ao.GetSelectedAccountCode();
+                ao.Close();
+                this.TagTextBox().Focus();
+                // SendKeys posts to whichever control has focus when the key is processed, so the
+                // Focus call above must come first.
+                SendKeys.Send(Localization.StringTable.CachedString245());
+            }
+        }
+
+        private void OpenCategoryDialog()
+        {
+            Reports.StaffSearchForm ao = new Reports.StaffSearchForm();
+            bool ap = ao.ShowDialog() == DialogResult.Cancel;
+            if (ap)
+            {
+                ao.Close();
+                this.GetInChargeBox().Focus();
+                this.GetInChargeBox().SelectionLength = 0;
+            }
+            else
+            {
+                this.GetInChargeBox().Text = ao.SelectedValue();
+                ao.Close();
+                this.GetInChargeBox().Focus();
+                SendKeys.Send(Localization.StringTable.CachedString245());
+            }
+        }
+
+        private void OpenDescriptionDialog()
+        {
+            // The voucher search is pre-filtered with the current name key and currency code, and
+            // the chosen voucher number goes into AmountTextBox. On Cancel focus returns to
+            // NameTextBox.
+            VoucherSearchDialog ao = new VoucherSearchDialog(this.NameTextBox().Text, this.currencyCodeLabel);
+            bool ap = ao.ShowDialog() == DialogResult.Cancel;
+
+            if (ap)
+            {
+                ao.Close();
+                this.NameTextBox().Focus();
+                this.NameTextBox().SelectionLength = 0;
+            }
+            else
+            {
+                this.AmountTextBox().Text = ao.SelectedVoucherNo();
+                ao.Close();
+                this.AmountTextBox().Focus();
+                SendKeys.Send(Localization.StringTable.CachedString245());
+            }
+        }
+
+        private void OnLookupKeyPress(object ao, KeyPressEventArgs ap)
+        {
+            // Escape, not a function key, opens the account lookup; marking it handled stops the
+            // default Escape behaviour, such as closing the form.
+            bool aq = ap.KeyChar == '\u001B';
+            if (aq)
+            {
+                this.OpenLookupDialog();
+                ap.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// Validating handler for the account code. An unchanged code is accepted as is. A blank
+        /// code, an unknown code or an account in another currency shows a message, restores the
+        /// stored code and cancels the focus change. A valid new code updates the account-detail
+        /// row, reference, check field and currency list.
+        /// </summary>
+        private void ValidateCode(object ao, CancelEventArgs ap)
+        {
+            App.Controls.SchemaNode aq = new App.Controls.SchemaNode();
+            // This is an ordinal comparison, so a change only in letter case counts as a new code
+            // and goes through the full lookup.
+            bool ar = Operators.CompareString(this.TagTextBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString(), false) == 0;
+            if (ar)
+            {
+
+            }
+            else
+            {
+                bool @as = this.TagTextBox().Text.Trim().Length == 0;
+                string at, au;
+
+                if (@as)
+                {
+                    at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                    au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.uA(), Localization.StringTable.ua(), global::App.AppConfig.LastFileName);
+                    au = au.Replace(Localization.StringTable.ty(), this.currentCode);
+                    MessageBox.Show(au, at, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
+                    ap.Cancel = true;
+                }
+                else
+                {
+                    StartupChecks.ClientInfo.A(this.TagTextBox().Text);
+                    // A() returning 0 after loading the code is treated as account not found.
+                    bool av = StartupChecks.ClientInfo.A() == 0;
+                    if (av)
+                    {
+                        at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                        au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.uB(), global::App.AppConfig.LastFileName);
+                        au = au.Replace(Localization.StringTable.ty(), this.currentCode);
+                        MessageBox.Show(au, at, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
+                        ap.Cancel = true;
+                    }
+                    else
+                    {
+                        // An account whose currency differs from this.currencyName is rejected, so
+                        // one voucher can never mix accounts of different currencies.
+                        bool aw = Operators.CompareString(StartupChecks.ClientInfo.b(Localization.StringTable.CachedString214()), this.currencyName, false) != 0;
+                        if (aw)
+                        {
+                            at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                            au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.ub(), global::App.AppConfig.LastFileName);
+                            au = au.Replace(Localization.StringTable.ty(), this.currentCode.ToLower());
+                            MessageBox.Show(au, at, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                            this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
+                            ap.Cancel = true;
+                        }
+                        else
+                        {
+                            aq.Reset();
+                            aq.Title(StartupChecks.DataSource);
+                            aq.Description(StartupChecks.SessionToken);
+                            aq.Note(Localization.StringTable.CachedString212());
+                            aq.Name(StartupChecks.ActiveStore.B());
+                            aq.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.CachedString212(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.TagTextBox().Text) + Localization.StringTable.CachedString216());
+                            aq.Destination(Localization.StringTable.uC());
+                            DataTable ax = StartupChecks.ActiveStore.D(aq);
+                            this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()] = this.TagTextBox().Text;
+                            // The Ly date is worked out from the ZoneField value and two integers
+                            // from the account's lP and ln columns, so it changes whenever the
+                            // account does.
+                            this.acctDetailTable.Rows[0][Localization.StringTable.Ly()] = global::App.Controls.ReportHelpers.FormatAdjustedDate(this.ZoneField().e(), Conversions.ToInteger(ax.Rows[0][Localization.StringTable.lP()]), Conversions.ToInteger(ax.Rows[0][Localization.StringTable.ln()]));
+                            this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()] = StartupChecks.ClientInfo.b(Localization.StringTable.CachedString369());
+                            // A new account resets the stored exchange rate to 1, and the rate box
+                            // is set to 1 further down to match.
+                            this.acctDetailTable.Rows[0][Localization.StringTable.Lz()] = 1;
+                            this.currencyEnabled = StartupChecks.ClientInfo.a(Localization.StringTable.MB());
+
+                            bool be;
+                            if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
+                                be = Operators.CompareString(StartupChecks.ClientInfo.b(Localization.StringTable.lz()), Localization.StringTable.GetText4(), false) != 0;
+                            } else {
+                                be = false;
+                            }
+                            bool ay = be;
+                            if (ay)
+                            {
+                                this.ReferenceTextBox().Text = StartupChecks.ClientInfo.b(Localization.StringTable.lz());
+                            }
+                            else
+                            {
+                                this.ReferenceTextBox().Text = StartupChecks.ClientInfo.b(Localization.StringTable.lZ());
+                            }
+
+                            this.CheckField().a(this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString());
+                            this.GetCurrencyBox().Items.Clear();
+                            // When currency choice is off, the box holds only the account's
+                            // currency and is disabled. Otherwise it lists every distinct Lc value
+                            // from the active view whose uc flag is false.
+                            bool az = !this.currencyEnabled;
+                            if (az)
+                            {
+                                this.GetCurrencyBox().Items.Add(this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString());
+                                this.GetCurrencyBox().A(false);
+                            }
+                            else
+                            {
+                                // ToTable(true, ...) keeps distinct Lc and uc pairs, so a code
+                                // listed with both flag values is seen twice; only its false-flag
+                                // row is added.
+                                DataTable ba = global::App.DataStore.ActiveView.ToTable(true, new string[]
+                                {
+                                    Localization.StringTable.Lc(),
+                                    Localization.StringTable.uc()
+                                });
+                                int bb = checked(ba.Rows.Count - 1);
+                                int bc = 0;
+                                while (bc <= bb)
+                                {
+                                    bool bd = !Conversions.ToBoolean(ba.Rows[bc][Localization.StringTable.uc()]);
+                                    if (bd)
+                                    {
+                                        this.GetCurrencyBox().Items.Add(ba.Rows[bc][Localization.StringTable.Lc()].ToString());
+                                    }
+                                    bc = checked(bc + 1);
+                                }
+                            }
+
+                            ((System.Windows.Forms.ComboBox)(object)this.GetCurrencyBox()).Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString();
+                            this.GetExchRateBox().A(decimal.One);
+                            this.UpdateFieldStates();
+                        }
+                    }
+                }
+            }
+        }
+
+        private void OnCategoryKeyPress(object ao, KeyPressEventArgs ap)
+        {
+            bool aq = ap.KeyChar == '\u001B';
+            if (aq)
+            {
+                this.OpenCategoryDialog();
+                ap.Handled = true;
+            }
+        }
+
+        private void ValidateName(object ao, CancelEventArgs ap)
+        {
+            App.Controls.SchemaNode aq = new App.Controls.SchemaNode();
+
+            // Validating handler for the staff in charge. An unchanged code only unlocks the grid
+            // and the three action buttons. A changed code that is not blank must exist, or the
+            // old code is restored and focus is kept. A blank code is accepted and clears the
+            // name.
+            bool ar = Operators.CompareString(this.GetInChargeBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.lm()].ToString(), false) == 0;
+            if (ar)
+            {
+                // The grid and buttons are unlocked only the first time a check passes;
+                // IsStylingEnabled serves as the flag that this has already happened.
+                bool @as = !this.ResultsGrid().IsStylingEnabled();
+                if (@as)
+                {
+                    ((App.Controls.ExtendedDataGrid) this.ResultsGrid()).SetStylingEnabled(true);
+                    this.ResultsGrid().ReadOnly = false;
+                    this.ResultsGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
+                    this.ExportButton().A(true);
+                    this.PrintButton().A(true);
+                    this.SubmitButton().A(true);
+                }
+            }
+            else
+            {
+                bool at = this.GetInChargeBox().Text.Trim().Length != 0;
+                DataTable au;
+                bool av;
+                string aw, ax;
+                bool ay;
+
+                if (at)
+                {
+                    aq.Reset();
+                    aq.Title(StartupChecks.DataSource);
+                    aq.Description(StartupChecks.SessionToken);
+                    aq.Note(Localization.StringTable.UU());
+                    aq.Name(StartupChecks.ActiveStore.B());
+                    aq.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216());
+                    aq.Destination(Localization.StringTable.uD());
+                    au = StartupChecks.ActiveStore.D(aq);
+                    av = au.Rows.Count == 0;
+                    if (av)
+                    {
+                        aw = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ud(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                        ax = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ud(), Localization.StringTable.uE(), global::App.AppConfig.LastFileName);
+                        MessageBox.Show(ax, aw, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        this.GetInChargeBox().Text = Conversions.ToString(this.acctDetailTable.Rows[0][Localization.StringTable.lm()]);
+                        ap.Cancel = true;
+                        // The early return skips the grid unlock and UpdateFieldStates, so a
+                        // rejected code leaves the form as it was.
+                        return;
+                    }
+                    this.acctDetailTable.Rows[0][Localization.StringTable.lm()] = this.GetInChargeBox().Text;
+
+                    bool ba;
+                    if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
+                        ba = au.Rows[0][Localization.StringTable.Uv()].ToString().Trim().Length != 0;
+                    } else {
+                        ba = false;
+                    }
+                    ay = ba;
+                    if (ay)
+                    {
+                        this.GetInChargeNameBox().Text = au.Rows[0][Localization.StringTable.Uv()].ToString();
+                    }
+                    else
+                    {
+                        this.GetInChargeNameBox().Text = au.Rows[0][Localization.StringTable.UW()].ToString();
+                    }
+                }
+                else
+                {
+                    this.acctDetailTable.Rows[0][Localization.StringTable.lm()] = this.GetInChargeBox().Text;
+                    this.GetInChargeNameBox().Text = Localization.StringTable.GetText4();
+                }
+                // On this changed-code path the grid is unlocked but the Export, Print and Submit
+                // buttons are left as they were; only the unchanged-code path above turns them on.
+                bool az = !this.ResultsGrid().IsStylingEnabled();
+                if (az)
+                {
+                    ((App.Controls.ExtendedDataGrid) this.ResultsGrid()).SetStylingEnabled(true);
+                    this.ResultsGrid().ReadOnly = false;
+                    this.ResultsGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
+                }
+                this.UpdateFieldStates();
+            }
+        }
+
+        private void ValidateTitle(object ao, CancelEventArgs ap)
+        {
+            App.Controls.SchemaNode aq = new App.Controls.SchemaNode();
+
+            // Validating handler for the ExtraTextBox value. It must not be blank and must not
+            // already be in use. When categoryEnabled is set, that check only looks within the
+            // current account code.
+            bool ar = Operators.CompareString(this.ExtraTextBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString(), false) == 0;
+            if (ar)
+            {
+
+            }
+            else
+            {
+                bool @as = this.ExtraTextBox().Text.Trim().Length == 0;
+                string at, au;
+                if (@as)
+                {
+                    at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                    au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.uF(), global::App.AppConfig.LastFileName);
+                    au = au.Replace(Localization.StringTable.tZ(), this.companyName);
+                    MessageBox.Show(au, at, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    this.ExtraTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
+                    ap.Cancel = true;
+                }
+                else
+                {
+                    aq.Reset();
+                    aq.Title(StartupChecks.DataSource);
+                    aq.Description(StartupChecks.SessionToken);
+                    aq.Note(Localization.StringTable.LR());
+                    aq.Name(StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()));
+                    string av = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.ExtraTextBox().Text) + Localization.StringTable.CachedString216();
+                    bool aw = this.categoryEnabled;
+                    if (aw)
+                    {
+                        av = av + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+                        av = av + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
+                    }
+                    aq.Alias(av);
+                    // c() is taken as a count of matching rows; any result above zero rejects the
+                    // value. The current voucher's own stored value never reaches this check,
+                    // because unchanged text is accepted earlier.
+                    bool ax = decimal.Compare(new decimal(StartupChecks.ActiveStore.c(aq)), decimal.Zero) > 0;
+                    if (ax)
+                    {
+                        at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                        au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.uf(), global::App.AppConfig.LastFileName);
+                        au = au.Replace(Localization.StringTable.tZ(), this.companyName);
+                        MessageBox.Show(au, at, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        this.ExtraTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
+                        ap.Cancel = true;
+                    }
+                    else
+                    {
+                        this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()] = this.ExtraTextBox().Text;
+                        this.UpdateFieldStates();
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets the six header buttons. When the header is dirty and no edit is in progress, all
+        /// are off. When no edit is in progress, a missing name or amount leaves only Search on,
+        /// and a key field typed by the user but not yet loaded turns all off. Otherwise all but
+        /// Confirm are on. While isEditing is true, only the printing override below changes
+        /// anything.
+        /// </summary>
+        private void UpdateButtonStates()
+        {
+            bool at;
+            if (this.headerDirty)
+            {
+                at = !this.isEditing;
+            } else {
+                at = false;
+            }
+            bool ao = at;
+            bool ap, aq, ar;
+
+            if (ao)
+            {
+                this.HelpButton().A(false);
+                this.CancelButton().A(false);
+                this.BrowseButton().A(false);
+                this.ClearButton().A(false);
+                this.SearchButton().A(false);
+                this.ConfirmButton().A(false);
+            }
+            else
+            {
+                ap = this.isEditing;
+                if (!ap)
+                {
+                    bool au;
+                    if (this.NameTextBox().Text.Trim().Length != 0) {
+                        au = this.AmountTextBox().Text.Trim().Length == 0;
+                    } else {
+                        au = true;
+                    }
+                    aq = au;
+                    if (aq)
+                    {
+                        this.HelpButton().A(false);
+                        this.CancelButton().A(false);
+                        this.BrowseButton().A(false);
+                        this.ClearButton().A(false);
+                        this.SearchButton().A(true);
+                        this.ConfirmButton().A(false);
+                    }
+                    else
+                    {
+                        bool av;
+                        // A key field counts as changed only when it is dirty and the change was
+                        // not made by code, so values filled by LoadRecord or a lookup do not lock
+                        // the buttons.
+                        if (!(this.NameTextBox().IsDirty() & !this.NameTextBox().IsTextSetByCode())) {
+                            av = this.AmountTextBox().IsDirty() & !this.AmountTextBox().IsTextSetByCode();
+                        } else {
+                            av = true;
+                        }
+                        ar = av;
+                        if (ar)
+                        {
+                            this.HelpButton().A(false);
+                            this.CancelButton().A(false);
+                            this.BrowseButton().A(false);
+                            this.ClearButton().A(false);
+                            this.SearchButton().A(false);
+                            this.ConfirmButton().A(false);
+                        }
+                        else
+                        {
+                            this.HelpButton().A(true);
+                            this.CancelButton().A(true);
+                            this.BrowseButton().A(true);
+                            this.ClearButton().A(true);
+                            this.SearchButton().A(true);
+                            this.ConfirmButton().A(false);
+                        }
+                    }
+                }
+            }
+            // Printing always wins: Search, Clear and Browse are turned off after the state logic,
+            // whatever it chose.
+            bool @as = global::App.AppConfig.IsPrinting;
+            if (@as)
+            {
+                this.SearchButton().A(false);
+                this.ClearButton().A(false);
+                this.BrowseButton().A(false);
+            }
+        }
+
+        /// <summary>
+        /// After a description change with a dirty header and auto-numbering allowed, the uG value
+        /// is written into AmountTextBox and a CachedString245 keystroke is queued to move on, as a
+        /// lookup would.
+        /// </summary>
+        private void OnDescriptionChanged(object ao, EventArgs ap)
+        {
+            this.UpdateButtonStates();
+            bool ar;
+            if (this.headerDirty)
+            {
+                ar = this.CanAutoNumber();
+            } else {
+                ar = false;
+            }
+            bool aq = ar;
+            if (aq)
+            {
+                this.AmountTextBox().Text = Localization.StringTable.uG();
+                SendKeys.Send(Localization.StringTable.CachedString245());
+            }
+        }
+
+        private void OnDescriptionKeyPress(object ao, KeyPressEventArgs ap)
+        {
+            bool aq = ap.KeyChar == '\u001B';
+            if (aq)
+            {
+                this.OpenDescriptionDialog();
+                ap.Handled = true;
+            }
+        }
+
+        private void OnFieldChanged(object ao, EventArgs ap)
+        {
+            this.UpdateButtonStates();
+        }
+
+        private void OnFieldLeave(object ao, EventArgs ap)
+        {
+            this.UpdateButtonStates();
+        }
+
+        /// <summary>
+        /// Routes validation by state: a dirty header with no edit in progress goes to SaveHeader;
+        /// with no edit in progress otherwise, to CheckHeaderChanged; while isEditing is true,
+        /// nothing runs and focus moves freely.
+        /// </summary>
+        private void ValidateEntry(object ao, CancelEventArgs ap)
+        {
+            bool @as;
+            if (this.headerDirty)
+            {
+                @as = !this.isEditing;
+            } else {
+                @as = false;
+            }
+            bool aq = @as;
+            if (aq)
+            {
+                this.SaveHeader(RuntimeHelpers.GetObjectValue(ao), ap);
+            }
+            else
+            {
+                bool ar = this.isEditing;
+                if (!ar)
+                {
+                    this.CheckHeaderChanged(RuntimeHelpers.GetObjectValue(ao), ap);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Data.SqlClient;
+
+namespace Reports
+{
+    /// <summary>
+    /// Reads one scalar code value for the audit report and falls back to the default text whenever
+    /// the read cannot complete.
+    /// </summary>
+    public class AuditValueReader : Branches.MySqlDatabase
+    {
+
+        /// <summary>
+        /// Copies each import setting into a fresh reader so the copy can be changed independently
+        /// of this instance.
+        /// </summary>
+        override  internal App.Controls.ImportBase Process()
+        {
+            App.Controls.ImportBase objReturn = new AuditValueReader();
+            objReturn.Suffix(this.Suffix());
+            objReturn.Prefix(this.Prefix());
+            objReturn.Terminator(this.Terminator());
+            objReturn.Separator(this.Separator());
+            objReturn.Template(this.Template());
+            objReturn.SkipHeader(this.SkipHeader());
+            // Called last, so the copy processes with every setting already copied.
+            objReturn.Process(false);
+            return objReturn;
+        }
+
+        override internal string Label()
+        {
+            string strReturn = Localization.StringTable.AuditLabelText();
+            return strReturn;
+        }
+
+        override internal string Caption()
+        {
+            string strReturn = Localization.StringTable.AuditCaptionText();
+            return strReturn;
+        }
+
+        /// <summary>
+        /// When blnDesc is true, only the audit description is returned and no query runs.
+        /// </summary>
+        override internal string Header(bool blnDesc = false)
+        {
+            if (blnDesc)
+            {
+                return Localization.StringTable.AuditDescriptionText();
+            }
+
+            MySql.Data.MySqlClient.MySqlCommand comObj = new MySql.Data.MySqlClient.MySqlCommand();
+
+            // Preset to the default text, so any path that gives up returns the same fallback.
+            string strCode = Localization.StringTable.GetText4();
+            int intAttempt = 0;
+            string strScalarSQL = Localization.StringTable.ScalarQueryText();
+            while (true)
+            {
+                try
+                {
+
+                    {
+                        var withBlock = comObj;
+                        withBlock.CommandText = strScalarSQL;
+                        withBlock.CommandTimeout = this.bufferSize;
+                        withBlock.Connection = this.Connection;
+                        // A null scalar raises an exception here, which is caught and counted as a
+                        // failed attempt.
+                        strCode = withBlock.ExecuteScalar().ToString();
+                    }
+                    break;
+                }
+                catch (Exception ex)
+                {
+                    intAttempt += 1;
+                    // The read runs up to step + 1 times. For example, with step = 2, a third
+                    // failure gives up.
+                    if (intAttempt > this.step)
+                    {
+                        strCode = Localization.StringTable.GetText4();
+                        break;
+                    }
+                    else
+                    {
+                        object bln = this.Process(true);
+                        // If Process(true) yields true, retrying stops and the default text is
+                        // returned.
+                        if ((bln.Equals(true)))
+                        {
+                            strCode = Localization.StringTable.GetText4();
+                            break;
+                        }
+                    }
+
+                }
+            }
+            return strCode;
+        }
+    }
+}

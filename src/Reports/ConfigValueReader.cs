@@ -1,0 +1,104 @@
+using System;
+using System.Data.SqlClient;
+
+namespace Reports
+{
+    /// <summary>
+    /// Reads one scalar code value for the config report and falls back to the default text
+    /// whenever the read cannot complete.
+    /// </summary>
+    public class ConfigValueReader : Branches.MySqlDatabase
+    {
+
+        /// <summary>
+        /// Copies each import setting into a fresh reader so the copy can be changed without
+        /// touching this instance.
+        /// </summary>
+        override  internal App.Controls.ImportBase Process()
+        {
+            App.Controls.ImportBase objReturn = new ConfigValueReader();
+            objReturn.Suffix(this.Suffix());
+            objReturn.Prefix(this.Prefix());
+            objReturn.Terminator(this.Terminator());
+            objReturn.Separator(this.Separator());
+            objReturn.Template(this.Template());
+            objReturn.SkipHeader(this.SkipHeader());
+            // Runs after all settings are copied, so the copy processes with the same suffix,
+            // prefix, terminator, separator, template and header rule.
+            objReturn.Process(false);
+            return objReturn;
+        }
+
+        override internal string Label()
+        {
+            string strReturn = Localization.StringTable.ConfigLabelText();
+            return strReturn;
+        }
+
+        override internal string Caption()
+        {
+            string strReturn = Localization.StringTable.ConfigCaptionText();
+            return strReturn;
+        }
+
+        /// <summary>
+        /// When blnDesc is true, only the localized description is returned and the database is
+        /// never queried.
+        /// </summary>
+        override internal string Header(bool blnDesc = false)
+        {
+            if (blnDesc)
+            {
+                return Localization.StringTable.ConfigDescriptionText();
+            }
+
+            MySql.Data.MySqlClient.MySqlCommand comObj = new MySql.Data.MySqlClient.MySqlCommand();
+
+            // Starts as the default text, so every path that gives up returns the same fallback.
+            string strCode = Localization.StringTable.GetText4();
+            int intAttempt = 0;
+            string strScalarSQL = Localization.StringTable.ScalarQueryText();
+            while (true)
+            {
+                try
+                {
+
+                    {
+                        var withBlock = comObj;
+                        withBlock.CommandText = strScalarSQL;
+                        withBlock.CommandTimeout = this.bufferSize;
+                        withBlock.Connection = this.Connection;
+                        // A null scalar throws here and is caught, so it counts as a failed
+                        // attempt like any other error.
+                        strCode = withBlock.ExecuteScalar().ToString();
+                    }
+                    break;
+                }
+                catch (Exception ex)
+                {
+                    intAttempt += 1;
+                    // The read runs up to step + 1 times. For example, with step = 2, the third
+                    // failure stops the retries.
+                    if (intAttempt > this.step)
+                    {
+                        strCode = Localization.StringTable.GetText4();
+                        break;
+                    }
+                    else
+                    {
+                        object bln = this.Process(true);
+                        // A true result from Process(true) ends the retries at once and the
+                        // default text is returned.
+                        if ((bln.Equals(true)))
+                        {
+                            strCode = Localization.StringTable.GetText4();
+                            break;
+                        }
+                    }
+
+                }
+            }
+            return strCode;
+        }
+    }
+}

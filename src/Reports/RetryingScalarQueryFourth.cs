@@ -1,0 +1,107 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using MySql.Data.MySqlClient;
+
+namespace Reports
+{
+    /// <summary>
+    /// Retrying header read with this report's own label, caption and default header texts.
+    /// </summary>
+    public class RetryingScalarQueryFourth : Branches.MySqlDatabase
+    {
+        public RetryingScalarQueryFourth()
+        {
+        }
+
+        /// <summary>
+        /// New instance receives this one's settings, then Process(false) is applied to it.
+        /// </summary>
+        internal override App.Controls.ImportBase Process()
+        {
+            App.Controls.ImportBase copy = new Reports.RetryingScalarQueryFourth();
+            copy.Suffix(this.Suffix());
+            copy.Prefix(this.Prefix());
+            copy.Terminator(this.Terminator());
+            copy.Separator(this.Separator());
+            copy.Template(this.Template());
+            copy.SkipHeader(SkipHeader());
+            copy.Process(false);
+            return copy;
+        }
+
+        [SpecialName]
+        internal override string Label()
+        {
+            string text = Localization.StringTable.FourthQueryLabel();
+            return text;
+        }
+
+        [SpecialName]
+        internal override string Caption()
+        {
+            string text = Localization.StringTable.FourthQueryCaption();
+            return text;
+        }
+
+        [SpecialName]
+        internal override string Header(bool useDefault = false)
+        {
+            string header;
+            // When useDefault is true the database is never queried.
+            if (useDefault)
+            {
+                header = Localization.StringTable.FourthQueryHeader();
+            }
+            else
+            {
+                MySqlCommand command = new MySqlCommand();
+                string value = Localization.StringTable.GetText4();
+                int attempts = 0;
+                string query = Localization.StringTable.HeaderQuery();
+                while (true)
+                {
+                    try
+                    {
+                        command.CommandText = query;
+                        command.CommandTimeout = bufferSize;
+                        command.Connection = Connection;
+                        // ExecuteScalar returning null throws on ToString and is counted as a
+                        // failed attempt.
+                        value = command.ExecuteScalar().ToString();
+                        break;
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        attempts++;
+                        // Attempts are counted after each failure, so step failures are tolerated
+                        // and one more ends the loop.
+                        if (attempts > step)
+                        {
+                            value = Localization.StringTable.GetText4();
+                            ProjectData.ClearProjectError();
+                            break;
+                        }
+                        else if (this.Process(true) != 0)
+                        {
+                            value = Localization.StringTable.GetText4();
+                            ProjectData.ClearProjectError();
+                            break;
+                        }
+
+                        // Error state is reset before looping back to try again.
+                        ProjectData.ClearProjectError();
+                    }
+                }
+
+                header = value;
+            }
+
+            return header;
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using MySql.Data.MySqlClient;
+
+namespace Reports
+{
+    /// <summary>
+    /// Report whose header comes from a retried scalar query, falling back to a fixed text.
+    /// </summary>
+    public class RetryingScalarQueryThird : Branches.MySqlDatabase
+    {
+        public RetryingScalarQueryThird()
+        {
+        }
+
+        /// <summary>
+        /// Returns a copy carrying this instance's settings; Process(false) runs last, after all
+        /// are set.
+        /// </summary>
+        internal override App.Controls.ImportBase Process()
+        {
+            App.Controls.ImportBase copy = new Reports.RetryingScalarQueryThird();
+            copy.Suffix(this.Suffix());
+            copy.Prefix(this.Prefix());
+            copy.Terminator(this.Terminator());
+            copy.Separator(this.Separator());
+            copy.Template(this.Template());
+            copy.SkipHeader(this.SkipHeader());
+            copy.Process(false);
+            return copy;
+        }
+
+        [SpecialName]
+        internal override string Label()
+        {
+            string text = Localization.StringTable.ThirdQueryLabel();
+            return text;
+        }
+
+        [SpecialName]
+        internal override string Caption()
+        {
+            string text = Localization.StringTable.ThirdQueryCaption();
+            return text;
+        }
+
+        [SpecialName]
+        internal override string Header(bool useDefault = false)
+        {
+            string header;
+            if (useDefault)
+            {
+                header = Localization.StringTable.ThirdQueryHeader();
+            }
+            else
+            {
+                // The command is reused across attempts; its text, timeout and connection are set
+                // again on each try.
+                MySqlCommand command = new MySqlCommand();
+                string value = Localization.StringTable.GetText4();
+                int attempts = 0;
+                string query = Localization.StringTable.HeaderQuery();
+                while (true)
+                {
+                    try
+                    {
+                        command.CommandText = query;
+                        command.CommandTimeout = bufferSize;
+                        command.Connection = Connection;
+                        // A null result throws and is retried like a connection failure.
+                        value = command.ExecuteScalar().ToString();
+                        break;
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        attempts++;
+                        // With step at 0 only one read is made; any failure returns the fallback
+                        // text.
+                        if (attempts > step)
+                        {
+                            value = Localization.StringTable.GetText4();
+                            ProjectData.ClearProjectError();
+                            break;
+                        }
+                        else if (this.Process(true) != 0)
+                        {
+                            value = Localization.StringTable.GetText4();
+                            ProjectData.ClearProjectError();
+                            break;
+                        }
+
+                        // Clearing here keeps the Visual Basic error state from carrying into the
+                        // next try.
+                        ProjectData.ClearProjectError();
+                    }
+                }
+
+                header = value;
+            }
+
+            return header;
+        }
+    }
+}

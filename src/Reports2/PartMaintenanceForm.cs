@@ -1,0 +1,1183 @@
+namespace Reports2
+{
+    using App;
+    using App.Controls;
+    using Branches;
+    using Localization;
+    using Reports;
+    using Microsoft.VisualBasic.CompilerServices;
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Diagnostics;
+    using System.Drawing;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+
+    [DesignerGenerated]
+    public class PartMaintenanceForm : FileDropControl
+    {
+        private enum SaveOutcome
+        {
+            Saved,
+            Discarded,
+            Cancelled,
+            Retried,
+            Failed
+        }
+
+        private IContainer components;
+        [AccessedThroughProperty("Button_Save")]
+        private ScalingButton buttonSave;
+        [AccessedThroughProperty("Label_Particular")]
+        private ScaledLabel labelParticular;
+        [AccessedThroughProperty("TextBox_Particular")]
+        private OverwriteTextBox textBoxParticular;
+        [AccessedThroughProperty("Label_PartCode")]
+        private ScaledLabel labelPartCode;
+        [AccessedThroughProperty("Button_Next")]
+        private ScalingButton buttonNext;
+        [AccessedThroughProperty("Button_Previous")]
+        private ScalingButton buttonPrevious;
+        [AccessedThroughProperty("Button_Edit")]
+        private ScalingButton buttonEdit;
+        [AccessedThroughProperty("Button_Delete")]
+        private ScalingButton buttonDelete;
+        [AccessedThroughProperty("Button_New")]
+        private ScalingButton buttonNew;
+        [AccessedThroughProperty("Button_SearchPartCode")]
+        private ScalingButton buttonSearchPartCode;
+        [AccessedThroughProperty("TextBox_PartCode")]
+        private OverwriteTextBox textBoxPartCode;
+        private DataTable partTable;
+        private bool isNewRecord;
+        private bool isEditing;
+        private string originalToken;
+        private CustomTabPage tabPage;
+
+        public PartMaintenanceForm(CustomTabPage tabPage)
+        {
+            this.Load += new EventHandler(this.PartMaintenanceForm_Load);
+            // Starts with an empty table built from the part schema, so partTable is never null
+            // before the first load.
+            this.partTable = StartupChecks.ActiveStore.A(DataTableLoader.BuildSchema(StringTable.TK()));
+            this.isNewRecord = false;
+            this.isEditing = false;
+            this.tabPage = null;
+            this.InitializeComponent();
+            // tabPage is assigned only after InitializeComponent, and the page is linked back to
+            // this form so that its toolbar can route commands here.
+            this.tabPage = tabPage;
+            this.tabPage.Session = this;
+        }
+
+        private void DeleteButton_Click(object sender, EventArgs e)
+        {
+            SchemaNode node = new SchemaNode();
+            // Every action runs through the permission dialog first; when it returns false nothing
+            // else happens.
+            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.TK(), StringTable.tz(), this.tabPage.Title, true, true))
+            {
+                node.Reset();
+                node.Title = StartupChecks.DataSource;
+                node.Description = StartupChecks.SessionToken;
+                node.Note = StringTable.TK();
+                node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+                node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+                // A zero count means the code in the box no longer exists, so the fields are reset
+                // instead of attempting the delete.
+                if (Convert.ToDecimal(StartupChecks.ActiveStore.c(node)) == 0M)
+                {
+                    string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Ua(), StringTable.OM(), AppConfig.LastFileName);
+                    string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Ua(), StringTable.aXx(), AppConfig.LastFileName);
+                    MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    this.ClearFields();
+                    this.ScaleControlLayout().Text = StringTable.GetText4();
+                    this.ScaleControlLayout().Focus();
+                }
+                else
+                {
+                    string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Ua(), StringTable.tz(), AppConfig.LastFileName);
+                    string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Ua(), StringTable.aXY(), AppConfig.LastFileName);
+                    // The default button is No, so pressing Enter does not delete.
+                    if (MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                    {
+                        this.ScaleControlLayout().Focus();
+                    }
+                    else
+                    {
+                        // The delete targets the code held in partTable, which is the loaded
+                        // record, not the current text of the code box.
+                        string expression = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.partTable.Rows[0][StringTable.aXX()].ToString()) + StringTable.LoadString430();
+                        // The delete is wrapped between I() and e(DataSource) on the store, the
+                        // same bracketing used around the insert and update writes.
+                        StartupChecks.ActiveStore.I();
+                        StartupChecks.ActiveStore.e(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), expression);
+                        StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+                        this.ClearFields();
+                        this.ScaleControlLayout().Text = StringTable.GetText4();
+                        this.ScaleControlLayout().Focus();
+                    }
+                }
+            }
+        }
+
+        private void EditButton_Click(object sender, EventArgs e)
+        {
+            SchemaNode node = new SchemaNode();
+            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.TK(), StringTable.GetText101(), this.tabPage.Title, true, true))
+            {
+                node.Reset();
+                node.Title = StartupChecks.DataSource;
+                node.Description = StartupChecks.SessionToken;
+                node.Note = StringTable.TK();
+                node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+                node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+                // Edit rechecks that the code still exists before unlocking the description, since
+                // it may have been deleted since it was loaded.
+                if (Convert.ToDecimal(StartupChecks.ActiveStore.c(node)) == 0M)
+                {
+                    string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Uf(), StringTable.OM(), AppConfig.LastFileName);
+                    string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Uf(), StringTable.aXx(), AppConfig.LastFileName);
+                    MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    this.ClearFields();
+                    this.ScaleControlLayout().Text = StringTable.GetText4();
+                    this.ScaleControlLayout().Focus();
+                }
+                else
+                {
+                    // Captures the concurrency token of the loaded row so UpdateRecord can detect
+                    // a change made by another user before this save.
+                    this.originalToken = this.partTable.Rows[0][StringTable.KK()].ToString();
+                    // While editing, the code box and navigation are locked and only Save stays
+                    // armed, so the record being edited cannot change under the edit.
+                    this.ScaleControlLayout().SetEditable(false);
+                    this.GetSearchButton().Armed = false;
+                    this.ReadTextAppendEnabled().SetEditable(true);
+                    this.isEditing = true;
+                    this.ReadTextAppendEnabled().Focus();
+                    this.ReadIsScaled().Armed = false;
+                    this.CanDropFiles().Armed = false;
+                    this.GetEditButton().Armed = false;
+                    this.GetDeleteButton().Armed = false;
+                    this.GetNewButton().Armed = false;
+                    this.RunLayoutSequence().Armed = true;
+                    this.SetAlternateMenuEnabled(false);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Checks that the record still exists and is unchanged, asks for confirmation, then stamps
+        /// time, user and a new token and writes the row; returns the outcome for SaveButton_Click.
+        /// </summary>
+        private SaveOutcome UpdateRecord(object sender, EventArgs e)
+        {
+            SchemaNode node = new SchemaNode();
+            string token = StringTable.GetText4();
+            node.Reset();
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.SessionToken;
+            node.Note = StringTable.TK();
+            node.Name = StartupChecks.ActiveStore.B();
+            node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.partTable.Rows[0][StringTable.aXX()].ToString()) + StringTable.CachedString216();
+            node.Destination = StringTable.aXz();
+            // Rereads the record from the store rather than trusting partTable, because the token
+            // check below must see the current stored row.
+            DataTable table = StartupChecks.ActiveStore.D(node);
+            // No row for the stored part code means the record was deleted by someone else while
+            // it was being edited; the save fails instead of recreating it.
+            if (table.Rows.Count == 0)
+            {
+                string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.OM(), AppConfig.LastFileName);
+                string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.aXx(), AppConfig.LastFileName);
+                MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                return SaveOutcome.Failed;
+            }
+            // The stored token is compared with the one captured when editing began; a mismatch
+            // means another user saved this record in between, so the save is refused rather than
+            // overwriting their change.
+            if (Operators.CompareString(table.Rows[0][StringTable.KK()].ToString(), this.originalToken, false) != 0)
+            {
+                string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.OM(), AppConfig.LastFileName);
+                string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.axA(), AppConfig.LastFileName);
+                MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                return SaveOutcome.Failed;
+            }
+            string confirmCaption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.UK(), AppConfig.LastFileName);
+            string confirmMessage = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.Uk(), AppConfig.LastFileName);
+            // The default button is Cancel, so pressing Enter keeps the user in edit mode instead
+            // of saving or discarding by accident.
+            DialogResult result = MessageBox.Show(confirmMessage, confirmCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
+            if (result == DialogResult.Cancel)
+            {
+                return SaveOutcome.Cancelled;
+            }
+            if (result == DialogResult.No)
+            {
+                return SaveOutcome.Discarded;
+            }
+            DateTime now = StartupChecks.ActiveStore.j();
+            // A fresh token is written with every save, so any other session still holding the
+            // previous token will fail its own comparison and must reload.
+            token = Utilities.CreateToken();
+            this.partTable.Rows[0][StringTable.KL()] = now;
+            this.partTable.Rows[0][StringTable.Kl()] = AppConfig.AuthToken;
+            this.partTable.Rows[0][StringTable.KK()] = token;
+            StartupChecks.ActiveStore.I();
+            StartupChecks.ActiveStore.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), this.partTable);
+            StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+            return SaveOutcome.Saved;
+        }
+
+        private void NewButton_Click(object sender, EventArgs e)
+        {
+            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.TK(), StringTable.Ug(), this.tabPage.Title, true, true))
+            {
+                this.ClearFields();
+                this.isNewRecord = true;
+                // An empty token for a new record; InsertRecord stamps the real one.
+                this.originalToken = StringTable.GetText4();
+                this.ScaleControlLayout().Text = StringTable.GetText4();
+                this.ScaleControlLayout().Focus();
+            }
+        }
+
+        private void NextButton_Click(object sender, EventArgs e)
+        {
+            SchemaNode node = new SchemaNode();
+            node.Reset();
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.SessionToken;
+            node.Note = StringTable.TK();
+            // Next and Previous ask the store for the neighbouring code relative to the current
+            // text; an empty result means there is none in that direction.
+            node.Name = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+            node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString229() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+            node.Mapping = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+            node.Width = 0;
+            node.Precision = 1;
+            string str = StartupChecks.ActiveStore.b(node);
+            if (str.Trim().Length == 0)
+            {
+                string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.OM(), AppConfig.LastFileName);
+                string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.aXy(), AppConfig.LastFileName);
+                MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                this.ScaleControlLayout().Focus();
+                this.ScaleControlLayout().SelectionLength = 0;
+            }
+            else
+            {
+                this.ScaleControlLayout().Text = str;
+                this.ScaleControlLayout().Focus();
+                // Sends a key to the code box after setting its text so that the box's normal
+                // validation loads the selected record.
+                SendKeys.Send(StringTable.CachedString245());
+            }
+        }
+
+        private void PreviousButton_Click(object sender, EventArgs e)
+        {
+            SchemaNode node = new SchemaNode();
+            node.Reset();
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.SessionToken;
+            node.Note = StringTable.TK();
+            node.Name = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+            node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString228() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+            node.Mapping = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+            node.Width = 0;
+            node.Precision = 1;
+            string str = StartupChecks.ActiveStore.b(node);
+            if (str.Trim().Length == 0)
+            {
+                string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.OM(), AppConfig.LastFileName);
+                string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.aXZ(), AppConfig.LastFileName);
+                MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                this.ScaleControlLayout().Focus();
+                this.ScaleControlLayout().SelectionLength = 0;
+            }
+            else
+            {
+                this.ScaleControlLayout().Text = str;
+                this.ScaleControlLayout().Focus();
+                SendKeys.Send(StringTable.CachedString245());
+            }
+        }
+
+        private void SaveButton_Click(object sender, EventArgs e)
+        {
+            SaveOutcome outcome;
+            if (this.isNewRecord)
+            {
+                outcome = this.InsertRecord(sender, e);
+            }
+            else
+            {
+                outcome = this.UpdateRecord(sender, e);
+            }
+            // Saved, Discarded and Failed all leave edit mode and reload the shown code from the
+            // store, so the screen reflects what is stored and not the unsaved edits.
+            if (outcome == SaveOutcome.Saved)
+            {
+                this.isNewRecord = false;
+                this.isEditing = false;
+                // If the record cannot be reloaded, for example because it was deleted, the fields
+                // are cleared instead of showing stale data.
+                if (!this.LoadRecord(false))
+                {
+                    this.ClearFields();
+                    this.ScaleControlLayout().Text = StringTable.GetText4();
+                }
+                this.ScaleControlLayout().Focus();
+            }
+            else if ((outcome == SaveOutcome.Discarded) || (outcome == SaveOutcome.Failed))
+            {
+                this.isNewRecord = false;
+                this.isEditing = false;
+                if (!this.LoadRecord(false))
+                {
+                    this.ClearFields();
+                    this.ScaleControlLayout().Text = StringTable.GetText4();
+                }
+                this.ScaleControlLayout().Focus();
+            }
+            else if ((outcome == SaveOutcome.Cancelled) || (outcome == SaveOutcome.Retried))
+            {
+                this.ReadTextAppendEnabled().Focus();
+            }
+        }
+
+        /// <summary>
+        /// Rejects a code that already exists, asks for confirmation, then stamps time, user and
+        /// token and inserts the row.
+        /// </summary>
+        private SaveOutcome InsertRecord(object sender, EventArgs e)
+        {
+            SchemaNode node = new SchemaNode();
+            node.Reset();
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.SessionToken;
+            node.Note = StringTable.TK();
+            node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+            node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.partTable.Rows[0][StringTable.aXX()].ToString()) + StringTable.CachedString216();
+            // The duplicate check is repeated at save time because another user may have created
+            // the same code after ValidateNewPartCode accepted it.
+            if (Convert.ToDecimal(StartupChecks.ActiveStore.c(node)) > 0M)
+            {
+                string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Un(), StringTable.OM(), AppConfig.LastFileName);
+                string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Un(), StringTable.axa(), AppConfig.LastFileName);
+                MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                return SaveOutcome.Failed;
+            }
+            string confirmCaption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Un(), StringTable.UK(), AppConfig.LastFileName);
+            string confirmMessage = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Un(), StringTable.Uk(), AppConfig.LastFileName);
+            // Cancel is the default, as in UpdateRecord, so an accidental Enter neither saves nor
+            // discards the new record.
+            DialogResult result = MessageBox.Show(confirmMessage, confirmCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
+            if (result == DialogResult.Cancel)
+            {
+                return SaveOutcome.Cancelled;
+            }
+            if (result == DialogResult.No)
+            {
+                return SaveOutcome.Discarded;
+            }
+            DateTime now = StartupChecks.ActiveStore.j();
+            string token = Utilities.CreateToken();
+            this.partTable.Rows[0][StringTable.KL()] = now;
+            this.partTable.Rows[0][StringTable.Kl()] = AppConfig.AuthToken;
+            this.partTable.Rows[0][StringTable.KK()] = token;
+            StartupChecks.ActiveStore.I();
+            StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), this.partTable);
+            StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+            return SaveOutcome.Saved;
+        }
+
+        public override bool CanAcceptDrop()
+        {
+            // Closing or leaving first tries Save; if Save is still armed afterwards the edit is
+            // still open, so the drop or close is refused.
+            this.RunLayoutSequence().TryClick();
+            if (this.RunLayoutSequence().Armed)
+            {
+                return false;
+            }
+            return base.CanAcceptDrop();
+        }
+
+        private void PartMaintenanceForm_Load(object sender, EventArgs e)
+        {
+            // Without permission to open the screen, the tab that is currently selected is closed
+            // straight away.
+            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.TK(), StringTable.tU(), this.tabPage.Title, true, true))
+            {
+                base.ResetMenus();
+                MyServices.AppShell.I().c().A(MyServices.AppShell.I().c().B().SelectedTab);
+            }
+            else
+            {
+                this.EnableToolbarFlags();
+                this.ClearFields();
+                this.ScaleControlLayout().Focus();
+            }
+        }
+
+        private void SearchButton_Click(object sender, EventArgs e)
+        {
+            this.ShowSearchDialog();
+        }
+
+        private void PartCodeTextBox_Enter(object sender, EventArgs e)
+        {
+            this.UpdateButtonStates();
+        }
+
+        private void PartCodeTextBox_TextChanged(object sender, EventArgs e)
+        {
+            this.UpdateButtonStates();
+        }
+
+        private void PartCodeTextBox_Validated(object sender, EventArgs e)
+        {
+            this.UpdateButtonStates();
+        }
+
+        /// <summary>
+        /// Code validation runs only outside edit mode. A new record whose code has not yet been
+        /// accepted is checked for duplicates; otherwise the typed code is looked up.
+        /// </summary>
+        private void PartCodeTextBox_Validating(object sender, CancelEventArgs e)
+        {
+            if (this.isNewRecord)
+            {
+                if (!this.isEditing)
+                {
+                    this.ValidateNewPartCode(sender, e);
+                }
+            }
+            else if (!this.isEditing)
+            {
+                this.ValidateExistingPartCode(sender, e);
+            }
+        }
+
+        private void ValidateNewPartCode(object sender, CancelEventArgs e)
+        {
+            SchemaNode node = new SchemaNode();
+            // An empty code abandons the new record and returns to browse state.
+            if (this.ScaleControlLayout().Text.Length == 0)
+            {
+                this.ClearFields();
+                this.isNewRecord = false;
+            }
+            else
+            {
+                node.Reset();
+                node.Title = StartupChecks.DataSource;
+                node.Description = StartupChecks.SessionToken;
+                node.Note = StringTable.TK();
+                node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+                node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+                // A count above zero means the code already exists; the text is cleared and focus
+                // is held in the code box by cancelling validation.
+                if (Convert.ToDecimal(StartupChecks.ActiveStore.c(node)) > 0M)
+                {
+                    string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.axC(), StringTable.OM(), AppConfig.LastFileName);
+                    string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.axC(), StringTable.axa(), AppConfig.LastFileName);
+                    MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    this.ScaleControlLayout().Text = StringTable.GetText4();
+                    e.Cancel = true;
+                }
+                else
+                {
+                    // partTable becomes a single fresh row holding only the new code; the
+                    // description is filled in later by ParticularTextBox_Validating, and the
+                    // audit columns by InsertRecord.
+                    this.partTable.Clear();
+                    this.partTable.Rows.Add(new object[0]);
+                    this.partTable.Rows[0][StringTable.aXX()] = this.ScaleControlLayout().Text;
+                    this.ScaleControlLayout().SetEditable(false);
+                    this.GetSearchButton().Armed = false;
+                    this.ReadTextAppendEnabled().SetEditable(true);
+                    this.RunLayoutSequence().Armed = true;
+                    this.isEditing = true;
+                    this.ReadTextAppendEnabled().Focus();
+                }
+            }
+        }
+
+        private void ValidateExistingPartCode(object sender, CancelEventArgs e)
+        {
+            if (this.ScaleControlLayout().Text.Length == 0)
+            {
+                this.ClearFields();
+            }
+            else
+            {
+                bool unchanged;
+                // When exactly one row is loaded and the box still shows its code, no reload is
+                // needed; any other row count forces a lookup.
+                if (this.partTable.Rows.Count == 1)
+                {
+                    unchanged = Operators.CompareString(this.ScaleControlLayout().Text, this.partTable.Rows[0][StringTable.aXX()].ToString(), false) == 0;
+                }
+                else
+                {
+                    unchanged = false;
+                }
+                if (unchanged)
+                {
+                    return;
+                }
+                if (this.LoadRecord(true))
+                {
+                    return;
+                }
+                // The code was not found: the box is emptied and validation cancelled so focus
+                // stays in the code box.
+                this.ScaleControlLayout().Text = StringTable.GetText4();
+                this.ClearFields();
+                e.Cancel = true;
+            }
+        }
+
+        private void ParticularTextBox_Validating(object sender, CancelEventArgs e)
+        {
+            // Assumes partTable has a row at index 0; that row comes from LoadRecord or
+            // ValidateNewPartCode before the description box becomes editable.
+            this.partTable.Rows[0][StringTable.lv()] = this.ReadTextAppendEnabled().Text;
+        }
+
+        [DebuggerNonUserCode]
+        protected override void Dispose(bool disposing)
+        {
+            try
+            {
+                if (disposing && (this.components != null))
+                {
+                    this.components.Dispose();
+                }
+            }
+            finally
+            {
+                base.Dispose(disposing);
+            }
+        }
+
+        [DebuggerStepThrough]
+        private void InitializeComponent()
+        {
+            this.SetSearchButton(new ScalingButton());
+            this.SetNewButton(new ScalingButton());
+            this.SetEditButton(new ScalingButton());
+            this.SetDeleteButton(new ScalingButton());
+            this.SetNextButton(new ScalingButton());
+            this.SetPreviousButton(new ScalingButton());
+            this.SetPartCodeTextBox(new OverwriteTextBox());
+            this.SetPartCodeLabel(new ScaledLabel());
+            this.SetParticularTextBox(new OverwriteTextBox());
+            this.SetParticularLabel(new ScaledLabel());
+            this.SetSaveButton(new ScalingButton());
+            this.SuspendLayout();
+            this.GetSearchButton().Armed = true;
+            this.GetSearchButton().ScalingEnabled = true;
+            this.GetSearchButton().BackColor = Color.Transparent;
+            this.GetSearchButton().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.GetSearchButton().Image = AppResources.GetBitmap81();
+            this.GetSearchButton().HeightOffset = 0;
+            this.GetSearchButton().Location = new Point(0x12b, 0x16);
+            this.GetSearchButton().Margin = new Padding(2);
+            this.GetSearchButton().Name = StringTable.aXu();
+            this.GetSearchButton().LeftOffset = 0;
+            this.GetSearchButton().WidthOffset = 0;
+            this.GetSearchButton().Size = new Size(0x16, 0x16);
+            this.GetSearchButton().TabIndex = 0x3f;
+            this.GetSearchButton().TabStop = false;
+            this.GetSearchButton().ToolTipText = StringTable.GetText4();
+            this.GetSearchButton().UseVisualStyleBackColor = true;
+            this.GetNewButton().Armed = true;
+            this.GetNewButton().ScalingEnabled = true;
+            this.GetNewButton().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.GetNewButton().HeightOffset = 0;
+            this.GetNewButton().Location = new Point(0x3e5, 0x24f);
+            this.GetNewButton().Margin = new Padding(2, 0x1c, 2, 2);
+            this.GetNewButton().Name = StringTable.sY();
+            this.GetNewButton().LeftOffset = 200;
+            this.GetNewButton().WidthOffset = 0;
+            this.GetNewButton().Size = new Size(110, 0x18);
+            this.GetNewButton().TabIndex = 0x3e;
+            this.GetNewButton().TabStop = false;
+            this.GetNewButton().Text = StringTable.sy();
+            this.GetNewButton().ToolTipText = StringTable.GetText4();
+            this.GetNewButton().UseVisualStyleBackColor = true;
+            this.GetEditButton().Armed = true;
+            this.GetEditButton().ScalingEnabled = true;
+            this.GetEditButton().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.GetEditButton().HeightOffset = 0;
+            this.GetEditButton().Location = new Point(0x301, 0x24f);
+            this.GetEditButton().Margin = new Padding(2, 0x1c, 2, 2);
+            this.GetEditButton().Name = StringTable.sZ();
+            this.GetEditButton().LeftOffset = 200;
+            this.GetEditButton().WidthOffset = 0;
+            this.GetEditButton().Size = new Size(110, 0x18);
+            this.GetEditButton().TabIndex = 0x3d;
+            this.GetEditButton().TabStop = false;
+            this.GetEditButton().Text = StringTable.sz();
+            this.GetEditButton().ToolTipText = StringTable.GetText4();
+            this.GetEditButton().UseVisualStyleBackColor = true;
+            this.GetDeleteButton().Armed = true;
+            this.GetDeleteButton().ScalingEnabled = true;
+            this.GetDeleteButton().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.GetDeleteButton().HeightOffset = 0;
+            this.GetDeleteButton().Location = new Point(0x373, 0x24f);
+            this.GetDeleteButton().Margin = new Padding(2, 0x1c, 2, 2);
+            this.GetDeleteButton().Name = StringTable.TA();
+            this.GetDeleteButton().LeftOffset = 200;
+            this.GetDeleteButton().WidthOffset = 0;
+            this.GetDeleteButton().Size = new Size(110, 0x18);
+            this.GetDeleteButton().TabIndex = 0x3c;
+            this.GetDeleteButton().TabStop = false;
+            this.GetDeleteButton().Text = StringTable.Ta();
+            this.GetDeleteButton().ToolTipText = StringTable.GetText4();
+            this.GetDeleteButton().UseVisualStyleBackColor = true;
+            this.CanDropFiles().Armed = true;
+            this.CanDropFiles().ScalingEnabled = true;
+            this.CanDropFiles().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.CanDropFiles().HeightOffset = 0;
+            this.CanDropFiles().Location = new Point(0x7d, 0x24f);
+            this.CanDropFiles().Margin = new Padding(2, 0x1c, 2, 2);
+            this.CanDropFiles().Name = StringTable.TB();
+            this.CanDropFiles().LeftOffset = 0;
+            this.CanDropFiles().WidthOffset = 0;
+            this.CanDropFiles().Size = new Size(110, 0x18);
+            this.CanDropFiles().TabIndex = 0x3b;
+            this.CanDropFiles().TabStop = false;
+            this.CanDropFiles().Text = StringTable.Tb();
+            this.CanDropFiles().ToolTipText = StringTable.GetText4();
+            this.CanDropFiles().UseVisualStyleBackColor = true;
+            this.ReadIsScaled().Armed = true;
+            this.ReadIsScaled().ScalingEnabled = true;
+            this.ReadIsScaled().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.ReadIsScaled().HeightOffset = 0;
+            this.ReadIsScaled().Location = new Point(11, 0x24f);
+            this.ReadIsScaled().Margin = new Padding(2, 0x1c, 2, 2);
+            this.ReadIsScaled().Name = StringTable.TC();
+            this.ReadIsScaled().LeftOffset = 0;
+            this.ReadIsScaled().WidthOffset = 0;
+            this.ReadIsScaled().Size = new Size(110, 0x18);
+            this.ReadIsScaled().TabIndex = 0x3a;
+            this.ReadIsScaled().TabStop = false;
+            this.ReadIsScaled().Text = StringTable.Tc();
+            this.ReadIsScaled().ToolTipText = StringTable.GetText4();
+            this.ReadIsScaled().UseVisualStyleBackColor = true;
+            this.ScaleControlLayout().SetEditable(true);
+            this.ScaleControlLayout().BackColor = SystemColors.Window;
+            this.ScaleControlLayout().SetDefaultBackColor(SystemColors.Window);
+            this.ScaleControlLayout().SetReadOnlyBackColor(Color.FromArgb(0xff, 0xff, 0xd0));
+            this.ScaleControlLayout().CharacterCasing = CharacterCasing.Upper;
+            this.ScaleControlLayout().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.ScaleControlLayout().ForeColor = SystemColors.WindowText;
+            this.ScaleControlLayout().SetDefaultForeColor(SystemColors.WindowText);
+            this.ScaleControlLayout().SetReadOnlyForeColor(SystemColors.WindowText);
+            this.ScaleControlLayout().SetChangedSinceEnter(false);
+            this.ScaleControlLayout().SetCursorPosition(0);
+            this.ScaleControlLayout().Location = new Point(0xaf, 0x16);
+            this.ScaleControlLayout().Margin = new Padding(2);
+            this.ScaleControlLayout().MaxLength = 12;
+            this.ScaleControlLayout().Name = StringTable.aXV();
+            this.ScaleControlLayout().SetLastSelectionStart(0);
+            this.ScaleControlLayout().SetLastSelectionLength(0);
+            this.ScaleControlLayout().Size = new Size(120, 0x16);
+            this.ScaleControlLayout().TabIndex = 0x26;
+            this.ScaleControlLayout().SetStoredTag(StringTable.GetText4());
+            this.ScaleControlLayout().WordWrap = false;
+            this.ResetMenus().SetAppendTitleSuffix(true);
+            this.ResetMenus().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.ResetMenus().Location = new Point(11, 0x19);
+            this.ResetMenus().Margin = new Padding(2);
+            this.ResetMenus().Name = StringTable.aXv();
+            this.ResetMenus().SetLeftOffset(0);
+            this.ResetMenus().SetWidthOffset(0);
+            this.ResetMenus().Size = new Size(160, 0x16);
+            this.ResetMenus().TabIndex = 0x25;
+            this.ResetMenus().Text = StringTable.aXW();
+            this.ResetMenus().SetHintText(StringTable.GetText4());
+            this.ReadTextAppendEnabled().SetEditable(true);
+            this.ReadTextAppendEnabled().BackColor = SystemColors.Window;
+            this.ReadTextAppendEnabled().SetDefaultBackColor(SystemColors.Window);
+            this.ReadTextAppendEnabled().SetReadOnlyBackColor(Color.FromArgb(0xff, 0xff, 0xd0));
+            this.ReadTextAppendEnabled().CharacterCasing = CharacterCasing.Upper;
+            this.ReadTextAppendEnabled().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.ReadTextAppendEnabled().ForeColor = SystemColors.WindowText;
+            this.ReadTextAppendEnabled().SetDefaultForeColor(SystemColors.WindowText);
+            this.ReadTextAppendEnabled().SetReadOnlyForeColor(SystemColors.WindowText);
+            this.ReadTextAppendEnabled().SetChangedSinceEnter(false);
+            this.ReadTextAppendEnabled().SetCursorPosition(0);
+            this.ReadTextAppendEnabled().Location = new Point(0xaf, 0x34);
+            this.ReadTextAppendEnabled().Margin = new Padding(2);
+            this.ReadTextAppendEnabled().MaxLength = 120;
+            this.ReadTextAppendEnabled().Name = StringTable.TP();
+            this.ReadTextAppendEnabled().SetLastSelectionStart(0);
+            this.ReadTextAppendEnabled().SetLastSelectionLength(0);
+            this.ReadTextAppendEnabled().Size = new Size(500, 0x16);
+            this.ReadTextAppendEnabled().TabIndex = 0x24;
+            this.ReadTextAppendEnabled().SetStoredTag(StringTable.GetText4());
+            this.ReadTextAppendEnabled().WordWrap = false;
+            this.ReadFileFilter().SetAppendTitleSuffix(true);
+            this.ReadFileFilter().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.ReadFileFilter().Location = new Point(11, 0x37);
+            this.ReadFileFilter().Margin = new Padding(2);
+            this.ReadFileFilter().Name = StringTable.Tp();
+            this.ReadFileFilter().SetLeftOffset(0);
+            this.ReadFileFilter().SetWidthOffset(0);
+            this.ReadFileFilter().Size = new Size(160, 0x16);
+            this.ReadFileFilter().TabIndex = 0x23;
+            this.ReadFileFilter().Text = StringTable.TQ();
+            this.ReadFileFilter().SetHintText(StringTable.GetText4());
+            this.RunLayoutSequence().Armed = true;
+            this.RunLayoutSequence().ScalingEnabled = true;
+            this.RunLayoutSequence().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.RunLayoutSequence().HeightOffset = 0;
+            this.RunLayoutSequence().Location = new Point(0x457, 0x24f);
+            this.RunLayoutSequence().Margin = new Padding(2, 0x1c, 2, 2);
+            this.RunLayoutSequence().Name = StringTable.Te();
+            this.RunLayoutSequence().LeftOffset = 200;
+            this.RunLayoutSequence().WidthOffset = 0;
+            this.RunLayoutSequence().Size = new Size(110, 0x18);
+            this.RunLayoutSequence().TabIndex = 0x21;
+            this.RunLayoutSequence().TabStop = false;
+            this.RunLayoutSequence().Text = StringTable.TF();
+            this.RunLayoutSequence().ToolTipText = StringTable.GetText4();
+            this.RunLayoutSequence().UseVisualStyleBackColor = true;
+            Control[] controlArray = new Control[]
+            {
+                this.GetSearchButton(),
+                this.GetNewButton(),
+                this.GetEditButton(),
+                this.GetDeleteButton(),
+                this.CanDropFiles(),
+                this.ReadIsScaled(),
+                this.ScaleControlLayout(),
+                this.ResetMenus(),
+                this.ReadTextAppendEnabled(),
+                this.ReadFileFilter(),
+                this.RunLayoutSequence()
+            };
+            this.Controls.AddRange(controlArray);
+            this.Name = StringTable.aXw();
+            this.Padding = new Padding(9);
+            this.WriteStoredOffsetY(200);
+            this.Size = new Size(0x4d0, 0x272);
+            this.ResumeLayout(false);
+        }
+
+        [SpecialName]
+        internal virtual ScalingButton RunLayoutSequence()
+        {
+            return this.buttonSave;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized), SpecialName]
+        internal virtual void SetSaveButton(ScalingButton value)
+        {
+            EventHandler handler = new EventHandler(this.SaveButton_Click);
+            if (this.buttonSave != null)
+            {
+                this.buttonSave.Click -= handler;
+            }
+            this.buttonSave = value;
+            if (this.buttonSave != null)
+            {
+                this.buttonSave.Click += handler;
+            }
+        }
+
+        [SpecialName]
+        internal virtual ScaledLabel ReadFileFilter()
+        {
+            return this.labelParticular;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized), SpecialName]
+        internal virtual void SetParticularLabel(ScaledLabel value)
+        {
+            this.labelParticular = value;
+        }
+
+        [SpecialName]
+        internal virtual OverwriteTextBox ReadTextAppendEnabled()
+        {
+            return this.textBoxParticular;
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetParticularTextBox(OverwriteTextBox value)
+        {
+            CancelEventHandler handler = new CancelEventHandler(this.ParticularTextBox_Validating);
+            if (this.textBoxParticular != null)
+            {
+                this.textBoxParticular.Validating -= handler;
+            }
+            this.textBoxParticular = value;
+            if (this.textBoxParticular != null)
+            {
+                this.textBoxParticular.Validating += handler;
+            }
+        }
+
+        [SpecialName]
+        internal virtual ScaledLabel ResetMenus()
+        {
+            return this.labelPartCode;
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetPartCodeLabel(ScaledLabel value)
+        {
+            this.labelPartCode = value;
+        }
+
+        [SpecialName]
+        internal virtual ScalingButton CanDropFiles()
+        {
+            return this.buttonNext;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized), SpecialName]
+        internal virtual void SetNextButton(ScalingButton value)
+        {
+            EventHandler handler = new EventHandler(this.NextButton_Click);
+            if (this.buttonNext != null)
+            {
+                this.buttonNext.Click -= handler;
+            }
+            this.buttonNext = value;
+            if (this.buttonNext != null)
+            {
+                this.buttonNext.Click += handler;
+            }
+        }
+
+        [SpecialName]
+        internal virtual ScalingButton ReadIsScaled()
+        {
+            return this.buttonPrevious;
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetPreviousButton(ScalingButton value)
+        {
+            EventHandler handler = new EventHandler(this.PreviousButton_Click);
+            if (this.buttonPrevious != null)
+            {
+                this.buttonPrevious.Click -= handler;
+            }
+            this.buttonPrevious = value;
+            if (this.buttonPrevious != null)
+            {
+                this.buttonPrevious.Click += handler;
+            }
+        }
+
+        [SpecialName]
+        internal virtual ScalingButton GetEditButton()
+        {
+            return this.buttonEdit;
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetEditButton(ScalingButton value)
+        {
+            EventHandler handler = new EventHandler(this.EditButton_Click);
+            if (this.buttonEdit != null)
+            {
+                this.buttonEdit.Click -= handler;
+            }
+            this.buttonEdit = value;
+            if (this.buttonEdit != null)
+            {
+                this.buttonEdit.Click += handler;
+            }
+        }
+
+        [SpecialName]
+        internal virtual ScalingButton GetDeleteButton()
+        {
+            return this.buttonDelete;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized), SpecialName]
+        internal virtual void SetDeleteButton(ScalingButton value)
+        {
+            EventHandler handler = new EventHandler(this.DeleteButton_Click);
+            if (this.buttonDelete != null)
+            {
+                this.buttonDelete.Click -= handler;
+            }
+            this.buttonDelete = value;
+            if (this.buttonDelete != null)
+            {
+                this.buttonDelete.Click += handler;
+            }
+        }
+
+        [SpecialName]
+        internal virtual ScalingButton GetNewButton()
+        {
+            return this.buttonNew;
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetNewButton(ScalingButton value)
+        {
+            EventHandler handler = new EventHandler(this.NewButton_Click);
+            if (this.buttonNew != null)
+            {
+                this.buttonNew.Click -= handler;
+            }
+            this.buttonNew = value;
+            if (this.buttonNew != null)
+            {
+                this.buttonNew.Click += handler;
+            }
+        }
+
+        [SpecialName]
+        internal virtual ScalingButton GetSearchButton()
+        {
+            return this.buttonSearchPartCode;
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.Synchronized)]
+        internal virtual void SetSearchButton(ScalingButton value)
+        {
+            EventHandler handler = new EventHandler(this.SearchButton_Click);
+            if (this.buttonSearchPartCode != null)
+            {
+                this.buttonSearchPartCode.Click -= handler;
+            }
+            this.buttonSearchPartCode = value;
+            if (this.buttonSearchPartCode != null)
+            {
+                this.buttonSearchPartCode.Click += handler;
+            }
+        }
+
+        [SpecialName]
+        internal virtual OverwriteTextBox ScaleControlLayout()
+        {
+            return this.textBoxPartCode;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized), SpecialName]
+        internal virtual void SetPartCodeTextBox(OverwriteTextBox value)
+        {
+            EventHandler handler = new EventHandler(this.PartCodeTextBox_Enter);
+            KeyPressEventHandler handler2 = new KeyPressEventHandler(this.PartCodeTextBox_KeyPress);
+            EventHandler handler3 = new EventHandler(this.PartCodeTextBox_TextChanged);
+            EventHandler handler4 = new EventHandler(this.PartCodeTextBox_Validated);
+            CancelEventHandler handler5 = new CancelEventHandler(this.PartCodeTextBox_Validating);
+            if (this.textBoxPartCode != null)
+            {
+                this.textBoxPartCode.Enter -= handler;
+                this.textBoxPartCode.KeyPress -= handler2;
+                this.textBoxPartCode.TextChanged -= handler3;
+                this.textBoxPartCode.Validated -= handler4;
+                this.textBoxPartCode.Validating -= handler5;
+            }
+            this.textBoxPartCode = value;
+            if (this.textBoxPartCode != null)
+            {
+                this.textBoxPartCode.Enter += handler;
+                this.textBoxPartCode.KeyPress += handler2;
+                this.textBoxPartCode.TextChanged += handler3;
+                this.textBoxPartCode.Validated += handler4;
+                this.textBoxPartCode.Validating += handler5;
+            }
+        }
+
+        /// <summary>
+        /// Maps toolbar flags to buttons. TryClick is used, so a button that is not armed ignores
+        /// the request.
+        /// </summary>
+        public override void OnSettingsApplied(CustomTabPage.TabPageFlag flag)
+        {
+            switch (flag)
+            {
+                case CustomTabPage.TabPageFlag.Slot7:
+                    this.GetEditButton().TryClick();
+                    return;
+
+                case CustomTabPage.TabPageFlag.Slot8:
+                    this.GetDeleteButton().TryClick();
+                    return;
+
+                case CustomTabPage.TabPageFlag.Slot9:
+                    this.GetNewButton().TryClick();
+                    return;
+
+                case CustomTabPage.TabPageFlag.Slot10:
+                    this.RunLayoutSequence().TryClick();
+                    return;
+
+                case CustomTabPage.TabPageFlag.Slot16:
+                    this.ReadIsScaled().TryClick();
+                    return;
+
+                case CustomTabPage.TabPageFlag.Slot17:
+                    this.CanDropFiles().TryClick();
+                    return;
+            }
+        }
+
+        private void EnableToolbarFlags()
+        {
+            this.tabPage.SetFlag(CustomTabPage.TabPageFlag.Slot16, true);
+            this.tabPage.SetFlag(CustomTabPage.TabPageFlag.Slot17, true);
+            this.tabPage.SetFlag(CustomTabPage.TabPageFlag.Slot7, true);
+            this.tabPage.SetFlag(CustomTabPage.TabPageFlag.Slot8, true);
+            this.tabPage.SetFlag(CustomTabPage.TabPageFlag.Slot9, true);
+            this.tabPage.SetFlag(CustomTabPage.TabPageFlag.Slot10, true);
+        }
+
+        /// <summary>
+        /// Returns to code entry. The description is cleared and locked, but partTable is kept, so
+        /// later validation still compares against the last loaded row.
+        /// </summary>
+        private void ClearFields()
+        {
+            this.ReadTextAppendEnabled().Text = StringTable.GetText4();
+            this.ScaleControlLayout().SetEditable(true);
+            this.GetSearchButton().Armed = true;
+            this.ReadTextAppendEnabled().SetEditable(false);
+        }
+
+        /// <summary>
+        /// Loads the record matching the code box into partTable and the description box, and
+        /// resets controls to browse state. Returns false when no row matches, with a message only
+        /// if showMessage is true.
+        /// </summary>
+        private bool LoadRecord(bool showMessage)
+        {
+            bool found;
+            SchemaNode node = new SchemaNode();
+            this.ScaleControlLayout().SetEditable(true);
+            this.GetSearchButton().Armed = true;
+            this.ReadTextAppendEnabled().SetEditable(false);
+            node.Reset();
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.SessionToken;
+            node.Note = StringTable.TK();
+            node.Name = StartupChecks.ActiveStore.B();
+            node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+            node.Destination = StringTable.axB();
+            // partTable is replaced here, so any unsaved values in the previous table are dropped.
+            this.partTable = StartupChecks.ActiveStore.D(node);
+            if (this.partTable.Rows.Count == 0)
+            {
+                if (showMessage)
+                {
+                    string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Us(), StringTable.OM(), AppConfig.LastFileName);
+                    string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Us(), StringTable.axb(), AppConfig.LastFileName);
+                    MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                }
+                found = false;
+            }
+            else
+            {
+                this.ReadTextAppendEnabled().Text = this.partTable.Rows[0][StringTable.lv()].ToString();
+                found = true;
+            }
+            return found;
+        }
+
+        private void ShowSearchDialog()
+        {
+            PartSearchDialog dialog = new PartSearchDialog();
+            if (dialog.ShowDialog() == DialogResult.Cancel)
+            {
+                dialog.Close();
+                this.ScaleControlLayout().Focus();
+                this.ScaleControlLayout().SelectionLength = 0;
+            }
+            else
+            {
+                this.ScaleControlLayout().Text = dialog.PartCode;
+                dialog.Close();
+                this.ScaleControlLayout().Focus();
+                // Same as in Next and Previous: the sent key makes the code box validate and load
+                // the chosen code.
+                SendKeys.Send(StringTable.CachedString245());
+            }
+        }
+
+        private void PartCodeTextBox_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Escape in the code box opens the search dialog and is marked handled so it does not
+            // reach the form.
+            if (e.KeyChar == '\x001b')
+            {
+                this.ShowSearchDialog();
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// Sets which buttons are armed from the mode. A pending new code locks everything; an
+        /// empty box allows only Search and New; a code typed but not yet validated allows only
+        /// Search; a loaded record enables browsing, Edit, Delete and New. Nothing changes while
+        /// editing.
+        /// </summary>
+        private void UpdateButtonStates()
+        {
+            if (this.isNewRecord && !this.isEditing)
+            {
+                this.GetSearchButton().Armed = false;
+                this.ReadIsScaled().Armed = false;
+                this.CanDropFiles().Armed = false;
+                this.GetEditButton().Armed = false;
+                this.GetDeleteButton().Armed = false;
+                this.GetNewButton().Armed = false;
+                this.RunLayoutSequence().Armed = false;
+                this.SetAlternateMenuEnabled(false);
+            }
+            else if (!this.isEditing)
+            {
+                if (this.ScaleControlLayout().Text.Length == 0)
+                {
+                    this.GetSearchButton().Armed = true;
+                    this.ReadIsScaled().Armed = false;
+                    this.CanDropFiles().Armed = false;
+                    this.GetEditButton().Armed = false;
+                    this.GetDeleteButton().Armed = false;
+                    this.GetNewButton().Armed = true;
+                    this.RunLayoutSequence().Armed = false;
+                    this.SetAlternateMenuEnabled(false);
+                }
+                else if (this.ScaleControlLayout().IsDirty() && !this.ScaleControlLayout().IsTextSetByCode())
+                {
+                    this.GetSearchButton().Armed = true;
+                    this.ReadIsScaled().Armed = false;
+                    this.CanDropFiles().Armed = false;
+                    this.GetEditButton().Armed = false;
+                    this.GetDeleteButton().Armed = false;
+                    this.GetNewButton().Armed = false;
+                    this.RunLayoutSequence().Armed = false;
+                    this.SetAlternateMenuEnabled(false);
+                }
+                else
+                {
+                    this.GetSearchButton().Armed = true;
+                    this.ReadIsScaled().Armed = true;
+                    this.CanDropFiles().Armed = true;
+                    this.GetEditButton().Armed = true;
+                    this.GetDeleteButton().Armed = true;
+                    this.GetNewButton().Armed = true;
+                    this.RunLayoutSequence().Armed = false;
+                    this.SetAlternateMenuEnabled(true);
+                }
+            }
+        }
+    }
+}
