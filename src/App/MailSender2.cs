@@ -16,7 +16,7 @@ namespace App
 	/// Collects message settings through setters, then Send builds and transmits the message in one
 	/// step and clears the collected state.
 	/// </summary>
-	public class MailSender2
+	public class MailSender
 	{
 		private string host;
 
@@ -74,7 +74,7 @@ namespace App
 			this.isHtml = value;
 		}
 
-		public MailSender2()
+		public MailSender()
 		{
 				this.host = Localization.StringTable.GetText4();
 				this.port = 25;
@@ -244,6 +244,10 @@ namespace App
 		{
 			this.senderName = value;
 		}
+
+		public void AddRecipient(string address, string name) { this.AddTo(address, name); }
+		public void SetFromAddress(string value) { this.SetSenderAddress(value); }
+		public void SetFromName(string value) { this.SetSenderName(value); }
 
 		public void SetSubject(string value)
 		{
@@ -436,7 +440,7 @@ namespace App
 			text = text + Localization.StringTable.LoadString567();
 			// The sections are appended in a fixed order and the markup must stay balanced across
 			// them, so they cannot be reordered independently.
-			text = text + MailSender2.WrapInFontTag(Localization.StringTable.LoadString568(), 9);
+			text = text + MailSender.WrapInFontTag(Localization.StringTable.LoadString568(), 9);
 			text = text + Localization.StringTable.LoadString569();
 			text = text + Localization.StringTable.LoadString570();
 			text = text + Localization.StringTable.LoadString571();
@@ -450,9 +454,9 @@ namespace App
 			text = text + Localization.StringTable.LoadString571();
 			text = text + Localization.StringTable.LoadString565();
 			text = text + Localization.StringTable.LoadString566();
-			text += MailSender2.WrapInParagraph(Localization.StringTable.LoadString574(), 12);
-			text += MailSender2.WrapInParagraph(Localization.StringTable.LoadString575(), 12);
-			text += MailSender2.WrapInParagraph(Localization.StringTable.LoadString576(), 12);
+			text += MailSender.WrapInParagraph(Localization.StringTable.LoadString574(), 12);
+			text += MailSender.WrapInParagraph(Localization.StringTable.LoadString575(), 12);
+			text += MailSender.WrapInParagraph(Localization.StringTable.LoadString576(), 12);
 			text = text + Localization.StringTable.LoadString570();
 			text = text + Localization.StringTable.LoadString571();
 			text = text + Localization.StringTable.LoadString565();
@@ -461,7 +465,7 @@ namespace App
 			text = text + Localization.StringTable.LoadString571();
 			text = text + Localization.StringTable.LoadString565();
 			text = text + Localization.StringTable.LoadString578();
-			text += MailSender2.WrapInParagraph(Localization.StringTable.LoadString579(), 10);
+			text += MailSender.WrapInParagraph(Localization.StringTable.LoadString579(), 10);
 			text = text + Localization.StringTable.LoadString570();
 			text = text + Localization.StringTable.LoadString571();
 			text = text + Localization.StringTable.LoadString565();
@@ -474,7 +478,7 @@ namespace App
 			text = text + Localization.StringTable.LoadString571();
 			text = text + Localization.StringTable.LoadString565();
 			text = text + Localization.StringTable.LoadString582();
-			text += MailSender2.WrapInParagraph(Localization.StringTable.LoadString583(), 9);
+			text += MailSender.WrapInParagraph(Localization.StringTable.LoadString583(), 9);
 			text = text + Localization.StringTable.LoadString570();
 			text = text + Localization.StringTable.LoadString571();
 			text = text + Localization.StringTable.LoadString584();
@@ -510,7 +514,7 @@ namespace App
 		/// </summary>
 		public static string WrapInParagraph(string text, int size)
 		{
-			string result = Localization.StringTable.LoadString591() + MailSender2.WrapInFontTag(text, size) + Localization.StringTable.LoadString569();
+			string result = Localization.StringTable.LoadString591() + MailSender.WrapInFontTag(text, size) + Localization.StringTable.LoadString569();
 			return result;
 		}
 	}

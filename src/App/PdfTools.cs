@@ -192,14 +192,14 @@ namespace App
 		        // CERTIFIED_NO_CHANGES_ALLOWED means any later change to the file breaks the
 		        // certification.
 		        signApperance.CertificationLevel = iTextSharp.text.pdf.PdfSignatureAppearance.CERTIFIED_NO_CHANGES_ALLOWED;
-		        signApperance.SignatureRenderingMode = iTextSharp.text.pdf.PdfSignatureAppearance.RenderingMode.GRAPHIC;
+		        signApperance.Render = iTextSharp.text.pdf.PdfSignatureAppearance.SignatureRender.GraphicAndDescription;
 
 				//秘密キー
 				System.IO.FileStream pfxStream;
 				pfxStream = System.IO.File.OpenRead(pfxPath);
 		        try
 		        {
-		            var pfxFile = new Org.BouncyCastle.Pkcs.Pkcs12Store(pfxStream, pfxPwd.ToCharArray());
+		            var pfxFile = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build(); pfxFile.Load(pfxStream, pfxPwd.ToCharArray());
 		            var alias = default(string);
 		            // Only the first alias in the key file is used; if the store is empty, alias
 		            // stays null.
@@ -213,7 +213,7 @@ namespace App
 		            var signature = new iTextSharp.text.pdf.security.PrivateKeySignature(pfxFile.GetKey(alias).Key, StringTable.LoadString453());
 		            // No CRL, OCSP or timestamp client is passed; 0 lets iTextSharp choose how
 		            // much space to reserve for the signature.
-		            iTextSharp.text.pdf.security.MakeSignature.SignDetached(signApperance, signature, certificateChain, null, null, null, 0, iTextSharp.text.pdf.security.CryptoStandard.CADES);
+		            iTextSharp.text.pdf.security.MakeSignature.SignDetached(signApperance, signature, certificateChain, null, null, null, 0, iTextSharp.text.pdf.security.CryptoStandard.Cades);
 		        }
 		        finally
 		        {
@@ -352,14 +352,14 @@ namespace App
 		            signApperance.SetVisibleSignature(new iTextSharp.text.Rectangle(options.PositionX, 842 - options.PositionTop - options.Height, options.PositionX + options.Width, 842 - options.PositionTop), 1, options.FieldName);
 		            signApperance.SignatureGraphic = iTextSharp.text.Image.GetInstance(options.SignatureImagePath);
 		            signApperance.CertificationLevel = iTextSharp.text.pdf.PdfSignatureAppearance.CERTIFIED_NO_CHANGES_ALLOWED;
-		            signApperance.SignatureRenderingMode = iTextSharp.text.pdf.PdfSignatureAppearance.RenderingMode.GRAPHIC;
+		            signApperance.Render = iTextSharp.text.pdf.PdfSignatureAppearance.SignatureRender.GraphicAndDescription;
 		        }
 
 		        System.IO.FileStream FileStream;
 		        FileStream = System.IO.File.OpenRead(options.CertificatePath);
 		        try
 		        {
-		            var pfxFile = new Org.BouncyCastle.Pkcs.Pkcs12Store(FileStream, options.Password.ToCharArray());
+		            var pfxFile = new Org.BouncyCastle.Pkcs.Pkcs12StoreBuilder().Build(); pfxFile.Load(FileStream, options.Password.ToCharArray());
 		            var alias = default(string);
 		            foreach (var current in pfxFile.Aliases)
 		            {
@@ -370,7 +370,7 @@ namespace App
 		            var signature = new iTextSharp.text.pdf.security.PrivateKeySignature(pfxFile.GetKey(alias).Key, StringTable.LoadString453());
 		            // Unlike SignPdfWithCertificate, this adds a timestamp from a TSA client, so
 		            // signing needs network access to that service.
-		            iTextSharp.text.pdf.security.MakeSignature.SignDetached(signApperance, signature, certificateChain, null, null, new iTextSharp.text.pdf.security.TSAClientBouncyCastle(StringTable.LoadString454()), 0, iTextSharp.text.pdf.security.CryptoStandard.CADES);
+		            iTextSharp.text.pdf.security.MakeSignature.SignDetached(signApperance, signature, certificateChain, null, null, new iTextSharp.text.pdf.TsaClientBouncyCastle(StringTable.LoadString454()), 0, iTextSharp.text.pdf.security.CryptoStandard.Cades);
 		        }
 		        finally
 		        {

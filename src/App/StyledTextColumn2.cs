@@ -52,19 +52,13 @@ namespace App
             this.Width = 100;
         }
 
-        public DataGridViewContentAlignment CellAlignment
-        {
-            get { return this.cellAlignment; }
-            set { this.cellAlignment = value; }
-        }
+        public DataGridViewContentAlignment CellAlignment() { return this.cellAlignment; }
 
-        public bool UseSystemColors
-        {
-            get { return this.useSystemColors; }
-            // Switches DefaultCellStyle between the normal and highlight colour pairs; true
-            // selects the normal pair.
-            set
-            {
+        public void CellAlignment(DataGridViewContentAlignment value) { this.cellAlignment = value; }
+
+        public bool UseSystemColors() { return this.useSystemColors; }
+
+        public void UseSystemColors(bool value) {
                 this.useSystemColors = value;
                 if (this.useSystemColors)
                 {
@@ -77,49 +71,36 @@ namespace App
                     this.DefaultCellStyle.ForeColor = this.highlightForeColor;
                 }
             }
-        }
 
-        public bool AllowEditing
-        {
-            get { return this.allowEditing; }
-            set { this.allowEditing = value; }
-        }
+        public bool AllowEditing() { return this.allowEditing; }
 
-        public Color NormalBackColor
-        {
-            get { return this.normalBackColor; }
-            set
-            {
+        public void AllowEditing(bool value) { this.allowEditing = value; }
+
+        public Color NormalBackColor() { return this.normalBackColor; }
+
+        public void NormalBackColor(Color value) {
                 this.normalBackColor = value;
                 // Writes the back colour straight to the style even when highlight colours are
                 // active, so setting it can override the UseSystemColors choice until
                 // UseSystemColors is set again.
                 this.DefaultCellStyle.BackColor = this.normalBackColor;
             }
-        }
 
-        public Color HighlightBackColor
-        {
-            get { return this.highlightBackColor; }
-            set
-            {
+        public Color HighlightBackColor() { return this.highlightBackColor; }
+
+        public void HighlightBackColor(Color value) {
                 this.highlightBackColor = value;
                 // Likewise applied unconditionally, whatever UseSystemColors currently is.
                 this.DefaultCellStyle.BackColor = this.highlightBackColor;
             }
-        }
 
-        public CharacterCasing InputCasing
-        {
-            get { return this.inputCasing; }
-            set { this.inputCasing = value; }
-        }
+        public CharacterCasing InputCasing() { return this.inputCasing; }
 
-        public string FormatName
-        {
-            get { return this.formatName; }
-            set
-            {
+        public void InputCasing(CharacterCasing value) { this.inputCasing = value; }
+
+        public string FormatName() { return this.formatName; }
+
+        public void FormatName(string value) {
                 // Only two format names are accepted, compared case-sensitively after
                 // upper-casing; any other value, including an empty string, resets to the default
                 // format. A null value throws here.
@@ -135,13 +116,10 @@ namespace App
                     this.formatName = Localization.StringTable.CachedString320();
                 }
             }
-        }
 
-        public Color NormalForeColor
-        {
-            get { return this.normalForeColor; }
-            set
-            {
+        public Color NormalForeColor() { return this.normalForeColor; }
+
+        public void NormalForeColor(Color value) {
                 this.normalForeColor = value;
                 // Fore colours, unlike back colours, only reach the style when their pair is the
                 // active one.
@@ -150,26 +128,20 @@ namespace App
                     this.DefaultCellStyle.ForeColor = this.normalForeColor;
                 }
             }
-        }
 
-        public Color HighlightForeColor
-        {
-            get { return this.highlightForeColor; }
-            set
-            {
+        public Color HighlightForeColor() { return this.highlightForeColor; }
+
+        public void HighlightForeColor(Color value) {
                 this.highlightForeColor = value;
                 if (!this.useSystemColors)
                 {
                     this.DefaultCellStyle.ForeColor = this.highlightForeColor;
                 }
             }
-        }
 
-        public bool IsReadOnly
-        {
-            get { return this.isReadOnly; }
-            set { this.isReadOnly = value; }
-        }
+        public bool IsReadOnly() { return this.isReadOnly; }
+
+        public void IsReadOnly(bool value) { this.isReadOnly = value; }
 
         /// <summary>
         /// Goes through the property setters, so the style ends with the highlight back colour and
@@ -183,10 +155,8 @@ namespace App
             this.HighlightForeColor = SystemColors.WindowText;
         }
 
-        public int MaxInputLength
-        {
-            get { return this.maxInputLength; }
-            set { this.maxInputLength = value; }
-        }
+        public int MaxInputLength() { return this.maxInputLength; }
+
+        public void MaxInputLength(int value) { this.maxInputLength = value; }
     }
 }

@@ -390,6 +390,10 @@ namespace Branches
 			return result;
 		}
 
+		// The report titles read the same text as GetSelectionText or c.
+		public string GetSelectionText() { return ApplyScaling(); }
+		public string c() { return ApplyScaling(); }
+
 		/// <summary>
 		/// One entry per ticked box: the trimmed description, then a separator, then the trimmed
 		/// code. The array is cut to the number of ticked boxes, so it has length 0 when none are
@@ -459,6 +463,7 @@ namespace Branches
 			}
 			return result;
 		}
+		public string A(string tableName, bool withAnd) { return BuildQuery(tableName, withAnd); }
 		#endregion
 	}
 }

@@ -165,5 +165,13 @@ namespace Branches
                 handler();
             }
         }
+
+        // Names the company open/close sequence (MainActions) and the login (LoginForm) raise
+        // these notifications under.
+        public void BeginOpen() { RaiseStarted(); }
+        public void EndOpen() { RaiseCompleted(); }
+        public void BeginClose() { RaiseStopped(); }
+        public void EndClose() { RaiseReset(); }
+        public void D() { RaiseUpdated(); }
     }
 }

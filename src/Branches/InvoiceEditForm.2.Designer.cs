@@ -446,7 +446,14 @@ namespace Branches
             Discarded = 1,
             Cancelled = 2,
             Rejected = 3,
-            Invalid = 4
+            Invalid = 4,
+            // Names SaveRecord uses for the same outcomes: a negative total or a duplicate key
+            // keeps the form editable, Cancel and No are as above, and a write is Saved.
+            Unit = Rejected,
+            Amount = Rejected,
+            Description = Cancelled,
+            Selected = Discarded,
+            ItemCode = Saved
         }
     }
 }

@@ -147,9 +147,9 @@ namespace Branches
 
                     string Obt_USU = global::App.Utilities.CreateToken();
 
-                    headerTable.Rows[0][Localization.StringTable.MQ()] = ZoneField.p();
-                    headerTable.Rows[0][Localization.StringTable.Mq()] = ZoneField.K();
-                    headerTable.Rows[0][Localization.StringTable.MR()] = ZoneField.c();
+                    headerTable.Rows[0][Localization.StringTable.MQ()] = ZoneField().p();
+                    headerTable.Rows[0][Localization.StringTable.Mq()] = ZoneField().K();
+                    headerTable.Rows[0][Localization.StringTable.MR()] = ZoneField().c();
 
                     headerTable.Rows[0][Localization.StringTable.CachedString214()] = currencyCodeLabel;
                     headerTable.Rows[0][Localization.StringTable.KL()] = Obt_FEC;
@@ -282,7 +282,7 @@ namespace Branches
                     // then replaced with upper-case values.
                     string rt = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.Um(), global::App.AppConfig.LastFileName) + Localization.StringTable.CachedString217() + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(acctDetailTable.Rows[0][Localization.StringTable.CachedString852()]).Trim();
                     rt = rt + Localization.StringTable.GetText37() +
-                                                global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.UN(), global::App.AppConfig.LastFileName) + Localization.StringTable.CachedString217() + ReferenceTextBox.Text.Trim();
+                                                global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.UN(), global::App.AppConfig.LastFileName) + Localization.StringTable.CachedString217() + ReferenceTextBox().Text.Trim();
 
                     rt = rt.Replace(Localization.StringTable.tZ(), companyName.ToUpper());
                     rt = rt.Replace(Localization.StringTable.ty(), currentCode.ToUpper());
@@ -382,9 +382,9 @@ namespace Branches
         /// </summary>
         private void ActivateFirstColumn(System.Object sender, EventArgs e)
         {
-            ResultsGrid.Select();
-            ResultsGrid.CurrentCell = ResultsGrid[0, ResultsGrid.CurrentCell.RowIndex];
-            ((App.Controls.ExtendedDataGrid)ResultsGrid).SetStyleMode(ResultsGrid.CurrentCell.RowIndex);
+            ResultsGrid().Select();
+            ResultsGrid().CurrentCell = ResultsGrid()[0, ResultsGrid().CurrentCell.RowIndex];
+            ((App.Controls.ExtendedDataGrid)ResultsGrid()).SetStyleMode(ResultsGrid().CurrentCell.RowIndex);
             System.Windows.Forms.SendKeys.Send(Localization.StringTable.CachedString245());
         }
 
@@ -395,9 +395,9 @@ namespace Branches
         /// </summary>
         private void ActivateThirdColumn(System.Object sender, EventArgs e)
         {
-            ResultsGrid.Select();
-            ResultsGrid.CurrentCell = ResultsGrid[2, ResultsGrid.CurrentCell.RowIndex];
-            ((App.Controls.ExtendedDataGrid)ResultsGrid).SetLeftOffset(ResultsGrid.CurrentCell.RowIndex);
+            ResultsGrid().Select();
+            ResultsGrid().CurrentCell = ResultsGrid()[2, ResultsGrid().CurrentCell.RowIndex];
+            ((App.Controls.ExtendedDataGrid)ResultsGrid()).SetLeftOffset(ResultsGrid().CurrentCell.RowIndex);
             System.Windows.Forms.SendKeys.Send(Localization.StringTable.CachedString245());
         }
 
@@ -411,9 +411,9 @@ namespace Branches
         /// </summary>
         private void ActivateFourthColumn(System.Object sender, EventArgs e)
         {
-            ResultsGrid.Select();
-            ResultsGrid.CurrentCell = ResultsGrid[3, ResultsGrid.CurrentCell.RowIndex];
-            ((App.Controls.ExtendedDataGrid)ResultsGrid).SetWidthOffset(ResultsGrid.CurrentCell.RowIndex);
+            ResultsGrid().Select();
+            ResultsGrid().CurrentCell = ResultsGrid()[3, ResultsGrid().CurrentCell.RowIndex];
+            ((App.Controls.ExtendedDataGrid)ResultsGrid()).SetWidthOffset(ResultsGrid().CurrentCell.RowIndex);
             System.Windows.Forms.SendKeys.Send(Localization.StringTable.CachedString245());
         }
 
@@ -466,12 +466,12 @@ namespace Branches
         {
 
             // If the entered date equals the stored one, the check is skipped.
-            if (Operators.CompareString(CheckField.L(), acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString(), false) == 0)
+            if (Operators.CompareString(CheckField().L(), acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString(), false) == 0)
             {
                 return;
             }
 
-            if (DateTime.Compare(Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(CheckField.Text), Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(CheckField.Text)) < 0)
+            if (DateTime.Compare(Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(CheckField().Text), Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(CheckField().Text)) < 0)
             {
                 string caption;
                 string message;
@@ -479,12 +479,12 @@ namespace Branches
                 message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Up(), Localization.StringTable.UQ(), global::App.AppConfig.LastFileName);
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 
-                CheckField.a(acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString());
+                CheckField().a(acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString());
                 e.Cancel = true;
             }
             else
             {
-                acctDetailTable.Rows[0][Localization.StringTable.Ly()] = CheckField.L();
+                acctDetailTable.Rows[0][Localization.StringTable.Ly()] = CheckField().L();
                 UpdateFieldStates();
             }
         }
@@ -498,12 +498,12 @@ namespace Branches
 
             // An unchanged value needs no check. This also stops the restored value from being
             // checked again.
-            if (Operators.CompareString(ZoneField.L(), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]), false) == 0)
+            if (Operators.CompareString(ZoneField().L(), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]), false) == 0)
             {
                 return;
             }
 
-            if (Operators.CompareString(ZoneField.L(), global::App.AppConfig.DefaultFont, false) < 0)
+            if (Operators.CompareString(ZoneField().L(), global::App.AppConfig.DefaultFont, false) < 0)
             {
 
                 string caption;
@@ -513,12 +513,12 @@ namespace Branches
 
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 
-                ZoneField.a(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]));
+                ZoneField().a(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]));
                 e.Cancel = true;
                 return;
             }
 
-            if (Operators.CompareString(ZoneField.L(), global::App.AppConfig.DefaultFolder, false) > 0)
+            if (Operators.CompareString(ZoneField().L(), global::App.AppConfig.DefaultFolder, false) > 0)
             {
                 string caption;
                 string message;
@@ -529,14 +529,14 @@ namespace Branches
 
 
 
-                ZoneField.a(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]));
+                ZoneField().a(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]));
                 e.Cancel = true;
                 return;
 
             }
 
             // The header row is updated only after both bounds have passed.
-            headerTable.Rows[0][Localization.StringTable.CachedString856()] = ZoneField.L();
+            headerTable.Rows[0][Localization.StringTable.CachedString856()] = ZoneField().L();
         }
 
         /// <summary>
@@ -557,13 +557,13 @@ namespace Branches
                 ClearMenus().d();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot10:
-                ConfirmButton.d();
+                ConfirmButton().d();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot16:
-                HelpButton.d();
+                HelpButton().d();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot17:
-                CancelButton.d();
+                CancelButton().d();
                 break;
             }
         }
@@ -618,31 +618,31 @@ namespace Branches
             HideFileMenu().Text = code;
             HideAlternateMenu().Text = Localization.StringTable.GetText4();
 
-            ZoneField.a(Localization.StringTable.GetText4());
-            TagTextBox.Text = Localization.StringTable.GetText4();
-            ReferenceTextBox.Text = Localization.StringTable.GetText4();
+            ZoneField().a(Localization.StringTable.GetText4());
+            TagTextBox().Text = Localization.StringTable.GetText4();
+            ReferenceTextBox().Text = Localization.StringTable.GetText4();
 
-            ExtraTextBox.Text = Localization.StringTable.GetText4();
-            CheckField.a(Localization.StringTable.GetText4());
+            ExtraTextBox().Text = Localization.StringTable.GetText4();
+            CheckField().a(Localization.StringTable.GetText4());
             GetCurrencyBox().Items.Clear();
             GetExchRateBox().A(0m);
 
             GetInChargeBox().Text = Localization.StringTable.GetText4();
             GetInChargeNameBox().Text = Localization.StringTable.GetText4();
 
-            CodeTextBox.Text = Localization.StringTable.GetText4();
-            NotesTextBox.Text = Localization.StringTable.GetText4();
+            CodeTextBox().Text = Localization.StringTable.GetText4();
+            NotesTextBox().Text = Localization.StringTable.GetText4();
 
-            RegionTextBox.Text = Localization.StringTable.GetText4();
-            SearchTextBox.Text = Localization.StringTable.GetText4();
+            RegionTextBox().Text = Localization.StringTable.GetText4();
+            SearchTextBox().Text = Localization.StringTable.GetText4();
 
-            EmailTextBox.Text = Localization.StringTable.GetText4();
-            PreviewPanel.A(0m);
+            EmailTextBox().Text = Localization.StringTable.GetText4();
+            PreviewPanel().A(0m);
 
             ZipTextBox().Text = Localization.StringTable.GetText4();
-            PhoneTextBox.Text = Localization.StringTable.GetText4();
+            PhoneTextBox().Text = Localization.StringTable.GetText4();
             StreetTextBox().Text = Localization.StringTable.GetText4();
-            CityTextBox.Text = Localization.StringTable.GetText4();
+            CityTextBox().Text = Localization.StringTable.GetText4();
             HideFileMenu().A(true);
 
 
@@ -659,24 +659,24 @@ namespace Branches
                 RefreshButton().A(true);
             }
 
-            ZoneField.a(false);
-            TagTextBox.A(false);
-            ResetButton.A(false);
+            ZoneField().a(false);
+            TagTextBox().A(false);
+            ResetButton().A(false);
 
-            ExtraTextBox.A(false);
-            CheckField.a(false);
+            ExtraTextBox().A(false);
+            CheckField().a(false);
             GetCurrencyBox().A(false);
             GetExchRateBox().a(false);
 
             GetInChargeBox().A(false);
             GetSearchStaffButton().A(false);
 
-            ((App.Controls.ExtendedDataGrid)ResultsGrid).SetStylingEnabled(false);
-            ResultsGrid.ReadOnly = true;
-            ResultsGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            ExportButton.A(false);
+            ((App.Controls.ExtendedDataGrid)ResultsGrid()).SetStylingEnabled(false);
+            ResultsGrid().ReadOnly = true;
+            ResultsGrid().SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            ExportButton().A(false);
             PrintButton().A(false);
-            SubmitButton.A(false);
+            SubmitButton().A(false);
 
             // isDirty stays true while the tables and grid are cleared and is set back to false
             // once the form is empty.
@@ -691,7 +691,7 @@ namespace Branches
 
             // The currency list is cleared a second time, after the tables are cleared.
             GetCurrencyBox().Items.Clear();
-            ResultsGrid.Rows.Clear();
+            ResultsGrid().Rows.Clear();
 
 
             isDirty = false;

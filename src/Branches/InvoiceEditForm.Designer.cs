@@ -343,7 +343,7 @@ namespace Branches
 		{
 			if (backupPath.Length != 0)
 			{
-				if (AutoNoMenu.Checked)
+				if (AutoNoMenu().Checked)
 				{
 					return true;
 				}
@@ -384,17 +384,17 @@ namespace Branches
 			where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
 			if (Operators.CompareString(backupPath, StringTable.AutoNoModeThreeDigit(), TextCompare: false) == 0)
 			{
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(ZoneField.get_IsoDate().Substring(2, 4)) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(ZoneField().get_IsoDate().Substring(2, 4)) + StringTable.CachedString216();
 				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(ZoneField.get_IsoDate().Substring(2, 4) + StringTable.ThreeDigitWildcard()) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(ZoneField().get_IsoDate().Substring(2, 4) + StringTable.ThreeDigitWildcard()) + StringTable.CachedString216();
 				serialStart = 4;
 				serialLength = 3;
 			}
 			else if (Operators.CompareString(backupPath, StringTable.AutoNoModeFourDigit(), TextCompare: false) == 0)
 			{
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(ZoneField.get_IsoDate().Substring(2, 4)) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(ZoneField().get_IsoDate().Substring(2, 4)) + StringTable.CachedString216();
 				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(ZoneField.get_IsoDate().Substring(2, 4) + StringTable.FourDigitWildcard()) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(ZoneField().get_IsoDate().Substring(2, 4) + StringTable.FourDigitWildcard()) + StringTable.CachedString216();
 				serialStart = 4;
 				serialLength = 4;
 			}
@@ -422,12 +422,12 @@ namespace Branches
 				if (Operators.CompareString(backupPath, StringTable.AutoNoModeThreeDigit(), TextCompare: false) == 0)
 				{
 					int padded = checked(1000 + serial);
-					voucherNo = ZoneField.get_IsoDate().Substring(2, 4) + padded.ToString().Substring(1, 3);
+					voucherNo = ZoneField().get_IsoDate().Substring(2, 4) + padded.ToString().Substring(1, 3);
 				}
 				else if (Operators.CompareString(backupPath, StringTable.AutoNoModeFourDigit(), TextCompare: false) == 0)
 				{
 					int padded = checked(10000 + serial);
-					voucherNo = ZoneField.get_IsoDate().Substring(2, 4) + padded.ToString().Substring(1, 4);
+					voucherNo = ZoneField().get_IsoDate().Substring(2, 4) + padded.ToString().Substring(1, 4);
 				}
 				headerTable.Rows[0][StringTable.CachedString848()] = voucherNo;
 				StartupChecks.ActiveStore.Process(ImportBase.Slot.Slot7);
@@ -483,73 +483,428 @@ namespace Branches
 			HideAlternateMenu().Text = voucherNo;
 		}
 
-		private LocalizedMenuItem ChangeVoucherNoMenu
+		private LocalizedMenuItem ChangeVoucherNoMenu()
 		{
-			get
+			return changeVoucherNoMenu;
+		}
+
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		private void ChangeVoucherNoMenu(LocalizedMenuItem value)
+		{
+			EventHandler eventHandler = OpenVoucherDialog;
+			LocalizedMenuItem item = changeVoucherNoMenu;
+			if (item != null)
 			{
-				return changeVoucherNoMenu;
+				item.Click -= eventHandler;
 			}
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set
+			changeVoucherNoMenu = value;
+			item = changeVoucherNoMenu;
+			if (item != null)
 			{
-				EventHandler eventHandler = OpenVoucherDialog;
-				LocalizedMenuItem item = changeVoucherNoMenu;
-				if (item != null)
-				{
-					item.Click -= eventHandler;
-				}
-				changeVoucherNoMenu = value;
-				item = changeVoucherNoMenu;
-				if (item != null)
-				{
-					item.Click += eventHandler;
-				}
+				item.Click += eventHandler;
 			}
 		}
 
-		private SpacedSeparator ActionSeparator
+		private SpacedSeparator ActionSeparator()
 		{
-			get
+			return actionSeparator;
+		}
+
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		private void ActionSeparator(SpacedSeparator value)
+		{
+			actionSeparator = value;
+		}
+
+		private LocalizedMenuItem AutoNoMenu()
+		{
+			return autoNoMenu;
+		}
+
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		private void AutoNoMenu(LocalizedMenuItem value)
+		{
+			EventHandler eventHandler = ToggleIncludeOption;
+			LocalizedMenuItem item = autoNoMenu;
+			if (item != null)
 			{
-				return actionSeparator;
+				item.Click -= eventHandler;
 			}
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set
+			autoNoMenu = value;
+			item = autoNoMenu;
+			if (item != null)
 			{
-				actionSeparator = value;
+				item.Click += eventHandler;
 			}
 		}
 
-		private LocalizedMenuItem AutoNoMenu
+		private LocalizedMenuItem PrintVoucherMenu()
 		{
-			get
-			{
-				return autoNoMenu;
-			}
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set
-			{
-				EventHandler eventHandler = ToggleIncludeOption;
-				LocalizedMenuItem item = autoNoMenu;
-				if (item != null)
-				{
-					item.Click -= eventHandler;
-				}
-				autoNoMenu = value;
-				item = autoNoMenu;
-				if (item != null)
-				{
-					item.Click += eventHandler;
-				}
-			}
+			return printVoucherItem;
 		}
 
-		private LocalizedMenuItem PrintVoucherMenu
+		/// <summary>
+		/// Designer layout of the voucher form. Every control is created through its setter, so its
+		/// handlers are wired there; the status menu items are built later, in OnBeforeScale and
+		/// OnAfterScale. The layout's caption texts are not part of the project, so labels and
+		/// buttons start without text.
+		/// </summary>
+		[DebuggerStepThrough()]
+		private void InitializeComponent()
 		{
-			get
-			{
-				return printVoucherItem;
-			}
+			components = new Container();
+			ConfirmButton(new ScalingButton());
+			TitleLabel(new ScaledLabel());
+			CancelButton(new ScalingButton());
+			HelpButton(new ScalingButton());
+			BrowseButton(new ScalingButton());
+			ClearButton(new ScalingButton());
+			SearchButton(new ScalingButton());
+			NameTextBox(new OverwriteTextBox());
+			AmountTextBox(new OverwriteTextBox());
+			StatusLabel(new ScaledLabel());
+			HintLabel(new ScaledLabel());
+			ResultsGrid(new FilterGrid());
+			NotesTextBox(new OverwriteTextBox());
+			ErrorLabel(new ScaledLabel());
+			CodeTextBox(new OverwriteTextBox());
+			CaptionLabel(new ScaledLabel());
+			EmailTextBox(new OverwriteTextBox());
+			SubtitleLabel(new ScaledLabel());
+			FooterLabel(new ScaledLabel());
+			PhoneTextBox(new OverwriteTextBox());
+			WarningLabel(new ScaledLabel());
+			ZipTextBox(new OverwriteTextBox());
+			InfoLabel(new ScaledLabel());
+			CityTextBox(new OverwriteTextBox());
+			NoteLabel(new ScaledLabel());
+			StreetTextBox(new OverwriteTextBox());
+			PromptLabel(new ScaledLabel());
+			RefreshButton(new ScalingButton());
+			PreviewPanel(new NumericTextBox());
+			SearchTextBox(new OverwriteTextBox());
+			DetailLabel(new ScaledLabel());
+			RegionTextBox(new OverwriteTextBox());
+			ValueLabel(new ScaledLabel());
+			ExportButton(new ScalingButton());
+			PrintButton(new ScalingButton());
+			SubmitButton(new ScalingButton());
+			ZoneField(new DateTextBox());
+			ResetButton(new ScalingButton());
+			ReferenceTextBox(new OverwriteTextBox());
+			UnitLabel(new ScaledLabel());
+			TagTextBox(new OverwriteTextBox());
+			IconLabel(new ScaledLabel());
+			SourceBinding(new StyledTextColumn2());
+			FilterBinding(new StyledTextColumn2());
+			SortBinding(new StyledTextColumn2());
+			GroupBinding(new StyledTextColumn2());
+			RowBinding(new NumericTextColumn());
+			ExtraTextBox(new OverwriteTextBox());
+			BadgeLabel(new ScaledLabel());
+			CheckField(new DateTextBox());
+			SetDueDateLabel(new ScaledLabel());
+			SetCurrencyBox(new StyledComboBox());
+			SetCurrencyLabel(new ScaledLabel());
+			SetExchRateBox(new NumericTextBox());
+			SetExchRateLabel(new ScaledLabel());
+			SetSearchStaffButton(new ScalingButton());
+			SetInChargeNameBox(new OverwriteTextBox());
+			SetInChargeNameLabel(new ScaledLabel());
+			SetInChargeBox(new OverwriteTextBox());
+			SetInChargeLabel(new ScaledLabel());
+			((ISupportInitialize)invDetailGrid).BeginInit();
+			SuspendLayout();
+			voucherTypeLabel.Location = new System.Drawing.Point(11, 11);
+			voucherTypeLabel.Name = "Label_VoucherType";
+			voucherTypeLabel.Size = new System.Drawing.Size(100, 22);
+			voucherTypeLabel.TabIndex = 0;
+			voucherTypeTextBox.Location = new System.Drawing.Point(115, 11);
+			voucherTypeTextBox.Name = "TextBox_VoucherType";
+			voucherTypeTextBox.Size = new System.Drawing.Size(60, 22);
+			voucherTypeTextBox.TabIndex = 1;
+			voucherNoLabel.Location = new System.Drawing.Point(190, 11);
+			voucherNoLabel.Name = "Label_VoucherNo";
+			voucherNoLabel.Size = new System.Drawing.Size(100, 22);
+			voucherNoLabel.TabIndex = 2;
+			voucherNoTextBox.Location = new System.Drawing.Point(294, 11);
+			voucherNoTextBox.Name = "TextBox_VoucherNo";
+			voucherNoTextBox.Size = new System.Drawing.Size(100, 22);
+			voucherNoTextBox.TabIndex = 3;
+			searchVoucherNoButton.Location = new System.Drawing.Point(398, 11);
+			searchVoucherNoButton.Name = "Button_SearchVoucherNo";
+			searchVoucherNoButton.Size = new System.Drawing.Size(24, 22);
+			searchVoucherNoButton.TabIndex = 4;
+			tranDateLabel.Location = new System.Drawing.Point(440, 11);
+			tranDateLabel.Name = "Label_TranDate";
+			tranDateLabel.Size = new System.Drawing.Size(100, 22);
+			tranDateLabel.TabIndex = 5;
+			tranDateBox.Location = new System.Drawing.Point(544, 11);
+			tranDateBox.Name = "DateBox_Trandate";
+			tranDateBox.Size = new System.Drawing.Size(110, 22);
+			tranDateBox.TabIndex = 6;
+			custCodeLabel.Location = new System.Drawing.Point(11, 37);
+			custCodeLabel.Name = "Label_CustCode";
+			custCodeLabel.Size = new System.Drawing.Size(100, 22);
+			custCodeLabel.TabIndex = 7;
+			custCodeTextBox.Location = new System.Drawing.Point(115, 37);
+			custCodeTextBox.Name = "TextBox_CustCode";
+			custCodeTextBox.Size = new System.Drawing.Size(120, 22);
+			custCodeTextBox.TabIndex = 8;
+			searchCustCodeButton.Location = new System.Drawing.Point(239, 37);
+			searchCustCodeButton.Name = "Button_SearchCustCode";
+			searchCustCodeButton.Size = new System.Drawing.Size(24, 22);
+			searchCustCodeButton.TabIndex = 9;
+			custNameLabel.Location = new System.Drawing.Point(290, 37);
+			custNameLabel.Name = "Label_CustName";
+			custNameLabel.Size = new System.Drawing.Size(100, 22);
+			custNameLabel.TabIndex = 10;
+			custNameTextBox.Location = new System.Drawing.Point(394, 37);
+			custNameTextBox.Name = "TextBox_CustName";
+			custNameTextBox.Size = new System.Drawing.Size(400, 22);
+			custNameTextBox.TabIndex = 11;
+			invoiceNoLabel.Location = new System.Drawing.Point(11, 63);
+			invoiceNoLabel.Name = "Label_InvoiceNo";
+			invoiceNoLabel.Size = new System.Drawing.Size(100, 22);
+			invoiceNoLabel.TabIndex = 12;
+			invoiceNoTextBox.Location = new System.Drawing.Point(115, 63);
+			invoiceNoTextBox.Name = "TextBox_InvoiceNo";
+			invoiceNoTextBox.Size = new System.Drawing.Size(148, 22);
+			invoiceNoTextBox.TabIndex = 13;
+			dueDateLabel.Location = new System.Drawing.Point(290, 63);
+			dueDateLabel.Name = "Label_DueDate";
+			dueDateLabel.Size = new System.Drawing.Size(100, 22);
+			dueDateLabel.TabIndex = 14;
+			dueDateBox.Location = new System.Drawing.Point(394, 63);
+			dueDateBox.Name = "DateBox_DueDate";
+			dueDateBox.Size = new System.Drawing.Size(110, 22);
+			dueDateBox.TabIndex = 15;
+			currencyLabel.Location = new System.Drawing.Point(11, 89);
+			currencyLabel.Name = "Label_Currency";
+			currencyLabel.Size = new System.Drawing.Size(100, 22);
+			currencyLabel.TabIndex = 16;
+			currencyBox.Location = new System.Drawing.Point(115, 89);
+			currencyBox.Name = "ComboBox_Currency";
+			currencyBox.Size = new System.Drawing.Size(80, 22);
+			currencyBox.TabIndex = 17;
+			exchRateLabel.Location = new System.Drawing.Point(290, 89);
+			exchRateLabel.Name = "Label_ExchRate";
+			exchRateLabel.Size = new System.Drawing.Size(100, 22);
+			exchRateLabel.TabIndex = 18;
+			exchRateBox.Location = new System.Drawing.Point(394, 89);
+			exchRateBox.Name = "NumericBox_ExchRate";
+			exchRateBox.Size = new System.Drawing.Size(110, 22);
+			exchRateBox.TabIndex = 19;
+			inChargeLabel.Location = new System.Drawing.Point(11, 115);
+			inChargeLabel.Name = "Label_InCharge";
+			inChargeLabel.Size = new System.Drawing.Size(100, 22);
+			inChargeLabel.TabIndex = 20;
+			inChargeBox.Location = new System.Drawing.Point(115, 115);
+			inChargeBox.Name = "TextBox_InCharge";
+			inChargeBox.Size = new System.Drawing.Size(120, 22);
+			inChargeBox.TabIndex = 21;
+			searchStaffButton.Location = new System.Drawing.Point(239, 115);
+			searchStaffButton.Name = "Button_SearchStaffCode";
+			searchStaffButton.Size = new System.Drawing.Size(24, 22);
+			searchStaffButton.TabIndex = 22;
+			inChargeNameLabel.Location = new System.Drawing.Point(290, 115);
+			inChargeNameLabel.Name = "Label_InChargeName";
+			inChargeNameLabel.Size = new System.Drawing.Size(100, 22);
+			inChargeNameLabel.TabIndex = 23;
+			inChargeNameBox.Location = new System.Drawing.Point(394, 115);
+			inChargeNameBox.Name = "TextBox_InChargeName";
+			inChargeNameBox.Size = new System.Drawing.Size(400, 22);
+			inChargeNameBox.TabIndex = 24;
+			invDetailGrid.Location = new System.Drawing.Point(11, 145);
+			invDetailGrid.Name = "DataGridView_AInvDetailList";
+			invDetailGrid.Size = new System.Drawing.Size(783, 200);
+			invDetailGrid.TabIndex = 25;
+			acctCodeLabel.Location = new System.Drawing.Point(11, 351);
+			acctCodeLabel.Name = "Label_AcctCode";
+			acctCodeLabel.Size = new System.Drawing.Size(100, 22);
+			acctCodeLabel.TabIndex = 26;
+			acctCodeTextBox.Location = new System.Drawing.Point(115, 351);
+			acctCodeTextBox.Name = "TextBox_AcctCode";
+			acctCodeTextBox.Size = new System.Drawing.Size(120, 22);
+			acctCodeTextBox.TabIndex = 27;
+			searchAcctCodeButton.Location = new System.Drawing.Point(239, 351);
+			searchAcctCodeButton.Name = "Button_SearchAcctCode";
+			searchAcctCodeButton.Size = new System.Drawing.Size(24, 22);
+			searchAcctCodeButton.TabIndex = 28;
+			acctNameLabel.Location = new System.Drawing.Point(290, 351);
+			acctNameLabel.Name = "Label_AcctName";
+			acctNameLabel.Size = new System.Drawing.Size(100, 22);
+			acctNameLabel.TabIndex = 29;
+			acctNameTextBox.Location = new System.Drawing.Point(394, 351);
+			acctNameTextBox.Name = "TextBox_AcctName";
+			acctNameTextBox.Size = new System.Drawing.Size(400, 22);
+			acctNameTextBox.TabIndex = 30;
+			costCenterLabel.Location = new System.Drawing.Point(11, 377);
+			costCenterLabel.Name = "Label_CostCenter";
+			costCenterLabel.Size = new System.Drawing.Size(100, 22);
+			costCenterLabel.TabIndex = 31;
+			costCenterTextBox.Location = new System.Drawing.Point(115, 377);
+			costCenterTextBox.Name = "TextBox_CostCenter";
+			costCenterTextBox.Size = new System.Drawing.Size(120, 22);
+			costCenterTextBox.TabIndex = 32;
+			searchCostCenterButton.Location = new System.Drawing.Point(239, 377);
+			searchCostCenterButton.Name = "Button_SearchCostCenter";
+			searchCostCenterButton.Size = new System.Drawing.Size(24, 22);
+			searchCostCenterButton.TabIndex = 33;
+			costDescriptionLabel.Location = new System.Drawing.Point(290, 377);
+			costDescriptionLabel.Name = "Label_CostDescription";
+			costDescriptionLabel.Size = new System.Drawing.Size(100, 22);
+			costDescriptionLabel.TabIndex = 34;
+			costDescriptionTextBox.Location = new System.Drawing.Point(394, 377);
+			costDescriptionTextBox.Name = "TextBox_CostDescription";
+			costDescriptionTextBox.Size = new System.Drawing.Size(400, 22);
+			costDescriptionTextBox.TabIndex = 35;
+			particularLabel.Location = new System.Drawing.Point(11, 403);
+			particularLabel.Name = "Label_Particular";
+			particularLabel.Size = new System.Drawing.Size(100, 22);
+			particularLabel.TabIndex = 36;
+			particularTextBox.Location = new System.Drawing.Point(115, 403);
+			particularTextBox.Name = "TextBox_Particular";
+			particularTextBox.Size = new System.Drawing.Size(460, 22);
+			particularTextBox.TabIndex = 37;
+			searchParticularButton.Location = new System.Drawing.Point(579, 403);
+			searchParticularButton.Name = "Button_SearchParticular";
+			searchParticularButton.Size = new System.Drawing.Size(24, 22);
+			searchParticularButton.TabIndex = 38;
+			totalAmountLabel.Location = new System.Drawing.Point(610, 403);
+			totalAmountLabel.Name = "Label_TotalAmount";
+			totalAmountLabel.Size = new System.Drawing.Size(60, 22);
+			totalAmountLabel.TabIndex = 39;
+			totalAmountNumericBox.Location = new System.Drawing.Point(674, 403);
+			totalAmountNumericBox.Name = "NumericBox_TotalAmount";
+			totalAmountNumericBox.Size = new System.Drawing.Size(120, 22);
+			totalAmountNumericBox.TabIndex = 40;
+			lastUpdateLabel.Location = new System.Drawing.Point(11, 429);
+			lastUpdateLabel.Name = "Label_LastUpdate";
+			lastUpdateLabel.Size = new System.Drawing.Size(100, 22);
+			lastUpdateLabel.TabIndex = 41;
+			lastUpdateTextBox.Location = new System.Drawing.Point(115, 429);
+			lastUpdateTextBox.Name = "TextBox_LastUpdate";
+			lastUpdateTextBox.Size = new System.Drawing.Size(160, 22);
+			lastUpdateTextBox.TabIndex = 42;
+			lastUserLabel.Location = new System.Drawing.Point(290, 429);
+			lastUserLabel.Name = "Label_LastUser";
+			lastUserLabel.Size = new System.Drawing.Size(100, 22);
+			lastUserLabel.TabIndex = 43;
+			lastUserTextBox.Location = new System.Drawing.Point(394, 429);
+			lastUserTextBox.Name = "TextBox_LastUser";
+			lastUserTextBox.Size = new System.Drawing.Size(160, 22);
+			lastUserTextBox.TabIndex = 44;
+			confirmAtLabel.Location = new System.Drawing.Point(11, 455);
+			confirmAtLabel.Name = "Label_ConfirmAt";
+			confirmAtLabel.Size = new System.Drawing.Size(100, 22);
+			confirmAtLabel.TabIndex = 45;
+			confirmAtTextBox.Location = new System.Drawing.Point(115, 455);
+			confirmAtTextBox.Name = "TextBox_ConfirmAt";
+			confirmAtTextBox.Size = new System.Drawing.Size(160, 22);
+			confirmAtTextBox.TabIndex = 46;
+			confirmByLabel.Location = new System.Drawing.Point(290, 455);
+			confirmByLabel.Name = "Label_ConfirmBy";
+			confirmByLabel.Size = new System.Drawing.Size(100, 22);
+			confirmByLabel.TabIndex = 47;
+			confirmByTextBox.Location = new System.Drawing.Point(394, 455);
+			confirmByTextBox.Name = "TextBox_ConfirmBy";
+			confirmByTextBox.Size = new System.Drawing.Size(160, 22);
+			confirmByTextBox.TabIndex = 48;
+			newButton.Location = new System.Drawing.Point(11, 489);
+			newButton.Name = "Button_New";
+			newButton.Size = new System.Drawing.Size(96, 24);
+			newButton.TabIndex = 49;
+			editButton.Location = new System.Drawing.Point(111, 489);
+			editButton.Name = "Button_Edit";
+			editButton.Size = new System.Drawing.Size(96, 24);
+			editButton.TabIndex = 50;
+			deleteButton.Location = new System.Drawing.Point(211, 489);
+			deleteButton.Name = "Button_Delete";
+			deleteButton.Size = new System.Drawing.Size(96, 24);
+			deleteButton.TabIndex = 51;
+			saveButton.Location = new System.Drawing.Point(311, 489);
+			saveButton.Name = "Button_Save";
+			saveButton.Size = new System.Drawing.Size(96, 24);
+			saveButton.TabIndex = 52;
+			previousButton.Location = new System.Drawing.Point(598, 489);
+			previousButton.Name = "Button_Previous";
+			previousButton.Size = new System.Drawing.Size(96, 24);
+			previousButton.TabIndex = 53;
+			nextButton.Location = new System.Drawing.Point(698, 489);
+			nextButton.Name = "Button_Next";
+			nextButton.Size = new System.Drawing.Size(96, 24);
+			nextButton.TabIndex = 54;
+			acctCodeColumn.Name = "Column_AcctCode";
+			acctNameColumn.Name = "Column_AcctName";
+			costCenterColumn.Name = "Column_CostCenter";
+			particularColumn.Name = "Column_Particular";
+			fAmountColumn.Name = "Column_FAmount";
+			invDetailGrid.AllowUserToAddRows = false;
+			invDetailGrid.AllowUserToDeleteRows = false;
+			invDetailGrid.AutoGenerateColumns = false;
+			invDetailGrid.Columns.AddRange(new DataGridViewColumn[] { acctCodeColumn, acctNameColumn, costCenterColumn, particularColumn, fAmountColumn });
+			Controls.Add(voucherTypeLabel);
+			Controls.Add(voucherTypeTextBox);
+			Controls.Add(voucherNoLabel);
+			Controls.Add(voucherNoTextBox);
+			Controls.Add(searchVoucherNoButton);
+			Controls.Add(tranDateLabel);
+			Controls.Add(tranDateBox);
+			Controls.Add(custCodeLabel);
+			Controls.Add(custCodeTextBox);
+			Controls.Add(searchCustCodeButton);
+			Controls.Add(custNameLabel);
+			Controls.Add(custNameTextBox);
+			Controls.Add(invoiceNoLabel);
+			Controls.Add(invoiceNoTextBox);
+			Controls.Add(dueDateLabel);
+			Controls.Add(dueDateBox);
+			Controls.Add(currencyLabel);
+			Controls.Add(currencyBox);
+			Controls.Add(exchRateLabel);
+			Controls.Add(exchRateBox);
+			Controls.Add(inChargeLabel);
+			Controls.Add(inChargeBox);
+			Controls.Add(searchStaffButton);
+			Controls.Add(inChargeNameLabel);
+			Controls.Add(inChargeNameBox);
+			Controls.Add(invDetailGrid);
+			Controls.Add(acctCodeLabel);
+			Controls.Add(acctCodeTextBox);
+			Controls.Add(searchAcctCodeButton);
+			Controls.Add(acctNameLabel);
+			Controls.Add(acctNameTextBox);
+			Controls.Add(costCenterLabel);
+			Controls.Add(costCenterTextBox);
+			Controls.Add(searchCostCenterButton);
+			Controls.Add(costDescriptionLabel);
+			Controls.Add(costDescriptionTextBox);
+			Controls.Add(particularLabel);
+			Controls.Add(particularTextBox);
+			Controls.Add(searchParticularButton);
+			Controls.Add(totalAmountLabel);
+			Controls.Add(totalAmountNumericBox);
+			Controls.Add(lastUpdateLabel);
+			Controls.Add(lastUpdateTextBox);
+			Controls.Add(lastUserLabel);
+			Controls.Add(lastUserTextBox);
+			Controls.Add(confirmAtLabel);
+			Controls.Add(confirmAtTextBox);
+			Controls.Add(confirmByLabel);
+			Controls.Add(confirmByTextBox);
+			Controls.Add(newButton);
+			Controls.Add(editButton);
+			Controls.Add(deleteButton);
+			Controls.Add(saveButton);
+			Controls.Add(previousButton);
+			Controls.Add(nextButton);
+			AutoScaleMode = AutoScaleMode.None;
+			Name = "InvoiceEditForm";
+			Size = new System.Drawing.Size(805, 524);
+			((ISupportInitialize)invDetailGrid).EndInit();
+			ResumeLayout(false);
+			PerformLayout();
 		}
 	}
 }

@@ -674,24 +674,24 @@ namespace Branches
         //Handles Button_Preview.Click
         private void Button_Preview_AttributeClick(object r, System.EventArgs s)
         {
-            Produce_Report(ProgressDialog.TaskKind.None);
+            Produce_Report(Reports2.ProgressDialog.TaskKind.None);
         }
 
         //Handles Button_Print.Click
         private void Button_Print_AttributeClick(object r, System.EventArgs s)
         {
-            Produce_Report(ProgressDialog.TaskKind.Idle);
+            Produce_Report(Reports2.ProgressDialog.TaskKind.Idle);
         }
 
         //Runs the report through the progress dialog
-        private void Produce_Report(ProgressDialog.TaskKind r)
+        private void Produce_Report(Reports2.ProgressDialog.TaskKind r)
         {
             InvoiceReportForm.ReportParameters parameters = CreateReportParameters();
             parameters.Target = r;
-            ProgressDialog dialog = new ProgressDialog(tabPage.Title, r, parameters);
-            dialog.SetPredicate(new ProgressDialog.WorkerPredicate(ExportReport));
+            Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title, r, parameters);
+            dialog.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(ExportReport));
             // A printer is passed only for printing. Preview just opens the file.
-            if (r == ProgressDialog.TaskKind.Idle)
+            if (r == Reports2.ProgressDialog.TaskKind.Idle)
             {
                 dialog.SetPrinterName(ComboBox_Printer.Text);
             }
@@ -722,7 +722,7 @@ namespace Branches
         private void Button_Test_AttributeClick(object r, System.EventArgs s)
         {
             InvoiceReportForm.ReportParameters parameters = CreateReportParameters();
-            parameters.Target = ProgressDialog.TaskKind.None;
+            parameters.Target = Reports2.ProgressDialog.TaskKind.None;
             ExportReport(parameters, null, null);
 
             Form_Load();
@@ -767,7 +767,7 @@ namespace Branches
         /// It returns false only when cancellation is pending. The three group tables are joined
         /// only if at least one group filter is set, and each group adds its own condition.
         /// </summary>
-        public bool BuildReportSections(object r, ProgressDialog s, System.ComponentModel.BackgroundWorker t) //worker function
+        public bool BuildReportSections(object r, Reports2.ProgressDialog s, System.ComponentModel.BackgroundWorker t) //worker function
         {
             InvoiceReportForm.ReportParameters parameters = (InvoiceReportForm.ReportParameters)r;
 
@@ -961,7 +961,7 @@ namespace Branches
         /// Worker run by ProgressDialog, or called directly by Test with no dialog or worker. In
         /// that case s and t are null, and all progress and cancel checks are skipped.
         /// </summary>
-        public bool ExportReport(object r, ProgressDialog s = null, System.ComponentModel.BackgroundWorker t = null) //worker function
+        public bool ExportReport(object r, Reports2.ProgressDialog s = null, System.ComponentModel.BackgroundWorker t = null) //worker function
         {
             InvoiceReportForm.ReportParameters parameters = (InvoiceReportForm.ReportParameters)r;
 
@@ -1177,15 +1177,15 @@ namespace Branches
             package.Save();
             // TaskKind.None (Preview and Test) opens the saved workbook and leaves the file on
             // disk. TaskKind.Idle (Print) prints through Excel Interop, then deletes the file.
-            if (parameters.Target == ProgressDialog.TaskKind.None)
+            if (parameters.Target == Reports2.ProgressDialog.TaskKind.None)
             {
                 System.Diagnostics.Process.Start(path); //open the file in a new window
                 AppHelpers.LogEvent(path);
             }
-            else if (parameters.Target == ProgressDialog.TaskKind.Idle)
+            else if (parameters.Target == Reports2.ProgressDialog.TaskKind.Idle)
             {
                 // Initialize Excel
-                var excel = new ProgressDialog.ExcelSession();
+                var excel = new Reports2.ProgressDialog.ExcelSession();
                 var excelWorkbook = excel.ExcelApp().Workbooks.Open(path);
                 ((Microsoft.Office.Interop.Excel._Workbook)excelWorkbook).Activate();
                 var excelWorksheet = (Microsoft.Office.Interop.Excel.Worksheet)excelWorkbook.Sheets[StringTable.Xh()];
@@ -1440,7 +1440,7 @@ namespace Branches
                 set { printer = value; }
             }
 
-            public ProgressDialog.TaskKind Target
+            public Reports2.ProgressDialog.TaskKind Target
             {
                 get { return target; }
                 set { target = value; }
@@ -1456,7 +1456,7 @@ namespace Branches
             private string group3;
             private string language;
             private string printer;
-            private ProgressDialog.TaskKind target;
+            private Reports2.ProgressDialog.TaskKind target;
         }
     }
 }

@@ -13,7 +13,7 @@ using App.Controls;
 using Localization;
 namespace Branches
 {
-    public abstract class MySqlDatabase : ImportBase
+    public abstract partial class MySqlDatabase : ImportBase
     {
         protected MySql.Data.MySqlClient.MySqlConnection Connection;
         protected MySql.Data.MySqlClient.MySqlTransaction Transaction;

@@ -525,7 +525,9 @@ namespace Branches
 			Print,
 			Request,
 			Closed,
-			Test
+			Test,
+			// ReportExporter names the Test choice Export: the export run on the calling thread.
+			Export = Test
 		}
 	}
 

@@ -803,19 +803,19 @@ namespace Branches
 		}
 
 		private CustomTabPage tabPage;
-		private ProgressDialog progressDialog;
+		private Reports2.ProgressDialog progressDialog;
 		private LedgerBuilder ledgerBuilder;
 		private RowCursor reportRows;
 		private string fiscalDateText;
 		private void PreviewButton_Click(object sender, System.EventArgs e)
 		{
-			RunReport(ProgressDialog.TaskKind.None);
+			RunReport(Reports2.ProgressDialog.TaskKind.None);
 		}
 		private void PrintButton_Click(object sender, System.EventArgs e)
 		{
-			RunReport(ProgressDialog.TaskKind.Idle);
+			RunReport(Reports2.ProgressDialog.TaskKind.Idle);
 		}
-		private void RunReport(ProgressDialog.TaskKind kind)
+		private void RunReport(Reports2.ProgressDialog.TaskKind kind)
 		{
 			ReportOptions options = CollectOptions();
 			if (BranchListPanel().ReadDisabledBackColor() == 0)
@@ -830,10 +830,10 @@ namespace Branches
 			{
 				options.SetAction(kind);
 
-				ProgressDialog dialog = new ProgressDialog(tabPage.Title(), kind, options);
-				dialog.SetPredicate(new ProgressDialog.WorkerPredicate(ExportToExcel));
+				Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title(), kind, options);
+				dialog.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(ExportToExcel));
 
-				if (kind == ProgressDialog.TaskKind.Idle)
+				if (kind == Reports2.ProgressDialog.TaskKind.Idle)
 				{
 					dialog.SetPrinterName(PrinterComboBox().Text);
 				}
@@ -861,7 +861,7 @@ namespace Branches
 			}
 			else
 			{
-				options.SetAction(ProgressDialog.TaskKind.None);
+				options.SetAction(Reports2.ProgressDialog.TaskKind.None);
 				ExportToExcel(options);
 
 				ResetInputs();
@@ -1083,16 +1083,16 @@ namespace Branches
 				printer = value;
 			}
 			private string printer;
-			public ProgressDialog.TaskKind Action()
+			public Reports2.ProgressDialog.TaskKind Action()
 			{
 				 return action;
 			}
-			public void SetAction(ProgressDialog.TaskKind value)
+			public void SetAction(Reports2.ProgressDialog.TaskKind value)
 			{
 
 				action = value;
 			}
-			private ProgressDialog.TaskKind action;
+			private Reports2.ProgressDialog.TaskKind action;
 			public string[] BranchNames()
 			{
 				 return branchNames;
@@ -1144,7 +1144,7 @@ namespace Branches
 			tabPage.SetFlag(CustomTabPage.TabPageFlag.Slot4, true);
 		}
 
-		public void BuildReportData(object state, ProgressDialog dialog, System.ComponentModel.BackgroundWorker worker)
+		public void BuildReportData(object state, Reports2.ProgressDialog dialog, System.ComponentModel.BackgroundWorker worker)
 		{
 			ReportOptions options = (ReportOptions) state;
 
@@ -1159,16 +1159,16 @@ namespace Branches
 
 			ledgerBuilder = new LedgerBuilder();
 
-			ledgerBuilder.CurrentAccount(options.FiscalDate());
-			ledgerBuilder.RangeEnd(options.StartDate());
-			ledgerBuilder.RangeStart(options.EndDate());
-			ledgerBuilder.Footer(BranchListPanel());
-			ledgerBuilder.ReportType(options.ConfirmStatus());
+			ledgerBuilder.CurrentAccount = options.FiscalDate();
+			ledgerBuilder.RangeEnd = options.StartDate();
+			ledgerBuilder.RangeStart = options.EndDate();
+			ledgerBuilder.Footer = BranchListPanel();
+			ledgerBuilder.ReportType = options.ConfirmStatus();
 
-			ledgerBuilder.HasPriorPeriod(false);
-			ledgerBuilder.IncludeClosing(false);
-			ledgerBuilder.IncludeRange(false);
-			ledgerBuilder.ProcessSubLedger(true);
+			ledgerBuilder.HasPriorPeriod = false;
+			ledgerBuilder.IncludeClosing = false;
+			ledgerBuilder.IncludeRange = false;
+			ledgerBuilder.ProcessSubLedger = true;
 
 			ledgerBuilder.Generate();
 
@@ -1373,7 +1373,7 @@ namespace Branches
 			reportRows.AddIndex(StringTable.CachedString849(), StringTable.AccountIndexName());
 			reportRows.AddIndex(StringTable.GroupAccountColumns(), StringTable.GroupAccountIndexName());
 		}
-		public bool ExportToExcel(object state, ProgressDialog dialog = null, System.ComponentModel.BackgroundWorker worker = null)
+		public bool ExportToExcel(object state, Reports2.ProgressDialog dialog = null, System.ComponentModel.BackgroundWorker worker = null)
 		{
 			bool result;
 			ReportOptions options = (ReportOptions) state;
@@ -1402,7 +1402,7 @@ namespace Branches
 			}
 			else
 			{
-				ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
+				Reports2.ProgressDialog.ExcelSession session = new Reports2.ProgressDialog.ExcelSession();
 				Microsoft.Office.Interop.Excel.Application excel = session.ExcelApp();
 
 				if (worker == null)
@@ -1600,7 +1600,7 @@ namespace Branches
 				}
 				else
 				{
-					if (options.Action() == ProgressDialog.TaskKind.None)
+					if (options.Action() == Reports2.ProgressDialog.TaskKind.None)
 					{
 						sheet.Range[StringTable.HomeCell(), Type.Missing].Select();
 
@@ -1611,7 +1611,7 @@ namespace Branches
 						System.Diagnostics.Process.Start(fileName);
 						AppHelpers.LogEvent(fileName);
 					}
-					else if (options.Action() == ProgressDialog.TaskKind.Idle)
+					else if (options.Action() == Reports2.ProgressDialog.TaskKind.Idle)
 					{
 						((Microsoft.Office.Interop.Excel._Workbook)(workbook)).PrintOut(Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 						((Microsoft.Office.Interop.Excel._Workbook)(workbook)).Close(Type.Missing, Type.Missing, Type.Missing);

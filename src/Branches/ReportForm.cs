@@ -880,25 +880,25 @@ namespace Branches
 
         private void ButtonPreview_Click(object sender, EventArgs e)
         {
-            RunReport(ProgressDialog.TaskKind.OpenWorkbook);
+            RunReport(Reports2.ProgressDialog.TaskKind.None);
         }
 
         private void ButtonPrint_Click(object sender, EventArgs e)
         {
-            RunReport(ProgressDialog.TaskKind.PrintWorkbook);
+            RunReport(Reports2.ProgressDialog.TaskKind.Idle);
         }
 
         /// <summary>
         /// The worker runs inside the progress dialog. The printer name is passed only for
         /// printing. The inputs are reset after the dialog closes, whatever the outcome.
         /// </summary>
-        private void RunReport(ProgressDialog.TaskKind kind)
+        private void RunReport(Reports2.ProgressDialog.TaskKind kind)
         {
             ReportSettings settings = CollectSettings();
             settings.Action = kind;
-            ProgressDialog dialog = new ProgressDialog(tabPage.Title, kind, settings);
-            dialog.SetPredicate(new ProgressDialog.WorkerPredicate(WriteReportWorkbook));
-            if (kind == ProgressDialog.TaskKind.PrintWorkbook)
+            Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title, kind, settings);
+            dialog.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(WriteReportWorkbook));
+            if (kind == Reports2.ProgressDialog.TaskKind.Idle)
             {
                 dialog.SetPrinterName(ComboBoxPrinter.Text);
             }
@@ -924,7 +924,7 @@ namespace Branches
         private void ButtonTest_Click(object sender, EventArgs e)
         {
             ReportSettings settings = CollectSettings();
-            settings.Action = ProgressDialog.TaskKind.OpenWorkbook;
+            settings.Action = Reports2.ProgressDialog.TaskKind.None;
             // This runs on the UI thread with no dialog or worker, so every progress and
             // cancellation check is skipped and the workbook always opens for preview.
             WriteReportWorkbook(settings, null, null);
@@ -962,7 +962,7 @@ namespace Branches
             tabPage.SetFlag(CustomTabPage.TabPageFlag.Slot4, true);
         }
 
-        public bool PrepareReportData(object state, ProgressDialog dialog, BackgroundWorker worker)
+        public bool PrepareReportData(object state, Reports2.ProgressDialog dialog, BackgroundWorker worker)
         {
             ReportSettings settings = (ReportSettings)state;
             StartupChecks.DataAccess db = StartupChecks.ActiveStore;
@@ -1149,7 +1149,7 @@ namespace Branches
             return true;
         }
 
-        public bool WriteReportWorkbook(object state, ProgressDialog dialog = null, BackgroundWorker worker = null)
+        public bool WriteReportWorkbook(object state, Reports2.ProgressDialog dialog = null, BackgroundWorker worker = null)
         {
             ReportSettings settings = (ReportSettings)state;
             string templatePath = null;
@@ -1376,14 +1376,14 @@ namespace Branches
 
             // package.Save() must come before either branch, because both open the file from disk
             // rather than from the in-memory package.
-            if (settings.Action == ProgressDialog.TaskKind.OpenWorkbook)
+            if (settings.Action == Reports2.ProgressDialog.TaskKind.None)
             {
                 Process.Start(templatePath);
                 AppHelpers.LogEvent(templatePath);
             }
-            else if (settings.Action == ProgressDialog.TaskKind.PrintWorkbook)
+            else if (settings.Action == Reports2.ProgressDialog.TaskKind.Idle)
             {
-                ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
+                Reports2.ProgressDialog.ExcelSession session = new Reports2.ProgressDialog.ExcelSession();
                 // Printing goes through Excel interop, so Excel must be installed. The session
                 // wrapper owns the Excel application and is closed last.
                 Excel.Application excel = session.ExcelApp();
@@ -1620,7 +1620,7 @@ namespace Branches
 
             public string Printer { get; set; }
 
-            public ProgressDialog.TaskKind Action { get; set; }
+            public Reports2.ProgressDialog.TaskKind Action { get; set; }
 
             /// <summary>
             /// Builds the report date followed by four dates, each computed from the one before it

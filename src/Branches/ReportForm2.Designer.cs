@@ -1309,15 +1309,15 @@ namespace Branches
 		
 		private void Button_Preview_Click(object sender, System.EventArgs e)
 		{
-			RunReport(ProgressDialog.TaskKind.None);
+			RunReport(Reports2.ProgressDialog.TaskKind.None);
 		}
 		
 		private void Button_Print_Click(object sender, System.EventArgs e)
 		{
-			RunReport(ProgressDialog.TaskKind.Idle);
+			RunReport(Reports2.ProgressDialog.TaskKind.Idle);
 		}
 		
-		private void RunReport(ProgressDialog.TaskKind kind)
+		private void RunReport(Reports2.ProgressDialog.TaskKind kind)
 		{
 			var criteria = this.CollectCriteria();
 			bool noAccount = string.IsNullOrEmpty(this.GetAcctCodeBox().Text);
@@ -1344,11 +1344,11 @@ namespace Branches
 				{
 					criteria.SetOutputKind(kind);
 
-					var dialog = new ProgressDialog(this.tabPage.Title, kind, criteria);
+					var dialog = new Reports2.ProgressDialog(this.tabPage.Title, kind, criteria);
 
-					dialog.SetPredicate(new ProgressDialog.WorkerPredicate(this.ExportReport));
+					dialog.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(this.ExportReport));
 
-					bool bln = kind == ProgressDialog.TaskKind.Idle;
+					bool bln = kind == Reports2.ProgressDialog.TaskKind.Idle;
 
 					if (bln)
 					{
@@ -1397,7 +1397,7 @@ namespace Branches
 				}
 				else
 				{
-					criteria.SetOutputKind(ProgressDialog.TaskKind.None);
+					criteria.SetOutputKind(Reports2.ProgressDialog.TaskKind.None);
 
 					this.ExportReport(criteria, null, null);
 					ResetForm();
@@ -1543,7 +1543,7 @@ namespace Branches
 			this.tabPage.SetFlag(CustomTabPage.TabPageFlag.Slot4, true);
 		}
 		
-		public void BuildReportData(object data, ProgressDialog dialog, BackgroundWorker worker)
+		public void BuildReportData(object data, Reports2.ProgressDialog dialog, BackgroundWorker worker)
 		{
 			var criteria = (ReportCriteria)data;
 			var tempName = StartupChecks.ActiveStore.MakeUniqueName();
@@ -1736,7 +1736,7 @@ namespace Branches
 			this.reportRows.ApplySort(StringTable.GetText1926());
 		}
 		
-		public bool ExportReport(object data, ProgressDialog dialog = null, BackgroundWorker worker = null)
+		public bool ExportReport(object data, Reports2.ProgressDialog dialog = null, BackgroundWorker worker = null)
 		{
 			var criteria = (ReportCriteria)data;
 			string templatePath = null;
@@ -1762,8 +1762,8 @@ namespace Branches
 				return false;
 			}
 
-			var session = new ProgressDialog.ExcelSession();
-			var excel = session.ExcelApp;
+			var session = new Reports2.ProgressDialog.ExcelSession();
+			var excel = session.ExcelApp();
 			
 			checked
 			{
@@ -1949,7 +1949,7 @@ namespace Branches
 				}
 				else
 				{
-					if (criteria.GetOutputKind() == ProgressDialog.TaskKind.None)
+					if (criteria.GetOutputKind() == Reports2.ProgressDialog.TaskKind.None)
 					{
 						sheet.Range[StringTable.GetText2486()].Select();
 						workbook.Save();
@@ -1958,7 +1958,7 @@ namespace Branches
 						Process.Start(templatePath);
 						AppHelpers.LogEvent(templatePath);
 					}
-					else if (criteria.GetOutputKind() == ProgressDialog.TaskKind.Idle)
+					else if (criteria.GetOutputKind() == Reports2.ProgressDialog.TaskKind.Idle)
 					{
 						workbook.PrintOut();
 						workbook.Close();
@@ -2169,7 +2169,7 @@ namespace Branches
 
 			private string branchName;
 
-			private ProgressDialog.TaskKind outputKind;
+			private Reports2.ProgressDialog.TaskKind outputKind;
 
 			private string[] columnValues;
 
@@ -2294,12 +2294,12 @@ namespace Branches
 				branchName = value;
 			}
 
-			public ProgressDialog.TaskKind GetOutputKind()
+			public Reports2.ProgressDialog.TaskKind GetOutputKind()
 			{
 				return outputKind;
 			}
 
-			public void SetOutputKind(ProgressDialog.TaskKind value)
+			public void SetOutputKind(Reports2.ProgressDialog.TaskKind value)
 			{
 				outputKind = value;
 			}

@@ -915,21 +915,21 @@ namespace Branches
 
         private void PreviewButton_Click(object sender, EventArgs e)
         {
-            RunReport(ProgressDialog.TaskKind.None);
+            RunReport(Reports2.ProgressDialog.TaskKind.None);
         }
 
         private void PrintButton_Click(object sender, EventArgs e)
         {
-            RunReport(ProgressDialog.TaskKind.Idle);
+            RunReport(Reports2.ProgressDialog.TaskKind.Idle);
         }
 
-        private void RunReport(ProgressDialog.TaskKind action)
+        private void RunReport(Reports2.ProgressDialog.TaskKind action)
         {
             ReportSettings settings = CollectSettings();
             settings.Action = action;
-            ProgressDialog dialog = new ProgressDialog(tabPage.Title, action, settings);
-            dialog.SetPredicate(new ProgressDialog.WorkerPredicate(ExportToExcel));
-            if (action == ProgressDialog.TaskKind.Idle)
+            Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title, action, settings);
+            dialog.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(ExportToExcel));
+            if (action == Reports2.ProgressDialog.TaskKind.Idle)
             {
                 dialog.SetPrinterName(PrinterComboBox.Text);
             }
@@ -955,7 +955,7 @@ namespace Branches
         private void TestButton_Click(object sender, EventArgs e)
         {
             ReportSettings settings = CollectSettings();
-            settings.Action = ProgressDialog.TaskKind.None;
+            settings.Action = Reports2.ProgressDialog.TaskKind.None;
             ExportToExcel(settings, null, null);
             ResetForm();
         }
@@ -983,7 +983,7 @@ namespace Branches
             tabPage.SetFlag(CustomTabPage.TabPageFlag.Slot4, true);
         }
 
-        public bool PrepareReportData(object settings, ProgressDialog dialog, BackgroundWorker worker)
+        public bool PrepareReportData(object settings, Reports2.ProgressDialog dialog, BackgroundWorker worker)
         {
             ReportSettings options = (ReportSettings)settings;
             var db = StartupChecks.ActiveStore;
@@ -1157,7 +1157,7 @@ namespace Branches
             return true;
         }
 
-        public bool ExportToExcel(object settings, ProgressDialog dialog = null, BackgroundWorker worker = null)
+        public bool ExportToExcel(object settings, Reports2.ProgressDialog dialog = null, BackgroundWorker worker = null)
         {
             ReportSettings options = (ReportSettings)settings;
             object[] columnFormats = new object[6];
@@ -1216,7 +1216,7 @@ namespace Branches
                 worker.ReportProgress(60);
             }
 
-            ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
+            Reports2.ProgressDialog.ExcelSession session = new Reports2.ProgressDialog.ExcelSession();
             Excel.Application excel = session.ExcelApp();
             if (worker == null)
             {
@@ -1343,7 +1343,7 @@ namespace Branches
             {
                 session.Close2();
             }
-            else if (options.Action == ProgressDialog.TaskKind.None)
+            else if (options.Action == Reports2.ProgressDialog.TaskKind.None)
             {
                 reportSheet.Range[StringTable.CachedString238() + firstRow.ToString(), missing].Select();
                 reportBook.Save();
@@ -1352,7 +1352,7 @@ namespace Branches
                 Process.Start(templatePath);
                 AppHelpers.LogEvent(templatePath);
             }
-            else if (options.Action == ProgressDialog.TaskKind.Idle)
+            else if (options.Action == Reports2.ProgressDialog.TaskKind.Idle)
             {
                 ((Excel._Workbook)reportBook).PrintOut(missing, missing, missing, missing, missing, missing, missing, missing);
                 ((Excel._Workbook)reportBook).Close(missing, missing, missing);
@@ -1367,7 +1367,7 @@ namespace Branches
             return true;
         }
 
-        public bool ExportToExcelAlt(object settings, ProgressDialog dialog = null, BackgroundWorker worker = null)
+        public bool ExportToExcelAlt(object settings, Reports2.ProgressDialog dialog = null, BackgroundWorker worker = null)
         {
             ReportSettings options = (ReportSettings)settings;
             object[] columnFormats = new object[6];
@@ -1426,7 +1426,7 @@ namespace Branches
                 worker.ReportProgress(60);
             }
 
-            ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
+            Reports2.ProgressDialog.ExcelSession session = new Reports2.ProgressDialog.ExcelSession();
             Excel.Application excel = session.ExcelApp();
             if (worker == null)
             {
@@ -1553,7 +1553,7 @@ namespace Branches
             {
                 session.Close2();
             }
-            else if (options.Action == ProgressDialog.TaskKind.None)
+            else if (options.Action == Reports2.ProgressDialog.TaskKind.None)
             {
                 reportSheet.Range[StringTable.CachedString238() + firstRow.ToString(), missing].Select();
                 reportBook.Save();
@@ -1562,7 +1562,7 @@ namespace Branches
                 Process.Start(templatePath);
                 AppHelpers.LogEvent(templatePath);
             }
-            else if (options.Action == ProgressDialog.TaskKind.Idle)
+            else if (options.Action == Reports2.ProgressDialog.TaskKind.Idle)
             {
                 ((Excel._Workbook)reportBook).PrintOut(missing, missing, missing, missing, missing, missing, missing, missing);
                 ((Excel._Workbook)reportBook).Close(missing, missing, missing);
@@ -1732,7 +1732,7 @@ namespace Branches
             private bool includeSummary;
             private string language;
             private string printerName;
-            private ProgressDialog.TaskKind action;
+            private Reports2.ProgressDialog.TaskKind action;
 
             public ReportSettings()
             {
@@ -1815,7 +1815,7 @@ namespace Branches
                 set { printerName = value; }
             }
 
-            public ProgressDialog.TaskKind Action
+            public Reports2.ProgressDialog.TaskKind Action
             {
                 get { return action; }
                 set { action = value; }

@@ -790,14 +790,15 @@ namespace Branches
         /// <summary>
         /// Tab page q gets this form as its session, and r is kept as the start-up voucher type.
         /// Controls are shifted up by 40 in voucher mode or 98 in branch mode, to close the gap
-        /// left by the hidden fields.
+        /// left by the hidden fields. The mode is Voucher unless a caller such as BranchReportForm
+        /// asks for Branch.
         /// </summary>
-        public VoucherReportForm(CustomTabPage q, string r)
+        public VoucherReportForm(CustomTabPage q, string r, ReportMode mode = ReportMode.Voucher)
         {
             Load += new EventHandler(VoucherReportForm_Load);
             FormTabPage = null;
             // The mode must be set before the layout block below, which reads it.
-            DataShowFormat = ReportMode.Voucher;
+            DataShowFormat = mode;
             InitializeComponent();
             FormTabPage = q;
             FormTabPage.Session = this;
@@ -846,12 +847,12 @@ namespace Branches
 
         private void Button_Preview_Click(object sender, EventArgs e)
         {
-            Button_Print_Click(ProgressDialog.TaskKind.None);
+            Button_Print_Click(Reports2.ProgressDialog.TaskKind.None);
         }
 
         private void Button_Print_Click(object sender, EventArgs e)
         {
-            Button_Print_Click(ProgressDialog.TaskKind.Idle);
+            Button_Print_Click(Reports2.ProgressDialog.TaskKind.Idle);
         }
 
         /// <summary>
@@ -859,7 +860,7 @@ namespace Branches
         /// (TaskKind.Idle, which prints). The criteria are read from the controls before the dialog
         /// runs the export on its worker.
         /// </summary>
-        private void Button_Print_Click(ProgressDialog.TaskKind q)
+        private void Button_Print_Click(Reports2.ProgressDialog.TaskKind q)
         {
             var argWorkThreadParam = BuildCriteria();
             // In branch mode, the run stops with a warning when the branch panel reports zero.
@@ -872,10 +873,10 @@ namespace Branches
             }
 
             argWorkThreadParam.SetAction(q);
-            var bL = new ProgressDialog(FormTabPage.Title, q, argWorkThreadParam);
-            bL.SetPredicate(new ProgressDialog.WorkerPredicate(ExportToExcel));
+            var bL = new Reports2.ProgressDialog(FormTabPage.Title, q, argWorkThreadParam);
+            bL.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(ExportToExcel));
             // The printer name is passed only for printing.
-            if (q == ProgressDialog.TaskKind.Idle) bL.SetPrinterName(ComboBox_Printer.Text);
+            if (q == Reports2.ProgressDialog.TaskKind.Idle) bL.SetPrinterName(ComboBox_Printer.Text);
             bL.ShowDialog();
             // The search fields are reset whether the export finished, was cancelled or found no
             // rows.
@@ -910,7 +911,7 @@ namespace Branches
             }
 
             // With no worker passed, Excel is shown and cancellation is never checked.
-            argWorkThreadParam.SetAction(ProgressDialog.TaskKind.None);
+            argWorkThreadParam.SetAction(Reports2.ProgressDialog.TaskKind.None);
             ExportToExcel(argWorkThreadParam, null, null);
             ResetSerarchState();
         }
@@ -968,7 +969,7 @@ namespace Branches
         /// and runs it. The results are stored in vouchersArrayLtr and linkTitleArrayLtr. The r and
         /// s parameters are not read here.
         /// </summary>
-        public void PrepareReportData(object q, ProgressDialog r, BackgroundWorker s)
+        public void PrepareReportData(object q, Reports2.ProgressDialog r, BackgroundWorker s)
         {
             var criteria = (VoucherCriteria)q;
             var headerColumn = new ColumnDef();
@@ -1239,11 +1240,11 @@ namespace Branches
         /// progress or cancellation is checked. The return value is false only when cancelled
         /// through s.
         /// </summary>
-        public bool ExportToExcel(object q, ProgressDialog r = null, BackgroundWorker s = null)
+        public bool ExportToExcel(object q, Reports2.ProgressDialog r = null, BackgroundWorker s = null)
         {
             var criteria = (VoucherCriteria)q;
             string text = null;
-            var mieExcelCreate = new ProgressDialog.ExcelSession();
+            var mieExcelCreate = new Reports2.ProgressDialog.ExcelSession();
             Excel.Application application = mieExcelCreate.ExcelApp();
             // Query results are loaded into vouchersArrayLtr (and linkTitleArrayLtr in verbose
             // mode) before any sheet work. Everything below reads from these cursors.
@@ -1507,7 +1508,7 @@ namespace Branches
             {
                 mieExcelCreate.Close2();
             }
-            else if (criteria.GetAction() == ProgressDialog.TaskKind.None)
+            else if (criteria.GetAction() == Reports2.ProgressDialog.TaskKind.None)
             {
                 // Preview path: the workbook is saved and closed and Excel is released before the
                 // file is opened with its associated program, so the file is not held by this
@@ -1518,7 +1519,7 @@ namespace Branches
                 Process.Start(text);
                 AppHelpers.LogEvent(text);
             }
-            else if (criteria.GetAction() == ProgressDialog.TaskKind.Idle)
+            else if (criteria.GetAction() == Reports2.ProgressDialog.TaskKind.Idle)
             {
                 ((Excel._Workbook)workbook).PrintOut(missing, missing, missing, missing, missing, missing, missing, missing);
                 ((Excel._Workbook)workbook).Close(missing, missing, missing);
@@ -1729,7 +1730,7 @@ namespace Branches
             private string firstLinkType;
             private string branch;
             private string printerName;
-            private ProgressDialog.TaskKind action;
+            private Reports2.ProgressDialog.TaskKind action;
 
             public VoucherCriteria()
             {
@@ -1825,12 +1826,12 @@ namespace Branches
                 printerName = q;
             }
 
-            public ProgressDialog.TaskKind GetAction()
+            public Reports2.ProgressDialog.TaskKind GetAction()
             {
                 return action;
             }
 
-            public void SetAction(ProgressDialog.TaskKind q)
+            public void SetAction(Reports2.ProgressDialog.TaskKind q)
             {
                 action = q;
             }

@@ -6,6 +6,7 @@ using Branches;
 using Localization;
 using Microsoft.VisualBasic;
 using Reports2;
+using ProgressDialog = Reports2.ProgressDialog;
 
 namespace Reports
 {

@@ -3,6 +3,7 @@ using App.Controls;
 using Branches;
 using Localization;
 using Reports2;
+using ProgressDialog = Reports2.ProgressDialog;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;

@@ -15,6 +15,7 @@ using App.Controls;
 using Branches;
 using Localization;
 using Reports2;
+using ProgressDialog = Reports2.ProgressDialog;
 
 namespace Reports
 {

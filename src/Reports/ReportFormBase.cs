@@ -14,6 +14,7 @@ using Localization;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Reports2;
+using ProgressDialog = Reports2.ProgressDialog;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Reports

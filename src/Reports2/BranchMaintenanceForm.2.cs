@@ -339,7 +339,7 @@ namespace Reports2
             }
 
             GetMainGrid().CurrentCell = GetMainGrid()[0, 0];
-            PasteVoucherItem().A(false);
+            PasteVoucherItem.A(false);
         }
 
         private void OnBrowseBackClick(object sender, System.EventArgs e)

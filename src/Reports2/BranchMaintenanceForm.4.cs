@@ -195,14 +195,14 @@ namespace Reports2
         /// Closing is refused while the first button is still armed after its click attempt, so a
         /// pending edit cannot be discarded by closing the tab.
         /// </summary>
-        public override bool CanClose()
+        public override bool CanAcceptDrop()
         {
             this.GetFirstButton().TryClick();
             if (this.GetFirstButton().Armed)
             {
                 return false;
             }
-            return base.CanClose();
+            return base.CanAcceptDrop();
         }
 
         /// <summary>
@@ -413,9 +413,9 @@ namespace Reports2
             this.GetFifthButton().Armed = false;
             this.GetSixthButton().Armed = false;
             this.GetFirstButton().Armed = true;
-            this.ChangeVoucherNoItem().SetAvailable(false);
-            this.CopyVoucherItem().SetAvailable(false);
-            this.PasteVoucherItem().SetAvailable(true);
+            this.ChangeVoucherNoItem.SetAvailable(false);
+            this.CopyVoucherItem.SetAvailable(false);
+            this.PasteVoucherItem.SetAvailable(true);
             this.GetNameValidator().Focus();
         }
 

@@ -280,9 +280,9 @@ public partial class BranchMaintenanceForm : FileDropControl {
             GetFifthButton().A(false);
             GetSixthButton().A(false);
             GetFirstButton().A(false);
-            ChangeVoucherNoItem().A(false);
-            CopyVoucherItem().A(false);
-            PasteVoucherItem().A(false);
+            ChangeVoucherNoItem.A(false);
+            CopyVoucherItem.A(false);
+            PasteVoucherItem.A(false);
         } else if (isEditing) {
         } else {
             bool keyMissing;
@@ -299,9 +299,9 @@ public partial class BranchMaintenanceForm : FileDropControl {
                 GetFifthButton().A(false);
                 GetSixthButton().A(true);
                 GetFirstButton().A(false);
-                ChangeVoucherNoItem().A(false);
-                CopyVoucherItem().A(false);
-                PasteVoucherItem().A(false);
+                ChangeVoucherNoItem.A(false);
+                CopyVoucherItem.A(false);
+                PasteVoucherItem.A(false);
             } else {
                 bool typedByUser;
                 // A key counts as user-changed only if it is dirty and its text was not set by
@@ -319,9 +319,9 @@ public partial class BranchMaintenanceForm : FileDropControl {
                     GetFifthButton().A(false);
                     GetSixthButton().A(false);
                     GetFirstButton().A(false);
-                    ChangeVoucherNoItem().A(false);
-                    CopyVoucherItem().A(false);
-                    PasteVoucherItem().A(false);
+                    ChangeVoucherNoItem.A(false);
+                    CopyVoucherItem.A(false);
+                    PasteVoucherItem.A(false);
                 } else {
                     GetThirdButton().A(true);
                     GetSecondButton().A(true);
@@ -329,9 +329,9 @@ public partial class BranchMaintenanceForm : FileDropControl {
                     GetFifthButton().A(true);
                     GetSixthButton().A(true);
                     GetFirstButton().A(false);
-                    ChangeVoucherNoItem().A(true);
-                    CopyVoucherItem().A(true);
-                    PasteVoucherItem().A(false);
+                    ChangeVoucherNoItem.A(true);
+                    CopyVoucherItem.A(true);
+                    PasteVoucherItem.A(false);
                 }
             }
         }
@@ -430,8 +430,8 @@ public partial class BranchMaintenanceForm : FileDropControl {
             GetNinthButton().A(true);
             GetTenthButton().A(true);
             GetFirstButton().A(true);
-            CopyVoucherItem().A(false);
-            PasteVoucherItem().A(true);
+            CopyVoucherItem.A(false);
+            PasteVoucherItem.A(true);
             isEditing = true;
             HeaderTable.Clear();
             DetailTable.Clear();

@@ -355,7 +355,7 @@ namespace Reports2
             // above.
             UpdateRowStates(e.RowIndex);
             // After a code is accepted, pasting a voucher item is turned off.
-            PasteVoucherItem().SetEnabled(false);
+            PasteVoucherItem.SetEnabled(false);
         }
 
         /// <summary>

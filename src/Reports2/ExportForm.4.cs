@@ -85,7 +85,7 @@ namespace Reports2
 								// A fresh table is built from the tax-bracket schema on every
 								// pass. This way each Prepare call below receives exactly one new
 								// row for that branch and not the rows of earlier branches.
-								DataTable dataTable2 = importer.Process(DataTableLoader.BuildSchema(StringTable.TaxBracketTable()));
+								DataTable dataTable2 = importer.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.TaxBracketTable()));
 								DataRow dataRow = dataTable2.NewRow();
 								dataRow[StringTable.CodeField()] = StringTable.LoadString489();
 								// The nine limits fall strictly from 255000 down to 31250. Limit n

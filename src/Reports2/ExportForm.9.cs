@@ -573,28 +573,28 @@ namespace Reports2
                                 DataRow dataRow = dataTable1.NewRow();
                                 // Every template row gets the same Km value, and each case sets a
                                 // different Kn value.
-                                dataRow[StringTable.Km()] = Conversions.ToObject(StringTable.aCt());
+                                dataRow[StringTable.Km()] = StringTable.aCt();
                                 switch (index2)
                                 {
                                     case 0:
-                                        dataRow[StringTable.Kn()] = Conversions.ToObject(StringTable.aCu());
-                                        dataRow[StringTable.KP()] = Conversions.ToObject(StringTable.akM());
+                                        dataRow[StringTable.Kn()] = StringTable.aCu();
+                                        dataRow[StringTable.KP()] = StringTable.akM();
                                         break;
                                     case 1:
-                                        dataRow[StringTable.Kn()] = Conversions.ToObject(StringTable.aCV());
-                                        dataRow[StringTable.KP()] = Conversions.ToObject(StringTable.akm());
+                                        dataRow[StringTable.Kn()] = StringTable.aCV();
+                                        dataRow[StringTable.KP()] = StringTable.akm();
                                         break;
                                     // Cases 2 and 3 leave the KP column unset, so those two rows
                                     // keep the column's default from the schema.
                                     case 2:
-                                        dataRow[StringTable.Kn()] = Conversions.ToObject(StringTable.aCv());
+                                        dataRow[StringTable.Kn()] = StringTable.aCv();
                                         break;
                                     case 3:
-                                        dataRow[StringTable.Kn()] = Conversions.ToObject(StringTable.aCW());
+                                        dataRow[StringTable.Kn()] = StringTable.aCW();
                                         break;
                                     case 4:
-                                        dataRow[StringTable.Kn()] = Conversions.ToObject(StringTable.aCw());
-                                        dataRow[StringTable.KP()] = Conversions.ToObject(StringTable.LoadString496());
+                                        dataRow[StringTable.Kn()] = StringTable.aCw();
+                                        dataRow[StringTable.KP()] = StringTable.LoadString496();
                                         break;
                                 }
                                 dataTable1.Rows.Add(dataRow);
@@ -827,7 +827,7 @@ namespace Reports2
                                     {
                                         // The marker is removed from the line and the result is
                                         // trimmed. For example, a line "akp 1234 " becomes "1234".
-                                        dataTable1.Rows[index2][StringTable.akN()] = Conversions.ToObject(array[index3].Replace(StringTable.akp(), StringTable.GetText4()).Trim());
+                                        dataTable1.Rows[index2][StringTable.akN()] = array[index3].Replace(StringTable.akp(), StringTable.GetText4()).Trim();
                                         break;
                                     }
                                 }

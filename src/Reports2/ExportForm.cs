@@ -16,9 +16,19 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace Reports2
 {
+	/// <summary>One upgrade step; the form runs it on its worker thread.</summary>
+	public delegate void ExportItem(BackgroundWorker worker);
+
 	[DesignerGenerated]
 	public partial class ExportForm : ScaledForm
 	{
+		public enum ExportState
+		{
+			Pending,
+			Active,
+			Complete
+		}
+
 		private IContainer components;
 		private ScaledLabel descriptionLabel;
 
@@ -197,7 +207,7 @@ namespace Reports2
 			AddItem(new ExportItem(UpdateStampedRecords), StringTable.StepCode042());
 			AddItem(new ExportItem(RunRecordUpdate), StringTable.StepCode043());
 			AddItem(new ExportItem(RefreshRecordTimestamps), StringTable.StepCode044());
-			AddItem(new ExportItem(UpdateRecordValues), StringTable.StepCode045());
+			AddItem(new ExportItem(CopyStampedRecords), StringTable.StepCode045());
 			AddItem(new ExportItem(ExportRecordsWithDefaults), StringTable.StepCode046());
 			AddItem(new ExportItem(ExportAuditRows), StringTable.StepCode047());
 			AddItem(new ExportItem(SyncPrimaryRecords), StringTable.StepCode048());

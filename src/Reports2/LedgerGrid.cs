@@ -124,6 +124,14 @@ namespace Reports2
         }
 
         /// <summary>
+        /// Links the grid to the ledger form whose tables it edits, as the form enters edit mode.
+        /// </summary>
+        public void A(FileDropControl owner)
+        {
+            this.Ledger = (BranchMaintenanceForm)owner;
+        }
+
+        /// <summary>
         /// Moves the proposed focus to the next editable cell. On CellPosition, GetColumnIndex
         /// holds the grid row and GetRowIndex holds the grid column, so the row index is used to
         /// read DetailTable.
@@ -372,6 +380,54 @@ namespace Reports2
             {
                 this.groupText = value;
             }
+        }
+
+        // The edit commands of the ledger form open the same lookups as Escape in columns 0, 1
+        // and 3; the value picked waits in FilterText, SortText or GroupText until the cell is
+        // validated.
+        public bool BeginKeyEdit(int rowIndex)
+        {
+            return this.SetStyleMode(rowIndex);
+        }
+
+        public bool BeginNameEdit(int rowIndex)
+        {
+            return this.SetLeftOffset(rowIndex);
+        }
+
+        public bool BeginValueEdit(int rowIndex)
+        {
+            return this.SetWidthOffset(rowIndex);
+        }
+
+        public string PendingCodeText()
+        {
+            return this.FilterText;
+        }
+
+        public void SetPendingCodeText(string value)
+        {
+            this.FilterText = value;
+        }
+
+        public string PendingNameText()
+        {
+            return this.SortText;
+        }
+
+        public void SetPendingNameText(string value)
+        {
+            this.SortText = value;
+        }
+
+        public string PendingGroupText()
+        {
+            return this.GroupText;
+        }
+
+        public void SetPendingGroupText(string value)
+        {
+            this.GroupText = value;
         }
 
         /// <summary>

@@ -220,6 +220,85 @@ namespace Reports2
 			Text = originalTitle;
 		}
 
+		/// <summary>The company desktop, which holds the open function pages.</summary>
+		public TabManagerForm TabHost()
+		{
+			return CompanyDesktop;
+		}
+
+		public TabManagerForm GetTabHost()
+		{
+			return TabHost();
+		}
+
+		public TabManagerForm GetTabManager()
+		{
+			return TabHost();
+		}
+
+		public TabManagerForm Workspace()
+		{
+			return TabHost();
+		}
+
+		public TabManagerForm PageHost()
+		{
+			return TabHost();
+		}
+
+		public TabManagerForm SetupPanel()
+		{
+			return TabHost();
+		}
+
+		public TabManagerForm c()
+		{
+			return TabHost();
+		}
+
+		public TabManagerForm ContentPanel()
+		{
+			return TabHost();
+		}
+
+		public TabManagerForm GetMainWindow()
+		{
+			return TabHost();
+		}
+
+		/// <summary>The page list that slides out beside the company tool bar.</summary>
+		public PageListPanel PageList()
+		{
+			return CompanyDesktopSlide;
+		}
+
+		public PageListPanel NavigationPanel()
+		{
+			return PageList();
+		}
+
+		/// <summary>The company tool bar at the left edge.</summary>
+		public SlideBar SlideBar()
+		{
+			return CompanyDesktopTools;
+		}
+
+		public SlideBar Toolbar()
+		{
+			return SlideBar();
+		}
+
+		/// <summary>The start panel shown while no company is open.</summary>
+		public CalendarBoard StartPanel()
+		{
+			return DesktopPanel;
+		}
+
+		public CalendarBoard C()
+		{
+			return StartPanel();
+		}
+
 		/// <summary>
 		/// Builds three hidden panels: a tool bar, a page list and the tab manager. Each is made
 		/// visible elsewhere.

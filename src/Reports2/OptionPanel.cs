@@ -83,7 +83,7 @@ namespace Reports2
             int x = 2;
             int y = 2;
             int index = optionCount;
-            var toolTip = ((AssignmentForm)Parent).HintTooltip();
+            var toolTip = ((AssignmentForm)Parent).HintTooltip;
             int width = ReadScaledWidth() - 20;
             options[index] = new CountCheckBox();
             ((ScalingCheckBox)options[index]).SetEnabled(true);

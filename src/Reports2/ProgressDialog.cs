@@ -40,7 +40,9 @@ namespace Reports2
             Outlook = 301,
             Access = 900,
             PowerPoint = 901,
-            Other = 999
+            Other = 999,
+            OpenWorkbook = None,
+            PrintWorkbook = Idle
         }
 
         public class ExcelSession
@@ -93,17 +95,14 @@ namespace Reports2
                 }
                 // The user's DisplayAlerts setting is saved so Close2 can put it back; alerts are
                 // then turned off so automation is not blocked by dialogs.
-                this.savedDisplayAlerts = this.ExcelApp.DisplayAlerts;
+                this.savedDisplayAlerts = this.ExcelApp().DisplayAlerts;
                 this.excelApp.DisplayAlerts = false;
                 this.excelApp.Visible = false;
             }
 
-            public Microsoft.Office.Interop.Excel.Application ExcelApp
+            public Microsoft.Office.Interop.Excel.Application ExcelApp()
             {
-                get
-                {
-                    return this.excelApp;
-                }
+                return this.excelApp;
             }
 
             /// <summary>

@@ -839,7 +839,7 @@ namespace Reports2
                 if (this.AutoCloseCheckBox.Checked)
                 {
                     base.ResetMenus();
-                    MyServices.Forms.MainForm.TabHost.RemoveTab(MyServices.Forms.MainForm.TabHost.Tabs.SelectedTab);
+                    MyServices.Forms.MainForm.TabHost().RemoveTab(MyServices.Forms.MainForm.TabHost().Tabs().SelectedTab);
                 }
             }
         }
@@ -1479,7 +1479,7 @@ namespace Reports2
                     if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.VoucherRangeRecordKey(), StringTable.RecordAction(), this.tabPage.Title, true, true))
                     {
                         base.ResetMenus();
-                        MyServices.Forms.MainForm.TabHost.RemoveTab(MyServices.Forms.MainForm.TabHost.Tabs.SelectedTab);
+                        MyServices.Forms.MainForm.TabHost().RemoveTab(MyServices.Forms.MainForm.TabHost().Tabs().SelectedTab);
                         return;
                     }
                     break;
@@ -1488,7 +1488,7 @@ namespace Reports2
                     if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BranchRecordKey(), StringTable.RecordAction(), this.tabPage.Title, true, true))
                     {
                         base.ResetMenus();
-                        MyServices.Forms.MainForm.TabHost.RemoveTab(MyServices.Forms.MainForm.TabHost.Tabs.SelectedTab);
+                        MyServices.Forms.MainForm.TabHost().RemoveTab(MyServices.Forms.MainForm.TabHost().Tabs().SelectedTab);
                         return;
                     }
                     break;

@@ -70,17 +70,13 @@ namespace App.Controls
             }
         }
 
-        public object ContextObject
-        {
-            get
-            {
+        public object ContextObject() {
                 return this.contextObject;
             }
-            set
-            {
+
+        public void ContextObject(object value) {
                 this.contextObject = RuntimeHelpers.GetObjectValue(value);
             }
-        }
 
         public object DataSource
         {
@@ -94,29 +90,21 @@ namespace App.Controls
             }
         }
 
-        public int Level
-        {
-            get
-            {
+        public int Level() {
                 return this.level;
             }
-            set
-            {
+
+        public void Level(int value) {
                 this.level = value;
             }
-        }
 
-        public int Rank
-        {
-            get
-            {
+        public int Rank() {
                 return this.rank;
             }
-            set
-            {
+
+        public void Rank(int value) {
                 this.rank = value;
             }
-        }
 
         public Brush AccentBrush
         {
@@ -126,17 +114,13 @@ namespace App.Controls
             }
         }
 
-        public FileDropControl Session
-        {
-            get
-            {
+        public FileDropControl Session() {
                 return this.session;
             }
-            set
-            {
+
+        public void Session(FileDropControl value) {
                 this.session = value;
             }
-        }
 
         public void CloseSession()
         {
@@ -190,17 +174,13 @@ namespace App.Controls
             }
         }
 
-        public string Title
-        {
-            get
-            {
+        public string Title() {
                 return this.title;
             }
-            set
-            {
+
+        public void Title(string value) {
                 this.title = value;
             }
-        }
 
         public TabTextInfo TextInfo
         {

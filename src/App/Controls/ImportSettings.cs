@@ -23,60 +23,55 @@ public ImportSettings() : base() {
    this.Reset();
 } /* constructor New() */
 
-public String FilePath {
-   get {
+public String FilePath() {
       String Copy;
       Copy = filePath;
       return Copy;
    }
-   set {
-      filePath = value;
-   }
-} /* property FilePath */
 
-public String Directory {
-   get {
+public void FilePath(String value) {
+      filePath = value;
+   } /* property FilePath */
+
+public String Directory() {
       String Copy;
       Copy = directory;
       return Copy;
    }
-   set {
-      directory = value;
-   }
-} /* property Directory */
 
-public int StartRow {
-   get {
+public void Directory(String value) {
+      directory = value;
+   } /* property Directory */
+
+public int StartRow() {
       int Copy;
       Copy = startRow;
       return Copy;
    }
-   set {
-      startRow = value;
-   }
-} /* property StartRow */
 
-public int RowStep {
-   get {
+public void StartRow(int value) {
+      startRow = value;
+   } /* property StartRow */
+
+public int RowStep() {
       int Copy;
       Copy = rowStep;
       return Copy;
    }
-   set {
-      rowStep = value;
-   }
-} /* property RowStep */
 
-public ImportBase.Level Mode {
-   get {
+public void RowStep(int value) {
+      rowStep = value;
+   } /* property RowStep */
+
+public ImportBase.Level Mode() {
       ImportBase.Level Copy;
       Copy = mode;
       return Copy;
    }
-   set {
+
+public void Mode(ImportBase.Level value) {
       mode = value;
-   }
-} /* property Mode */
+   } /* property Mode */
 
 public String Filter {
    get {

@@ -44,82 +44,75 @@ public SchemaNode() : base() {
    this.Reset();
 } /* constructor New() */
 
-public bool Flagged {
-   get {
+public bool Flagged() {
       bool Copy;
       Copy = flagged;
       return Copy;
    }
-   set {
-      flagged = value;
-   }
-} /* property Flagged */
 
-public string Name {
-   get {
+public void Flagged(bool value) {
+      flagged = value;
+   } /* property Flagged */
+
+public string Name() {
       string Copy;
       Copy = name;
       return Copy;
    }
-   set {
-      name = value;
-   }
-} /* property Name */
 
-public SchemaNode Parent {
-   get {
+public void Name(string value) {
+      name = value;
+   } /* property Name */
+
+public SchemaNode Parent() {
       SchemaNode Copy;
       Copy = parent;
       return Copy;
    }
-   set {
-      parent = value;
-   }
-} /* property Parent */
 
-public string Title {
-   get {
+public void Parent(SchemaNode value) {
+      parent = value;
+   } /* property Parent */
+
+public string Title() {
       string Copy;
       Copy = title;
       return Copy;
    }
-   set {
-      title = value;
-   }
-} /* property Title */
 
-public string Description {
-   get {
+public void Title(string value) {
+      title = value;
+   } /* property Title */
+
+public string Description() {
       string Copy;
       Copy = description;
       return Copy;
    }
-   set {
-      description = value;
-   }
-} /* property Description */
 
-public string Note {
-   get {
+public void Description(string value) {
+      description = value;
+   } /* property Description */
+
+public string Note() {
       string Copy;
       Copy = note;
       return Copy;
    }
-   set {
-      note = value;
-   }
-} /* property Note */
 
-public string Label {
-   get {
+public void Note(string value) {
+      note = value;
+   } /* property Note */
+
+public string Label() {
       string Copy;
       Copy = label;
       return Copy;
    }
-   set {
+
+public void Label(string value) {
       label = value;
-   }
-} /* property Label */
+   } /* property Label */
 
 /// <summary>
 /// Returns null for any slot that has not been set since the last Reset.
@@ -134,71 +127,65 @@ public void SetColumnAt(int n, ColumnDef value) {
    columns[n] = value;
 } /* procedure SetColumnAt */
 
-public string Alias {
-   get {
+public string Alias() {
       string Copy;
       Copy = alias;
       return Copy;
    }
-   set {
-      alias = value;
-   }
-} /* property Alias */
 
-public string Source {
-   get {
+public void Alias(string value) {
+      alias = value;
+   } /* property Alias */
+
+public string Source() {
       string Copy;
       Copy = source;
       return Copy;
    }
-   set {
-      source = value;
-   }
-} /* property Source */
 
-public string Target {
-   get {
+public void Source(string value) {
+      source = value;
+   } /* property Source */
+
+public string Target() {
       string Copy;
       Copy = target;
       return Copy;
    }
-   set {
-      target = value;
-   }
-} /* property Target */
 
-public string Mapping {
-   get {
+public void Target(string value) {
+      target = value;
+   } /* property Target */
+
+public string Mapping() {
       string Copy;
       Copy = mapping;
       return Copy;
    }
-   set {
-      mapping = value;
-   }
-} /* property Mapping */
 
-public int Width {
-   get {
+public void Mapping(string value) {
+      mapping = value;
+   } /* property Mapping */
+
+public int Width() {
       int Copy;
       Copy = width;
       return Copy;
    }
-   set {
-      width = value;
-   }
-} /* property Width */
 
-public int Precision {
-   get {
+public void Width(int value) {
+      width = value;
+   } /* property Width */
+
+public int Precision() {
       int Copy;
       Copy = precision;
       return Copy;
    }
-   set {
+
+public void Precision(int value) {
       precision = value;
-   }
-} /* property Precision */
+   } /* property Precision */
 
 public SchemaNode ChildAt(int n) {
    SchemaNode Copy;
@@ -224,71 +211,65 @@ public void SetFlagAt(int n, bool value) {
    flags[n] = value;
 } /* procedure SetFlagAt */
 
-public string Format {
-   get {
+public string Format() {
       string Copy;
       Copy = format;
       return Copy;
    }
-   set {
-      format = value;
-   }
-} /* property Format */
 
-public int Order {
-   get {
+public void Format(string value) {
+      format = value;
+   } /* property Format */
+
+public int Order() {
       int Copy;
       Copy = order;
       return Copy;
    }
-   set {
-      order = value;
-   }
-} /* property Order */
 
-public int Offset {
-   get {
+public void Order(int value) {
+      order = value;
+   } /* property Order */
+
+public int Offset() {
       int Copy;
       Copy = offset;
       return Copy;
    }
-   set {
-      offset = value;
-   }
-} /* property Offset */
 
-public string Pattern {
-   get {
+public void Offset(int value) {
+      offset = value;
+   } /* property Offset */
+
+public string Pattern() {
       string Copy;
       Copy = pattern;
       return Copy;
    }
-   set {
-      pattern = value;
-   }
-} /* property Pattern */
 
-public string Destination {
-   get {
+public void Pattern(string value) {
+      pattern = value;
+   } /* property Pattern */
+
+public string Destination() {
       string Copy;
       Copy = destination;
       return Copy;
    }
-   set {
-      destination = value;
-   }
-} /* property Destination */
 
-public StreamWriter Writer {
-   get {
+public void Destination(string value) {
+      destination = value;
+   } /* property Destination */
+
+public StreamWriter Writer() {
       StreamWriter Copy;
       Copy = writer;
       return Copy;
    }
-   set {
+
+public void Writer(StreamWriter value) {
       writer = value;
-   }
-} /* property Writer */
+   } /* property Writer */
 
 /// <summary>
 /// Clears all 256 column and child slots and sets all 256 flags to true, not false. It keeps the

@@ -32,71 +32,65 @@ public SectionDef() : base() {
    this.Reset();
 } /* constructor New() */
 
-public String Key {
-   get {
+public String Key() {
       String Copy;
       Copy = key;
       return Copy;
    }
-   set {
-      key = value;
-   }
-} /* property Key */
 
-public String Group {
-   get {
+public void Key(String value) {
+      key = value;
+   } /* property Key */
+
+public String Group() {
       String Copy;
       Copy = group;
       return Copy;
    }
-   set {
-      group = value;
-   }
-} /* property Group */
 
-public String Header {
-   get {
+public void Group(String value) {
+      group = value;
+   } /* property Group */
+
+public String Header() {
       String Copy;
       Copy = header;
       return Copy;
    }
-   set {
-      header = value;
-   }
-} /* property Header */
 
-public String Footer {
-   get {
+public void Header(String value) {
+      header = value;
+   } /* property Header */
+
+public String Footer() {
       String Copy;
       Copy = footer;
       return Copy;
    }
-   set {
-      footer = value;
-   }
-} /* property Footer */
 
-public string[] Lines {
-   get {
+public void Footer(String value) {
+      footer = value;
+   } /* property Footer */
+
+public string[] Lines() {
       string[] Copy;
       Copy = lines;
       return Copy;
    }
-   set {
-      lines = value;
-   }
-} /* property Lines */
 
-public string[] Tokens {
-   get {
+public void Lines(string[] value) {
+      lines = value;
+   } /* property Lines */
+
+public string[] Tokens() {
       string[] Copy;
       Copy = tokens;
       return Copy;
    }
-   set {
+
+public void Tokens(string[] value) {
       tokens = value;
-   }
-} /* property Tokens */
+   } /* property Tokens */
 
 /// <summary>
 /// Returns null for any slot not set since the last Reset. An index outside 0 to 255 throws.
@@ -111,16 +105,15 @@ public void SetValueAt(int n, string value) {
    values[n] = value;
 } /* procedure SetValueAt */
 
-public String Code {
-   get {
+public String Code() {
       String Copy;
       Copy = code;
       return Copy;
    }
-   set {
+
+public void Code(String value) {
       code = value;
-   }
-} /* property Code */
+   } /* property Code */
 
 /// <summary>
 /// Sets lines and tokens back to null and clears every value slot, while the values array itself is

@@ -89,50 +89,38 @@ namespace App.Controls
             }
         }
 
-        public string LineOne
-        {
-            get
-            {
+        public string LineOne() {
                 return this.lineOne;
             }
-            set
-            {
+
+        public void LineOne(string value) {
                 if (!this.isLocked)
                 {
                     this.lineOne = value;
                 }
             }
-        }
 
-        public string LineTwo
-        {
-            get
-            {
+        public string LineTwo() {
                 return this.lineTwo;
             }
-            set
-            {
+
+        public void LineTwo(string value) {
                 if (!this.isLocked)
                 {
                     this.lineTwo = value;
                 }
             }
-        }
 
-        public string FullText
-        {
-            get
-            {
+        public string FullText() {
                 return this.fullText;
             }
-            set
-            {
+
+        public void FullText(string value) {
                 if (!this.isLocked)
                 {
                     this.fullText = value;
                 }
             }
-        }
 
         /// <summary>
         /// Chooses the caption text by the last file name: FullText for one value, LineTwo for

@@ -213,16 +213,15 @@ protected ImportBase() {
    stampSequence = 0;
 }
 
-public int BufferSize {
-   get {
+public int BufferSize() {
       int Copy;
       Copy = bufferSize;
       return Copy;
    }
-   set {
+
+public void BufferSize(int value) {
       bufferSize = value;
-   }
-} /* property BufferSize */
+   } /* property BufferSize */
 
 /// <summary>
 /// Builds one column per FieldTable row, in row order, named and captioned by the field name. A
@@ -303,27 +302,25 @@ public DataTable BuildSchemaTable(FieldTable MemVars) {
    return Copy;
 } /* function BuildSchemaTable */
 
-public string Template {
-   get {
+public string Template() {
       string Copy;
       Copy = template;
       return Copy;
    }
-   set {
-      template = value;
-   }
-} /* property Template */
 
-public bool SkipHeader {
-   get {
+public void Template(string value) {
+      template = value;
+   } /* property Template */
+
+public bool SkipHeader() {
       bool Copy;
       Copy = skipHeader;
       return Copy;
    }
-   set {
+
+public void SkipHeader(bool value) {
       skipHeader = value;
-   }
-} /* property SkipHeader */
+   } /* property SkipHeader */
 
 public int Step {
    get {
@@ -347,49 +344,45 @@ public int RetryCount {
    }
 } /* property RetryCount */
 
-public string Separator {
-   get {
+public string Separator() {
       string Copy;
       Copy = separator;
       return Copy;
    }
-   set {
-      separator = value;
-   }
-} /* property Separator */
 
-public string Prefix {
-   get {
+public void Separator(string value) {
+      separator = value;
+   } /* property Separator */
+
+public string Prefix() {
       string Copy;
       Copy = prefix;
       return Copy;
    }
-   set {
-      prefix = value;
-   }
-} /* property Prefix */
 
-public string Suffix {
-   get {
+public void Prefix(string value) {
+      prefix = value;
+   } /* property Prefix */
+
+public string Suffix() {
       string Copy;
       Copy = suffix;
       return Copy;
    }
-   set {
-      suffix = value;
-   }
-} /* property Suffix */
 
-public string Terminator {
-   get {
+public void Suffix(string value) {
+      suffix = value;
+   } /* property Suffix */
+
+public string Terminator() {
       string Copy;
       Copy = terminator;
       return Copy;
    }
-   set {
+
+public void Terminator(string value) {
       terminator = value;
-   }
-} /* property Terminator */
+   } /* property Terminator */
 
 /// <summary>
 /// Builds a name from the footer text in lower case, a separator, the formatted timestamp, a

@@ -32,71 +32,65 @@ public ColumnDef() : base() {
    format = StringTable.GetText4();
 } /* constructor New() */
 
-public ColumnKind Kind {
-   get {
+public ColumnKind Kind() {
       ColumnKind Copy;
       Copy = kind;
       return Copy;
    }
-   set {
-      kind = value;
-   }
-} /* property Kind */
 
-public string Name {
-   get {
+public void Kind(ColumnKind value) {
+      kind = value;
+   } /* property Kind */
+
+public string Name() {
       string Copy;
       Copy = name;
       return Copy;
    }
-   set {
-      name = value;
-   }
-} /* property Name */
 
-public string Type {
-   get {
+public void Name(string value) {
+      name = value;
+   } /* property Name */
+
+public string Type() {
       string Copy;
       Copy = type;
       return Copy;
    }
-   set {
-      type = value;
-   }
-} /* property Type */
 
-public string Length {
-   get {
+public void Type(string value) {
+      type = value;
+   } /* property Type */
+
+public string Length() {
       string Copy;
       Copy = length;
       return Copy;
    }
-   set {
-      length = value;
-   }
-} /* property Length */
 
-public string Decimals {
-   get {
+public void Length(string value) {
+      length = value;
+   } /* property Length */
+
+public string Decimals() {
       string Copy;
       Copy = decimals;
       return Copy;
    }
-   set {
-      decimals = value;
-   }
-} /* property Decimals */
 
-public string Format {
-   get {
+public void Decimals(string value) {
+      decimals = value;
+   } /* property Decimals */
+
+public string Format() {
       string Copy;
       Copy = format;
       return Copy;
    }
-   set {
+
+public void Format(string value) {
       format = value;
-   }
-} /* property Format */
+   } /* property Format */
 
 /// <summary>
 /// Returns every field to its constructed state, with the kind set back to Unset.

@@ -1,0 +1,264 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Localization;
+using Microsoft.VisualBasic;
+
+namespace App.Controls
+{
+	/// <summary>
+	/// Radio button with the same one-time scaling and caption translation as ScalingCheckBox,
+	/// and separate background colours for the enabled and disabled states. Designer code sets
+	/// its settings as properties; other callers use the Set* methods or the one-argument setter
+	/// methods of ScalableRadioButtonSetters.
+	/// </summary>
+	public class ScalableRadioButton : ScalableRadioButtonSetters
+	{
+		public new bool ControlEnabled
+		{
+			get { return Enabled; }
+			set { SetControlEnabled(value); }
+		}
+
+		public new bool ScaleText
+		{
+			get { return GetScaleText(); }
+			set { SetScaleText(value); }
+		}
+
+		public new Color EnabledBackColor
+		{
+			get { return GetEnabledBackColor(); }
+			set { SetEnabledBackColor(value); }
+		}
+
+		public new Color DisabledBackColor
+		{
+			get { return GetDisabledBackColor(); }
+			set { SetDisabledBackColor(value); }
+		}
+
+		public new int LeftInset
+		{
+			get { return GetLeftInset(); }
+			set { SetLeftInset(value); }
+		}
+
+		public new int WidthInset
+		{
+			get { return GetWidthInset(); }
+			set { SetWidthInset(value); }
+		}
+
+		public new string StateKey
+		{
+			get { return GetStateKey(); }
+			set { SetStateKey(value); }
+		}
+	}
+
+	/// <summary>
+	/// The one-argument setter methods (ControlEnabled(true) and so on) sit in this base so that
+	/// ScalableRadioButton can also offer the same names as properties.
+	/// </summary>
+	public class ScalableRadioButtonSetters : ScalableRadioButtonBase
+	{
+		public void ControlEnabled(bool value)
+		{
+			SetControlEnabled(value);
+		}
+
+		public void ScaleText(bool value)
+		{
+			SetScaleText(value);
+		}
+
+		public void EnabledBackColor(Color value)
+		{
+			SetEnabledBackColor(value);
+		}
+
+		public void DisabledBackColor(Color value)
+		{
+			SetDisabledBackColor(value);
+		}
+
+		public void LeftInset(int value)
+		{
+			SetLeftInset(value);
+		}
+
+		public void WidthInset(int value)
+		{
+			SetWidthInset(value);
+		}
+
+		public void StateKey(string value)
+		{
+			SetStateKey(value);
+		}
+	}
+
+	public class ScalableRadioButtonBase : RadioButton
+	{
+		private float originalFontSize;
+
+		private int originalHeight;
+
+		private int originalLeft;
+
+		private int originalTop;
+
+		private int originalWidth;
+
+		private bool scaleText;
+
+		private bool scaled;
+
+		private Color enabledBackColor;
+
+		private Color disabledBackColor;
+
+		private int leftInset;
+
+		private int widthInset;
+
+		private string stateKey;
+
+		private string controlKey;
+
+		public ScalableRadioButtonBase()
+		{
+			scaleText = true;
+			scaled = false;
+			enabledBackColor = SystemColors.Window;
+			disabledBackColor = Color.FromArgb(255, 255, 208);
+			leftInset = 0;
+			widthInset = 0;
+			stateKey = StringTable.GetText4();
+			// The key is the name DataStore.ProcessPending matches for this class.
+			controlKey = StringTable.CachedString356();
+			object self = this;
+			DataStore.Enqueue(ref self, controlKey);
+		}
+
+		public void SetControlEnabled(bool value)
+		{
+			Enabled = value;
+		}
+
+		public bool GetScaleText()
+		{
+			return scaleText;
+		}
+
+		public void SetScaleText(bool value)
+		{
+			scaleText = value;
+		}
+
+		public Color GetEnabledBackColor()
+		{
+			return enabledBackColor;
+		}
+
+		public void SetEnabledBackColor(Color value)
+		{
+			enabledBackColor = value;
+			if (Enabled)
+			{
+				BackColor = enabledBackColor;
+			}
+		}
+
+		public Color GetDisabledBackColor()
+		{
+			return disabledBackColor;
+		}
+
+		public void SetDisabledBackColor(Color value)
+		{
+			disabledBackColor = value;
+			if (!Enabled)
+			{
+				BackColor = disabledBackColor;
+			}
+		}
+
+		public int GetLeftInset()
+		{
+			return leftInset;
+		}
+
+		public void SetLeftInset(int value)
+		{
+			leftInset = value;
+		}
+
+		public int GetWidthInset()
+		{
+			return widthInset;
+		}
+
+		public void SetWidthInset(int value)
+		{
+			widthInset = value;
+		}
+
+		public string GetStateKey()
+		{
+			return stateKey;
+		}
+
+		public void SetStateKey(string value)
+		{
+			stateKey = value;
+		}
+
+		protected override void OnEnabledChanged(EventArgs e)
+		{
+			base.OnEnabledChanged(e);
+			BackColor = Enabled ? enabledBackColor : disabledBackColor;
+		}
+
+		/// <summary>
+		/// Runs once, and only after DataStore is initialized. While AppConfig.IsBusy the insets
+		/// are taken off before scaling; the caption is translated last, as in ScalingCheckBox.
+		/// </summary>
+		public void ApplyScaling()
+		{
+			if (!DataStore.Initialized)
+			{
+				return;
+			}
+			if (scaled)
+			{
+				return;
+			}
+			string fontName = Translator.CodePrefix;
+			originalFontSize = Font.Size;
+			Font = new Font(fontName, ScaleHelper.ScaleValue(originalFontSize, ScaleHelper.ScaleMode.Linear), Font.Style, Font.Unit);
+			originalHeight = Height;
+			Height = ScaleHelper.ScaleEdge(originalHeight, ScaleHelper.ScaleMode.Linear);
+			originalWidth = Width;
+			if (AppConfig.IsBusy)
+			{
+				originalWidth = checked(originalWidth - widthInset);
+			}
+			Width = ScaleHelper.ScaleEdge(originalWidth, ScaleHelper.ScaleMode.Linear);
+			originalLeft = Left;
+			if (AppConfig.IsBusy)
+			{
+				originalLeft = checked(originalLeft - leftInset);
+			}
+			Left = ScaleHelper.ScaleValue(originalLeft, ScaleHelper.ScaleMode.Linear);
+			originalTop = Top;
+			Top = ScaleHelper.ScaleValue(originalTop, ScaleHelper.ScaleMode.Linear);
+			if (scaleText && Strings.Len(Text) != 0)
+			{
+				Text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString242(), Text, AppConfig.LastFileName);
+			}
+			scaled = true;
+		}
+	}
+}
