@@ -14,6 +14,7 @@ using Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic.CompilerServices;
 using OfficeOpenXml;
 using Reports2;
+using ProgressDialog = Reports2.ProgressDialog;
 using Application = Microsoft.Office.Interop.Excel.Application;
 using DataTable = System.Data.DataTable;
 
@@ -725,7 +726,7 @@ namespace App
                     // with default settings, the workbook is closed and the file is deleted. The
                     // session is closed last, after the workbook.
                     ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-                    Application application = session.ExcelApp;
+                    Application application = session.ExcelApp();
                     Workbook workbook2 = application.Workbooks.Open(path, RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing));
                     ((_Workbook)workbook2).Activate();
                     Worksheet worksheet = (Worksheet)workbook2.Sheets[StringTable.GetText107()];

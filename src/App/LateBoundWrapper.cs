@@ -2282,5 +2282,329 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString808(), new object[]{value}, null, null);
             }
         }
+        public long WrappedLongProperty106
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString683(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString683(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty107
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString719(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString719(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty108
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString720(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString720(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty109
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString722(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString722(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty110
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString724(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString724(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty111
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString726(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString726(), new object[]{value}, null, null);
+            }
+        }
+        public string WrappedStringProperty034
+        {
+            get
+            {
+                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString733(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString733(), new object[]{value}, null, null);
+            }
+        }
+        public double WrappedDoubleProperty018
+        {
+            get
+            {
+                double result = Conversions.ToDouble(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString735(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString735(), new object[]{value}, null, null);
+            }
+        }
+        public string WrappedStringProperty035
+        {
+            get
+            {
+                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString736(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString736(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty112
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString744(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString744(), new object[]{value}, null, null);
+            }
+        }
+        public string WrappedStringProperty036
+        {
+            get
+            {
+                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString745(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString745(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty113
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString747(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString747(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty114
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString749(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString749(), new object[]{value}, null, null);
+            }
+        }
+        public string WrappedStringProperty037
+        {
+            get
+            {
+                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString751(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString751(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty115
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString753(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString753(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty116
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString755(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString755(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty117
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString757(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString757(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty118
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString761(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString761(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty119
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString765(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString765(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty120
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString767(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString767(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty121
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString769(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString769(), new object[]{value}, null, null);
+            }
+        }
+        public string WrappedStringProperty038
+        {
+            get
+            {
+                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString771(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString771(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty122
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString773(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString773(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty123
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString775(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString775(), new object[]{value}, null, null);
+            }
+        }
+        public string WrappedStringProperty039
+        {
+            get
+            {
+                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString777(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString777(), new object[]{value}, null, null);
+            }
+        }
+        public long WrappedLongProperty124
+        {
+            get
+            {
+                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString779(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString779(), new object[]{value}, null, null);
+            }
+        }
+        public string WrappedStringProperty040
+        {
+            get
+            {
+                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString784(), new object[0], null, null, null));
+                return result;
+            }
+            set
+            {
+                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString784(), new object[]{value}, null, null);
+            }
+        }
     }
 }

@@ -17,13 +17,20 @@ namespace App
             table = global::Branches.StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(Localization.StringTable.CachedString1054()));
         }
 
-        public int RowCount
+        public int RowCount()
         {
-            get
-            {
-                int count = table.Rows.Count;
-                return count;
-            }
+            int count = table.Rows.Count;
+            return count;
+        }
+
+        public int Count()
+        {
+            return RowCount();
+        }
+
+        public int A()
+        {
+            return RowCount();
         }
 
         /// <summary>
@@ -32,6 +39,16 @@ namespace App
         public void Refresh(string key)
         {
             this.Submit(key, Localization.StringTable.GetText4(), RecordSet.WriteMode.Current);
+        }
+
+        public void Find(string key)
+        {
+            Refresh(key);
+        }
+
+        public void A(string key)
+        {
+            Refresh(key);
         }
 
         /// <summary>
@@ -110,6 +127,16 @@ namespace App
             return value;
         }
 
+        public bool GetFlag(string column)
+        {
+            return GetBoolValue(column);
+        }
+
+        public bool a(string column)
+        {
+            return GetBoolValue(column);
+        }
+
         public int GetIntValue(string column)
         {
             bool empty = (table.Rows.Count == 0);
@@ -121,6 +148,16 @@ namespace App
             return value;
         }
 
+        public int GetInt(string column)
+        {
+            return GetIntValue(column);
+        }
+
+        public int B(string column)
+        {
+            return GetIntValue(column);
+        }
+
         public string GetTextValue(string column)
         {
             bool empty = (table.Rows.Count == 0);
@@ -130,6 +167,21 @@ namespace App
             else
                 value = table.Rows[0][column].ToString();
             return value;
+        }
+
+        public string GetString(string column)
+        {
+            return GetTextValue(column);
+        }
+
+        public string GetText(string column)
+        {
+            return GetTextValue(column);
+        }
+
+        public string b(string column)
+        {
+            return GetTextValue(column);
         }
 
         public enum WriteMode

@@ -138,6 +138,11 @@ namespace App
             SetPosition(value);
         }
 
+        public void B(int value)
+        {
+            SetPosition(value);
+        }
+
         public void MoveFirst()
         {
             position = 0;

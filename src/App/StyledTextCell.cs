@@ -10,7 +10,7 @@ namespace App
 	/// Numeric text cell with two colour sets for normal drawing and two for selection, chosen by
 	/// UseDefaultColors. Editing uses NumericEditingControl.
 	/// </summary>
-	public class StyledTextCell : System.Windows.Forms.DataGridViewTextBoxCell
+	public class StyledTextCell : App.Controls.StyledTextCellAccessors
 	{
 		private bool useDefaultColors;
 		private Color activeBackColor;

@@ -13,7 +13,7 @@ namespace App
     /// Grid text column whose settings (colours, casing, format, length, read-only) are read by its
     /// editing control and cells; its cell template is a NumericTextCell.
     /// </summary>
-    public class StyledTextColumn2 : DataGridViewTextBoxColumn
+    public class StyledTextColumn2 : StyledTextColumn2Accessors
     {
         // Field
         private DataGridViewContentAlignment cellAlignment;
@@ -52,13 +52,19 @@ namespace App
             this.Width = 100;
         }
 
-        public DataGridViewContentAlignment CellAlignment() { return this.cellAlignment; }
+        public DataGridViewContentAlignment CellAlignment
+        {
+            get { return this.cellAlignment; }
+            set { this.cellAlignment = value; }
+        }
 
-        public void CellAlignment(DataGridViewContentAlignment value) { this.cellAlignment = value; }
-
-        public bool UseSystemColors() { return this.useSystemColors; }
-
-        public void UseSystemColors(bool value) {
+        public bool UseSystemColors
+        {
+            get { return this.useSystemColors; }
+            // Switches DefaultCellStyle between the normal and highlight colour pairs; true
+            // selects the normal pair.
+            set
+            {
                 this.useSystemColors = value;
                 if (this.useSystemColors)
                 {
@@ -71,36 +77,49 @@ namespace App
                     this.DefaultCellStyle.ForeColor = this.highlightForeColor;
                 }
             }
+        }
 
-        public bool AllowEditing() { return this.allowEditing; }
+        public bool AllowEditing
+        {
+            get { return this.allowEditing; }
+            set { this.allowEditing = value; }
+        }
 
-        public void AllowEditing(bool value) { this.allowEditing = value; }
-
-        public Color NormalBackColor() { return this.normalBackColor; }
-
-        public void NormalBackColor(Color value) {
+        public Color NormalBackColor
+        {
+            get { return this.normalBackColor; }
+            set
+            {
                 this.normalBackColor = value;
                 // Writes the back colour straight to the style even when highlight colours are
                 // active, so setting it can override the UseSystemColors choice until
                 // UseSystemColors is set again.
                 this.DefaultCellStyle.BackColor = this.normalBackColor;
             }
+        }
 
-        public Color HighlightBackColor() { return this.highlightBackColor; }
-
-        public void HighlightBackColor(Color value) {
+        public Color HighlightBackColor
+        {
+            get { return this.highlightBackColor; }
+            set
+            {
                 this.highlightBackColor = value;
                 // Likewise applied unconditionally, whatever UseSystemColors currently is.
                 this.DefaultCellStyle.BackColor = this.highlightBackColor;
             }
+        }
 
-        public CharacterCasing InputCasing() { return this.inputCasing; }
+        public CharacterCasing InputCasing
+        {
+            get { return this.inputCasing; }
+            set { this.inputCasing = value; }
+        }
 
-        public void InputCasing(CharacterCasing value) { this.inputCasing = value; }
-
-        public string FormatName() { return this.formatName; }
-
-        public void FormatName(string value) {
+        public string FormatName
+        {
+            get { return this.formatName; }
+            set
+            {
                 // Only two format names are accepted, compared case-sensitively after
                 // upper-casing; any other value, including an empty string, resets to the default
                 // format. A null value throws here.
@@ -116,10 +135,13 @@ namespace App
                     this.formatName = Localization.StringTable.CachedString320();
                 }
             }
+        }
 
-        public Color NormalForeColor() { return this.normalForeColor; }
-
-        public void NormalForeColor(Color value) {
+        public Color NormalForeColor
+        {
+            get { return this.normalForeColor; }
+            set
+            {
                 this.normalForeColor = value;
                 // Fore colours, unlike back colours, only reach the style when their pair is the
                 // active one.
@@ -128,20 +150,26 @@ namespace App
                     this.DefaultCellStyle.ForeColor = this.normalForeColor;
                 }
             }
+        }
 
-        public Color HighlightForeColor() { return this.highlightForeColor; }
-
-        public void HighlightForeColor(Color value) {
+        public Color HighlightForeColor
+        {
+            get { return this.highlightForeColor; }
+            set
+            {
                 this.highlightForeColor = value;
                 if (!this.useSystemColors)
                 {
                     this.DefaultCellStyle.ForeColor = this.highlightForeColor;
                 }
             }
+        }
 
-        public bool IsReadOnly() { return this.isReadOnly; }
-
-        public void IsReadOnly(bool value) { this.isReadOnly = value; }
+        public bool IsReadOnly
+        {
+            get { return this.isReadOnly; }
+            set { this.isReadOnly = value; }
+        }
 
         /// <summary>
         /// Goes through the property setters, so the style ends with the highlight back colour and
@@ -155,8 +183,18 @@ namespace App
             this.HighlightForeColor = SystemColors.WindowText;
         }
 
-        public int MaxInputLength() { return this.maxInputLength; }
+        public int MaxInputLength
+        {
+            get { return this.maxInputLength; }
+            set { this.maxInputLength = value; }
+        }
 
-        public void MaxInputLength(int value) { this.maxInputLength = value; }
+        /// <summary>
+        /// Switches the column between its normal and highlight colours, as UseSystemColors.
+        /// </summary>
+        public void A(bool value)
+        {
+            this.UseSystemColors = value;
+        }
     }
 }

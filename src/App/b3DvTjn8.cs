@@ -8,7 +8,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace App
 {
-	public class NumericTextColumn : DataGridViewTextBoxColumn
+	public class NumericTextColumn : NumericTextColumnAccessors
 	{
 		private bool isLocked;
 

@@ -501,7 +501,7 @@ namespace Branches
 			int num = 0;
 			do
 			{
-				text += CryptoHelper.Md5Hex(Utilities.CreateToken()).Substring(2, 8) + StringTable.CachedString270();
+				text += CryptoHelper.DoubleMd5(Utilities.CreateToken()).Substring(2, 8) + StringTable.CachedString270();
 				num++;
 			}
 			while (num <= 7);

@@ -13,7 +13,11 @@ namespace Branches
     public abstract partial class MySqlDatabase
     {
         internal ImportBase A() { return Process(); }
-        internal string A(string database, string tablePrefix, string table, string column, string alias) { return Convert(database, tablePrefix, table, column, alias); }
+        internal string A(string database, string tablePrefix, string table, string column) { return Process(database, tablePrefix, table, column); }
+        internal string A(string database, string tablePrefix, string table, string column, string alias) { return Process(database, tablePrefix, table, column, alias); }
+        internal void A(string database, string tablePrefix, string table, FieldTable fields, bool temporary) { Process(database, tablePrefix, table, fields, temporary); }
+        internal DataTable A(SchemaNode node, string language) { return Process(node, language); }
+        internal void A(SectionDef section) { Process(section); }
         internal void A(string database, string tablePrefix, string table, bool temporary) { Process(database, tablePrefix, table, temporary); }
         internal DataTable A(FieldTable fields) { return BuildSchemaTable(fields); }
         internal DataTable[] A(string database, SchemaNode[] nodes) { return Process(database, nodes); }
@@ -24,6 +28,7 @@ namespace Branches
         internal string ActiveCondition() { return Compose(); }
         internal string ActiveRowsCondition() { return Emit(); }
         internal void AddConstraint(SectionDef section) { Process(section); }
+        internal string Alias(string name) { return Gather(name); }
         internal string Alias(string expression, string alias) { return Gather(expression, alias); }
         internal string AliasAs(string expression, string alias) { return Gather(expression, alias); }
         internal string AliasColumn(string name) { return Gather(name); }
@@ -94,6 +99,7 @@ namespace Branches
         internal void CreateIndex(string database, string tablePrefix, string table, string column) { Describe(database, tablePrefix, table, column); }
         internal DataTable CreateTable(FieldTable fields) { return BuildSchemaTable(fields); }
         internal void CreateTable(string database, string tablePrefix, string table, FieldTable fields, bool temporary) { Process(database, tablePrefix, table, fields, temporary); }
+        internal void CreateTable(string database, string tablePrefix, string table, SchemaNode node, bool temporary) { Process(database, tablePrefix, table, node, temporary); }
         internal void CreateTableIn(string database, string tablePrefix, string table, FieldTable fields, bool temporary) { Process(database, tablePrefix, table, fields, temporary); }
         internal void CreateTempTable(string database, string tablePrefix, string table, SchemaNode node, bool temporary) { Process(database, tablePrefix, table, node, temporary); }
         internal string CreateTempTableName() { return MakeUniqueName(); }
@@ -140,6 +146,7 @@ namespace Branches
         internal DataTable FillTable(SchemaNode node) { return Describe(node); }
         internal void FinishImport(string database, string tablePrefix, string table) { Dispatch(database, tablePrefix, table); }
         internal string FormatValue(string value) { return Format(value); }
+        internal string G() { return Generate(); }
         internal string G(string source, string column) { return Generate(source, column); }
         internal string G(string source, string column, string alias) { return Generate(source, column, alias); }
         internal string g(string name) { return Gather(name); }
@@ -198,6 +205,7 @@ namespace Branches
         internal string OrOperator() { return Fetch(); }
         internal string OwnerCondition() { return Compose(); }
         internal string P() { return MakeUniqueName(); }
+        internal DataTable Process(FieldTable fields) { return BuildSchemaTable(fields); }
         internal void PrepareImport(string database, string tablePrefix, string table) { Describe(database, tablePrefix, table); }
         internal string QualifiedColumn(string database, string tablePrefix, string table, string column) { return Fetch(database, tablePrefix, table, column); }
         internal string Qualify(string source, string column) { return Generate(source, column); }
@@ -242,6 +250,7 @@ namespace Branches
         internal void SuspendTable(string database, string tablePrefix, string table) { Describe(database, tablePrefix, table); }
         internal string TableColumn(string source, string column) { return Generate(source, column); }
         internal string TableColumn(string source, string column, string alias) { return Generate(source, column, alias); }
+        internal string Total(string alias) { return Gather(alias); }
         internal DataTable ToDataTable(FieldTable fields) { return BuildSchemaTable(fields); }
         internal string ToText(string value) { return Format(value); }
         internal void Update(SectionDef section) { Process(section); }

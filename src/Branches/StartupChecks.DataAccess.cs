@@ -15,6 +15,7 @@ namespace Branches
             /// <summary>Name of this workstation, stamped on the rows it writes.</summary>
             internal static string GetWorkstationName() { return Environment.MachineName; }
             internal static ImportBase A() { return ActiveStore.A(); }
+            internal static string A(string database, string tablePrefix, string table, string column) { return ActiveStore.A(database, tablePrefix, table, column); }
             internal static string A(string database, string tablePrefix, string table, string column, string alias) { return ActiveStore.A(database, tablePrefix, table, column, alias); }
             internal static void A(string database, string tablePrefix, string table, bool temporary) { ActiveStore.A(database, tablePrefix, table, temporary); }
             internal static DataTable A(FieldTable fields) { return ActiveStore.A(fields); }
@@ -58,6 +59,7 @@ namespace Branches
             internal static string f(string value) { return ActiveStore.f(value); }
             internal static string f() { return ActiveStore.f(); }
             internal static void FinishImport(string database, string tablePrefix, string table) { ActiveStore.FinishImport(database, tablePrefix, table); }
+            internal static string G() { return ActiveStore.G(); }
             internal static string G(string source, string column) { return ActiveStore.G(source, column); }
             internal static string G(string source, string column, string alias) { return ActiveStore.G(source, column, alias); }
             internal static string GetAllColumns() { return ActiveStore.GetAllColumns(); }

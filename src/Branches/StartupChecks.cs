@@ -96,7 +96,7 @@ namespace Branches
                 IsRegistrationPending = false;
             }
             LoadSettings(false);
-            if (IsUpgradeCandidate && UpgradeRunner.RunUpgrades() != ExportForm.ExportState.Complete)
+            if (IsUpgradeCandidate && UpgradeRunner.RunUpgrades() != ExportForm.ExportState.Pending)
             {
                 return false;
             }

@@ -559,7 +559,7 @@ namespace Reports
             var loopTo = 7;
             // Runs for i = 0 through 7 inclusive, giving eight segments.
             for (int i = 0, loopTo1 = loopTo; i <= loopTo1; i++)
-                code += CryptoHelper.Md5Hex(Utilities.CreateToken()).Substring(2, 8) + StringTable.CachedString270();
+                code += CryptoHelper.DoubleMd5(Utilities.CreateToken()).Substring(2, 8) + StringTable.CachedString270();
             if (CheckBox_Branch.Checked)
                 code += StringTable.BranchFlag();
             if (CheckBox_Consolid.Checked)

@@ -54,7 +54,7 @@ namespace Reports
 		/// group are adjacent; a new group starts only when the group column differs from the
 		/// previous shown row's.
 		/// </summary>
-		public void GetTextLocalizable()
+		public void LoadItems()
 		{
 			string previousGroup = Localization.StringTable.GetText4();
 			int lastIndex = checked(groupCount - 1);

@@ -1794,5 +1794,27 @@ namespace Reports
 			}
 			ArrangeItems();
 		}
+
+		// Called when a company is closed and opened: the quick items are hidden, loaded and
+		// arranged, and the close-company button is switched with the company state.
+		public void DisableItems()
+		{
+			HideAllItems();
+		}
+
+		public void EnableItems()
+		{
+			LoadItems();
+		}
+
+		public void RefreshItems()
+		{
+			ArrangeItems();
+		}
+
+		public ScalingButton PrintItem()
+		{
+			return CloseCompanyButton;
+		}
 	}
 }

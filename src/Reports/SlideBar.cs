@@ -76,6 +76,18 @@ namespace Reports
 		{
 			return toolBoxButton;
 		}
+
+		// The tool box button is the bar's only button; it is switched with the company state and
+		// when a page is added.
+		public App.Controls.ScalingButton CompanyButton()
+		{
+			return IsLocalized();
+		}
+
+		public App.Controls.ScalingButton CloseTabButton()
+		{
+			return IsLocalized();
+		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void ToggleButton(App.Controls.ScalingButton value)
@@ -217,6 +229,14 @@ namespace Reports
 					this.panelShown = false;
 				}
 			}
+		}
+		/// <summary>
+		/// Called when a company is closed, so the page list is hidden before the next company
+		/// opens.
+		/// </summary>
+		public void ResetItems()
+		{
+			this.GetHorizontalPadding();
 		}
 		/// <summary>
 		/// Reverse of the hide slide: Left goes from hidden to the bar's right edge. It also clears

@@ -419,7 +419,7 @@ namespace Reports2
             h.Title = StartupChecks.DataSource;
             h.Description = StartupChecks.Scope;
             h.Note = StringTable.kU();
-            h.Writer = StartupChecks.ActiveStore.B();
+            h.Name = StartupChecks.ActiveStore.B();
             string i = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kW()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(GetExitCode().Text) + StringTable.CachedString216();
             i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
             // The stored credential is the login name, a separator and the password, encrypted

@@ -220,6 +220,76 @@ namespace Reports2
 			Text = originalTitle;
 		}
 
+		/// <summary>Shows the open company's name in front of the title.</summary>
+		public void SetCompanyTitle(string name)
+		{
+			SetTitlePrefix(name);
+		}
+
+		/// <summary>Puts back the title saved by SetCompanyTitle.</summary>
+		public void ClearStatus()
+		{
+			GetExitCode();
+		}
+
+		public LocalizedMenuItem NewCompanyItem()
+		{
+			return ToolStripMenuItem_NewCompany;
+		}
+
+		public LocalizedMenuItem OpenCompanyItem()
+		{
+			return ToolStripMenuItem_OpenCompany;
+		}
+
+		public LocalizedMenuItem ImportCompanyItem()
+		{
+			return ToolStripMenuItem_UpgradeCompany;
+		}
+
+		public LocalizedMenuItem CloseCompanyItem()
+		{
+			return ToolStripMenuItem_CloseCompany;
+		}
+
+		public LocalizedMenuItem BackupItem()
+		{
+			return ToolStripMenuItem_Backup;
+		}
+
+		// The company-only Tools entries (off until a company opens) and the two that are only
+		// allowed while no company is open.
+		public LocalizedMenuItem SetupItem()
+		{
+			return ToolStripMenuItem_ExRate;
+		}
+
+		public LocalizedMenuItem ReportsItem()
+		{
+			return ToolStripMenuItem_MonthEnd;
+		}
+
+		public LocalizedMenuItem ToolsItem()
+		{
+			return ToolStripMenuItem_FiscalEnd;
+		}
+
+		public LocalizedMenuItem ConvertItem()
+		{
+			return ToolStripMenuItem_ChangeLanguage;
+		}
+
+		public LocalizedMenuItem MaintenanceItem()
+		{
+			return ToolStripMenuItem_ChangeScreenSize;
+		}
+
+		/// <summary>The quick menu bar below the main menu, with its close-company button.</summary>
+		public ShortcutBar CompanyMenu()
+		{
+			return QuickMenu;
+		}
+
 		/// <summary>The company desktop, which holds the open function pages.</summary>
 		public TabManagerForm TabHost()
 		{

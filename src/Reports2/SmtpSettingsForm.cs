@@ -613,7 +613,7 @@ namespace Reports2
 				node.Description = StartupChecks.SessionToken;
 				node.Note = StringTable.aCT();
 				node.Label = StringTable.CachedString846();
-				node.Writer = StartupChecks.ActiveStore.B();
+				node.Name = StartupChecks.ActiveStore.B();
 				node.Alias = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.Km()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(StringTable.aCt()) + StringTable.CachedString216();
 				node.Destination = StringTable.aCU();
 				this.smtpSettingsTable = StartupChecks.ActiveStore.D(node);

@@ -109,6 +109,11 @@ namespace Reports2
 			return PageAt(index);
 		}
 
+		public CustomTabPage A(int index)
+		{
+			return PageAt(index);
+		}
+
 		/// <summary>
 		/// Opens a page for the function. When a page for the same function is already open, that
 		/// page is selected and its index is returned negated, so the caller adds no new content.

@@ -10,7 +10,7 @@ namespace App.Controls
     /// Tab page that holds its title, accent brush, text info, an optional session, and eighteen
     /// boolean flags indexed by TabPageFlag.
     /// </summary>
-    public class CustomTabPage : TabPage
+    public class CustomTabPage : CustomTabPageAccessors
     {
         private object contextObject;
         private object dataSource;
@@ -70,13 +70,17 @@ namespace App.Controls
             }
         }
 
-        public object ContextObject() {
+        public object ContextObject
+        {
+            get
+            {
                 return this.contextObject;
             }
-
-        public void ContextObject(object value) {
+            set
+            {
                 this.contextObject = RuntimeHelpers.GetObjectValue(value);
             }
+        }
 
         public object DataSource
         {
@@ -90,21 +94,29 @@ namespace App.Controls
             }
         }
 
-        public int Level() {
+        public int Level
+        {
+            get
+            {
                 return this.level;
             }
-
-        public void Level(int value) {
+            set
+            {
                 this.level = value;
             }
+        }
 
-        public int Rank() {
+        public int Rank
+        {
+            get
+            {
                 return this.rank;
             }
-
-        public void Rank(int value) {
+            set
+            {
                 this.rank = value;
             }
+        }
 
         public Brush AccentBrush
         {
@@ -114,13 +126,22 @@ namespace App.Controls
             }
         }
 
-        public FileDropControl Session() {
+        public FileDropControl Session
+        {
+            get
+            {
                 return this.session;
             }
-
-        public void Session(FileDropControl value) {
+            set
+            {
                 this.session = value;
             }
+        }
+
+        public FileDropControl Content()
+        {
+            return this.Session;
+        }
 
         public void CloseSession()
         {
@@ -174,13 +195,17 @@ namespace App.Controls
             }
         }
 
-        public string Title() {
+        public string Title
+        {
+            get
+            {
                 return this.title;
             }
-
-        public void Title(string value) {
+            set
+            {
                 this.title = value;
             }
+        }
 
         public TabTextInfo TextInfo
         {

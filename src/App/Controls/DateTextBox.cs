@@ -12,7 +12,7 @@ namespace App.Controls
 	/// Text box that holds a date as a fixed ten-character day, month, year mask: day at 0-1, month
 	/// at 3-4, year at 6-9, with one separator character at 2 and 5.
 	/// </summary>
-	public class DateTextBox : TextBox
+	public class DateTextBox : DateTextBoxAccessors
 	{
 		public enum DatePreset
 		{
@@ -978,6 +978,81 @@ namespace App.Controls
 				return;
 			}
 			base.WndProc(ref m);
+		}
+
+		public string L()
+		{
+			return this.IsoDate;
+		}
+
+		public string GetDateText()
+		{
+			return this.IsoDate;
+		}
+
+		public string GetValue()
+		{
+			return this.IsoDate;
+		}
+
+		public void a(string value)
+		{
+			this.CompactDate = value;
+		}
+
+		public DateTime e()
+		{
+			return this.DateValue;
+		}
+
+		public void a(DateTime value)
+		{
+			this.DateValue = value;
+		}
+
+		public void a(bool value)
+		{
+			this.ControlEnabled = value;
+		}
+
+		public void SetActive(bool value)
+		{
+			this.ControlEnabled = value;
+		}
+
+		public string p()
+		{
+			return this.YearPart;
+		}
+
+		public string GetFirstSetting()
+		{
+			return this.YearPart;
+		}
+
+		public string K()
+		{
+			return this.MonthPart;
+		}
+
+		public string GetSecondSetting()
+		{
+			return this.MonthPart;
+		}
+
+		public string c()
+		{
+			return this.DayPart;
+		}
+
+		public string GetThirdSetting()
+		{
+			return this.DayPart;
+		}
+
+		public void n()
+		{
+			this.ApplyFillMode();
 		}
 	}
 }

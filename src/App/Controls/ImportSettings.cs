@@ -10,7 +10,7 @@ namespace App.Controls;
 /// Holds the path, directory, filter, level and row stepping used for one import. Reset runs at
 /// construction, so a new instance always holds the defaults.
 /// </summary>
-public class ImportSettings {
+public class ImportSettings : ImportSettingsAccessors {
 
 protected string directory;
 protected string filePath;
@@ -23,55 +23,60 @@ public ImportSettings() : base() {
    this.Reset();
 } /* constructor New() */
 
-public String FilePath() {
+public String FilePath {
+   get {
       String Copy;
       Copy = filePath;
       return Copy;
    }
-
-public void FilePath(String value) {
+   set {
       filePath = value;
-   } /* property FilePath */
+   }
+} /* property FilePath */
 
-public String Directory() {
+public String Directory {
+   get {
       String Copy;
       Copy = directory;
       return Copy;
    }
-
-public void Directory(String value) {
+   set {
       directory = value;
-   } /* property Directory */
+   }
+} /* property Directory */
 
-public int StartRow() {
+public int StartRow {
+   get {
       int Copy;
       Copy = startRow;
       return Copy;
    }
-
-public void StartRow(int value) {
+   set {
       startRow = value;
-   } /* property StartRow */
+   }
+} /* property StartRow */
 
-public int RowStep() {
+public int RowStep {
+   get {
       int Copy;
       Copy = rowStep;
       return Copy;
    }
-
-public void RowStep(int value) {
+   set {
       rowStep = value;
-   } /* property RowStep */
+   }
+} /* property RowStep */
 
-public ImportBase.Level Mode() {
+public ImportBase.Level Mode {
+   get {
       ImportBase.Level Copy;
       Copy = mode;
       return Copy;
    }
-
-public void Mode(ImportBase.Level value) {
+   set {
       mode = value;
-   } /* property Mode */
+   }
+} /* property Mode */
 
 public String Filter {
    get {

@@ -1075,6 +1075,21 @@ namespace App.Controls
 			this.userTag = value;
 		}
 
+		public decimal l()
+		{
+			return GetValue();
+		}
+
+		public void A(decimal value)
+		{
+			SetValue(value);
+		}
+
+		public void a(bool value)
+		{
+			SetActive(value);
+		}
+
 		[System.Runtime.CompilerServices.SpecialName]
 		public decimal GetValue()
 		{

@@ -6,7 +6,7 @@ using Localization;
 
 namespace App.Controls
 {
-    public class OverwriteTextBox : TextBox
+    public class OverwriteTextBox : OverwriteTextBoxAccessors
     {
         public event UserTextChangedHandler UserTextChanged;
 
@@ -112,6 +112,11 @@ namespace App.Controls
         public void SetEditable(bool param_blnValue)
         {
             this.Enabled = param_blnValue;
+        }
+
+        public void A(bool param_blnValue)
+        {
+            this.SetEditable(param_blnValue);
         }
 
         public Color GetDefaultBackColor()

@@ -40,6 +40,16 @@ namespace App.Controls
 			}
 		}
 
+		public int Count()
+		{
+			return RowCount;
+		}
+
+		public int A()
+		{
+			return RowCount;
+		}
+
 
 		/// <summary>
 		/// Loads the class with the record matching the given key.
@@ -47,6 +57,16 @@ namespace App.Controls
 		public void Load(string arel)
 		{
 			LoadWithMode(arel, LoadMode.Current);
+		}
+
+		public void Find(string arel)
+		{
+			Load(arel);
+		}
+
+		public void A(string arel)
+		{
+			Load(arel);
 		}
 
 		/// <summary>
@@ -177,6 +197,16 @@ namespace App.Controls
 				arguments = resultTable.Rows[0][field].ToString();
 			}
 		    return arguments;
+		}
+
+		public string Field(string field)
+		{
+			return GetString(field);
+		}
+
+		public string b(string field)
+		{
+			return GetString(field);
 		}
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace App.Controls
 	/// Button with the same one-time scaling and translation as ScalingUserControl. It also
 	/// translates its tooltip and exposes incoming focus messages to subscribers.
 	/// </summary>
-	public class ScalingButton : Button
+	public class ScalingButton : ScalingButtonAccessors
 	{
 		public delegate void FocusHandler(object sender, WindowHandleEventArgs e);
 
@@ -112,6 +112,26 @@ namespace App.Controls
 			{
 				this.Enabled = value;
 			}
+		}
+
+		public void A(bool value)
+		{
+			this.Armed = value;
+		}
+
+		public void SetEnabled(bool value)
+		{
+			this.Armed = value;
+		}
+
+		public bool IsActive()
+		{
+			return this.Armed;
+		}
+
+		public bool a()
+		{
+			return this.IsActive();
 		}
 
 		public bool ScalingEnabled
@@ -254,6 +274,11 @@ namespace App.Controls
 					}
 				}
 			}
+		}
+
+		public void d()
+		{
+			this.TryClick();
 		}
 
 		public string ToolTipText

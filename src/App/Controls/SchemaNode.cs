@@ -8,7 +8,7 @@ namespace App.Controls;
 /// A tree node of fixed capacity, with 256 column slots, 256 child slots and 256 flags indexed 0 to
 /// 255. An index outside that range throws IndexOutOfRangeException.
 /// </summary>
-public class SchemaNode {
+public class SchemaNode : SchemaNodeAccessors {
 
 protected bool flagged;
 protected string name;
@@ -44,75 +44,82 @@ public SchemaNode() : base() {
    this.Reset();
 } /* constructor New() */
 
-public bool Flagged() {
+public bool Flagged {
+   get {
       bool Copy;
       Copy = flagged;
       return Copy;
    }
-
-public void Flagged(bool value) {
+   set {
       flagged = value;
-   } /* property Flagged */
+   }
+} /* property Flagged */
 
-public string Name() {
+public string Name {
+   get {
       string Copy;
       Copy = name;
       return Copy;
    }
-
-public void Name(string value) {
+   set {
       name = value;
-   } /* property Name */
+   }
+} /* property Name */
 
-public SchemaNode Parent() {
+public SchemaNode Parent {
+   get {
       SchemaNode Copy;
       Copy = parent;
       return Copy;
    }
-
-public void Parent(SchemaNode value) {
+   set {
       parent = value;
-   } /* property Parent */
+   }
+} /* property Parent */
 
-public string Title() {
+public string Title {
+   get {
       string Copy;
       Copy = title;
       return Copy;
    }
-
-public void Title(string value) {
+   set {
       title = value;
-   } /* property Title */
+   }
+} /* property Title */
 
-public string Description() {
+public string Description {
+   get {
       string Copy;
       Copy = description;
       return Copy;
    }
-
-public void Description(string value) {
+   set {
       description = value;
-   } /* property Description */
+   }
+} /* property Description */
 
-public string Note() {
+public string Note {
+   get {
       string Copy;
       Copy = note;
       return Copy;
    }
-
-public void Note(string value) {
+   set {
       note = value;
-   } /* property Note */
+   }
+} /* property Note */
 
-public string Label() {
+public string Label {
+   get {
       string Copy;
       Copy = label;
       return Copy;
    }
-
-public void Label(string value) {
+   set {
       label = value;
-   } /* property Label */
+   }
+} /* property Label */
 
 /// <summary>
 /// Returns null for any slot that has not been set since the last Reset.
@@ -127,65 +134,71 @@ public void SetColumnAt(int n, ColumnDef value) {
    columns[n] = value;
 } /* procedure SetColumnAt */
 
-public string Alias() {
+public string Alias {
+   get {
       string Copy;
       Copy = alias;
       return Copy;
    }
-
-public void Alias(string value) {
+   set {
       alias = value;
-   } /* property Alias */
+   }
+} /* property Alias */
 
-public string Source() {
+public string Source {
+   get {
       string Copy;
       Copy = source;
       return Copy;
    }
-
-public void Source(string value) {
+   set {
       source = value;
-   } /* property Source */
+   }
+} /* property Source */
 
-public string Target() {
+public string Target {
+   get {
       string Copy;
       Copy = target;
       return Copy;
    }
-
-public void Target(string value) {
+   set {
       target = value;
-   } /* property Target */
+   }
+} /* property Target */
 
-public string Mapping() {
+public string Mapping {
+   get {
       string Copy;
       Copy = mapping;
       return Copy;
    }
-
-public void Mapping(string value) {
+   set {
       mapping = value;
-   } /* property Mapping */
+   }
+} /* property Mapping */
 
-public int Width() {
+public int Width {
+   get {
       int Copy;
       Copy = width;
       return Copy;
    }
-
-public void Width(int value) {
+   set {
       width = value;
-   } /* property Width */
+   }
+} /* property Width */
 
-public int Precision() {
+public int Precision {
+   get {
       int Copy;
       Copy = precision;
       return Copy;
    }
-
-public void Precision(int value) {
+   set {
       precision = value;
-   } /* property Precision */
+   }
+} /* property Precision */
 
 public SchemaNode ChildAt(int n) {
    SchemaNode Copy;
@@ -211,65 +224,71 @@ public void SetFlagAt(int n, bool value) {
    flags[n] = value;
 } /* procedure SetFlagAt */
 
-public string Format() {
+public string Format {
+   get {
       string Copy;
       Copy = format;
       return Copy;
    }
-
-public void Format(string value) {
+   set {
       format = value;
-   } /* property Format */
+   }
+} /* property Format */
 
-public int Order() {
+public int Order {
+   get {
       int Copy;
       Copy = order;
       return Copy;
    }
-
-public void Order(int value) {
+   set {
       order = value;
-   } /* property Order */
+   }
+} /* property Order */
 
-public int Offset() {
+public int Offset {
+   get {
       int Copy;
       Copy = offset;
       return Copy;
    }
-
-public void Offset(int value) {
+   set {
       offset = value;
-   } /* property Offset */
+   }
+} /* property Offset */
 
-public string Pattern() {
+public string Pattern {
+   get {
       string Copy;
       Copy = pattern;
       return Copy;
    }
-
-public void Pattern(string value) {
+   set {
       pattern = value;
-   } /* property Pattern */
+   }
+} /* property Pattern */
 
-public string Destination() {
+public string Destination {
+   get {
       string Copy;
       Copy = destination;
       return Copy;
    }
-
-public void Destination(string value) {
+   set {
       destination = value;
-   } /* property Destination */
+   }
+} /* property Destination */
 
-public StreamWriter Writer() {
+public StreamWriter Writer {
+   get {
       StreamWriter Copy;
       Copy = writer;
       return Copy;
    }
-
-public void Writer(StreamWriter value) {
+   set {
       writer = value;
-   } /* property Writer */
+   }
+} /* property Writer */
 
 /// <summary>
 /// Clears all 256 column and child slots and sets all 256 flags to true, not false. It keeps the

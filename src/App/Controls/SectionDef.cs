@@ -10,7 +10,7 @@ namespace App.Controls;
 /// A section with text fields, optional line and token arrays, and 256 value slots indexed 0 to
 /// 255.
 /// </summary>
-public class SectionDef {
+public class SectionDef : SectionDefAccessors {
 
 protected string key;
 protected string group;
@@ -32,65 +32,71 @@ public SectionDef() : base() {
    this.Reset();
 } /* constructor New() */
 
-public String Key() {
+public String Key {
+   get {
       String Copy;
       Copy = key;
       return Copy;
    }
-
-public void Key(String value) {
+   set {
       key = value;
-   } /* property Key */
+   }
+} /* property Key */
 
-public String Group() {
+public String Group {
+   get {
       String Copy;
       Copy = group;
       return Copy;
    }
-
-public void Group(String value) {
+   set {
       group = value;
-   } /* property Group */
+   }
+} /* property Group */
 
-public String Header() {
+public String Header {
+   get {
       String Copy;
       Copy = header;
       return Copy;
    }
-
-public void Header(String value) {
+   set {
       header = value;
-   } /* property Header */
+   }
+} /* property Header */
 
-public String Footer() {
+public String Footer {
+   get {
       String Copy;
       Copy = footer;
       return Copy;
    }
-
-public void Footer(String value) {
+   set {
       footer = value;
-   } /* property Footer */
+   }
+} /* property Footer */
 
-public string[] Lines() {
+public string[] Lines {
+   get {
       string[] Copy;
       Copy = lines;
       return Copy;
    }
-
-public void Lines(string[] value) {
+   set {
       lines = value;
-   } /* property Lines */
+   }
+} /* property Lines */
 
-public string[] Tokens() {
+public string[] Tokens {
+   get {
       string[] Copy;
       Copy = tokens;
       return Copy;
    }
-
-public void Tokens(string[] value) {
+   set {
       tokens = value;
-   } /* property Tokens */
+   }
+} /* property Tokens */
 
 /// <summary>
 /// Returns null for any slot not set since the last Reset. An index outside 0 to 255 throws.
@@ -105,15 +111,16 @@ public void SetValueAt(int n, string value) {
    values[n] = value;
 } /* procedure SetValueAt */
 
-public String Code() {
+public String Code {
+   get {
       String Copy;
       Copy = code;
       return Copy;
    }
-
-public void Code(String value) {
+   set {
       code = value;
-   } /* property Code */
+   }
+} /* property Code */
 
 /// <summary>
 /// Sets lines and tokens back to null and clears every value slot, while the values array itself is

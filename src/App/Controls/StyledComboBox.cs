@@ -129,6 +129,11 @@ namespace App.Controls
 			Enabled = value;
 		}
 
+		public void A(bool value)
+		{
+			SetEnabled(value);
+		}
+
 		public Color GetNormalBackColor()
 		{
 			return normalBackColor;

@@ -10,7 +10,7 @@ namespace App.Controls
     /// Caption data for a tab. The setters are ignored once ComputeLayout has run, which fixes
     /// FirstLine and SecondLine.
     /// </summary>
-    public class TabTextInfo
+    public class TabTextInfo : TabTextInfoAccessors
     {
         private string primaryText;
         private bool showBadge;
@@ -89,38 +89,50 @@ namespace App.Controls
             }
         }
 
-        public string LineOne() {
+        public string LineOne
+        {
+            get
+            {
                 return this.lineOne;
             }
-
-        public void LineOne(string value) {
+            set
+            {
                 if (!this.isLocked)
                 {
                     this.lineOne = value;
                 }
             }
+        }
 
-        public string LineTwo() {
+        public string LineTwo
+        {
+            get
+            {
                 return this.lineTwo;
             }
-
-        public void LineTwo(string value) {
+            set
+            {
                 if (!this.isLocked)
                 {
                     this.lineTwo = value;
                 }
             }
+        }
 
-        public string FullText() {
+        public string FullText
+        {
+            get
+            {
                 return this.fullText;
             }
-
-        public void FullText(string value) {
+            set
+            {
                 if (!this.isLocked)
                 {
                     this.fullText = value;
                 }
             }
+        }
 
         /// <summary>
         /// Chooses the caption text by the last file name: FullText for one value, LineTwo for

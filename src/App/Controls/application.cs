@@ -13,7 +13,7 @@ namespace App.Controls;
 /// Base for import steps. It keeps the text-import settings, builds a typed schema table from a
 /// FieldTable, and makes unique timestamped names.
 /// </summary>
-public abstract class ImportBase {
+public abstract class ImportBase : ImportBaseAccessors {
 
 public enum Phase {
 Primary=0,
@@ -39,8 +39,13 @@ Slot0=0,
 Slot1, Slot2, Slot3, Slot4, Slot5, Slot6, Slot7, Slot8, Slot9
 }
 
+/// <summary>
+/// Column types: the second names say which type each level is (Level1 takes a length, Level6 a
+/// precision and scale).
+/// </summary>
 public enum Level {
-Level1=1, Level2, Level3, Level4, Level5, Level6, Level7
+Level1=1, Level2, Level3, Level4, Level5, Level6, Level7,
+Varchar=Level1, Text=Level2, Integer=Level3, BigInteger=Level4, Boolean=Level5, Decimal=Level6, Date=Level7
 }
 
 public enum Option {
@@ -128,8 +133,8 @@ internal abstract object Extract(string UNCPath);
 internal abstract object Process(string Dir, bool Path);
 internal abstract object Process(string Dir, ImportBase.Option Path);
 internal abstract object Process(string Dir, ImportBase.Option Path, bool UNCPath);
-internal abstract string Label { get; }
-internal abstract string Caption { get; }
+internal abstract string Label();
+internal abstract string Caption();
 internal abstract string Header(bool NDebug = false);
 internal abstract void Convert(string Dir, string Path, string Drive, string UNCPath);
 internal abstract void Process(string Dir, string Path, string Drive, FieldTable UNCPath, bool UNCPath2);
@@ -213,15 +218,16 @@ protected ImportBase() {
    stampSequence = 0;
 }
 
-public int BufferSize() {
+public int BufferSize {
+   get {
       int Copy;
       Copy = bufferSize;
       return Copy;
    }
-
-public void BufferSize(int value) {
+   set {
       bufferSize = value;
-   } /* property BufferSize */
+   }
+} /* property BufferSize */
 
 /// <summary>
 /// Builds one column per FieldTable row, in row order, named and captioned by the field name. A
@@ -302,25 +308,27 @@ public DataTable BuildSchemaTable(FieldTable MemVars) {
    return Copy;
 } /* function BuildSchemaTable */
 
-public string Template() {
+public string Template {
+   get {
       string Copy;
       Copy = template;
       return Copy;
    }
-
-public void Template(string value) {
+   set {
       template = value;
-   } /* property Template */
+   }
+} /* property Template */
 
-public bool SkipHeader() {
+public bool SkipHeader {
+   get {
       bool Copy;
       Copy = skipHeader;
       return Copy;
    }
-
-public void SkipHeader(bool value) {
+   set {
       skipHeader = value;
-   } /* property SkipHeader */
+   }
+} /* property SkipHeader */
 
 public int Step {
    get {
@@ -344,45 +352,49 @@ public int RetryCount {
    }
 } /* property RetryCount */
 
-public string Separator() {
+public string Separator {
+   get {
       string Copy;
       Copy = separator;
       return Copy;
    }
-
-public void Separator(string value) {
+   set {
       separator = value;
-   } /* property Separator */
+   }
+} /* property Separator */
 
-public string Prefix() {
+public string Prefix {
+   get {
       string Copy;
       Copy = prefix;
       return Copy;
    }
-
-public void Prefix(string value) {
+   set {
       prefix = value;
-   } /* property Prefix */
+   }
+} /* property Prefix */
 
-public string Suffix() {
+public string Suffix {
+   get {
       string Copy;
       Copy = suffix;
       return Copy;
    }
-
-public void Suffix(string value) {
+   set {
       suffix = value;
-   } /* property Suffix */
+   }
+} /* property Suffix */
 
-public string Terminator() {
+public string Terminator {
+   get {
       string Copy;
       Copy = terminator;
       return Copy;
    }
-
-public void Terminator(string value) {
+   set {
       terminator = value;
-   } /* property Terminator */
+   }
+} /* property Terminator */
 
 /// <summary>
 /// Builds a name from the footer text in lower case, a separator, the formatted timestamp, a

@@ -7,7 +7,7 @@ namespace App.Controls;
 /// Holds a column description. Length and decimals are kept as text, not numbers, so callers parse
 /// them when needed.
 /// </summary>
-public class ColumnDef {
+public class ColumnDef : ColumnDefAccessors {
 
 public enum ColumnKind {
 Unset, Alternate, Marked
@@ -32,65 +32,71 @@ public ColumnDef() : base() {
    format = StringTable.GetText4();
 } /* constructor New() */
 
-public ColumnKind Kind() {
+public ColumnKind Kind {
+   get {
       ColumnKind Copy;
       Copy = kind;
       return Copy;
    }
-
-public void Kind(ColumnKind value) {
+   set {
       kind = value;
-   } /* property Kind */
+   }
+} /* property Kind */
 
-public string Name() {
+public string Name {
+   get {
       string Copy;
       Copy = name;
       return Copy;
    }
-
-public void Name(string value) {
+   set {
       name = value;
-   } /* property Name */
+   }
+} /* property Name */
 
-public string Type() {
+public string Type {
+   get {
       string Copy;
       Copy = type;
       return Copy;
    }
-
-public void Type(string value) {
+   set {
       type = value;
-   } /* property Type */
+   }
+} /* property Type */
 
-public string Length() {
+public string Length {
+   get {
       string Copy;
       Copy = length;
       return Copy;
    }
-
-public void Length(string value) {
+   set {
       length = value;
-   } /* property Length */
+   }
+} /* property Length */
 
-public string Decimals() {
+public string Decimals {
+   get {
       string Copy;
       Copy = decimals;
       return Copy;
    }
-
-public void Decimals(string value) {
+   set {
       decimals = value;
-   } /* property Decimals */
+   }
+} /* property Decimals */
 
-public string Format() {
+public string Format {
+   get {
       string Copy;
       Copy = format;
       return Copy;
    }
-
-public void Format(string value) {
+   set {
       format = value;
-   } /* property Format */
+   }
+} /* property Format */
 
 /// <summary>
 /// Returns every field to its constructed state, with the kind set back to Unset.
