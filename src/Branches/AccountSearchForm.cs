@@ -17,7 +17,7 @@ namespace Branches
     /// chosen code.
     /// </summary>
     [DesignerGenerated()]
-    public class AccountSearchForm : ScaledForm
+    public class AccountSearchForm : OkCancelForm
     {
         /// <summary>
         /// WildcardAny and MultiWordAll list customer accounts, WildcardAll and MultiWordAny
@@ -31,7 +31,6 @@ namespace Branches
             MultiWordAny
         }
 
-        private IContainer components;
         private OverwriteTextBox TextBox_SearchKeyWord;
         private ExtendedDataGrid DataGridView_AccountList;
         private ScalingButton Button_OK;
@@ -39,13 +38,6 @@ namespace Branches
 
         private SearchMode searchMode;
         private string selectedAccountCode;
-
-        [DebuggerNonUserCode()]
-        protected override void Dispose(bool disposing)
-        {
-            try { if (disposing && this.components is object) { this.components.Dispose(); } }
-            finally { base.Dispose(disposing); }
-        }
 
         public AccountSearchForm(SearchMode mode) : base()
         {
@@ -64,7 +56,7 @@ namespace Branches
             Button_Cancel = new ScalingButton();
             ((ISupportInitialize)DataGridView_AccountList).BeginInit();
             SuspendLayout();
-            TextBox_SearchKeyWord.Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            TextBox_SearchKeyWord.Font = DialogFont();
             TextBox_SearchKeyWord.Location = new Point(11, 11);
             TextBox_SearchKeyWord.Name = "TextBox_SearchKeyWord";
             TextBox_SearchKeyWord.Size = new Size(787, 22);
@@ -80,36 +72,11 @@ namespace Branches
             DataGridView_AccountList.Size = new Size(787, 220);
             DataGridView_AccountList.TabIndex = 1;
             DataGridView_AccountList.CellMouseDoubleClick += AccountList_CellMouseDoubleClick;
-            Button_OK.Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, 136);
-            Button_OK.Location = new Point(602, 267);
             Button_OK.Name = "Button_OK";
-            Button_OK.Size = new Size(96, 24);
-            Button_OK.TabIndex = 2;
-            Button_OK.Text = StringTable.OkButtonText();
-            Button_OK.UseVisualStyleBackColor = true;
             Button_OK.Click += ButtonOk_Click;
-            Button_Cancel.DialogResult = DialogResult.Cancel;
-            Button_Cancel.Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, 136);
-            Button_Cancel.Location = new Point(702, 267);
             Button_Cancel.Name = "Button_Cancel";
-            Button_Cancel.Size = new Size(96, 24);
-            Button_Cancel.TabIndex = 3;
-            Button_Cancel.Text = StringTable.CancelButtonText();
-            Button_Cancel.UseVisualStyleBackColor = true;
             AcceptButton = Button_OK;
-            AutoScaleMode = AutoScaleMode.None;
-            CancelButton = Button_Cancel;
-            ClientSize = new Size(809, 302);
-            Controls.Add(TextBox_SearchKeyWord);
-            Controls.Add(DataGridView_AccountList);
-            Controls.Add(Button_OK);
-            Controls.Add(Button_Cancel);
-            Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Name = "AccountSearchForm";
-            StartPosition = FormStartPosition.CenterParent;
+            LayoutOkCancel("AccountSearchForm", 809, 302, Button_OK, Button_Cancel, 2, TextBox_SearchKeyWord, DataGridView_AccountList);
             ((ISupportInitialize)DataGridView_AccountList).EndInit();
             ResumeLayout(false);
             PerformLayout();

@@ -14,11 +14,9 @@ namespace Reports2
 	/// Lists the cost centres of the open company. OK (or a double click) returns OK with the
 	/// chosen code in SelectedCostCenter; Cancel returns Cancel.
 	/// </summary>
-	public class CostCenterPicker : ScaledForm
+	public class CostCenterPicker : OkCancelDialog
 	{
 		private ExtendedDataGrid _CostCenterList;
-		private ScalingButton _OkButton;
-		private ScalingButton _CancelButton;
 		private string selectedCostCenter;
 
 		public CostCenterPicker()
@@ -31,8 +29,6 @@ namespace Reports2
 		private void InitializeComponent()
 		{
 			CostCenterList = new ExtendedDataGrid();
-			OkButton = new ScalingButton();
-			CancelButton = new ScalingButton();
 			SuspendLayout();
 			CostCenterList.AllowUserToAddRows = false;
 			CostCenterList.AllowUserToDeleteRows = false;
@@ -44,24 +40,8 @@ namespace Reports2
 			CostCenterList.Location = new Point(11, 11);
 			CostCenterList.Size = new Size(468, 300);
 			CostCenterList.TabIndex = 0;
-			OkButton.Location = new Point(283, 323);
-			OkButton.Size = new Size(96, 24);
-			OkButton.TabIndex = 1;
-			OkButton.Text = StringTable.kL();
-			CancelButton.Location = new Point(383, 323);
-			CancelButton.Size = new Size(96, 24);
-			CancelButton.TabIndex = 2;
-			CancelButton.Text = StringTable.kl();
-			AutoScaleMode = AutoScaleMode.None;
-			ClientSize = new Size(490, 358);
-			SetClientHeight(358);
-			SetClientWidth(490);
-			ControlBox = false;
-			Controls.Add(CostCenterList);
-			Controls.Add(OkButton);
-			Controls.Add(CancelButton);
-			StartPosition = FormStartPosition.CenterScreen;
-			base.CancelButton = CancelButton;
+			LayoutOkCancel(490, 358, 1, CostCenterList);
+			((Form)this).CancelButton = CancelButton;
 			ResumeLayout(false);
 		}
 
@@ -80,44 +60,6 @@ namespace Reports2
 				_CostCenterList = value;
 				if (_CostCenterList != null) {
 					_CostCenterList.CellDoubleClick += handler;
-				}
-			}
-		}
-
-		internal virtual ScalingButton OkButton
-		{
-			get {
-				return _OkButton;
-			}
-
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set {
-				EventHandler handler = OkButton_Click;
-				if (_OkButton != null) {
-					_OkButton.Click -= handler;
-				}
-				_OkButton = value;
-				if (_OkButton != null) {
-					_OkButton.Click += handler;
-				}
-			}
-		}
-
-		internal virtual new ScalingButton CancelButton
-		{
-			get {
-				return _CancelButton;
-			}
-
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set {
-				EventHandler handler = CancelButton_Click;
-				if (_CancelButton != null) {
-					_CancelButton.Click -= handler;
-				}
-				_CancelButton = value;
-				if (_CancelButton != null) {
-					_CancelButton.Click += handler;
 				}
 			}
 		}
@@ -157,18 +99,13 @@ namespace Reports2
 			}
 		}
 
-		private void OkButton_Click(object sender, EventArgs e)
+		protected override void OkButton_Click(object sender, EventArgs e)
 		{
 			if (CostCenterList.CurrentRow == null) {
 				return;
 			}
 			selectedCostCenter = CostCenterList.CurrentRow.Cells[0].Value.ToString();
 			DialogResult = DialogResult.OK;
-		}
-
-		private void CancelButton_Click(object sender, EventArgs e)
-		{
-			DialogResult = DialogResult.Cancel;
 		}
 	}
 }

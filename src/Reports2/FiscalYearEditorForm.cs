@@ -15,12 +15,10 @@ namespace Reports2
 	/// Ends the fiscal year: lists the fiscal years of the open company (newest first) and adds a
 	/// new one from the start date entered, which must be later than the newest start.
 	/// </summary>
-	public class FiscalYearEditorForm : ScaledForm
+	public class FiscalYearEditorForm : OkCancelDialog
 	{
 		private ListBox _FiscalListBox;
 		private DateTextBox _StartDateBox;
-		private ScalingButton _OkButton;
-		private ScalingButton _CancelButton;
 
 		public FiscalYearEditorForm()
 		{
@@ -32,8 +30,6 @@ namespace Reports2
 		{
 			FiscalListBox = new ListBox();
 			StartDateBox = new DateTextBox();
-			OkButton = new ScalingButton();
-			CancelButton = new ScalingButton();
 			SuspendLayout();
 			FiscalListBox.Location = new Point(11, 11);
 			FiscalListBox.Size = new Size(368, 124);
@@ -42,24 +38,7 @@ namespace Reports2
 			StartDateBox.Size = new Size(120, 24);
 			StartDateBox.MaxLength = 10;
 			StartDateBox.TabIndex = 1;
-			OkButton.Location = new Point(183, 181);
-			OkButton.Size = new Size(96, 24);
-			OkButton.TabIndex = 2;
-			OkButton.Text = StringTable.kL();
-			CancelButton.Location = new Point(283, 181);
-			CancelButton.Size = new Size(96, 24);
-			CancelButton.TabIndex = 3;
-			CancelButton.Text = StringTable.kl();
-			AutoScaleMode = AutoScaleMode.None;
-			ClientSize = new Size(390, 216);
-			SetClientHeight(216);
-			SetClientWidth(390);
-			ControlBox = false;
-			Controls.Add(FiscalListBox);
-			Controls.Add(StartDateBox);
-			Controls.Add(OkButton);
-			Controls.Add(CancelButton);
-			StartPosition = FormStartPosition.CenterScreen;
+			LayoutOkCancel(390, 216, 2, FiscalListBox, StartDateBox);
 			ResumeLayout(false);
 		}
 
@@ -84,44 +63,6 @@ namespace Reports2
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set {
 				_StartDateBox = value;
-			}
-		}
-
-		internal virtual ScalingButton OkButton
-		{
-			get {
-				return _OkButton;
-			}
-
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set {
-				EventHandler handler = OkButton_Click;
-				if (_OkButton != null) {
-					_OkButton.Click -= handler;
-				}
-				_OkButton = value;
-				if (_OkButton != null) {
-					_OkButton.Click += handler;
-				}
-			}
-		}
-
-		internal virtual new ScalingButton CancelButton
-		{
-			get {
-				return _CancelButton;
-			}
-
-			[MethodImpl(MethodImplOptions.Synchronized)]
-			set {
-				EventHandler handler = CancelButton_Click;
-				if (_CancelButton != null) {
-					_CancelButton.Click -= handler;
-				}
-				_CancelButton = value;
-				if (_CancelButton != null) {
-					_CancelButton.Click += handler;
-				}
 			}
 		}
 
@@ -153,7 +94,7 @@ namespace Reports2
 		/// Adds the new fiscal year. A start that is not later than the newest one is refused and
 		/// the focus goes back to the date box.
 		/// </summary>
-		private void OkButton_Click(object sender, EventArgs e)
+		protected override void OkButton_Click(object sender, EventArgs e)
 		{
 			if (DateHelper.IsBlank(StartDateBox.IsoDate) || Operators.CompareString(StartDateBox.IsoDate, latestStart, false) <= 0) {
 				StartDateBox.Focus();
@@ -170,11 +111,6 @@ namespace Reports2
 			StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalListTableName(), fiscalList);
 			StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
 			DialogResult = DialogResult.OK;
-		}
-
-		private void CancelButton_Click(object sender, EventArgs e)
-		{
-			DialogResult = DialogResult.Cancel;
 		}
 	}
 }
