@@ -606,37 +606,40 @@ namespace Reports
         {
             if (TextBox_Encrypted.Text.Trim().Length == 0)
                 return;
-            TextBox_Original.Text = CryptoHelper.DecryptString(TextBox_Encrypted.Text.Trim(), StartupChecks.CipherKey, StartupChecks.CipherIv);
+            // Each box's CheckedChanged writes a new code into TextBox_Original, so the flags are read
+            // from the decrypted text itself, which is shown once every box is set.
+            string original = CryptoHelper.DecryptString(TextBox_Encrypted.Text.Trim(), StartupChecks.CipherKey, StartupChecks.CipherIv);
             // A flag counts only when found after the first character. Generated codes always
             // begin with the random segments, so their flags never sit at index 0.
-            if (TextBox_Original.Text.IndexOf(StringTable.BranchFlag()) > 0)
+            if (original.IndexOf(StringTable.BranchFlag()) > 0)
                 CheckBox_Branch.Checked = true;
             else
                 CheckBox_Branch.Checked = false;
-            if (TextBox_Original.Text.IndexOf(StringTable.ConsolidationFlag()) > 0)
+            if (original.IndexOf(StringTable.ConsolidationFlag()) > 0)
                 CheckBox_Consolid.Checked = true;
             else
                 CheckBox_Consolid.Checked = false;
-            if (TextBox_Original.Text.IndexOf(StringTable.CostCenterFlag()) > 0)
+            if (original.IndexOf(StringTable.CostCenterFlag()) > 0)
                 CheckBox_CostCenter.Checked = true;
             else
                 CheckBox_CostCenter.Checked = false;
-            if (TextBox_Original.Text.IndexOf(StringTable.SmtpInfoFlag()) > 0)
+            if (original.IndexOf(StringTable.SmtpInfoFlag()) > 0)
                 CheckBox_SMTPInfo.Checked = true;
             else
                 CheckBox_SMTPInfo.Checked = false;
-            if (TextBox_Original.Text.IndexOf(StringTable.SimplifiedChineseFlag()) > 0)
+            if (original.IndexOf(StringTable.SimplifiedChineseFlag()) > 0)
                 CheckBox_SChinese.Checked = true;
             else
                 CheckBox_SChinese.Checked = false;
-            if (TextBox_Original.Text.IndexOf(StringTable.TraditionalChineseFlag()) > 0)
+            if (original.IndexOf(StringTable.TraditionalChineseFlag()) > 0)
                 CheckBox_TChinese.Checked = true;
             else
                 CheckBox_TChinese.Checked = false;
-            if (TextBox_Original.Text.IndexOf(StringTable.DualLanguageFlag()) > 0)
+            if (original.IndexOf(StringTable.DualLanguageFlag()) > 0)
                 CheckBox_DualLanguage.Checked = true;
             else
                 CheckBox_DualLanguage.Checked = false;
+            TextBox_Original.Text = original;
         }
     }
 }
