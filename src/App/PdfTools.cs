@@ -79,8 +79,9 @@ namespace App
 		        }
 
 		        // Every image is re-encoded at JPEG quality 25 to the same temporary path, so two
-		        // calls running at once would overwrite each other's file.
-		        var image = iTextSharp.text.Image.GetInstance(SaveAsJpeg(imagePaths[index], StringTable.LoadString446(), 25));
+		        // calls running at once would overwrite each other's file. The served iTextSharp port
+		        // reads a relative name as a host, so the path is made full.
+		        var image = iTextSharp.text.Image.GetInstance(System.IO.Path.GetFullPath(SaveAsJpeg(imagePaths[index], StringTable.LoadString446(), 25)));
 				image.Alignment = iTextSharp.text.Element.ALIGN_CENTER;
 		        // Scaling to 24% shrinks a scan to fit the page; for example, a 2480-pixel-wide
 		        // scan read at 72 dpi becomes about 595 points, the full A4 width.
