@@ -2094,6 +2094,8 @@ namespace Branches
             }
             if ((BatchTable.Rows.Count == 0))
             {
+                IsBatching = false;
+                BatchTable.Dispose();
                 return null;
             }
             string modifier;
