@@ -235,25 +235,7 @@ namespace App.Controls
 			{
 				return;
 			}
-			string fontName = Translator.CodePrefix;
-			originalFontSize = Font.Size;
-			Font = new Font(fontName, ScaleHelper.ScaleValue(originalFontSize, ScaleHelper.ScaleMode.Linear), Font.Style, Font.Unit);
-			originalHeight = Height;
-			Height = ScaleHelper.ScaleEdge(originalHeight, ScaleHelper.ScaleMode.Linear);
-			originalWidth = Width;
-			if (AppConfig.IsBusy)
-			{
-				originalWidth = checked(originalWidth - widthInset);
-			}
-			Width = ScaleHelper.ScaleEdge(originalWidth, ScaleHelper.ScaleMode.Linear);
-			originalLeft = Left;
-			if (AppConfig.IsBusy)
-			{
-				originalLeft = checked(originalLeft - leftInset);
-			}
-			Left = ScaleHelper.ScaleValue(originalLeft, ScaleHelper.ScaleMode.Linear);
-			originalTop = Top;
-			Top = ScaleHelper.ScaleValue(originalTop, ScaleHelper.ScaleMode.Linear);
+			ScaleHelper.ScaleFontAndBounds(this, widthInset, leftInset, out originalFontSize, out originalHeight, out originalWidth, out originalLeft, out originalTop);
 			if (scaleText && Strings.Len(Text) != 0)
 			{
 				Text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString242(), Text, AppConfig.LastFileName);

@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Windows.Forms;
 using Localization;
 
@@ -46,17 +45,7 @@ namespace App.Controls
 			{
 				return;
 			}
-			string fontName = Translator.CodePrefix;
-			originalFontSize = Font.Size;
-			Font = new Font(fontName, ScaleHelper.ScaleValue(originalFontSize, ScaleHelper.ScaleMode.Linear), Font.Style, Font.Unit);
-			originalHeight = Height;
-			Height = ScaleHelper.ScaleEdge(originalHeight, ScaleHelper.ScaleMode.Linear);
-			originalWidth = Width;
-			Width = ScaleHelper.ScaleEdge(originalWidth, ScaleHelper.ScaleMode.Linear);
-			originalLeft = Left;
-			Left = ScaleHelper.ScaleValue(originalLeft, ScaleHelper.ScaleMode.Linear);
-			originalTop = Top;
-			Top = ScaleHelper.ScaleValue(originalTop, ScaleHelper.ScaleMode.Linear);
+			ScaleHelper.ScaleFontAndBounds(this, 0, 0, out originalFontSize, out originalHeight, out originalWidth, out originalLeft, out originalTop);
 			scaled = true;
 		}
 	}

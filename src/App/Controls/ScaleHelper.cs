@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Windows.Forms;
 
 namespace App.Controls
 {
@@ -56,6 +58,35 @@ namespace App.Controls
         public static int ScaleEdge(int value, ScaleMode mode)
         {
             return checked((int)Math.Round((value + 1d) * Factor(mode)) - 1);
+        }
+
+        /// <summary>
+        /// Gives the control the program's font at the scaled size, then scales its height, width,
+        /// left and top, in that order, handing back each value as it stood before scaling. While
+        /// AppConfig.IsBusy the width and left offsets are taken off before scaling (a control
+        /// without offsets passes 0).
+        /// </summary>
+        public static void ScaleFontAndBounds(Control control, int widthOffset, int leftOffset, out float originalFontSize, out int originalHeight, out int originalWidth, out int originalLeft, out int originalTop)
+        {
+            string fontName = Translator.CodePrefix;
+            originalFontSize = control.Font.Size;
+            control.Font = new Font(fontName, ScaleValue(originalFontSize, ScaleMode.Linear), control.Font.Style, control.Font.Unit);
+            originalHeight = control.Height;
+            control.Height = ScaleEdge(originalHeight, ScaleMode.Linear);
+            originalWidth = control.Width;
+            if (AppConfig.IsBusy)
+            {
+                originalWidth = checked(originalWidth - widthOffset);
+            }
+            control.Width = ScaleEdge(originalWidth, ScaleMode.Linear);
+            originalLeft = control.Left;
+            if (AppConfig.IsBusy)
+            {
+                originalLeft = checked(originalLeft - leftOffset);
+            }
+            control.Left = ScaleValue(originalLeft, ScaleMode.Linear);
+            originalTop = control.Top;
+            control.Top = ScaleValue(originalTop, ScaleMode.Linear);
         }
     }
 }
