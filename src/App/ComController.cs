@@ -903,7 +903,7 @@ namespace App
 			options.WrappedLongProperty070 = Conversions.ToLong(NewLateBinding.LateGet(comOptions, null, StringTable.GetCachedString732(), new object[0], null, null, null));
 			options.WrappedStringProperty034 = Conversions.ToString(NewLateBinding.LateGet(comOptions, null, StringTable.GetCachedString733(), new object[0], null, null, null));
 			options.WrappedDoubleProperty015 = Conversions.ToDouble(NewLateBinding.LateGet(comOptions, null, StringTable.GetCachedString734(), new object[0], null, null, null));
-			options.WrappedDoubleProperty018 = Conversions.ToDouble(NewLateBinding.LateGet(comOptions, null, StringTable.GetCachedString735(), new object[0], null, null, null));
+			options.WrappedStringProperty016 = Conversions.ToDouble(NewLateBinding.LateGet(comOptions, null, StringTable.GetCachedString735(), new object[0], null, null, null));
 			options.WrappedStringProperty035 = Conversions.ToString(NewLateBinding.LateGet(comOptions, null, StringTable.GetCachedString736(), new object[0], null, null, null));
 			options.WrappedLongProperty071 = Conversions.ToLong(NewLateBinding.LateGet(comOptions, null, StringTable.GetCachedString737(), new object[0], null, null, null));
 			options.WrappedStringProperty017 = Conversions.ToString(NewLateBinding.LateGet(comOptions, null, StringTable.GetCachedString738(), new object[0], null, null, null));

@@ -760,10 +760,10 @@ namespace App
             }
         }
         /// <summary>
-        /// Properties with the ExtraLong prefix use the same long pattern. The different prefix
-        /// changes nothing in how they are bound, converted or assigned.
+        /// WrappedLongProperty106 to 124 use the same long pattern, though they stand among the
+        /// double properties; their place changes nothing in how they are bound, converted or assigned.
         /// </summary>
-        public long ExtraLongProperty01
+        public long WrappedLongProperty106
         {
             get
             {
@@ -1195,7 +1195,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString718(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty02
+        public long WrappedLongProperty107
         {
             get
             {
@@ -1207,7 +1207,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString719(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty03
+        public long WrappedLongProperty108
         {
             get
             {
@@ -1231,7 +1231,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString721(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty04
+        public long WrappedLongProperty109
         {
             get
             {
@@ -1255,7 +1255,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString723(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty05
+        public long WrappedLongProperty110
         {
             get
             {
@@ -1279,7 +1279,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString725(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty06
+        public long WrappedLongProperty111
         {
             get
             {
@@ -1364,10 +1364,10 @@ namespace App
             }
         }
         /// <summary>
-        /// Properties with the ExtraString prefix use the same string pattern, including a possible
+        /// WrappedStringProperty034 to 040 use the same string pattern, including a possible
         /// null on read.
         /// </summary>
-        public string ExtraStringProperty01
+        public string WrappedStringProperty034
         {
             get
             {
@@ -1406,7 +1406,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString735(), new object[]{value}, null, null);
             }
         }
-        public string ExtraStringProperty02
+        public string WrappedStringProperty035
         {
             get
             {
@@ -1502,7 +1502,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString743(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty07
+        public long WrappedLongProperty112
         {
             get
             {
@@ -1514,7 +1514,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString744(), new object[]{value}, null, null);
             }
         }
-        public string ExtraStringProperty03
+        public string WrappedStringProperty036
         {
             get
             {
@@ -1538,7 +1538,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString746(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty08
+        public long WrappedLongProperty113
         {
             get
             {
@@ -1562,7 +1562,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString748(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty09
+        public long WrappedLongProperty114
         {
             get
             {
@@ -1586,7 +1586,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString750(), new object[]{value}, null, null);
             }
         }
-        public string ExtraStringProperty04
+        public string WrappedStringProperty037
         {
             get
             {
@@ -1610,7 +1610,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString752(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty10
+        public long WrappedLongProperty115
         {
             get
             {
@@ -1634,7 +1634,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString754(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty11
+        public long WrappedLongProperty116
         {
             get
             {
@@ -1658,7 +1658,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString756(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty12
+        public long WrappedLongProperty117
         {
             get
             {
@@ -1706,7 +1706,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString760(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty13
+        public long WrappedLongProperty118
         {
             get
             {
@@ -1754,7 +1754,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString764(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty14
+        public long WrappedLongProperty119
         {
             get
             {
@@ -1778,7 +1778,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString766(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty15
+        public long WrappedLongProperty120
         {
             get
             {
@@ -1802,7 +1802,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString768(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty16
+        public long WrappedLongProperty121
         {
             get
             {
@@ -1826,7 +1826,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString770(), new object[]{value}, null, null);
             }
         }
-        public string ExtraStringProperty05
+        public string WrappedStringProperty038
         {
             get
             {
@@ -1850,7 +1850,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString772(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty17
+        public long WrappedLongProperty122
         {
             get
             {
@@ -1874,7 +1874,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString774(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty18
+        public long WrappedLongProperty123
         {
             get
             {
@@ -1898,7 +1898,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString776(), new object[]{value}, null, null);
             }
         }
-        public string ExtraStringProperty06
+        public string WrappedStringProperty039
         {
             get
             {
@@ -1922,7 +1922,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString778(), new object[]{value}, null, null);
             }
         }
-        public long ExtraLongProperty19
+        public long WrappedLongProperty124
         {
             get
             {
@@ -1982,7 +1982,7 @@ namespace App
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString783(), new object[]{value}, null, null);
             }
         }
-        public string ExtraStringProperty07
+        public string WrappedStringProperty040
         {
             get
             {
@@ -2280,330 +2280,6 @@ namespace App
             set
             {
                 NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString808(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty106
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString683(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString683(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty107
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString719(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString719(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty108
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString720(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString720(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty109
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString722(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString722(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty110
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString724(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString724(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty111
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString726(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString726(), new object[]{value}, null, null);
-            }
-        }
-        public string WrappedStringProperty034
-        {
-            get
-            {
-                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString733(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString733(), new object[]{value}, null, null);
-            }
-        }
-        public double WrappedDoubleProperty018
-        {
-            get
-            {
-                double result = Conversions.ToDouble(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString735(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString735(), new object[]{value}, null, null);
-            }
-        }
-        public string WrappedStringProperty035
-        {
-            get
-            {
-                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString736(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString736(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty112
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString744(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString744(), new object[]{value}, null, null);
-            }
-        }
-        public string WrappedStringProperty036
-        {
-            get
-            {
-                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString745(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString745(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty113
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString747(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString747(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty114
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString749(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString749(), new object[]{value}, null, null);
-            }
-        }
-        public string WrappedStringProperty037
-        {
-            get
-            {
-                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString751(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString751(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty115
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString753(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString753(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty116
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString755(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString755(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty117
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString757(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString757(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty118
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString761(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString761(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty119
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString765(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString765(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty120
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString767(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString767(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty121
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString769(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString769(), new object[]{value}, null, null);
-            }
-        }
-        public string WrappedStringProperty038
-        {
-            get
-            {
-                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString771(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString771(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty122
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString773(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString773(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty123
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString775(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString775(), new object[]{value}, null, null);
-            }
-        }
-        public string WrappedStringProperty039
-        {
-            get
-            {
-                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString777(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString777(), new object[]{value}, null, null);
-            }
-        }
-        public long WrappedLongProperty124
-        {
-            get
-            {
-                long result = Conversions.ToLong(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString779(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString779(), new object[]{value}, null, null);
-            }
-        }
-        public string WrappedStringProperty040
-        {
-            get
-            {
-                string result = Conversions.ToString(NewLateBinding.LateGet(this.comObject, null, StringTable.GetCachedString784(), new object[0], null, null, null));
-                return result;
-            }
-            set
-            {
-                NewLateBinding.LateSet(this.comObject, null, StringTable.GetCachedString784(), new object[]{value}, null, null);
             }
         }
     }

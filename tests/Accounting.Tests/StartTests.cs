@@ -57,6 +57,9 @@ namespace Accounting.Tests
             listener.Stop();
             Translator.ServerHost = "127.0.0.1";
             StartupChecks.IsUpgradeCandidate = false;
+            // As under a debugger: the translation table (a resource under a hidden key) is not loaded.
+            bool debugger = DataStore.DebuggerAttached;
+            DataStore.DebuggerAttached = true;
             // The failure is shown in a message box; close it once it is up.
             Timer timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
@@ -70,6 +73,7 @@ namespace Accounting.Tests
             finally
             {
                 timer.Dispose();
+                DataStore.DebuggerAttached = debugger;
                 StartupChecks.ActiveStore.Prepare();
             }
         }
