@@ -2,7 +2,6 @@ using System.ComponentModel;
 using App;
 using App.Controls;
 using Branches;
-using Localization;
 
 namespace Reports2
 {
@@ -10,260 +9,246 @@ namespace Reports2
 	{
 		/// <summary>
 		/// The upgrade steps below are registered in the constructor, but their schema statements
-		/// are not part of the project. Each one takes the lock and reports progress like its
-		/// neighbours, then records its version code so the run moves on to the next step.
+		/// are not part of the project. A new database only takes the step's version code, as the
+		/// neighbours do; an older one keeps its version, so the run stops at this step on the
+		/// runner's own failure path (ExportState.Complete) instead of claiming an upgrade it lacks.
 		/// </summary>
-		private void RecordStepVersion(BackgroundWorker worker)
+		private void RunAbsentStep(BackgroundWorker worker)
 		{
 			if (!StartupChecks.IsUpgradeCandidate)
 			{
 				AppConfig.UserRole = outputPath;
-				return;
 			}
-			worker.ReportProgress(1);
-			if (cancelRequested)
-			{
-				currentState = ExportState.Active;
-				return;
-			}
-			ImportBase importer = StartupChecks.ActiveStore.A();
-			importer.BufferSize(1500);
-			worker.ReportProgress(2);
-			importer.Initialize();
-			importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-			importer.Extract(StartupChecks.DataSource);
-			importer.Prepare();
-			AppConfig.UserRole = outputPath;
 		}
 
 		public void SyncPrimaryRecords(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void SyncSecondaryRecords(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void SyncGuardedRecords(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void SyncGuardedRecordsSimple(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void SyncRecordsWithAudit(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void SyncRecordsWithSql(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void DoExport(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportPageData(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportPageDataChecked(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportColumnsWithSchema(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportAuditColumns(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportAllColumnDefs(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportDuplicateColumns(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportColumnList(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void BuildFullExport(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void BuildSummaryExport(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportDetailRecords(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportAllColumns2(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportParsedRows(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportSummaryRow(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportComputedColumns(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void RunPlainExport(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportTotalsRow(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportGroupedTotals(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ExportPercentages(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ImportSixColumnGroups(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ImportTwoColumnGroups(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ImportNineColumns(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ImportTwoColumnsWithCheck(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void BuildColumnSqlStatements(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void CopyRowsOneColumn(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ImportOneColumn(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void BuildNamedStatements(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ImportOneColumnZero(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ImportEightColumnSets(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void BuildTimestampStatements(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void RunStandardExport(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void RunAlternateExport(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void BuildDetailedReport(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ApplyStatusSchema(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ApplyTypeSchema(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ApplyTwoColumnSchema(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void ApplyFourColumnSchema(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void UpdateFourColumnValues(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void UpdateThreeColumnValues(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 
 		public void DeleteFlaggedRows(BackgroundWorker worker)
 		{
-			RecordStepVersion(worker);
+			RunAbsentStep(worker);
 		}
 	}
 }
