@@ -8,7 +8,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace App
 {
-	public class NumericTextColumn : NumericTextColumnAccessors
+	public class NumericTextColumn : DataGridViewTextBoxColumn
 	{
 		private bool isLocked;
 

@@ -2586,7 +2586,7 @@ namespace Branches
             _tabPage = tabPage;
             // The tab page is given this form as its session. OnSettingsApplied then receives the
             // tab's button flags.
-            _tabPage.Session(this);
+            _tabPage.Session = this;
         }
 
         /// <summary>
@@ -2631,7 +2631,7 @@ namespace Branches
                 _menuId = StringTable.CachedString2381();
             }
 
-            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, _menuId, StringTable.CachedString2068(), _tabPage.Title(), true, true))
+            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, _menuId, StringTable.CachedString2068(), _tabPage.Title, true, true))
             {
                 base.ResetMenus();
                 // Reselects the tab control's current tab after the menus are reset.
@@ -2689,7 +2689,7 @@ namespace Branches
         private void DeleteButton_Click(object sender, EventArgs e)
         {
             SchemaNode countQuery = new SchemaNode();
-            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, _menuId, StringTable.CachedString2079(), _tabPage.Title(), true, true))
+            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, _menuId, StringTable.CachedString2079(), _tabPage.Title, true, true))
             {
                 return;
             }
@@ -2711,11 +2711,11 @@ namespace Branches
             }
 
             countQuery.Reset();
-            countQuery.Title(StartupChecks.DataSource);
-            countQuery.Description(StartupChecks.SessionToken);
-            countQuery.Note(StringTable.CachedString1234());
-            countQuery.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1234(), StringTable.CachedString849(), StringTable.CachedString2084()));
-            countQuery.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1234(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216()));
+            countQuery.Title = StartupChecks.DataSource;
+            countQuery.Description = StartupChecks.SessionToken;
+            countQuery.Note = StringTable.CachedString1234();
+            countQuery.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1234(), StringTable.CachedString849(), StringTable.CachedString2084());
+            countQuery.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1234(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216());
             // Any count above zero blocks the delete, so an account is never removed while rows in
             // that table still refer to its code.
             if (decimal.Compare(new decimal(StartupChecks.ActiveStore.CountRows(countQuery)), decimal.Zero) > 0)
@@ -2757,7 +2757,7 @@ namespace Branches
         /// </summary>
         private void EditButton_Click(object sender, EventArgs e)
         {
-            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, _menuId, StringTable.GetText101(), _tabPage.Title(), true, true))
+            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, _menuId, StringTable.GetText101(), _tabPage.Title, true, true))
             {
                 return;
             }
@@ -2851,7 +2851,7 @@ namespace Branches
         /// </summary>
         private void NewButton_Click(object sender, EventArgs e)
         {
-            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, _menuId, StringTable.CachedString2093(), _tabPage.Title(), true, true))
+            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, _menuId, StringTable.CachedString2093(), _tabPage.Title, true, true))
             {
                 return;
             }
@@ -3452,34 +3452,34 @@ namespace Branches
             _accountTable.Clear();
             _accountTable.Rows.Add(StartupChecks.ClientInfo.FirstRowValues());
             accountQuery.Reset();
-            accountQuery.Title(StartupChecks.DataSource);
-            accountQuery.Description(StartupChecks.SessionToken);
-            accountQuery.Note(StringTable.CachedString212());
-            accountQuery.Name(StartupChecks.ActiveStore.AllColumns());
+            accountQuery.Title = StartupChecks.DataSource;
+            accountQuery.Description = StartupChecks.SessionToken;
+            accountQuery.Note = StringTable.CachedString212();
+            accountQuery.Name = StartupChecks.ActiveStore.AllColumns();
             // Selects the detail row for the same code.
-            accountQuery.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216()));
-            accountQuery.Destination(StringTable.CachedString2400());
+            accountQuery.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216());
+            accountQuery.Destination = StringTable.CachedString2400();
             joinColumn.Reset();
-            joinColumn.Name(StartupChecks.DataSource);
-            joinColumn.Type(StartupChecks.SessionToken);
-            joinColumn.Length(StringTable.CachedString212());
-            joinColumn.Decimals(StringTable.CachedString999());
+            joinColumn.Name = StartupChecks.DataSource;
+            joinColumn.Type = StartupChecks.SessionToken;
+            joinColumn.Length = StringTable.CachedString212();
+            joinColumn.Decimals = StringTable.CachedString999();
             // Joins staff onto the detail row by the staff code, so the in-charge name comes back
             // in the same round trip.
-            joinColumn.Format(string.Concat(StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.CachedString1221()), StringTable.CachedString1000(), StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString2121())));
+            joinColumn.Format = string.Concat(StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.CachedString1221()), StringTable.CachedString1000(), StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString2121()));
             staffQuery.Reset();
-            staffQuery.Title(StartupChecks.DataSource);
-            staffQuery.Description(StartupChecks.SessionToken);
-            staffQuery.Note(StringTable.CachedString2120());
-            staffQuery.Label(StringTable.CachedString846());
+            staffQuery.Title = StartupChecks.DataSource;
+            staffQuery.Description = StartupChecks.SessionToken;
+            staffQuery.Note = StringTable.CachedString2120();
+            staffQuery.Label = StringTable.CachedString846();
             string staffColumns = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString2124());
             staffColumns = string.Concat(staffColumns, StringTable.GetText37(), StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString2123()));
-            staffQuery.Name(staffColumns);
+            staffQuery.Name = staffColumns;
             staffQuery.SetColumnAt(0, joinColumn);
             // The staff query is also filtered to this account's code, giving at most the one
             // staff member named on this account.
-            staffQuery.Alias(string.Concat(StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216()));
-            staffQuery.Destination(StringTable.CachedString2138());
+            staffQuery.Alias = string.Concat(StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216());
+            staffQuery.Destination = StringTable.CachedString2138();
             queries[0] = accountQuery;
             queries[1] = staffQuery;
             DataTable[] results = StartupChecks.ActiveStore.SelectJoined(StartupChecks.DataSource, queries);
@@ -3942,12 +3942,12 @@ namespace Branches
             if (InChargeTextBox.Text.Trim().Length != 0)
             {
                 staffQuery.Reset();
-                staffQuery.Title(StartupChecks.DataSource);
-                staffQuery.Description(StartupChecks.SessionToken);
-                staffQuery.Note(StringTable.CachedString2120());
-                staffQuery.Name(StartupChecks.ActiveStore.AllColumns());
-                staffQuery.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(InChargeTextBox.Text), StringTable.CachedString216()));
-                staffQuery.Destination(StringTable.CachedString2138());
+                staffQuery.Title = StartupChecks.DataSource;
+                staffQuery.Description = StartupChecks.SessionToken;
+                staffQuery.Note = StringTable.CachedString2120();
+                staffQuery.Name = StartupChecks.ActiveStore.AllColumns();
+                staffQuery.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(InChargeTextBox.Text), StringTable.CachedString216());
+                staffQuery.Destination = StringTable.CachedString2138();
                 // Looks the staff member up by code before storing anything, so the detail row
                 // never holds an unknown staff code.
                 DataTable staffTable = StartupChecks.ActiveStore.Select(staffQuery);

@@ -127,8 +127,9 @@ namespace Branches
         /// <summary>
         /// The account kind comes from the search mode. Keywords are comma-separated and blank
         /// ones are skipped; each one may match the code or either name, as in the account lookup.
+        /// The kind and the keyword patterns are passed as parameters of the given command.
         /// </summary>
-        private App.Controls.SchemaNode BuildQuery()
+        private App.Controls.SchemaNode BuildQuery(MySql.Data.MySqlClient.MySqlCommand command)
         {
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             string kind;
@@ -137,19 +138,24 @@ namespace Branches
             else
                 kind = StringTable.CachedString1232();
             string codeColumn = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString849());
-            string filter = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(kind) + StringTable.CachedString216();
+            string filter = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + " = @kind";
+            command.Parameters.AddWithValue("@kind", kind);
             string keywords = StringTable.GetText4();
             bool any = false;
+            int count = 0;
             foreach (string word in TextBox_SearchKeyWord.Text.Trim().Split(','))
             {
                 if (word.Trim().Length == 0)
                     continue;
                 string pattern = StartupChecks.ActiveStore.QuoteLiteral(StringTable.CachedString280() + word.Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.WildcardToken());
+                string marker = "@k" + count.ToString();
+                count++;
+                command.Parameters.AddWithValue(marker, pattern);
                 foreach (string column in new string[] { StringTable.CachedString849(), StringTable.lZ(), StringTable.lz() })
                 {
                     if (any)
                         keywords = keywords + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-                    keywords = keywords + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), column) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.LikeSeparator() + pattern + StringTable.CachedString216();
+                    keywords = keywords + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), column) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.CachedString217() + marker;
                     any = true;
                 }
             }
@@ -168,7 +174,8 @@ namespace Branches
 
         private void ShowAccounts()
         {
-            DataTable found = StartupChecks.ActiveStore.D(BuildQuery());
+            MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand();
+            DataTable found = StartupChecks.ActiveStore.D(BuildQuery(command), command);
             DataTable shown = new DataTable();
             foreach (string column in new string[] { StringTable.CachedString849(), StringTable.lZ(), StringTable.lz() })
                 shown.Columns.Add(column, typeof(string));

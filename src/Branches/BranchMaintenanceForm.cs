@@ -42,7 +42,7 @@ namespace Branches
             this._suppressEvents = false;
             this.InitializeComponent();
             this._parentPage = page;
-            this._parentPage.Session(this);
+            this._parentPage.Session = this;
         }
 
         public override bool CanAcceptDrop()
@@ -67,7 +67,7 @@ namespace Branches
 
         private bool HasPermission(string permission)
         {
-            return AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BranchFormKey(), permission, this._parentPage.Title(), true, true);
+            return AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BranchFormKey(), permission, this._parentPage.Title, true, true);
         }
 
         private string Localize(string messageKey, string text)
@@ -78,9 +78,9 @@ namespace Branches
         private void PrepareQuery(SchemaNode query)
         {
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.BranchTableName());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.BranchTableName();
         }
 
         private string DateColumn()
@@ -100,7 +100,7 @@ namespace Branches
             {
                 this.SetPageFlags();
                 this.DataGridView_StockList.Host = this;
-                this.Column_BranchName.UseSystemColors(false);
+                this.Column_BranchName.UseSystemColors = false;
                 this.TextBox_BranchCode.SetEditable(false);
                 this.TextBox_BranchName.SetEditable(false);
                 this.Button_SearchBranchCode.Armed = false;
@@ -119,8 +119,8 @@ namespace Branches
             if (!flag)
             {
                 this.PrepareQuery(query);
-                query.Name(StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856()));
-                query.Alias(this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216());
+                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
+                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
                 // A zero count means the date was deleted or never saved after it was shown. The
                 // user is told, and the form is reset rather than left showing stale rows.
                 bool flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ExecuteCount(query)), decimal.Zero) == 0;
@@ -170,8 +170,8 @@ namespace Branches
             if (!flag)
             {
                 this.PrepareQuery(query);
-                query.Name(StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856()));
-                query.Alias(this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216());
+                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
+                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
                 bool flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ExecuteCount(query)), decimal.Zero) == 0;
                 if (flag2)
                 {
@@ -236,13 +236,13 @@ namespace Branches
         {
             SchemaNode query = new SchemaNode();
             this.PrepareQuery(query);
-            query.Name(this.DateColumn());
+            query.Name = this.DateColumn();
             // Next asks for the smallest stored date greater than the current one (ordered
             // ascending, one row). An empty result means the current date is the last.
-            query.Alias(this.DateColumn() + StringTable.CachedString229() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216());
-            query.Mapping(this.DateColumn());
-            query.Width(0);
-            query.Precision(1);
+            query.Alias = this.DateColumn() + StringTable.CachedString229() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
+            query.Mapping = this.DateColumn();
+            query.Width = 0;
+            query.Precision = 1;
             string found = StartupChecks.ActiveStore.ExecuteScalarText(query);
             bool flag = found.Trim().Length == 0;
             if (flag)
@@ -266,13 +266,13 @@ namespace Branches
         {
             SchemaNode query = new SchemaNode();
             this.PrepareQuery(query);
-            query.Name(this.DateColumn());
-            query.Alias(this.DateColumn() + StringTable.CachedString228() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216());
+            query.Name = this.DateColumn();
+            query.Alias = this.DateColumn() + StringTable.CachedString228() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
             // Previous orders descending and takes one row, which gives the largest date below the
             // current one.
-            query.Mapping(this.DateColumn() + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
-            query.Width(0);
-            query.Precision(1);
+            query.Mapping = this.DateColumn() + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
+            query.Width = 0;
+            query.Precision = 1;
             string found = StartupChecks.ActiveStore.ExecuteScalarText(query);
             bool flag = found.Trim().Length == 0;
             if (flag)
@@ -360,9 +360,9 @@ namespace Branches
             else
             {
                 this.PrepareQuery(query);
-                query.Name(StartupChecks.ActiveStore.AllColumns());
-                query.Alias(this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.BranchData.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216());
-                query.Destination(StringTable.EditOrderClause());
+                query.Name = StartupChecks.ActiveStore.AllColumns();
+                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.BranchData.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216();
+                query.Destination = StringTable.EditOrderClause();
                 DataTable current = StartupChecks.ActiveStore.ExecuteTable(query);
                 if (current.Rows.Count == 0)
                 {
@@ -442,8 +442,8 @@ namespace Branches
             else
             {
                 this.PrepareQuery(query);
-                query.Name(StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856()));
-                query.Alias(this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.BranchData.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216());
+                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
+                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.BranchData.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216();
                 // Existence is checked again at save time, even though ValidateNewDate already
                 // checked it, because another user may have created the same date while this one
                 // was being filled in.
@@ -624,8 +624,8 @@ namespace Branches
             else
             {
                 this.PrepareQuery(query);
-                query.Name(StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856()));
-                query.Alias(string.Concat(this.DateColumn(), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate), StringTable.CachedString216()));
+                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
+                query.Alias = string.Concat(this.DateColumn(), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate), StringTable.CachedString216());
                 bool flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ExecuteCount(query)), decimal.Zero) > 0;
                 if (flag2)
                 {
@@ -764,10 +764,10 @@ namespace Branches
             this.DataGridView_StockList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.Button_SearchBranchCode.Armed = false;
             this.PrepareQuery(query);
-            query.Name(StartupChecks.ActiveStore.AllColumns());
-            query.Alias(string.Concat(this.DateColumn(), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate), StringTable.CachedString216()));
-            query.Mapping(StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString227()));
-            query.Destination(StringTable.LoadOrderClause());
+            query.Name = StartupChecks.ActiveStore.AllColumns();
+            query.Alias = string.Concat(this.DateColumn(), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate), StringTable.CachedString216());
+            query.Mapping = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString227());
+            query.Destination = StringTable.LoadOrderClause();
             // BranchData is replaced with the query result even when it is empty, so callers that
             // get false back must clear or reload before indexing rows.
             this.BranchData = StartupChecks.ActiveStore.ExecuteTable(query);

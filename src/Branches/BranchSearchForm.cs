@@ -402,13 +402,13 @@ namespace Branches
 			sSQL = sSQL + StringTable.GetText37() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchNameField());
 			sSQL = sSQL + StringTable.GetText37() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCNameField());
 			query.Reset();
-			query.Title(StartupChecks.DataSource);
-			query.Description(StartupChecks.SessionToken);
-			query.Note(StringTable.CachedString226());
-			query.Name(sSQL);
-			query.Alias(StartupChecks.DataAccess.DefaultAlias());
-			query.Mapping(StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString305()));
-			query.Destination(StringTable.BranchQueryTarget());
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.SessionToken;
+			query.Note = StringTable.CachedString226();
+			query.Name = sSQL;
+			query.Alias = StartupChecks.DataAccess.DefaultAlias();
+			query.Mapping = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString305());
+			query.Destination = StringTable.BranchQueryTarget();
 			this.branchTable = StartupChecks.DataAccess.LoadTable(query);
 			this.FilterBranches();
 		}

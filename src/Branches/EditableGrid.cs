@@ -112,7 +112,7 @@ namespace Branches
 						// Stops on the first cell whose column and cell both still use default
 						// styling, leaving the cursor there; a cell with its own style is passed
 						// over.
-						if (((StyledTextColumn2)Columns[kf]).UseSystemColors() && ((NumericTextCell)Rows[row.GetColumnIndex()].Cells[kf]).UseDefaultStyle)
+						if (((StyledTextColumn2)Columns[kf]).UseSystemColors && ((NumericTextCell)Rows[row.GetColumnIndex()].Cells[kf]).UseDefaultStyle)
 						{
 							row.SetRowIndex(kf);
 							return;

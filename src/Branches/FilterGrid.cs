@@ -55,7 +55,7 @@ namespace Branches
                     switch (m)
                     {
                         case 0:
-                            if (((App.StyledTextColumn2)Columns[m]).UseSystemColors() && ((App.NumericTextCell)Rows[k.GetColumnIndex()].Cells[m]).UseDefaultStyle)
+                            if (((App.StyledTextColumn2)Columns[m]).UseSystemColors && ((App.NumericTextCell)Rows[k.GetColumnIndex()].Cells[m]).UseDefaultStyle)
                             {
                                 k.SetRowIndex(m);
                                 return;
@@ -67,14 +67,14 @@ namespace Branches
                         case 2:
                             // Only cell 2 also requires its column to be visible, so a hidden cell
                             // 2 is skipped even when both flags are set.
-                            if (((App.StyledTextColumn2)Columns[m]).UseSystemColors() && Columns[m].Visible && ((App.NumericTextCell)Rows[k.GetColumnIndex()].Cells[m]).UseDefaultStyle)
+                            if (((App.StyledTextColumn2)Columns[m]).UseSystemColors && Columns[m].Visible && ((App.NumericTextCell)Rows[k.GetColumnIndex()].Cells[m]).UseDefaultStyle)
                             {
                                 k.SetRowIndex(m);
                                 return;
                             }
                             break;
                         case 3:
-                            if (((App.StyledTextColumn2)Columns[m]).UseSystemColors() && ((App.NumericTextCell)Rows[k.GetColumnIndex()].Cells[m]).UseDefaultStyle)
+                            if (((App.StyledTextColumn2)Columns[m]).UseSystemColors && ((App.NumericTextCell)Rows[k.GetColumnIndex()].Cells[m]).UseDefaultStyle)
                             {
                                 k.SetRowIndex(m);
                                 return;

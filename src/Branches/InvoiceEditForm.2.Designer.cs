@@ -27,14 +27,14 @@ namespace Branches
                 if (!CanAutoNumber())
                 {
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.SessionToken);
-                    query.Note(StringTable.LS());
-                    query.Name(StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()));
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.SessionToken;
+                    query.Note = StringTable.LS();
+                    query.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
                     string filter = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.CachedString216();
                     filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
                     filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideAlternateMenu().Text) + StringTable.CachedString216();
-                    query.Alias(filter);
+                    query.Alias = filter;
                     if (new decimal(StartupChecks.ActiveStore.c(query)) > 0M)
                     {
                         string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ug(), StringTable.OM(), AppConfig.LastFileName);
@@ -362,12 +362,12 @@ namespace Branches
             else
             {
                 query.Reset();
-                query.Title(StartupChecks.DataSource);
-                query.Description(StartupChecks.SessionToken);
-                query.Note(StringTable.LT());
-                query.Name(StartupChecks.ActiveStore.B());
-                query.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(code) + StringTable.CachedString216());
-                query.Destination(StringTable.uj());
+                query.Title = StartupChecks.DataSource;
+                query.Description = StartupChecks.SessionToken;
+                query.Note = StringTable.LT();
+                query.Name = StartupChecks.ActiveStore.B();
+                query.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(code) + StringTable.CachedString216();
+                query.Destination = StringTable.uj();
                 DataTable table = StartupChecks.ActiveStore.D(query);
                 if (table.Rows.Count == 0)
                 {

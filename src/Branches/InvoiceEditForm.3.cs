@@ -209,7 +209,7 @@ namespace Branches
 			commandStates = session;
 			// The session page and the form reference each other. The session must not be null
 			// here, or the constructor throws.
-			commandStates.Session(this);
+			commandStates.Session = this;
 
 			// This sets the file filter by mode. An unrecognised mode string leaves the filter
 			// unset, and HandleLoad then leaves acctCodeValue unset too.
@@ -328,7 +328,7 @@ namespace Branches
 
 			// Without the open right for this voucher type, the tab is closed and nothing else
 			// loads.
-			bool flag = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.tU(), commandStates.Title(), true, true);
+			bool flag = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.tU(), commandStates.Title, true, true);
 			if (flag)
 			{
 				base.ResetMenus();
@@ -445,11 +445,11 @@ namespace Branches
 			var flag = StreetTextBox().Text.Trim().Length == 0;
 			if (flag)
 			{
-				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.tz(), commandStates.Title(), true, true)) return;
+				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.tz(), commandStates.Title, true, true)) return;
 			}
 			else
 			{
-				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.UA(), commandStates.Title(), true, true)) return;
+				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.UA(), commandStates.Title, true, true)) return;
 			}
 
 			// The voucher date must lie between DefaultFont and DefaultFolder inclusive. These are
@@ -464,10 +464,10 @@ namespace Branches
 			else
 			{
 				node.Reset();
-				node.Title(StartupChecks.DataSource);
-				node.Description(StartupChecks.SessionToken);
-				node.Note(StringTable.LS());
-				node.Name(StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()));
+				node.Title = StartupChecks.DataSource;
+				node.Description = StartupChecks.SessionToken;
+				node.Note = StringTable.LS();
+				node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
 				var query = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
 							StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.CachedString216();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
@@ -476,7 +476,7 @@ namespace Branches
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
 						StringTable.CachedString215() + StartupChecks.ActiveStore.f(currencyCodeLabel) + StringTable.CachedString216();
-				node.Alias(query);
+				node.Alias = query;
 				// A count of zero means no header matches the three keys. The form is cleared and
 				// focus returns to the first key field so the user can start again.
 				var flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.c(node)), decimal.Zero) == 0;
@@ -492,10 +492,10 @@ namespace Branches
 				else
 				{
 					node.Reset();
-					node.Title(StartupChecks.DataSource);
-					node.Description(StartupChecks.SessionToken);
-					node.Note(StringTable.LW());
-					node.Name(StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849(), StringTable.UC()));
+					node.Title = StartupChecks.DataSource;
+					node.Description = StartupChecks.SessionToken;
+					node.Note = StringTable.LW();
+					node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849(), StringTable.UC());
 					query = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849()) +
 							StringTable.CachedString215() + StartupChecks.ActiveStore.f(TagTextBox().Text) + StringTable.CachedString216();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
@@ -507,7 +507,7 @@ namespace Branches
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString853()) +
 							StringTable.Uc();
-					node.Alias(query);
+					node.Alias = query;
 					// Any count above zero means dependent summary rows still point at this
 					// voucher. The delete is refused, and the message names the company and
 					// cost-center captions for the current voucher type.
@@ -607,11 +607,11 @@ namespace Branches
 			var flag = StreetTextBox().Text.Trim().Length == 0;
 			if (flag)
 			{
-				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.GetText101(), commandStates.Title(), true, true)) return;
+				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.GetText101(), commandStates.Title, true, true)) return;
 			}
 			else
 			{
-				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.ss(), commandStates.Title(), true, true)) return;
+				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.ss(), commandStates.Title, true, true)) return;
 			}
 
 			if (Operators.CompareString(ZoneField().L(), AppConfig.DefaultFont, false) < 0 || Operators.CompareString(ZoneField().L(), AppConfig.DefaultFolder, false) > 0)
@@ -623,10 +623,10 @@ namespace Branches
 			else
 			{
 				node.Reset();
-				node.Title(StartupChecks.DataSource);
-				node.Description(StartupChecks.SessionToken);
-				node.Note(StringTable.LS());
-				node.Name(StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()));
+				node.Title = StartupChecks.DataSource;
+				node.Description = StartupChecks.SessionToken;
+				node.Note = StringTable.LS();
+				node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
 				var query = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
 							StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.CachedString216();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
@@ -635,7 +635,7 @@ namespace Branches
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
 						StringTable.CachedString215() + StartupChecks.ActiveStore.f(currencyCodeLabel) + StringTable.CachedString216();
-				node.Alias(query);
+				node.Alias = query;
 				var flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.c(node)), decimal.Zero) == 0;
 				if (flag2)
 				{
@@ -649,10 +649,10 @@ namespace Branches
 				else
 				{
 					node.Reset();
-					node.Title(StartupChecks.DataSource);
-					node.Description(StartupChecks.SessionToken);
-					node.Note(StringTable.LW());
-					node.Name(StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852(), StringTable.UC()));
+					node.Title = StartupChecks.DataSource;
+					node.Description = StartupChecks.SessionToken;
+					node.Note = StringTable.LW();
+					node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852(), StringTable.UC());
 					query = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849()) +
 							StringTable.CachedString215() + StartupChecks.ActiveStore.f(TagTextBox().Text) + StringTable.CachedString216();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
@@ -661,9 +661,9 @@ namespace Branches
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString853()) +
 							StringTable.UG();
-					node.Alias(query);
+					node.Alias = query;
 
-					node.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString305()));
+					node.Mapping = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString305());
 
 					var flag3 = decimal.Compare(new decimal(StartupChecks.ActiveStore.c(node)), decimal.Zero) > 0;
 					if (flag3)
@@ -751,7 +751,7 @@ namespace Branches
 		/// </summary>
 		private void HandleCancel(object sender, EventArgs e)
 		{
-			var flag = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.Ug(), commandStates.Title(), true, true);
+			var flag = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.Ug(), commandStates.Title, true, true);
 			if (flag)
 			{
 			}

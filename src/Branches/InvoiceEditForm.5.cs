@@ -116,10 +116,10 @@ namespace Branches
 
                         node.Reset();
 
-                        node.Title(StartupChecks.DataSource);
-                        node.Description(StartupChecks.SessionToken);
-                        node.Note(Localization.StringTable.LS());
-                        node.Name(StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()));
+                        node.Title = StartupChecks.DataSource;
+                        node.Description = StartupChecks.SessionToken;
+                        node.Note = Localization.StringTable.LS();
+                        node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847());
 
                         // The lookup filters on both key columns of the header row. Each value
                         // goes through ActiveStore.f before it is joined into the SQL text.
@@ -127,7 +127,7 @@ namespace Branches
                         Sql = Sql + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
                         Sql = Sql + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString848()])) + Localization.StringTable.CachedString216();
 
-                        node.Alias(Sql);
+                        node.Alias = Sql;
 
                         if (StartupChecks.ActiveStore.c(node) > 0)
                         {

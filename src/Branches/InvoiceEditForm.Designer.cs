@@ -356,14 +356,14 @@ namespace Branches
 		{
 			SchemaNode query = new SchemaNode();
 			query.Reset();
-			query.Title(StartupChecks.DataSource);
-			query.Description(StartupChecks.Scope);
-			query.Note(StringTable.CachedString1031());
-			query.Name(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1034()));
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.Scope;
+			query.Note = StringTable.CachedString1031();
+			query.Name = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1034());
 			string text = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(StringTable.CachedString1031()) + StringTable.CachedString216();
 			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
 			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(prefix + StringTable.AutoNoSettingSuffix()) + StringTable.CachedString216();
-			query.Alias(text);
+			query.Alias = text;
 			backupPath = StartupChecks.ActiveStore.Compose(query);
 		}
 
@@ -376,10 +376,10 @@ namespace Branches
 			string voucherNo = StringTable.GetText4();
 			ulong recordId = 0uL;
 			query.Reset();
-			query.Title(StartupChecks.DataSource);
-			query.Description(StartupChecks.SessionToken);
-			query.Note(StringTable.VoucherHeaderTableName());
-			query.Name(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()));
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.SessionToken;
+			query.Note = StringTable.VoucherHeaderTableName();
+			query.Name = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848());
 			string where = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(HideFileMenu().Text) + StringTable.CachedString216();
 			where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
 			if (Operators.CompareString(backupPath, StringTable.AutoNoModeThreeDigit(), TextCompare: false) == 0)
@@ -398,8 +398,8 @@ namespace Branches
 				serialStart = 4;
 				serialLength = 4;
 			}
-			query.Alias(where);
-			query.Mapping(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.Convert());
+			query.Alias = where;
+			query.Mapping = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.Convert();
 			DataTable voucherRows = StartupChecks.ActiveStore.Describe(query);
 			if (voucherRows.Rows.Count == 0)
 			{
@@ -435,15 +435,15 @@ namespace Branches
 				StartupChecks.ActiveStore.Process(StringTable.VoucherNoParameter(), ImportBase.Slot.Slot1, 10, StringTable.GetText4());
 				StartupChecks.ActiveStore.Emit(StartupChecks.ActiveStore.Build(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), headerTable)[0]);
 				query.Reset();
-				query.Title(StartupChecks.DataSource);
-				query.Description(StartupChecks.SessionToken);
-				query.Note(StringTable.VoucherHeaderTableName());
-				query.Name(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305()) + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.UserColumn()));
-				query.Alias(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(HideFileMenu().Text) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose() + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(voucherNo) + StringTable.CachedString216());
-				query.Mapping(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305()));
-				query.Width(0);
-				query.Precision(1);
-				query.Pattern(StringTable.IdentityFormat());
+				query.Title = StartupChecks.DataSource;
+				query.Description = StartupChecks.SessionToken;
+				query.Note = StringTable.VoucherHeaderTableName();
+				query.Name = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305()) + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.UserColumn());
+				query.Alias = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(HideFileMenu().Text) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose() + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(voucherNo) + StringTable.CachedString216();
+				query.Mapping = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305());
+				query.Width = 0;
+				query.Precision = 1;
+				query.Pattern = StringTable.IdentityFormat();
 				StartupChecks.ActiveStore.Emit(StartupChecks.ActiveStore.Dispatch(query));
 				StartupChecks.ActiveStore.Describe(StringTable.LockStatementPrefix() + StartupChecks.ActiveStore.Format(userName) + StringTable.CachedString216());
 				StartupChecks.ActiveStore.Dispatch(StringTable.VoucherLockName());

@@ -234,11 +234,11 @@ namespace Branches
             bool denied;
             if (this.StreetTextBox().Text.Trim().Length == 0)
             {
-                denied = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, this.acctCodeValue, Localization.StringTable.GetText101(), this.commandStates.Title(), true, true);
+                denied = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, this.acctCodeValue, Localization.StringTable.GetText101(), this.commandStates.Title, true, true);
             }
             else
             {
-                denied = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, this.acctCodeValue, Localization.StringTable.ss(), this.commandStates.Title(), true, true);
+                denied = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, this.acctCodeValue, Localization.StringTable.ss(), this.commandStates.Title, true, true);
             }
             if (denied)
             {
@@ -265,7 +265,7 @@ namespace Branches
             TabTextInfo info = null;
             // The permission key here is acctCodeValue plus a suffix, so it is checked apart from
             // the voucher print entry.
-            bool denied = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, this.acctCodeValue + Localization.StringTable.sT(), Localization.StringTable.st(), this.commandStates.Title(), true, true);
+            bool denied = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, this.acctCodeValue + Localization.StringTable.sT(), Localization.StringTable.st(), this.commandStates.Title, true, true);
             if (!denied)
             {
                 string text = this.formMode;
@@ -296,7 +296,7 @@ namespace Branches
             TabTextInfo info = null;
             // Same flow as the transaction list handler, but with a different permission suffix
             // and report entries.
-            bool denied = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, this.acctCodeValue + Localization.StringTable.LS(), Localization.StringTable.st(), this.commandStates.Title(), true, true);
+            bool denied = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, this.acctCodeValue + Localization.StringTable.LS(), Localization.StringTable.st(), this.commandStates.Title, true, true);
             if (!denied)
             {
                 string text = this.formMode;

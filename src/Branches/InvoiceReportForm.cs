@@ -668,7 +668,7 @@ namespace Branches
             tabPage = r;
             // The tab page keeps a reference back to this form, and Set_Valid_Transitions later
             // enables its actions through it.
-            tabPage.Session(this);
+            tabPage.Session = this;
         }
 
         //Handles Button_Preview.Click
@@ -688,7 +688,7 @@ namespace Branches
         {
             InvoiceReportForm.ReportParameters parameters = CreateReportParameters();
             parameters.Target = r;
-            Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title(), r, parameters);
+            Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title, r, parameters);
             dialog.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(ExportReport));
             // A printer is passed only for printing. Preview just opens the file.
             if (r == Reports2.ProgressDialog.TaskKind.Idle)
@@ -777,10 +777,10 @@ namespace Branches
             SchemaNode query = new SchemaNode();
 
             mainTable.Reset();
-            mainTable.Name(StartupChecks.DataSource);
-            mainTable.Type(StartupChecks.SessionToken);
-            mainTable.Length(StringTable.CachedString845());
-            mainTable.Decimals(StringTable.CachedString999());
+            mainTable.Name = StartupChecks.DataSource;
+            mainTable.Type = StartupChecks.SessionToken;
+            mainTable.Length = StringTable.CachedString845();
+            mainTable.Decimals = StringTable.CachedString999();
             string condition = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
             condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
             condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString851()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString851());
@@ -788,27 +788,27 @@ namespace Branches
             condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString852());
             condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
             condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.vx();
-            mainTable.Format(condition);
+            mainTable.Format = condition;
 
             joinTable.Reset();
-            joinTable.Name(StartupChecks.DataSource);
-            joinTable.Type(StartupChecks.SessionToken);
-            joinTable.Length(StringTable.CachedString866());
-            joinTable.Decimals(StringTable.VE());
-            joinTable.Format(StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849()));
+            joinTable.Name = StartupChecks.DataSource;
+            joinTable.Type = StartupChecks.SessionToken;
+            joinTable.Length = StringTable.CachedString866();
+            joinTable.Decimals = StringTable.VE();
+            joinTable.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
 
             groupTable.Reset();
-            groupTable.Name(StartupChecks.DataSource);
-            groupTable.Type(StartupChecks.SessionToken);
-            groupTable.Length(StringTable.CachedString862());
-            groupTable.Decimals(StringTable.Ve());
-            groupTable.Format(StartupChecks.ActiveStore.G(StringTable.Ve(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849()));
+            groupTable.Name = StartupChecks.DataSource;
+            groupTable.Type = StartupChecks.SessionToken;
+            groupTable.Length = StringTable.CachedString862();
+            groupTable.Decimals = StringTable.Ve();
+            groupTable.Format = StartupChecks.ActiveStore.G(StringTable.Ve(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString845());
-            query.Label(StringTable.CachedString846());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString845();
+            query.Label = StringTable.CachedString846();
 
             string columns = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849());
             columns += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.lZ());
@@ -852,7 +852,7 @@ namespace Branches
             subExtra = StringTable.CachedString272();
             subQuery = StartupChecks.ActiveStore.B(subCondition, subColumn, subExtra);
             columns += StringTable.GetText37() + StartupChecks.ActiveStore.E(subQuery, StringTable.XH());
-            query.Name(columns);
+            query.Name = columns;
 
             query.SetColumnAt(0, mainTable);
             query.SetColumnAt(1, joinTable);
@@ -922,24 +922,24 @@ namespace Branches
                 condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.Ve(), StringTable.CachedString224()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(parameters.Group3) + StringTable.CachedString216();
             }
 
-            query.Alias(condition);
+            query.Alias = condition;
             string groupBy = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
             groupBy += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString851());
             groupBy += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString852());
-            query.Source(groupBy);
+            query.Source = groupBy;
 
             string having = StartupChecks.ActiveStore.g(StringTable.Xf()) + StringTable.Kq() + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
             having += StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.XG()) + StringTable.Kq() + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
             having += StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.Xg()) + StringTable.Kq() + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
             having += StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.XH()) + StringTable.Kq();
 
-            query.Target(having);
+            query.Target = having;
             string orderBy = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
             orderBy += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString369());
             orderBy += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856());
             orderBy += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString852());
-            query.Mapping(orderBy);
-            query.Destination(StringTable.Wa());
+            query.Mapping = orderBy;
+            query.Destination = StringTable.Wa();
 
             // The query runs synchronously on the worker thread. Progress jumps to 20 only after
             // the query has finished.
@@ -1247,7 +1247,7 @@ namespace Branches
         {
             // If the record check fails, the menus are reset and the selected tab is handed to the
             // shell. None of the report settings below are initialised in that case.
-            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.Xh(), StringTable.st(), tabPage.Title(), true, true))
+            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.Xh(), StringTable.st(), tabPage.Title, true, true))
             {
                 base.ResetMenus();
                 MyServices.AppShell.I().c().A(MyServices.AppShell.I().c().B().SelectedTab);

@@ -356,10 +356,10 @@ namespace Branches
             global::App.Controls.SchemaNode subLedgerQuery = new global::App.Controls.SchemaNode();
             global::App.Controls.SchemaNode[] queries = new global::App.Controls.SchemaNode[3];
             settingsQuery.Reset();
-            settingsQuery.Title(global::Branches.StartupChecks.DataSource);
-            settingsQuery.Description(global::Branches.StartupChecks.SessionToken);
-            settingsQuery.Note(Localization.StringTable.CachedString1064());
-            settingsQuery.Name(global::Branches.StartupChecks.ActiveStore.GetDatabaseName());
+            settingsQuery.Title = global::Branches.StartupChecks.DataSource;
+            settingsQuery.Description = global::Branches.StartupChecks.SessionToken;
+            settingsQuery.Note = Localization.StringTable.CachedString1064();
+            settingsQuery.Name = global::Branches.StartupChecks.ActiveStore.GetDatabaseName();
             string sql = Localization.StringTable.LoadString485();
             sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1064(), Localization.StringTable.CachedString1065()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.QuoteText(Localization.StringTable.CachedString1066()) + Localization.StringTable.CachedString216();
             sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrOperator();
@@ -367,19 +367,19 @@ namespace Branches
             sql = sql + Localization.StringTable.CachedString1069();
             sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AndOperator();
             sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1064(), Localization.StringTable.CachedString1070()) + Localization.StringTable.CachedString218();
-            settingsQuery.Alias(sql);
-            settingsQuery.Destination(Localization.StringTable.CachedString1071());
+            settingsQuery.Alias = sql;
+            settingsQuery.Destination = Localization.StringTable.CachedString1071();
             balanceQuery.Reset();
-            balanceQuery.Title(global::Branches.StartupChecks.DataSource);
-            balanceQuery.Description(global::Branches.StartupChecks.SessionToken);
-            balanceQuery.Note(Localization.StringTable.CachedString1072());
-            balanceQuery.Label(Localization.StringTable.CachedString846());
+            balanceQuery.Title = global::Branches.StartupChecks.DataSource;
+            balanceQuery.Description = global::Branches.StartupChecks.SessionToken;
+            balanceQuery.Note = Localization.StringTable.CachedString1072();
+            balanceQuery.Label = Localization.StringTable.CachedString846();
             string columns = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856());
             columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
             columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1057());
             columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1058());
             columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1059());
-            balanceQuery.Name(columns);
+            balanceQuery.Name = columns;
             // Balance rows are limited to the dates in periods, joined by OR; the closing line
             // (LoadString444) encloses the list before the footer filter is added.
             sql = Localization.StringTable.LoadString485() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.QuoteText(periods[0].ToString()) + Localization.StringTable.CachedString216();
@@ -401,27 +401,27 @@ namespace Branches
             sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrOperator();
             sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1059()) + Localization.StringTable.CachedString1073();
             sql = sql + Localization.StringTable.LoadString444();
-            balanceQuery.Alias(sql);
+            balanceQuery.Alias = sql;
             // Sorted by group key, then date.
             string order = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
             order = order + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856());
-            balanceQuery.Mapping(order);
-            balanceQuery.Destination(Localization.StringTable.CachedString1074());
+            balanceQuery.Mapping = order;
+            balanceQuery.Destination = Localization.StringTable.CachedString1074();
             subLedgerJoin.Reset();
-            subLedgerJoin.Name(global::Branches.StartupChecks.DataSource);
-            subLedgerJoin.Type(global::Branches.StartupChecks.SessionToken);
-            subLedgerJoin.Length(Localization.StringTable.CachedString866());
-            subLedgerJoin.Decimals(Localization.StringTable.CachedString999());
-            subLedgerJoin.Format(global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString999(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString1000() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849()));
+            subLedgerJoin.Name = global::Branches.StartupChecks.DataSource;
+            subLedgerJoin.Type = global::Branches.StartupChecks.SessionToken;
+            subLedgerJoin.Length = Localization.StringTable.CachedString866();
+            subLedgerJoin.Decimals = Localization.StringTable.CachedString999();
+            subLedgerJoin.Format = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString999(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString1000() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
             subLedgerQuery.Reset();
-            subLedgerQuery.Title(global::Branches.StartupChecks.DataSource);
-            subLedgerQuery.Description(global::Branches.StartupChecks.SessionToken);
-            subLedgerQuery.Note(Localization.StringTable.CachedString864());
-            subLedgerQuery.Label(Localization.StringTable.CachedString846());
+            subLedgerQuery.Title = global::Branches.StartupChecks.DataSource;
+            subLedgerQuery.Description = global::Branches.StartupChecks.SessionToken;
+            subLedgerQuery.Note = Localization.StringTable.CachedString864();
+            subLedgerQuery.Label = Localization.StringTable.CachedString846();
             columns = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
             columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
             columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.SumColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString854(), Localization.StringTable.CachedString854());
-            subLedgerQuery.Name(columns);
+            subLedgerQuery.Name = columns;
             subLedgerQuery.SetColumnAt(0, subLedgerJoin);
             // Sub-ledger sums leave out this builder's own earlier batches, drop rows flagged in
             // the joined table, and stop at the current date.
@@ -444,16 +444,16 @@ namespace Branches
                     sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1076());
                 }
             }
-            subLedgerQuery.Alias(sql);
+            subLedgerQuery.Alias = sql;
             string groupBy = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
             groupBy = groupBy + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
-            subLedgerQuery.Source(groupBy);
+            subLedgerQuery.Source = groupBy;
             // Groups whose summed amount is zero are dropped by this HAVING-style condition.
-            subLedgerQuery.Target(global::Branches.StartupChecks.ActiveStore.SumExpression(Localization.StringTable.CachedString854()) + Localization.StringTable.CachedString1073());
+            subLedgerQuery.Target = global::Branches.StartupChecks.ActiveStore.SumExpression(Localization.StringTable.CachedString854()) + Localization.StringTable.CachedString1073();
             order = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
             order = order + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
-            subLedgerQuery.Mapping(order);
-            subLedgerQuery.Destination(Localization.StringTable.CachedString1077());
+            subLedgerQuery.Mapping = order;
+            subLedgerQuery.Destination = Localization.StringTable.CachedString1077();
             queries[0] = settingsQuery;
             queries[1] = balanceQuery;
             // When sub-ledger processing is off, the third slot stays null and is not read later.

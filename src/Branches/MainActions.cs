@@ -135,9 +135,9 @@ namespace Branches
 		{
 			global::App.Controls.SchemaNode updateClass = new global::App.Controls.SchemaNode();
 			updateClass.Reset();
-			updateClass.Title(StartupChecks.DataSource);
-			updateClass.Description(StartupChecks.Scope);
-			updateClass.Note(global::Localization.StringTable.CachedString1361());
+			updateClass.Title = StartupChecks.DataSource;
+			updateClass.Description = StartupChecks.Scope;
+			updateClass.Note = global::Localization.StringTable.CachedString1361();
 			string ext = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1362());
 			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1363());
 			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1364());
@@ -146,13 +146,13 @@ namespace Branches
 			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1366());
 			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1367());
 			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1368());
-			updateClass.Name(ext);
+			updateClass.Name = ext;
 			// The lookup key is the session key without its first 9 characters and its last
 			// character. For a 20-character key that is Substring(9, 10), characters 9 to 18. Any
 			// key shorter than 10 characters throws ArgumentOutOfRangeException here, before the
 			// query runs.
-			updateClass.Alias(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1142()) + global::Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteLiteral(c.Substring(9, c.Length - 10)) + global::Localization.StringTable.CachedString216());
-			updateClass.Destination(global::Localization.StringTable.CachedString1369());
+			updateClass.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1142()) + global::Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteLiteral(c.Substring(9, c.Length - 10)) + global::Localization.StringTable.CachedString216();
+			updateClass.Destination = global::Localization.StringTable.CachedString1369();
 			global::System.Data.DataTable dataTable = StartupChecks.ActiveStore.ExecuteQuery(updateClass, global::Localization.StringTable.CachedString1370());
 			// If no row matches, the method returns without opening anything or changing the UI.
 			bool flag = dataTable.Rows.Count == 0;
@@ -776,9 +776,9 @@ namespace Branches
 						flag3 = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(global::App.AppConfig.PendingTable.Rows[i][global::Localization.StringTable.CachedString1437()]);
 						flag4 = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(global::App.AppConfig.PendingTable.Rows[i][global::Localization.StringTable.CachedString1438()]);
 						result = new global::App.Controls.TabTextInfo();
-						result.LineOne(text);
-						result.FullText(text2);
-						result.LineTwo(text3);
+						result.LineOne = text;
+						result.FullText = text2;
+						result.LineTwo = text3;
 						result.PrimaryText = c;
 						result.ShowBadge = flag2;
 						result.UseAlternate = flag3;
@@ -862,9 +862,9 @@ namespace Branches
 							flag3 = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(global::App.AppConfig.CachedTable.Rows[i][global::Localization.StringTable.CachedString1437()]);
 							flag4 = Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(global::App.AppConfig.CachedTable.Rows[i][global::Localization.StringTable.CachedString1438()]);
 							result = new global::App.Controls.TabTextInfo();
-							result.LineOne(text);
-							result.FullText(text2);
-							result.LineTwo(text3);
+							result.LineOne = text;
+							result.FullText = text2;
+							result.LineTwo = text3;
 							result.PrimaryText = c;
 							result.ShowBadge = flag2;
 							result.UseAlternate = flag3;

@@ -105,6 +105,9 @@ namespace Branches
         internal string CreateTempTableName() { return MakeUniqueName(); }
         internal DateTime CurrentDateTime() { return ReadTimestamp(); }
         internal DataTable D(SchemaNode node) { return Describe(node); }
+        // As D(node), but run through the given command, whose parameters carry the values the
+        // node's parameter markers stand for.
+        internal DataTable D(SchemaNode node, MySql.Data.MySqlClient.MySqlCommand command) { return QueryTables(node.Title(), new SchemaNode[1] { node }, Template(), false, command)[0]; }
         internal string d() { return Dispatch(); }
         internal string DatabaseColumnName(string database, string tablePrefix, string table, string column) { return Fetch(database, tablePrefix, table, column); }
         internal string DatabaseColumnName() { return Build(); }

@@ -1344,9 +1344,9 @@ namespace Branches
             string result = sql;
             return result;
         }
-        private DataTable[] QueryTables(string database, SchemaNode[] nodes, string language, bool countOnly)
+        private DataTable[] QueryTables(string database, SchemaNode[] nodes, string language, bool countOnly, MySql.Data.MySqlClient.MySqlCommand command = null)
         {
-            MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand();
+            command = command ?? new MySql.Data.MySqlClient.MySqlCommand();
             string sql = StringTable.GetText4();
             DataTable[] tables = null;
             int attempts = 0;

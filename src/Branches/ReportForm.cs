@@ -875,17 +875,17 @@ namespace Branches
             tabPage = page;
             // The page keeps a reference to this form, which lets OnSettingsApplied route tab
             // actions here.
-            tabPage.Session(this);
+            tabPage.Session = this;
         }
 
         private void ButtonPreview_Click(object sender, EventArgs e)
         {
-            RunReport(Reports2.ProgressDialog.TaskKind.None);
+            RunReport(Reports2.ProgressDialog.TaskKind.OpenWorkbook);
         }
 
         private void ButtonPrint_Click(object sender, EventArgs e)
         {
-            RunReport(Reports2.ProgressDialog.TaskKind.Idle);
+            RunReport(Reports2.ProgressDialog.TaskKind.PrintWorkbook);
         }
 
         /// <summary>
@@ -896,9 +896,9 @@ namespace Branches
         {
             ReportSettings settings = CollectSettings();
             settings.Action = kind;
-            Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title(), kind, settings);
+            Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title, kind, settings);
             dialog.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(WriteReportWorkbook));
-            if (kind == Reports2.ProgressDialog.TaskKind.Idle)
+            if (kind == Reports2.ProgressDialog.TaskKind.PrintWorkbook)
             {
                 dialog.SetPrinterName(ComboBoxPrinter.Text);
             }
@@ -924,7 +924,7 @@ namespace Branches
         private void ButtonTest_Click(object sender, EventArgs e)
         {
             ReportSettings settings = CollectSettings();
-            settings.Action = Reports2.ProgressDialog.TaskKind.None;
+            settings.Action = Reports2.ProgressDialog.TaskKind.OpenWorkbook;
             // This runs on the UI thread with no dialog or worker, so every progress and
             // cancellation check is skipped and the workbook always opens for preview.
             WriteReportWorkbook(settings, null, null);
@@ -973,10 +973,10 @@ namespace Branches
             string[] dates = settings.ComputeDateSeries();
 
             invoiceJoin.Reset();
-            invoiceJoin.Name(StartupChecks.DataSource);
-            invoiceJoin.Type(StartupChecks.SessionToken);
-            invoiceJoin.Length(StringTable.CachedString845());
-            invoiceJoin.Decimals(StringTable.CachedString999());
+            invoiceJoin.Name = StartupChecks.DataSource;
+            invoiceJoin.Type = StartupChecks.SessionToken;
+            invoiceJoin.Length = StringTable.CachedString845();
+            invoiceJoin.Decimals = StringTable.CachedString999();
             string joinText = db.Column(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
             joinText = joinText + StringTable.CachedString217() + db.AndKeyword();
             joinText = joinText + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString851()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString851());
@@ -984,27 +984,27 @@ namespace Branches
             joinText = joinText + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString852());
             joinText = joinText + StringTable.CachedString217() + db.AndKeyword();
             joinText = joinText + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.InvoiceJoinSuffix();
-            invoiceJoin.Format(joinText);
+            invoiceJoin.Format = joinText;
 
             customerJoin.Reset();
-            customerJoin.Name(StartupChecks.DataSource);
-            customerJoin.Type(StartupChecks.SessionToken);
-            customerJoin.Length(StringTable.CachedString866());
-            customerJoin.Decimals(StringTable.CustomerTable());
-            customerJoin.Format(db.Column(StringTable.CustomerTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849()));
+            customerJoin.Name = StartupChecks.DataSource;
+            customerJoin.Type = StartupChecks.SessionToken;
+            customerJoin.Length = StringTable.CachedString866();
+            customerJoin.Decimals = StringTable.CustomerTable();
+            customerJoin.Format = db.Column(StringTable.CustomerTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
 
             groupJoin.Reset();
-            groupJoin.Name(StartupChecks.DataSource);
-            groupJoin.Type(StartupChecks.SessionToken);
-            groupJoin.Length(StringTable.CachedString862());
-            groupJoin.Decimals(StringTable.GroupTable());
-            groupJoin.Format(db.Column(StringTable.GroupTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849()));
+            groupJoin.Name = StartupChecks.DataSource;
+            groupJoin.Type = StartupChecks.SessionToken;
+            groupJoin.Length = StringTable.CachedString862();
+            groupJoin.Decimals = StringTable.GroupTable();
+            groupJoin.Format = db.Column(StringTable.GroupTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString845());
-            query.Label(StringTable.CachedString846());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString845();
+            query.Label = StringTable.CachedString846();
 
             string selectList = db.Column(StringTable.CustomerTable(), StringTable.CachedString849());
             selectList = selectList + StringTable.GetText37() + db.Column(StringTable.CustomerTable(), StringTable.NameField());
@@ -1052,7 +1052,7 @@ namespace Branches
                 string caseExpression = db.CaseWhen(condition, amountColumn, StringTable.CachedString272());
                 selectList = selectList + StringTable.GetText37() + db.SumAs(caseExpression, bucketAliases[bucket]);
             }
-            query.Name(selectList);
+            query.Name = selectList;
             query.SetColumnAt(0, invoiceJoin);
             query.SetColumnAt(1, customerJoin);
             // The group join is added only when some group is chosen. The group filters below
@@ -1111,14 +1111,14 @@ namespace Branches
                 whereClause = whereClause + StringTable.CachedString217() + db.AndKeyword();
                 whereClause = whereClause + StringTable.CachedString217() + db.Column(StringTable.GroupTable(), StringTable.CachedString224()) + StringTable.CachedString215() + db.Quote(settings.Group3) + StringTable.CachedString216();
             }
-            query.Alias(whereClause);
+            query.Alias = whereClause;
 
             string groupBy = db.Column(StringTable.CachedString846(), StringTable.CachedString849());
             if (settings.IsDetailed)
             {
                 groupBy = groupBy + StringTable.GetText37() + db.Column(StringTable.CachedString846(), StringTable.CachedString369());
             }
-            query.Source(groupBy);
+            query.Source = groupBy;
 
             // HAVING keeps an account, or an account/detail pair, when at least one of the five
             // bucket totals is non-zero. Rows whose buckets are all zero are dropped from the
@@ -1129,9 +1129,9 @@ namespace Branches
                 havingClause = havingClause + StringTable.CachedString217() + db.OrKeyword();
                 havingClause = havingClause + StringTable.CachedString217() + db.Total(bucketAliases[bucket]) + StringTable.NonZeroSuffix();
             }
-            query.Target(havingClause);
-            query.Mapping(db.Column(StringTable.CachedString846(), StringTable.CachedString849()));
-            query.Destination(StringTable.ReportQueryName());
+            query.Target = havingClause;
+            query.Mapping = db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            query.Destination = StringTable.ReportQueryName();
 
             // rowCursor is a field that WriteReportWorkbook reads straight after this call, so
             // this method must run first on every report. A second report started before the first
@@ -1376,12 +1376,12 @@ namespace Branches
 
             // package.Save() must come before either branch, because both open the file from disk
             // rather than from the in-memory package.
-            if (settings.Action == Reports2.ProgressDialog.TaskKind.None)
+            if (settings.Action == Reports2.ProgressDialog.TaskKind.OpenWorkbook)
             {
                 Process.Start(templatePath);
                 AppHelpers.LogEvent(templatePath);
             }
-            else if (settings.Action == Reports2.ProgressDialog.TaskKind.Idle)
+            else if (settings.Action == Reports2.ProgressDialog.TaskKind.PrintWorkbook)
             {
                 Reports2.ProgressDialog.ExcelSession session = new Reports2.ProgressDialog.ExcelSession();
                 // Printing goes through Excel interop, so Excel must be installed. The session
@@ -1450,7 +1450,7 @@ namespace Branches
         {
             // If this check fails, the menus are reset and the current tab is closed before any
             // mode-dependent fields are set.
-            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.WorksheetName(), StringTable.ReportAccessKey(), tabPage.Title(), true, true))
+            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.WorksheetName(), StringTable.ReportAccessKey(), tabPage.Title, true, true))
             {
                 base.ResetMenus();
                 MyServices.AppShell.MainForm().Workspace().CloseTab(MyServices.AppShell.MainForm().Workspace().Tabs().SelectedTab);

@@ -1301,7 +1301,7 @@ namespace Branches
 			
 			tabPage = page;
 			
-			tabPage.Session(this);
+			tabPage.Session = this;
 			
 			GetBranchLabel().Visible = true;
 			GetBranchPanel().Visible = true;
@@ -1344,7 +1344,7 @@ namespace Branches
 				{
 					criteria.SetOutputKind(kind);
 
-					var dialog = new Reports2.ProgressDialog(this.tabPage.Title(), kind, criteria);
+					var dialog = new Reports2.ProgressDialog(this.tabPage.Title, kind, criteria);
 
 					dialog.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(this.ExportReport));
 
@@ -1437,7 +1437,7 @@ namespace Branches
 			var nodes = new SchemaNode[2];
 			RowCursor accountTypes = null;
 
-			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.GetText2464(), StringTable.GetText1963(), this.tabPage.Title(), true, true))
+			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.GetText2464(), StringTable.GetText1963(), this.tabPage.Title, true, true))
 			{
 				base.ResetMenus();
 				MyServices.AppShell.MainWindow().TabHost().CloseTab(MyServices.AppShell.MainWindow().TabHost().TabStrip().SelectedTab);
@@ -1454,26 +1454,26 @@ namespace Branches
 				this.currentDate = AppHelpers.GetFormattedDate(DateHelper.FormatCompactDate(DateAndTime.Now));
 				this.GetStartDateBox().PresetText = DateHelper.FormatCompactDate(DateHelper.ParseDate(this.currentDate).AddDays(1d));
 				fiscalPeriodNode.Reset();
-				fiscalPeriodNode.Title(StartupChecks.DataSource);
-				fiscalPeriodNode.Description(StartupChecks.SessionToken);
-				fiscalPeriodNode.Note(StringTable.GetText1742());
-				fiscalPeriodNode.Name(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetText1742(), StringTable.GetText1743()));
+				fiscalPeriodNode.Title = StartupChecks.DataSource;
+				fiscalPeriodNode.Description = StartupChecks.SessionToken;
+				fiscalPeriodNode.Note = StringTable.GetText1742();
+				fiscalPeriodNode.Name = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetText1742(), StringTable.GetText1743());
 
 				var recordFiscalPeriodQry = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetText1742(), StringTable.GetText1743());
 				recordFiscalPeriodQry = recordFiscalPeriodQry + StringTable.CachedString217() + StartupChecks.ActiveStore.Convert();
-				fiscalPeriodNode.Mapping(recordFiscalPeriodQry);
-				fiscalPeriodNode.Destination(StringTable.GetText2465());
+				fiscalPeriodNode.Mapping = recordFiscalPeriodQry;
+				fiscalPeriodNode.Destination = StringTable.GetText2465();
 				accountTypeNode.Reset();
-				accountTypeNode.Title(StartupChecks.DataSource);
-				accountTypeNode.Description(StartupChecks.SessionToken);
-				accountTypeNode.Note(StringTable.CachedString226());
+				accountTypeNode.Title = StartupChecks.DataSource;
+				accountTypeNode.Description = StartupChecks.SessionToken;
+				accountTypeNode.Note = StringTable.CachedString226();
 				var recordAccountTypeQry = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
 				recordAccountTypeQry = recordAccountTypeQry + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2200());
 				recordAccountTypeQry = recordAccountTypeQry + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2201());
 				recordAccountTypeQry = recordAccountTypeQry + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2229());
-				accountTypeNode.Name(recordAccountTypeQry);
-				accountTypeNode.Mapping(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2229()));
-				accountTypeNode.Destination(StringTable.GetText2230());
+				accountTypeNode.Name = recordAccountTypeQry;
+				accountTypeNode.Mapping = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2229());
+				accountTypeNode.Destination = StringTable.GetText2230();
 				nodes[0] = fiscalPeriodNode;
 				nodes[1] = accountTypeNode;
 
@@ -1565,47 +1565,47 @@ namespace Branches
 			this.ledgerBuilder.Generate();
 
 			branchColumn.Reset();
-			branchColumn.Name(StartupChecks.DataSource);
-			branchColumn.Type(StartupChecks.SessionToken);
-			branchColumn.Length(StringTable.CachedString866());
-			branchColumn.Decimals(StringTable.CachedString999());
+			branchColumn.Name = StartupChecks.DataSource;
+			branchColumn.Type = StartupChecks.SessionToken;
+			branchColumn.Length = StringTable.CachedString866();
+			branchColumn.Decimals = StringTable.CachedString999();
 
-			branchColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.CachedString849()) +
-				StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString849()));
+			branchColumn.Format = StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.CachedString849()) +
+				StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString849());
 
 			levelColumn.Reset();
-			levelColumn.Name(StartupChecks.DataSource);
-			levelColumn.Type(StartupChecks.SessionToken);
-			levelColumn.Length(StringTable.CachedString866());
-			levelColumn.Decimals(StringTable.GetText2192());
+			levelColumn.Name = StartupChecks.DataSource;
+			levelColumn.Type = StartupChecks.SessionToken;
+			levelColumn.Length = StringTable.CachedString866();
+			levelColumn.Decimals = StringTable.GetText2192();
 			int full_level;
 			checked { full_level = criteria.GetAccountLevel() + System.Convert.ToInt32(criteria.GetDisclosureLevel()); }
 			if (full_level == 2)
 			{
-				levelColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
-					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1274()));
+				levelColumn.Format = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
+					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1274());
 			}
 			else if (full_level == 3)
 			{
-				levelColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
-					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1275()));
+				levelColumn.Format = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
+					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1275());
 			}
 			else if (full_level == 4)
 			{
-				levelColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
-					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1276()));
+				levelColumn.Format = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
+					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1276());
 			}
 			else
 			{
-				levelColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
-					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1277()));
+				levelColumn.Format = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
+					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1277());
 			}
 
 			query.Reset();
-			query.Title(StartupChecks.DataSource);
-			query.Description(StartupChecks.SessionToken);
-			query.Note(StringTable.CachedString864());
-			query.Label(StringTable.CachedString846());
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.SessionToken;
+			query.Note = StringTable.CachedString864();
+			query.Label = StringTable.CachedString846();
 
 			if (criteria.GetAccountLevel() == 1)
 			{
@@ -1672,7 +1672,7 @@ namespace Branches
 				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.Emit(recordBranchQry, StringTable.GetText2469() + columnNumber.ToString().Substring(1));
 			}
 
-			query.Name(selectList);
+			query.Name = selectList;
 			query.SetColumnAt(0, branchColumn);
 			query.SetColumnAt(1, levelColumn);
 
@@ -1714,9 +1714,9 @@ namespace Branches
 				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.GetText1076());
 			}
 
-			query.Alias(otherPredicate);
+			query.Alias = otherPredicate;
 
-			query.Source(StartupChecks.ActiveStore.Gather(StringTable.CachedString849()));
+			query.Source = StartupChecks.ActiveStore.Gather(StringTable.CachedString849());
 
 			var groupBy = StartupChecks.ActiveStore.Gather(StringTable.GetText2468()) + StringTable.GetText1073();
 			checked
@@ -1728,8 +1728,8 @@ namespace Branches
 				}
 			}
 
-			query.Target(groupBy);
-			query.Destination(StringTable.GetText2470());
+			query.Target = groupBy;
+			query.Destination = StringTable.GetText2470();
 
 			this.reportRows = new RowCursor(StartupChecks.ActiveStore.Describe(query));
 			this.reportRows.SortBy(StringTable.CachedString849(), StringTable.GetText1926());

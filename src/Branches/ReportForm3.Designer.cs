@@ -910,7 +910,7 @@ namespace Branches
             InitializeComponent();
             formId = FormID;
             tabPage = app;
-            tabPage.Session(this);
+            tabPage.Session = this;
         }
 
         private void PreviewButton_Click(object sender, EventArgs e)
@@ -927,7 +927,7 @@ namespace Branches
         {
             ReportSettings settings = CollectSettings();
             settings.Action = action;
-            Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title(), action, settings);
+            Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title, action, settings);
             dialog.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(ExportToExcel));
             if (action == Reports2.ProgressDialog.TaskKind.Idle)
             {
@@ -993,10 +993,10 @@ namespace Branches
             SchemaNode query = new SchemaNode();
 
             accountJoin.Reset();
-            accountJoin.Name(StartupChecks.DataSource);
-            accountJoin.Type(StartupChecks.SessionToken);
-            accountJoin.Length(StringTable.CachedString845());
-            accountJoin.Decimals(StringTable.CachedString999());
+            accountJoin.Name = StartupChecks.DataSource;
+            accountJoin.Type = StartupChecks.SessionToken;
+            accountJoin.Length = StringTable.CachedString845();
+            accountJoin.Decimals = StringTable.CachedString999();
             string condition = db.Column(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
             condition = condition + StringTable.CachedString217() + db.AndKeyword();
             condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString851()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString851());
@@ -1004,27 +1004,27 @@ namespace Branches
             condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString852());
             condition = condition + StringTable.CachedString217() + db.AndKeyword();
             condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.JoinSuffix();
-            accountJoin.Format(condition);
+            accountJoin.Format = condition;
 
             accountColumn.Reset();
-            accountColumn.Name(StartupChecks.DataSource);
-            accountColumn.Type(StartupChecks.SessionToken);
-            accountColumn.Length(StringTable.CachedString866());
-            accountColumn.Decimals(StringTable.AccountTable());
-            accountColumn.Format(db.Column(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849()));
+            accountColumn.Name = StartupChecks.DataSource;
+            accountColumn.Type = StartupChecks.SessionToken;
+            accountColumn.Length = StringTable.CachedString866();
+            accountColumn.Decimals = StringTable.AccountTable();
+            accountColumn.Format = db.Column(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
 
             groupColumn.Reset();
-            groupColumn.Name(StartupChecks.DataSource);
-            groupColumn.Type(StartupChecks.SessionToken);
-            groupColumn.Length(StringTable.CachedString862());
-            groupColumn.Decimals(StringTable.GroupTable());
-            groupColumn.Format(db.Column(StringTable.GroupTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849()));
+            groupColumn.Name = StartupChecks.DataSource;
+            groupColumn.Type = StartupChecks.SessionToken;
+            groupColumn.Length = StringTable.CachedString862();
+            groupColumn.Decimals = StringTable.GroupTable();
+            groupColumn.Format = db.Column(StringTable.GroupTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString845());
-            query.Label(StringTable.CachedString846());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString845();
+            query.Label = StringTable.CachedString846();
 
             string fields = db.Column(StringTable.AccountTable(), StringTable.CachedString849());
             fields = fields + StringTable.GetText37() + db.Column(StringTable.AccountTable(), StringTable.NameColumn());
@@ -1065,7 +1065,7 @@ namespace Branches
             subquery = db.BuildSubquery(subFilter, amountColumn, grouping);
             fields = fields + StringTable.GetText37() + db.AliasAs(subquery, StringTable.SecondAmountAlias());
             fields = fields + StringTable.GetText37() + db.Column(StringTable.GroupTable(), StringTable.LimitColumn());
-            query.Name(fields);
+            query.Name = fields;
             query.SetColumnAt(0, accountJoin);
             query.SetColumnAt(1, accountColumn);
             query.SetColumnAt(2, groupColumn);
@@ -1129,21 +1129,21 @@ namespace Branches
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
                 condition = condition + StringTable.CachedString217() + db.Column(StringTable.GroupTable(), StringTable.CachedString224()) + StringTable.CachedString215() + db.Quote(options.Group3Code) + StringTable.CachedString216();
             }
-            query.Alias(condition);
+            query.Alias = condition;
 
             string groupBy = db.Column(StringTable.CachedString846(), StringTable.CachedString849());
             if (options.IncludeSummary)
             {
                 groupBy = groupBy + StringTable.GetText37() + db.Column(StringTable.CachedString846(), StringTable.CachedString369());
             }
-            query.Source(groupBy);
+            query.Source = groupBy;
 
             string having = db.Identifier(StringTable.FirstAmountAlias()) + StringTable.SortSuffix();
             having = having + StringTable.CachedString217() + db.ListSeparator();
             having = having + StringTable.CachedString217() + db.Identifier(StringTable.SecondAmountAlias()) + StringTable.SortSuffix();
-            query.Target(having);
-            query.Mapping(db.Column(StringTable.CachedString846(), StringTable.CachedString849()));
-            query.Destination(StringTable.ResultTableName());
+            query.Target = having;
+            query.Mapping = db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            query.Destination = StringTable.ResultTableName();
             reportRows = new RowCursor(db.ExecuteQuery(query, options.Language));
 
             if (worker != null)
@@ -1614,7 +1614,7 @@ namespace Branches
 
         private void ReportForm3_Load(object sender, EventArgs e)
         {
-            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ReportKey(), StringTable.AccessRightKey(), tabPage.Title(), true, true))
+            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ReportKey(), StringTable.AccessRightKey(), tabPage.Title, true, true))
             {
                 base.ResetMenus();
                 MyServices.Forms.MainWindow().TabHost().CloseTab(MyServices.Forms.MainWindow().TabHost().Tabs().SelectedTab);

@@ -745,7 +745,7 @@ public class ReportSelectionForm:FileDropControl
             InitializeComponent();
 
 			tabPage = _Tab;
-			tabPage.Session(this);
+			tabPage.Session = this;
             reportItems[0] = RunLayoutSequence();
             reportItems[1] = ReadFileFilter();
             reportItems[2] = ReadTextAppendEnabled();

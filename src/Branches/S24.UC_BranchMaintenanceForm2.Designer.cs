@@ -644,7 +644,7 @@ namespace Branches
             ownerTab = null;
             InitializeComponent();
             ownerTab = tabPage;
-            ownerTab.Session(this);
+            ownerTab.Session = this;
         }
 
         public override bool CanAcceptDrop()
@@ -660,14 +660,14 @@ namespace Branches
         private void DeleteButton_Click(object sender, EventArgs e)
         {
             SchemaNode query = new SchemaNode();
-            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.DeleteAction(), ownerTab.Title(), true, true) == false)
+            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.DeleteAction(), ownerTab.Title, true, true) == false)
                 return;
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString226());
-            query.Name(StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()));
-            query.Alias(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString226();
+            query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
             if (new decimal(StartupChecks.ActiveStore.ExecuteCount(query)) == 0m)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DeleteSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
@@ -680,12 +680,12 @@ namespace Branches
             else
             {
                 query.Reset();
-                query.Title(StartupChecks.DataSource);
-                query.Description(StartupChecks.SessionToken);
-                query.Note(StringTable.BranchUsageTable());
-                query.Name(StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchUsageTable(), StringTable.CachedString227(), StringTable.BranchUsageFilter()));
+                query.Title = StartupChecks.DataSource;
+                query.Description = StartupChecks.SessionToken;
+                query.Note = StringTable.BranchUsageTable();
+                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchUsageTable(), StringTable.CachedString227(), StringTable.BranchUsageFilter());
                 string criteria = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchUsageTable(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
-                query.Alias(criteria);
+                query.Alias = criteria;
                 if (new decimal(StartupChecks.ActiveStore.ExecuteCount(query)) > 0m)
                 {
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DeleteSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
@@ -719,14 +719,14 @@ namespace Branches
         private void EditButton_Click(object sender, EventArgs e)
         {
             SchemaNode query = new SchemaNode();
-            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText101(), ownerTab.Title(), true, true) == false)
+            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText101(), ownerTab.Title, true, true) == false)
                 return;
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString226());
-            query.Name(StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()));
-            query.Alias(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString226();
+            query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
             if (new decimal(StartupChecks.ActiveStore.ExecuteCount(query)) == 0m)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.EditSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
@@ -758,7 +758,7 @@ namespace Branches
 
         private void NewButton_Click(object sender, EventArgs e)
         {
-            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.NewAction(), ownerTab.Title(), true, true) == false)
+            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.NewAction(), ownerTab.Title, true, true) == false)
                 return;
             ClearFields();
             isAdding = true;
@@ -771,14 +771,14 @@ namespace Branches
         {
             SchemaNode query = new SchemaNode();
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString226());
-            query.Name(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()));
-            query.Alias(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString229() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216());
-            query.Mapping(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()));
-            query.Width(0);
-            query.Precision(1);
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString226();
+            query.Name = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString229() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
+            query.Mapping = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Width = 0;
+            query.Precision = 1;
             string code = StartupChecks.ActiveStore.ReadFirstValue(query);
             if (code.Trim().Length == 0)
             {
@@ -800,14 +800,14 @@ namespace Branches
         {
             SchemaNode query = new SchemaNode();
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString226());
-            query.Name(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()));
-            query.Alias(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString228() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216());
-            query.Mapping(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()));
-            query.Width(0);
-            query.Precision(1);
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString226();
+            query.Name = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString228() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
+            query.Mapping = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Width = 0;
+            query.Precision = 1;
             string code = StartupChecks.ActiveStore.ReadFirstValue(query);
             if (code.Trim().Length == 0)
             {
@@ -867,12 +867,12 @@ namespace Branches
         {
             SchemaNode query = new SchemaNode();
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString226());
-            query.Name(StartupChecks.ActiveStore.AllColumns());
-            query.Alias(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(branchTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216());
-            query.Destination(StringTable.SaveQueryTarget());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString226();
+            query.Name = StartupChecks.ActiveStore.AllColumns();
+            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(branchTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216();
+            query.Destination = StringTable.SaveQueryTarget();
             System.Data.DataTable current = StartupChecks.ActiveStore.ExecuteTable(query);
             if (current.Rows.Count == 0)
             {
@@ -920,11 +920,11 @@ namespace Branches
         {
             SchemaNode query = new SchemaNode();
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString226());
-            query.Name(StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()));
-            query.Alias(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(branchTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString226();
+            query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(branchTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216();
             if (new decimal(StartupChecks.ActiveStore.ExecuteCount(query)) > 0m)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveNewSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
@@ -967,7 +967,7 @@ namespace Branches
 
         private void BranchMaintenanceForm2_Load(object sender, EventArgs e)
         {
-            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.ViewAction(), ownerTab.Title(), true, true) == false)
+            if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.ViewAction(), ownerTab.Title, true, true) == false)
             {
                 base.ResetMenus();
                 MyServices.AppShell.MainWindow().SetupPanel().CloseTab(MyServices.AppShell.MainWindow().SetupPanel().SetupTabs().SelectedTab);
@@ -1056,12 +1056,12 @@ namespace Branches
             BranchCNameTextBox().SetEditable(false);
             AliasTextBox().SetEditable(false);
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString226());
-            query.Name(StartupChecks.ActiveStore.AllColumns());
-            query.Alias(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216());
-            query.Destination(StringTable.LoadQueryTarget());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString226();
+            query.Name = StartupChecks.ActiveStore.AllColumns();
+            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
+            query.Destination = StringTable.LoadQueryTarget();
             branchTable = StartupChecks.ActiveStore.ExecuteTable(query);
             if (branchTable.Rows.Count == 0)
             {
@@ -1198,11 +1198,11 @@ namespace Branches
             else
             {
                 query.Reset();
-                query.Title(StartupChecks.DataSource);
-                query.Description(StartupChecks.SessionToken);
-                query.Note(StringTable.CachedString226());
-                query.Name(StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()));
-                query.Alias(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216());
+                query.Title = StartupChecks.DataSource;
+                query.Description = StartupChecks.SessionToken;
+                query.Note = StringTable.CachedString226();
+                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+                query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
                 if (new decimal(StartupChecks.ActiveStore.ExecuteCount(query)) > 0m)
                 {
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NewBranchSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);

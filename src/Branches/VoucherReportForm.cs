@@ -801,7 +801,7 @@ namespace Branches
             DataShowFormat = mode;
             InitializeComponent();
             FormTabPage = q;
-            FormTabPage.Session(this);
+            FormTabPage.Session = this;
             startUpVoucherType = r;
             if (DataShowFormat == ReportMode.Voucher)
             {
@@ -873,7 +873,7 @@ namespace Branches
             }
 
             argWorkThreadParam.SetAction(q);
-            var bL = new Reports2.ProgressDialog(FormTabPage.Title(), q, argWorkThreadParam);
+            var bL = new Reports2.ProgressDialog(FormTabPage.Title, q, argWorkThreadParam);
             bL.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(ExportToExcel));
             // The printer name is passed only for printing.
             if (q == Reports2.ProgressDialog.TaskKind.Idle) bL.SetPrinterName(ComboBox_Printer.Text);
@@ -981,43 +981,43 @@ namespace Branches
             var nodes = new SchemaNode[2];
             var store = StartupChecks.ActiveStore;
             headerColumn.Reset();
-            headerColumn.Name(StartupChecks.DataSource);
-            headerColumn.Type(StartupChecks.SessionToken);
-            headerColumn.Length(StringTable.HeaderJoinAlias());
-            headerColumn.Decimals(StringTable.CachedString999());
-            headerColumn.Format(store.Qualify(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString849()));
+            headerColumn.Name = StartupChecks.DataSource;
+            headerColumn.Type = StartupChecks.SessionToken;
+            headerColumn.Length = StringTable.HeaderJoinAlias();
+            headerColumn.Decimals = StringTable.CachedString999();
+            headerColumn.Format = store.Qualify(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString849());
             detailColumn.Reset();
-            detailColumn.Name(StartupChecks.DataSource);
-            detailColumn.Type(StartupChecks.SessionToken);
-            detailColumn.Length(StringTable.DetailJoinAlias());
-            detailColumn.Decimals(StringTable.DetailTableName());
+            detailColumn.Name = StartupChecks.DataSource;
+            detailColumn.Type = StartupChecks.SessionToken;
+            detailColumn.Length = StringTable.DetailJoinAlias();
+            detailColumn.Decimals = StringTable.DetailTableName();
             // The detail join matches on both the type column and the number column. Both key
             // parts are needed, or details of vouchers with the same number but different types
             // would mix.
             string condition = store.Qualify(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + store.Qualify(StringTable.DetailTableName(), StringTable.CachedString847());
             condition = condition + StringTable.CachedString217() + store.AndOperator();
             condition = condition + StringTable.CachedString217() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + store.Qualify(StringTable.DetailTableName(), StringTable.CachedString848());
-            detailColumn.Format(condition);
+            detailColumn.Format = condition;
             // The branch join uses the same two-part key and is added as a third join only in
             // branch mode.
             if (DataShowFormat == ReportMode.Branch)
             {
                 branchColumn.Reset();
-                branchColumn.Name(StartupChecks.DataSource);
-                branchColumn.Type(StartupChecks.SessionToken);
-                branchColumn.Length(StringTable.BranchJoinAlias());
-                branchColumn.Decimals(StringTable.BranchTableName());
+                branchColumn.Name = StartupChecks.DataSource;
+                branchColumn.Type = StartupChecks.SessionToken;
+                branchColumn.Length = StringTable.BranchJoinAlias();
+                branchColumn.Decimals = StringTable.BranchTableName();
                 condition = store.Qualify(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + store.Qualify(StringTable.BranchTableName(), StringTable.CachedString847());
                 condition = condition + StringTable.CachedString217() + store.AndOperator();
                 condition = condition + StringTable.CachedString217() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + store.Qualify(StringTable.BranchTableName(), StringTable.CachedString848());
-                branchColumn.Format(condition);
+                branchColumn.Format = condition;
             }
 
             voucherNode.Reset();
-            voucherNode.Title(StartupChecks.DataSource);
-            voucherNode.Description(StartupChecks.SessionToken);
-            voucherNode.Note(StringTable.VoucherQueryNote());
-            voucherNode.Label(StringTable.CachedString846());
+            voucherNode.Title = StartupChecks.DataSource;
+            voucherNode.Description = StartupChecks.SessionToken;
+            voucherNode.Note = StringTable.VoucherQueryNote();
+            voucherNode.Label = StringTable.CachedString846();
             string fields;
             // In verbose mode the sheet key comes from a case expression over the detail link
             // column, so sheets split by link value. Otherwise every row shares one constant key,
@@ -1046,7 +1046,7 @@ namespace Branches
             fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString369());
             fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.ForeignAmountColumn());
             fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString854());
-            voucherNode.Name(fields);
+            voucherNode.Name = fields;
             voucherNode.SetColumnAt(0, headerColumn);
             voucherNode.SetColumnAt(1, detailColumn);
             if (DataShowFormat == ReportMode.Branch)
@@ -1118,25 +1118,25 @@ namespace Branches
                 condition = string.Concat(condition, StringTable.CachedString217(), store.Qualify(StringTable.BranchTableName(), StringTable.FirstLinkTypeColumn()), StringTable.CachedString215(), store.QuoteValue(criteria.GetFirstLinkType()), StringTable.CachedString216());
             }
 
-            voucherNode.Alias(condition);
+            voucherNode.Alias = condition;
             // The sheet key must come first in the order clause. ExportToExcel relies on each key,
             // and each voucher inside it, arriving as one contiguous run.
             string order = store.Alias(StringTable.SheetKeyAlias());
             order = order + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString847());
             order = order + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString848());
             order = order + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString305());
-            voucherNode.Mapping(order);
-            voucherNode.Destination(StringTable.VoucherQueryDestination());
+            voucherNode.Mapping = order;
+            voucherNode.Destination = StringTable.VoucherQueryDestination();
             if (AppConfig.IsVerbose)
             {
                 linkTitleNode.Reset();
-                linkTitleNode.Title(StartupChecks.DataSource);
-                linkTitleNode.Description(StartupChecks.SessionToken);
-                linkTitleNode.Note(StringTable.CachedString226());
-                linkTitleNode.Label(StringTable.CachedString846());
-                linkTitleNode.Name(store.AllColumns());
-                linkTitleNode.Mapping(store.Qualify(StringTable.CachedString846(), StringTable.CachedString227()));
-                linkTitleNode.Destination(StringTable.LinkTitleQueryDestination());
+                linkTitleNode.Title = StartupChecks.DataSource;
+                linkTitleNode.Description = StartupChecks.SessionToken;
+                linkTitleNode.Note = StringTable.CachedString226();
+                linkTitleNode.Label = StringTable.CachedString846();
+                linkTitleNode.Name = store.AllColumns();
+                linkTitleNode.Mapping = store.Qualify(StringTable.CachedString846(), StringTable.CachedString227());
+                linkTitleNode.Destination = StringTable.LinkTitleQueryDestination();
             }
 
             nodes[0] = voucherNode;
@@ -1594,7 +1594,7 @@ namespace Branches
             {
                 case ReportMode.Voucher:
                     {
-                        if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.VoucherPermissionKey(), StringTable.PermissionAction(), FormTabPage.Title(), true, true))
+                        if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.VoucherPermissionKey(), StringTable.PermissionAction(), FormTabPage.Title, true, true))
                         {
                             base.ResetMenus();
                             MyServices.AppShell.MainForm().TabHost().CloseTab(MyServices.AppShell.MainForm().TabHost().TabControl().SelectedTab);
@@ -1605,7 +1605,7 @@ namespace Branches
                     }
                 case ReportMode.Branch:
                     {
-                        if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BranchPermissionKey(), StringTable.PermissionAction(), FormTabPage.Title(), true, true))
+                        if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BranchPermissionKey(), StringTable.PermissionAction(), FormTabPage.Title, true, true))
                         {
                             base.ResetMenus();
                             MyServices.AppShell.MainForm().TabHost().CloseTab(MyServices.AppShell.MainForm().TabHost().TabControl().SelectedTab);
@@ -1629,16 +1629,16 @@ namespace Branches
                 var withBlock = dataTable;
                 var store = StartupChecks.ActiveStore;
                 withBlock.Reset();
-                withBlock.Title(StartupChecks.DataSource);
-                withBlock.Description(StartupChecks.SessionToken);
-                withBlock.Note(StringTable.CachedString226());
+                withBlock.Title = StartupChecks.DataSource;
+                withBlock.Description = StartupChecks.SessionToken;
+                withBlock.Note = StringTable.CachedString226();
                 string arg_522_0 = store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
                 string text = arg_522_0 + StringTable.FieldSeparator() + store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.LinkTitleColumn());
                 text = text + StringTable.FieldSeparator() + store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.LinkTitleAltColumn());
                 text = text + StringTable.FieldSeparator() + store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
-                withBlock.Name(text);
-                withBlock.Mapping(store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn()));
-                withBlock.Destination(StringTable.BranchQueryDestination());
+                withBlock.Name = text;
+                withBlock.Mapping = store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
+                withBlock.Destination = StringTable.BranchQueryDestination();
                 st = new RowCursor(store.GetSchemaInformationCheckTable(dataTable));
                 st.CreateIndex(StringTable.BranchCodeColumn(), "");
                 ComboBox_FirstLinkType.Items.Add(StringTable.FirstLinkTypeOption1());

@@ -58,11 +58,7 @@ namespace App.Controls
 
 		public SchemaNode Parent() { return ((SchemaNode)this).Parent; }
 
-		public void Parent(SchemaNode value) { ((SchemaNode)this).Parent = value; }
-
 		public string Pattern() { return ((SchemaNode)this).Pattern; }
-
-		public void Pattern(string value) { ((SchemaNode)this).Pattern = value; }
 
 		public int Precision() { return ((SchemaNode)this).Precision; }
 
@@ -86,7 +82,6 @@ namespace App.Controls
 
 		public StreamWriter Writer() { return ((SchemaNode)this).Writer; }
 
-		public void Writer(StreamWriter value) { ((SchemaNode)this).Writer = value; }
 	}
 
 	public class SectionDefAccessors
@@ -145,8 +140,6 @@ namespace App.Controls
 
 	public class ImportBaseAccessors
 	{
-		public int BufferSize() { return ((ImportBase)this).BufferSize; }
-
 		public void BufferSize(int value) { ((ImportBase)this).BufferSize = value; }
 
 		public string Prefix() { return ((ImportBase)this).Prefix; }
@@ -203,19 +196,11 @@ namespace App.Controls
 
 	public class CustomTabPageAccessors : TabPage
 	{
-		public object ContextObject() { return ((CustomTabPage)this).ContextObject; }
-
 		public void ContextObject(object value) { ((CustomTabPage)this).ContextObject = value; }
-
-		public int Level() { return ((CustomTabPage)this).Level; }
 
 		public void Level(int value) { ((CustomTabPage)this).Level = value; }
 
-		public int Rank() { return ((CustomTabPage)this).Rank; }
-
 		public void Rank(int value) { ((CustomTabPage)this).Rank = value; }
-
-		public FileDropControl Session() { return ((CustomTabPage)this).Session; }
 
 		public void Session(FileDropControl value) { ((CustomTabPage)this).Session = value; }
 
@@ -228,15 +213,10 @@ namespace App.Controls
 	{
 		public string FullText() { return ((TabTextInfo)this).FullText; }
 
-		public void FullText(string value) { ((TabTextInfo)this).FullText = value; }
-
 		public string LineOne() { return ((TabTextInfo)this).LineOne; }
-
-		public void LineOne(string value) { ((TabTextInfo)this).LineOne = value; }
 
 		public string LineTwo() { return ((TabTextInfo)this).LineTwo; }
 
-		public void LineTwo(string value) { ((TabTextInfo)this).LineTwo = value; }
 	}
 }
 
@@ -244,58 +224,26 @@ namespace App
 {
 	public class StyledTextColumn2Accessors : DataGridViewTextBoxColumn
 	{
-		public bool AllowEditing() { return ((StyledTextColumn2)this).AllowEditing; }
-
 		public void AllowEditing(bool value) { ((StyledTextColumn2)this).AllowEditing = value; }
-
-		public DataGridViewContentAlignment CellAlignment() { return ((StyledTextColumn2)this).CellAlignment; }
 
 		public void CellAlignment(DataGridViewContentAlignment value) { ((StyledTextColumn2)this).CellAlignment = value; }
 
-		public string FormatName() { return ((StyledTextColumn2)this).FormatName; }
-
 		public void FormatName(string value) { ((StyledTextColumn2)this).FormatName = value; }
-
-		public Color HighlightBackColor() { return ((StyledTextColumn2)this).HighlightBackColor; }
 
 		public void HighlightBackColor(Color value) { ((StyledTextColumn2)this).HighlightBackColor = value; }
 
-		public Color HighlightForeColor() { return ((StyledTextColumn2)this).HighlightForeColor; }
-
 		public void HighlightForeColor(Color value) { ((StyledTextColumn2)this).HighlightForeColor = value; }
-
-		public CharacterCasing InputCasing() { return ((StyledTextColumn2)this).InputCasing; }
 
 		public void InputCasing(CharacterCasing value) { ((StyledTextColumn2)this).InputCasing = value; }
 
-		public bool IsReadOnly() { return ((StyledTextColumn2)this).IsReadOnly; }
-
 		public void IsReadOnly(bool value) { ((StyledTextColumn2)this).IsReadOnly = value; }
-
-		public int MaxInputLength() { return ((StyledTextColumn2)this).MaxInputLength; }
 
 		public void MaxInputLength(int value) { ((StyledTextColumn2)this).MaxInputLength = value; }
 
-		public Color NormalBackColor() { return ((StyledTextColumn2)this).NormalBackColor; }
-
 		public void NormalBackColor(Color value) { ((StyledTextColumn2)this).NormalBackColor = value; }
-
-		public Color NormalForeColor() { return ((StyledTextColumn2)this).NormalForeColor; }
 
 		public void NormalForeColor(Color value) { ((StyledTextColumn2)this).NormalForeColor = value; }
 
-		public bool UseSystemColors() { return ((StyledTextColumn2)this).UseSystemColors; }
-
 		public void UseSystemColors(bool value) { ((StyledTextColumn2)this).UseSystemColors = value; }
-	}
-}
-
-namespace App
-{
-	public class NumericTextColumnAccessors : DataGridViewTextBoxColumn
-	{
-		public bool UseSystemColors() { return ((NumericTextColumn)this).UseSystemColors; }
-
-		public void UseSystemColors(bool value) { ((NumericTextColumn)this).UseSystemColors = value; }
 	}
 }
