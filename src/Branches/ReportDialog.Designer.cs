@@ -1159,16 +1159,16 @@ namespace Branches
 
 			ledgerBuilder = new LedgerBuilder();
 
-			ledgerBuilder.CurrentAccount = options.FiscalDate();
-			ledgerBuilder.RangeEnd = options.StartDate();
-			ledgerBuilder.RangeStart = options.EndDate();
-			ledgerBuilder.Footer = BranchListPanel();
-			ledgerBuilder.ReportType = options.ConfirmStatus();
+			ledgerBuilder.CurrentAccount(options.FiscalDate());
+			ledgerBuilder.RangeEnd(options.StartDate());
+			ledgerBuilder.RangeStart(options.EndDate());
+			ledgerBuilder.Footer(BranchListPanel());
+			ledgerBuilder.ReportType(options.ConfirmStatus());
 
-			ledgerBuilder.HasPriorPeriod = false;
-			ledgerBuilder.IncludeClosing = false;
-			ledgerBuilder.IncludeRange = false;
-			ledgerBuilder.ProcessSubLedger = true;
+			ledgerBuilder.HasPriorPeriod(false);
+			ledgerBuilder.IncludeClosing(false);
+			ledgerBuilder.IncludeRange(false);
+			ledgerBuilder.ProcessSubLedger(true);
 
 			ledgerBuilder.Generate();
 

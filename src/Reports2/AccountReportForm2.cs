@@ -1238,18 +1238,18 @@ public class AccountReportForm2 : FileDropControl
 		ledgerBuilder = new LedgerBuilder();
 		// These arguments are passed exactly as written: the builder's RangeEnd takes PeriodStart
 		// and RangeStart takes PeriodEnd.
-		ledgerBuilder.CurrentAccount = request.BranchCode();
-		ledgerBuilder.RangeEnd = request.PeriodStart();
-		ledgerBuilder.RangeStart = request.PeriodEnd();
+		ledgerBuilder.CurrentAccount(request.BranchCode());
+		ledgerBuilder.RangeEnd(request.PeriodStart());
+		ledgerBuilder.RangeStart(request.PeriodEnd());
 		if (showBranches)
 		{
-			ledgerBuilder.Footer = BranchListPanel();
+			ledgerBuilder.Footer(BranchListPanel());
 		}
-		ledgerBuilder.ReportType = request.ConfirmStatus();
-		ledgerBuilder.HasPriorPeriod = false;
-		ledgerBuilder.IncludeClosing = false;
-		ledgerBuilder.IncludeRange = false;
-		ledgerBuilder.ProcessSubLedger = true;
+		ledgerBuilder.ReportType(request.ConfirmStatus());
+		ledgerBuilder.HasPriorPeriod(false);
+		ledgerBuilder.IncludeClosing(false);
+		ledgerBuilder.IncludeRange(false);
+		ledgerBuilder.ProcessSubLedger(true);
 		ledgerBuilder.Generate();
 		accountColumn.Reset();
 		accountColumn.Name(StartupChecks.DataSource);

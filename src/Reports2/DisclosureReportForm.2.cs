@@ -19,18 +19,18 @@ namespace Reports2
             string fields = null;
             int childIndex = 0;
             ReportBuilder = new LedgerBuilder();
-            ReportBuilder.CurrentAccount = request.Caption();
-            ReportBuilder.RangeEnd = request.StartValue();
-            ReportBuilder.RangeStart = request.EndValue();
+            ReportBuilder.CurrentAccount(request.Caption());
+            ReportBuilder.RangeEnd(request.StartValue());
+            ReportBuilder.RangeStart(request.EndValue());
             bool includeDetails = IncludeDetails;
             // IncludeDetails is read again on line 86, so the footer and the branch filter both
             // follow the same setting, provided it does not change in between.
-            if (includeDetails) { ReportBuilder.Footer = GetPanelBranchList(); }
-            ReportBuilder.ReportType = request.Category();
-            ReportBuilder.HasPriorPeriod = true;
-            ReportBuilder.IncludeClosing = true;
-            ReportBuilder.IncludeRange = true;
-            ReportBuilder.ProcessSubLedger = true;
+            if (includeDetails) { ReportBuilder.Footer(GetPanelBranchList()); }
+            ReportBuilder.ReportType(request.Category());
+            ReportBuilder.HasPriorPeriod(true);
+            ReportBuilder.IncludeClosing(true);
+            ReportBuilder.IncludeRange(true);
+            ReportBuilder.ProcessSubLedger(true);
             ReportBuilder.Generate();
             accountColumn.Reset();
             accountColumn.Name(StartupChecks.DataSource);

@@ -1358,15 +1358,15 @@ namespace Reports2
             int intKind = 0;
 
             _ledgerBuilder = new LedgerBuilder();
-            _ledgerBuilder.CurrentAccount = typExecuteArguments.GetFiscalPeriod();
-            _ledgerBuilder.RangeEnd = typExecuteArguments.GetStartDate();
-            _ledgerBuilder.RangeStart = typExecuteArguments.GetEndDate();
-            if (_showBranches) { _ledgerBuilder.Footer = Panel_BranchList; }
-            _ledgerBuilder.ReportType = typExecuteArguments.GetReportKind();
-            _ledgerBuilder.HasPriorPeriod = true;
-            _ledgerBuilder.IncludeClosing = true;
-            _ledgerBuilder.IncludeRange = false;
-            _ledgerBuilder.ProcessSubLedger = true;
+            _ledgerBuilder.CurrentAccount(typExecuteArguments.GetFiscalPeriod());
+            _ledgerBuilder.RangeEnd(typExecuteArguments.GetStartDate());
+            _ledgerBuilder.RangeStart(typExecuteArguments.GetEndDate());
+            if (_showBranches) { _ledgerBuilder.Footer(Panel_BranchList); }
+            _ledgerBuilder.ReportType(typExecuteArguments.GetReportKind());
+            _ledgerBuilder.HasPriorPeriod(true);
+            _ledgerBuilder.IncludeClosing(true);
+            _ledgerBuilder.IncludeRange(false);
+            _ledgerBuilder.ProcessSubLedger(true);
             _ledgerBuilder.Generate();
 
 
