@@ -653,7 +653,14 @@ namespace App.Controls
 					string text = this.Text.Replace(StringTable.CachedString254(), StringTable.GetText4());
 					// The year is clamped to 1900-2499 and the month to 1-12 before the day is
 					// clamped to that month's length. Example: 31/02/2023 becomes 28/02/2023. A
-					// day of 0 is not raised here.
+					// day of 0 is raised to 1.
+					int parsed;
+					if (!int.TryParse(text.Substring(4, 4), out parsed) || !int.TryParse(text.Substring(2, 2), out parsed) || !int.TryParse(text.Substring(0, 2), out parsed))
+					{
+						this.ApplyFillMode();
+						base.OnLeave(e);
+						return;
+					}
 					int year = Conversions.ToInteger(text.Substring(4, 4));
 					if (year < 1900)
 					{
@@ -698,6 +705,10 @@ namespace App.Controls
 					if (dayOfMonth > num)
 					{
 						dayOfMonth = num;
+					}
+					if (dayOfMonth < 1)
+					{
+						dayOfMonth = 1;
 					}
 					this.Text = (100 + dayOfMonth).ToString().Substring(1) + StringTable.CachedString254() + (100 + mt).ToString().Substring(1) + StringTable.CachedString254() + year.ToString();
 					base.OnLeave(e);
