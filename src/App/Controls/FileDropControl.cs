@@ -264,7 +264,7 @@ namespace App.Controls
             }
 
             string[] strArray = ((string[])e.Data.GetData(DataFormats.FileDrop));
-            int loopTo = strArray.Count() - 1;
+            int loopTo = (strArray == null ? 0 : strArray.Count()) - 1;
             for (i = 0; i <= loopTo; i++)
             {
                 // One special filter value accepts every file. Any other filter matches by
@@ -272,7 +272,7 @@ namespace App.Controls
                 // match a longer one.
                 if (Operators.CompareString(fileFilter, StringTable.CachedString280(), false) != 0)
                 {
-                    if ((fileFilter + StringTable.CachedString271()).ToUpper().IndexOf(Path.GetExtension(strArray[i]).ToUpper() + StringTable.CachedString271()) >= 0)
+                    if (Path.GetExtension(strArray[i]).Length > 0 && (fileFilter + StringTable.CachedString271()).ToUpper().IndexOf(Path.GetExtension(strArray[i]).ToUpper() + StringTable.CachedString271()) >= 0)
                     {
                         FileList.Add(strArray[i]);
                     }
