@@ -150,7 +150,7 @@ namespace App.Controls
 		/// <summary>
 		/// With autoFormat on, text equal to GetText4 or with a value of zero is replaced by
 		/// GetText4. Otherwise the text is reformatted to decimalPlaces digits. Non-numeric text
-		/// that is not GetText4 makes ToDecimal throw.
+		/// is also replaced by GetText4.
 		/// </summary>
 		private void FormatText()
 		{
@@ -159,7 +159,7 @@ namespace App.Controls
 			{
 				if (Operators.CompareString(base.Text.Trim(), StringTable.GetText4(), false) != 0)
 				{
-					flag = (decimal.Compare(Conversions.ToDecimal(base.Text), decimal.Zero) == 0);
+					flag = (!Versioned.IsNumeric(base.Text) || decimal.Compare(Conversions.ToDecimal(base.Text), decimal.Zero) == 0);
 				}
 				else
 				{
@@ -451,7 +451,7 @@ namespace App.Controls
 		}
 
 		/// <summary>
-		/// Every key press is handled here and the base handler never edits the text. Digits, '-',
+		/// Every key press is handled here and the base handler only edits the text on backspace. Digits, '-',
 		/// '.', backspace and Enter each have their own branch, and any other character is dropped.
 		/// </summary>
 		protected override void OnKeyPress(KeyPressEventArgs e)
@@ -922,7 +922,7 @@ namespace App.Controls
 							{
 								// Backspace on a single character resets the text to
 								// CachedString272 instead of leaving it empty. Otherwise the key
-								// is marked handled, so no character is deleted.
+								// is passed on, so the default handling deletes a character.
 								bool flag46 = base.Text.Length == 1;
 								if (flag46)
 								{
@@ -936,7 +936,7 @@ namespace App.Controls
 								e.Handled = true;
 								return;
 							}
-							e.Handled = true;
+							e.Handled = false;
 						}
 					}
 				}
