@@ -301,6 +301,7 @@ namespace App.Controls
             graphics.Dispose();
             textPath.Dispose();
             e.Graphics.DrawImage(buffer, tabRect, bounds, GraphicsUnit.Pixel);
+            buffer.Dispose();
         }
 
         /// <summary>
