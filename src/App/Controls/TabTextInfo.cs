@@ -152,12 +152,12 @@ namespace App.Controls
             format.LineAlignment = StringAlignment.Center;
             format.Trimming = StringTrimming.Word;
             string text;
-            // When the file name matches, a null FullText or LineTwo throws on Trim.
-            if (Operators.CompareString(AppConfig.LastFileName, Localization.StringTable.CachedString290(), false) == 0 && this.fullText.Trim().Length != 0)
+            // When the file name matches, a null FullText or LineTwo falls back to LineOne.
+            if (Operators.CompareString(AppConfig.LastFileName, Localization.StringTable.CachedString290(), false) == 0 && this.fullText != null && this.fullText.Trim().Length != 0)
             {
                 text = this.fullText;
             }
-            else if (Operators.CompareString(AppConfig.LastFileName, Localization.StringTable.CachedString291(), false) == 0 && this.lineTwo.Trim().Length != 0)
+            else if (Operators.CompareString(AppConfig.LastFileName, Localization.StringTable.CachedString291(), false) == 0 && this.lineTwo != null && this.lineTwo.Trim().Length != 0)
             {
                 text = this.lineTwo;
             }
