@@ -142,7 +142,7 @@ namespace App.Controls
          /// <summary>
          /// Size is in points and the color is a hex string passed as-is to the run color.
          /// </summary>
-         public TextStyle(string font, decimal size, string color = "#000000", bool isBold = false, bool isItalic = false, UnderlineStyle underlineStyle = UnderlineStyle.None, bool isStrike = false)
+         public TextStyle(string font, decimal size, string color = "000000", bool isBold = false, bool isItalic = false, UnderlineStyle underlineStyle = UnderlineStyle.None, bool isStrike = false)
          {
             fontName = Localization.StringTable.GetText4();
             fontSize = 0;
@@ -201,17 +201,17 @@ namespace App.Controls
                   Break pageBreak = new Break();
                   pageBreak.Type = BreakValues.Page;
 
-                  // The page break is appended straight to the body rather than inside a run and
-                  // paragraph, unlike AppendFilesWithProgress.
-                  mainPart.Document.Body.Append(pageBreak);
+                  // The page break is appended to the body inside a run and paragraph, as in
+                  // AppendFilesWithProgress.
+                  mainPart.Document.Body.Append(new Paragraph(new Run(pageBreak)));
 
                   Paragraph paragraph = new Paragraph();
                   mainPart.Document.Body.Append(paragraph);
                }
 
-               // Ids are built from the position in this list, starting at 1, so calling this
-               // twice on one document reuses the same ids.
-               string chunkId = Localization.StringTable.CachedString230() + (index + 1);
+               // A fresh token per chunk keeps part ids distinct across calls on the same
+               // document.
+               string chunkId = Localization.StringTable.CachedString230() + Utilities.CreateToken();
                AlternativeFormatImportPart chunkPart = mainPart.AddAlternativeFormatImportPart(AlternativeFormatImportPartType.WordprocessingML, chunkId);
                // FileMode.Open throws if the attachment path does not exist; earlier chunks stay
                // only in memory and are not saved.
@@ -248,8 +248,7 @@ namespace App.Controls
                document.MainDocumentPart.Document.Body.InsertAfter(paragraph, document.MainDocumentPart.Document.Body.Last());
             }
 
-            // A fresh token per chunk keeps part ids distinct across calls on the same document,
-            // where the index-based ids of AppendFilesToDocument would repeat.
+            // A fresh token per chunk keeps part ids distinct across calls on the same document.
             string chunkId = Localization.StringTable.CachedString231() + Utilities.CreateToken();
             AlternativeFormatImportPart chunkPart = document.MainDocumentPart.AddAlternativeFormatImportPart(AlternativeFormatImportPartType.WordprocessingML, chunkId);
             FileStream stream = File.Open(items[index].GetPath(), FileMode.Open);
@@ -358,9 +357,9 @@ namespace App.Controls
                {
                   // When the entry is enabled, every sibling between the start and the next
                   // BookmarkEnd is deleted, clearing the bookmark's old content before the new run
-                  // goes in. If no BookmarkEnd follows among the siblings, NextSibling returns
-                  // null and the loop throws.
-                  while (bookmarkStarts.ElementAtOrDefault(0).NextSibling() as BookmarkEnd == null)
+                  // goes in. If no BookmarkEnd follows among the siblings, the loop stops after
+                  // the last sibling.
+                  while (bookmarkStarts.ElementAtOrDefault(0).NextSibling() != null && bookmarkStarts.ElementAtOrDefault(0).NextSibling() as BookmarkEnd == null)
                   {
                      bookmarkStarts.ElementAtOrDefault(0).NextSibling<DocumentFormat.OpenXml.OpenXmlElement>().Remove();
                   }
@@ -486,9 +485,17 @@ namespace App.Controls
          }
 
          cellProperties.Append(borders);
-         // Appended after any existing properties and content, so repeated calls add another
-         // properties element each time.
-         cell.Append(cellProperties);
+         // The borders go into the cell's existing properties when there are any; otherwise the
+         // new properties are placed first in the cell.
+         if (cell.TableCellProperties == null)
+         {
+            cell.PrependChild(cellProperties);
+         }
+         else
+         {
+            borders.Remove();
+            cell.TableCellProperties.TableCellBorders = borders;
+         }
       }
    }
 }
