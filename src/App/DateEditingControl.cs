@@ -200,6 +200,11 @@ namespace App
 		{
 			// Clamps the year to 1900-2499 and the month to 1-12, then clamps the day to that
 			// month's length. A day of 0 is not raised here.
+			if (this.CurrentColumn.ShowHint && this.Text.Trim().Length == 0)
+			{
+				base.OnLeave(e);
+				return;
+			}
 			string text = this.Text.Replace(Localization.StringTable.CachedString254(), Localization.StringTable.GetText4());
 			int year = Conversions.ToInteger(text.Substring(4, 4));
 			if (year < 1900)
