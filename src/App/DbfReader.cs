@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 
 using Microsoft.VisualBasic;
@@ -326,14 +327,14 @@ namespace App
                     if (Operators.CompareString(fieldType, Localization.StringTable.CachedString310(), false) == 0)
                     {
                         decimal d = 0.0M;
-                        if (decimal.TryParse(this.DecodeText(record, this.fieldOffsets[i], this.fieldLengths[i]).Trim(), out d))
+                        if (decimal.TryParse(this.DecodeText(record, this.fieldOffsets[i], this.fieldLengths[i]).Trim(), NumberStyles.Number, CultureInfo.InvariantCulture, out d))
                         {
                             this.table.Rows[rowIndex][i] = d;
                         }
                         else
                         {
                             // Unparseable or blank numbers are stored as 0, so a blank cannot be
-                            // told apart from zero. Parsing uses the current culture.
+                            // told apart from zero. Parsing uses the invariant culture.
                             this.table.Rows[rowIndex][i] = 0;
                         }
                     }
@@ -373,9 +374,9 @@ namespace App
                 }
                 while (offset <= 9);
                 this.fieldTypes[(int) Math.Round((double) (((double) index) / 32.0))] = Conversions.ToString(Strings.Chr(descriptors[index + 11]));
-                // Field offset inside the record, read as little-endian from descriptor bytes
-                // 12–15; it must include the deletion-flag byte at offset 0.
-                this.fieldOffsets[(int) Math.Round((double) (((double) index) / 32.0))] = (((descriptors[index + 15] * 0x100) * 0x100) * 0x100) + ((descriptors[index + 14] * 0x100) * 0x100) + (descriptors[index + 13] * 0x100) + descriptors[index + 12];
+                // Field offset inside the record, summed from the preceding field lengths; it must
+                // include the deletion-flag byte at offset 0.
+                this.fieldOffsets[(int) Math.Round((double) (((double) index) / 32.0))] = (this.fieldCount == 0) ? 1 : (this.fieldOffsets[this.fieldCount - 1] + this.fieldLengths[this.fieldCount - 1]);
                 this.fieldLengths[(int) Math.Round((double) (((double) index) / 32.0))] = descriptors[index + 0x10];
                 this.fieldDecimals[(int) Math.Round((double) (((double) index) / 32.0))] = descriptors[index + 0x11];
                 this.fieldCount++;
