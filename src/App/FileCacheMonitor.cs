@@ -17,6 +17,7 @@ namespace App
         private List<FileSystemWatcher> _myWatchers; //Create list of file watchers
         private List<string> _myFiles; //Create of list the files being watcheds
         private List<WatchMode> _fileStatus; //Create list of the file statuses being watched
+        private readonly object _sync = new object(); //Guards the three parallel lists
 
         public FileCacheMonitor()
         {
@@ -37,17 +38,20 @@ namespace App
 
         public void Watch(string strFile, WatchMode bCheckStatus) //Adds a file to the watch list
         {
-            _myWatchers.Add(new FileSystemWatcher());
-            _myFiles.Add(strFile);
-            _fileStatus.Add(bCheckStatus);
-            int i = _myWatchers.Count - 1;
-            // The watcher watches the file's folder, filtered to this file name, and reports only
-            // last-write changes.
-            _myWatchers[i].Path = Path.GetDirectoryName(strFile);
-            _myWatchers[i].Filter = Path.GetFileName(strFile);
-            _myWatchers[i].NotifyFilter = NotifyFilters.LastWrite;
-            _myWatchers[i].Changed += new FileSystemEventHandler(MyWatcher_Changed);
-            _myWatchers[i].EnableRaisingEvents = true;
+            lock (_sync)
+            {
+                _myWatchers.Add(new FileSystemWatcher());
+                _myFiles.Add(strFile);
+                _fileStatus.Add(bCheckStatus);
+                int i = _myWatchers.Count - 1;
+                // The watcher watches the file's folder, filtered to this file name, and reports only
+                // last-write changes.
+                _myWatchers[i].Path = Path.GetDirectoryName(strFile);
+                _myWatchers[i].Filter = Path.GetFileName(strFile);
+                _myWatchers[i].NotifyFilter = NotifyFilters.LastWrite;
+                _myWatchers[i].Changed += new FileSystemEventHandler(MyWatcher_Changed);
+                _myWatchers[i].EnableRaisingEvents = true;
+            }
         }
 
         private void CleanWatchList() //Removes files from the watch list
@@ -83,20 +87,26 @@ namespace App
 
         public int CountWatched() //Returns the amount of files being watched
         {
-            CleanWatchList();
-            // Cleaning first means the count never includes files that could be opened for
-            // read/write; those are deleted as a side effect.
-            return _myWatchers.Count;
+            lock (_sync)
+            {
+                CleanWatchList();
+                // Cleaning first means the count never includes files that could be opened for
+                // read/write; those are deleted as a side effect.
+                return _myWatchers.Count;
+            }
         }
 
         public List<string> GetPaths() //Returns the list of files being watched
         {
             // Returns a copy, so callers cannot change the internal list.
             List<string> ret = new List<string>();
-            CleanWatchList();
-            for (int i = 0; i < _myFiles.Count; i++)
+            lock (_sync)
             {
-                ret.Add(_myFiles[i]);
+                CleanWatchList();
+                for (int i = 0; i < _myFiles.Count; i++)
+                {
+                    ret.Add(_myFiles[i]);
+                }
             }
             return ret;
         }
@@ -109,43 +119,46 @@ namespace App
         {
             bool bError = false;
             int i;
-            //Find this item in the list of files, and get the index
-            for (i = 0; i < _myWatchers.Count; i++)
+            lock (_sync)
             {
-                // Paths are matched without regard to case, so the first entry matching in any
-                // case is the one acted on.
-                if (e.FullPath.ToUpper() == _myFiles[i].ToUpper()) break;
-            }
-            //If the item was found, then i will be less than the count
-            if (i < _myWatchers.Count)
-            {
-                //Item was found, so lets see if it's a locked file or just a modify notice
-                if (_fileStatus[i] == WatchMode.Confirm)
+                //Find this item in the list of files, and get the index
+                for (i = 0; i < _myWatchers.Count; i++)
                 {
-                    FileChangedArgs args = new FileChangedArgs();
-                    // File is asked if it's finished!
-                    args.SetFilePath(_myFiles[i]);
-                    // Copying the event to a local keeps the null check and the call on the same
-                    // handler list even if one is removed in between.
-                    FileChangedHandler handler = FileChanged;
-                    if (handler != null) handler(args);
-                    // In Confirm mode the file is only deleted when a subscriber sets the delete
-                    // flag; with no subscribers it stays watched.
-                    if (args.GetDeleteRequested()) bError = true;
+                    // Paths are matched without regard to case, so the first entry matching in any
+                    // case is the one acted on.
+                    if (e.FullPath.ToUpper() == _myFiles[i].ToUpper()) break;
                 }
-                else
-                    bError = true;
-                //If an error has occured or the file is done, then remove the file from the watcher list.
-                if (bError)
+                //If the item was found, then i will be less than the count
+                if (i < _myWatchers.Count)
                 {
-                    // Raising stops before the watcher is dropped so no further Changed events
-                    // arrive for a file that is about to be deleted.
-                    _myWatchers[i].EnableRaisingEvents = false;
-                    _myWatchers[i].Changed -= new FileSystemEventHandler(MyWatcher_Changed);
-                    File.Delete(_myFiles[i]);
-                    _myWatchers.RemoveAt(i);
-                    _myFiles.RemoveAt(i);
-                    _fileStatus.RemoveAt(i);
+                    //Item was found, so lets see if it's a locked file or just a modify notice
+                    if (_fileStatus[i] == WatchMode.Confirm)
+                    {
+                        FileChangedArgs args = new FileChangedArgs();
+                        // File is asked if it's finished!
+                        args.SetFilePath(_myFiles[i]);
+                        // Copying the event to a local keeps the null check and the call on the same
+                        // handler list even if one is removed in between.
+                        FileChangedHandler handler = FileChanged;
+                        if (handler != null) handler(args);
+                        // In Confirm mode the file is only deleted when a subscriber sets the delete
+                        // flag; with no subscribers it stays watched.
+                        if (args.GetDeleteRequested()) bError = true;
+                    }
+                    else
+                        bError = true;
+                    //If an error has occured or the file is done, then remove the file from the watcher list.
+                    if (bError)
+                    {
+                        // Raising stops before the watcher is dropped so no further Changed events
+                        // arrive for a file that is about to be deleted.
+                        _myWatchers[i].EnableRaisingEvents = false;
+                        _myWatchers[i].Changed -= new FileSystemEventHandler(MyWatcher_Changed);
+                        File.Delete(_myFiles[i]);
+                        _myWatchers.RemoveAt(i);
+                        _myFiles.RemoveAt(i);
+                        _fileStatus.RemoveAt(i);
+                    }
                 }
             }
         }
