@@ -238,8 +238,8 @@ namespace App
 			}
 			catch (Exception ex)
 			{
-				op.Status(((WebException)ex).Status);
-				op.Message(((WebException)ex).Message);
+				op.Status(ex is WebException webEx ? webEx.Status : WebExceptionStatus.UnknownError);
+				op.Message(ex.Message);
 			}
 			finally
 			{
