@@ -104,8 +104,11 @@ namespace App
             set
             {
                 this.highlightBackColor = value;
-                // Likewise applied unconditionally, whatever UseSystemColors currently is.
-                this.DefaultCellStyle.BackColor = this.highlightBackColor;
+                // Only applied when the highlight pair is the active one.
+                if (!this.useSystemColors)
+                {
+                    this.DefaultCellStyle.BackColor = this.highlightBackColor;
+                }
             }
         }
 
@@ -172,7 +175,7 @@ namespace App
         }
 
         /// <summary>
-        /// Goes through the property setters, so the style ends with the highlight back colour and
+        /// Goes through the property setters, so the style ends with the back colour and
         /// the fore colour of whichever pair is active.
         /// </summary>
         public void ResetColors()
