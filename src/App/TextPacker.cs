@@ -291,7 +291,10 @@ namespace App
 
                 // inflate the data now that we know how many bytes to copy back into memory
                 byte[] larrBytes = new byte[liLength];
-                int liCnt = gs.Read(larrBytes, 0, liLength);
+                int liCnt = 0;
+                int liRead;
+                while (liCnt < liLength && (liRead = gs.Read(larrBytes, liCnt, liLength - liCnt)) > 0)
+                    liCnt += liRead;
 
                 // dispose (egg) of those memory streams
                 gs.Dispose();
@@ -362,7 +365,10 @@ namespace App
 
                 csStream = new CryptoStream(msStream, rmCryptograph.CreateDecryptor(), CryptoStreamMode.Read);
                 larrBytesOut = new byte[larrBytes.Length + 1];
-                liCount = csStream.Read(larrBytesOut, 0, larrBytes.Length);
+                liCount = 0;
+                int liRead;
+                while (liCount < larrBytes.Length && (liRead = csStream.Read(larrBytesOut, liCount, larrBytes.Length - liCount)) > 0)
+                    liCount += liRead;
 
                 // kiss those streams goodnight
                 csStream.Close();
