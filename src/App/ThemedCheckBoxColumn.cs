@@ -90,8 +90,8 @@ namespace App
             set
             {
                 windowBackColor = value;
-                // Unlike the cell and the fore colour setters, this writes DefaultCellStyle in
-                // either mode, so whichever back colour was set last shows.
+                // Unlike the cell and the other colour setters, this writes DefaultCellStyle in
+                // either mode.
                 DefaultCellStyle.BackColor = windowBackColor;
             }
         }
@@ -105,9 +105,9 @@ namespace App
             set
             {
                 alternateBackColor = value;
-                // Also applied regardless of mode; setting this while in default mode overrides
-                // the window back colour.
-                DefaultCellStyle.BackColor = alternateBackColor;
+                // Applied only in alternate mode.
+                if (useDefaultColors == false)
+                    DefaultCellStyle.BackColor = alternateBackColor;
             }
         }
 
@@ -173,8 +173,8 @@ namespace App
         }
 
         /// <summary>
-        /// Because the back colour setters apply unconditionally, the alternate back colour, set
-        /// second, ends up in DefaultCellStyle even in default mode.
+        /// Restores the stock colours; DefaultCellStyle ends up with the back colour of the
+        /// current mode.
         /// </summary>
         public void ResetColors()
         {
