@@ -89,8 +89,7 @@ namespace App
             set
             {
                 windowBackColor = value;
-                // Writes DefaultCellStyle in either mode; the back colour set last is the one
-                // shown.
+                // Writes DefaultCellStyle in either mode.
                 DefaultCellStyle.BackColor = windowBackColor;
             }
         }
@@ -104,9 +103,9 @@ namespace App
             set
             {
                 alternateBackColor = value;
-                // Applied regardless of mode, so it overrides the window back colour even when
-                // defaults are active.
-                DefaultCellStyle.BackColor = alternateBackColor;
+                // Applied only when defaults are not active, like the fore colour setters.
+                if (useDefaultColors == false)
+                    DefaultCellStyle.BackColor = alternateBackColor;
             }
         }
 
@@ -169,8 +168,7 @@ namespace App
         }
 
         /// <summary>
-        /// The alternate back colour, assigned after the window one, is what DefaultCellStyle
-        /// keeps, whatever the mode.
+        /// DefaultCellStyle keeps the back colour of the active mode.
         /// </summary>
         public void ResetColors()
         {
