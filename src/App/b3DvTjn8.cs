@@ -450,6 +450,7 @@ namespace App
 						{
 							Text = Text.Substring(0, SelectionStart) + Text.Substring(checked(SelectionStart + SelectionLength));
 						}
+						SelectionStart = selectionStart;
 					}
 				}
 				// A digit typed in front of a leading sign is ignored, so the sign always stays
