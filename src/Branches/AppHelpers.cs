@@ -603,6 +603,7 @@ namespace Branches
 				{
 					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
+					break;
 				}
 			}
 		}
