@@ -249,6 +249,7 @@ namespace Branches
 			this.checkBoxes[i].SetScaleTextEnabled(false);
 			this.checkBoxes[i].AutoSize = true;
 			this.checkBoxes[i].SetStoredText(code);
+			this.itemCodes[i] = code;
 			this.checkBoxes[i].SetDescription(description);
 			this.checkBoxes[i].Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			this.checkBoxes[i].Location = new Point(0, 0);
