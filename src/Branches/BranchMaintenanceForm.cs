@@ -443,7 +443,7 @@ namespace Branches
             {
                 this.PrepareQuery(query);
                 query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
-                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.BranchData.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216();
+                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
                 // Existence is checked again at save time, even though ValidateNewDate already
                 // checked it, because another user may have created the same date while this one
                 // was being filled in.
@@ -685,6 +685,10 @@ namespace Branches
                         // box while the buttons, now armed for a loaded, non-dirty date, take
                         // effect. A failed load lets focus move on.
                         e.Cancel = true;
+                    }
+                    else
+                    {
+                        this.ClearForm();
                     }
                 }
             }
