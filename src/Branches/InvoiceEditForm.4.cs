@@ -256,9 +256,10 @@ namespace Branches
             {
                 DataRow entry = historyTable.Rows[i];
                 DataRow line = lineTable.Rows[i - 1];
-                // This loop skips history rows only on a zero amount. Each history row is tied to
-                // its line by position, not by the line's own skip flag.
-                if (decimal.Compare(Conversions.ToDecimal(line[StringTable.lb()]), decimal.Zero) == 0)
+                // This loop skips history rows on a blank 849 or a zero amount. Each history row is
+                // tied to its line by position, not by the line's own skip flag.
+                if (line[StringTable.CachedString849()].ToString().Trim().Length == 0 ||
+                    decimal.Compare(Conversions.ToDecimal(line[StringTable.lb()]), decimal.Zero) == 0)
                 {
                     entry[StringTable.oL()] = true;
                     continue;
