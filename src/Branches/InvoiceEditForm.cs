@@ -246,12 +246,12 @@ namespace Branches
             }
             // Reads row 0 of headerTable, so the header table must hold at least one row here.
             Reports2.VoucherEntryForm dialog = new Reports2.VoucherEntryForm(Reports2.VoucherEntryForm.VoucherAction.Modify, this.HideFileMenu().Text, this.HideAlternateMenu().Text, this.headerTable.Rows[0][Localization.StringTable.KK()].ToString());
-            // On Cancel the dialog is closed, but execution still goes on to copy its values and
-            // reload the record.
+            // On Cancel the dialog is closed and nothing is copied or reloaded.
             bool cancelled = dialog.ShowDialog() == DialogResult.Cancel;
             if (cancelled)
             {
                 dialog.Close();
+                return;
             }
             this.HideFileMenu().Text = dialog.GetVoucherType();
             this.HideAlternateMenu().Text = dialog.GetVoucherNo();
