@@ -1496,7 +1496,14 @@ namespace Branches
                         {
                             if ((reader.IsDBNull(field)))
                             {
-                                tables[tableIndex].Rows[rowIndex][field] = tables[tableIndex].Columns[field].DefaultValue;
+                                if ((countOnly))
+                                {
+                                    line = line + StringTable.CachedString270();
+                                }
+                                else
+                                {
+                                    tables[tableIndex].Rows[rowIndex][field] = tables[tableIndex].Columns[field].DefaultValue;
+                                }
                             }
                             else
                             {
@@ -2080,6 +2087,10 @@ namespace Branches
         internal override object Process(string name, ImportBase.Option result, bool quiet)
         {
             string token = StringTable.GetText4();
+            if ((!IsBatching))
+            {
+                return null;
+            }
             System.Text.StringBuilder[] creates = new System.Text.StringBuilder[checked(BatchTable.Rows.Count + 1)];
             string[] queries = new string[checked(BatchTable.Rows.Count + 1)];
             string[] drops = new string[checked(BatchTable.Rows.Count + 1)];
@@ -2088,10 +2099,6 @@ namespace Branches
             object value = null;
             int index = 0;
             MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand();
-            if ((!IsBatching))
-            {
-                return null;
-            }
             if ((BatchTable.Rows.Count == 0))
             {
                 IsBatching = false;
@@ -2304,7 +2311,8 @@ namespace Branches
         internal override string Fetch(string database, string table, string column)
         {
             string sql = StringTable.GetText2816() + column + StringTable.GetText2817() + database.Trim() + StringTable.LoadString424() + table + StringTable.GetText2818();
-            string text = this.Separator(sql).ToString();
+            object scalar = this.Separator(sql);
+            string text = scalar == null ? StringTable.GetText4() : scalar.ToString();
             if ((SkipHeader() && Operators.CompareString(Template(), StringTable.CachedString291(), false) == 0))
             {
                 text = Translator.ToSimplifiedChinese(text);
