@@ -244,8 +244,8 @@ namespace Branches
 		}
 
 		/// <summary>
-		/// Any exception from the handler is swallowed, so the dialog closes as though the work
-		/// succeeded; callers cannot see the failure.
+		/// Any exception from the handler is passed on to the worker, so the completed event
+		/// receives it in its Error property.
 		/// </summary>
 		private void Worker_DoWork(object sender, DoWorkEventArgs e)
 		{
@@ -260,6 +260,7 @@ namespace Branches
 		    {
 		        ProjectData.SetProjectError(ex);
 		        ProjectData.ClearProjectError();
+		        throw;
 		    }
 		}
 
