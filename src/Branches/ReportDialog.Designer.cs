@@ -1430,6 +1430,10 @@ namespace Branches
 				{
 					fileName = Utilities.SaveBytesToFile(AppResources.GetBytes19(), StringTable.LoadString607(), null);
 				}
+				else
+				{
+					fileName = Utilities.SaveBytesToFile(AppResources.GetBytes18(), StringTable.LoadString607(), null);
+				}
 
 				Microsoft.Office.Interop.Excel.Workbook workbook = excel.Workbooks.Open(fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 
