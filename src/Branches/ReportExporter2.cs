@@ -36,10 +36,11 @@ namespace Branches {
 			catch (Exception ex)
 			{
                 // A failed open is recorded and cleared through the Visual Basic runtime, and the
-                // connection is disposed. Execution then carries on to the query below.
+                // connection is disposed. The error is passed on, so the query below does not run.
                 ProjectData.SetProjectError(ex);
 				connection.Dispose();
                 ProjectData.ClearProjectError();
+				throw;
 			}
 			string CommandText = Localization.StringTable.QuerySelectPrefix() + App.Translator.DatabaseName + Localization.StringTable.LoadString424() + App.Translator.TableName + Localization.StringTable.LoadString425();
 			CommandText += Localization.StringTable.QueryTail();
