@@ -1793,6 +1793,10 @@ namespace Branches
 					{
 						templatePath = Utilities.SaveBytesToFile(AppResources.GetBytes15(), StringTable.LoadString607(), null);
 					}
+					else
+					{
+						templatePath = Utilities.SaveBytesToFile(AppResources.GetBytes14(), StringTable.LoadString607(), null);
+					}
 				}
 				else
 				{
