@@ -1170,7 +1170,7 @@ namespace Branches
             int num = 0;
             var separator = new[] { ' ', ',', '.', '?', '!', ')' };
             int startIndex = 0;
-            int startIndex2 = 0;
+            int startIndex2 = -1;
             int num2 = 0;
             var array = new string[256];
             int num3 = 0;
@@ -1202,12 +1202,18 @@ namespace Branches
                 // uses.
                 if (num > 46)
                 {
+                    // With no break point since the previous cut, the line is cut just before the
+                    // current character.
+                    if (startIndex2 < startIndex)
+                    {
+                        startIndex2 = i - 1;
+                        num2 = num - (Strings.AscW(text) < 255 ? 1 : 2);
+                    }
+
                     array[num3] = q.Substring(startIndex, startIndex2 - startIndex + 1).Trim();
                     num3++;
                     // Only the width after the last break point is subtracted, so the unbroken
-                    // tail carries into the next line. If no break point has been seen since the
-                    // previous cut, num2 still holds the old break width and startIndex2 the old
-                    // index.
+                    // tail carries into the next line.
                     num -= num2;
                     startIndex = startIndex2 + 1;
                 }
