@@ -804,7 +804,17 @@ namespace Branches
                 // The result is stored at the same index as its query, so _queryResults and
                 // _pendingQueries must stay the same length; QueueSearch grows both together
                 // before adding the query.
-                _queryResults[index] = StartupChecks.ActiveStore.ExecuteQuery(_pendingQueries[index]);
+                try
+                {
+                    _queryResults[index] = StartupChecks.ActiveStore.ExecuteQuery(_pendingQueries[index]);
+                }
+                catch (Exception ex)
+                {
+                    // A failed query is dropped so the loop keeps serving later searches.
+                    Debug.WriteLine(ex);
+                    _pendingQueries[index] = null;
+                    continue;
+                }
                 // Clearing the slot marks this query as done, so the loop does not run it again
                 // until a newer query is appended.
                 _pendingQueries[index] = null;
