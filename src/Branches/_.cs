@@ -388,6 +388,7 @@ namespace Branches
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 connection.Dispose();
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+                throw;
             }
 
             // *********************************************
@@ -459,6 +460,7 @@ namespace Branches
             }
 
             reader.Close();
+            connection.Close();
             System.Windows.Forms.MessageBox.Show(global::Localization.StringTable.rp(), global::Localization.StringTable.rQ(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 
         }
@@ -533,6 +535,7 @@ namespace Branches
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 connection.Dispose();
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+                throw;
             }
 
 
@@ -597,6 +600,7 @@ namespace Branches
             }
 
             reader.Close();
+            connection.Close();
             System.Windows.Forms.MessageBox.Show(global::Localization.StringTable.Sc(), global::Localization.StringTable.SD(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1);
         }
 
@@ -642,6 +646,7 @@ namespace Branches
                 Microsoft.VisualBasic.CompilerServices.ProjectData.SetProjectError(ex);
                 connection.Dispose();
                 Microsoft.VisualBasic.CompilerServices.ProjectData.ClearProjectError();
+                throw;
             }
 
 
@@ -704,6 +709,7 @@ namespace Branches
             // The reader is closed whether or not rows were found. The writer is closed only in
             // the branch that opened it.
             reader.Close();
+            connection.Close();
             System.Windows.Forms.MessageBox.Show(global::Localization.StringTable.Sh(), global::Localization.StringTable.SI(), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1);
         }
         /// <summary>
