@@ -1088,7 +1088,7 @@ namespace Reports
 			transExam[9, 1] = StringTable.ChartExtraItem10();
 
 			// Built from the lower-cased, trimmed prefix, the same value stored as the chart id.
-			// OkButton_Click builds the session token in the same way but without Trim.
+			// OkButton_Click builds the session token in the same way.
 			string tblChart = string.Concat(StringTable.ChartTablePrefix(), PrefixTextBox.get_Text().Trim().ToLower(), StringTable.CachedString314());
 
 			DataTable dtCharts = StartupChecks.ActiveStore.NewTable(DataTableLoader.BuildSchema(StringTable.ChartsSchemaName()));
@@ -1302,9 +1302,12 @@ namespace Reports
 					dtTranslation.Rows[i][StringTable.CreatedByColumn()] = account;
 				}
 
-				// dtTranslationX is loaded and converted but never inserted here, so only
-				// dtTranslation rows reach the new chart.
+				// dtTranslationX is inserted only when it was loaded, that is when the include box
+				// was checked for an existing chart.
 				StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, tblChart, StringTable.CachedString866(), dtTranslation);
+				if (dtTranslationX != null) {
+					StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, tblChart, StringTable.CachedString862(), dtTranslationX);
+				}
 			}
 
 			StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
@@ -1568,9 +1571,9 @@ namespace Reports
 					oQ.Description(StartupChecks.Scope);
 					oQ.Note(StringTable.ChartsTableName());
 					oQ.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartIdColumn(), StringTable.CountAlias()));
-					// Checks the id against the lower-cased prefix. SaveData also trims it, so the
-					// two values only match when the prefix has no surrounding spaces.
-					oQ.Alias(string.Concat(StartupChecks.ActiveStore.ColumnRef(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.Quote(PrefixTextBox.get_Text().ToLower()), StringTable.CachedString216()));
+					// Checks the id against the trimmed, lower-cased prefix, the same value SaveData
+					// stores.
+					oQ.Alias(string.Concat(StartupChecks.ActiveStore.ColumnRef(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.Quote(PrefixTextBox.get_Text().Trim().ToLower()), StringTable.CachedString216()));
 					oQ.Destination(StringTable.ChartsQueryOrder());
 					dtChartName = StartupChecks.ActiveStore.Select(oQ);
 					
@@ -1587,9 +1590,9 @@ namespace Reports
 
 						// The session token, TempPath and DefaultFolder are set only after a save
 						// succeeds and before the dialog closes with OK.
-						StartupChecks.SessionToken = string.Concat(StringTable.ChartTablePrefix(), PrefixTextBox.get_Text().ToLower(), StringTable.CachedString314());
+						StartupChecks.SessionToken = string.Concat(StringTable.ChartTablePrefix(), PrefixTextBox.get_Text().Trim().ToLower(), StringTable.CachedString314());
 
-						StartupChecks.TempPath = PrefixTextBox.get_Text().ToLower();
+						StartupChecks.TempPath = PrefixTextBox.get_Text().Trim().ToLower();
 						AppConfig.DefaultFolder = FiscalDateBox.IsoDate;
 
 						this.DialogResult = DialogResult.OK;
