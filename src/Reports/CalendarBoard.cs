@@ -1878,7 +1878,7 @@ namespace Reports
             Slot33().Location = new Point(835, 275);
             Slot33().Margin = new Padding(15, 30, 15, 30);
             Slot33().Name = StringTable.GetLiteral5335();
-            Slot33().SetLeftOffset(12);
+            Slot33().SetLeftOffset(32);
             ((ScaledPictureBox)Slot33()).SetLeftOffset(0);
             Slot33().SetWidthOffset(0);
             Slot33().Size = new Size(120, 110);
@@ -1898,7 +1898,7 @@ namespace Reports
             Slot34().Location = new Point(835, 400);
             Slot34().Margin = new Padding(15, 30, 15, 30);
             Slot34().Name = StringTable.GetLiteral5336();
-            Slot34().SetLeftOffset(13);
+            Slot34().SetLeftOffset(33);
             ((ScaledPictureBox)Slot34()).SetLeftOffset(0);
             Slot34().SetWidthOffset(0);
             Slot34().Size = new Size(120, 110);
@@ -1918,7 +1918,7 @@ namespace Reports
             Slot35().Location = new Point(835, 525);
             Slot35().Margin = new Padding(15, 30, 15, 30);
             Slot35().Name = StringTable.GetLiteral5337();
-            Slot35().SetLeftOffset(14);
+            Slot35().SetLeftOffset(34);
             ((ScaledPictureBox)Slot35()).SetLeftOffset(0);
             Slot35().SetWidthOffset(0);
             Slot35().Size = new Size(120, 110);
@@ -1938,7 +1938,7 @@ namespace Reports
             Slot36().Location = new Point(970, 25);
             Slot36().Margin = new Padding(15, 30, 15, 30);
             Slot36().Name = StringTable.GetLiteral5338();
-            Slot36().SetLeftOffset(15);
+            Slot36().SetLeftOffset(35);
             ((ScaledPictureBox)Slot36()).SetLeftOffset(0);
             Slot36().SetWidthOffset(0);
             Slot36().Size = new Size(120, 110);
@@ -1958,7 +1958,7 @@ namespace Reports
             Slot37().Location = new Point(970, 275);
             Slot37().Margin = new Padding(15, 30, 15, 30);
             Slot37().Name = StringTable.GetLiteral5339();
-            Slot37().SetLeftOffset(16);
+            Slot37().SetLeftOffset(36);
             ((ScaledPictureBox)Slot37()).SetLeftOffset(0);
             Slot37().SetWidthOffset(0);
             Slot37().Size = new Size(120, 110);
@@ -1978,7 +1978,7 @@ namespace Reports
             Slot38().Location = new Point(970, 150);
             Slot38().Margin = new Padding(15, 30, 15, 30);
             Slot38().Name = StringTable.GetLiteral5340();
-            Slot38().SetLeftOffset(17);
+            Slot38().SetLeftOffset(37);
             ((ScaledPictureBox)Slot38()).SetLeftOffset(0);
             Slot38().SetWidthOffset(0);
             Slot38().Size = new Size(120, 110);
@@ -1998,7 +1998,7 @@ namespace Reports
             Slot39().Location = new Point(970, 400);
             Slot39().Margin = new Padding(15, 30, 15, 30);
             Slot39().Name = StringTable.GetLiteral5341();
-            Slot39().SetLeftOffset(18);
+            Slot39().SetLeftOffset(38);
             ((ScaledPictureBox)Slot39()).SetLeftOffset(0);
             Slot39().SetWidthOffset(0);
             Slot39().Size = new Size(120, 110);
@@ -2018,7 +2018,7 @@ namespace Reports
             Slot40().Location = new Point(970, 525);
             Slot40().Margin = new Padding(15, 30, 15, 30);
             Slot40().Name = StringTable.GetLiteral5342();
-            Slot40().SetLeftOffset(19);
+            Slot40().SetLeftOffset(39);
             ((ScaledPictureBox)Slot40()).SetLeftOffset(0);
             Slot40().SetWidthOffset(0);
             Slot40().Size = new Size(120, 110);
@@ -2038,7 +2038,7 @@ namespace Reports
             Slot41().Location = new Point(1105, 25);
             Slot41().Margin = new Padding(15, 30, 15, 30);
             Slot41().Name = StringTable.GetLiteral5343();
-            Slot41().SetLeftOffset(20);
+            Slot41().SetLeftOffset(40);
             ((ScaledPictureBox)Slot41()).SetLeftOffset(0);
             Slot41().SetWidthOffset(0);
             Slot41().Size = new Size(120, 110);
@@ -2058,7 +2058,7 @@ namespace Reports
             Slot42().Location = new Point(1105, 150);
             Slot42().Margin = new Padding(15, 30, 15, 30);
             Slot42().Name = StringTable.GetLiteral5344();
-            Slot42().SetLeftOffset(21);
+            Slot42().SetLeftOffset(41);
             ((ScaledPictureBox)Slot42()).SetLeftOffset(0);
             Slot42().SetWidthOffset(0);
             Slot42().Size = new Size(120, 110);
@@ -2078,7 +2078,7 @@ namespace Reports
             Slot43().Location = new Point(1105, 275);
             Slot43().Margin = new Padding(15, 30, 15, 30);
             Slot43().Name = StringTable.GetLiteral5345();
-            Slot43().SetLeftOffset(22);
+            Slot43().SetLeftOffset(42);
             ((ScaledPictureBox)Slot43()).SetLeftOffset(0);
             Slot43().SetWidthOffset(0);
             Slot43().Size = new Size(120, 110);
@@ -2098,7 +2098,7 @@ namespace Reports
             Slot44().Location = new Point(1105, 400);
             Slot44().Margin = new Padding(15, 30, 15, 30);
             Slot44().Name = StringTable.GetLiteral5346();
-            Slot44().SetLeftOffset(23);
+            Slot44().SetLeftOffset(43);
             ((ScaledPictureBox)Slot44()).SetLeftOffset(0);
             Slot44().SetWidthOffset(0);
             Slot44().Size = new Size(120, 110);
@@ -2118,7 +2118,7 @@ namespace Reports
             Slot45().Location = new Point(1105, 525);
             Slot45().Margin = new Padding(15, 30, 15, 30);
             Slot45().Name = StringTable.GetLiteral5347();
-            Slot45().SetLeftOffset(24);
+            Slot45().SetLeftOffset(44);
             ((ScaledPictureBox)Slot45()).SetLeftOffset(0);
             Slot45().SetWidthOffset(0);
             Slot45().Size = new Size(120, 110);
