@@ -1211,8 +1211,7 @@ namespace Reports
             }
 
             // PrinterName holds the chosen report language code, not a printer. It picks the
-            // template resource, and any other code leaves filePath null, which makes
-            // Workbooks.Open fail.
+            // template resource, and any other code uses the first template.
             string language = options.PrinterName;
             if (language == StringTable.CachedString320())
             {
@@ -1221,6 +1220,10 @@ namespace Reports
             else if (language == StringTable.CachedString290())
             {
                 filePath = Utilities.SaveBytesToFile(AppResources.GetBytes26(), StringTable.LoadString607(), null);
+            }
+            else
+            {
+                filePath = Utilities.SaveBytesToFile(AppResources.GetBytes25(), StringTable.LoadString607(), null);
             }
 
             Microsoft.Office.Interop.Excel.Workbook workbook = app.Workbooks.Open(filePath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
