@@ -1402,11 +1402,11 @@ namespace Reports
 			ReportOptions s_Arguments = (ReportOptions) _Argument;
 			string strFilePath = null;
 			// Both arrays hold one slot per report column and are indexed by
-			// ReportOptions.IndexOf, so their length (121) must cover every index that IndexOf can
-			// return; a period name that matches no entry yields Count, which still falls inside
-			// the array as long as Count stays below 121.
-			decimal[] totalTemp = new decimal[120 + 1];
-			decimal[] totalBlank = new decimal[120 + 1];
+			// ReportOptions.IndexOf, so their length (Count + 1) must cover every index that IndexOf can
+			// return; a period name that matches no entry yields Count, which falls in the last
+			// slot.
+			decimal[] totalTemp = new decimal[s_Arguments.Count + 1];
+			decimal[] totalBlank = new decimal[s_Arguments.Count + 1];
 			// 입력자료에 문제가 있을 경우 function을 종료한다.
 			if (!PrepareData(_Argument, _CoverPreview, _Loader)) {
 				return false;
