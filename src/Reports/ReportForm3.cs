@@ -1049,6 +1049,7 @@ namespace Reports
 							sheet.get_Range(StringTable.CachedString323() + row.ToString(), Missing.Value).Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BBg(), StringTable.aoN(), options.Language());
 						}
 						sheet.get_Range(StringTable.VQ() + row.ToString(), Missing.Value).Formula = record.Rows[0][StringTable.MD()].ToString();
+						row++;
 						written++;
 					}
 					if (worker != null)
