@@ -601,16 +601,34 @@ public class AccountLookupForm : App.Controls.ScaledForm
 				// The last index is read once, so the result, the cleared query and the reported
 				// index all refer to the same search even if StartSearch appends another one
 				// meanwhile.
-				int count = pendingQueries.Count - 1;
-				if (!(pendingQueries[count] == null))
+				int count;
+				App.Controls.SchemaNode query;
+				lock (pendingQueries)
 				{
+					count = pendingQueries.Count - 1;
+					query = pendingQueries[count];
+				}
+				if (!(query == null))
+				{
+					DataTable table = null;
+					Exception error = null;
+					try
+					{
+						table = global::Branches.StartupChecks.ActiveStore.FetchTable(query);
+					}
+					catch (Exception ex)
+					{
+						error = ex;
+					}
 					// The slot in queryResults must already exist at this index; StartSearch adds
-					// it before the query for this reason.
-					queryResults[count] = global::Branches.StartupChecks.ActiveStore.FetchTable(pendingQueries[count]);
-					// Clearing the slot marks the search as done, so the loop does not fetch it
-					// again.
-					pendingQueries[count] = null;
-					((BackgroundWorker)sender).ReportProgress(count);
+					// it before the query for this reason. Clearing the query slot marks the
+					// search as done, so the loop does not fetch it again.
+					lock (pendingQueries)
+					{
+						queryResults[count] = table;
+						pendingQueries[count] = null;
+					}
+					((BackgroundWorker)sender).ReportProgress(count, error);
 				}
 			}
 		}
@@ -623,6 +641,14 @@ public class AccountLookupForm : App.Controls.ScaledForm
 	private void Worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
 	{
 		int progressPercentage = e.ProgressPercentage;
+		if (e.UserState is Exception)
+		{
+			if (!((BackgroundWorker)sender).CancellationPending)
+			{
+				MessageBox.Show(this, ((Exception)e.UserState).Message);
+			}
+			return;
+		}
 		if (!((BackgroundWorker)sender).CancellationPending && progressPercentage == pendingQueries.Count - 1)
 		{
 			ShowResults(progressPercentage);
@@ -963,9 +989,13 @@ public class AccountLookupForm : App.Controls.ScaledForm
 	/// </summary>
 	private void StartSearch()
 	{
-		queryResults.Add(null);
-		displayTables.Add(null);
-		pendingQueries.Add(BuildQuery());
+		App.Controls.SchemaNode query = BuildQuery();
+		lock (pendingQueries)
+		{
+			queryResults.Add(null);
+			displayTables.Add(null);
+			pendingQueries.Add(query);
+		}
 		GetSearchKeyWordBox().Focus();
 	}
 
