@@ -1072,7 +1072,7 @@ namespace Reports2
                 }
             }
 
-            branch.SetSavedIndex(checked((markedUserCount + plainUserCount) * selectedCompanyCount));
+            branch.SetSavedIndex(0);
         }
 
         /// <summary>
@@ -1469,10 +1469,10 @@ namespace Reports2
             int highest = 0;
             int lowest = int.MaxValue;
             bool seen = false;
-            // Levels are processed from deepest to shallowest: level 1 compares with its level 2
-            // children, then level 0 with its level 1 children. Each pass uses the values the
-            // previous pass just wrote.
-            int level = 1;
+            // Levels are processed from deepest to shallowest: level 2 compares with its level 3
+            // children, then level 1 with its level 2 children, then level 0 with its level 1
+            // children. Each pass uses the values the previous pass just wrote.
+            int level = 2;
             do
             {
                 int last = FeatureListPanel.ReadEnabledState() - 1;
