@@ -82,11 +82,11 @@ namespace Reports2
                     branchCode = Localization.StringTable.aPF();
                 }
 
-                // Substring(0, 3) throws if the voucher number is shorter than three characters,
-                // so this check assumes the dialog always returns at least three characters. The
+                // A voucher number shorter than three characters, such as the empty one a
+                // cancelled dialog can return, skips the prefix check. The
                 // comparison is ordinal and case-sensitive because the last argument to
                 // CompareString is false.
-                bool prefixMismatch = Microsoft.VisualBasic.CompilerServices.Operators.CompareString(branchCode, GetSecondTextBox().Text.Substring(0, 3), false) != 0;
+                bool prefixMismatch = GetSecondTextBox().Text.Length >= 3 && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(branchCode, GetSecondTextBox().Text.Substring(0, 3), false) != 0;
                 if (prefixMismatch == true)
                 {
                     // The notice body gathers the machine name, user name, operating system
@@ -110,10 +110,16 @@ namespace Reports2
                     mail.SetFromName(App.AppConfig.FooterText + Localization.StringTable.GetText33());
                     mail.SetSubject(Localization.StringTable.GetText34() + App.AppConfig.CompanyName.Trim() + Localization.StringTable.aPp());
                     mail.SetBody(body);
-                    // The mail is sent synchronously before the warning box is shown, so a slow or
-                    // failing mail host delays the warning or stops it. Send can throw, and
-                    // nothing here catches the exception.
-                    mail.Send();
+                    // The mail is sent synchronously before the warning box is shown, so a slow
+                    // mail host delays the warning. Send can throw, and a failed send is ignored
+                    // so the warning is still shown.
+                    try
+                    {
+                        mail.Send();
+                    }
+                    catch (System.Exception)
+                    {
+                    }
                     string title = App.Translator.Translate(App.Utilities.BuildObjectPath(this) + Localization.StringTable.aPQ(), Localization.StringTable.OM(), App.AppConfig.LastFileName);
                     string message = App.Translator.Translate(App.Utilities.BuildObjectPath(this) + Localization.StringTable.aPQ(), Localization.StringTable.aPq(), App.AppConfig.LastFileName);
                     System.Windows.Forms.MessageBox.Show(message, title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation, System.Windows.Forms.MessageBoxDefaultButton.Button1);
