@@ -75,7 +75,7 @@ public partial class BranchMaintenanceForm : FileDropControl {
             var branch = StartupChecks.ActiveStore.D(query);
             // Indexes row 0 without a count check, so the branch code stored on the header must
             // exist in the branch table.
-            var useAlternateName = Translator.IsSupportedLanguage(StringTable.GetText4()) && branch.Rows[0][StringTable.VI()].ToString().Trim().Length != 0;
+            var useAlternateName = Translator.IsSupportedLanguage(StringTable.GetText4()) && branch.Rows[0][StringTable.Vi()].ToString().Trim().Length != 0;
             if (useAlternateName) {
                 GetBranchNameBox().Text = branch.Rows[0][StringTable.Vi()].ToString();
             } else {
