@@ -109,22 +109,25 @@ namespace Reports2
                     rowIndex = checked(rowIndex + 1);
                 }
             }
-            // Each pass tries the next number and only a positive result from the store ends the
-            // loop. A failed save never stops it, so a store that keeps failing keeps it spinning
-            // and issuing numbers.
+            // Each pass tries the next number and a positive result from the store ends the
+            // loop. When no number of numberLength digits is left for the period it throws instead.
             while (true)
             {
                 // The increment comes before the number is built, so the number is always one past
                 // the value read or the value tried last.
                 lastNumber = checked(lastNumber + 1);
+                if (lastNumber >= checked((int)Math.Pow(10, numberLength)))
+                {
+                    throw new InvalidOperationException("No voucher number could be saved for this period.");
+                }
                 if (StartupChecks.IsSessionValid)
                 {
                     string codePart = branchCode;
                     string separator = StringTable.CachedString249();
                     string period = GetNameValidator().GetDateText().Substring(2, 4);
                     // Adding 1000 and dropping the leading digit zero-pads the sequence to three
-                    // digits, e.g. lastNumber 7 gives 1007 and then "007". From 1000 upward the
-                    // sum has five digits, so Substring(1, 3) silently drops the last digit.
+                    // digits, e.g. lastNumber 7 gives 1007 and then "007". lastNumber stays
+                    // below 1000 here, so no digit is dropped.
                     int sequence = checked(1000 + lastNumber);
                     voucherNo = codePart + separator + period + sequence.ToString().Substring(1, 3);
                 }
@@ -330,7 +333,7 @@ namespace Reports2
                 StartupChecks.ActiveStore.Extract(StartupChecks.DataSource);
                 SendLookupKeys(header.Rows[0][StringTable.CachedString847()].ToString(), header.Rows[0][StringTable.CachedString848()].ToString());
             }
-            package.Save();
+            package.Dispose();
         }
 
         private void ValidateDragFile(object sender, DragEventArgs e)
@@ -365,8 +368,8 @@ namespace Reports2
                 return StringTable.GetText4();
             }
             string code = sheet.Cells[ExcelCells.ToCellAddress(5, column)].Value.ToString().Trim();
-            // Substring(0, 1) throws on a cell that trims to an empty string.
-            if (Operators.CompareString(code.Substring(0, 1), StringTable.LoadString512(), false) != 0)
+            // A cell that trims to an empty string is rejected before Substring(0, 1) is read.
+            if (code.Length == 0 || Operators.CompareString(code.Substring(0, 1), StringTable.LoadString512(), false) != 0)
             {
                 return StringTable.GetText4();
             }
