@@ -613,12 +613,14 @@ namespace Reports2
                 if (h != null)
                 {
                     h.SelectedIndexChanged -= eventHandler;
+                    h.TextChanged -= eventHandler;
                 }
                 this._sqlDatabaseComboBox = value;
                 h = this._sqlDatabaseComboBox;
                 if (h != null)
                 {
                     h.SelectedIndexChanged += eventHandler;
+                    h.TextChanged += eventHandler;
                 }
             }
         }
@@ -810,8 +812,8 @@ namespace Reports2
         }
 
         /// <summary>
-        /// Only a change of selection re-checks here; the combo box has no TextChanged handler, so
-        /// typing a new name does not by itself enable OK.
+        /// A change of selection or of the combo box text re-checks here, so typing a new name can
+        /// enable OK.
         /// </summary>
         private void ComboBox_SQLDatabase_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -828,7 +830,14 @@ namespace Reports2
             // Conversions.ToUInteger throws on text that is not a non-negative number in range.
             // CheckConnection only enables this button when IsNumeric passes, but IsNumeric also
             // accepts values such as "-1" or "99999999999", which can still throw here.
-            mySqlConnectionStringBuilder.Port = Conversions.ToUInteger(SqlPortTextBox.Text);
+            try
+            {
+                mySqlConnectionStringBuilder.Port = Conversions.ToUInteger(SqlPortTextBox.Text);
+            }
+            catch (Exception)
+            {
+                flag = true;
+            }
             mySqlConnectionStringBuilder.UserID = SqlUserTextBox.Text;
             mySqlConnectionStringBuilder.Password = SqlPasswordTextBox.Text;
             mySqlConnectionStringBuilder.CharacterSet = StringTable.qI();
@@ -839,7 +848,10 @@ namespace Reports2
             mySqlConnection.ConnectionString = mySqlConnectionStringBuilder.GetConnectionString(true);
             try
             {
-                mySqlConnection.Open();
+                if (!flag)
+                {
+                    mySqlConnection.Open();
+                }
             }
             catch (Exception)
             {
@@ -899,7 +911,14 @@ namespace Reports2
             mySqlConnectionStringBuilder.Server = SqlServerTextBox.Text;
             // Same port conversion as in the search handler; the OK button is enabled only after
             // the same IsNumeric check, which does not rule out negative or overflowing values.
-            mySqlConnectionStringBuilder.Port = Conversions.ToUInteger(SqlPortTextBox.Text);
+            try
+            {
+                mySqlConnectionStringBuilder.Port = Conversions.ToUInteger(SqlPortTextBox.Text);
+            }
+            catch (Exception)
+            {
+                flag = true;
+            }
             mySqlConnectionStringBuilder.UserID = SqlUserTextBox.Text;
             mySqlConnectionStringBuilder.Password = SqlPasswordTextBox.Text;
             // SelectedIndex is -1 when the user typed a name rather than picking one from the
@@ -920,7 +939,10 @@ namespace Reports2
             mySqlConnection.ConnectionString = mySqlConnectionStringBuilder.GetConnectionString(true);
             try
             {
-                mySqlConnection.Open();
+                if (!flag)
+                {
+                    mySqlConnection.Open();
+                }
             }
             catch (Exception)
             {
@@ -947,7 +969,7 @@ namespace Reports2
                     // which keeps quotes, spaces and semicolons out of the concatenated text.
                     // Either way, unless the call reports exactly one affected row, the error box
                     // names the database and the dialog stays open.
-                    if (!IsPlainIdentifier(SqlDatabaseComboBox.Text) || mySqlCommand.ExecuteNonQuery() != 1)
+                    if (!IsPlainIdentifier(SqlDatabaseComboBox.Text) || ExecuteNonQueryOrZero(mySqlCommand) != 1)
                     {
                         string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.abE(), StringTable.aSk(), AppConfig.LastFileName);
                         string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.abE(), StringTable.aSL(), AppConfig.LastFileName);
@@ -966,6 +988,18 @@ namespace Reports2
         private void Button_Cancel_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
+        }
+
+        private static int ExecuteNonQueryOrZero(MySqlCommand command)
+        {
+            try
+            {
+                return command.ExecuteNonQuery();
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
         }
 
         /// <summary>
