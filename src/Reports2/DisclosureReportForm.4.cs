@@ -720,11 +720,11 @@ namespace Reports2
 
             // Remove the sheets that received no rows
             tsht = 0;
-            // Removes sheets still at the start row. If all three are empty, Excel will refuse to
-            // delete the last one.
+            // Removes sheets still at the start row. If all three are empty, the last one is kept,
+            // because Excel refuses to delete the only remaining sheet.
             do
             {
-                if (nextRow[tsht] == 6)
+                if (nextRow[tsht] == 6 && !(tsht == 2 && nextRow[0] == 6 && nextRow[1] == 6))
                 {
                     switch (tsht)
                     {
