@@ -419,6 +419,18 @@ namespace Reports2
                         // The whole table is written between BeginTransaction and
                         // CommitTransaction, so the rows are meant to land as one unit.
                         StartupChecks.ActiveStore.BeginTransaction();
+                        // The stamp is read again inside the transaction, because another user may
+                        // have saved while the confirm dialog was open.
+                        if (Operators.CompareString(StartupChecks.ActiveStore.QueryScalar(node), lastUpdateStamp, false) != 0)
+                        {
+                            StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                            var changedTitle = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveSectionKey(), StringTable.ErrorTitle(), AppConfig.LastFileName);
+                            string changedMessage = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveSectionKey(), StringTable.DataChangedMessage(), AppConfig.LastFileName);
+                            MessageBox.Show(changedMessage, changedTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                            DialogResult = DialogResult.OK;
+                            return;
+                        }
+
                         StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExRateTableName(), exRateTable);
                         StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
                         DialogResult = DialogResult.OK;
