@@ -41,6 +41,7 @@ namespace Reports2
             query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             query.Destination(StringTable.kz());
             sources = StartupChecks.ActiveStore.D(query);
+            tables = new DataTable[sources.Rows.Count];
             // With no source rows, the importer is released and the step ends before Initialize,
             // so no Emit runs and no data version is written.
             if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
@@ -344,6 +345,8 @@ namespace Reports2
             query.Alias(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()) + StringTable.amj());
             query.Destination(StringTable.kz());
             sources = StartupChecks.ActiveStore.D(query);
+            results = new DataTable[sources.Rows.Count];
+            tables = new DataTable[sources.Rows.Count];
             if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
@@ -583,6 +586,7 @@ namespace Reports2
                 int last;
                 int i;
                 last = sources.Rows.Count - 1;
+                tables = new DataTable[sources.Rows.Count];
                 for (i = 0; i <= last; i++)
                 {
                     DataTable table;
