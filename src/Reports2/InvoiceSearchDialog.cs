@@ -608,17 +608,17 @@ namespace Reports2 {
 			if (settlement.CurrencyCode().Length != 0)
 				ComboInvoiceType().Items.Add(settlement.ProjectCode());
 			string targetLabel = settlement.PrimaryTypeCode();
-			// The index is the item's position in the order added above, so it only lines up when
-			// every earlier type was non-empty and added. When the record's code matches none of
+			// The index is looked up from the label added above, so it lines up even when an
+			// earlier type was empty and skipped. When the record's code matches none of
 			// the three, nothing is selected and the fields keep their designer defaults.
 			if (Operators.CompareString(targetLabel, settlement.PrimaryType(), false) == 0) {
 				// Setting SelectedIndex raises SelectedIndexChanged, which copies that type's
 				// saved values into the record and the date and number fields.
 				ComboInvoiceType().SelectedIndex = 0;
 			} else if (Operators.CompareString(targetLabel, settlement.SecondaryType(), false) == 0) {
-				ComboInvoiceType().SelectedIndex = 1;
+				ComboInvoiceType().SelectedIndex = ComboInvoiceType().Items.IndexOf(settlement.SecondaryTypeLabel());
 			} else if (Operators.CompareString(targetLabel, settlement.CurrencyCode(), false) == 0) {
-				ComboInvoiceType().SelectedIndex = 2;
+				ComboInvoiceType().SelectedIndex = ComboInvoiceType().Items.IndexOf(settlement.ProjectCode());
 			}
 			// Focus starts on the amount, ahead of the type combo.
 			GetClientHeight().Focus();
