@@ -2471,9 +2471,13 @@ namespace Reports2
                             string accountName = textInfo.ToTitleCase(sheet.Cells[StringTable.AccountNameCell()].Value.ToString().Trim().ToLower());
                             sheet.Cells[StringTable.TitleCell()].Value = accountName + StringTable.PeriodTitleSeparator() + DateHelper.FormatDateDefault(settings.EndDate());
                             sheet.Column(ExcelCells.ColumnToIndex(StringTable.CachedString306())).Width = 45.77;
-                            // The sheet is renamed after the account name. A duplicate name in the
-                            // same workbook would make this assignment fail.
-                            sheet.Name = textInfo.ToTitleCase(sheet.Cells[StringTable.AccountNameCell()].Value.ToString().Trim().ToLower());
+                            // The sheet is renamed after the account name, unless that name is
+                            // already used by another sheet in the same workbook.
+                            string specialSheetName = textInfo.ToTitleCase(sheet.Cells[StringTable.AccountNameCell()].Value.ToString().Trim().ToLower());
+                            if (workbook.Worksheets[specialSheetName] == null)
+                            {
+                                sheet.Name = specialSheetName;
+                            }
                             sheet.PrinterSettings.Orientation = eOrientation.Portrait;
                         }
                     }
