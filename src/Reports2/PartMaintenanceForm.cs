@@ -512,6 +512,7 @@ namespace Reports2
             if (this.ScaleControlLayout().Text.Length == 0)
             {
                 this.ClearFields();
+                this.partTable.Clear();
             }
             else
             {
