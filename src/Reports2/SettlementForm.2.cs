@@ -401,7 +401,9 @@ namespace Reports2
             int I = 0;
             while (I <= checked(SettlementGrid.Rows.Count - 1))
             {
+                EventFlag = true;
                 ((ThemedCheckBoxCell)SettlementGrid.Rows[I].Cells[0]).Value = true;
+                EventFlag = false;
                 ((StyledTextCell)SettlementGrid.Rows[I].Cells[12]).NumericValue = Conversions.ToDecimal(SettlementGrid.Rows[I].Cells[10].Value);
                 RelateSettlement(I, Conversions.ToDecimal(SettlementGrid.Rows[I].Cells[11].Value));
                 I = checked(I + 1);
