@@ -1029,11 +1029,12 @@ namespace Reports2
 		}
 
 		/// <summary>
-		/// Resets the amounts to zero, reopens the date box and locks the amount boxes. Clear does
-		/// not touch iAddStatus, iEditStatus or the loaded table.
+		/// Resets the amounts to zero, empties the loaded table, reopens the date box and locks the
+		/// amount boxes. Clear does not touch iAddStatus or iEditStatus.
 		/// </summary>
 		private void Clear()
 		{
+			iDt_Kitchen_Mst.Clear();
 			NumericRawMaterial.SetValue(0m);
 			NumericWorkInProgress.SetValue(0m);
 			NumericFinishedGoods.SetValue(0m);
