@@ -1104,11 +1104,11 @@ namespace Reports2
         public new string[] WriteFileFilter(string text)
         {
             int width = 0;
-            // A line may only break right after one of these characters or after any character
+            // A line normally breaks right after one of these characters or after any character
             // above code 255, so wide characters can be split between any two of them.
             char[] breakChars = new char[] { ' ', ',', '.', '?', '!', ')' };
             int lineStart = 0;
-            int lastBreak = 0;
+            int lastBreak = -1;
             int widthAtBreak = 0;
             // Holds at most 256 lines; the array is trimmed to the number actually filled before
             // returning.
@@ -1136,6 +1136,12 @@ namespace Reports2
                 // characters 0 to 39; the width drops by 40 and counting continues at 5.
                 if (width > 44)
                 {
+                    // With no break point on the current line, the line ends before this character.
+                    if (lastBreak < lineStart)
+                    {
+                        lastBreak = index - 1;
+                        widthAtBreak = width - (Strings.AscW(character) < 255 ? 1 : 2);
+                    }
                     lines[count] = text.Substring(lineStart, lastBreak - lineStart + 1).Trim();
                     count += 1;
                     width -= widthAtBreak;
