@@ -519,18 +519,39 @@ namespace Reports2
 					// The last index is the most recent search. Reading Count here while the UI
 					// thread appends can pick up a slot added after an earlier one was queued,
 					// which is the intended "latest wins" behaviour.
-					int num = this.pendingQueries.Count - 1;
-					bool flag3 = this.pendingQueries[num] != null;
+					int num;
+					SchemaNode query;
+					lock (this.pendingQueries)
+					{
+						num = this.pendingQueries.Count - 1;
+						query = this.pendingQueries[num];
+					}
+					bool flag3 = query != null;
 					if (flag3)
 					{
+						DataTable table = null;
+						try
+						{
+							table = StartupChecks.DataAccess.D(query);
+						}
+						catch (Exception)
+						{
+							table = null;
+						}
 						// The result slot is written before the query slot is cleared, so once the
 						// query slot reads null its result is already in place for
 						// ProgressChanged.
-						this.queryResults[num] = StartupChecks.DataAccess.D(this.pendingQueries[num]);
-						this.pendingQueries[num] = null;
+						lock (this.pendingQueries)
+						{
+							this.queryResults[num] = table;
+							this.pendingQueries[num] = null;
+						}
 						// The slot index travels as the progress value, not as a percentage, so
 						// ProgressChanged can tell which search finished.
-						backgroundWorker.ReportProgress(num);
+						if (table != null)
+						{
+							backgroundWorker.ReportProgress(num);
+						}
 					}
 				}
 			}
@@ -857,9 +878,12 @@ namespace Reports2
 		{
 			// The result and display slots must exist before the query is appended, because the
 			// worker indexes queryResults by the query's index as soon as it sees it.
-			this.queryResults.Add(null);
-			this.displayTables.Add(null);
-			this.pendingQueries.Add(this.BuildQuery());
+			lock (this.pendingQueries)
+			{
+				this.queryResults.Add(null);
+				this.displayTables.Add(null);
+				this.pendingQueries.Add(this.BuildQuery());
+			}
 			this.SearchBox().Focus();
 		}
 
