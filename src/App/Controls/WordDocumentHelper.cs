@@ -309,9 +309,17 @@ namespace App.Controls
          rightBorder.Val = BorderValues.None;
          borders.Append(rightBorder);
          cellProperties.Append(borders);
-         // A new properties element is appended after the cell's content, even if the cell already
-         // has one.
-         cell.Append(cellProperties);
+         // The borders go into the cell's existing properties when there are any; otherwise the
+         // new properties are placed first in the cell.
+         if (cell.TableCellProperties == null)
+         {
+            cell.PrependChild(cellProperties);
+         }
+         else
+         {
+            borders.Remove();
+            cell.TableCellProperties.TableCellBorders = borders;
+         }
 
          paragraph = cell.Elements<Paragraph>().ElementAt(0);
          Run run = paragraph.Elements<Run>().ElementAt(0);
