@@ -339,7 +339,7 @@ namespace App.Controls
                 {
                     if (Operators.CompareString(fileFilter, StringTable.CachedString280(), false) != 0)
                     {
-                        if ((fileFilter + StringTable.CachedString271()).ToUpper().IndexOf(Path.GetExtension(files[i]).ToUpper() + StringTable.CachedString271()) >= 0)
+                        if (Path.GetExtension(files[i]).Length > 0 && (fileFilter + StringTable.CachedString271()).ToUpper().IndexOf(Path.GetExtension(files[i]).ToUpper() + StringTable.CachedString271()) >= 0)
                         {
                             matched = true;
                             break;
