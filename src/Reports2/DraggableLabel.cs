@@ -150,11 +150,11 @@ namespace Reports2
                 string k;
                 // Caption source depends on AppConfig.LastFileName, falling back to LineOne when
                 // the chosen text is blank.
-                if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(AppConfig.LastFileName, StringTable.CachedString290(), false) == 0 && d.FullText.Trim().Length != 0)
+                if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(AppConfig.LastFileName, StringTable.CachedString290(), false) == 0 && d.FullText != null && d.FullText.Trim().Length != 0)
                 {
                     k = d.FullText;
                 }
-                else if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(AppConfig.LastFileName, StringTable.CachedString291(), false) == 0 && d.LineTwo.Trim().Length != 0)
+                else if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(AppConfig.LastFileName, StringTable.CachedString291(), false) == 0 && d.LineTwo != null && d.LineTwo.Trim().Length != 0)
                 {
                     k = d.LineTwo;
                 }
@@ -224,11 +224,11 @@ namespace Reports2
                 // show the untruncated caption.
                 if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(m, StringTable.GetTruncationSuffix(), false) == 0)
                 {
-                    if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(AppConfig.LastFileName, StringTable.CachedString290(), false) == 0 && d.FullText.Trim().Length != 0)
+                    if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(AppConfig.LastFileName, StringTable.CachedString290(), false) == 0 && d.FullText != null && d.FullText.Trim().Length != 0)
                     {
                         SetHintText(d.FullText);
                     }
-                    else if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(AppConfig.LastFileName, StringTable.CachedString291(), false) == 0 && d.LineTwo.Trim().Length != 0)
+                    else if (global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(AppConfig.LastFileName, StringTable.CachedString291(), false) == 0 && d.LineTwo != null && d.LineTwo.Trim().Length != 0)
                     {
                         SetHintText(d.LineTwo);
                     }
