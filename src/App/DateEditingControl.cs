@@ -199,13 +199,21 @@ namespace App
 		protected override void OnLeave(EventArgs e)
 		{
 			// Clamps the year to 1900-2499 and the month to 1-12, then clamps the day to that
-			// month's length. A day of 0 is not raised here.
+			// month's length. A day of 0 is raised to 1, and a part that is not a number gives
+			// today's date.
 			if (this.CurrentColumn.ShowHint && this.Text.Trim().Length == 0)
 			{
 				base.OnLeave(e);
 				return;
 			}
 			string text = this.Text.Replace(Localization.StringTable.CachedString254(), Localization.StringTable.GetText4());
+			int parsed;
+			if (!int.TryParse(text.Substring(4, 4), out parsed) || !int.TryParse(text.Substring(2, 2), out parsed) || !int.TryParse(text.Substring(0, 2), out parsed))
+			{
+				this.Text = DateAndTime.Today.ToString(Localization.StringTable.CachedString255()) + Localization.StringTable.CachedString254() + DateAndTime.Today.ToString(Localization.StringTable.CachedString256()) + Localization.StringTable.CachedString254() + DateAndTime.Today.ToString(Localization.StringTable.CachedString257());
+				base.OnLeave(e);
+				return;
+			}
 			int year = Conversions.ToInteger(text.Substring(4, 4));
 			if (year < 1900)
 			{
@@ -250,6 +258,10 @@ namespace App
 			if (day > daysInMonth)
 			{
 				day = daysInMonth;
+			}
+			if (day < 1)
+			{
+				day = 1;
 			}
 			this.Text = Conversions.ToString(checked(100 + day)).Substring(1) + Localization.StringTable.CachedString254() + Conversions.ToString(checked(100 + month)).Substring(1) + Localization.StringTable.CachedString254() + Conversions.ToString(year);
 			base.OnLeave(e);
