@@ -158,6 +158,30 @@ namespace Accounting.Tests
         }
 
         [Fact]
+        public void DateTextBoxLeaveRefillsADateWithoutYearAndRaisesDayZero()
+        {
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var box = new DateTextBox { FillMode = DateTextBox.DatePreset.Custom, PresetText = "20240101" };
+                var next = new System.Windows.Forms.TextBox();
+                form.Controls.Add(box);
+                form.Controls.Add(next);
+                form.Show();
+                string sep = StringTable.CachedString254();
+                // The separators are hidden strings, so the digits are given as OnLeave sees them
+                // once the separators are taken out.
+                form.ActiveControl = box;
+                box.Text = "1205    "; // day and month typed, year left blank
+                form.ActiveControl = next;
+                Assert.Equal("01" + sep + "01" + sep + "2024", box.Text); // refilled from the preset
+                form.ActiveControl = box;
+                box.Text = "00052024";
+                form.ActiveControl = next;
+                Assert.Equal("01" + sep + "05" + sep + "2024", box.Text);
+            }
+        }
+
+        [Fact]
         public void NumericTextBoxRoundsItsValueAndReadsNonNumbersAsZero()
         {
             var box = new NumericTextBox();
