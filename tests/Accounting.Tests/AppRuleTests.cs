@@ -194,6 +194,34 @@ namespace Accounting.Tests
             Assert.Equal(0m, box.GetValue());
         }
 
+        [Fact]
+        public void NumericTextBoxBackspaceDeletesAndALoneSeparatorLeavesBlank()
+        {
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var box = new NumericTextBox();
+                var next = new System.Windows.Forms.TextBox();
+                form.Controls.Add(box);
+                form.Controls.Add(next);
+                form.Show();
+                form.ActiveControl = box;
+                box.Text = "123";
+                box.SelectionStart = 3;
+                TypeKey(box, '\b');
+                Assert.Equal("12", box.Text);
+                box.Text = "";
+                TypeKey(box, '.'); // only the decimal separator
+                form.ActiveControl = next;
+                Assert.Equal(StringTable.GetText4(), box.Text);
+            }
+        }
+
+        private static void TypeKey(System.Windows.Forms.Control control, char key)
+        {
+            var message = System.Windows.Forms.Message.Create(control.Handle, 0x102 /* WM_CHAR */, (IntPtr)key, IntPtr.Zero);
+            control.WindowTarget.OnMessage(ref message);
+        }
+
         private static DataTable Accounts()
         {
             var t = new DataTable();
