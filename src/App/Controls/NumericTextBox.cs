@@ -503,6 +503,7 @@ namespace App.Controls
 							}
 							else
 							{
+								int selectionStart = this.SelectionStart;
 								bool flag8 = this.SelectionStart + this.SelectionLength == base.Text.Length;
 								if (flag8)
 								{
@@ -512,6 +513,7 @@ namespace App.Controls
 								{
 									base.Text = base.Text.Substring(0, this.SelectionStart) + base.Text.Substring(this.SelectionStart + this.SelectionLength);
 								}
+								this.SelectionStart = selectionStart;
 							}
 						}
 					}
