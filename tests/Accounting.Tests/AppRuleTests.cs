@@ -182,6 +182,54 @@ namespace Accounting.Tests
         }
 
         [Fact]
+        public void DateEditingControlLeavesABlankHintCellBlank()
+        {
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var grid = new System.Windows.Forms.DataGridView();
+                grid.Columns.Add(new StyledTextColumn { ShowHint = true });
+                grid.Rows.Add();
+                var box = new DateEditingControl { EditingControlDataGridView = grid };
+                var other = new System.Windows.Forms.TextBox { Top = 200 };
+                grid.Controls.Add(box);
+                form.Controls.Add(grid);
+                form.Controls.Add(other);
+                form.Show();
+                grid.CurrentCell = grid[0, 0];
+                foreach (string blank in new[] { "", new string(' ', 10) }) // empty, and blanked by Delete
+                {
+                    box.Text = blank;
+                    box.Focus();
+                    other.Focus();
+                    Assert.Equal(blank, box.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void GridColumnsShowTheBackColourOfTheSelectedPair()
+        {
+            // Set as the designers do: the normal pair selected, then both back colours.
+            Color white = Color.FromArgb(255, 255, 255), yellow = Color.FromArgb(255, 255, 208);
+            var text = new StyledTextColumn2 { UseSystemColors = true, NormalBackColor = white, HighlightBackColor = yellow };
+            var check = new ThemedCheckBoxColumn { UseDefaultColors = true, WindowBackColor = white, AlternateBackColor = yellow };
+            var combo = new ThemedComboBoxColumn { UseDefaultColors = true, WindowBackColor = white, AlternateBackColor = yellow };
+            Func<Color[]> backs = () => new[] { text.DefaultCellStyle.BackColor, check.DefaultCellStyle.BackColor, combo.DefaultCellStyle.BackColor };
+            Assert.Equal(new[] { white, white, white }, backs());
+            text.ResetColors();
+            check.ResetColors();
+            combo.ResetColors();
+            Assert.Equal(new[] { SystemColors.Window, SystemColors.Window, SystemColors.Window }, backs());
+            text.UseSystemColors = false;
+            check.UseDefaultColors = false;
+            combo.UseDefaultColors = false;
+            text.ResetColors();
+            check.ResetColors();
+            combo.ResetColors();
+            Assert.Equal(new[] { yellow, yellow, yellow }, backs());
+        }
+
+        [Fact]
         public void NumericTextBoxRoundsItsValueAndReadsNonNumbersAsZero()
         {
             var box = new NumericTextBox();
