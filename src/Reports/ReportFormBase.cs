@@ -1887,8 +1887,8 @@ namespace Reports
 				worker.ReportProgress(50);
 			}
 			string statusFilter = options.StatusFilter;
-			// The template follows the chosen language. A language matching neither value leaves
-			// fileName null, and Open is then called with null.
+			// The template follows the chosen language. A language matching neither value uses
+			// the first template.
 			if (Operators.CompareString(statusFilter, StringTable.CachedString320(), false) == 0)
 			{
 				fileName = Utilities.SaveBytesToFile(AppResources.GetBytes21(), StringTable.LoadString607(), null);
@@ -1896,6 +1896,10 @@ namespace Reports
 			else if (Operators.CompareString(statusFilter, StringTable.CachedString290(), false) == 0)
 			{
 				fileName = Utilities.SaveBytesToFile(AppResources.GetBytes22(), StringTable.LoadString607(), null);
+			}
+			else
+			{
+				fileName = Utilities.SaveBytesToFile(AppResources.GetBytes21(), StringTable.LoadString607(), null);
 			}
 			Excel.Workbook workbook = app.Workbooks.Open(fileName, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
 			((Excel._Workbook)workbook).Activate();
