@@ -1559,12 +1559,14 @@ namespace Reports
 			
 			// 템플릿 파일을 불러온다
 			string language = s_Arguments.Language;
-			// Only these two language codes select a template. For any other language strFilePath
-			// stays null and Workbooks.Open below has no file to open.
+			// These two language codes select their own template; any other language uses the
+			// first one.
 			if (Operators.CompareString(language, StringTable.CachedString320(), false) == 0) {
 				strFilePath = Utilities.SaveBytesToFile(AppResources.GetBytes23(), StringTable.LoadString607(), null);
 			} else if (Operators.CompareString(language, StringTable.CachedString290(), false) == 0) {
 				strFilePath = Utilities.SaveBytesToFile(AppResources.GetBytes24(), StringTable.LoadString607(), null);
+			} else {
+				strFilePath = Utilities.SaveBytesToFile(AppResources.GetBytes23(), StringTable.LoadString607(), null);
 			}
 			
 			Excel.Workbook workbookTargetSheet = appObject.Workbooks.Open(strFilePath);
