@@ -1117,13 +1117,17 @@ namespace Reports
 						excel.Visible = true;
 					}
 					string language = options.Language();
-					// Only two language values pick a template; any other value leaves
-					// workbookPath null before Workbooks.Open.
+					// Two language values pick their own template; any other value uses the
+					// first one.
 					if (Operators.CompareString(language, StringTable.CachedString320(), false) != 0)
 					{
 						if (Operators.CompareString(language, StringTable.CachedString290(), false) == 0)
 						{
 							workbookPath = Utilities.SaveBytesToFile(AppResources.GetBytes28(), StringTable.LoadString607(), null);
+						}
+						else
+						{
+							workbookPath = Utilities.SaveBytesToFile(AppResources.GetBytes27(), StringTable.LoadString607(), null);
 						}
 					}
 					else
