@@ -1733,8 +1733,8 @@ namespace Reports2
                         // The previous file path is passed along to SaveBytesToFile when a second
                         // or later workbook is created.
                         string previous = workbookCount == 0 ? null : files[workbookCount - 1];
-                        // Only two language values pick a template here. For any other language
-                        // the files slot stays unset and the Open call below receives no path.
+                        // Two language values pick their own template here; any other language
+                        // uses the first one.
                         if (Operators.CompareString(language, StringTable.CachedString320(), false) == 0)
                         {
                             files[workbookCount] = Utilities.SaveBytesToFile(AppResources.GetBytes40(), StringTable.LoadString607(), previous);
@@ -1742,6 +1742,10 @@ namespace Reports2
                         else if (Operators.CompareString(language, StringTable.CachedString290(), false) == 0)
                         {
                             files[workbookCount] = Utilities.SaveBytesToFile(AppResources.GetBytes42(), StringTable.LoadString607(), previous);
+                        }
+                        else
+                        {
+                            files[workbookCount] = Utilities.SaveBytesToFile(AppResources.GetBytes40(), StringTable.LoadString607(), previous);
                         }
                         workbooks[workbookCount] = excel.Workbooks.Open(files[workbookCount]);
                         ((Excel._Workbook)workbooks[workbookCount]).Activate();
