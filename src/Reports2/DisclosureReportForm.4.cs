@@ -124,8 +124,8 @@ namespace Reports2
                 while (r <= 10);
             }
 
-            // The template depends on the mode. When the mode matches neither value, _str stays
-            // null and the Open call below fails.
+            // The template depends on the mode. When the mode matches neither value, the first
+            // template is used.
             if (Operators.CompareString(que.Mode(), StringTable.CachedString320(), false) == 0)
             {
                 _str = Utilities.SaveBytesToFile(AppResources.GetBytes51(), StringTable.LoadString607(), null);
@@ -133,6 +133,10 @@ namespace Reports2
             else if (Operators.CompareString(que.Mode(), StringTable.CachedString290(), false) == 0)
             {
                 _str = Utilities.SaveBytesToFile(AppResources.GetBytes53(), StringTable.LoadString607(), null);
+            }
+            else
+            {
+                _str = Utilities.SaveBytesToFile(AppResources.GetBytes51(), StringTable.LoadString607(), null);
             }
 
             Microsoft.Office.Interop.Excel.Workbook _wb = objExcApp.Workbooks.Open(_str, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
