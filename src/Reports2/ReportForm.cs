@@ -1343,8 +1343,8 @@ namespace Reports2
                 Worker.ReportProgress(50);
             }
             string Language = info.Language;
-            // Only the two languages checked here get a template. For any other language FilePath
-            // stays null and Workbooks.Open fails.
+            // The two languages checked here get their own template; any other language uses the
+            // first one.
             if (Operators.CompareString(Language, StringTable.CachedString320(), false) == 0)
             {
                 FilePath = Utilities.SaveBytesToFile(AppResources.GetBytes54(), StringTable.LoadString607(), null);
@@ -1352,6 +1352,10 @@ namespace Reports2
             else if (Operators.CompareString(Language, StringTable.CachedString290(), false) == 0)
             {
                 FilePath = Utilities.SaveBytesToFile(AppResources.GetBytes56(), StringTable.LoadString607(), null);
+            }
+            else
+            {
+                FilePath = Utilities.SaveBytesToFile(AppResources.GetBytes54(), StringTable.LoadString607(), null);
             }
             Excel.Workbook Workbook = ExcelApp.Workbooks.Open(FilePath);
             ((Excel._Workbook)Workbook).Activate();
