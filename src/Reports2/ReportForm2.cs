@@ -620,6 +620,10 @@ namespace Reports2
             {
                 filePath = Utilities.SaveBytesToFile(AppResources.GetBytes59(), StringTable.LoadString607(), null);
             }
+            else
+            {
+                filePath = Utilities.SaveBytesToFile(AppResources.GetBytes57(), StringTable.LoadString607(), null);
+            }
 
             Excel.Workbook workbook = excel.Workbooks.Open(filePath);
             ((Excel._Workbook)workbook).Activate();
