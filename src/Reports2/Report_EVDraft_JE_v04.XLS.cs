@@ -2110,8 +2110,8 @@ namespace Reports2
                 Expr3.ReportProgress(50);
             }
 
-            // Only two language codes get a template in this exporter. For any other language SPT
-            // stays null, and Workbooks.Open fails.
+            // Two language codes get their own template in this exporter; any other language uses
+            // the first one.
             if (Operators.CompareString(PR.LanguageCode, StringTable.CachedString320(), false) == 0)
             {
                 SPT = Utilities.SaveBytesToFile(AppResources.GetBytes34(), StringTable.LoadString607(), null);
@@ -2119,6 +2119,10 @@ namespace Reports2
             else if (Operators.CompareString(PR.LanguageCode, StringTable.CachedString290(), false) == 0)
             {
                 SPT = Utilities.SaveBytesToFile(AppResources.GetBytes36(), StringTable.LoadString607(), null);
+            }
+            else
+            {
+                SPT = Utilities.SaveBytesToFile(AppResources.GetBytes34(), StringTable.LoadString607(), null);
             }
 
 
