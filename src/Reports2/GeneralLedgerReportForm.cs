@@ -1802,6 +1802,10 @@ namespace Reports2
             {
                 strReportFilePath = Utilities.SaveBytesToFile(AppResources.GetBytes39(), StringTable.LoadString607(), null);
             }
+            else
+            {
+                strReportFilePath = Utilities.SaveBytesToFile(AppResources.GetBytes37(), StringTable.LoadString607(), null);
+            }
 
             Excel.Workbook wbReportFile = xlaExcel.Workbooks.Open(strReportFilePath);
             ((Excel._Workbook)wbReportFile).Activate();
@@ -2416,7 +2420,7 @@ namespace Reports2
                 strCompositions[LoopCounter] = StringTable.GetText4();
             }
 
-            // Unlike the interop version, this falls back to the GetBytes37 template for any other
+            // Like the interop version, this falls back to the GetBytes37 template for any other
             // language.
             if (Matches(typExecuteArguments.GetLanguage(), StringTable.CachedString290()))
             {
