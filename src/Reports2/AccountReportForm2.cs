@@ -1455,8 +1455,8 @@ public class AccountReportForm2 : FileDropControl
 			worker.ReportProgress(50);
 		}
 		string outputFormat = request.OutputFormat();
-		// The template depends on the output format. A format that matches neither value leaves
-		// filePath null, so Open receives null.
+		// The template depends on the output format. A format that matches neither value uses
+		// the first template.
 		if (Operators.CompareString(outputFormat, StringTable.CachedString320(), false) == 0)
 		{
 			filePath = Utilities.SaveBytesToFile(AppResources.GetBytes48(), StringTable.LoadString607(), null);
@@ -1464,6 +1464,10 @@ public class AccountReportForm2 : FileDropControl
 		else if (Operators.CompareString(outputFormat, StringTable.CachedString290(), false) == 0)
 		{
 			filePath = Utilities.SaveBytesToFile(AppResources.GetBytes50(), StringTable.LoadString607(), null);
+		}
+		else
+		{
+			filePath = Utilities.SaveBytesToFile(AppResources.GetBytes48(), StringTable.LoadString607(), null);
 		}
 		Excel.Workbook workbook = excel.Workbooks.Open(filePath);
 		((Excel._Workbook)workbook).Activate();
@@ -1656,8 +1660,7 @@ public class AccountReportForm2 : FileDropControl
 			return false;
 		}
 		string outputFormat = request.OutputFormat();
-		// Unknown formats fall back to the default template here, unlike the Interop path, which
-		// leaves the path unset.
+		// Unknown formats fall back to the default template here, as on the Interop path.
 		if (Operators.CompareString(outputFormat, StringTable.CachedString291(), false) == 0)
 		{
 			filePath = Utilities.SaveBytesToFile(AppResources.GetBytes49(), StringTable.LoadString609(), null);
