@@ -36,11 +36,10 @@ namespace Reports2
             if (cancelled == true)
             {
                 dialog.Close();
+                return;
             }
 
-            // The dialog is not stopped on cancel: the type and number boxes are overwritten with
-            // whatever the dialog returns even after Cancel, and Close is called a second time
-            // below.
+            // On Cancel nothing is copied or reloaded.
             GetFirstTextBox().Text = dialog.GetVoucherType();
             GetSecondTextBox().Text = dialog.GetVoucherNo();
             dialog.Close();
@@ -82,8 +81,7 @@ namespace Reports2
                     branchCode = Localization.StringTable.aPF();
                 }
 
-                // A voucher number shorter than three characters, such as the empty one a
-                // cancelled dialog can return, skips the prefix check. The
+                // A voucher number shorter than three characters skips the prefix check. The
                 // comparison is ordinal and case-sensitive because the last argument to
                 // CompareString is false.
                 bool prefixMismatch = GetSecondTextBox().Text.Length >= 3 && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(branchCode, GetSecondTextBox().Text.Substring(0, 3), false) != 0;
@@ -126,9 +124,8 @@ namespace Reports2
                 }
             }
 
-            // Reached whether the voucher dialog was cancelled or not, and whether or not a
-            // mismatch mail was sent, so the record is reloaded from the voucher number now shown
-            // in the second box.
+            // Reached whether or not a mismatch mail was sent, so the record is reloaded from the
+            // voucher number now shown in the second box.
             this.LoadRecord(false);
         }
 
