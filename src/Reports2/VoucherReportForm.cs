@@ -1191,7 +1191,7 @@ namespace Reports2
             int lCount = 0;
             char[] lSeparators = new char[] { ' ', ',', '.', '?', '!', ')' };
             int i = 0;
-            int lSplitPoint = 0;
+            int lSplitPoint = -1;
             int lPointCnt = 0;
             string[] lArr = new string[256];
             int num = 0;
@@ -1221,10 +1221,15 @@ namespace Reports2
                         }
                         // On overflow, the text is cut at the last recorded split point. The width
                         // already used up to that point is subtracted, so the carried tail keeps
-                        // its width. If no split point was seen since the last cut, the Substring
-                        // length can be zero.
+                        // its width. If no split point was seen since the last cut, the line is
+                        // cut just before the current character.
                         if (lCount > 40)
                         {
+                            if (lSplitPoint < i)
+                            {
+                                lSplitPoint = lTextPoint - 1;
+                                lPointCnt = lCount - (Strings.AscW(LineText) < 255 ? 1 : 2);
+                            }
                             lArr[num] = Text.Substring(i, lSplitPoint - i + 1).Trim();
                             num++;
                             lCount -= lPointCnt;
