@@ -298,20 +298,39 @@ namespace Reports
                 {
                     continue;
                 }
-                int index = this.pendingQueries.Count - 1;
+                int index;
+                SchemaNode query;
+                lock (this.pendingQueries)
+                {
+                    index = this.pendingQueries.Count - 1;
+                    query = this.pendingQueries[index];
+                }
                 // A null entry means the newest query has already been run, so the loop waits for
                 // another search to be queued.
-                if (this.pendingQueries[index] == null)
+                if (query == null)
                 {
                     continue;
                 }
+                DataTable table = null;
+                Exception error = null;
+                try
+                {
+                    table = StartupChecks.ActiveStore.ExecuteQuery(query);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
                 // The result goes into the slot with the same index as the query. This relies on
                 // QueueSearch growing all three lists together.
-                this.results[index] = StartupChecks.ActiveStore.ExecuteQuery(this.pendingQueries[index]);
-                this.pendingQueries[index] = null;
+                lock (this.pendingQueries)
+                {
+                    this.results[index] = table;
+                    this.pendingQueries[index] = null;
+                }
                 // The index travels as the progress value, which lets the UI thread find the
                 // matching result slot.
-                worker.ReportProgress(index);
+                worker.ReportProgress(index, error);
             }
         }
 
@@ -327,6 +346,11 @@ namespace Reports
             // unchanged.
             if (((BackgroundWorker)sender).CancellationPending)
             {
+                return;
+            }
+            if (e.UserState is Exception)
+            {
+                MessageBox.Show(this, ((Exception)e.UserState).Message);
                 return;
             }
             if (index == this.pendingQueries.Count - 1)
@@ -597,9 +621,13 @@ namespace Reports
         /// </summary>
         private void QueueSearch()
         {
-            this.results.Add(null);
-            this.displayTables.Add(null);
-            this.pendingQueries.Add(this.BuildQuery());
+            SchemaNode query = this.BuildQuery();
+            lock (this.pendingQueries)
+            {
+                this.results.Add(null);
+                this.displayTables.Add(null);
+                this.pendingQueries.Add(query);
+            }
             // Focus returns to the keyword box, so typing can continue after a button or header
             // click.
             this.KeywordBox.Focus();
