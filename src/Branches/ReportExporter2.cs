@@ -72,6 +72,7 @@ namespace Branches {
 				writer.Close();
 			}
 			reader.Close();
+			connection.Close();
 			MessageBox.Show(Localization.StringTable.ExportDoneMessage(), Localization.StringTable.ExportDoneTitle(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 		}
 
