@@ -145,6 +145,16 @@ namespace Accounting.Tests
             Assert.True(Shown(b.Panel_BranchList));
         }
 
+        [Fact]
+        public void VoucherReportsCutALongCodeInADescriptionAtTheLineWidth()
+        {
+            string text = "Paid ref " + new string('X', 50);
+            var b = Open(p => new Branches.VoucherReportForm(p, S.CachedString1427()));
+            Assert.Equal(new[] { "Paid ref", new string('X', 46), new string('X', 4) }, b.DividDescription(text));
+            var r = Open(p => new Reports2.VoucherReportForm(p, S.CachedString1427()));
+            Assert.Equal(new[] { "Paid ref", new string('X', 40), new string('X', 10) }, r.SeparationMultiUnicodeString(text));
+        }
+
         // ---- Ledgers and reports: the branch list and the rows that close up without it ----
 
         [Theory]
