@@ -194,6 +194,16 @@ namespace Accounting.Tests
         }
 
         [Fact]
+        public void CommitWithNoOpenBatchReturnsNothing()
+        {
+            Assert.Null(store.Commit("x"));
+            string d = Open();
+            store.BeginTransaction();
+            store.Prepare();
+            Assert.Null(store.Commit(d));
+        }
+
+        [Fact]
         public void ClosingTheStoreDropsTheOpenBatchAndTheNextStatementReconnects()
         {
             string d = Open();
