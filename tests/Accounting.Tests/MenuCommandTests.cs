@@ -254,6 +254,17 @@ namespace Accounting.Tests
         }
 
         [Fact]
+        public void TableExports_ARejectedLoginFailsWithTheLoginError()
+        {
+            // GMaster, MainMenu, SubMenu and Translate tables open their own connection.
+            Translator.ServerHost = "127.0.0.1"; Translator.UserName = "accounting"; Translator.UserPassword = "wrong"; Translator.CharacterSet = "utf8";
+            Assert.Throws<MySql.Data.MySqlClient.MySqlException>(() => SettingsTextExporter.ExportSettingsFile());
+            Assert.Throws<MySql.Data.MySqlClient.MySqlException>(() => Branches.ReportExporter.ExportPrimaryReport());
+            Assert.Throws<MySql.Data.MySqlClient.MySqlException>(() => Branches.ReportExporter.ExportSecondaryReport());
+            Assert.Throws<MySql.Data.MySqlClient.MySqlException>(() => ReportExporter2.ExportRecords());
+        }
+
+        [Fact]
         public void PasswordEncrypt_EncryptsUserAndPasswordOnlyWhenBothGiven()
         {
             WithKey(() =>
