@@ -147,9 +147,9 @@ namespace Reports2
         else
         {
           this.HeaderTable.Rows[0][StringTable.CachedString227()] = (object) this.GetBranchCodeBox().Text;
-          // The name is taken from the Vi column only when the language check passes and the VI
+          // The name is taken from the Vi column only when the language check passes and the Vi
           // column is not blank; otherwise the VI column is used.
-          if (Translator.IsSupportedLanguage(StringTable.GetText4()) && dataTable.Rows[0][StringTable.VI()].ToString().Trim().Length != 0)
+          if (Translator.IsSupportedLanguage(StringTable.GetText4()) && dataTable.Rows[0][StringTable.Vi()].ToString().Trim().Length != 0)
             this.GetBranchNameBox().Text = dataTable.Rows[0][StringTable.Vi()].ToString();
           else
             this.GetBranchNameBox().Text = dataTable.Rows[0][StringTable.VI()].ToString();
