@@ -1734,11 +1734,11 @@ namespace Reports
 
             sheetIndex = 0;
             // Deletes every sheet that got no data rows, selecting it first because Delete acts on
-            // the window's selected sheets. If all three were empty this would try to remove every
-            // sheet, which Excel refuses.
+            // the window's selected sheets. If all three are empty the last one is kept, because
+            // Excel refuses to remove every sheet.
             do
             {
-                if (rows[sheetIndex] == 5)
+                if (rows[sheetIndex] == 5 && !(sheetIndex == 2 && rows[0] == 5 && rows[1] == 5))
                 {
                     switch (sheetIndex)
                     {
