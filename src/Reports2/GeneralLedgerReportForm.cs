@@ -2266,8 +2266,9 @@ namespace Reports2
             for (int LoopCounter = 0; LoopCounter <= 2; LoopCounter++)
             {
                 // Nothing was written to this sheet, so it is deleted. Deletion goes through the
-                // active window's selection, which is why the sheet is selected first.
-                if (lngCopyFromExcelStartPoint[LoopCounter] == 6)
+                // active window's selection, which is why the sheet is selected first. If all three
+                // are empty the last one is kept, because Excel refuses to delete every sheet.
+                if (lngCopyFromExcelStartPoint[LoopCounter] == 6 && !(LoopCounter == ManufacturingIndex && lngCopyFromExcelStartPoint[BalanceSheetIndex] == 6 && lngCopyFromExcelStartPoint[ProfitAndLossIndex] == 6))
                 {
                     switch (LoopCounter)
                     {
