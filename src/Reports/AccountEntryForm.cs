@@ -1557,9 +1557,9 @@ namespace Reports
 				msg = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.MessageKeySuffix(), StringTable.GetLiteral5268(), AppConfig.LastFileName);
 				MessageBox.Show(msg, caption, MessageBoxButtons.OK, mbi, MessageBoxDefaultButton.Button1);
 			} else {
-				// This is a case-insensitive comparison after ToLower, with no Trim, against the
-				// reserved prefix.
-				object having1 = global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(PrefixTextBox.get_Text().ToLower(), StringTable.ReservedPrefix(), false) == 0;
+				// This is a case-insensitive comparison after Trim and ToLower, the value SaveData
+				// stores, against the reserved prefix.
+				object having1 = global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(PrefixTextBox.get_Text().Trim().ToLower(), StringTable.ReservedPrefix(), false) == 0;
 				if ((bool)having1) {
 					MessageBoxIcon mbi = MessageBoxIcon.Hand;
 					string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.MessageKeySuffix(), StringTable.ErrorCaptionKey(), AppConfig.LastFileName);
