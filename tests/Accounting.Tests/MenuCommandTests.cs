@@ -361,6 +361,24 @@ namespace Accounting.Tests
         }
 
         [Fact]
+        public void DatabaseSettings_OkTakesANewDatabaseNameTypedIntoTheList()
+        {
+            using (var form = new DatabaseSettingsForm())
+            {
+                form.SqlServerTextBox.Text = "127.0.0.1";
+                form.SqlPortTextBox.Text = "3306";
+                form.SqlUserTextBox.Text = "accounting";
+                form.SqlPasswordTextBox.Text = "accounting";
+                Assert.True(form.SearchDatabaseButton.Enabled);
+                Assert.False(form.OkButton.Enabled);
+                // A search enables the list even when it lists no database, so that a new name can be typed.
+                form.SqlDatabaseComboBox.Enabled = true;
+                form.SqlDatabaseComboBox.Text = "newbooks";
+                Assert.True(form.OkButton.Enabled);
+            }
+        }
+
+        [Fact]
         public void QuickMenu_LoadLinesUpButtonsAndShowsHintWhenNoItemIsStored()
         {
             using (var bar = new ShortcutBar())
