@@ -419,7 +419,9 @@ namespace Reports2
             int I = 0;
             while (I <= checked(SettlementGrid.Rows.Count - 1))
             {
+                EventFlag = true;
                 ((ThemedCheckBoxCell)SettlementGrid.Rows[I].Cells[0]).Value = false;
+                EventFlag = false;
                 ((StyledTextCell)SettlementGrid.Rows[I].Cells[12]).NumericValue = 0m;
                 RelateSettlement(I, 0m);
                 I = checked(I + 1);
