@@ -1909,6 +1909,7 @@ namespace Reports
                 //Reset display
 
                 ClearFields();
+                staffTable.Clear();
             }
             else
             {
