@@ -3854,6 +3854,7 @@ namespace Branches
             if (AcctCodeTextBox.Text.Trim().Length == 0)
             {
                 ClearForm();
+                _detailTable.Clear();
                 return;
             }
 
