@@ -1233,6 +1233,7 @@ namespace Branches
             if (BranchTextBox().Text.Length == 0)
             {
                 ClearFields();
+                branchTable.Clear();
             }
             else if (branchTable.Rows.Count == 1 && BranchTextBox().Text == branchTable.Rows[0][StringTable.CachedString227()].ToString())
             {
