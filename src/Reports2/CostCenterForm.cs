@@ -960,6 +960,7 @@ namespace Reports2 {
         private void TextBox_CostCenter_Validating_TransaccionModificar(object sender, CancelEventArgs e) {
             if (TextBox_CostCenter.Text.Length == 0) {
                 Limpiar_Campos();
+                _Table.Clear();
                 return;
             }
             // The lookup is skipped when the box still shows the loaded record, so tabbing through
