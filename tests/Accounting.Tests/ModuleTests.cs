@@ -134,6 +134,16 @@ namespace Accounting.Tests
         }
 
         [Fact]
+        public void RemarksWithoutABreakPointWrapAtTheLineWidth()
+        {
+            string run = new string('7', 100);
+            var print = Open(p => new Reports2.VoucherPrintForm(p, FormMode.Print));
+            Assert.Equal(new[] { run.Substring(0, 44), run.Substring(44, 44), run.Substring(88) }, print.WriteFileFilter(run));
+            var report = Open(p => new Reports2.VoucherReportForm(p, S.CachedString1427()));
+            Assert.Equal(new[] { run.Substring(0, 40), run.Substring(40, 40), run.Substring(80) }, report.SeparationMultiUnicodeString(run));
+        }
+
+        [Fact]
         public void BranchVoucherReportHidesTheVoucherNumbersAndShowsBranches()
         {
             var v = Open(p => new Branches.VoucherReportForm(p, S.CachedString1427()));
