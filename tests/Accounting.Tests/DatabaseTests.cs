@@ -171,6 +171,33 @@ namespace Accounting.Tests
         }
 
         [Fact]
+        public void VoucherSearchKeepsItsWorkerAfterTheStoreRefusesASearch()
+        {
+            // The search's statement is a hidden string, so the server refuses it, as on a lost connection.
+            store.Process(false);
+            MySqlDatabase active = StartupChecks.ActiveStore;
+            StartupChecks.ActiveStore = store;
+            try
+            {
+                using (var f = new Reports2.VoucherSearchForm("", ""))
+                {
+                    f.Show();
+                    var queries = (List<SchemaNode>)typeof(Reports2.VoucherSearchForm).GetField("pendingQueries", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    DateTime end = DateTime.Now.AddSeconds(10);
+                    while (f.Worker().IsBusy && queries[0] != null && DateTime.Now < end) System.Windows.Forms.Application.DoEvents();
+                    System.Windows.Forms.Application.DoEvents();
+                    bool busy = f.Worker().IsBusy;
+                    f.Worker().CancelAsync();
+                    Assert.True(busy);
+                }
+            }
+            finally
+            {
+                StartupChecks.ActiveStore = active;
+            }
+        }
+
+        [Fact]
         public void OpenTransactionQueuesStatementsAndClearPendingUpdatesDiscardsThem()
         {
             string d = Open();
