@@ -225,6 +225,17 @@ namespace Reports2
             this.partTable.Rows[0][StringTable.Kl()] = AppConfig.AuthToken;
             this.partTable.Rows[0][StringTable.KK()] = token;
             StartupChecks.ActiveStore.I();
+            // The token is read again inside the transaction, because another user may have saved
+            // (or deleted) the record while the confirm dialog was open.
+            table = StartupChecks.ActiveStore.D(node);
+            if (table.Rows.Count == 0 || Operators.CompareString(table.Rows[0][StringTable.KK()].ToString(), this.originalToken, false) != 0)
+            {
+                StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+                string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.OM(), AppConfig.LastFileName);
+                string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.axA(), AppConfig.LastFileName);
+                MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                return SaveOutcome.Failed;
+            }
             StartupChecks.ActiveStore.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), this.partTable);
             StartupChecks.ActiveStore.e(StartupChecks.DataSource);
             return SaveOutcome.Saved;
