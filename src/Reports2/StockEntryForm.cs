@@ -927,6 +927,17 @@ namespace Reports2
 			iDt_Kitchen_Mst.Rows[0][StringTable.ModifiedByColumn()] = AppConfig.AuthToken;
 			iDt_Kitchen_Mst.Rows[0][StringTable.RowTokenColumn()] = rowToken;
 			StartupChecks.DataAccess.BeginTransaction();
+			// The token is read again inside the transaction, because another user may have saved
+			// (or deleted) the row while the confirm dialog was open.
+			current = StartupChecks.DataAccess.SelectTable(node);
+			if (current.Rows.Count == 0 || Operators.CompareString(current.Rows[0][StringTable.RowTokenColumn()].ToString(), iFromUser, TextCompare: false) != 0)
+			{
+				StartupChecks.DataAccess.Commit(StartupChecks.DataSource);
+				caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UpdateMessageKey(), StringTable.ErrorCaption(), AppConfig.LastFileName);
+				message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UpdateMessageKey(), StringTable.RecordChangedText(), AppConfig.LastFileName);
+				MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return SaveResult.Failed;
+			}
 			StartupChecks.DataAccess.UpdateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), iDt_Kitchen_Mst);
 			StartupChecks.DataAccess.Commit(StartupChecks.DataSource);
 			return SaveResult.Saved;
