@@ -1433,9 +1433,23 @@ namespace Reports
                             // still holding the old stamp will fail its concurrency check.
                             staffTable.Rows[0][StringTable.CachedString1060()] = stamp;
                             StartupChecks.ActiveStore.BeginTransaction();
-                            StartupChecks.ActiveStore.UpdateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), staffTable);
-                            StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
-                            result = SaveResult.Saved;
+                            // The stamp is read again inside the transaction, because another session may
+                            // have saved (or deleted) the row while the confirm dialog was open.
+                            current = StartupChecks.ActiveStore.SelectTable(query);
+                            if (current.Rows.Count == 0 || Operators.CompareString(current.Rows[0][StringTable.CachedString1060()].ToString(), recordStamp, false) != 0)
+                            {
+                                StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                                title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2098(), StringTable.CachedString1480(), AppConfig.LastFileName);
+                                message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2098(), StringTable.GetLiteral5465(), AppConfig.LastFileName);
+                                MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                                result = SaveResult.Failed;
+                            }
+                            else
+                            {
+                                StartupChecks.ActiveStore.UpdateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), staffTable);
+                                StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                                result = SaveResult.Saved;
+                            }
                         }
                     }
                 }
