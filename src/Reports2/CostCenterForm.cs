@@ -700,6 +700,14 @@ namespace Reports2 {
             _Table.Rows[0][StringTable.Kl()] = AppConfig.AuthToken;
             _Table.Rows[0][StringTable.KK()] = codigoAgrupacion;
             DataAccess.I();
+            // The group code is read again inside the transaction, because another user may have saved
+            // (or deleted) the record while the confirm dialog was open.
+            tablaActual = DataAccess.D(modGeneralIden);
+            if (tablaActual.Rows.Count == 0 || Operators.CompareString(tablaActual.Rows[0][StringTable.KK()].ToString(), _CodigoCostoCentroAgrupacion, false) != 0) {
+                DataAccess.e(StartupChecks.DataSource);
+                MessageBox.Show(text: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.axi(), AppConfig.LastFileName), caption: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.OM(), AppConfig.LastFileName), buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Hand, defaultButton: MessageBoxDefaultButton.Button1);
+                return SaveOutcome.Failed;
+            }
             DataAccess.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), _Table);
             DataAccess.e(StartupChecks.DataSource);
             return SaveOutcome.Saved;
