@@ -909,6 +909,17 @@ namespace Branches
                     branchTable.Rows[0][StringTable.ModifiedByColumn()] = AppConfig.AuthToken;
                     branchTable.Rows[0][StringTable.RowVersionColumn()] = newVersion;
                     StartupChecks.ActiveStore.BeginTransaction();
+                    // The row version is read again inside the transaction, because another user may have
+                    // saved (or deleted) the branch while the confirm dialog was open.
+                    current = StartupChecks.ActiveStore.ExecuteTable(query);
+                    if (current.Rows.Count == 0 || current.Rows[0][StringTable.RowVersionColumn()].ToString() != (rowVersion ?? string.Empty))
+                    {
+                        StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                        caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveEditSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
+                        message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveEditSection(), StringTable.RecordChangedMessage(), AppConfig.LastFileName);
+                        System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
+                        return SaveResult.Failed;
+                    }
                     StartupChecks.ActiveStore.UpdateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), branchTable);
                     StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
                     return SaveResult.Saved;
