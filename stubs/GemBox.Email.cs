@@ -1,5 +1,5 @@
 // Stand-in for GemBox.Email (+ .Mime, .Security, .Smtp): no package is served for it. A small
-// working replacement written from the program's callers (App/MailSender2.cs) with only the members
+// working replacement written from the program's callers (App/MailSender.cs) with only the members
 // they use; the real sending is handed on to System.Net.Mail.
 using System;
 using System.Collections.Generic;
