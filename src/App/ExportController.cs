@@ -150,35 +150,35 @@ namespace App
             Header.Description = StartupChecks.SessionToken;
             Header.Note = StringTable.CachedString992();
             Header.Label = StringTable.CachedString846();
-            // Column lists are built by joining names from G with GetText37 between them. The
+            // Column lists are built by joining names from TableColumn with GetText37 between them. The
             // order here is the order the columns are requested in.
-            string tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString993()) + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString994()) + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString995()) + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString305());
+            string tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString993()) + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString994()) + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString995()) + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             Header.Name = tExt;
             // The filter compares one column against both startParam and endParam, and both values
-            // are passed through f.
-            tExt = StartupChecks.ActiveStore.b(StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString996())) + StringTable.CachedString217() + StartupChecks.ActiveStore.b() + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString997()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(startParam) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.b() + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString997()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(endParam) + StringTable.CachedString216();
+            // are passed through EscapeValue.
+            tExt = StartupChecks.ActiveStore.NullSafeColumn(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString996())) + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString997()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(startParam) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString997()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(endParam) + StringTable.CachedString216();
             Header.Alias = tExt;
-            Header.Mapping = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString993());
+            Header.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString993());
             Header.Destination = StringTable.CachedString998();
             Statement.Reset();
             Statement.Name = StartupChecks.DataSource;
             Statement.Type = StartupChecks.SessionToken;
             Statement.Length = StringTable.CachedString992();
             Statement.Decimals = StringTable.CachedString999();
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString993()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString993());
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString993()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString993());
             Statement.Format = tExt;
             BasicInformation.Reset();
             BasicInformation.Title = StartupChecks.DataSource;
             BasicInformation.Description = StartupChecks.SessionToken;
             BasicInformation.Note = StringTable.CachedString1001();
             BasicInformation.Label = StringTable.CachedString846();
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString993()) + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString1002()) + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString1003()) + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString1004()) + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString1005()) + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString305()) + StringTable.GetText37() + StartupChecks.ActiveStore.g(StringTable.CachedString272(), StringTable.CachedString855());
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString993()) + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString1002()) + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString1003()) + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString1004()) + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString1005()) + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305()) + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString272(), StringTable.CachedString855());
             BasicInformation.Name = tExt;
             // The detail description carries the Statement column definition at index 0.
             BasicInformation.SetColumnAt(0, Statement);
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString997()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(startParam) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.b() + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString997()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(endParam) + StringTable.CachedString216();
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString997()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(startParam) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString997()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(endParam) + StringTable.CachedString216();
             BasicInformation.Alias = tExt;
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString993()) + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString1002());
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString993()) + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString1002());
             BasicInformation.Mapping = tExt;
             BasicInformation.Destination = StringTable.CachedString1006();
             CreditsAndLoanReceivables.Reset();
@@ -186,58 +186,58 @@ namespace App
             CreditsAndLoanReceivables.Description = StartupChecks.SessionToken;
             CreditsAndLoanReceivables.Note = StringTable.CachedString845();
             CreditsAndLoanReceivables.Label = StringTable.CachedString846();
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString848())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString850())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString851())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString852())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString853())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString305())+ StringTable.GetText37() + StartupChecks.ActiveStore.g(StringTable.CachedString272(), StringTable.CachedString855());
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString850())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString851())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString852())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString853())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305())+ StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString272(), StringTable.CachedString855());
             CreditsAndLoanReceivables.Name = tExt;
             
             // Credits, deposits and miscellaneous share the same filter shape, with a fixed
             // CachedString1007 value plus the start and end period values.
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.CachedString215() + StartupChecks.ActiveStore.f(StringTable.CachedString1007())+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.b()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString857() + StartupChecks.ActiveStore.f(startParam)+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.b()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString859() + StartupChecks.ActiveStore.f(endParam) + StringTable.CachedString216();
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.CachedString1007())+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.AndKeyword()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(startParam)+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.AndKeyword()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(endParam) + StringTable.CachedString216();
             CreditsAndLoanReceivables.Alias = tExt;
-            CreditsAndLoanReceivables.Mapping = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString305());
+            CreditsAndLoanReceivables.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             CreditsAndLoanReceivables.Destination = StringTable.CachedString861();
             CashAdvance.Reset();
             CashAdvance.Title = StartupChecks.DataSource;
             CashAdvance.Description = StartupChecks.SessionToken;
             CashAdvance.Note = StringTable.CachedString862();
             CashAdvance.Label = StringTable.CachedString846();
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             CashAdvance.Name = tExt;
-            // Cash advance and stamping fees use f() with no argument as their alias, unlike the
+            // Cash advance and stamping fees use TrueValue() with no argument as their alias, unlike the
             // other descriptions.
-            CashAdvance.Alias = StartupChecks.ActiveStore.f();
-            CashAdvance.Mapping = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString305());
+            CashAdvance.Alias = StartupChecks.ActiveStore.TrueValue();
+            CashAdvance.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             CashAdvance.Destination = StringTable.CachedString863();
             Deposits.Reset();
             Deposits.Title = StartupChecks.DataSource;
             Deposits.Description = StartupChecks.SessionToken;
             Deposits.Note = StringTable.CachedString864();
             Deposits.Label = StringTable.CachedString846();
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString848())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString850())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString305())+ StringTable.GetText37() + StartupChecks.ActiveStore.g(StringTable.CachedString272(), StringTable.CachedString855());
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString850())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305())+ StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString272(), StringTable.CachedString855());
             Deposits.Name = tExt;
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.CachedString215() + StartupChecks.ActiveStore.f(StringTable.CachedString1007())+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.b()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString857() + StartupChecks.ActiveStore.f(startParam)+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.b()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString859() + StartupChecks.ActiveStore.f(endParam) + StringTable.CachedString216();
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.CachedString1007())+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.AndKeyword()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(startParam)+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.AndKeyword()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(endParam) + StringTable.CachedString216();
             Deposits.Alias = tExt;
-            Deposits.Mapping = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString305());
+            Deposits.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             Deposits.Destination = StringTable.CachedString865();
             StampingFees.Reset();
             StampingFees.Title = StartupChecks.DataSource;
             StampingFees.Description = StartupChecks.SessionToken;
             StampingFees.Note = StringTable.CachedString866();
             StampingFees.Label = StringTable.CachedString846();
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString867());
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString867());
             StampingFees.Name = tExt;
-            StampingFees.Alias = StartupChecks.ActiveStore.f();
-            StampingFees.Mapping = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString305());
+            StampingFees.Alias = StartupChecks.ActiveStore.TrueValue();
+            StampingFees.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             StampingFees.Destination = StringTable.CachedString868();
             Miscellaneous.Reset();
             Miscellaneous.Title = StartupChecks.DataSource;
             Miscellaneous.Description = StartupChecks.SessionToken;
             Miscellaneous.Note = StringTable.CachedString869();
             Miscellaneous.Label = StringTable.CachedString846();
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString848())+ StringTable.GetText37() + StartupChecks.ActiveStore.g(StringTable.CachedString272(), StringTable.CachedString855());
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848())+ StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString272(), StringTable.CachedString855());
             Miscellaneous.Name = tExt;
-            tExt = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.CachedString215() + StartupChecks.ActiveStore.f(StringTable.CachedString1007())+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.b()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString857() + StartupChecks.ActiveStore.f(startParam)+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.b()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString859() + StartupChecks.ActiveStore.f(endParam) + StringTable.CachedString216();
+            tExt = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847())+ StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.CachedString1007())+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.AndKeyword()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(startParam)+ StringTable.CachedString216()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.AndKeyword()+ StringTable.CachedString217()+ StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856())+ StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(endParam) + StringTable.CachedString216();
             Miscellaneous.Alias = tExt;
-            Miscellaneous.Mapping = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString305());
+            Miscellaneous.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             Miscellaneous.Destination = StringTable.CachedString870();
             array[0] = Header;
             array[1] = BasicInformation;
@@ -246,7 +246,7 @@ namespace App
             array[4] = Deposits;
             array[5] = StampingFees;
             array[6] = Miscellaneous;
-            DataTable[] array2 = StartupChecks.ActiveStore.A(StartupChecks.DataSource, array);
+            DataTable[] array2 = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, array);
             DataTable table = array2[0];
             DataTable table2 = array2[1];
             DataTable table3 = array2[2];

@@ -15,7 +15,7 @@ namespace App
 		public static bool IsThrottled(string key, string value, int seconds)
 		{			var query = new SchemaNode();
 			bool found = false;
-			System.Data.DataTable table = StartupChecks.ActiveStore.A(DataTableLoader.BuildSchema(StringTable.CachedString1031()));
+			System.Data.DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString1031()));
 			System.Data.DataRow row = table.NewRow();
 			row[StringTable.CachedString1032()] = key;
 			row[StringTable.CachedString1033()] = value;
@@ -23,15 +23,15 @@ namespace App
 			// ToLong and subtract it from the current ticks.
 			row[StringTable.CachedString1034()] = DateAndTime.Now.Ticks.ToString();
 			table.Rows.Add(row);
-			StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), table);
+			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), table);
 			query.Reset();
 			query.Title(StartupChecks.DataSource);
 			query.Description(StartupChecks.Scope);
 			query.Note(StringTable.CachedString1031());
-			query.Name(StartupChecks.ActiveStore.B());
-			query.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(key) + StringTable.CachedString216());
-			query.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString305()));
-			table = StartupChecks.ActiveStore.D(query);
+			query.Name(StartupChecks.ActiveStore.AllColumns());
+			query.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216());
+			query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString305()));
+			table = StartupChecks.ActiveStore.QueryTable(query);
 			int count = table.Rows.Count;
 			// Rows are scanned in the order the store returns them, so the first matching value or
 			// recent row ends the scan and decides the result.
@@ -68,21 +68,21 @@ namespace App
 			entry.Key(StartupChecks.DataSource);
 			entry.Group(StartupChecks.Scope);
 			entry.Header(StringTable.CachedString1031());
-			// The key and value filters share one ActiveStore.b() term, joined by CachedString217,
+			// The key and value filters share one ActiveStore.AndKeyword() term, joined by CachedString217,
 			// the same way SaveAttempt builds its filter.
-			string filter = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(key) + StringTable.CachedString216();
-			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(value) + StringTable.CachedString216();
+			string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216();
+			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216();
 			entry.Code(filter);
 			// Only the stamp column is set, to the current ticks, on rows matching the filter.
-			entry.SetValueAt(0, StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1034()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(ticks.ToString()) + StringTable.CachedString216());
-			StartupChecks.ActiveStore.A(entry);
+			entry.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1034()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(ticks.ToString()) + StringTable.CachedString216());
+			StartupChecks.ActiveStore.Update(entry);
 		}
 		public static void SaveAttempt(string key, string value)
-		{			string filter = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(key) + StringTable.CachedString216();
-			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(value) + StringTable.CachedString216();
-			StartupChecks.ActiveStore.e(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), filter);
+		{			string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216();
+			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216();
+			StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), filter);
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace App
             table = null;
             // Starts with an empty table of the same schema that Submit queries, so RowCount and
             // the getters work before any Submit.
-            table = global::Branches.StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(Localization.StringTable.CachedString1054()));
+            table = global::Branches.StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(Localization.StringTable.CachedString1054()));
         }
 
         public int RowCount()
@@ -63,25 +63,25 @@ namespace App
             node.Title = global::Branches.StartupChecks.DataSource;
             node.Description = global::Branches.StartupChecks.SessionToken;
             node.Note = Localization.StringTable.CachedString1054();
-            node.Name = global::Branches.StartupChecks.ActiveStore.GetDatabaseName();
+            node.Name = global::Branches.StartupChecks.ActiveStore.AllColumns();
             // Prior and Next use different comparison operators from Current, so together with the
             // sort below they select the nearest record on either side of the key.
             switch (mode) {
             case RecordSet.WriteMode.Prior:
-                where = (global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString228()) + global::Branches.StartupChecks.ActiveStore.QuoteText(key) + Localization.StringTable.CachedString216();
+                where = (global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString228()) + global::Branches.StartupChecks.ActiveStore.EscapeValue(key) + Localization.StringTable.CachedString216();
                 break;
             case RecordSet.WriteMode.Current:
-                where = (global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215()) + global::Branches.StartupChecks.ActiveStore.QuoteText(key) + Localization.StringTable.CachedString216();
+                where = (global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215()) + global::Branches.StartupChecks.ActiveStore.EscapeValue(key) + Localization.StringTable.CachedString216();
                 break;
             case RecordSet.WriteMode.Next:
-                where = (global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString229()) + global::Branches.StartupChecks.ActiveStore.QuoteText(key) + Localization.StringTable.CachedString216();
+                where = (global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString229()) + global::Branches.StartupChecks.ActiveStore.EscapeValue(key) + Localization.StringTable.CachedString216();
                 break;
             }
             // An empty subKey adds no second condition; any other value narrows the match with an
             // AND on a second column.
             if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(subKey, Localization.StringTable.GetText4(), false) != 0))
             {
-                where = ((where + Localization.StringTable.CachedString217()) + global::Branches.StartupChecks.ActiveStore.AndOperator()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString214()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.QuoteText(subKey) + Localization.StringTable.CachedString216();
+                where = ((where + Localization.StringTable.CachedString217()) + global::Branches.StartupChecks.ActiveStore.AndKeyword()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString214()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.EscapeValue(subKey) + Localization.StringTable.CachedString216();
             }
             node.Alias = where;
             // Prior sorts the key column descending and Next ascending, so the first row returned
@@ -89,10 +89,10 @@ namespace App
             switch (mode)
             {
                 case RecordSet.WriteMode.Prior:
-                    node.Mapping = ((global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString217()) + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
+                    node.Mapping = ((global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString217()) + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
                     break;
                 case RecordSet.WriteMode.Next:
-                    node.Mapping = (global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString849()));
+                    node.Mapping = (global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1054(), Localization.StringTable.CachedString849()));
                     break;
             }
             // Prior (-1) and Next (1) both limit the result, while Current (0) leaves it
@@ -102,7 +102,7 @@ namespace App
                 node.Width = 0;
                 node.Precision = 1;
             }
-            table = global::Branches.StartupChecks.ActiveStore.ExecuteQuery(node);
+            table = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
         }
 
         public object[] FirstRowValues()

@@ -2574,8 +2574,8 @@ namespace Branches
         public AccountEditForm(CustomTabPage tabPage, string accountType)
         {
             Load += new EventHandler(AccountEditForm_Load);
-            _detailTable = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.CachedString212()));
-            _accountTable = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.CachedString1054()));
+            _detailTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString212()));
+            _accountTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString1054()));
             _isNewRecord = false;
             _isEditing = false;
             // _tabPage is kept null while controls are built, and the tab page is linked to this
@@ -2715,10 +2715,10 @@ namespace Branches
             countQuery.Description = StartupChecks.SessionToken;
             countQuery.Note = StringTable.CachedString1234();
             countQuery.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1234(), StringTable.CachedString849(), StringTable.CachedString2084());
-            countQuery.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1234(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216());
+            countQuery.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1234(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216());
             // Any count above zero blocks the delete, so an account is never removed while rows in
             // that table still refer to its code.
-            if (decimal.Compare(new decimal(StartupChecks.ActiveStore.CountRows(countQuery)), decimal.Zero) > 0)
+            if (decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(countQuery)), decimal.Zero) > 0)
             {
                 title = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2081()), StringTable.CachedString1480(), AppConfig.LastFileName);
                 message = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2081()), StringTable.CachedString2387(), AppConfig.LastFileName);
@@ -2737,14 +2737,14 @@ namespace Branches
             }
             else
             {
-                string detailWhere = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_detailTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.LoadString430());
-                string accountWhere = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1054(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_detailTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.LoadString430());
+                string detailWhere = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(_detailTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.LoadString430());
+                string accountWhere = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1054(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(_detailTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.LoadString430());
                 // The detail row is deleted before the account row, and both deletes sit in one
                 // transaction so neither row survives alone.
-                StartupChecks.ActiveStore.BeginTransaction();
+                StartupChecks.ActiveStore.BeginBatch();
                 StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), detailWhere);
                 StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1054(), accountWhere);
-                StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                 ClearForm();
                 AcctCodeTextBox.Text = StringTable.GetText4();
                 AcctCodeTextBox.Focus();
@@ -2996,7 +2996,7 @@ namespace Branches
 
             // Both tables get the same time, user and new stamp. The next edit of either row
             // compares against the stamp written here.
-            DateTime savedAt = StartupChecks.ActiveStore.ServerTime();
+            DateTime savedAt = StartupChecks.ActiveStore.ReadTimestamp();
             // A fresh stamp is made for every save, even when nothing else changed. Any session
             // still holding the old stamp will be refused on its next save.
             string stamp = Utilities.CreateToken();
@@ -3008,10 +3008,10 @@ namespace Branches
             _detailTable.Rows[0][StringTable.CachedString1060()] = stamp;
             // Both rows are written in one transaction so the account row and the detail row never
             // carry different stamps.
-            StartupChecks.ActiveStore.BeginTransaction();
+            StartupChecks.ActiveStore.BeginBatch();
             StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString866(), _accountTable);
             StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString862(), _detailTable);
-            StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
             return SaveOutcome.Saved;
         }
 
@@ -3045,7 +3045,7 @@ namespace Branches
                 return SaveOutcome.Failed;
             }
 
-            DateTime savedAt = StartupChecks.ActiveStore.ServerTime();
+            DateTime savedAt = StartupChecks.ActiveStore.ReadTimestamp();
             string stamp = Utilities.CreateToken();
             _accountTable.Rows[0][StringTable.CachedString1062()] = savedAt;
             _accountTable.Rows[0][StringTable.CachedString1063()] = AppConfig.AuthToken;
@@ -3055,10 +3055,10 @@ namespace Branches
             _detailTable.Rows[0][StringTable.CachedString1060()] = stamp;
             // Both inserts run in one transaction so an account row never exists without its
             // detail row.
-            StartupChecks.ActiveStore.BeginTransaction();
+            StartupChecks.ActiveStore.BeginBatch();
             StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString866(), _accountTable);
             StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString862(), _detailTable);
-            StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
             return SaveOutcome.Saved;
         }
 
@@ -3457,7 +3457,7 @@ namespace Branches
             accountQuery.Note = StringTable.CachedString212();
             accountQuery.Name = StartupChecks.ActiveStore.AllColumns();
             // Selects the detail row for the same code.
-            accountQuery.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216());
+            accountQuery.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216());
             accountQuery.Destination = StringTable.CachedString2400();
             joinColumn.Reset();
             joinColumn.Name = StartupChecks.DataSource;
@@ -3466,23 +3466,23 @@ namespace Branches
             joinColumn.Decimals = StringTable.CachedString999();
             // Joins staff onto the detail row by the staff code, so the in-charge name comes back
             // in the same round trip.
-            joinColumn.Format = string.Concat(StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.CachedString1221()), StringTable.CachedString1000(), StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString2121()));
+            joinColumn.Format = string.Concat(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString1221()), StringTable.CachedString1000(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString2121()));
             staffQuery.Reset();
             staffQuery.Title = StartupChecks.DataSource;
             staffQuery.Description = StartupChecks.SessionToken;
             staffQuery.Note = StringTable.CachedString2120();
             staffQuery.Label = StringTable.CachedString846();
-            string staffColumns = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString2124());
-            staffColumns = string.Concat(staffColumns, StringTable.GetText37(), StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString2123()));
+            string staffColumns = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString2124());
+            staffColumns = string.Concat(staffColumns, StringTable.GetText37(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString2123()));
             staffQuery.Name = staffColumns;
             staffQuery.SetColumnAt(0, joinColumn);
             // The staff query is also filtered to this account's code, giving at most the one
             // staff member named on this account.
-            staffQuery.Alias = string.Concat(StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216());
+            staffQuery.Alias = string.Concat(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(_accountTable.Rows[0][StringTable.CachedString849()].ToString()), StringTable.CachedString216());
             staffQuery.Destination = StringTable.CachedString2138();
             queries[0] = accountQuery;
             queries[1] = staffQuery;
-            DataTable[] results = StartupChecks.ActiveStore.SelectJoined(StartupChecks.DataSource, queries);
+            DataTable[] results = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
             // _detailTable is replaced by the result table rather than filled in place.
             // ValidateExistingCode later compares against its Rows[0].
             _detailTable = results[0];
@@ -3947,11 +3947,11 @@ namespace Branches
                 staffQuery.Description = StartupChecks.SessionToken;
                 staffQuery.Note = StringTable.CachedString2120();
                 staffQuery.Name = StartupChecks.ActiveStore.AllColumns();
-                staffQuery.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(InChargeTextBox.Text), StringTable.CachedString216());
+                staffQuery.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(InChargeTextBox.Text), StringTable.CachedString216());
                 staffQuery.Destination = StringTable.CachedString2138();
                 // Looks the staff member up by code before storing anything, so the detail row
                 // never holds an unknown staff code.
-                DataTable staffTable = StartupChecks.ActiveStore.Select(staffQuery);
+                DataTable staffTable = StartupChecks.ActiveStore.QueryTable(staffQuery);
                 if (staffTable.Rows.Count == 0)
                 {
                     string title = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2139()), StringTable.CachedString1480(), AppConfig.LastFileName);

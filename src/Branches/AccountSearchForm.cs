@@ -137,8 +137,8 @@ namespace Branches
                 kind = StringTable.CachedString1231();
             else
                 kind = StringTable.CachedString1232();
-            string codeColumn = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString849());
-            string filter = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + " = @kind";
+            string codeColumn = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString849());
+            string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + " = @kind";
             command.Parameters.AddWithValue("@kind", kind);
             string keywords = StringTable.GetText4();
             bool any = false;
@@ -147,7 +147,7 @@ namespace Branches
             {
                 if (word.Trim().Length == 0)
                     continue;
-                string pattern = StartupChecks.ActiveStore.QuoteLiteral(StringTable.CachedString280() + word.Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.WildcardToken());
+                string pattern = StartupChecks.ActiveStore.EscapeValue(StringTable.CachedString280() + word.Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.Wildcard());
                 string marker = "@k" + count.ToString();
                 count++;
                 command.Parameters.AddWithValue(marker, pattern);
@@ -155,7 +155,7 @@ namespace Branches
                 {
                     if (any)
                         keywords = keywords + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-                    keywords = keywords + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), column) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.CachedString217() + marker;
+                    keywords = keywords + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), column) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.CachedString217() + marker;
                     any = true;
                 }
             }
@@ -165,7 +165,7 @@ namespace Branches
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.SessionToken);
             query.Note(StringTable.CachedString212());
-            query.Name(StartupChecks.ActiveStore.B());
+            query.Name(StartupChecks.ActiveStore.AllColumns());
             query.Alias(filter);
             query.Mapping(codeColumn);
             query.Destination(StringTable.LookupDestination());
@@ -175,7 +175,7 @@ namespace Branches
         private void ShowAccounts()
         {
             MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand();
-            DataTable found = StartupChecks.ActiveStore.D(BuildQuery(command), command);
+            DataTable found = StartupChecks.ActiveStore.QueryTable(BuildQuery(command), command);
             DataTable shown = new DataTable();
             foreach (string column in new string[] { StringTable.CachedString849(), StringTable.lZ(), StringTable.lz() })
                 shown.Columns.Add(column, typeof(string));

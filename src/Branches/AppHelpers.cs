@@ -152,26 +152,26 @@ namespace Branches
 			table.Description(StartupChecks.Scope);
 			table.Note(StringTable.GetString1135());
 			table.Label(StringTable.CachedString846());
-			table.Name(StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1488()));
-			string filter = StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1136()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(userName) + StringTable.CachedString216();
+			table.Name(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()));
+			string filter = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1136()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(userName) + StringTable.CachedString216();
 			filter += StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.AndOperator() + StringTable.LoadString443();
-			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.GetString1720();
+			filter = filter + StartupChecks.ActiveStore.AndKeyword() + StringTable.LoadString443();
+			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.GetString1720();
 			filter += StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.OrOperator() + StringTable.LoadString443();
-			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1721()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(objectKey) + StringTable.CachedString216();
+			filter = filter + StartupChecks.ActiveStore.OrKeyword() + StringTable.LoadString443();
+			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1721()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(objectKey) + StringTable.CachedString216();
 			filter += StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.AndOperator() + StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.GetString1722();
+			filter = filter + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217();
+			filter = filter + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.GetString1722();
 			filter += StringTable.GetString1723();
 			filter += StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.OrOperator() + StringTable.LoadString443();
-			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1721()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(objectKey) + StringTable.CachedString216();
+			filter = filter + StartupChecks.ActiveStore.OrKeyword() + StringTable.LoadString443();
+			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1721()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(objectKey) + StringTable.CachedString216();
 			filter += StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.AndOperator() + StringTable.CachedString217();
+			filter = filter + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217();
 			// The name compared is the lower-cased groupKey alone when actionKey is blank.
 			// Otherwise it is groupKey, a separator and the lower-cased actionKey.
-			filter = filter + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(groupKey.ToLower() + ((actionKey.Trim().Length == 0) ? StringTable.GetText4() : (StringTable.CachedString314() + actionKey.ToLower()))) + StringTable.CachedString216();
+			filter = filter + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(groupKey.ToLower() + ((actionKey.Trim().Length == 0) ? StringTable.GetText4() : (StringTable.CachedString314() + actionKey.ToLower()))) + StringTable.CachedString216();
 			filter += StringTable.GetString1723();
 			filter += StringTable.GetString1723();
 			table.Alias(filter);
@@ -180,40 +180,40 @@ namespace Branches
 			column.Type(StartupChecks.Scope);
 			column.Length(StringTable.GetString1134());
 			column.Decimals(StringTable.CachedString999());
-			column.Format(StartupChecks.ActiveStore.FieldName(StringTable.CachedString999(), StringTable.GetString1140()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1136()));
+			column.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.GetString1140()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1136()));
 			table2.Reset();
 			table2.Title(StartupChecks.DataSource);
 			table2.Description(StartupChecks.Scope);
 			table2.Note(StringTable.GetString1135());
 			table2.Label(StringTable.CachedString846());
-			table2.Name(StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1488()));
+			table2.Name(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()));
 			table2.SetColumnAt(0, column);
 			// This builds the same condition again for the child node, with the user field taken
 			// from the joined table. Both filters must be kept in step when either one changes.
-			filter = StartupChecks.ActiveStore.FieldName(StringTable.CachedString999(), StringTable.GetString1136()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(userName) + StringTable.CachedString216();
+			filter = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.GetString1136()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(userName) + StringTable.CachedString216();
 			filter += StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.AndOperator() + StringTable.LoadString443();
-			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.GetString1720();
+			filter = filter + StartupChecks.ActiveStore.AndKeyword() + StringTable.LoadString443();
+			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.GetString1720();
 			filter += StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.OrOperator() + StringTable.LoadString443();
-			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1721()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(objectKey) + StringTable.CachedString216();
+			filter = filter + StartupChecks.ActiveStore.OrKeyword() + StringTable.LoadString443();
+			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1721()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(objectKey) + StringTable.CachedString216();
 			filter += StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.AndOperator() + StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.GetString1722();
+			filter = filter + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217();
+			filter = filter + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.GetString1722();
 			filter += StringTable.GetString1723();
 			filter += StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.OrOperator() + StringTable.LoadString443();
-			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1721()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(objectKey) + StringTable.CachedString216();
+			filter = filter + StartupChecks.ActiveStore.OrKeyword() + StringTable.LoadString443();
+			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1721()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(objectKey) + StringTable.CachedString216();
 			filter += StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.AndOperator() + StringTable.CachedString217();
-			filter = filter + StartupChecks.ActiveStore.FieldName(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(groupKey.ToLower() + ((actionKey.Trim().Length == 0) ? StringTable.GetText4() : (StringTable.CachedString314() + actionKey.ToLower()))) + StringTable.CachedString216();
+			filter = filter + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217();
+			filter = filter + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(groupKey.ToLower() + ((actionKey.Trim().Length == 0) ? StringTable.GetText4() : (StringTable.CachedString314() + actionKey.ToLower()))) + StringTable.CachedString216();
 			filter += StringTable.GetString1723();
 			filter += StringTable.GetString1723();
 			table2.Alias(filter);
-			// The child node has to be attached before Query runs, so the joined column is part of
+			// The child node has to be attached before QueryTable runs, so the joined column is part of
 			// the request.
 			table.SetChildAt(0, table2);
-			DataTable dataTable = StartupChecks.ActiveStore.Query(table);
+			DataTable dataTable = StartupChecks.ActiveStore.QueryTable(table);
 			bool flag2 = dataTable.Rows.Count > 0;
 			bool result;
 			if (flag2)
@@ -446,13 +446,13 @@ namespace Branches
 			query.Title(StartupChecks.DataSource);
 			query.Description(StartupChecks.SessionToken);
 			query.Note(StringTable.GetString1742());
-			query.Name(StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()));
-			query.Alias(StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()) + StringTable.CachedString228() + StartupChecks.ActiveStore.Quote(value) + StringTable.CachedString216());
+			query.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()));
+			query.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216());
 			// The query is sorted descending on the same column it filters on.
-			query.Mapping(StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()) + StringTable.CachedString217() + StartupChecks.ActiveStore.Descending());
+			query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
 			query.Width(0);
 			query.Precision(1);
-			string text = StartupChecks.ActiveStore.QueryScalar(query);
+			string text = StartupChecks.ActiveStore.ScalarText(query);
 			// When the query yields nothing, the result falls back to the DateTime.MinValue form,
 			// so callers always receive a formatted date string and never null.
 			bool flag2 = Operators.CompareString(text, null, false) == 0;
@@ -612,7 +612,7 @@ namespace Branches
 		{
 			// Builds a one-row table matching the log table's schema, so InsertRows receives
 			// columns it expects.
-			DataTable dataTable = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.CachedString1031()));
+			DataTable dataTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString1031()));
 			DataRow dataRow = dataTable.NewRow();
 			dataRow[StringTable.CachedString1032()] = StringTable.GetString1529();
 			dataRow[StringTable.CachedString1033()] = AppConfig.ReportSubtitle;

@@ -444,7 +444,7 @@ namespace Branches
 					{
 						result = result + StringTable.CachedString217() + StartupChecks.DataAccess.OrKeyword() + StringTable.CachedString217();
 					}
-					result = result + StartupChecks.DataAccess.AliasedColumn(tableName, StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.checkBoxes[k].GetEnabled().Trim()) + StringTable.CachedString216();
+					result = result + StartupChecks.DataAccess.TableColumn(tableName, StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.checkBoxes[k].GetEnabled().Trim()) + StringTable.CachedString216();
 					hasCondition = true;
 				}
 				else

@@ -33,7 +33,7 @@ namespace Branches
         public BranchMaintenanceForm(CustomTabPage page) : base()
         {
             this.Load += new global::System.EventHandler(BranchMaintenanceForm_Load);
-            this.BranchData = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.BranchTableName()));
+            this.BranchData = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.BranchTableName()));
             this._branchNames = this.CreateNameTable();
             this._isNew = false;
             this._isEditing = false;
@@ -85,7 +85,7 @@ namespace Branches
 
         private string DateColumn()
         {
-            return StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
+            return StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
         }
 
         private void BranchMaintenanceForm_Load(object sender, System.EventArgs e)
@@ -119,11 +119,11 @@ namespace Branches
             if (!flag)
             {
                 this.PrepareQuery(query);
-                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
-                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
+                query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
+                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
                 // A zero count means the date was deleted or never saved after it was shown. The
                 // user is told, and the form is reset rather than left showing stale rows.
-                bool flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ExecuteCount(query)), decimal.Zero) == 0;
+                bool flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(query)), decimal.Zero) == 0;
                 string caption, text;
                 if (flag2)
                 {
@@ -149,12 +149,12 @@ namespace Branches
                         // This filter uses a different trailing fragment from the count queries.
                         // Both are built from the trandate column and the quoted ISO date, so the
                         // delete covers every branch row stored for that date.
-                        string where = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.LoadString430();
+                        string where = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.DateBox_Trandate.IsoDate) + StringTable.LoadString430();
                         // The delete is committed as one transaction, so all branch rows for the
                         // date go together.
-                        StartupChecks.ActiveStore.BeginTransaction();
+                        StartupChecks.ActiveStore.BeginBatch();
                         StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), where);
-                        StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                        StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                         this.ClearForm();
                         this.DateBox_Trandate.CompactDate = StringTable.GetText4();
                         this.DateBox_Trandate.Focus();
@@ -170,9 +170,9 @@ namespace Branches
             if (!flag)
             {
                 this.PrepareQuery(query);
-                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
-                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
-                bool flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ExecuteCount(query)), decimal.Zero) == 0;
+                query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
+                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
+                bool flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(query)), decimal.Zero) == 0;
                 if (flag2)
                 {
                     string caption = this.Localize(StringTable.EditMessageKey(), StringTable.ErrorCaption());
@@ -239,11 +239,11 @@ namespace Branches
             query.Name = this.DateColumn();
             // Next asks for the smallest stored date greater than the current one (ordered
             // ascending, one row). An empty result means the current date is the last.
-            query.Alias = this.DateColumn() + StringTable.CachedString229() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
+            query.Alias = this.DateColumn() + StringTable.CachedString229() + StartupChecks.ActiveStore.EscapeValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
             query.Mapping = this.DateColumn();
             query.Width = 0;
             query.Precision = 1;
-            string found = StartupChecks.ActiveStore.ExecuteScalarText(query);
+            string found = StartupChecks.ActiveStore.ScalarText(query);
             bool flag = found.Trim().Length == 0;
             if (flag)
             {
@@ -267,13 +267,13 @@ namespace Branches
             SchemaNode query = new SchemaNode();
             this.PrepareQuery(query);
             query.Name = this.DateColumn();
-            query.Alias = this.DateColumn() + StringTable.CachedString228() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
+            query.Alias = this.DateColumn() + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
             // Previous orders descending and takes one row, which gives the largest date below the
             // current one.
             query.Mapping = this.DateColumn() + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
             query.Width = 0;
             query.Precision = 1;
-            string found = StartupChecks.ActiveStore.ExecuteScalarText(query);
+            string found = StartupChecks.ActiveStore.ScalarText(query);
             bool flag = found.Trim().Length == 0;
             if (flag)
             {
@@ -361,9 +361,9 @@ namespace Branches
             {
                 this.PrepareQuery(query);
                 query.Name = StartupChecks.ActiveStore.AllColumns();
-                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.BranchData.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216();
+                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.BranchData.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216();
                 query.Destination = StringTable.EditOrderClause();
-                DataTable current = StartupChecks.ActiveStore.ExecuteTable(query);
+                DataTable current = StartupChecks.ActiveStore.QueryTable(query);
                 if (current.Rows.Count == 0)
                 {
                     caption = this.Localize(StringTable.SaveEditMessageKey(), StringTable.ErrorCaption());
@@ -380,7 +380,7 @@ namespace Branches
                 }
                 else
                 {
-                    DateTime now = StartupChecks.ActiveStore.ServerNow();
+                    DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
                     string stamp = Utilities.CreateToken();
                     int lastRow = this.BranchData.Rows.Count - 1;
                     for (int rowIndex = 0; rowIndex <= lastRow; rowIndex++)
@@ -414,9 +414,9 @@ namespace Branches
 
                     // UpdateRows runs inside one transaction, so the whole date's set of rows is
                     // written together or not at all.
-                    StartupChecks.ActiveStore.BeginTransaction();
+                    StartupChecks.ActiveStore.BeginBatch();
                     StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), this.BranchData);
-                    StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                    StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                     result = SaveResult.Saved;
                 }
             }
@@ -442,12 +442,12 @@ namespace Branches
             else
             {
                 this.PrepareQuery(query);
-                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
-                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
+                query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
+                query.Alias = this.DateColumn() + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.DateBox_Trandate.IsoDate) + StringTable.CachedString216();
                 // Existence is checked again at save time, even though ValidateNewDate already
                 // checked it, because another user may have created the same date while this one
                 // was being filled in.
-                bool flag = decimal.Compare(new decimal(StartupChecks.ActiveStore.ExecuteCount(query)), decimal.Zero) > 0;
+                bool flag = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(query)), decimal.Zero) > 0;
                 if (flag)
                 {
                     caption = this.Localize(StringTable.SaveNewMessageKey(), StringTable.ErrorCaption());
@@ -457,7 +457,7 @@ namespace Branches
                 }
                 else
                 {
-                    DateTime now = StartupChecks.ActiveStore.ServerNow();
+                    DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
                     string stamp = Utilities.CreateToken();
                     int savedRows = 0;
                     int lastRow = this.BranchData.Rows.Count - 1;
@@ -487,9 +487,9 @@ namespace Branches
                     // to browse mode.
                     if (savedRows > 0)
                     {
-                        StartupChecks.ActiveStore.BeginTransaction();
+                        StartupChecks.ActiveStore.BeginBatch();
                         StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), this.BranchData);
-                        StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                        StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                     }
 
                     result = SaveResult.Saved;
@@ -624,9 +624,9 @@ namespace Branches
             else
             {
                 this.PrepareQuery(query);
-                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
-                query.Alias = string.Concat(this.DateColumn(), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate), StringTable.CachedString216());
-                bool flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ExecuteCount(query)), decimal.Zero) > 0;
+                query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString856());
+                query.Alias = string.Concat(this.DateColumn(), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(this.DateBox_Trandate.IsoDate), StringTable.CachedString216());
+                bool flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(query)), decimal.Zero) > 0;
                 if (flag2)
                 {
                     string caption = this.Localize(StringTable.DateCheckMessageKey(), StringTable.ErrorCaption());
@@ -769,12 +769,12 @@ namespace Branches
             this.Button_SearchBranchCode.Armed = false;
             this.PrepareQuery(query);
             query.Name = StartupChecks.ActiveStore.AllColumns();
-            query.Alias = string.Concat(this.DateColumn(), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(this.DateBox_Trandate.IsoDate), StringTable.CachedString216());
-            query.Mapping = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString227());
+            query.Alias = string.Concat(this.DateColumn(), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(this.DateBox_Trandate.IsoDate), StringTable.CachedString216());
+            query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString227());
             query.Destination = StringTable.LoadOrderClause();
             // BranchData is replaced with the query result even when it is empty, so callers that
             // get false back must clear or reload before indexing rows.
-            this.BranchData = StartupChecks.ActiveStore.ExecuteTable(query);
+            this.BranchData = StartupChecks.ActiveStore.QueryTable(query);
             bool result;
             bool flag = this.BranchData.Rows.Count == 0;
             if (flag)

@@ -638,7 +638,7 @@ namespace Branches
         public BranchMaintenanceForm2(CustomTabPage tabPage)
         {
             Load += BranchMaintenanceForm2_Load;
-            branchTable = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.CachedString226()));
+            branchTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString226()));
             isAdding = false;
             isEditing = false;
             ownerTab = null;
@@ -666,9 +666,9 @@ namespace Branches
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString226();
-            query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
-            if (new decimal(StartupChecks.ActiveStore.ExecuteCount(query)) == 0m)
+            query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(BranchTextBox().Text) + StringTable.CachedString216();
+            if (new decimal(StartupChecks.ActiveStore.ScalarInteger(query)) == 0m)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DeleteSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DeleteSection(), StringTable.BranchNotFoundMessage(), AppConfig.LastFileName);
@@ -683,10 +683,10 @@ namespace Branches
                 query.Title = StartupChecks.DataSource;
                 query.Description = StartupChecks.SessionToken;
                 query.Note = StringTable.BranchUsageTable();
-                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchUsageTable(), StringTable.CachedString227(), StringTable.BranchUsageFilter());
-                string criteria = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchUsageTable(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
+                query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchUsageTable(), StringTable.CachedString227(), StringTable.BranchUsageFilter());
+                string criteria = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchUsageTable(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(BranchTextBox().Text) + StringTable.CachedString216();
                 query.Alias = criteria;
-                if (new decimal(StartupChecks.ActiveStore.ExecuteCount(query)) > 0m)
+                if (new decimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0m)
                 {
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DeleteSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DeleteSection(), StringTable.BranchInUseMessage(), AppConfig.LastFileName);
@@ -704,10 +704,10 @@ namespace Branches
                     }
                     else
                     {
-                        criteria = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(branchTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.LoadString430();
-                        StartupChecks.ActiveStore.BeginTransaction();
-                        StartupChecks.ActiveStore.DeleteWhere(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), criteria);
-                        StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                        criteria = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(branchTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.LoadString430();
+                        StartupChecks.ActiveStore.BeginBatch();
+                        StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), criteria);
+                        StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                         ClearFields();
                         BranchTextBox().Text = StringTable.GetText4();
                         BranchTextBox().Focus();
@@ -725,9 +725,9 @@ namespace Branches
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString226();
-            query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
-            if (new decimal(StartupChecks.ActiveStore.ExecuteCount(query)) == 0m)
+            query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(BranchTextBox().Text) + StringTable.CachedString216();
+            if (new decimal(StartupChecks.ActiveStore.ScalarInteger(query)) == 0m)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.EditSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.EditSection(), StringTable.BranchNotFoundMessage(), AppConfig.LastFileName);
@@ -774,12 +774,12 @@ namespace Branches
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString226();
-            query.Name = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString229() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
-            query.Mapping = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString229() + StartupChecks.ActiveStore.EscapeValue(BranchTextBox().Text) + StringTable.CachedString216();
+            query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
             query.Width = 0;
             query.Precision = 1;
-            string code = StartupChecks.ActiveStore.ReadFirstValue(query);
+            string code = StartupChecks.ActiveStore.ScalarText(query);
             if (code.Trim().Length == 0)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NextSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
@@ -803,12 +803,12 @@ namespace Branches
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString226();
-            query.Name = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString228() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
-            query.Mapping = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(BranchTextBox().Text) + StringTable.CachedString216();
+            query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
             query.Width = 0;
             query.Precision = 1;
-            string code = StartupChecks.ActiveStore.ReadFirstValue(query);
+            string code = StartupChecks.ActiveStore.ScalarText(query);
             if (code.Trim().Length == 0)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.PreviousSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
@@ -871,9 +871,9 @@ namespace Branches
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString226();
             query.Name = StartupChecks.ActiveStore.AllColumns();
-            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(branchTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216();
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(branchTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216();
             query.Destination = StringTable.SaveQueryTarget();
-            System.Data.DataTable current = StartupChecks.ActiveStore.ExecuteTable(query);
+            System.Data.DataTable current = StartupChecks.ActiveStore.QueryTable(query);
             if (current.Rows.Count == 0)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveEditSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
@@ -903,25 +903,25 @@ namespace Branches
                 }
                 else
                 {
-                    System.DateTime modifiedAt = StartupChecks.ActiveStore.ServerNow();
+                    System.DateTime modifiedAt = StartupChecks.ActiveStore.ReadTimestamp();
                     string newVersion = Utilities.CreateToken();
                     branchTable.Rows[0][StringTable.ModifiedTimeColumn()] = modifiedAt;
                     branchTable.Rows[0][StringTable.ModifiedByColumn()] = AppConfig.AuthToken;
                     branchTable.Rows[0][StringTable.RowVersionColumn()] = newVersion;
-                    StartupChecks.ActiveStore.BeginTransaction();
+                    StartupChecks.ActiveStore.BeginBatch();
                     // The row version is read again inside the transaction, because another user may have
                     // saved (or deleted) the branch while the confirm dialog was open.
-                    current = StartupChecks.ActiveStore.ExecuteTable(query);
+                    current = StartupChecks.ActiveStore.QueryTable(query);
                     if (current.Rows.Count == 0 || current.Rows[0][StringTable.RowVersionColumn()].ToString() != (rowVersion ?? string.Empty))
                     {
-                        StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                        StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                         caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveEditSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
                         message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveEditSection(), StringTable.RecordChangedMessage(), AppConfig.LastFileName);
                         System.Windows.Forms.MessageBox.Show(message, caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1);
                         return SaveResult.Failed;
                     }
-                    StartupChecks.ActiveStore.UpdateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), branchTable);
-                    StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                    StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), branchTable);
+                    StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                     return SaveResult.Saved;
                 }
             }
@@ -934,9 +934,9 @@ namespace Branches
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString226();
-            query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(branchTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216();
-            if (new decimal(StartupChecks.ActiveStore.ExecuteCount(query)) > 0m)
+            query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(branchTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216();
+            if (new decimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0m)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveNewSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveNewSection(), StringTable.BranchExistsMessage(), AppConfig.LastFileName);
@@ -958,14 +958,14 @@ namespace Branches
                 }
                 else
                 {
-                    System.DateTime modifiedAt = StartupChecks.ActiveStore.ServerNow();
+                    System.DateTime modifiedAt = StartupChecks.ActiveStore.ReadTimestamp();
                     string newVersion = Utilities.CreateToken();
                     branchTable.Rows[0][StringTable.ModifiedTimeColumn()] = modifiedAt;
                     branchTable.Rows[0][StringTable.ModifiedByColumn()] = AppConfig.AuthToken;
                     branchTable.Rows[0][StringTable.RowVersionColumn()] = newVersion;
-                    StartupChecks.ActiveStore.BeginTransaction();
-                    StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), branchTable);
-                    StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                    StartupChecks.ActiveStore.BeginBatch();
+                    StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), branchTable);
+                    StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                     return SaveResult.Saved;
                 }
             }
@@ -1071,9 +1071,9 @@ namespace Branches
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString226();
             query.Name = StartupChecks.ActiveStore.AllColumns();
-            query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(BranchTextBox().Text) + StringTable.CachedString216();
             query.Destination = StringTable.LoadQueryTarget();
-            branchTable = StartupChecks.ActiveStore.ExecuteTable(query);
+            branchTable = StartupChecks.ActiveStore.QueryTable(query);
             if (branchTable.Rows.Count == 0)
             {
                 if (showError)
@@ -1212,9 +1212,9 @@ namespace Branches
                 query.Title = StartupChecks.DataSource;
                 query.Description = StartupChecks.SessionToken;
                 query.Note = StringTable.CachedString226();
-                query.Name = StartupChecks.ActiveStore.CountExpression(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-                query.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(BranchTextBox().Text) + StringTable.CachedString216();
-                if (new decimal(StartupChecks.ActiveStore.ExecuteCount(query)) > 0m)
+                query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+                query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(BranchTextBox().Text) + StringTable.CachedString216();
+                if (new decimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0m)
                 {
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NewBranchSection(), StringTable.ErrorCaption(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NewBranchSection(), StringTable.BranchExistsMessage(), AppConfig.LastFileName);

@@ -406,10 +406,10 @@ namespace Branches
 			query.Description = StartupChecks.SessionToken;
 			query.Note = StringTable.CachedString226();
 			query.Name = sSQL;
-			query.Alias = StartupChecks.DataAccess.DefaultAlias();
+			query.Alias = StartupChecks.DataAccess.TrueValue();
 			query.Mapping = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString305());
 			query.Destination = StringTable.BranchQueryTarget();
-			this.branchTable = StartupChecks.DataAccess.LoadTable(query);
+			this.branchTable = StartupChecks.DataAccess.QueryTable(query);
 			this.FilterBranches();
 		}
 

@@ -883,10 +883,10 @@ namespace Branches
 			query.Title(StartupChecks.DataSource);
 			query.Description(StartupChecks.Scope);
 			query.Note(str.CachedString1360());
-			query.Name(StartupChecks.ActiveStore.BuildExpression(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1141(), str.CachedString1362(), str.CachedString2084()));
-			query.Alias(string.Concat(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), str.CachedString1362()), str.CachedString215(), StartupChecks.ActiveStore.QuoteText(CaptureFormImage().Text), str.CachedString216()));
+			query.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1141(), str.CachedString1362(), str.CachedString2084()));
+			query.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), str.CachedString1362()), str.CachedString215(), StartupChecks.ActiveStore.EscapeValue(CaptureFormImage().Text), str.CachedString216()));
 			query.Destination(str.CachedString2867());
-			DataTable result = StartupChecks.ActiveStore.ExecuteQuery(query);
+			DataTable result = StartupChecks.ActiveStore.QueryTable(query);
 			string title;
 			string message;
 			// Both queries put a count in the first cell of the first row. Any non-zero value
@@ -909,12 +909,12 @@ namespace Branches
 				query.Title(StartupChecks.DataSource);
 				query.Description(StartupChecks.Scope);
 				query.Note(str.CachedString1360());
-				query.Name(StartupChecks.ActiveStore.BuildExpression(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1141(), str.CachedString1142(), str.CachedString2084()));
+				query.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1141(), str.CachedString1142(), str.CachedString2084()));
 				// The prefix is quoted and lowered exactly as it is stored in CreateDatabase. If
 				// either side changes its case, the uniqueness check stops matching.
-				query.Alias(string.Concat(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), str.CachedString1142()), str.CachedString215(), StartupChecks.ActiveStore.QuoteText(GetPrefixTextBox().Text.ToLower()), str.CachedString216()));
+				query.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), str.CachedString1142()), str.CachedString215(), StartupChecks.ActiveStore.EscapeValue(GetPrefixTextBox().Text.ToLower()), str.CachedString216()));
 				query.Destination(str.CachedString2867());
-				result = StartupChecks.ActiveStore.ExecuteQuery(query);
+				result = StartupChecks.ActiveStore.QueryTable(query);
 				if (Conversions.ToInteger(result.Rows[0][0]) != 0)
 				{
 					title = Translator.Translate(Utilities.BuildObjectPath(this) + str.CachedString2868(), str.CachedString1480(), AppConfig.LastFileName);
@@ -1032,10 +1032,10 @@ namespace Branches
 			string openingDate = null;
 			// A single server time and a single token are shared by the company row and the fiscal
 			// row. Every import also stamps its rows with this same time.
-			DateTime timestamp = StartupChecks.ActiveStore.GetServerTime();
+			DateTime timestamp = StartupChecks.ActiveStore.ReadTimestamp();
 			string token = Utilities.CreateToken();
 			string database = str.CachedString1144() + GetPrefixTextBox().Text.ToLower() + str.CachedString314();
-			DataTable company = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString1141()));
+			DataTable company = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1141()));
 			company.Rows.Add(new object[0]);
 			company.Rows[0][str.CachedString1142()] = GetPrefixTextBox().Text.ToLower();
 			company.Rows[0][str.CachedString1362()] = CaptureFormImage().Text;
@@ -1048,7 +1048,7 @@ namespace Branches
 			company.Rows[0][str.CachedString1062()] = timestamp;
 			company.Rows[0][str.CachedString1063()] = AppConfig.AuthToken;
 			company.Rows[0][str.CachedString1060()] = token;
-			DataTable fiscal = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString1742()));
+			DataTable fiscal = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1742()));
 			fiscal.Rows.Add(new object[0]);
 			fiscal.Rows[0][str.CachedString1743()] = GetFiscalDateBox().IsoDate;
 			fiscal.Rows[0][str.CachedString1062()] = timestamp;
@@ -1065,14 +1065,14 @@ namespace Branches
 				// database.
 				if (!clients.GetIsMaster(i))
 				{
-					StartupChecks.ActiveStore.CreateTableIn(StartupChecks.DataSource, database, clients.GetSerialId(i), DataTableLoader.BuildSchema(clients.GetSerialId(i)), false);
+					StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, database, clients.GetSerialId(i), DataTableLoader.BuildSchema(clients.GetSerialId(i)), false);
 				}
 			}
 			// The company row goes into the shared scope, not the new database. That row is what
 			// later name and prefix uniqueness queries count.
 			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), company);
 			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, database, str.CachedString2879(), fiscal);
-			StartupChecks.ActiveStore.CommitBatch(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 			ImportCodeTable(databaseName, timestamp);
 			ImportContactTable(databaseName, timestamp);
 			// The order of imports matters. The entry import may set openingDate, and the period
@@ -1095,54 +1095,54 @@ namespace Branches
 			constraint.Group(database);
 			constraint.Header(str.CachedString1188());
 			constraint.Lines(new string[1] { str.CachedString1180() });
-			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1188(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
-			code = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1188(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
-			code = code + str.CachedString217() + StartupChecks.ActiveStore.GetListSeparator();
-			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1188(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
+			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1188(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
+			code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1188(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
+			code = code + str.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1188(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
 			constraint.Code(code);
-			StartupChecks.ActiveStore.AddConstraint(constraint);
+			StartupChecks.ActiveStore.Update(constraint);
 			constraint.Reset();
 			constraint.Key(StartupChecks.DataSource);
 			constraint.Group(database);
 			constraint.Header(str.CachedString1234());
 			constraint.Lines(new string[1] { str.CachedString1180() });
-			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1234(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
-			code = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1234(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
-			code = code + str.CachedString217() + StartupChecks.ActiveStore.GetListSeparator();
-			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1234(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
+			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1234(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
+			code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1234(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
+			code = code + str.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1234(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
 			constraint.Code(code);
-			StartupChecks.ActiveStore.AddConstraint(constraint);
+			StartupChecks.ActiveStore.Update(constraint);
 			constraint.Reset();
 			constraint.Key(StartupChecks.DataSource);
 			constraint.Group(database);
 			constraint.Header(str.CachedString2063());
 			constraint.Lines(new string[1] { str.CachedString1180() });
-			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString2063(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
-			code = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString2063(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
-			code = code + str.CachedString217() + StartupChecks.ActiveStore.GetListSeparator();
-			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString2063(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
+			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString2063(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
+			code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString2063(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
+			code = code + str.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString2063(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
 			constraint.Code(code);
-			StartupChecks.ActiveStore.AddConstraint(constraint);
+			StartupChecks.ActiveStore.Update(constraint);
 			constraint.Reset();
 			constraint.Key(StartupChecks.DataSource);
 			constraint.Group(database);
 			constraint.Header(str.CachedString1178());
 			constraint.Lines(new string[1] { str.CachedString1180() });
-			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1178(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
-			code = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1178(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
-			code = code + str.CachedString217() + StartupChecks.ActiveStore.GetListSeparator();
-			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1178(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
+			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1178(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
+			code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1178(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
+			code = code + str.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1178(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
 			constraint.Code(code);
-			StartupChecks.ActiveStore.AddConstraint(constraint);
+			StartupChecks.ActiveStore.Update(constraint);
 			constraint.Reset();
 			constraint.Key(StartupChecks.DataSource);
 			constraint.Group(database);
 			constraint.Header(str.CachedString212());
 			constraint.Lines(new string[1] { str.CachedString1054() });
-			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString212(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1054(), str.CachedString1060()));
-			code = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString212(), str.CachedString849()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, database, str.CachedString1054(), str.CachedString849());
+			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString212(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1054(), str.CachedString1060()));
+			code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString212(), str.CachedString849()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1054(), str.CachedString849());
 			constraint.Code(code);
-			StartupChecks.ActiveStore.AddConstraint(constraint);
+			StartupChecks.ActiveStore.Update(constraint);
 			return true;
 		}
 
@@ -1236,7 +1236,7 @@ namespace Branches
 		{
 			int column = 0;
 			int row = 0;
-			DataTable table = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString1054()));
+			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1054()));
 			XmlReader reader = XmlReader.Create(new StringReader(AppResources.GetString6()));
 			while (reader.Read())
 			{
@@ -1357,7 +1357,7 @@ namespace Branches
 		{
 			DbfReader reader = new DbfReader();
 			RowCursor source = new RowCursor(reader.ReadTable(GetPathTextBox().Text + str.CachedString2881()));
-			DataTable table = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString1188()));
+			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1188()));
 			source.MoveFirst();
 			while (!source.IsEof())
 			{
@@ -1401,7 +1401,7 @@ namespace Branches
 		{
 			DbfReader reader = new DbfReader();
 			RowCursor source = new RowCursor(reader.ReadTable(GetPathTextBox().Text + str.CachedString2882()));
-			DataTable table = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString212()));
+			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString212()));
 			source.MoveFirst();
 			while (!source.IsEof())
 			{
@@ -1466,7 +1466,7 @@ namespace Branches
 		{
 			DbfReader reader = new DbfReader();
 			RowCursor source = new RowCursor(reader.ReadTable(GetPathTextBox().Text + str.CachedString2883()));
-			DataTable table = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString1234()));
+			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1234()));
 			source.MoveFirst();
 			while (!source.IsEof())
 			{
@@ -1531,7 +1531,7 @@ namespace Branches
 			DbfReader reader = new DbfReader();
 			RowCursor source = new RowCursor(reader.ReadTable(GetPathTextBox().Text + str.CachedString2886()));
 			RowCursor template = new RowCursor(LoadAccountTemplate());
-			DataTable table = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString1054()));
+			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1054()));
 			// The template must be sorted on the code column before Find is called. Find looks up
 			// the original source code, not the remapped one.
 			template.Sort(str.CachedString849(), str.CachedString1926());
@@ -1717,7 +1717,7 @@ namespace Branches
 		{
 			DbfReader reader = new DbfReader();
 			RowCursor source = new RowCursor(reader.ReadTable(GetPathTextBox().Text + str.CachedString2888()));
-			DataTable table = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString2063()));
+			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString2063()));
 			source.MoveFirst();
 			while (!source.IsEof())
 			{
@@ -1749,7 +1749,7 @@ namespace Branches
 		{
 			DbfReader reader = new DbfReader();
 			RowCursor source = new RowCursor(reader.ReadTable(GetPathTextBox().Text + str.CachedString2890()));
-			DataTable table = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString1178()));
+			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1178()));
 			source.MoveFirst();
 			while (!source.IsEof())
 			{
@@ -1784,7 +1784,7 @@ namespace Branches
 		{
 			DbfReader reader = new DbfReader();
 			RowCursor source = new RowCursor(reader.ReadTable(GetPathTextBox().Text + str.CachedString2892()));
-			DataTable table = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString2063()));
+			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString2063()));
 			source.MoveFirst();
 			while (!source.IsEof())
 			{
@@ -1816,7 +1816,7 @@ namespace Branches
 		{
 			DbfReader reader = new DbfReader();
 			RowCursor source = new RowCursor(reader.ReadTable(GetPathTextBox().Text + str.CachedString2894()));
-			DataTable table = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString1178()));
+			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1178()));
 			source.MoveFirst();
 			while (!source.IsEof())
 			{
@@ -1855,7 +1855,7 @@ namespace Branches
 		{
 			DbfReader reader = new DbfReader();
 			RowCursor source = new RowCursor(reader.ReadTable(GetPathTextBox().Text + str.CachedString2895()));
-			DataTable table = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(str.CachedString1180()));
+			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1180()));
 			DataRow row;
 			if (openingDate != null)
 			{

@@ -23,11 +23,11 @@ namespace Branches
         public static void ResetDatabase()
         {
             //区分テーブルのSQL分作成
-            StartupChecks.ActiveStore.I();
+            StartupChecks.ActiveStore.BeginBatch();
             // The schema comes from the same table name that is passed here, so the created table
             // matches its definition.
-            StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LoadText1340(), DataTableLoader.BuildSchema(StringTable.LoadText1340()), false);
-            StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+            StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LoadText1340(), DataTableLoader.BuildSchema(StringTable.LoadText1340()), false);
+            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace Branches
         public static void InsertBulkRows()
         {
             //テーブル作成
-            var table = StartupChecks.ActiveStore.A(DataTableLoader.BuildSchema(StringTable.LoadText1340()));
+            var table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.LoadText1340()));
             //ダミーデータの生成
             table.Rows.Add();
             // One row is reused for every insert; only its token column gets a new value each
@@ -51,7 +51,7 @@ namespace Branches
                 table.Rows[0][StringTable.LoadString1060()] = Utilities.CreateToken();
 
                 //データテーブル登録
-                StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LoadText1341(), table);
+                StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LoadText1341(), table);
 
                 // The loop runs while i_row <= 2,000,000, so it does 2,000,001 registrations. The
                 // checked addition throws on overflow, although this count stays well below
@@ -72,13 +72,13 @@ namespace Branches
         public static void SeedSampleData()
         {
             //テーブル作成
-            System.Data.DataTable table = StartupChecks.ActiveStore.A(DataTableLoader.BuildSchema(StringTable.LoadString1132()));
+            System.Data.DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.LoadString1132()));
 
             //除外データ情報
             int i_row = 0;
             // Both option rows share this one timestamp and this one token, so they carry the same
             // time and token values.
-            System.DateTime now = StartupChecks.ActiveStore.j();
+            System.DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
             var token = Utilities.CreateToken();
 
             //除外データ件数
@@ -112,11 +112,11 @@ namespace Branches
             i_row = checked(i_row + 1);
 
             //データテーブル登録
-            StartupChecks.ActiveStore.I();
+            StartupChecks.ActiveStore.BeginBatch();
             // Both rows are written in one call, with StartupChecks.Scope in place of the session
             // token that the other writes use.
-            StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1132(), table);
-            StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+            StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1132(), table);
+            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
         }
         #endregion
     }

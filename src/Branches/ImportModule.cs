@@ -30,7 +30,7 @@ namespace Branches
         {
             App.DbfReader reader = new App.DbfReader();
             App.RowCursor cursor = new App.RowCursor(reader.ReadTable(Localization.StringTable.CachedString1190()));
-            System.Data.DataTable table = StartupChecks.DataAccess.NewDataTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString1188()));
+            System.Data.DataTable table = StartupChecks.DataAccess.BuildSchemaTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString1188()));
             // The loop relies on MoveFirst and MoveNext to reach IsEof. An empty source gives an
             // empty table, and the target is still cleared and then written with no rows.
             cursor.MoveFirst();
@@ -77,10 +77,10 @@ namespace Branches
             // Prepare, clear, write and finish all use the same source name and target, and run in
             // this order. Because the clear comes before the write, a rerun replaces the rows
             // instead of adding to them.
-            StartupChecks.DataAccess.PrepareImport(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString845());
+            StartupChecks.DataAccess.SuspendTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString845());
             StartupChecks.DataAccess.ClearTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString845());
-            StartupChecks.DataAccess.WriteRows(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString845(), table);
-            StartupChecks.DataAccess.FinishImport(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString845());
+            StartupChecks.DataAccess.InsertRows(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString845(), table);
+            StartupChecks.DataAccess.ResumeTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString845());
         }
         
         /// <summary>
@@ -91,7 +91,7 @@ namespace Branches
         {
             App.DbfReader reader = new App.DbfReader();
             App.RowCursor cursor = new App.RowCursor(reader.ReadTable(Localization.StringTable.CachedString1204()));
-            System.Data.DataTable table = StartupChecks.DataAccess.NewDataTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString212()));
+            System.Data.DataTable table = StartupChecks.DataAccess.BuildSchemaTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString212()));
             cursor.MoveFirst();
             while (!cursor.IsEof())
             {
@@ -160,10 +160,10 @@ namespace Branches
                 table.Rows.Add(row);
                 cursor.MoveNext();
             }
-            StartupChecks.DataAccess.PrepareImport(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString862());
+            StartupChecks.DataAccess.SuspendTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString862());
             StartupChecks.DataAccess.ClearTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString862());
-            StartupChecks.DataAccess.WriteRows(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString862(), table);
-            StartupChecks.DataAccess.FinishImport(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString862());
+            StartupChecks.DataAccess.InsertRows(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString862(), table);
+            StartupChecks.DataAccess.ResumeTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString862());
         }
         
         /// <summary>
@@ -174,7 +174,7 @@ namespace Branches
         {
             App.DbfReader reader = new App.DbfReader();
             App.RowCursor cursor = new App.RowCursor(reader.ReadTable(Localization.StringTable.CachedString1233()));
-            System.Data.DataTable table = StartupChecks.DataAccess.NewDataTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString1234()));
+            System.Data.DataTable table = StartupChecks.DataAccess.BuildSchemaTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString1234()));
             cursor.MoveFirst();
             while (!cursor.IsEof())
             {
@@ -217,10 +217,10 @@ namespace Branches
                 table.Rows.Add(row);
                 cursor.MoveNext();
             }
-            StartupChecks.DataAccess.PrepareImport(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString864());
+            StartupChecks.DataAccess.SuspendTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString864());
             StartupChecks.DataAccess.ClearTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString864());
-            StartupChecks.DataAccess.WriteRows(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString864(), table);
-            StartupChecks.DataAccess.FinishImport(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString864());
+            StartupChecks.DataAccess.InsertRows(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString864(), table);
+            StartupChecks.DataAccess.ResumeTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString864());
         }
         
         /// <summary>
@@ -231,7 +231,7 @@ namespace Branches
         {
             App.DbfReader reader = new App.DbfReader();
             App.RowCursor cursor = new App.RowCursor(reader.ReadTable(Localization.StringTable.CachedString1241()));
-            System.Data.DataTable table = StartupChecks.DataAccess.NewDataTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString1054()));
+            System.Data.DataTable table = StartupChecks.DataAccess.BuildSchemaTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString1054()));
             cursor.MoveFirst();
             while (!cursor.IsEof())
             {
@@ -514,10 +514,10 @@ namespace Branches
                 table.Rows.Add(row);
                 cursor.MoveNext();
             }
-            StartupChecks.DataAccess.PrepareImport(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString866());
+            StartupChecks.DataAccess.SuspendTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString866());
             StartupChecks.DataAccess.ClearTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString866());
-            StartupChecks.DataAccess.WriteRows(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString866(), table);
-            StartupChecks.DataAccess.FinishImport(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString866());
+            StartupChecks.DataAccess.InsertRows(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString866(), table);
+            StartupChecks.DataAccess.ResumeTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString866());
         }
         
         /// <summary>
@@ -528,7 +528,7 @@ namespace Branches
         {
             App.DbfReader reader = new App.DbfReader();
             App.RowCursor cursor = new App.RowCursor(reader.ReadTable(Localization.StringTable.CachedString1279()));
-            System.Data.DataTable table = StartupChecks.DataAccess.NewDataTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString1180()));
+            System.Data.DataTable table = StartupChecks.DataAccess.BuildSchemaTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString1180()));
             cursor.MoveFirst();
             while (!cursor.IsEof())
             {
@@ -566,10 +566,10 @@ namespace Branches
             }
             // The same prepare, clear, write and finish order as the other imports, applied to the
             // fifth target.
-            StartupChecks.DataAccess.PrepareImport(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString869());
+            StartupChecks.DataAccess.SuspendTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString869());
             StartupChecks.DataAccess.ClearTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString869());
-            StartupChecks.DataAccess.WriteRows(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString869(), table);
-            StartupChecks.DataAccess.FinishImport(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString869());
+            StartupChecks.DataAccess.InsertRows(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString869(), table);
+            StartupChecks.DataAccess.ResumeTable(StartupChecks.DataSource, Localization.StringTable.CachedString1203(), Localization.StringTable.CachedString869());
         }
     }
 }

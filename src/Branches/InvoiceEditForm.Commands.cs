@@ -187,12 +187,12 @@ namespace Branches
 		{
 			Load += HandleLoad;
 
-			headerTable = StartupChecks.ActiveStore.A(DataTableLoader.BuildSchema(StringTable.LS()));
-			acctDetailTable = StartupChecks.ActiveStore.A(DataTableLoader.BuildSchema(StringTable.LR()));
-			lineTable = StartupChecks.ActiveStore.A(DataTableLoader.BuildSchema(StringTable.tr()));
+			headerTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.LS()));
+			acctDetailTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.LR()));
+			lineTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.tr()));
 			custTable = BuildDetailTableSchema();
-			summaryTable = StartupChecks.ActiveStore.A(DataTableLoader.BuildSchema(StringTable.LW()));
-			historyTable = StartupChecks.ActiveStore.A(DataTableLoader.BuildSchema(StringTable.lT()));
+			summaryTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.LW()));
+			historyTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.lT()));
 
 			categoryEnabled = false;
 			currencyEnabled = false;
@@ -467,19 +467,19 @@ namespace Branches
 				node.Title = StartupChecks.DataSource;
 				node.Description = StartupChecks.SessionToken;
 				node.Note = StringTable.LS();
-				node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
-				var query = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.CachedString216();
-				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
-						StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideAlternateMenu().Text) + StringTable.CachedString216();
-				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
-						StringTable.CachedString215() + StartupChecks.ActiveStore.f(currencyCodeLabel) + StringTable.CachedString216();
+				node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
+				var query = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216();
+				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
+						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.CachedString216();
+				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
+						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel) + StringTable.CachedString216();
 				node.Alias = query;
 				// A count of zero means no header matches the three keys. The form is cleared and
 				// focus returns to the first key field so the user can start again.
-				var flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.c(node)), decimal.Zero) == 0;
+				var flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(node)), decimal.Zero) == 0;
 				if (flag2)
 				{
 					caption = Translate(BuildObjectPath(this) + StringTable.Ua(), StringTable.OM(), AppConfig.LastFileName);
@@ -495,23 +495,23 @@ namespace Branches
 					node.Title = StartupChecks.DataSource;
 					node.Description = StartupChecks.SessionToken;
 					node.Note = StringTable.LW();
-					node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849(), StringTable.UC());
-					query = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.f(TagTextBox().Text) + StringTable.CachedString216();
-					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.f(ExtraTextBox().Text) + StringTable.CachedString216();
-					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString851()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.f(currencyCode) + StringTable.CachedString216();
-					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString853()) +
+					node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849(), StringTable.UC());
+					query = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849()) +
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(TagTextBox().Text) + StringTable.CachedString216();
+					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852()) +
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(ExtraTextBox().Text) + StringTable.CachedString216();
+					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString851()) +
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCode) + StringTable.CachedString216();
+					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString853()) +
 							StringTable.Uc();
 					node.Alias = query;
 					// Any count above zero means dependent summary rows still point at this
 					// voucher. The delete is refused, and the message names the company and
 					// cost-center captions for the current voucher type.
-					var flag3 = Conversions.ToInteger(StartupChecks.ActiveStore.b(node)) > 0;
+					var flag3 = Conversions.ToInteger(StartupChecks.ActiveStore.ScalarText(node)) > 0;
 					if (flag3)
 					{
 						caption = Translate(BuildObjectPath(this) + StringTable.Ua(), StringTable.OM(), AppConfig.LastFileName);
@@ -538,49 +538,49 @@ namespace Branches
 							// The delete runs only after the existence check, the no-dependents
 							// check and an explicit Yes; the dialog defaults to No (Button2), so
 							// pressing Enter keeps the voucher.
-							var headerDelete = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
-											   StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.LoadString430();
-							headerDelete += StartupChecks.ActiveStore.b();
-							headerDelete = headerDelete + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
-										   StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideAlternateMenu().Text) + StringTable.LoadString430();
-							headerDelete += StartupChecks.ActiveStore.b();
-							headerDelete = headerDelete + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
-										   StringTable.CachedString215() + StartupChecks.ActiveStore.f(currencyCodeLabel) + StringTable.LoadString430();
-							var relatedDelete = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), StringTable.CachedString847()) +
-												StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.LoadString430();
-							relatedDelete += StartupChecks.ActiveStore.b();
-							relatedDelete = relatedDelete + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), StringTable.CachedString848()) +
-											StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideAlternateMenu().Text) + StringTable.LoadString430();
-							var lineDelete = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), StringTable.CachedString847()) +
-											 StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.LoadString430();
-							lineDelete += StartupChecks.ActiveStore.b();
-							lineDelete = lineDelete + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), StringTable.CachedString848()) +
-										 StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideAlternateMenu().Text) + StringTable.LoadString430();
-							var extraDelete = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.UF(), StringTable.CachedString847()) +
-											  StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.LoadString430();
-							extraDelete += StartupChecks.ActiveStore.b();
-							extraDelete = extraDelete + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.UF(), StringTable.CachedString848()) +
-										  StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideAlternateMenu().Text) + StringTable.LoadString430();
-							var summaryDelete = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString847()) +
-												StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.LoadString430();
-							summaryDelete += StartupChecks.ActiveStore.b();
-							summaryDelete = summaryDelete + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString848()) +
-											StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideAlternateMenu().Text) + StringTable.LoadString430();
-							// All five deletes are issued between ActiveStore.I() and
-							// ActiveStore.e(DataSource); keep them inside that bracket so that a
+							var headerDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
+											   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.LoadString430();
+							headerDelete += StartupChecks.ActiveStore.AndKeyword();
+							headerDelete = headerDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
+										   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.LoadString430();
+							headerDelete += StartupChecks.ActiveStore.AndKeyword();
+							headerDelete = headerDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
+										   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel) + StringTable.LoadString430();
+							var relatedDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), StringTable.CachedString847()) +
+												StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.LoadString430();
+							relatedDelete += StartupChecks.ActiveStore.AndKeyword();
+							relatedDelete = relatedDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), StringTable.CachedString848()) +
+											StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.LoadString430();
+							var lineDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), StringTable.CachedString847()) +
+											 StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.LoadString430();
+							lineDelete += StartupChecks.ActiveStore.AndKeyword();
+							lineDelete = lineDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), StringTable.CachedString848()) +
+										 StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.LoadString430();
+							var extraDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.UF(), StringTable.CachedString847()) +
+											  StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.LoadString430();
+							extraDelete += StartupChecks.ActiveStore.AndKeyword();
+							extraDelete = extraDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.UF(), StringTable.CachedString848()) +
+										  StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.LoadString430();
+							var summaryDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString847()) +
+												StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.LoadString430();
+							summaryDelete += StartupChecks.ActiveStore.AndKeyword();
+							summaryDelete = summaryDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString848()) +
+											StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.LoadString430();
+							// All five deletes are issued between ActiveStore.BeginBatch() and
+							// ActiveStore.RunBatch(DataSource); keep them inside that bracket so that a
 							// failure partway does not leave a header without its lines or lines
 							// without a header.
-							StartupChecks.ActiveStore.I();
+							StartupChecks.ActiveStore.BeginBatch();
 							// Deletion order is header, related rows, lines, extra rows, summary.
 							// Each statement is keyed by the same two values (the HideFileMenu and
 							// HideAlternateMenu text), and only the header delete is also keyed by
 							// currencyCodeLabel.
-							StartupChecks.ActiveStore.e(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), headerDelete);
-							StartupChecks.ActiveStore.e(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), relatedDelete);
-							StartupChecks.ActiveStore.e(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), lineDelete);
-							StartupChecks.ActiveStore.e(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.UF(), extraDelete);
-							StartupChecks.ActiveStore.e(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), summaryDelete);
-							StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+							StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), headerDelete);
+							StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), relatedDelete);
+							StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), lineDelete);
+							StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.UF(), extraDelete);
+							StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), summaryDelete);
+							StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 							// The form is reset to the same key that was just deleted, and only
 							// the second key is cleared, so the user can delete another voucher
 							// under the same first key without retyping it.
@@ -626,17 +626,17 @@ namespace Branches
 				node.Title = StartupChecks.DataSource;
 				node.Description = StartupChecks.SessionToken;
 				node.Note = StringTable.LS();
-				node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
-				var query = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.CachedString216();
-				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
-						StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideAlternateMenu().Text) + StringTable.CachedString216();
-				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
-						StringTable.CachedString215() + StartupChecks.ActiveStore.f(currencyCodeLabel) + StringTable.CachedString216();
+				node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
+				var query = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216();
+				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
+						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.CachedString216();
+				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
+						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel) + StringTable.CachedString216();
 				node.Alias = query;
-				var flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.c(node)), decimal.Zero) == 0;
+				var flag2 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(node)), decimal.Zero) == 0;
 				if (flag2)
 				{
 					caption = Translate(BuildObjectPath(this) + StringTable.Uf(), StringTable.OM(), AppConfig.LastFileName);
@@ -652,20 +652,20 @@ namespace Branches
 					node.Title = StartupChecks.DataSource;
 					node.Description = StartupChecks.SessionToken;
 					node.Note = StringTable.LW();
-					node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852(), StringTable.UC());
-					query = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.f(TagTextBox().Text) + StringTable.CachedString216();
-					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.f(ExtraTextBox().Text) + StringTable.CachedString216();
-					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString853()) +
+					node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852(), StringTable.UC());
+					query = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849()) +
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(TagTextBox().Text) + StringTable.CachedString216();
+					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852()) +
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(ExtraTextBox().Text) + StringTable.CachedString216();
+					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString853()) +
 							StringTable.UG();
 					node.Alias = query;
 
-					node.Mapping = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString305());
+					node.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString305());
 
-					var flag3 = decimal.Compare(new decimal(StartupChecks.ActiveStore.c(node)), decimal.Zero) > 0;
+					var flag3 = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(node)), decimal.Zero) > 0;
 					if (flag3)
 					{
 						allowEmptyLines = true;

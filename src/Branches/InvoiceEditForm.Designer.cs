@@ -359,12 +359,12 @@ namespace Branches
 			query.Title = StartupChecks.DataSource;
 			query.Description = StartupChecks.Scope;
 			query.Note = StringTable.CachedString1031();
-			query.Name = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1034());
-			string text = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(StringTable.CachedString1031()) + StringTable.CachedString216();
-			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(prefix + StringTable.AutoNoSettingSuffix()) + StringTable.CachedString216();
+			query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1034());
+			string text = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.CachedString1031()) + StringTable.CachedString216();
+			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(prefix + StringTable.AutoNoSettingSuffix()) + StringTable.CachedString216();
 			query.Alias = text;
-			backupPath = StartupChecks.ActiveStore.Compose(query);
+			backupPath = StartupChecks.ActiveStore.ScalarText(query);
 		}
 
 		public void SaveVoucher(string userName)
@@ -379,28 +379,28 @@ namespace Branches
 			query.Title = StartupChecks.DataSource;
 			query.Description = StartupChecks.SessionToken;
 			query.Note = StringTable.VoucherHeaderTableName();
-			query.Name = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848());
-			string where = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(HideFileMenu().Text) + StringTable.CachedString216();
-			where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
+			query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848());
+			string where = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216();
+			where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			if (Operators.CompareString(backupPath, StringTable.AutoNoModeThreeDigit(), TextCompare: false) == 0)
 			{
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(ZoneField().get_IsoDate().Substring(2, 4)) + StringTable.CachedString216();
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(ZoneField().get_IsoDate().Substring(2, 4) + StringTable.ThreeDigitWildcard()) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(ZoneField().get_IsoDate().Substring(2, 4)) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(ZoneField().get_IsoDate().Substring(2, 4) + StringTable.ThreeDigitWildcard()) + StringTable.CachedString216();
 				serialStart = 4;
 				serialLength = 3;
 			}
 			else if (Operators.CompareString(backupPath, StringTable.AutoNoModeFourDigit(), TextCompare: false) == 0)
 			{
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(ZoneField().get_IsoDate().Substring(2, 4)) + StringTable.CachedString216();
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(ZoneField().get_IsoDate().Substring(2, 4) + StringTable.FourDigitWildcard()) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(ZoneField().get_IsoDate().Substring(2, 4)) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(ZoneField().get_IsoDate().Substring(2, 4) + StringTable.FourDigitWildcard()) + StringTable.CachedString216();
 				serialStart = 4;
 				serialLength = 4;
 			}
 			query.Alias = where;
-			query.Mapping = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.Convert();
-			DataTable voucherRows = StartupChecks.ActiveStore.Describe(query);
+			query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
+			DataTable voucherRows = StartupChecks.ActiveStore.QueryTable(query);
 			if (voucherRows.Rows.Count == 0)
 			{
 				serial = 0;
@@ -430,33 +430,33 @@ namespace Branches
 					voucherNo = ZoneField().get_IsoDate().Substring(2, 4) + padded.ToString().Substring(1, 4);
 				}
 				headerTable.Rows[0][StringTable.CachedString848()] = voucherNo;
-				StartupChecks.ActiveStore.Process(ImportBase.Slot.Slot7);
-				StartupChecks.ActiveStore.Process(StringTable.VoucherLockName(), ImportBase.Slot.Slot7, 0);
-				StartupChecks.ActiveStore.Process(StringTable.VoucherNoParameter(), ImportBase.Slot.Slot1, 10, StringTable.GetText4());
-				StartupChecks.ActiveStore.Emit(StartupChecks.ActiveStore.Build(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), headerTable)[0]);
+				StartupChecks.ActiveStore.BeginBatch(ImportBase.Slot.Slot7);
+				StartupChecks.ActiveStore.DeclareVariable(StringTable.VoucherLockName(), ImportBase.Slot.Slot7, 0);
+				StartupChecks.ActiveStore.DeclareVariable(StringTable.VoucherNoParameter(), ImportBase.Slot.Slot1, 10, StringTable.GetText4());
+				StartupChecks.ActiveStore.AddToBatch(StartupChecks.ActiveStore.InsertStatements(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), headerTable)[0]);
 				query.Reset();
 				query.Title = StartupChecks.DataSource;
 				query.Description = StartupChecks.SessionToken;
 				query.Note = StringTable.VoucherHeaderTableName();
-				query.Name = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305()) + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.UserColumn());
-				query.Alias = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(HideFileMenu().Text) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose() + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(voucherNo) + StringTable.CachedString216();
-				query.Mapping = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305());
+				query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.UserColumn());
+				query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(voucherNo) + StringTable.CachedString216();
+				query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305());
 				query.Width = 0;
 				query.Precision = 1;
 				query.Pattern = StringTable.IdentityFormat();
-				StartupChecks.ActiveStore.Emit(StartupChecks.ActiveStore.Dispatch(query));
-				StartupChecks.ActiveStore.Describe(StringTable.LockStatementPrefix() + StartupChecks.ActiveStore.Format(userName) + StringTable.CachedString216());
-				StartupChecks.ActiveStore.Dispatch(StringTable.VoucherLockName());
-				StartupChecks.ActiveStore.Gather();
-				string lookup = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(HideFileMenu().Text) + StringTable.CachedString216();
-				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(voucherNo) + StringTable.CachedString216();
-				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.UserColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(userName) + StringTable.CachedString216();
-				StartupChecks.ActiveStore.Extract(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), lookup);
-				StartupChecks.ActiveStore.Dispatch(StringTable.CachedString272());
-				StartupChecks.ActiveStore.Hold();
-				recordId = Conversions.ToULong(StartupChecks.ActiveStore.Extract(StartupChecks.DataSource));
+				StartupChecks.ActiveStore.AddToBatch(StartupChecks.ActiveStore.SelectStatement(query));
+				StartupChecks.ActiveStore.BeginIf(StringTable.LockStatementPrefix() + StartupChecks.ActiveStore.EscapeValue(userName) + StringTable.CachedString216());
+				StartupChecks.ActiveStore.ReturnValue(StringTable.VoucherLockName());
+				StartupChecks.ActiveStore.Else();
+				string lookup = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216();
+				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(voucherNo) + StringTable.CachedString216();
+				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.UserColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(userName) + StringTable.CachedString216();
+				StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), lookup);
+				StartupChecks.ActiveStore.ReturnValue(StringTable.CachedString272());
+				StartupChecks.ActiveStore.EndIf();
+				recordId = Conversions.ToULong(StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource));
 			}
 			while (recordId == 0);
 			headerTable.Rows[0][StringTable.CachedString305()] = recordId;

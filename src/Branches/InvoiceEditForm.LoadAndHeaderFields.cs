@@ -51,18 +51,18 @@ namespace Branches
             ap.Title(StartupChecks.DataSource);
             ap.Description(StartupChecks.SessionToken);
             ap.Note(Localization.StringTable.LS());
-            ap.Name(StartupChecks.ActiveStore.B());
-            // The filter joins three field-equals-value terms with the same joiner and a b() term
+            ap.Name(StartupChecks.ActiveStore.AllColumns());
+            // The filter joins three field-equals-value terms with the same joiner and a AndKeyword() term
             // between each: the name key, the amount key and the currency code. The header,
             // account-detail, line, summary and history queries all select on the same key fields.
-            string aq = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
-            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
-            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString214()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.currencyCodeLabel) + Localization.StringTable.CachedString216();
+            string aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString214()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.currencyCodeLabel) + Localization.StringTable.CachedString216();
             ap.Alias(aq);
             ap.Destination(Localization.StringTable.US());
-            DataTable ar = StartupChecks.ActiveStore.D(ap);
+            DataTable ar = StartupChecks.ActiveStore.QueryTable(ap);
             // An empty header result is the only failure path; every later step reads Rows[0]
             // without a count check and relies on this branch having been skipped.
             bool @as = ar.Rows.Count == 0;
@@ -107,18 +107,18 @@ namespace Branches
                 ap.Title(StartupChecks.DataSource);
                 ap.Description(StartupChecks.SessionToken);
                 ap.Note(Localization.StringTable.LR());
-                ap.Name(StartupChecks.ActiveStore.B());
-                aq = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                ap.Name(StartupChecks.ActiveStore.AllColumns());
+                aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
                 ap.Alias(aq);
                 ap.Destination(Localization.StringTable.Ut());
-                this.acctDetailTable = StartupChecks.ActiveStore.D(ap);
+                this.acctDetailTable = StartupChecks.ActiveStore.QueryTable(ap);
                 // acctDetailTable is replaced, not filled, and Rows[0] is read straight away, so
                 // the account-detail query must return at least one row for any voucher whose
                 // header exists.
                 this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
-                // ClientInfo is loaded with the account code so the b() and a() reads just after
+                // ClientInfo is loaded with the account code so the AndKeyword() and a() reads just after
                 // it return that account's fields; the line loop reloads it per line, so
                 // ClientInfo ends up holding the last line's account.
                 StartupChecks.ClientInfo.A(this.TagTextBox().Text);
@@ -162,12 +162,12 @@ namespace Branches
                     ap.Title(StartupChecks.DataSource);
                     ap.Description(StartupChecks.SessionToken);
                     ap.Note(Localization.StringTable.UU());
-                    ap.Name(StartupChecks.ActiveStore.B());
-                    ap.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216());
+                    ap.Name(StartupChecks.ActiveStore.AllColumns());
+                    ap.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216());
                     ap.Destination(Localization.StringTable.UV());
                     // ba.Rows[0] is read without a count check, so a stored in-charge code must
                     // still exist in the staff table or this load throws.
-                    ba = StartupChecks.ActiveStore.D(ap);
+                    ba = StartupChecks.ActiveStore.QueryTable(ap);
 
                     bool bl;
                     if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
@@ -197,16 +197,16 @@ namespace Branches
                 ap.Title(StartupChecks.DataSource);
                 ap.Description(StartupChecks.SessionToken);
                 ap.Note(Localization.StringTable.tr());
-                ap.Name(StartupChecks.ActiveStore.B());
-                aq = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                ap.Name(StartupChecks.ActiveStore.AllColumns());
+                aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
                 ap.Alias(aq);
-                ap.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString305()));
+                ap.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString305()));
                 ap.Destination(Localization.StringTable.Uw());
                 // The line query also sets a Mapping; the summary and history queries use the same
                 // pattern.
-                this.lineTable = StartupChecks.ActiveStore.D(ap);
+                this.lineTable = StartupChecks.ActiveStore.QueryTable(ap);
                 // bc is the last index, so an empty line table gives bc = -1 and the loop body
                 // never runs. CodeTextBox and the other fields filled after the loop read
                 // lineTable.Rows[0] and custTable.Rows[0] directly, so a voucher with no lines
@@ -260,12 +260,12 @@ namespace Branches
                         ap.Title(StartupChecks.DataSource);
                         ap.Description(StartupChecks.SessionToken);
                         ap.Note(Localization.StringTable.LT());
-                        ap.Name(StartupChecks.ActiveStore.B());
-                        ap.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LT(), Localization.StringTable.lu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString()) + Localization.StringTable.CachedString216());
+                        ap.Name(StartupChecks.ActiveStore.AllColumns());
+                        ap.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LT(), Localization.StringTable.lu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString()) + Localization.StringTable.CachedString216());
                         ap.Destination(Localization.StringTable.UX());
                         // bf.Rows[0] is read in the else branch without a count check, so a line's
                         // lu value must match a row.
-                        DataTable bf = StartupChecks.ActiveStore.D(ap);
+                        DataTable bf = StartupChecks.ActiveStore.QueryTable(ap);
 
                         bool bg = this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString().Trim().Length == 0;
                         bool bh;
@@ -309,26 +309,26 @@ namespace Branches
                 ap.Title(StartupChecks.DataSource);
                 ap.Description(StartupChecks.SessionToken);
                 ap.Note(Localization.StringTable.LW());
-                ap.Name(StartupChecks.ActiveStore.B());
-                aq = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                ap.Name(StartupChecks.ActiveStore.AllColumns());
+                aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
                 ap.Alias(aq);
-                ap.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString305()));
+                ap.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString305()));
                 ap.Destination(Localization.StringTable.Uy());
-                this.summaryTable = StartupChecks.ActiveStore.D(ap);
+                this.summaryTable = StartupChecks.ActiveStore.QueryTable(ap);
                 ap.Reset();
                 ap.Title(StartupChecks.DataSource);
                 ap.Description(StartupChecks.SessionToken);
                 ap.Note(Localization.StringTable.lT());
-                ap.Name(StartupChecks.ActiveStore.B());
-                aq = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                ap.Name(StartupChecks.ActiveStore.AllColumns());
+                aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
                 ap.Alias(aq);
-                ap.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString305()));
+                ap.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString305()));
                 ap.Destination(Localization.StringTable.UZ());
-                this.historyTable = StartupChecks.ActiveStore.D(ap);
+                this.historyTable = StartupChecks.ActiveStore.QueryTable(ap);
                 this.CodeTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
                 this.NotesTextBox().Text = this.custTable.Rows[0][Localization.StringTable.sb()].ToString();
                 this.RegionTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lu()].ToString();
@@ -509,10 +509,10 @@ namespace Branches
                             aq.Title(StartupChecks.DataSource);
                             aq.Description(StartupChecks.SessionToken);
                             aq.Note(Localization.StringTable.CachedString212());
-                            aq.Name(StartupChecks.ActiveStore.B());
-                            aq.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.CachedString212(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.TagTextBox().Text) + Localization.StringTable.CachedString216());
+                            aq.Name(StartupChecks.ActiveStore.AllColumns());
+                            aq.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.CachedString212(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216());
                             aq.Destination(Localization.StringTable.uC());
-                            DataTable ax = StartupChecks.ActiveStore.D(aq);
+                            DataTable ax = StartupChecks.ActiveStore.QueryTable(aq);
                             this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()] = this.TagTextBox().Text;
                             // The Ly date is worked out from the ZoneField value and two integers
                             // from the account's lP and ln columns, so it changes whenever the
@@ -631,10 +631,10 @@ namespace Branches
                     aq.Title(StartupChecks.DataSource);
                     aq.Description(StartupChecks.SessionToken);
                     aq.Note(Localization.StringTable.UU());
-                    aq.Name(StartupChecks.ActiveStore.B());
-                    aq.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216());
+                    aq.Name(StartupChecks.ActiveStore.AllColumns());
+                    aq.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216());
                     aq.Destination(Localization.StringTable.uD());
-                    au = StartupChecks.ActiveStore.D(aq);
+                    au = StartupChecks.ActiveStore.QueryTable(aq);
                     av = au.Rows.Count == 0;
                     if (av)
                     {
@@ -714,19 +714,19 @@ namespace Branches
                     aq.Title(StartupChecks.DataSource);
                     aq.Description(StartupChecks.SessionToken);
                     aq.Note(Localization.StringTable.LR());
-                    aq.Name(StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()));
-                    string av = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.ExtraTextBox().Text) + Localization.StringTable.CachedString216();
+                    aq.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()));
+                    string av = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ExtraTextBox().Text) + Localization.StringTable.CachedString216();
                     bool aw = this.categoryEnabled;
                     if (aw)
                     {
-                        av = av + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                        av = av + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
+                        av = av + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        av = av + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
                     }
                     aq.Alias(av);
                     // c() is taken as a count of matching rows; any result above zero rejects the
                     // value. The current voucher's own stored value never reaches this check,
                     // because unchanged text is accepted earlier.
-                    bool ax = decimal.Compare(new decimal(StartupChecks.ActiveStore.c(aq)), decimal.Zero) > 0;
+                    bool ax = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(aq)), decimal.Zero) > 0;
                     if (ax)
                     {
                         at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);

@@ -119,17 +119,17 @@ namespace Branches
                         node.Title = StartupChecks.DataSource;
                         node.Description = StartupChecks.SessionToken;
                         node.Note = Localization.StringTable.LS();
-                        node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847());
+                        node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847());
 
                         // The lookup filters on both key columns of the header row. Each value
-                        // goes through ActiveStore.f before it is joined into the SQL text.
-                        string Sql = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString847()])) + Localization.StringTable.CachedString216();
-                        Sql = Sql + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                        Sql = Sql + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.f(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString848()])) + Localization.StringTable.CachedString216();
+                        // goes through ActiveStore.EscapeValue before it is joined into the SQL text.
+                        string Sql = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString847()])) + Localization.StringTable.CachedString216();
+                        Sql = Sql + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        Sql = Sql + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString848()])) + Localization.StringTable.CachedString216();
 
                         node.Alias = Sql;
 
-                        if (StartupChecks.ActiveStore.c(node) > 0)
+                        if (StartupChecks.ActiveStore.ScalarInteger(node) > 0)
                         {
                             caption = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
                             message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.UO(), global::App.AppConfig.LastFileName);
@@ -143,7 +143,7 @@ namespace Branches
                     // One timestamp and one token are taken here and stamped on every row written
                     // below, so header, detail, lines, summary and history all carry the same
                     // values.
-                    DateTime Obt_FEC = StartupChecks.ActiveStore.j();
+                    DateTime Obt_FEC = StartupChecks.ActiveStore.ReadTimestamp();
 
                     string Obt_USU = global::App.Utilities.CreateToken();
 
@@ -341,25 +341,25 @@ namespace Branches
 
                     }
 
-                    // All writes run between ActiveStore.I and ActiveStore.e, so the tables are
+                    // All writes run between ActiveStore.BeginBatch and ActiveStore.RunBatch, so the tables are
                     // stored together.
                     if ((Conti > 0 ))
                     {
-                        StartupChecks.ActiveStore.I();
+                        StartupChecks.ActiveStore.BeginBatch();
 
                         // The header row is written here only when numbers are not assigned
                         // automatically.
                         if (!CanAutoNumber())
                         {
-                            StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), headerTable);
+                            StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), headerTable);
                         }
 
-                        StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), acctDetailTable);
-                        StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), lineTable);
-                        StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), summaryTable);
-                        StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), historyTable);
+                        StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), acctDetailTable);
+                        StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), lineTable);
+                        StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), summaryTable);
+                        StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), historyTable);
 
-                        StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+                        StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 
                         return InvoiceEditForm.SaveResult.ItemCode;
                     }

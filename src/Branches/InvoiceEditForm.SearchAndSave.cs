@@ -17,20 +17,20 @@ namespace Branches
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.SessionToken);
             query.Note(StringTable.LS());
-            query.Name(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()));
-            var condition = string.Concat(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.f(HideFileMenu().Text), StringTable.CachedString216());
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.b());
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()), StringTable.CachedString215(), StartupChecks.ActiveStore.f(currencyCodeLabel), StringTable.CachedString216());
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.b());
+            query.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()));
+            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             // The comparison with the current number, combined with the Mapping order below, picks
             // the adjacent voucher.
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString229(), StartupChecks.ActiveStore.f(HideAlternateMenu().Text), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString229(), StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text), StringTable.CachedString216());
             query.Alias(condition);
-            query.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()));
+            query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()));
             // Width 0 and Precision 1 are kept the same in both search handlers.
             query.Width(0);
             query.Precision(1);
-            var found = StartupChecks.ActiveStore.b(query);
+            var found = StartupChecks.ActiveStore.ScalarText(query);
             // A blank or whitespace-only result means no voucher was found in that direction. The
             // box keeps its text and gets focus back.
             if (found.Trim().Length == 0)
@@ -58,19 +58,19 @@ namespace Branches
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.SessionToken);
             query.Note(StringTable.LS());
-            query.Name(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()));
-            var condition = string.Concat(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.f(HideFileMenu().Text), StringTable.CachedString216());
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.b());
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()), StringTable.CachedString215(), StartupChecks.ActiveStore.f(currencyCodeLabel), StringTable.CachedString216());
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.b());
+            query.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()));
+            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             // This differs from OnSearchClick only in the comparison string here and in the extra
             // ordering term in Mapping, which select the other neighbouring voucher.
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString228(), StartupChecks.ActiveStore.f(HideAlternateMenu().Text), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString228(), StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text), StringTable.CachedString216());
             query.Alias(condition);
-            query.Mapping(string.Concat(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString217(), StartupChecks.ActiveStore.c()));
+            query.Mapping(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString217(), StartupChecks.ActiveStore.DescendingKeyword()));
             query.Width(0);
             query.Precision(1);
-            var found = StartupChecks.ActiveStore.b(query);
+            var found = StartupChecks.ActiveStore.ScalarText(query);
             if (found.Trim().Length == 0)
             {
                 var caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.OM(), AppConfig.LastFileName);
@@ -171,15 +171,15 @@ namespace Branches
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.SessionToken);
             query.Note(StringTable.LS());
-            query.Name(StartupChecks.ActiveStore.B());
-            var condition = string.Concat(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(),
-                StartupChecks.ActiveStore.f(header[StringTable.CachedString847()].ToString()), StringTable.CachedString216());
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.b());
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()),
-                StringTable.CachedString215(), StartupChecks.ActiveStore.f(header[StringTable.CachedString848()].ToString()), StringTable.CachedString216());
+            query.Name(StartupChecks.ActiveStore.AllColumns());
+            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(),
+                StartupChecks.ActiveStore.EscapeValue(header[StringTable.CachedString847()].ToString()), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()),
+                StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(header[StringTable.CachedString848()].ToString()), StringTable.CachedString216());
             query.Alias(condition);
             query.Destination(StringTable.UL());
-            DataTable current = StartupChecks.ActiveStore.D(query);
+            DataTable current = StartupChecks.ActiveStore.QueryTable(query);
             // A voucher that no longer exists cannot be saved. Invalid makes the caller leave edit
             // mode and reload.
             if (current.Rows.Count == 0)
@@ -203,7 +203,7 @@ namespace Branches
                 return SaveResult.Invalid;
             }
 
-            DateTime now = StartupChecks.ActiveStore.j();
+            DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
             // One token and one timestamp are shared by every row written in this save. Every
             // table then carries the same KK value for the next concurrency comparison.
             string token = Utilities.CreateToken();
@@ -382,15 +382,15 @@ namespace Branches
                 summary[StringTable.oL()] = true;
             }
 
-            // All five tables are written between I() and e(), in this order: header, detail,
+            // All five tables are written between BeginBatch() and e(), in this order: header, detail,
             // lines, summary, history. Every row has to be fully stamped before this point.
-            StartupChecks.ActiveStore.I();
-            StartupChecks.ActiveStore.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), headerTable);
-            StartupChecks.ActiveStore.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LR(), acctDetailTable);
-            StartupChecks.ActiveStore.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), lineTable);
-            StartupChecks.ActiveStore.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), summaryTable);
-            StartupChecks.ActiveStore.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), historyTable);
-            StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+            StartupChecks.ActiveStore.BeginBatch();
+            StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), headerTable);
+            StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LR(), acctDetailTable);
+            StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), lineTable);
+            StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), summaryTable);
+            StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), historyTable);
+            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
             return SaveResult.Saved;
         }
     }

@@ -30,12 +30,12 @@ namespace Branches
                     query.Title = StartupChecks.DataSource;
                     query.Description = StartupChecks.SessionToken;
                     query.Note = StringTable.LS();
-                    query.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
-                    string filter = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideFileMenu().Text) + StringTable.CachedString216();
-                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(HideAlternateMenu().Text) + StringTable.CachedString216();
+                    query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
+                    string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216();
+                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.CachedString216();
                     query.Alias = filter;
-                    if (new decimal(StartupChecks.ActiveStore.c(query)) > 0M)
+                    if (new decimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0M)
                     {
                         string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ug(), StringTable.OM(), AppConfig.LastFileName);
                         string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ug(), StringTable.UO(), AppConfig.LastFileName);
@@ -365,10 +365,10 @@ namespace Branches
                 query.Title = StartupChecks.DataSource;
                 query.Description = StartupChecks.SessionToken;
                 query.Note = StringTable.LT();
-                query.Name = StartupChecks.ActiveStore.B();
-                query.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(code) + StringTable.CachedString216();
+                query.Name = StartupChecks.ActiveStore.AllColumns();
+                query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(code) + StringTable.CachedString216();
                 query.Destination = StringTable.uj();
-                DataTable table = StartupChecks.ActiveStore.D(query);
+                DataTable table = StartupChecks.ActiveStore.QueryTable(query);
                 if (table.Rows.Count == 0)
                 {
                     caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uK(), StringTable.OM(), AppConfig.LastFileName);

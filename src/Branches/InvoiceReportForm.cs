@@ -781,13 +781,13 @@ namespace Branches
             mainTable.Type = StartupChecks.SessionToken;
             mainTable.Length = StringTable.CachedString845();
             mainTable.Decimals = StringTable.CachedString999();
-            string condition = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
-            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString851()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString851());
-            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString852());
-            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.vx();
+            string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
+            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString851()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString851());
+            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString852());
+            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.vx();
             mainTable.Format = condition;
 
             joinTable.Reset();
@@ -795,14 +795,14 @@ namespace Branches
             joinTable.Type = StartupChecks.SessionToken;
             joinTable.Length = StringTable.CachedString866();
             joinTable.Decimals = StringTable.VE();
-            joinTable.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
+            joinTable.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             groupTable.Reset();
             groupTable.Name = StartupChecks.DataSource;
             groupTable.Type = StartupChecks.SessionToken;
             groupTable.Length = StringTable.CachedString862();
             groupTable.Decimals = StringTable.Ve();
-            groupTable.Format = StartupChecks.ActiveStore.G(StringTable.Ve(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
+            groupTable.Format = StartupChecks.ActiveStore.TableColumn(StringTable.Ve(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             query.Reset();
             query.Title = StartupChecks.DataSource;
@@ -810,48 +810,48 @@ namespace Branches
             query.Note = StringTable.CachedString845();
             query.Label = StringTable.CachedString846();
 
-            string columns = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849());
-            columns += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.lZ());
-            columns += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.lz());
-            columns += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856());
-            columns += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString852());
-            columns += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.Ly());
-            columns += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString369());
+            string columns = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849());
+            columns += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lZ());
+            columns += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lz());
+            columns += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
+            columns += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString852());
+            columns += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.Ly());
+            columns += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
 
-            string subCondition = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.ReportDate) + StringTable.CachedString216();
-            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Ly()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.ReportDate) + StringTable.CachedString216();
-            string subColumn = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb());
+            string subCondition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.ReportDate) + StringTable.CachedString216();
+            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Ly()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.ReportDate) + StringTable.CachedString216();
+            string subColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb());
             string subExtra = StringTable.CachedString272();
-            string subQuery = StartupChecks.ActiveStore.B(subCondition, subColumn, subExtra);
+            string subQuery = StartupChecks.ActiveStore.IfExpression(subCondition, subColumn, subExtra);
             // Each of these four derived columns is a subquery aliased by name. The HAVING clause
             // below uses the same aliases to combine them, so the alias strings must stay the same
             // in both places.
-            columns += StringTable.GetText37() + StartupChecks.ActiveStore.E(subQuery, StringTable.Xf());
+            columns += StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(subQuery, StringTable.Xf());
 
-            subCondition = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.ReportDate) + StringTable.CachedString216();
-            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Ly()) + StringTable.CachedString229() + StartupChecks.ActiveStore.f(parameters.ReportDate) + StringTable.CachedString216();
-            subColumn = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb());
+            subCondition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.ReportDate) + StringTable.CachedString216();
+            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Ly()) + StringTable.CachedString229() + StartupChecks.ActiveStore.EscapeValue(parameters.ReportDate) + StringTable.CachedString216();
+            subColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb());
             subExtra = StringTable.CachedString272();
-            subQuery = StartupChecks.ActiveStore.B(subCondition, subColumn, subExtra);
-            columns += StringTable.GetText37() + StartupChecks.ActiveStore.E(subQuery, StringTable.XG());
+            subQuery = StartupChecks.ActiveStore.IfExpression(subCondition, subColumn, subExtra);
+            columns += StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(subQuery, StringTable.XG());
 
-            subCondition = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.ReportDate) + StringTable.CachedString216();
-            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Ly()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.ReportDate) + StringTable.CachedString216();
-            subColumn = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            subCondition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.ReportDate) + StringTable.CachedString216();
+            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Ly()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.ReportDate) + StringTable.CachedString216();
+            subColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             subExtra = StringTable.CachedString272();
-            subQuery = StartupChecks.ActiveStore.B(subCondition, subColumn, subExtra);
-            columns += StringTable.GetText37() + StartupChecks.ActiveStore.E(subQuery, StringTable.Xg());
+            subQuery = StartupChecks.ActiveStore.IfExpression(subCondition, subColumn, subExtra);
+            columns += StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(subQuery, StringTable.Xg());
 
-            subCondition = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.ReportDate) + StringTable.CachedString216();
-            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Ly()) + StringTable.CachedString229() + StartupChecks.ActiveStore.f(parameters.ReportDate) + StringTable.CachedString216();
-            subColumn = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            subCondition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.ReportDate) + StringTable.CachedString216();
+            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            subCondition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Ly()) + StringTable.CachedString229() + StartupChecks.ActiveStore.EscapeValue(parameters.ReportDate) + StringTable.CachedString216();
+            subColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             subExtra = StringTable.CachedString272();
-            subQuery = StartupChecks.ActiveStore.B(subCondition, subColumn, subExtra);
-            columns += StringTable.GetText37() + StartupChecks.ActiveStore.E(subQuery, StringTable.XH());
+            subQuery = StartupChecks.ActiveStore.IfExpression(subCondition, subColumn, subExtra);
+            columns += StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(subQuery, StringTable.XH());
             query.Name = columns;
 
             query.SetColumnAt(0, mainTable);
@@ -864,86 +864,86 @@ namespace Branches
             }
 
             //adding the conditions
-            condition = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString867()) + StringTable.CachedString215() + documentType + StringTable.CachedString216();
-            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.ReportDate) + StringTable.CachedString216();
+            condition = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString867()) + StringTable.CachedString215() + documentType + StringTable.CachedString216();
+            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.ReportDate) + StringTable.CachedString216();
 
             //invoice date range
             if (!DateHelper.IsBlank(parameters.StartInvoiceDate) && DateHelper.IsBlank(parameters.EndInvoiceDate))
             {
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(parameters.StartInvoiceDate) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(parameters.StartInvoiceDate) + StringTable.CachedString216();
             }
             else if (DateHelper.IsBlank(parameters.StartInvoiceDate) && !DateHelper.IsBlank(parameters.EndInvoiceDate))
             {
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.EndInvoiceDate) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.EndInvoiceDate) + StringTable.CachedString216();
             }
             else if (!DateHelper.IsBlank(parameters.StartInvoiceDate) && !DateHelper.IsBlank(parameters.EndInvoiceDate))
             {
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(parameters.StartInvoiceDate) + StringTable.CachedString216();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.EndInvoiceDate) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(parameters.StartInvoiceDate) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.EndInvoiceDate) + StringTable.CachedString216();
             }
 
             //customer code range
             if (parameters.StartCustomerCode.Trim().Length > 0 && parameters.EndCustomerCode.Trim().Length == 0)
             {
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(parameters.StartCustomerCode) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(parameters.StartCustomerCode) + StringTable.CachedString216();
             }
             else if (parameters.StartCustomerCode.Trim().Length == 0 && parameters.EndCustomerCode.Trim().Length > 0)
             {
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.EndCustomerCode) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.EndCustomerCode) + StringTable.CachedString216();
             }
             else if (parameters.StartCustomerCode.Trim().Length > 0 && parameters.EndCustomerCode.Trim().Length > 0)
             {
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(parameters.StartCustomerCode) + StringTable.CachedString216();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(parameters.EndCustomerCode) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(parameters.StartCustomerCode) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(parameters.EndCustomerCode) + StringTable.CachedString216();
             }
 
             if (parameters.Group1.Trim().Length != 0)
             {
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.Ve(), StringTable.CachedString222()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(parameters.Group1) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.Ve(), StringTable.CachedString222()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(parameters.Group1) + StringTable.CachedString216();
             }
             if (parameters.Group2.Trim().Length != 0)
             {
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.Ve(), StringTable.CachedString223()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(parameters.Group2) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.Ve(), StringTable.CachedString223()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(parameters.Group2) + StringTable.CachedString216();
             }
             if (parameters.Group3.Trim().Length != 0)
             {
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.Ve(), StringTable.CachedString224()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(parameters.Group3) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.Ve(), StringTable.CachedString224()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(parameters.Group3) + StringTable.CachedString216();
             }
 
             query.Alias = condition;
-            string groupBy = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
-            groupBy += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString851());
-            groupBy += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString852());
+            string groupBy = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
+            groupBy += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString851());
+            groupBy += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString852());
             query.Source = groupBy;
 
-            string having = StartupChecks.ActiveStore.g(StringTable.Xf()) + StringTable.Kq() + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            having += StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.XG()) + StringTable.Kq() + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            having += StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.Xg()) + StringTable.Kq() + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            having += StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.XH()) + StringTable.Kq();
+            string having = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.Xf()) + StringTable.Kq() + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            having += StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.XG()) + StringTable.Kq() + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            having += StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.Xg()) + StringTable.Kq() + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            having += StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.XH()) + StringTable.Kq();
 
             query.Target = having;
-            string orderBy = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
-            orderBy += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString369());
-            orderBy += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856());
-            orderBy += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString852());
+            string orderBy = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
+            orderBy += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
+            orderBy += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
+            orderBy += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString852());
             query.Mapping = orderBy;
             query.Destination = StringTable.Wa();
 
             // The query runs synchronously on the worker thread. Progress jumps to 20 only after
             // the query has finished.
-            cursor = new RowCursor(StartupChecks.ActiveStore.A(query, parameters.Language));
+            cursor = new RowCursor(StartupChecks.ActiveStore.QueryTable(query, parameters.Language));
 
             if ((t != null))
             {

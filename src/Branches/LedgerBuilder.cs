@@ -55,8 +55,8 @@ namespace Branches
             priorAccount2 = Localization.StringTable.GetText4();
             openingAccount3 = Localization.StringTable.GetText4();
             priorAccount3 = Localization.StringTable.GetText4();
-            entries = global::Branches.StartupChecks.ActiveStore.CreateTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString864()));
-            postingTime = global::Branches.StartupChecks.ActiveStore.GetServerTime();
+            entries = global::Branches.StartupChecks.ActiveStore.BuildSchemaTable(global::App.DataTableLoader.BuildSchema(Localization.StringTable.CachedString864()));
+            postingTime = global::Branches.StartupChecks.ActiveStore.ReadTimestamp();
             auditKey = Localization.StringTable.CachedString1056();
             sessionToken = global::App.Utilities.CreateToken();
             periods = new System.Collections.ArrayList();
@@ -299,9 +299,9 @@ namespace Branches
         /// </summary>
         public string BuildFileLink(string alias)
         {
-            string link = Localization.StringTable.LoadString485() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(alias, Localization.StringTable.CachedString1060()) + Localization.StringTable.CachedString228() + batchPrefix + Localization.StringTable.CachedString216();
-            link = link + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrOperator();
-            link = link + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(alias, Localization.StringTable.CachedString1060()) + Localization.StringTable.CachedString215() + batchId + Localization.StringTable.CachedString1061();
+            string link = Localization.StringTable.LoadString485() + global::Branches.StartupChecks.ActiveStore.TableColumn(alias, Localization.StringTable.CachedString1060()) + Localization.StringTable.CachedString228() + batchPrefix + Localization.StringTable.CachedString216();
+            link = link + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrKeyword();
+            link = link + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.TableColumn(alias, Localization.StringTable.CachedString1060()) + Localization.StringTable.CachedString215() + batchId + Localization.StringTable.CachedString1061();
             string result = link;
             return result;
         }
@@ -313,11 +313,11 @@ namespace Branches
         public void SaveReport()
         {
             // Uses batchId, so this works only after Generate has allocated one.
-            string where = global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString864(), Localization.StringTable.CachedString1060()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.QuoteText(batchId) + Localization.StringTable.LoadString430();
-            global::Branches.StartupChecks.ActiveStore.BeginTransaction();
+            string where = global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString864(), Localization.StringTable.CachedString1060()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.EscapeValue(batchId) + Localization.StringTable.LoadString430();
+            global::Branches.StartupChecks.ActiveStore.BeginBatch();
             global::Branches.StartupChecks.ActiveStore.DeleteRows(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString864(), where);
             global::App.RateLimiter.SaveAttempt(auditKey + batchId, sessionToken);
-            global::Branches.StartupChecks.ActiveStore.CommitTransaction(global::Branches.StartupChecks.DataSource);
+            global::Branches.StartupChecks.ActiveStore.RunBatch(global::Branches.StartupChecks.DataSource);
         }
 
         public string CurrentAccount
@@ -359,14 +359,14 @@ namespace Branches
             settingsQuery.Title = global::Branches.StartupChecks.DataSource;
             settingsQuery.Description = global::Branches.StartupChecks.SessionToken;
             settingsQuery.Note = Localization.StringTable.CachedString1064();
-            settingsQuery.Name = global::Branches.StartupChecks.ActiveStore.GetDatabaseName();
+            settingsQuery.Name = global::Branches.StartupChecks.ActiveStore.AllColumns();
             string sql = Localization.StringTable.LoadString485();
-            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1064(), Localization.StringTable.CachedString1065()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.QuoteText(Localization.StringTable.CachedString1066()) + Localization.StringTable.CachedString216();
-            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrOperator();
-            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1064(), Localization.StringTable.CachedString1067()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.QuoteText(Localization.StringTable.CachedString1068()) + Localization.StringTable.CachedString216();
+            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1064(), Localization.StringTable.CachedString1065()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.EscapeValue(Localization.StringTable.CachedString1066()) + Localization.StringTable.CachedString216();
+            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrKeyword();
+            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1064(), Localization.StringTable.CachedString1067()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.EscapeValue(Localization.StringTable.CachedString1068()) + Localization.StringTable.CachedString216();
             sql = sql + Localization.StringTable.CachedString1069();
-            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AndOperator();
-            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1064(), Localization.StringTable.CachedString1070()) + Localization.StringTable.CachedString218();
+            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AndKeyword();
+            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString1064(), Localization.StringTable.CachedString1070()) + Localization.StringTable.CachedString218();
             settingsQuery.Alias = sql;
             settingsQuery.Destination = Localization.StringTable.CachedString1071();
             balanceQuery.Reset();
@@ -374,37 +374,37 @@ namespace Branches
             balanceQuery.Description = global::Branches.StartupChecks.SessionToken;
             balanceQuery.Note = Localization.StringTable.CachedString1072();
             balanceQuery.Label = Localization.StringTable.CachedString846();
-            string columns = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856());
-            columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
-            columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1057());
-            columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1058());
-            columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1059());
+            string columns = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856());
+            columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
+            columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1057());
+            columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1058());
+            columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1059());
             balanceQuery.Name = columns;
             // Balance rows are limited to the dates in periods, joined by OR; the closing line
             // (LoadString444) encloses the list before the footer filter is added.
-            sql = Localization.StringTable.LoadString485() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.QuoteText(periods[0].ToString()) + Localization.StringTable.CachedString216();
+            sql = Localization.StringTable.LoadString485() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.EscapeValue(periods[0].ToString()) + Localization.StringTable.CachedString216();
             int lastIndex = (periods.Count - 1);
             int index = 1;
             for (; index <= lastIndex; index = checked(index + 1))
             {
-                sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrOperator();
-                sql = sql + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.QuoteText(periods[index].ToString()) + Localization.StringTable.CachedString216();
+                sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrKeyword();
+                sql = sql + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856()) + Localization.StringTable.CachedString215() + global::Branches.StartupChecks.ActiveStore.EscapeValue(periods[index].ToString()) + Localization.StringTable.CachedString216();
             }
             sql = sql + Localization.StringTable.LoadString444();
             if ((footer != null))
                 sql = sql + footer.BuildQuery(Localization.StringTable.CachedString846(), true);
             // Only rows with at least one of the three amount columns non-zero are loaded.
-            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AndOperator();
-            sql = sql + Localization.StringTable.LoadString443() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1057()) + Localization.StringTable.CachedString1073();
-            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrOperator();
-            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1058()) + Localization.StringTable.CachedString1073();
-            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrOperator();
-            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1059()) + Localization.StringTable.CachedString1073();
+            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AndKeyword();
+            sql = sql + Localization.StringTable.LoadString443() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1057()) + Localization.StringTable.CachedString1073();
+            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrKeyword();
+            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1058()) + Localization.StringTable.CachedString1073();
+            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.OrKeyword();
+            sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1059()) + Localization.StringTable.CachedString1073();
             sql = sql + Localization.StringTable.LoadString444();
             balanceQuery.Alias = sql;
             // Sorted by group key, then date.
-            string order = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
-            order = order + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856());
+            string order = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
+            order = order + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856());
             balanceQuery.Mapping = order;
             balanceQuery.Destination = Localization.StringTable.CachedString1074();
             subLedgerJoin.Reset();
@@ -412,46 +412,46 @@ namespace Branches
             subLedgerJoin.Type = global::Branches.StartupChecks.SessionToken;
             subLedgerJoin.Length = Localization.StringTable.CachedString866();
             subLedgerJoin.Decimals = Localization.StringTable.CachedString999();
-            subLedgerJoin.Format = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString999(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString1000() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
+            subLedgerJoin.Format = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString999(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString1000() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
             subLedgerQuery.Reset();
             subLedgerQuery.Title = global::Branches.StartupChecks.DataSource;
             subLedgerQuery.Description = global::Branches.StartupChecks.SessionToken;
             subLedgerQuery.Note = Localization.StringTable.CachedString864();
             subLedgerQuery.Label = Localization.StringTable.CachedString846();
-            columns = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
-            columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
+            columns = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
+            columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
             columns = columns + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.SumColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString854(), Localization.StringTable.CachedString854());
             subLedgerQuery.Name = columns;
             subLedgerQuery.SetColumnAt(0, subLedgerJoin);
             // Sub-ledger sums leave out this builder's own earlier batches, drop rows flagged in
             // the joined table, and stop at the current date.
-            sql = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1060()) + Localization.StringTable.CachedString228() + global::Branches.StartupChecks.ActiveStore.QuoteText(batchPrefix) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AndOperator() + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.NotOperator() + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString999(), Localization.StringTable.CachedString1075()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AndOperator() + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856()) + Localization.StringTable.CachedString859() + global::Branches.StartupChecks.ActiveStore.QuoteText(currentAccount) + Localization.StringTable.CachedString216();
+            sql = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1060()) + Localization.StringTable.CachedString228() + global::Branches.StartupChecks.ActiveStore.EscapeValue(batchPrefix) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AndKeyword() + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.NotKeyword() + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString999(), Localization.StringTable.CachedString1075()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AndKeyword() + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString856()) + Localization.StringTable.CachedString859() + global::Branches.StartupChecks.ActiveStore.EscapeValue(currentAccount) + Localization.StringTable.CachedString216();
             if ((footer != null))
                 sql = sql + footer.BuildQuery(Localization.StringTable.CachedString846(), true);
             // Two report types filter on the same flag column, one as is and one negated; any
             // other type adds no filter.
             if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(reportType, Localization.StringTable.CachedString306(), false) == 0))
             {
-                sql = ((sql + Localization.StringTable.CachedString217()) + global::Branches.StartupChecks.ActiveStore.AndOperator());
-                sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1076());
+                sql = ((sql + Localization.StringTable.CachedString217()) + global::Branches.StartupChecks.ActiveStore.AndKeyword());
+                sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1076());
             }
             else
             {
                 if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(reportType, Localization.StringTable.CachedString310(), false) == 0))
                 {
-                    sql = ((sql + Localization.StringTable.CachedString217()) + global::Branches.StartupChecks.ActiveStore.AndOperator());
-                    sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.NotOperator();
-                    sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1076());
+                    sql = ((sql + Localization.StringTable.CachedString217()) + global::Branches.StartupChecks.ActiveStore.AndKeyword());
+                    sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.NotKeyword();
+                    sql = sql + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString1076());
                 }
             }
             subLedgerQuery.Alias = sql;
-            string groupBy = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
-            groupBy = groupBy + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
+            string groupBy = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
+            groupBy = groupBy + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
             subLedgerQuery.Source = groupBy;
             // Groups whose summed amount is zero are dropped by this HAVING-style condition.
-            subLedgerQuery.Target = global::Branches.StartupChecks.ActiveStore.SumExpression(Localization.StringTable.CachedString854()) + Localization.StringTable.CachedString1073();
-            order = global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
-            order = order + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.AliasedColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
+            subLedgerQuery.Target = global::Branches.StartupChecks.ActiveStore.SumOf(Localization.StringTable.CachedString854()) + Localization.StringTable.CachedString1073();
+            order = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString227());
+            order = order + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
             subLedgerQuery.Mapping = order;
             subLedgerQuery.Destination = Localization.StringTable.CachedString1077();
             queries[0] = settingsQuery;
@@ -459,7 +459,7 @@ namespace Branches
             // When sub-ledger processing is off, the third slot stays null and is not read later.
             if (processSubLedger)
                 queries[2] = subLedgerQuery;
-            System.Data.DataTable[] results = global::Branches.StartupChecks.ActiveStore.ExecuteBatch(global::Branches.StartupChecks.DataSource, queries);
+            System.Data.DataTable[] results = global::Branches.StartupChecks.ActiveStore.QueryTables(global::Branches.StartupChecks.DataSource, queries);
             settingsCursor = new global::App.RowCursor(results[0]);
             balanceCursor = new global::App.RowCursor(results[1]);
             if (processSubLedger)
@@ -512,9 +512,9 @@ namespace Branches
         {
             if ((entries.Rows.Count != 0))
             {
-                global::Branches.StartupChecks.ActiveStore.BeginTransaction();
+                global::Branches.StartupChecks.ActiveStore.BeginBatch();
                 global::Branches.StartupChecks.ActiveStore.InsertRows(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.SessionToken, Localization.StringTable.CachedString864(), entries);
-                global::Branches.StartupChecks.ActiveStore.CommitTransaction(global::Branches.StartupChecks.DataSource);
+                global::Branches.StartupChecks.ActiveStore.RunBatch(global::Branches.StartupChecks.DataSource);
             }
         }
 

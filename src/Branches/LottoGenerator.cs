@@ -757,19 +757,19 @@ namespace Branches
 			query.Terminator(StringTable.QueryTerminator());
 			query.Separator(StringTable.QuerySeparator());
 			query.SkipHeader(false);
-			query.Process(false);
+			query.Connect(false);
 			node.Reset();
 			node.Title(StringTable.DrawsTitle());
 			node.Description(StringTable.GetText4());
 			node.Note(StringTable.DrawsNote());
 			node.Label(StringTable.CachedString846());
-			node.Name(query.Build());
-			// drawFilter is passed through query.Format before it is joined into the alias text.
-			node.Alias(query.Generate(StringTable.CachedString846(), StringTable.DrawIdColumn()) + StringTable.CachedString859() + query.Format(drawFilter) + StringTable.CachedString216());
-			node.Mapping(query.Generate(StringTable.CachedString846(), StringTable.DrawIdColumn()) + StringTable.CachedString217() + query.Convert());
+			node.Name(query.AllColumns());
+			// drawFilter is passed through query.EscapeValue before it is joined into the alias text.
+			node.Alias(query.TableColumn(StringTable.CachedString846(), StringTable.DrawIdColumn()) + StringTable.CachedString859() + query.EscapeValue(drawFilter) + StringTable.CachedString216());
+			node.Mapping(query.TableColumn(StringTable.CachedString846(), StringTable.DrawIdColumn()) + StringTable.CachedString217() + query.DescendingKeyword());
 			node.Width(0);
 			node.Precision(11);
-			App.RowCursor cursor = new App.RowCursor(query.Describe(node));
+			App.RowCursor cursor = new App.RowCursor(query.QueryTable(node));
 			cursor.MoveFirst();
 			int lastIndex = cursor.RowCount() - 1;
 			for (num = 0; num <= lastIndex; num++)

@@ -138,22 +138,22 @@ namespace Branches
 			updateClass.Title = StartupChecks.DataSource;
 			updateClass.Description = StartupChecks.Scope;
 			updateClass.Note = global::Localization.StringTable.CachedString1361();
-			string ext = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1362());
-			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1363());
-			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1364());
-			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1365());
-			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString369());
-			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1366());
-			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1367());
-			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1368());
+			string ext = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1362());
+			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1363());
+			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1364());
+			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1365());
+			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString369());
+			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1366());
+			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1367());
+			ext = ext + global::Localization.StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1368());
 			updateClass.Name = ext;
 			// The lookup key is the session key without its first 9 characters and its last
 			// character. For a 20-character key that is Substring(9, 10), characters 9 to 18. Any
 			// key shorter than 10 characters throws ArgumentOutOfRangeException here, before the
 			// query runs.
-			updateClass.Alias = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1142()) + global::Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteLiteral(c.Substring(9, c.Length - 10)) + global::Localization.StringTable.CachedString216();
+			updateClass.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, global::Localization.StringTable.CachedString1361(), global::Localization.StringTable.CachedString1142()) + global::Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(c.Substring(9, c.Length - 10)) + global::Localization.StringTable.CachedString216();
 			updateClass.Destination = global::Localization.StringTable.CachedString1369();
-			global::System.Data.DataTable dataTable = StartupChecks.ActiveStore.ExecuteQuery(updateClass, global::Localization.StringTable.CachedString1370());
+			global::System.Data.DataTable dataTable = StartupChecks.ActiveStore.QueryTable(updateClass, global::Localization.StringTable.CachedString1370());
 			// If no row matches, the method returns without opening anything or changing the UI.
 			bool flag = dataTable.Rows.Count == 0;
 			if (!flag)

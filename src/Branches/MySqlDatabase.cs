@@ -30,9 +30,9 @@ namespace Branches
         {
             string sql = StringTable.GetText2635() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.GetText2636();
             sql += StringTable.GetText2637() + definition.Trim() + StringTable.GetText2638();
-            Template(sql);
+            Execute(sql);
         }
-        internal override ImportBase.Phase Process(bool reconnect = false)
+        internal override ImportBase.Phase Connect(bool reconnect = false)
         {
             MySql.Data.MySqlClient.MySqlConnectionStringBuilder builder = new MySql.Data.MySqlClient.MySqlConnectionStringBuilder();
             int attempts = 0;
@@ -42,7 +42,7 @@ namespace Branches
             bool outdated = false;
             if (reconnect)
             {
-                this.Prepare();
+                this.Disconnect();
             }
             else
             {
@@ -96,7 +96,7 @@ namespace Branches
                 try
                 {
                     version = command.ExecuteScalar().ToString().Substring(0, 3);
-                    if ((Operators.CompareString(version, this.Header(true), false) != 0))
+                    if ((Operators.CompareString(version, this.ServerVersion(true), false) != 0))
                     {
                         outdated = true;
                     }
@@ -124,7 +124,7 @@ namespace Branches
                 }
             }
         }
-        internal override void Process(string database, string tablePrefix, string table, FieldTable fields, bool temporary)
+        internal override void CreateTable(string database, string tablePrefix, string table, FieldTable fields, bool temporary)
         {
             string sql = StringTable.GetText2640();
             if (temporary)
@@ -210,12 +210,12 @@ namespace Branches
             }
             sql = sql.Substring(0, checked(sql.Length - 2));
             sql += StringTable.GetText2660();
-            this.Process(database, tablePrefix, table, temporary);
-            Template(sql);
+            this.DropTable(database, tablePrefix, table, temporary);
+            Execute(sql);
         }
-        internal override void Process(string database, string tablePrefix, string table, SchemaNode node, bool temporary)
+        internal override void CreateTable(string database, string tablePrefix, string table, SchemaNode node, bool temporary)
         {
-            string query = Dispatch(node);
+            string query = SelectStatement(node);
             string sql = StringTable.GetText2640();
             if (temporary)
             {
@@ -223,19 +223,19 @@ namespace Branches
             }
             sql = sql + StringTable.GetText2642() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.LoadString425();
             sql = sql + query;
-            this.Process(database, tablePrefix, table, temporary);
-            Template(sql);
+            this.DropTable(database, tablePrefix, table, temporary);
+            Execute(sql);
         }
-        internal override string Complete()
+        internal override string DateTimeFormat()
         {
             string text = StringTable.GetText2661();
             return text;
         }
-        internal override void Describe(string database, string tablePrefix, string table, string column)
+        internal override void CreateIndex(string database, string tablePrefix, string table, string column)
         {
-            this.Process(database, tablePrefix, table, new string[] { column });
+            this.CreateIndex(database, tablePrefix, table, new string[] { column });
         }
-        internal override void Process(string database, string tablePrefix, string table, string[] columns)
+        internal override void CreateIndex(string database, string tablePrefix, string table, string[] columns)
         {
             string sql = StringTable.GetText2635() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.LoadString425();
             int last = checked(System.Linq.Enumerable.Count(columns) - 1);
@@ -245,21 +245,21 @@ namespace Branches
                 sql = sql + StringTable.GetText2662() + columns[index].Trim().ToLower() + StringTable.GetText2663();
             }
             sql = sql.Substring(0, checked(sql.Length - 2)) + StringTable.GetText1041();
-            Template(sql);
+            Execute(sql);
         }
         internal override void Dispatch(string database, string tablePrefix, string table, string definition)
         {
             string sql = StringTable.GetText2635() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.GetText2636();
             sql = sql + StringTable.GetText2664() + definition.Trim() + StringTable.GetText2665();
-            Template(sql);
+            Execute(sql);
         }
-        internal override void Extract(string database, string tablePrefix, string table, string condition)
+        internal override void DeleteRows(string database, string tablePrefix, string table, string condition)
         {
             string sql = StringTable.GetText2666() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.LoadString425();
             sql = sql + StringTable.GetText2667() + condition + StringTable.GetText2668();
-            Template(sql);
+            Execute(sql);
         }
-        internal override void Process(string database, string tablePrefix, string table, string[] joinedTables, string condition)
+        internal override void DeleteRows(string database, string tablePrefix, string table, string[] joinedTables, string condition)
         {
             string sql = StringTable.GetText2669() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.GetText2670();
             sql = sql + StringTable.GetText2636() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.GetText2663();
@@ -271,9 +271,9 @@ namespace Branches
             }
             sql = sql.Substring(0, checked(sql.Length - 2)) + StringTable.CachedString217();
             sql = sql + StringTable.GetText2667() + condition + StringTable.GetText2668();
-            Template(sql);
+            Execute(sql);
         }
-        internal override void Process(string database, string tablePrefix, string table, DataTable rows)
+        internal override void DeleteMarkedRows(string database, string tablePrefix, string table, DataTable rows)
         {
             List<string> statements = new List<string>();
             int row = 0;
@@ -292,12 +292,12 @@ namespace Branches
                 this.ExecuteBatch(statements);
             }
         }
-        internal override void Describe(string database, string tablePrefix, string table)
+        internal override void SuspendTable(string database, string tablePrefix, string table)
         {
             string sql = StringTable.GetText2635() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.GetText2672();
-            Template(sql);
+            Execute(sql);
         }
-        internal override void Prepare()
+        internal override void Disconnect()
         {
             if ((Connection == null))
             {
@@ -321,7 +321,7 @@ namespace Branches
             MySql.Data.MySqlClient.MySqlConnection.ClearPool(Connection);
             Connection.Dispose();
         }
-        internal override void Process(string database, string tablePrefix, string table, bool temporary)
+        internal override void DropTable(string database, string tablePrefix, string table, bool temporary)
         {
             string sql = StringTable.GetText2673();
             if (temporary)
@@ -329,19 +329,19 @@ namespace Branches
                 sql += StringTable.GetText2641();
             }
             sql = sql + StringTable.GetText2674() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.GetText2665();
-            Template(sql);
+            Execute(sql);
         }
-        internal override void Dispatch(string database, string tablePrefix, string table)
+        internal override void ResumeTable(string database, string tablePrefix, string table)
         {
             string sql = StringTable.GetText2635() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.GetText2675();
-            Template(sql);
+            Execute(sql);
         }
-        internal override string Format(string value)
+        internal override string EscapeValue(string value)
         {
-            string text = this.Prepare(value, false);
+            string text = this.EscapeValue(value, false);
             return text;
         }
-        internal override string Prepare(string value, bool escapeWildcards)
+        internal override string EscapeValue(string value, bool escapeWildcards)
         {
             if ((SkipHeader() && Operators.CompareString(Template(), StringTable.CachedString291(), false) == 0))
             {
@@ -358,7 +358,7 @@ namespace Branches
             string text = value;
             return text;
         }
-        internal void Template(string sql)
+        internal void Execute(string sql)
         {
             List<string> statements = new List<string>();
             statements.Add(sql);
@@ -392,7 +392,7 @@ namespace Branches
                                 {
                                     this.Rethrow(ex);
                                 }
-                                if (this.Process(true) != 0)
+                                if (this.Connect(true) != 0)
                                 {
                                     this.Rethrow(ex);
                                 }
@@ -408,12 +408,12 @@ namespace Branches
                     var last = checked(statements.Count - 1);
                     for (int index = 0; index <= last; index = checked(index + 1))
                     {
-                        Emit(statements[index]);
+                        AddToBatch(statements[index]);
                     }
                 }
             }
         }
-        internal object Separator(string sql)
+        internal object ExecuteScalar(string sql)
         {
             MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand();
             int attempts = 0;
@@ -436,7 +436,7 @@ namespace Branches
                     {
                         this.Rethrow(ex);
                     }
-                    if (this.Process(true) != 0)
+                    if (this.Connect(true) != 0)
                     {
                         this.Rethrow(ex);
                     }
@@ -445,17 +445,17 @@ namespace Branches
             }
             return value;
         }
-        internal override string Generate(string alias)
+        internal override string AliasClause(string alias)
         {
             string text = StringTable.GetText2680() + alias.Trim().ToLower() + StringTable.GetText2636();
             return text;
         }
-        internal override string Build()
+        internal override string AllColumns()
         {
             string text = StringTable.CachedString280();
             return text;
         }
-        internal override string Compose()
+        internal override string AndKeyword()
         {
             string text = StringTable.GetText2681();
             return text;
@@ -501,44 +501,44 @@ namespace Branches
             string text = this.Process(columns, alias);
             return text;
         }
-        internal override string Process(string database, string tablePrefix, string table, string column)
+        internal override string CountColumn(string database, string tablePrefix, string table, string column)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2684() + Fetch(database, tablePrefix, table, column) + StringTable.LoadString444();
+            text = StringTable.GetText2684() + QualifiedColumn(database, tablePrefix, table, column) + StringTable.LoadString444();
             string result = text;
             return result;
         }
-        internal override string Process(string database, string tablePrefix, string table, string column, string alias)
+        internal override string CountColumn(string database, string tablePrefix, string table, string column, string alias)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2684() + Fetch(database, tablePrefix, table, column) + StringTable.LoadString444();
+            text = StringTable.GetText2684() + QualifiedColumn(database, tablePrefix, table, column) + StringTable.LoadString444();
             text = text + StringTable.GetText2680() + alias.Trim().ToLower() + StringTable.GetText2636();
             string result = text;
             return result;
         }
-        internal override string Prepare(string source, string column)
+        internal override string CountColumn(string source, string column)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2684() + Generate(source, column) + StringTable.LoadString444();
+            text = StringTable.GetText2684() + TableColumn(source, column) + StringTable.LoadString444();
             string result = text;
             return result;
         }
-        internal override string Prepare(string source, string column, string alias)
+        internal override string CountColumn(string source, string column, string alias)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2684() + Generate(source, column) + StringTable.LoadString444();
+            text = StringTable.GetText2684() + TableColumn(source, column) + StringTable.LoadString444();
             text = text + StringTable.GetText2680() + alias.Trim().ToLower() + StringTable.GetText2636();
             string result = text;
             return result;
         }
-        internal override string Process(string expression)
+        internal override string CountOf(string expression)
         {
             string text = StringTable.GetText4();
             text = StringTable.GetText2684() + expression + StringTable.LoadString444();
             string result = text;
             return result;
         }
-        internal override string Build(string expression, string alias)
+        internal override string CountOf(string expression, string alias)
         {
             string text = StringTable.GetText4();
             text = StringTable.GetText2684() + expression + StringTable.LoadString444();
@@ -546,60 +546,60 @@ namespace Branches
             string result = text;
             return result;
         }
-        internal override DateTime Collect()
+        internal override DateTime DefaultDate()
         {
             DateTime value = new System.DateTime(1900, 1, 1, 0, 0, 0);
             return value;
         }
-        internal override string Convert()
+        internal override string DescendingKeyword()
         {
             string text = StringTable.GetText2685();
             return text;
         }
-        internal override string Describe()
+        internal override string FalseValue()
         {
             string text = StringTable.CachedString272();
             return text;
         }
-        internal override string Build(string condition, string whenTrue, string whenFalse)
+        internal override string IfExpression(string condition, string whenTrue, string whenFalse)
         {
             string text = StringTable.GetText2686() + condition + StringTable.GetText37() + whenTrue + StringTable.GetText37() + whenFalse + StringTable.LoadString444();
             return text;
         }
-        internal override string Prepare(string condition, string whenTrue, string whenFalse, string alias)
+        internal override string IfExpression(string condition, string whenTrue, string whenFalse, string alias)
         {
             string text = StringTable.GetText2686() + condition + StringTable.GetText37() + whenTrue + StringTable.GetText37() + whenFalse + StringTable.GetText2687() + alias + StringTable.GetText2636();
             return text;
         }
-        internal override string Process(string database, string tablePrefix, string table, string column, List<string> values)
+        internal override string InList(string database, string tablePrefix, string table, string column, List<string> values)
         {
             string text = StringTable.GetText4();
-            text = Fetch(database, tablePrefix, table, column) + StringTable.GetText2688();
+            text = QualifiedColumn(database, tablePrefix, table, column) + StringTable.GetText2688();
             int last = checked(values.Count - 1);
             int index = 0;
             for (; index <= last; index = checked(index + 1))
             {
-                text = text + StringTable.CachedString216() + Format(values[index]) + StringTable.GetText2689();
+                text = text + StringTable.CachedString216() + EscapeValue(values[index]) + StringTable.GetText2689();
             }
             text = text.Substring(0, checked(text.Length - 2)) + StringTable.LoadString444();
             string result = text;
             return result;
         }
-        internal override string Process(string source, string column, List<string> values)
+        internal override string InList(string source, string column, List<string> values)
         {
             string text = StringTable.GetText4();
-            text = Generate(source, column) + StringTable.GetText2688();
+            text = TableColumn(source, column) + StringTable.GetText2688();
             int last = checked(values.Count - 1);
             int index = 0;
             for (; index <= last; index = checked(index + 1))
             {
-                text = text + StringTable.CachedString216() + Format(values[index]) + StringTable.GetText2689();
+                text = text + StringTable.CachedString216() + EscapeValue(values[index]) + StringTable.GetText2689();
             }
             text = text.Substring(0, checked(text.Length - 2)) + StringTable.LoadString444();
             string result = text;
             return result;
         }
-        internal override string Dispatch()
+        internal override string LikeKeyword()
         {
             string text = StringTable.GetText2690();
             return text;
@@ -607,14 +607,14 @@ namespace Branches
         internal override string Build(string database, string tablePrefix, string table, string column)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2691() + Fetch(database, tablePrefix, table, column) + StringTable.LoadString444();
+            text = StringTable.GetText2691() + QualifiedColumn(database, tablePrefix, table, column) + StringTable.LoadString444();
             string result = text;
             return result;
         }
         internal override string Prepare(string database, string tablePrefix, string table, string column, string alias)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2691() + Fetch(database, tablePrefix, table, column) + StringTable.LoadString444();
+            text = StringTable.GetText2691() + QualifiedColumn(database, tablePrefix, table, column) + StringTable.LoadString444();
             text = text + StringTable.GetText2680() + alias.Trim().ToLower() + StringTable.GetText2636();
             string result = text;
             return result;
@@ -622,14 +622,14 @@ namespace Branches
         internal override string Compose(string source, string column)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2691() + Generate(source, column) + StringTable.LoadString444();
+            text = StringTable.GetText2691() + TableColumn(source, column) + StringTable.LoadString444();
             string result = text;
             return result;
         }
         internal override string Compose(string source, string column, string alias)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2691() + Generate(source, column) + StringTable.LoadString444();
+            text = StringTable.GetText2691() + TableColumn(source, column) + StringTable.LoadString444();
             text = text + StringTable.GetText2680() + alias.Trim().ToLower() + StringTable.GetText2636();
             string result = text;
             return result;
@@ -652,14 +652,14 @@ namespace Branches
         internal override string Compose(string database, string tablePrefix, string table, string column)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2692() + Fetch(database, tablePrefix, table, column) + StringTable.LoadString444();
+            text = StringTable.GetText2692() + QualifiedColumn(database, tablePrefix, table, column) + StringTable.LoadString444();
             string result = text;
             return result;
         }
         internal override string Build(string database, string tablePrefix, string table, string column, string alias)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2692() + Fetch(database, tablePrefix, table, column) + StringTable.LoadString444();
+            text = StringTable.GetText2692() + QualifiedColumn(database, tablePrefix, table, column) + StringTable.LoadString444();
             text = text + StringTable.GetText2680() + alias.Trim().ToLower() + StringTable.GetText2636();
             string result = text;
             return result;
@@ -667,14 +667,14 @@ namespace Branches
         internal override string Convert(string source, string column)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2692() + Generate(source, column) + StringTable.LoadString444();
+            text = StringTable.GetText2692() + TableColumn(source, column) + StringTable.LoadString444();
             string result = text;
             return result;
         }
         internal override string Collect(string source, string column, string alias)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2692() + Generate(source, column) + StringTable.LoadString444();
+            text = StringTable.GetText2692() + TableColumn(source, column) + StringTable.LoadString444();
             text = text + StringTable.GetText2680() + alias.Trim().ToLower() + StringTable.GetText2636();
             string result = text;
             return result;
@@ -694,12 +694,12 @@ namespace Branches
             string result = text;
             return result;
         }
-        internal override string Emit()
+        internal override string NotKeyword()
         {
             string text = StringTable.GetText2693();
             return text;
         }
-        internal override string Compose(string expression)
+        internal override string NullSafeColumn(string expression)
         {
             string text = StringTable.GetText2694() + expression + StringTable.LoadString444();
             return text;
@@ -709,59 +709,59 @@ namespace Branches
             string text = StringTable.GetText2695();
             return text;
         }
-        internal override string Fetch()
+        internal override string OrKeyword()
         {
             string text = StringTable.GetText2696();
             return text;
         }
-        internal override string Process(string expression, int start)
+        internal override string Substring(string expression, int start)
         {
             string text = StringTable.GetText2697() + expression + StringTable.GetText37() + checked(start + 1).ToString() + StringTable.LoadString444();
             return text;
         }
-        internal override string Process(string expression, int start, int length)
+        internal override string Substring(string expression, int start, int length)
         {
             string text = StringTable.GetText2697() + expression + StringTable.GetText37() + checked(start + 1).ToString() + StringTable.GetText37() + length.ToString() + StringTable.LoadString444();
             return text;
         }
-        internal override string Collect(string database, string tablePrefix, string table, string column)
+        internal override string SumColumn(string database, string tablePrefix, string table, string column)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2698() + Fetch(database, tablePrefix, table, column) + StringTable.LoadString444();
+            text = StringTable.GetText2698() + QualifiedColumn(database, tablePrefix, table, column) + StringTable.LoadString444();
             string result = text;
             return result;
         }
-        internal override string Compose(string database, string tablePrefix, string table, string column, string alias)
+        internal override string SumColumn(string database, string tablePrefix, string table, string column, string alias)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2698() + Fetch(database, tablePrefix, table, column) + StringTable.LoadString444();
+            text = StringTable.GetText2698() + QualifiedColumn(database, tablePrefix, table, column) + StringTable.LoadString444();
             text = text + StringTable.GetText2680() + alias.Trim().ToLower() + StringTable.GetText2636();
             string result = text;
             return result;
         }
-        internal override string Dispatch(string source, string column)
+        internal override string SumColumn(string source, string column)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2698() + Generate(source, column) + StringTable.LoadString444();
+            text = StringTable.GetText2698() + TableColumn(source, column) + StringTable.LoadString444();
             string result = text;
             return result;
         }
-        internal override string Convert(string source, string column, string alias)
+        internal override string SumColumn(string source, string column, string alias)
         {
             string text = StringTable.GetText4();
-            text = StringTable.GetText2698() + Generate(source, column) + StringTable.LoadString444();
+            text = StringTable.GetText2698() + TableColumn(source, column) + StringTable.LoadString444();
             text = text + StringTable.GetText2680() + alias.Trim().ToLower() + StringTable.GetText2636();
             string result = text;
             return result;
         }
-        internal override string Collect(string expression)
+        internal override string SumOf(string expression)
         {
             string text = StringTable.GetText4();
             text = StringTable.GetText2698() + expression + StringTable.LoadString444();
             string result = text;
             return result;
         }
-        internal override string Emit(string expression, string alias)
+        internal override string SumOf(string expression, string alias)
         {
             string text = StringTable.GetText4();
             text = StringTable.GetText2698() + expression + StringTable.LoadString444();
@@ -769,51 +769,51 @@ namespace Branches
             string result = text;
             return result;
         }
-        internal override string Format()
+        internal override string TrueValue()
         {
             string text = StringTable.LoadString496();
             return text;
         }
-        internal override string Generate()
+        internal override string Wildcard()
         {
             string text = StringTable.GetText2371();
             return text;
         }
         private object FetchScalar(SchemaNode node)
         {
-            return Separator(Dispatch(node));
+            return ExecuteScalar(SelectStatement(node));
         }
-        internal override bool Process(SchemaNode node)
+        internal override bool ScalarBoolean(SchemaNode node)
         {
             object value = FetchScalar(node);
             return value == null ? false : Conversions.ToBoolean(value);
         }
-        internal override decimal Prepare(SchemaNode node)
+        internal override decimal ScalarDecimal(SchemaNode node)
         {
             object value = FetchScalar(node);
             return value == null ? new decimal() : Conversions.ToDecimal(value);
         }
-        internal override int Build(SchemaNode node)
+        internal override int ScalarInteger(SchemaNode node)
         {
             object value = FetchScalar(node);
             return value == null ? 0 : Conversions.ToInteger(value);
         }
-        internal override string Compose(SchemaNode node)
+        internal override string ScalarText(SchemaNode node)
         {
             object value = FetchScalar(node);
             return value == null ? StringTable.GetText4() : SkipHeader() && Operators.CompareString(Template(), StringTable.CachedString291(), false) == 0 ? Translator.ToSimplifiedChinese(value.ToString()) : value.ToString();
         }
-        internal override uint Collect(SchemaNode node)
+        internal override uint ScalarUInteger(SchemaNode node)
         {
             object value = FetchScalar(node);
             return value == null ? 0u : Conversions.ToUInteger(value);
         }
-        internal override ulong Convert(SchemaNode node)
+        internal override ulong ScalarULong(SchemaNode node)
         {
             object value = FetchScalar(node);
             return value == null ? 0ul : Conversions.ToULong(value);
         }
-        internal override void Process(string database, string tablePrefix, string table, string column, string position, ImportBase.Level type, int length, int decimals)
+        internal override void AddColumn(string database, string tablePrefix, string table, string column, string position, ImportBase.Level type, int length, int decimals)
         {
             ImportSettings settings = new ImportSettings();
             settings.Directory(column);
@@ -821,9 +821,9 @@ namespace Branches
             settings.Mode(type);
             settings.RowStep(length);
             settings.StartRow(decimals);
-            this.Process(database, tablePrefix, table, new ImportSettings[] { settings });
+            this.AddColumns(database, tablePrefix, table, new ImportSettings[] { settings });
         }
-        internal override void Process(string database, string tablePrefix, string table, ImportSettings[] columns)
+        internal override void AddColumns(string database, string tablePrefix, string table, ImportSettings[] columns)
         {
             List<ImportSettings> list = new List<ImportSettings>();
             int last = checked(System.Linq.Enumerable.Count(columns) - 1);
@@ -832,9 +832,9 @@ namespace Branches
             {
                 list.Add(columns[index]);
             }
-            this.Process(database, tablePrefix, table, list);
+            this.AddColumns(database, tablePrefix, table, list);
         }
-        internal override void Process(string database, string tablePrefix, string table, List<ImportSettings> columns)
+        internal override void AddColumns(string database, string tablePrefix, string table, List<ImportSettings> columns)
         {
             string sql = StringTable.GetText2635() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.LoadString425();
             int last = checked(columns.Count - 1);
@@ -875,9 +875,9 @@ namespace Branches
                 sql = sql + StringTable.GetText2704() + columns[index].FilePath().Trim().ToLower() + StringTable.GetText2663();
             }
             sql = sql.Substring(0, checked(sql.Length - 2)) + StringTable.GetText1041();
-            Template(sql);
+            Execute(sql);
         }
-        internal override void Prepare(string database, string tablePrefix, string table, DataTable rows)
+        internal override void InsertRows(string database, string tablePrefix, string table, DataTable rows)
         {
             System.Text.StringBuilder sql = new System.Text.StringBuilder(65536);
             int column = 0;
@@ -944,7 +944,7 @@ namespace Branches
                                                     else
                                                     {
                                                         if ((Operators.CompareString(dataType, StringTable.GetText2711(), false) == 0)) { values.Append(Conversions.ToDecimal(rows.Rows[row][column]).ToString() + StringTable.GetText37()); }
-                                                        else { values.Append(StringTable.CachedString216() + this.Prepare(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689()); }
+                                                        else { values.Append(StringTable.CachedString216() + this.EscapeValue(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689()); }
                                                     }
                                                 }
                                             }
@@ -967,7 +967,7 @@ namespace Branches
                     {
                         sql.Length = checked(sql.Length - 2);
                         sql.Append(StringTable.GetText2668());
-                        Template(sql.ToString());
+                        Execute(sql.ToString());
                     }
                 }
                 else
@@ -976,7 +976,7 @@ namespace Branches
                 }
             }
         }
-        internal override string[] Build(string database, string tablePrefix, string table, DataTable rows)
+        internal override string[] InsertStatements(string database, string tablePrefix, string table, DataTable rows)
         {
             System.Text.StringBuilder[] batches = new System.Text.StringBuilder[1024 + 1];
             int batchCount = 0;
@@ -1046,7 +1046,7 @@ namespace Branches
                                                     else
                                                     {
                                                         if ((Operators.CompareString(dataType, StringTable.GetText2711(), false) == 0)) { values.Append(Conversions.ToDecimal(rows.Rows[row][column]).ToString() + StringTable.GetText37()); }
-                                                        else { values.Append(StringTable.CachedString216() + this.Prepare(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689()); }
+                                                        else { values.Append(StringTable.CachedString216() + this.EscapeValue(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689()); }
                                                     }
                                                 }
                                             }
@@ -1088,7 +1088,7 @@ namespace Branches
             }
             return result;
         }
-        internal override int Process(string database, string tablePrefix, string table, StreamReader reader, string[,] columns)
+        internal override int InsertLines(string database, string tablePrefix, string table, StreamReader reader, string[,] columns)
         {
             string sql = StringTable.GetText4();
             int length = 0;
@@ -1137,7 +1137,7 @@ namespace Branches
                                     else
                                     {
                                         if ((Operators.CompareString(fieldType, StringTable.CachedString310(), false) == 0)) { values = values + NumericField(fields[index]) + StringTable.GetText37(); }
-                                        else { values = values + StringTable.CachedString216() + this.Prepare(CryptoHelper.FromBase64(fields[index]).Trim(), false) + StringTable.GetText2689(); }
+                                        else { values = values + StringTable.CachedString216() + this.EscapeValue(CryptoHelper.FromBase64(fields[index]).Trim(), false) + StringTable.GetText2689(); }
                                     }
                                 }
                             }
@@ -1157,7 +1157,7 @@ namespace Branches
             {
                 sql = sql.Substring(0, checked(sql.Length - 2));
                 sql = sql + StringTable.GetText2668();
-                Template(sql);
+                Execute(sql);
             }
             return count;
         }
@@ -1170,11 +1170,11 @@ namespace Branches
             }
             return text;
         }
-        internal override void Process(string database, string tablePrefix, string table, SchemaNode node)
+        internal override void InsertSelect(string database, string tablePrefix, string table, SchemaNode node)
         {
             string sql = StringTable.GetText4();
-            sql = StringTable.GetText2705() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.LoadString425() + Dispatch(node);
-            Template(sql);
+            sql = StringTable.GetText2705() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.LoadString425() + SelectStatement(node);
+            Execute(sql);
         }
         private string BuildColumnDefinition(ColumnDef column)
         {
@@ -1214,27 +1214,27 @@ namespace Branches
             string result = text;
             return result;
         }
-        internal override System.Data.DataTable Describe(SchemaNode node)
+        internal override System.Data.DataTable QueryTable(SchemaNode node)
         {
             DataTable table = this.QueryTables(node.Title(), new SchemaNode[1] { node }, Template(), false)[0];
             return table;
         }
-        internal override System.Data.DataTable Process(SchemaNode node, string language)
+        internal override System.Data.DataTable QueryTable(SchemaNode node, string language)
         {
             DataTable table = this.QueryTables(node.Title(), new SchemaNode[1] { node }, language, false)[0];
             return table;
         }
-        internal override DataTable[] Process(string database, SchemaNode[] nodes)
+        internal override DataTable[] QueryTables(string database, SchemaNode[] nodes)
         {
             var tables = this.QueryTables(database, nodes, Template(), false);
             return tables;
         }
-        internal override DataTable[] Process(string database, SchemaNode[] nodes, string language)
+        internal override DataTable[] QueryTables(string database, SchemaNode[] nodes, string language)
         {
             var tables = this.QueryTables(database, nodes, language, false);
             return tables;
         }
-        internal override string Dispatch(SchemaNode node)
+        internal override string SelectStatement(SchemaNode node)
         {
             bool hasChildren = false;
             string sql = StringTable.GetText2721();
@@ -1252,7 +1252,7 @@ namespace Branches
             }
             if ((node.Parent() != null))
             {
-                sql = sql + StringTable.GetText2724() + Extract(node.Parent());
+                sql = sql + StringTable.GetText2724() + Subquery(node.Parent());
             }
             else
             {
@@ -1317,7 +1317,7 @@ namespace Branches
                     {
                         sql += StringTable.GetText2734();
                     }
-                    string child = Dispatch(node.ChildAt(index));
+                    string child = SelectStatement(node.ChildAt(index));
                     sql = sql + StringTable.GetText2735() + child.Substring(0, checked(child.Length - 2)) + StringTable.GetText1723();
                     hasChildren = true;
                 }
@@ -1356,7 +1356,7 @@ namespace Branches
                 {
                     if ((nodes[index] != null))
                     {
-                        sql += Strings.Space(3) + Dispatch(nodes[index]) + StringTable.CachedString326();
+                        sql += Strings.Space(3) + SelectStatement(nodes[index]) + StringTable.CachedString326();
                     }
                     else
                     {
@@ -1384,7 +1384,7 @@ namespace Branches
                     {
                         this.Rethrow(ex);
                     }
-                    if (this.Process(true) != 0)
+                    if (this.Connect(true) != 0)
                     {
                         this.Rethrow(ex);
                     }
@@ -1623,20 +1623,20 @@ namespace Branches
             DataTable[] result = tables;
             return result;
         }
-        internal override System.Data.DataTable Emit(SchemaNode node)
+        internal override System.Data.DataTable ExportQuery(SchemaNode node)
         {
             DataTable table = this.QueryTables(node.Title(), new SchemaNode[1] { node }, Template(), true)[0];
             return table;
         }
-        internal override bool Process(int value)
+        internal override bool ExceedsLimit(int value)
         {
             return false;
         }
-        internal override void Prepare(string database, string tablePrefix, string table, string oldName, string newName, ImportBase.Level type, int length, int decimals)
+        internal override void ChangeColumn(string database, string tablePrefix, string table, string oldName, string newName, ImportBase.Level type, int length, int decimals)
         {
-            this.Process(database, tablePrefix, table, oldName, newName, type, length, decimals, StringTable.GetText4());
+            this.ChangeColumn(database, tablePrefix, table, oldName, newName, type, length, decimals, StringTable.GetText4());
         }
-        internal override void Process(string database, string tablePrefix, string table, string oldName, string newName, ImportBase.Level type, int length, int decimals, string position)
+        internal override void ChangeColumn(string database, string tablePrefix, string table, string oldName, string newName, ImportBase.Level type, int length, int decimals, string position)
         {
             string sql = StringTable.GetText2635() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.GetText2636();
             sql = sql + StringTable.GetText2746() + oldName.Trim().ToLower() + StringTable.GetText2636();
@@ -1677,31 +1677,31 @@ namespace Branches
                 sql = sql + StringTable.GetText2760() + position + StringTable.GetText2636();
             }
             sql += StringTable.GetText2668();
-            Template(sql);
+            Execute(sql);
         }
-        internal override ImportBase Process()
+        internal override ImportBase OpenCopy()
         {
             ImportBase result = null;
             return result;
         }
-        internal override string Gather(string name)
+        internal override string QuoteIdentifier(string name)
         {
             string text = StringTable.GetText4();
             text = StringTable.GetText2636() + name.Trim().ToLower() + StringTable.GetText2636();
             string result = text;
             return result;
         }
-        internal override string Format(string database, string tablePrefix, string table)
+        internal override string QualifiedTable(string database, string tablePrefix, string table)
         {
-            string text = Convert(database, tablePrefix, table, StringTable.GetText4(), StringTable.GetText4());
+            string text = QualifiedColumn(database, tablePrefix, table, StringTable.GetText4(), StringTable.GetText4());
             return text;
         }
-        internal override string Fetch(string database, string tablePrefix, string table, string column)
+        internal override string QualifiedColumn(string database, string tablePrefix, string table, string column)
         {
-            string text = Convert(database, tablePrefix, table, column, StringTable.GetText4());
+            string text = QualifiedColumn(database, tablePrefix, table, column, StringTable.GetText4());
             return text;
         }
-        internal override string Convert(string database, string tablePrefix, string table, string column, string alias)
+        internal override string QualifiedColumn(string database, string tablePrefix, string table, string column, string alias)
         {
             string text = StringTable.GetText4();
             text = StringTable.GetText2636() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.GetText2636();
@@ -1716,12 +1716,12 @@ namespace Branches
             string result = text;
             return result;
         }
-        internal override string Generate(string source, string column)
+        internal override string TableColumn(string source, string column)
         {
-            string text = this.Generate(source, column, StringTable.GetText4());
+            string text = this.TableColumn(source, column, StringTable.GetText4());
             return text;
         }
-        internal override string Generate(string source, string column, string alias)
+        internal override string TableColumn(string source, string column, string alias)
         {
             string text = StringTable.GetText4();
             text = StringTable.GetText2636() + source.Trim().ToLower() + StringTable.GetText2636();
@@ -1733,12 +1733,12 @@ namespace Branches
             string result = text;
             return result;
         }
-        internal override string Process(string database, string tablePrefix, string table, FieldTable fields)
+        internal override string ColumnList(string database, string tablePrefix, string table, FieldTable fields)
         {
-            string text = this.Process(database, tablePrefix, table, fields, StringTable.GetText4());
+            string text = this.ColumnList(database, tablePrefix, table, fields, StringTable.GetText4());
             return text;
         }
-        internal override string Process(string database, string tablePrefix, string table, FieldTable fields, string source)
+        internal override string ColumnList(string database, string tablePrefix, string table, FieldTable fields, string source)
         {
             string text = StringTable.GetText4();
             int last = checked(fields.GetRowCount() - 1);
@@ -1747,23 +1747,23 @@ namespace Branches
             {
                 if ((source.Trim().Length == 0))
                 {
-                    text = text + Fetch(database, tablePrefix, table, fields.GetName(index)) + StringTable.GetText37();
+                    text = text + QualifiedColumn(database, tablePrefix, table, fields.GetName(index)) + StringTable.GetText37();
                 }
                 else
                 {
-                    text = text + Generate(source, fields.GetName(index)) + StringTable.GetText37();
+                    text = text + TableColumn(source, fields.GetName(index)) + StringTable.GetText37();
                 }
             }
             text = text.Substring(0, checked(text.Length - 2));
             string result = text;
             return result;
         }
-        internal override string Hold(string expression)
+        internal override string AliasExpression(string expression)
         {
-            string text = this.Gather(expression, StringTable.GetText4());
+            string text = this.AliasExpression(expression, StringTable.GetText4());
             return text;
         }
-        internal override string Gather(string expression, string alias)
+        internal override string AliasExpression(string expression, string alias)
         {
             string text = StringTable.GetText4();
             text = expression.Trim();
@@ -1778,7 +1778,7 @@ namespace Branches
         {
             string sql = StringTable.GetText2762() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.LoadString425();
             sql = sql + StringTable.GetText2763() + database.Trim() + StringTable.LoadString424() + newPrefix + newTable.Trim().ToLower() + StringTable.GetText2665();
-            Template(sql);
+            Execute(sql);
         }
         internal override bool Fetch(string database, string table)
         {
@@ -1809,7 +1809,7 @@ namespace Branches
                     {
                         this.Rethrow(ex);
                     }
-                    if (this.Process(true) != 0)
+                    if (this.Connect(true) != 0)
                     {
                         this.Rethrow(ex);
                     }
@@ -1825,7 +1825,7 @@ namespace Branches
         }
         internal override DateTime ReadTimestamp()
         {
-            DateTime value = Conversions.ToDate(this.Separator(StringTable.GetText2766()).ToString());
+            DateTime value = Conversions.ToDate(this.ExecuteScalar(StringTable.GetText2766()).ToString());
             return value;
         }
         internal override string Caption()
@@ -1833,24 +1833,24 @@ namespace Branches
             string text = StringTable.GetText2767();
             return text;
         }
-        internal override string Header(bool full = false)
+        internal override string ServerVersion(bool full = false)
         {
             string text = StringTable.GetText2768();
             return text;
         }
-        internal override void Extract(string name, string value)
+        internal override void SetVariable(string name, string value)
         {
-            this.Emit(StringTable.GetText2769() + name + StringTable.CachedString1000() + value + StringTable.GetText2668());
+            this.AddToBatch(StringTable.GetText2769() + name + StringTable.CachedString1000() + value + StringTable.GetText2668());
         }
-        internal override void Process(string column, ImportBase.Slot operation, object value)
+        internal override void DeclareVariable(string column, ImportBase.Slot operation, object value)
         {
-            this.Process(column, operation, 1, 0, value);
+            this.DeclareVariable(column, operation, 1, 0, value);
         }
-        internal override void Process(string column, ImportBase.Slot operation, int length, object value)
+        internal override void DeclareVariable(string column, ImportBase.Slot operation, int length, object value)
         {
-            this.Process(column, operation, length, 0, value);
+            this.DeclareVariable(column, operation, length, 0, value);
         }
-        internal override void Process(string column, ImportBase.Slot operation, int length, int decimals, object value)
+        internal override void DeclareVariable(string column, ImportBase.Slot operation, int length, int decimals, object value)
         {
             string sql = StringTable.GetText2770() + column + StringTable.CachedString217();
             switch (operation)
@@ -1951,35 +1951,35 @@ namespace Branches
                 }
             }
             sql += StringTable.GetText1041();
-            this.Emit(sql);
+            this.AddToBatch(sql);
         }
-        internal override void Gather()
+        internal override void Else()
         {
-            this.Emit(StringTable.GetText2784());
+            this.AddToBatch(StringTable.GetText2784());
         }
-        internal override void Convert(string name)
+        internal override void ElseIf(string name)
         {
-            this.Emit(StringTable.GetText2785() + name + StringTable.GetText2786());
+            this.AddToBatch(StringTable.GetText2785() + name + StringTable.GetText2786());
         }
-        internal override void Hold()
+        internal override void EndIf()
         {
-            this.Emit(StringTable.GetText2787());
+            this.AddToBatch(StringTable.GetText2787());
         }
-        internal override void Describe(string name)
+        internal override void BeginIf(string name)
         {
-            this.Emit(StringTable.GetText2788() + name + StringTable.GetText2786());
+            this.AddToBatch(StringTable.GetText2788() + name + StringTable.GetText2786());
         }
-        internal override void Dispatch(string condition)
+        internal override void ReturnValue(string condition)
         {
             string sql = StringTable.GetText2789() + condition + StringTable.GetText2668();
-            this.Emit(sql);
+            this.AddToBatch(sql);
         }
-        internal override System.Data.DataTable Fetch(string database)
+        internal override System.Data.DataTable ListTables(string database)
         {
-            DataTable table = this.Format(database, StringTable.GetText4());
+            DataTable table = this.ListTables(database, StringTable.GetText4());
             return table;
         }
-        internal override System.Data.DataTable Format(string database, string pattern)
+        internal override System.Data.DataTable ListTables(string database, string pattern)
         {
             System.Data.DataTable table = new System.Data.DataTable();
             MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand();
@@ -2028,7 +2028,7 @@ namespace Branches
                     {
                         this.Rethrow(ex);
                     }
-                    if (this.Process(true) != 0)
+                    if (this.Connect(true) != 0)
                     {
                         this.Rethrow(ex);
                     }
@@ -2038,29 +2038,29 @@ namespace Branches
             DataTable result = table;
             return result;
         }
-        internal override void Handle()
+        internal override void CancelBatch()
         {
             IsBatching = false;
             BatchTable.Dispose();
         }
-        internal override void Emit(string sql)
+        internal override void AddToBatch(string sql)
         {
             BatchTable.Rows.Add();
             BatchTable.Rows[checked(BatchTable.Rows.Count - 1)][0] = sql;
         }
-        internal override void Initialize()
+        internal override void BeginBatch()
         {
-            this.Process(ImportBase.Slot.Slot0, 1, 0);
+            this.BeginBatch(ImportBase.Slot.Slot0, 1, 0);
         }
-        internal override void Process(ImportBase.Slot operation)
+        internal override void BeginBatch(ImportBase.Slot operation)
         {
-            this.Process(operation, 1, 0);
+            this.BeginBatch(operation, 1, 0);
         }
-        internal override void Process(ImportBase.Slot operation, int offset)
+        internal override void BeginBatch(ImportBase.Slot operation, int offset)
         {
-            this.Process(operation, offset, 0);
+            this.BeginBatch(operation, offset, 0);
         }
-        internal override void Process(ImportBase.Slot operation, int offset, int count)
+        internal override void BeginBatch(ImportBase.Slot operation, int offset, int count)
         {
             IsBatching = true;
             BatchTable = new System.Data.DataTable();
@@ -2069,22 +2069,22 @@ namespace Branches
             BatchCount = count;
             BatchTable.Columns.Add(StringTable.GetText2794(), typeof(string));
         }
-        internal override object Extract(string name)
+        internal override object RunBatch(string name)
         {
-            object value = this.Process(name, ImportBase.Option.Choice0, false);
+            object value = this.RunBatch(name, ImportBase.Option.Choice0, false);
             return value;
         }
-        internal override object Process(string name, bool quiet)
+        internal override object RunBatch(string name, bool quiet)
         {
-            object value = this.Process(name, ImportBase.Option.Choice0, quiet);
+            object value = this.RunBatch(name, ImportBase.Option.Choice0, quiet);
             return value;
         }
-        internal override object Process(string name, ImportBase.Option result)
+        internal override object RunBatch(string name, ImportBase.Option result)
         {
-            object value = this.Process(name, result, false);
+            object value = this.RunBatch(name, result, false);
             return value;
         }
-        internal override object Process(string name, ImportBase.Option result, bool quiet)
+        internal override object RunBatch(string name, ImportBase.Option result, bool quiet)
         {
             string token = StringTable.GetText4();
             if ((!IsBatching))
@@ -2295,23 +2295,23 @@ namespace Branches
             BatchTable.Dispose();
             return value;
         }
-        internal override string Extract(SchemaNode node)
+        internal override string Subquery(SchemaNode node)
         {
-            string query = this.Dispatch(node);
+            string query = this.SelectStatement(node);
             query = query.Substring(0, checked(query.Length - 2));
             string text = StringTable.GetText2732() + query + StringTable.GetText1723();
             return text;
         }
-        internal override void Compose(string database, string tablePrefix, string table, DataTable rows)
+        internal override void SaveTable(string database, string tablePrefix, string table, DataTable rows)
         {
-            this.Prepare(database, tablePrefix, table, rows);
-            this.Collect(database, tablePrefix, table, rows);
-            this.Process(database, tablePrefix, table, rows);
+            this.InsertRows(database, tablePrefix, table, rows);
+            this.UpdateRows(database, tablePrefix, table, rows);
+            this.DeleteMarkedRows(database, tablePrefix, table, rows);
         }
-        internal override string Fetch(string database, string table, string column)
+        internal override string ReadValue(string database, string table, string column)
         {
             string sql = StringTable.GetText2816() + column + StringTable.GetText2817() + database.Trim() + StringTable.LoadString424() + table + StringTable.GetText2818();
-            object scalar = this.Separator(sql);
+            object scalar = this.ExecuteScalar(sql);
             string text = scalar == null ? StringTable.GetText4() : scalar.ToString();
             if ((SkipHeader() && Operators.CompareString(Template(), StringTable.CachedString291(), false) == 0))
             {
@@ -2320,13 +2320,13 @@ namespace Branches
             string result = text;
             return result;
         }
-        internal override void Emit(string database, string table, string column, string value)
+        internal override void WriteValue(string database, string table, string column, string value)
         {
             string sql = StringTable.GetText2819() + database.Trim() + StringTable.LoadString424() + table + StringTable.GetText2820();
             sql = sql + StringTable.GetText2821() + column + StringTable.GetText2822() + value + StringTable.LoadString428();
-            Template(sql);
+            Execute(sql);
         }
-        internal override bool Emit(string database, string tablePrefix, string table)
+        internal override bool TableExists(string database, string tablePrefix, string table)
         {
             MySql.Data.MySqlClient.MySqlCommand command = new MySql.Data.MySqlClient.MySqlCommand();
             int attempts = 0;
@@ -2352,7 +2352,7 @@ namespace Branches
                     {
                         this.Rethrow(ex);
                     }
-                    if (this.Process(true) != 0)
+                    if (this.Connect(true) != 0)
                     {
                         this.Rethrow(ex);
                     }
@@ -2362,13 +2362,13 @@ namespace Branches
             bool result = exists;
             return result;
         }
-        internal override void Extract(string database, string tablePrefix, string table)
+        internal override void ClearTable(string database, string tablePrefix, string table)
         {
             string sql = StringTable.GetText2824();
             sql = sql + StringTable.GetText2642() + database.Trim() + StringTable.LoadString424() + tablePrefix + table.Trim().ToLower() + StringTable.GetText2665();
-            Template(sql);
+            Execute(sql);
         }
-        internal override void Collect(string database, string tablePrefix, string table, DataTable rows)
+        internal override void UpdateRows(string database, string tablePrefix, string table, DataTable rows)
         {
             string[] statements = new string[checked(rows.Rows.Count - 1 + 1)];
             int column = 0;
@@ -2418,8 +2418,8 @@ namespace Branches
                                                 if ((Operators.CompareString(dataType, StringTable.GetText2711(), false) == 0)) { statements[count] = statements[count] + Conversions.ToDecimal(rows.Rows[row][column]).ToString() + StringTable.GetText37(); }
                                                 else
                                                 {
-                                                    if ((SkipHeader() && Operators.CompareString(Template(), StringTable.CachedString291(), false) == 0)) { statements[count] = statements[count] + StringTable.CachedString216() + this.Prepare(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689(); }
-                                                    else { statements[count] = statements[count] + StringTable.CachedString216() + this.Prepare(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689(); }
+                                                    if ((SkipHeader() && Operators.CompareString(Template(), StringTable.CachedString291(), false) == 0)) { statements[count] = statements[count] + StringTable.CachedString216() + this.EscapeValue(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689(); }
+                                                    else { statements[count] = statements[count] + StringTable.CachedString216() + this.EscapeValue(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689(); }
                                                 }
                                             }
                                         }
@@ -2446,17 +2446,17 @@ namespace Branches
                     {
                         if ((statements[index] != null))
                         {
-                            this.Template(statements[index]);
+                            this.Execute(statements[index]);
                         }
                     }
                 }
             }
         }
-        internal override void Process(SectionDef section)
+        internal override void Update(SectionDef section)
         {
-            this.Process(section.Key(), new SectionDef[1] { section });
+            this.Update(section.Key(), new SectionDef[1] { section });
         }
-        internal override void Process(string name, SectionDef[] sections)
+        internal override void Update(string name, SectionDef[] sections)
         {
             string sql = StringTable.GetText4();
             int last = checked(sections.Length - 1);
@@ -2472,7 +2472,7 @@ namespace Branches
                     break;
                 }
             }
-            this.Template(sql);
+            this.Execute(sql);
         }
         private string BuildSectionStatement(SectionDef section)
         {

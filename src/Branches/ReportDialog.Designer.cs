@@ -916,8 +916,8 @@ namespace Branches
 				periodQuery.Title(StartupChecks.DataSource);
 				periodQuery.Description(StartupChecks.SessionToken);
 				periodQuery.Note(StringTable.FiscalPeriodTable());
-				periodQuery.Name(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalDateColumn()));
-				periodQuery.Mapping(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalDateColumn()) + StringTable.CachedString217() + StartupChecks.ActiveStore.Convert());
+				periodQuery.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalDateColumn()));
+				periodQuery.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalDateColumn()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
 				periodQuery.Destination(StringTable.FiscalPeriodQueryName());
 
 				branchQuery.Reset();
@@ -925,14 +925,14 @@ namespace Branches
 				branchQuery.Title(StartupChecks.DataSource);
 				branchQuery.Description(StartupChecks.SessionToken);
 				branchQuery.Note(StringTable.CachedString226());
-				branchQuery.Name(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchNameColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchShortNameColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn()));
-				branchQuery.Mapping(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn()));
+				branchQuery.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchNameColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchShortNameColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn()));
+				branchQuery.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn()));
 				branchQuery.Destination(StringTable.BranchQueryName());
 
 				queries[0] = periodQuery;
 				queries[1] = branchQuery;
 
-				System.Data.DataTable[] tables = StartupChecks.ActiveStore.Process(StartupChecks.DataSource, queries);
+				System.Data.DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
 
 				RowCursor periodRows = new RowCursor(tables[0]);
 				branchRows = new RowCursor(tables[1]);
@@ -1177,7 +1177,7 @@ namespace Branches
 			branchJoin.Type(StartupChecks.SessionToken);
 			branchJoin.Length(StringTable.CachedString866());
 			branchJoin.Decimals(StringTable.CachedString999());
-			branchJoin.Format(StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString849()));
+			branchJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()));
 			accountJoin.Reset();
 			accountJoin.Name(StartupChecks.DataSource);
 			accountJoin.Type(StartupChecks.SessionToken);
@@ -1185,23 +1185,23 @@ namespace Branches
 			accountJoin.Decimals(StringTable.AccountTable());
 			if (options.Copies() == 1)
 			{
-				accountJoin.Format(StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.Level1Column()));
+				accountJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level1Column()));
 			}
 			else if (options.Copies() == 2)
 			{
-				accountJoin.Format(StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.Level2Column()));
+				accountJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level2Column()));
 			}
 			else if (options.Copies() == 3)
 			{
-				accountJoin.Format(StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.Level3Column()));
+				accountJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level3Column()));
 			}
 			else if (options.Copies() == 4)
 			{
-				accountJoin.Format(StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.Level4Column()));
+				accountJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level4Column()));
 			}
 			else if (options.Copies() == 5)
 			{
-				accountJoin.Format(StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.Level5Column()));
+				accountJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level5Column()));
 			}
 
 			query.Reset();
@@ -1213,47 +1213,47 @@ namespace Branches
 			fields = StringTable.GetText4();
 			if (options.Copies() == 1)
 			{
-				fields = StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level1Column(), StringTable.CachedString849());
+				fields = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level1Column(), StringTable.CachedString849());
 			}
 			else if (options.Copies() == 2)
 			{
-				fields = StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level2Column(), StringTable.CachedString849());
+				fields = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level2Column(), StringTable.CachedString849());
 			}
 			else if (options.Copies() == 3)
 			{
-				fields = StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level3Column(), StringTable.CachedString849());
+				fields = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level3Column(), StringTable.CachedString849());
 			}
 			else if (options.Copies() == 4)
 			{
-				fields = StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level4Column(), StringTable.CachedString849());
+				fields = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level4Column(), StringTable.CachedString849());
 			}
 			else if (options.Copies() == 5)
 			{
-				fields = StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level5Column(), StringTable.CachedString849());
+				fields = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level5Column(), StringTable.CachedString849());
 			}
-			fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.AccountNameColumn());
-			fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.AccountAltNameColumn());
-			fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.AccountGroupColumn());
+			fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.AccountNameColumn());
+			fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.AccountAltNameColumn());
+			fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.AccountGroupColumn());
 
-			string condition = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.Format(options.StartDate()) + StringTable.CachedString216();
-			string amountField = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+			string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(options.StartDate()) + StringTable.CachedString216();
+			string amountField = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 			string fallback = StringTable.CachedString272();
-			string subQuery = StartupChecks.ActiveStore.Build(condition, amountField, fallback);
-			fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.Emit(subQuery, StringTable.OpeningBalanceColumn());
+			string subQuery = StartupChecks.ActiveStore.IfExpression(condition, amountField, fallback);
+			fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(subQuery, StringTable.OpeningBalanceColumn());
 
 			int lastBranch = checked(options.BranchCount() - 1);
 			int index;
 			int suffixNumber;
 			for (index = 0; index <= lastBranch; index = checked(index + 1))
 			{
-				condition = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(options.GetBranchCode(index)) + StringTable.CachedString216();
-				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(options.StartDate()) + StringTable.CachedString216();
-				amountField = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+				condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(options.GetBranchCode(index)) + StringTable.CachedString216();
+				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(options.StartDate()) + StringTable.CachedString216();
+				amountField = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 				fallback = StringTable.CachedString272();
-				subQuery = StartupChecks.ActiveStore.Build(condition, amountField, fallback);
+				subQuery = StartupChecks.ActiveStore.IfExpression(condition, amountField, fallback);
 				suffixNumber = checked(1000 + index);
-				fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.Emit(subQuery, StringTable.PeriodColumnPrefix() + suffixNumber.ToString().Substring(1));
+				fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(subQuery, StringTable.PeriodColumnPrefix() + suffixNumber.ToString().Substring(1));
 			}
 
 			query.Name(fields);
@@ -1262,34 +1262,34 @@ namespace Branches
 
 			string whereClause = ledgerBuilder.BuildFileLink(StringTable.CachedString846());
 
-			whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-			whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(options.EndDate()) + StringTable.CachedString216();
+			whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(options.EndDate()) + StringTable.CachedString216();
 			whereClause = whereClause + BranchListPanel().BuildQuery(StringTable.CachedString846(), true);
 
 			if (DataProviders.OrderedRecordFetcherProvider() != null)
 			{
-				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
+				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 
 				decimal level = options.Copies();
 				if (level == 1)
 				{
-					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level1Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.Format(StringTable.FetcherExcludedCode()) + StringTable.CachedString216();
+					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level1Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.EscapeValue(StringTable.FetcherExcludedCode()) + StringTable.CachedString216();
 				}
 				else if (level == 2)
 				{
-					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level2Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.Format(StringTable.FetcherExcludedCode()) + StringTable.CachedString216();
+					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level2Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.EscapeValue(StringTable.FetcherExcludedCode()) + StringTable.CachedString216();
 				}
 				else if (level == 3)
 				{
-					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level3Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.Format(StringTable.FetcherExcludedCode()) + StringTable.CachedString216();
+					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level3Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.EscapeValue(StringTable.FetcherExcludedCode()) + StringTable.CachedString216();
 				}
 				else if (level == 4)
 				{
-					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level4Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.Format(StringTable.FetcherExcludedCode()) + StringTable.CachedString216();
+					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level4Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.EscapeValue(StringTable.FetcherExcludedCode()) + StringTable.CachedString216();
 				}
 				else if (level == 5)
 				{
-					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level5Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.Format(StringTable.FetcherExcludedCode()) + StringTable.CachedString216();
+					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level5Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.EscapeValue(StringTable.FetcherExcludedCode()) + StringTable.CachedString216();
 				}
 
 				SchemaNode[] providerNodes = DataProviders.OrderedRecordFetcherProvider().Invoke(options.StartDate(), options.EndDate(), options.ConfirmStatus(), options.BranchCodes(), options.BranchCount());
@@ -1305,28 +1305,28 @@ namespace Branches
 
 			if (DataProviders.AllRecordsOrderedQueryProvider() != null)
 			{
-				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
+				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 
 				decimal level = options.Copies();
 				if (level == 1)
 				{
-					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level1Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.Format(StringTable.QueryExcludedCode()) + StringTable.CachedString216();
+					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level1Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.EscapeValue(StringTable.QueryExcludedCode()) + StringTable.CachedString216();
 				}
 				else if (level == 2)
 				{
-					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level2Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.Format(StringTable.QueryExcludedCode()) + StringTable.CachedString216();
+					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level2Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.EscapeValue(StringTable.QueryExcludedCode()) + StringTable.CachedString216();
 				}
 				else if (level == 3)
 				{
-					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level3Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.Format(StringTable.QueryExcludedCode()) + StringTable.CachedString216();
+					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level3Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.EscapeValue(StringTable.QueryExcludedCode()) + StringTable.CachedString216();
 				}
 				else if (level == 4)
 				{
-					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level4Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.Format(StringTable.QueryExcludedCode()) + StringTable.CachedString216();
+					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level4Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.EscapeValue(StringTable.QueryExcludedCode()) + StringTable.CachedString216();
 				}
 				else if (level == 5)
 				{
-					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.AccountTable(), StringTable.Level5Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.Format(StringTable.QueryExcludedCode()) + StringTable.CachedString216();
+					whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.Level5Column()) + StringTable.ExclusionOperator() + StartupChecks.ActiveStore.EscapeValue(StringTable.QueryExcludedCode()) + StringTable.CachedString216();
 				}
 
 				SchemaNode[] providerNodes = DataProviders.AllRecordsOrderedQueryProvider().Invoke(options.StartDate(), options.EndDate(), options.ConfirmStatus(), options.BranchCodes(), options.BranchCount());
@@ -1342,32 +1342,32 @@ namespace Branches
 
 			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(options.ConfirmStatus(), StringTable.CachedString306(), false) == 0)
 			{
-				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.ConfirmedFilter());
+				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ConfirmedFilter());
 			}
 			else if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(options.ConfirmStatus(), StringTable.CachedString310(), false) == 0)
 			{
-				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Emit();
-				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.ConfirmedFilter());
+				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
+				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ConfirmedFilter());
 			}
 
 			query.Alias(whereClause);
-			query.Source(StartupChecks.ActiveStore.Gather(StringTable.CachedString849()));
+			query.Source(StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849()));
 
-			string havingClause = StartupChecks.ActiveStore.Gather(StringTable.OpeningBalanceColumn()) + StringTable.HavingSuffix();
+			string havingClause = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.OpeningBalanceColumn()) + StringTable.HavingSuffix();
 			int lastHavingBranch = checked(options.BranchCount() - 1);
 			for (index = 0; index <= lastHavingBranch; index = checked(index + 1))
 			{
-				havingClause = havingClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch();
+				havingClause = havingClause + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
 				suffixNumber = checked(1000 + index);
-				havingClause = havingClause + StringTable.CachedString217() + StartupChecks.ActiveStore.Gather(StringTable.PeriodColumnPrefix() + suffixNumber.ToString().Substring(1)) + StringTable.HavingSuffix();
+				havingClause = havingClause + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.PeriodColumnPrefix() + suffixNumber.ToString().Substring(1)) + StringTable.HavingSuffix();
 			}
 
 			query.Target(havingClause);
 			query.Destination(StringTable.LedgerQueryName());
 
-			reportRows = new RowCursor(StartupChecks.ActiveStore.Describe(query));
+			reportRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(query));
 
 			reportRows.AddIndex(StringTable.AccountGroupColumn(), StringTable.GroupIndexName());
 			reportRows.AddIndex(StringTable.CachedString849(), StringTable.AccountIndexName());

@@ -977,13 +977,13 @@ namespace Branches
             invoiceJoin.Type = StartupChecks.SessionToken;
             invoiceJoin.Length = StringTable.CachedString845();
             invoiceJoin.Decimals = StringTable.CachedString999();
-            string joinText = db.Column(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            string joinText = db.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             joinText = joinText + StringTable.CachedString217() + db.AndKeyword();
-            joinText = joinText + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString851()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString851());
+            joinText = joinText + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString851()) + StringTable.CachedString1000() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString851());
             joinText = joinText + StringTable.CachedString217() + db.AndKeyword();
-            joinText = joinText + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString852());
+            joinText = joinText + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString1000() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString852());
             joinText = joinText + StringTable.CachedString217() + db.AndKeyword();
-            joinText = joinText + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.InvoiceJoinSuffix();
+            joinText = joinText + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.InvoiceJoinSuffix();
             invoiceJoin.Format = joinText;
 
             customerJoin.Reset();
@@ -991,14 +991,14 @@ namespace Branches
             customerJoin.Type = StartupChecks.SessionToken;
             customerJoin.Length = StringTable.CachedString866();
             customerJoin.Decimals = StringTable.CustomerTable();
-            customerJoin.Format = db.Column(StringTable.CustomerTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            customerJoin.Format = db.TableColumn(StringTable.CustomerTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             groupJoin.Reset();
             groupJoin.Name = StartupChecks.DataSource;
             groupJoin.Type = StartupChecks.SessionToken;
             groupJoin.Length = StringTable.CachedString862();
             groupJoin.Decimals = StringTable.GroupTable();
-            groupJoin.Format = db.Column(StringTable.GroupTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            groupJoin.Format = db.TableColumn(StringTable.GroupTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             query.Reset();
             query.Title = StartupChecks.DataSource;
@@ -1006,12 +1006,12 @@ namespace Branches
             query.Note = StringTable.CachedString845();
             query.Label = StringTable.CachedString846();
 
-            string selectList = db.Column(StringTable.CustomerTable(), StringTable.CachedString849());
-            selectList = selectList + StringTable.GetText37() + db.Column(StringTable.CustomerTable(), StringTable.NameField());
-            selectList = selectList + StringTable.GetText37() + db.Column(StringTable.CustomerTable(), StringTable.LocalNameField());
+            string selectList = db.TableColumn(StringTable.CustomerTable(), StringTable.CachedString849());
+            selectList = selectList + StringTable.GetText37() + db.TableColumn(StringTable.CustomerTable(), StringTable.NameField());
+            selectList = selectList + StringTable.GetText37() + db.TableColumn(StringTable.CustomerTable(), StringTable.LocalNameField());
             if (settings.IsDetailed)
             {
-                selectList = selectList + StringTable.GetText37() + db.Column(StringTable.CachedString846(), StringTable.CachedString369());
+                selectList = selectList + StringTable.GetText37() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
             }
 
             string[] bucketAliases = new string[]
@@ -1032,25 +1032,25 @@ namespace Branches
                 // header labels written in WriteReportWorkbook will no longer match.
                 if (bucket < 4)
                 {
-                    condition = db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString229() + db.Quote(dates[bucket + 1]) + StringTable.CachedString216();
+                    condition = db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString229() + db.EscapeValue(dates[bucket + 1]) + StringTable.CachedString216();
                     condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                    condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.Quote(dates[bucket]) + StringTable.CachedString216();
+                    condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.EscapeValue(dates[bucket]) + StringTable.CachedString216();
                 }
                 else
                 {
-                    condition = db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.Quote(dates[4]) + StringTable.CachedString216();
+                    condition = db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.EscapeValue(dates[4]) + StringTable.CachedString216();
                 }
                 string amountColumn;
                 if (!settings.IsDetailed)
                 {
-                    amountColumn = db.Column(StringTable.CachedString846(), StringTable.CachedString854());
+                    amountColumn = db.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
                 }
                 else
                 {
-                    amountColumn = db.Column(StringTable.CachedString846(), StringTable.DetailAmountField());
+                    amountColumn = db.TableColumn(StringTable.CachedString846(), StringTable.DetailAmountField());
                 }
-                string caseExpression = db.CaseWhen(condition, amountColumn, StringTable.CachedString272());
-                selectList = selectList + StringTable.GetText37() + db.SumAs(caseExpression, bucketAliases[bucket]);
+                string caseExpression = db.IfExpression(condition, amountColumn, StringTable.CachedString272());
+                selectList = selectList + StringTable.GetText37() + db.SumOf(caseExpression, bucketAliases[bucket]);
             }
             query.Name = selectList;
             query.SetColumnAt(0, invoiceJoin);
@@ -1062,11 +1062,11 @@ namespace Branches
                 query.SetColumnAt(2, groupJoin);
             }
 
-            // accountType is placed into the text as it is, without db.Quote, unlike the
+            // accountType is placed into the text as it is, without db.EscapeValue, unlike the
             // user-entered values below.
-            string whereClause = db.Column(StringTable.CustomerTable(), StringTable.CachedString867()) + StringTable.CachedString215() + accountType + StringTable.CachedString216();
+            string whereClause = db.TableColumn(StringTable.CustomerTable(), StringTable.CachedString867()) + StringTable.CachedString215() + accountType + StringTable.CachedString216();
             whereClause = whereClause + StringTable.CachedString217() + db.AndKeyword();
-            whereClause = whereClause + StringTable.CachedString217() + db.Column(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + db.Quote(settings.ReportDate) + StringTable.CachedString216();
+            whereClause = whereClause + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + db.EscapeValue(settings.ReportDate) + StringTable.CachedString216();
 
             // A blank invoice-date or code field adds no condition, so that end of the range is
             // left open.
@@ -1075,12 +1075,12 @@ namespace Branches
             if (hasStartDate)
             {
                 whereClause = whereClause + StringTable.CachedString217() + db.AndKeyword();
-                whereClause = whereClause + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString857() + db.Quote(settings.StartInvoiceDate) + StringTable.CachedString216();
+                whereClause = whereClause + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString857() + db.EscapeValue(settings.StartInvoiceDate) + StringTable.CachedString216();
             }
             if (hasEndDate)
             {
                 whereClause = whereClause + StringTable.CachedString217() + db.AndKeyword();
-                whereClause = whereClause + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.Quote(settings.EndInvoiceDate) + StringTable.CachedString216();
+                whereClause = whereClause + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.EscapeValue(settings.EndInvoiceDate) + StringTable.CachedString216();
             }
 
             bool hasStartCode = settings.StartCustomerCode.Trim().Length > 0;
@@ -1088,55 +1088,55 @@ namespace Branches
             if (hasStartCode)
             {
                 whereClause = whereClause + StringTable.CachedString217() + db.AndKeyword();
-                whereClause = whereClause + StringTable.CachedString217() + db.Column(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + db.Quote(settings.StartCustomerCode) + StringTable.CachedString216();
+                whereClause = whereClause + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + db.EscapeValue(settings.StartCustomerCode) + StringTable.CachedString216();
             }
             if (hasEndCode)
             {
                 whereClause = whereClause + StringTable.CachedString217() + db.AndKeyword();
-                whereClause = whereClause + StringTable.CachedString217() + db.Column(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + db.Quote(settings.EndCustomerCode) + StringTable.CachedString216();
+                whereClause = whereClause + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + db.EscapeValue(settings.EndCustomerCode) + StringTable.CachedString216();
             }
 
             if (settings.Group1.Trim().Length != 0)
             {
                 whereClause = whereClause + StringTable.CachedString217() + db.AndKeyword();
-                whereClause = whereClause + StringTable.CachedString217() + db.Column(StringTable.GroupTable(), StringTable.CachedString222()) + StringTable.CachedString215() + db.Quote(settings.Group1) + StringTable.CachedString216();
+                whereClause = whereClause + StringTable.CachedString217() + db.TableColumn(StringTable.GroupTable(), StringTable.CachedString222()) + StringTable.CachedString215() + db.EscapeValue(settings.Group1) + StringTable.CachedString216();
             }
             if (settings.Group2.Trim().Length != 0)
             {
                 whereClause = whereClause + StringTable.CachedString217() + db.AndKeyword();
-                whereClause = whereClause + StringTable.CachedString217() + db.Column(StringTable.GroupTable(), StringTable.CachedString223()) + StringTable.CachedString215() + db.Quote(settings.Group2) + StringTable.CachedString216();
+                whereClause = whereClause + StringTable.CachedString217() + db.TableColumn(StringTable.GroupTable(), StringTable.CachedString223()) + StringTable.CachedString215() + db.EscapeValue(settings.Group2) + StringTable.CachedString216();
             }
             if (settings.Group3.Trim().Length != 0)
             {
                 whereClause = whereClause + StringTable.CachedString217() + db.AndKeyword();
-                whereClause = whereClause + StringTable.CachedString217() + db.Column(StringTable.GroupTable(), StringTable.CachedString224()) + StringTable.CachedString215() + db.Quote(settings.Group3) + StringTable.CachedString216();
+                whereClause = whereClause + StringTable.CachedString217() + db.TableColumn(StringTable.GroupTable(), StringTable.CachedString224()) + StringTable.CachedString215() + db.EscapeValue(settings.Group3) + StringTable.CachedString216();
             }
             query.Alias = whereClause;
 
-            string groupBy = db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            string groupBy = db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             if (settings.IsDetailed)
             {
-                groupBy = groupBy + StringTable.GetText37() + db.Column(StringTable.CachedString846(), StringTable.CachedString369());
+                groupBy = groupBy + StringTable.GetText37() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
             }
             query.Source = groupBy;
 
             // HAVING keeps an account, or an account/detail pair, when at least one of the five
             // bucket totals is non-zero. Rows whose buckets are all zero are dropped from the
             // report.
-            string havingClause = db.Total(bucketAliases[0]) + StringTable.NonZeroSuffix();
+            string havingClause = db.QuoteIdentifier(bucketAliases[0]) + StringTable.NonZeroSuffix();
             for (int bucket = 1; bucket < bucketAliases.Length; bucket++)
             {
                 havingClause = havingClause + StringTable.CachedString217() + db.OrKeyword();
-                havingClause = havingClause + StringTable.CachedString217() + db.Total(bucketAliases[bucket]) + StringTable.NonZeroSuffix();
+                havingClause = havingClause + StringTable.CachedString217() + db.QuoteIdentifier(bucketAliases[bucket]) + StringTable.NonZeroSuffix();
             }
             query.Target = havingClause;
-            query.Mapping = db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            query.Mapping = db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             query.Destination = StringTable.ReportQueryName();
 
             // rowCursor is a field that WriteReportWorkbook reads straight after this call, so
             // this method must run first on every report. A second report started before the first
             // is finished would replace the cursor.
-            rowCursor = new RowCursor(db.ExecuteQuery(query, settings.Language));
+            rowCursor = new RowCursor(db.QueryTable(query, settings.Language));
 
             if (worker != null)
             {

@@ -1457,27 +1457,27 @@ namespace Branches
 				fiscalPeriodNode.Title = StartupChecks.DataSource;
 				fiscalPeriodNode.Description = StartupChecks.SessionToken;
 				fiscalPeriodNode.Note = StringTable.GetText1742();
-				fiscalPeriodNode.Name = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetText1742(), StringTable.GetText1743());
+				fiscalPeriodNode.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetText1742(), StringTable.GetText1743());
 
-				var recordFiscalPeriodQry = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetText1742(), StringTable.GetText1743());
-				recordFiscalPeriodQry = recordFiscalPeriodQry + StringTable.CachedString217() + StartupChecks.ActiveStore.Convert();
+				var recordFiscalPeriodQry = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetText1742(), StringTable.GetText1743());
+				recordFiscalPeriodQry = recordFiscalPeriodQry + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
 				fiscalPeriodNode.Mapping = recordFiscalPeriodQry;
 				fiscalPeriodNode.Destination = StringTable.GetText2465();
 				accountTypeNode.Reset();
 				accountTypeNode.Title = StartupChecks.DataSource;
 				accountTypeNode.Description = StartupChecks.SessionToken;
 				accountTypeNode.Note = StringTable.CachedString226();
-				var recordAccountTypeQry = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-				recordAccountTypeQry = recordAccountTypeQry + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2200());
-				recordAccountTypeQry = recordAccountTypeQry + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2201());
-				recordAccountTypeQry = recordAccountTypeQry + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2229());
+				var recordAccountTypeQry = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+				recordAccountTypeQry = recordAccountTypeQry + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2200());
+				recordAccountTypeQry = recordAccountTypeQry + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2201());
+				recordAccountTypeQry = recordAccountTypeQry + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2229());
 				accountTypeNode.Name = recordAccountTypeQry;
-				accountTypeNode.Mapping = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2229());
+				accountTypeNode.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.GetText2229());
 				accountTypeNode.Destination = StringTable.GetText2230();
 				nodes[0] = fiscalPeriodNode;
 				nodes[1] = accountTypeNode;
 
-				var recordSet = StartupChecks.ActiveStore.Process(StartupChecks.DataSource, nodes);
+				var recordSet = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, nodes);
 
 				var recordFiscalPeriod = new RowCursor(recordSet[0]);
 				accountTypes = new RowCursor(recordSet[1]);
@@ -1570,8 +1570,8 @@ namespace Branches
 			branchColumn.Length = StringTable.CachedString866();
 			branchColumn.Decimals = StringTable.CachedString999();
 
-			branchColumn.Format = StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.CachedString849()) +
-				StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString849());
+			branchColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) +
+				StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
 			levelColumn.Reset();
 			levelColumn.Name = StartupChecks.DataSource;
@@ -1582,23 +1582,23 @@ namespace Branches
 			checked { full_level = criteria.GetAccountLevel() + System.Convert.ToInt32(criteria.GetDisclosureLevel()); }
 			if (full_level == 2)
 			{
-				levelColumn.Format = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
-					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1274());
+				levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.CachedString849()) +
+					StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.GetText1274());
 			}
 			else if (full_level == 3)
 			{
-				levelColumn.Format = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
-					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1275());
+				levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.CachedString849()) +
+					StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.GetText1275());
 			}
 			else if (full_level == 4)
 			{
-				levelColumn.Format = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
-					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1276());
+				levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.CachedString849()) +
+					StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.GetText1276());
 			}
 			else
 			{
-				levelColumn.Format = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.CachedString849()) +
-					StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.GetText1277());
+				levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.CachedString849()) +
+					StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.GetText1277());
 			}
 
 			query.Reset();
@@ -1609,67 +1609,67 @@ namespace Branches
 
 			if (criteria.GetAccountLevel() == 1)
 			{
-				selectList = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1273(), StringTable.GetText2467());
+				selectList = StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1273(), StringTable.GetText2467());
 			}
 			else if (criteria.GetAccountLevel() == 2)
 			{
-				selectList = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1274(), StringTable.GetText2467());
+				selectList = StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1274(), StringTable.GetText2467());
 			}
 			else if (criteria.GetAccountLevel() == 3)
 			{
-				selectList = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1275(), StringTable.GetText2467());
+				selectList = StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1275(), StringTable.GetText2467());
 			}
 			else if (criteria.GetAccountLevel() == 4)
 			{
-				selectList = StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1276(), StringTable.GetText2467());
+				selectList = StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1276(), StringTable.GetText2467());
 			}
 
 			checked { full_level = criteria.GetAccountLevel() + System.Convert.ToInt32(criteria.GetDisclosureLevel()); }
 
 			if (full_level == 2)
 			{
-				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1274(), StringTable.CachedString849());
+				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1274(), StringTable.CachedString849());
 			}
 			else if (full_level == 3)
 			{
-				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1275(), StringTable.CachedString849());
+				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1275(), StringTable.CachedString849());
 			}
 			else if (full_level == 4)
 			{
-				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1276(), StringTable.CachedString849());
+				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1276(), StringTable.CachedString849());
 			}
 			else if (full_level == 5)
 			{
-				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1277(), StringTable.CachedString849());
+				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1277(), StringTable.CachedString849());
 			}
 
-			selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1246());
-			selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1247());
-			selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1255());
+			selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1246());
+			selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1247());
+			selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1255());
 
-			var recordBranchIdQry = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) +
-				StringTable.CachedString228() + StartupChecks.ActiveStore.Format(criteria.GetFromDate()) + StringTable.CachedString216();
-			var recordBranchListQry = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+			var recordBranchIdQry = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) +
+				StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(criteria.GetFromDate()) + StringTable.CachedString216();
+			var recordBranchListQry = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 			var recordBranchListRelationQry = StringTable.CachedString272();
 
-			var recordBranchQry = StartupChecks.ActiveStore.Build(recordBranchIdQry, recordBranchListQry, recordBranchListRelationQry);
+			var recordBranchQry = StartupChecks.ActiveStore.IfExpression(recordBranchIdQry, recordBranchListQry, recordBranchListRelationQry);
 
-			selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.Emit(recordBranchQry, StringTable.GetText2468());
+			selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(recordBranchQry, StringTable.GetText2468());
 
 			checked { full_level = criteria.GetRowCount() - 1; }
 
 			for (index = 0; index <= full_level; index++)
 			{
-				recordBranchIdQry = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(criteria.GetColumnHeader(index)) + StringTable.CachedString216();
-				recordBranchIdQry = recordBranchIdQry + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				recordBranchIdQry = recordBranchIdQry + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(criteria.GetFromDate()) + StringTable.CachedString216();
-				recordBranchListQry = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+				recordBranchIdQry = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(criteria.GetColumnHeader(index)) + StringTable.CachedString216();
+				recordBranchIdQry = recordBranchIdQry + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				recordBranchIdQry = recordBranchIdQry + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(criteria.GetFromDate()) + StringTable.CachedString216();
+				recordBranchListQry = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 				recordBranchListRelationQry = StringTable.CachedString272();
 
-				recordBranchQry = StartupChecks.ActiveStore.Build(recordBranchIdQry, recordBranchListQry, recordBranchListRelationQry);
+				recordBranchQry = StartupChecks.ActiveStore.IfExpression(recordBranchIdQry, recordBranchListQry, recordBranchListRelationQry);
 				int columnNumber;
 				checked { columnNumber = 1000 + index; }
-				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.Emit(recordBranchQry, StringTable.GetText2469() + columnNumber.ToString().Substring(1));
+				selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(recordBranchQry, StringTable.GetText2469() + columnNumber.ToString().Substring(1));
 			}
 
 			query.Name = selectList;
@@ -1677,61 +1677,61 @@ namespace Branches
 			query.SetColumnAt(1, levelColumn);
 
 			string otherPredicate = this.ledgerBuilder.BuildFileLink(StringTable.CachedString846());
-			otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-			otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(criteria.GetToDate()) + StringTable.CachedString216();
+			otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(criteria.GetToDate()) + StringTable.CachedString216();
 			otherPredicate = otherPredicate + this.GetBranchPanel().BuildQuery(StringTable.CachedString846(), true);
 
 			if (Operators.CompareString(criteria.GetFilter(), StringTable.GetText1259(), false) != 0)
 			{
-				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
+				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				if (criteria.GetAccountLevel() == 1)
 				{
-					otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1273()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(criteria.GetAcctCode()) + StringTable.CachedString216();
+					otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1273()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(criteria.GetAcctCode()) + StringTable.CachedString216();
 				}
 				else if (criteria.GetAccountLevel() == 2)
 				{
-					otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1274()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(criteria.GetAcctCode()) + StringTable.CachedString216();
+					otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1274()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(criteria.GetAcctCode()) + StringTable.CachedString216();
 				}
 				else if (criteria.GetAccountLevel() == 3)
 				{
-					otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1275()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(criteria.GetAcctCode()) + StringTable.CachedString216();
+					otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1275()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(criteria.GetAcctCode()) + StringTable.CachedString216();
 				}
 				else if (criteria.GetAccountLevel() == 4)
 				{
-					otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.GetText2192(), StringTable.GetText1276()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(criteria.GetAcctCode()) + StringTable.CachedString216();
+					otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.GetText2192(), StringTable.GetText1276()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(criteria.GetAcctCode()) + StringTable.CachedString216();
 				}
 			}
 
 			if (Operators.CompareString(criteria.GetStatusFilter(), StringTable.CachedString306(), false) == 0)
 			{
-				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.GetText1076());
+				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetText1076());
 			}
 			else if (Operators.CompareString(criteria.GetStatusFilter(), StringTable.CachedString310(), false) == 0)
 			{
-				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Emit();
-				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.GetText1076());
+				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
+				otherPredicate = otherPredicate + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetText1076());
 			}
 
 			query.Alias = otherPredicate;
 
-			query.Source = StartupChecks.ActiveStore.Gather(StringTable.CachedString849());
+			query.Source = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
 
-			var groupBy = StartupChecks.ActiveStore.Gather(StringTable.GetText2468()) + StringTable.GetText1073();
+			var groupBy = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetText2468()) + StringTable.GetText1073();
 			checked
 			{
 				for (index = 0; index <= criteria.GetRowCount() - 1; index++)
 				{
-					groupBy = groupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch();
-					groupBy = groupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.Gather(StringTable.GetText2469() + (1000 + index).ToString().Substring(1)) + StringTable.GetText1073();
+					groupBy = groupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+					groupBy = groupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetText2469() + (1000 + index).ToString().Substring(1)) + StringTable.GetText1073();
 				}
 			}
 
 			query.Target = groupBy;
 			query.Destination = StringTable.GetText2470();
 
-			this.reportRows = new RowCursor(StartupChecks.ActiveStore.Describe(query));
+			this.reportRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(query));
 			this.reportRows.SortBy(StringTable.CachedString849(), StringTable.GetText1926());
 			this.reportRows.ApplySort(StringTable.GetText1926());
 		}

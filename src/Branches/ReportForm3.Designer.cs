@@ -997,13 +997,13 @@ namespace Branches
             accountJoin.Type = StartupChecks.SessionToken;
             accountJoin.Length = StringTable.CachedString845();
             accountJoin.Decimals = StringTable.CachedString999();
-            string condition = db.Column(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            string condition = db.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             condition = condition + StringTable.CachedString217() + db.AndKeyword();
-            condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString851()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString851());
+            condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString851()) + StringTable.CachedString1000() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString851());
             condition = condition + StringTable.CachedString217() + db.AndKeyword();
-            condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString852());
+            condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString1000() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString852());
             condition = condition + StringTable.CachedString217() + db.AndKeyword();
-            condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.JoinSuffix();
+            condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.JoinSuffix();
             accountJoin.Format = condition;
 
             accountColumn.Reset();
@@ -1011,14 +1011,14 @@ namespace Branches
             accountColumn.Type = StartupChecks.SessionToken;
             accountColumn.Length = StringTable.CachedString866();
             accountColumn.Decimals = StringTable.AccountTable();
-            accountColumn.Format = db.Column(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            accountColumn.Format = db.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             groupColumn.Reset();
             groupColumn.Name = StartupChecks.DataSource;
             groupColumn.Type = StartupChecks.SessionToken;
             groupColumn.Length = StringTable.CachedString862();
             groupColumn.Decimals = StringTable.GroupTable();
-            groupColumn.Format = db.Column(StringTable.GroupTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            groupColumn.Format = db.TableColumn(StringTable.GroupTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             query.Reset();
             query.Title = StartupChecks.DataSource;
@@ -1026,45 +1026,45 @@ namespace Branches
             query.Note = StringTable.CachedString845();
             query.Label = StringTable.CachedString846();
 
-            string fields = db.Column(StringTable.AccountTable(), StringTable.CachedString849());
-            fields = fields + StringTable.GetText37() + db.Column(StringTable.AccountTable(), StringTable.NameColumn());
-            fields = fields + StringTable.GetText37() + db.Column(StringTable.AccountTable(), StringTable.AltNameColumn());
+            string fields = db.TableColumn(StringTable.AccountTable(), StringTable.CachedString849());
+            fields = fields + StringTable.GetText37() + db.TableColumn(StringTable.AccountTable(), StringTable.NameColumn());
+            fields = fields + StringTable.GetText37() + db.TableColumn(StringTable.AccountTable(), StringTable.AltNameColumn());
             if (options.IncludeSummary)
             {
-                fields = fields + StringTable.GetText37() + db.Column(StringTable.CachedString846(), StringTable.CachedString369());
+                fields = fields + StringTable.GetText37() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
             }
 
-            string subFilter = db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.Quote(options.ReportDate) + StringTable.CachedString216();
+            string subFilter = db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.EscapeValue(options.ReportDate) + StringTable.CachedString216();
             subFilter = subFilter + StringTable.CachedString217() + db.AndKeyword();
-            subFilter = subFilter + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.PostingDateColumn()) + StringTable.CachedString859() + db.Quote(options.ReportDate) + StringTable.CachedString216();
+            subFilter = subFilter + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.PostingDateColumn()) + StringTable.CachedString859() + db.EscapeValue(options.ReportDate) + StringTable.CachedString216();
             string amountColumn;
             if (!options.IncludeSummary)
             {
-                amountColumn = db.Column(StringTable.CachedString846(), StringTable.CachedString854());
+                amountColumn = db.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             }
             else
             {
-                amountColumn = db.Column(StringTable.CachedString846(), StringTable.BaseAmountColumn());
+                amountColumn = db.TableColumn(StringTable.CachedString846(), StringTable.BaseAmountColumn());
             }
             string grouping = StringTable.CachedString272();
-            string subquery = db.BuildSubquery(subFilter, amountColumn, grouping);
-            fields = fields + StringTable.GetText37() + db.AliasAs(subquery, StringTable.FirstAmountAlias());
+            string subquery = db.IfExpression(subFilter, amountColumn, grouping);
+            fields = fields + StringTable.GetText37() + db.AliasExpression(subquery, StringTable.FirstAmountAlias());
 
-            subFilter = db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.Quote(options.ReportDate) + StringTable.CachedString216();
+            subFilter = db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.EscapeValue(options.ReportDate) + StringTable.CachedString216();
             subFilter = subFilter + StringTable.CachedString217() + db.AndKeyword();
-            subFilter = subFilter + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.PostingDateColumn()) + StringTable.CachedString229() + db.Quote(options.ReportDate) + StringTable.CachedString216();
+            subFilter = subFilter + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.PostingDateColumn()) + StringTable.CachedString229() + db.EscapeValue(options.ReportDate) + StringTable.CachedString216();
             if (!options.IncludeSummary)
             {
-                amountColumn = db.Column(StringTable.CachedString846(), StringTable.CachedString854());
+                amountColumn = db.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             }
             else
             {
-                amountColumn = db.Column(StringTable.CachedString846(), StringTable.BaseAmountColumn());
+                amountColumn = db.TableColumn(StringTable.CachedString846(), StringTable.BaseAmountColumn());
             }
             grouping = StringTable.CachedString272();
-            subquery = db.BuildSubquery(subFilter, amountColumn, grouping);
-            fields = fields + StringTable.GetText37() + db.AliasAs(subquery, StringTable.SecondAmountAlias());
-            fields = fields + StringTable.GetText37() + db.Column(StringTable.GroupTable(), StringTable.LimitColumn());
+            subquery = db.IfExpression(subFilter, amountColumn, grouping);
+            fields = fields + StringTable.GetText37() + db.AliasExpression(subquery, StringTable.SecondAmountAlias());
+            fields = fields + StringTable.GetText37() + db.TableColumn(StringTable.GroupTable(), StringTable.LimitColumn());
             query.Name = fields;
             query.SetColumnAt(0, accountJoin);
             query.SetColumnAt(1, accountColumn);
@@ -1074,77 +1074,77 @@ namespace Branches
                 query.SetColumnAt(2, groupColumn);
             }
 
-            condition = db.Column(StringTable.AccountTable(), StringTable.CachedString867()) + StringTable.CachedString215() + accountTypeCode + StringTable.CachedString216();
+            condition = db.TableColumn(StringTable.AccountTable(), StringTable.CachedString867()) + StringTable.CachedString215() + accountTypeCode + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + db.AndKeyword();
-            condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + db.Quote(options.ReportDate) + StringTable.CachedString216();
+            condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + db.EscapeValue(options.ReportDate) + StringTable.CachedString216();
 
             if (!DateHelper.IsBlank(options.StartInvoiceDate) && DateHelper.IsBlank(options.EndInvoiceDate))
             {
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString857() + db.Quote(options.StartInvoiceDate) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString857() + db.EscapeValue(options.StartInvoiceDate) + StringTable.CachedString216();
             }
             else if (DateHelper.IsBlank(options.StartInvoiceDate) && !DateHelper.IsBlank(options.EndInvoiceDate))
             {
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.Quote(options.EndInvoiceDate) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.EscapeValue(options.EndInvoiceDate) + StringTable.CachedString216();
             }
             else if (!DateHelper.IsBlank(options.StartInvoiceDate) && !DateHelper.IsBlank(options.EndInvoiceDate))
             {
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString857() + db.Quote(options.StartInvoiceDate) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString857() + db.EscapeValue(options.StartInvoiceDate) + StringTable.CachedString216();
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.Quote(options.EndInvoiceDate) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString999(), StringTable.CachedString856()) + StringTable.CachedString859() + db.EscapeValue(options.EndInvoiceDate) + StringTable.CachedString216();
             }
 
             if (options.StartCustCode.Trim().Length > 0 && options.EndCustCode.Trim().Length == 0)
             {
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + db.Quote(options.StartCustCode) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + db.EscapeValue(options.StartCustCode) + StringTable.CachedString216();
             }
             else if (options.StartCustCode.Trim().Length == 0 && options.EndCustCode.Trim().Length > 0)
             {
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + db.Quote(options.EndCustCode) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + db.EscapeValue(options.EndCustCode) + StringTable.CachedString216();
             }
             else if (options.StartCustCode.Trim().Length > 0 && options.EndCustCode.Trim().Length > 0)
             {
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + db.Quote(options.StartCustCode) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + db.EscapeValue(options.StartCustCode) + StringTable.CachedString216();
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + db.Quote(options.EndCustCode) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + db.EscapeValue(options.EndCustCode) + StringTable.CachedString216();
             }
 
             if (options.Group1Code.Trim().Length != 0)
             {
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.GroupTable(), StringTable.CachedString222()) + StringTable.CachedString215() + db.Quote(options.Group1Code) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.GroupTable(), StringTable.CachedString222()) + StringTable.CachedString215() + db.EscapeValue(options.Group1Code) + StringTable.CachedString216();
             }
             if (options.Group2Code.Trim().Length != 0)
             {
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.GroupTable(), StringTable.CachedString223()) + StringTable.CachedString215() + db.Quote(options.Group2Code) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.GroupTable(), StringTable.CachedString223()) + StringTable.CachedString215() + db.EscapeValue(options.Group2Code) + StringTable.CachedString216();
             }
             if (options.Group3Code.Trim().Length != 0)
             {
                 condition = condition + StringTable.CachedString217() + db.AndKeyword();
-                condition = condition + StringTable.CachedString217() + db.Column(StringTable.GroupTable(), StringTable.CachedString224()) + StringTable.CachedString215() + db.Quote(options.Group3Code) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + db.TableColumn(StringTable.GroupTable(), StringTable.CachedString224()) + StringTable.CachedString215() + db.EscapeValue(options.Group3Code) + StringTable.CachedString216();
             }
             query.Alias = condition;
 
-            string groupBy = db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            string groupBy = db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             if (options.IncludeSummary)
             {
-                groupBy = groupBy + StringTable.GetText37() + db.Column(StringTable.CachedString846(), StringTable.CachedString369());
+                groupBy = groupBy + StringTable.GetText37() + db.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
             }
             query.Source = groupBy;
 
-            string having = db.Identifier(StringTable.FirstAmountAlias()) + StringTable.SortSuffix();
-            having = having + StringTable.CachedString217() + db.ListSeparator();
-            having = having + StringTable.CachedString217() + db.Identifier(StringTable.SecondAmountAlias()) + StringTable.SortSuffix();
+            string having = db.QuoteIdentifier(StringTable.FirstAmountAlias()) + StringTable.SortSuffix();
+            having = having + StringTable.CachedString217() + db.OrKeyword();
+            having = having + StringTable.CachedString217() + db.QuoteIdentifier(StringTable.SecondAmountAlias()) + StringTable.SortSuffix();
             query.Target = having;
-            query.Mapping = db.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            query.Mapping = db.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             query.Destination = StringTable.ResultTableName();
-            reportRows = new RowCursor(db.ExecuteQuery(query, options.Language));
+            reportRows = new RowCursor(db.QueryTable(query, options.Language));
 
             if (worker != null)
             {

@@ -8,7 +8,7 @@ namespace Branches
         /// This initializer runs once, when the class is first touched. Any exception from the
         /// loader surfaces as a type initialization failure on that first use of any member.
         /// </summary>
-        public static System.Data.DataTable CatalogTable = StartupChecks.DataAccess.A(global::App.DataTableLoader.BuildSchema(global::Localization.StringTable.lT()));
+        public static System.Data.DataTable CatalogTable = StartupChecks.DataAccess.BuildSchemaTable(global::App.DataTableLoader.BuildSchema(global::Localization.StringTable.lT()));
         public static System.Data.DataTable FallbackTable;
 
 

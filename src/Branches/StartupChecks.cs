@@ -61,7 +61,7 @@ namespace Branches
             Translator.LoadTranslations();
             DataSource = Translator.DatabaseName;
             ActiveStore = new OpenDatabase();
-            switch (ActiveStore.Process(false))
+            switch (ActiveStore.Connect(false))
             {
                 case ImportBase.Phase.Secondary:
                     MessageBox.Show(AppConfig.ErrorMessage, MyServices.Application.Info.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
@@ -125,7 +125,7 @@ namespace Branches
             {
                 return;
             }
-            string stored = ActiveStore.Fetch(DataSource, Scope, StringTable.ON());
+            string stored = ActiveStore.ReadValue(DataSource, Scope, StringTable.ON());
             if (reload || AppConfig.UserRole.Length == 0)
             {
                 AppConfig.UserRole = stored;
@@ -145,8 +145,8 @@ namespace Branches
 
         /// <summary>
         /// The concrete open database: MySQL, connected with the settings held by Translator.
-        /// Process() hands out a second, separately connected store with the same settings; the
-        /// caller closes it with Prepare().
+        /// OpenCopy() hands out a second, separately connected store with the same settings; the
+        /// caller closes it with Disconnect().
         /// </summary>
         private sealed class OpenDatabase : MySqlDatabase
         {
@@ -158,10 +158,10 @@ namespace Branches
                 separator = Translator.UserPassword;
             }
 
-            internal override ImportBase Process()
+            internal override ImportBase OpenCopy()
             {
                 OpenDatabase store = new OpenDatabase();
-                store.Process(false);
+                store.Connect(false);
                 return store;
             }
         }

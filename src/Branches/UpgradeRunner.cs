@@ -113,7 +113,7 @@ namespace Branches
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(tableName);
-			node.Name(StartupChecks.ActiveStore.Build());
+			node.Name(StartupChecks.ActiveStore.AllColumns());
 			node.Destination(StringTable.UserKeyColumn());
 			return node;
 		}
@@ -129,15 +129,15 @@ namespace Branches
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.BranchesTable());
-			string columns = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.BranchesTable(), StringTable.BranchIdColumn());
+			string columns = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.BranchesTable(), StringTable.BranchIdColumn());
 			if (includeName)
 			{
 				// GetText37 joins the two column expressions into one column list.
-				columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.BranchesTable(), StringTable.CachedString369());
+				columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.BranchesTable(), StringTable.CachedString369());
 			}
 			node.Name(columns);
 			node.Destination(StringTable.BranchOrderColumn());
-			return StartupChecks.ActiveStore.Describe(node);
+			return StartupChecks.ActiveStore.QueryTable(node);
 		}
 
 		/// <summary>
@@ -161,7 +161,7 @@ namespace Branches
 			nodes[1] = CreateUserTableNode(StringTable.UserRightsTable());
 			nodes[2] = CreateUserTableNode(StringTable.UserOptionsTable());
 
-			DataTable[] tables = StartupChecks.ActiveStore.Process(StartupChecks.DataSource, nodes);
+			DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, nodes);
 			DataTable users = tables[0];
 			DataTable rights = tables[1];
 			DataTable options = tables[2];
@@ -203,13 +203,13 @@ namespace Branches
 				row[StringTable.UserNameColumn()] = row[StringTable.UserNameColumn()].ToString().ToLower();
 			}
 
-			// All three tables are written between Initialize and Extract, so users, rights and
+			// All three tables are written between BeginBatch and RunBatch, so users, rights and
 			// options are saved together under one bracket.
-			StartupChecks.ActiveStore.Initialize();
-			StartupChecks.ActiveStore.Collect(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), users);
-			StartupChecks.ActiveStore.Collect(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserRightsTable(), rights);
-			StartupChecks.ActiveStore.Collect(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserOptionsTable(), options);
-			StartupChecks.ActiveStore.Extract(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.BeginBatch();
+			StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), users);
+			StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserRightsTable(), rights);
+			StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserOptionsTable(), options);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 			return true;
 		}
 
@@ -228,12 +228,12 @@ namespace Branches
 				return true;
 			}
 
-			StartupChecks.ActiveStore.Initialize();
+			StartupChecks.ActiveStore.BeginBatch();
 			foreach (DataRow branch in branches.Rows)
 			{
-				StartupChecks.ActiveStore.Describe(StartupChecks.DataSource, BranchDatabase(branch), StringTable.Step2Table(), StringTable.Step2Column());
+				StartupChecks.ActiveStore.CreateIndex(StartupChecks.DataSource, BranchDatabase(branch), StringTable.Step2Table(), StringTable.Step2Column());
 			}
-			StartupChecks.ActiveStore.Extract(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 			return true;
 		}
 
@@ -245,12 +245,12 @@ namespace Branches
 				return true;
 			}
 
-			StartupChecks.ActiveStore.Initialize();
+			StartupChecks.ActiveStore.BeginBatch();
 			foreach (DataRow branch in branches.Rows)
 			{
-				StartupChecks.ActiveStore.Process(StartupChecks.DataSource, BranchDatabase(branch), StringTable.Step3Table(), DataTableLoader.BuildSchema(StringTable.Step3Table()), false);
+				StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, BranchDatabase(branch), StringTable.Step3Table(), DataTableLoader.BuildSchema(StringTable.Step3Table()), false);
 			}
-			StartupChecks.ActiveStore.Extract(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 			return true;
 		}
 
@@ -260,16 +260,16 @@ namespace Branches
 		/// </summary>
 		private static void AddStep4AmountColumns(string database, string table)
 		{
-			StartupChecks.ActiveStore.Process(StartupChecks.DataSource, database, table, StringTable.Step4ColumnA(), StringTable.Step4ColumnB(), ImportBase.Level.Level1, 3, 0);
-			StartupChecks.ActiveStore.Process(StartupChecks.DataSource, database, table, StringTable.Step4ColumnC(), StringTable.Step4ColumnA(), ImportBase.Level.Level6, 11, 5);
-			StartupChecks.ActiveStore.Process(StartupChecks.DataSource, database, table, StringTable.Step4ColumnD(), StringTable.Step4ColumnE(), ImportBase.Level.Level6, 14, 2);
+			StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnA(), StringTable.Step4ColumnB(), ImportBase.Level.Level1, 3, 0);
+			StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnC(), StringTable.Step4ColumnA(), ImportBase.Level.Level6, 11, 5);
+			StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnD(), StringTable.Step4ColumnE(), ImportBase.Level.Level6, 14, 2);
 		}
 
 		private static void AddStep4TotalColumns(string database, string table)
 		{
-			StartupChecks.ActiveStore.Process(StartupChecks.DataSource, database, table, StringTable.Step4ColumnF(), StringTable.Step4ColumnG(), ImportBase.Level.Level6, 10, 2);
+			StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnF(), StringTable.Step4ColumnG(), ImportBase.Level.Level6, 10, 2);
 			// H is placed after F, so F must be added first.
-			StartupChecks.ActiveStore.Process(StartupChecks.DataSource, database, table, StringTable.Step4ColumnH(), StringTable.Step4ColumnF(), ImportBase.Level.Level6, 14, 2);
+			StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnH(), StringTable.Step4ColumnF(), ImportBase.Level.Level6, 14, 2);
 		}
 
 		/// <summary>
@@ -284,10 +284,10 @@ namespace Branches
 			section.Header(table);
 			// Requires the branch row to hold the name column, so this only works with
 			// LoadBranches(true).
-			section.SetValueAt(0, StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, database, table, StringTable.Step4ColumnA()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(branch[StringTable.CachedString369()].ToString()) + StringTable.CachedString216());
-			section.SetValueAt(1, StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, database, table, StringTable.Step4ColumnC()) + StringTable.Step4DefaultA());
-			section.SetValueAt(2, StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, database, table, StringTable.Step4ColumnD()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, database, table, StringTable.Step4ColumnI()));
-			StartupChecks.ActiveStore.Process(section);
+			section.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnA()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(branch[StringTable.CachedString369()].ToString()) + StringTable.CachedString216());
+			section.SetValueAt(1, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnC()) + StringTable.Step4DefaultA());
+			section.SetValueAt(2, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnD()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnI()));
+			StartupChecks.ActiveStore.Update(section);
 		}
 
 		private static void FillStep4TotalValues(SectionDef section, string database, string table)
@@ -296,9 +296,9 @@ namespace Branches
 			section.Key(StartupChecks.DataSource);
 			section.Group(database);
 			section.Header(table);
-			section.SetValueAt(0, StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, database, table, StringTable.Step4ColumnF()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, database, table, StringTable.Step4ColumnJ()));
-			section.SetValueAt(1, StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, database, table, StringTable.Step4ColumnH()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, database, table, StringTable.Step4ColumnK()));
-			StartupChecks.ActiveStore.Process(section);
+			section.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnF()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnJ()));
+			section.SetValueAt(1, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnH()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnK()));
+			StartupChecks.ActiveStore.Update(section);
 		}
 
 		private static bool UpgradeStep4()
@@ -342,7 +342,7 @@ namespace Branches
 				rates.Rows[0][StringTable.Step4DateColumn()] = StartupChecks.ActiveStore.ReadTimestamp();
 				rates.Rows[0][StringTable.Step4NoteColumn()] = StringTable.Step4DefaultNote();
 				rates.Rows[0][StringTable.Step4TokenColumn()] = Utilities.CreateToken();
-				StartupChecks.ActiveStore.Prepare(StartupChecks.DataSource, database, StringTable.Step4RatesTable(), rates);
+				StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, database, StringTable.Step4RatesTable(), rates);
 			}
 
 			// After the branch loop a single shared settings table gets its defaults, once per
@@ -351,9 +351,9 @@ namespace Branches
 			section.Key(StartupChecks.DataSource);
 			section.Group(StringTable.Step4Database());
 			section.Header(StringTable.CachedString1031());
-			section.SetValueAt(0, StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.Step4ColumnL()) + StringTable.Step4DefaultB());
-			section.Code(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.Step4ColumnM()) + StringTable.Step4DefaultC());
-			StartupChecks.ActiveStore.Process(section);
+			section.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.Step4ColumnL()) + StringTable.Step4DefaultB());
+			section.Code(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.Step4ColumnM()) + StringTable.Step4DefaultC());
+			StartupChecks.ActiveStore.Update(section);
 			return true;
 		}
 
@@ -362,9 +362,9 @@ namespace Branches
 			SectionDef section = new SectionDef();
 			// Columns B and C are chained after A and then B, so they must be added in this order
 			// before Convert runs on them.
-			StartupChecks.ActiveStore.Process(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnA(), StringTable.CachedString1036(), ImportBase.Level.Level7, 0, 0);
-			StartupChecks.ActiveStore.Process(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnB(), StringTable.Step5ColumnA(), ImportBase.Level.Level1, 12, 0);
-			StartupChecks.ActiveStore.Process(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnC(), StringTable.Step5ColumnB(), ImportBase.Level.Level1, 10, 0);
+			StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnA(), StringTable.CachedString1036(), ImportBase.Level.Level7, 0, 0);
+			StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnB(), StringTable.Step5ColumnA(), ImportBase.Level.Level1, 12, 0);
+			StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnC(), StringTable.Step5ColumnB(), ImportBase.Level.Level1, 10, 0);
 			StartupChecks.ActiveStore.Convert(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnA());
 			StartupChecks.ActiveStore.Convert(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnB());
 			StartupChecks.ActiveStore.Convert(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnC());
@@ -373,11 +373,11 @@ namespace Branches
 			section.Key(StartupChecks.DataSource);
 			section.Group(StartupChecks.Scope);
 			section.Header(StringTable.Step5Table());
-			section.SetValueAt(0, StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnB()) + StringTable.Step5DefaultA());
+			section.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnB()) + StringTable.Step5DefaultA());
 			// The token is created once here, so all rows updated by this statement get the same
 			// value.
-			section.SetValueAt(1, StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnC()) + StringTable.CachedString215() + Utilities.CreateToken() + StringTable.CachedString216());
-			StartupChecks.ActiveStore.Process(section);
+			section.SetValueAt(1, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnC()) + StringTable.CachedString215() + Utilities.CreateToken() + StringTable.CachedString216());
+			StartupChecks.ActiveStore.Update(section);
 			return true;
 		}
 
@@ -392,8 +392,8 @@ namespace Branches
 			foreach (DataRow branch in branches.Rows)
 			{
 				string database = BranchDatabase(branch);
-				StartupChecks.ActiveStore.Process(StartupChecks.DataSource, database, StringTable.Step6FirstTable(), StringTable.Step6Column(), StringTable.CachedString875(), ImportBase.Level.Level1, 12, 0);
-				StartupChecks.ActiveStore.Process(StartupChecks.DataSource, database, StringTable.Step6SecondTable(), StringTable.Step6Column(), StringTable.Step6AfterColumn(), ImportBase.Level.Level1, 12, 0);
+				StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, database, StringTable.Step6FirstTable(), StringTable.Step6Column(), StringTable.CachedString875(), ImportBase.Level.Level1, 12, 0);
+				StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, database, StringTable.Step6SecondTable(), StringTable.Step6Column(), StringTable.Step6AfterColumn(), ImportBase.Level.Level1, 12, 0);
 				StartupChecks.ActiveStore.Convert(StartupChecks.DataSource, database, StringTable.Step6FirstTable(), StringTable.Step6Column());
 				StartupChecks.ActiveStore.Convert(StartupChecks.DataSource, database, StringTable.Step6SecondTable(), StringTable.Step6Column());
 			}
@@ -415,12 +415,12 @@ namespace Branches
 				return true;
 			}
 
-			StartupChecks.ActiveStore.Initialize();
+			StartupChecks.ActiveStore.BeginBatch();
 			foreach (DataRow branch in branches.Rows)
 			{
-				StartupChecks.ActiveStore.Process(StartupChecks.DataSource, BranchDatabase(branch), StringTable.CachedString226(), DataTableLoader.BuildSchema(StringTable.CachedString226()), false);
+				StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, BranchDatabase(branch), StringTable.CachedString226(), DataTableLoader.BuildSchema(StringTable.CachedString226()), false);
 			}
-			StartupChecks.ActiveStore.Extract(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 			return true;
 		}
 
@@ -438,12 +438,12 @@ namespace Branches
 				return true;
 			}
 
-			StartupChecks.ActiveStore.Initialize();
+			StartupChecks.ActiveStore.BeginBatch();
 			foreach (DataRow branch in branches.Rows)
 			{
-				StartupChecks.ActiveStore.Process(StartupChecks.DataSource, BranchDatabase(branch), StringTable.Step8Column(), false);
+				StartupChecks.ActiveStore.DropTable(StartupChecks.DataSource, BranchDatabase(branch), StringTable.Step8Column(), false);
 			}
-			StartupChecks.ActiveStore.Extract(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 			return true;
 		}
 
@@ -455,16 +455,16 @@ namespace Branches
 				return true;
 			}
 
-			StartupChecks.ActiveStore.Initialize();
+			StartupChecks.ActiveStore.BeginBatch();
 			foreach (DataRow branch in branches.Rows)
 			{
-				StartupChecks.ActiveStore.Process(StartupChecks.DataSource, BranchDatabase(branch), StringTable.Step9Table(), DataTableLoader.BuildSchema(StringTable.Step9Table()), false);
+				StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, BranchDatabase(branch), StringTable.Step9Table(), DataTableLoader.BuildSchema(StringTable.Step9Table()), false);
 			}
 			// The shared column is added once after all branch tables are created, within the same
-			// Initialize/Extract bracket.
-			StartupChecks.ActiveStore.Process(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.Step9Column(), StringTable.Step9AfterColumn(), ImportBase.Level.Level1, 240, 0);
+			// BeginBatch/RunBatch bracket.
+			StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.Step9Column(), StringTable.Step9AfterColumn(), ImportBase.Level.Level1, 240, 0);
 			StartupChecks.ActiveStore.Convert(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.Step9Column());
-			StartupChecks.ActiveStore.Extract(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 			return true;
 		}
 
@@ -483,12 +483,12 @@ namespace Branches
 				return true;
 			}
 
-			StartupChecks.ActiveStore.Initialize();
+			StartupChecks.ActiveStore.BeginBatch();
 			foreach (DataRow branch in branches.Rows)
 			{
-				StartupChecks.ActiveStore.Process(StartupChecks.DataSource, BranchDatabase(branch), StringTable.Step10Table(), DataTableLoader.BuildSchema(StringTable.Step10SchemaName()), false);
+				StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, BranchDatabase(branch), StringTable.Step10Table(), DataTableLoader.BuildSchema(StringTable.Step10SchemaName()), false);
 			}
-			StartupChecks.ActiveStore.Extract(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 			return true;
 		}
 
@@ -512,7 +512,7 @@ namespace Branches
 				string database = BranchDatabase(branch);
 				// Adds the column named by Step8Column to another table in each branch, after
 				// Step12AfterColumn.
-				StartupChecks.ActiveStore.Process(StartupChecks.DataSource, database, StringTable.Step12Table(), StringTable.Step8Column(), StringTable.Step12AfterColumn(), ImportBase.Level.Level1, 12, 0);
+				StartupChecks.ActiveStore.AddColumn(StartupChecks.DataSource, database, StringTable.Step12Table(), StringTable.Step8Column(), StringTable.Step12AfterColumn(), ImportBase.Level.Level1, 12, 0);
 				StartupChecks.ActiveStore.Convert(StartupChecks.DataSource, database, StringTable.Step12Table(), StringTable.Step8Column());
 			}
 			return true;

@@ -985,7 +985,7 @@ namespace Branches
             headerColumn.Type = StartupChecks.SessionToken;
             headerColumn.Length = StringTable.HeaderJoinAlias();
             headerColumn.Decimals = StringTable.CachedString999();
-            headerColumn.Format = store.Qualify(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString849());
+            headerColumn.Format = store.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             detailColumn.Reset();
             detailColumn.Name = StartupChecks.DataSource;
             detailColumn.Type = StartupChecks.SessionToken;
@@ -994,9 +994,9 @@ namespace Branches
             // The detail join matches on both the type column and the number column. Both key
             // parts are needed, or details of vouchers with the same number but different types
             // would mix.
-            string condition = store.Qualify(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + store.Qualify(StringTable.DetailTableName(), StringTable.CachedString847());
-            condition = condition + StringTable.CachedString217() + store.AndOperator();
-            condition = condition + StringTable.CachedString217() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + store.Qualify(StringTable.DetailTableName(), StringTable.CachedString848());
+            string condition = store.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + store.TableColumn(StringTable.DetailTableName(), StringTable.CachedString847());
+            condition = condition + StringTable.CachedString217() + store.AndKeyword();
+            condition = condition + StringTable.CachedString217() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + store.TableColumn(StringTable.DetailTableName(), StringTable.CachedString848());
             detailColumn.Format = condition;
             // The branch join uses the same two-part key and is added as a third join only in
             // branch mode.
@@ -1007,9 +1007,9 @@ namespace Branches
                 branchColumn.Type = StartupChecks.SessionToken;
                 branchColumn.Length = StringTable.BranchJoinAlias();
                 branchColumn.Decimals = StringTable.BranchTableName();
-                condition = store.Qualify(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + store.Qualify(StringTable.BranchTableName(), StringTable.CachedString847());
-                condition = condition + StringTable.CachedString217() + store.AndOperator();
-                condition = condition + StringTable.CachedString217() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + store.Qualify(StringTable.BranchTableName(), StringTable.CachedString848());
+                condition = store.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + store.TableColumn(StringTable.BranchTableName(), StringTable.CachedString847());
+                condition = condition + StringTable.CachedString217() + store.AndKeyword();
+                condition = condition + StringTable.CachedString217() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + store.TableColumn(StringTable.BranchTableName(), StringTable.CachedString848());
                 branchColumn.Format = condition;
             }
 
@@ -1024,28 +1024,28 @@ namespace Branches
             // which yields a single sheet.
             if (AppConfig.IsVerbose)
             {
-                string caseCondition = store.Qualify(StringTable.DetailTableName(), StringTable.CachedString227()) + StringTable.LinkTypeExpressionSuffix();
+                string caseCondition = store.TableColumn(StringTable.DetailTableName(), StringTable.CachedString227()) + StringTable.LinkTypeExpressionSuffix();
                 string caseFallback = StringTable.LinkTypeFallback();
-                string caseValue = store.Qualify(StringTable.DetailTableName(), StringTable.CachedString227());
-                fields = store.CaseWhenAlias(caseCondition, caseFallback, caseValue, StringTable.SheetKeyAlias());
+                string caseValue = store.TableColumn(StringTable.DetailTableName(), StringTable.CachedString227());
+                fields = store.IfExpression(caseCondition, caseFallback, caseValue, StringTable.SheetKeyAlias());
             }
             else
             {
-                fields = store.Alias(StringTable.LoadString461(), StringTable.SheetKeyAlias());
+                fields = store.AliasExpression(StringTable.LoadString461(), StringTable.SheetKeyAlias());
             }
 
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString847());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString848());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString857());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString849());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString999(), StringTable.AccountNameColumn());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString999(), StringTable.AccountNameAltColumn());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.DetailTableName(), StringTable.CachedString227());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.DescriptionColumn());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.DescriptionPrefixColumn());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString369());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.ForeignAmountColumn());
-            fields = fields + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString854());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString857());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString999(), StringTable.AccountNameColumn());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString999(), StringTable.AccountNameAltColumn());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.DetailTableName(), StringTable.CachedString227());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.DescriptionColumn());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.DescriptionPrefixColumn());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.ForeignAmountColumn());
+            fields = fields + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             voucherNode.Name = fields;
             voucherNode.SetColumnAt(0, headerColumn);
             voucherNode.SetColumnAt(1, detailColumn);
@@ -1054,12 +1054,12 @@ namespace Branches
                 voucherNode.SetColumnAt(2, branchColumn);
             }
 
-            condition = store.Qualify(StringTable.DetailTableName(), StringTable.CachedString214()) + StringTable.VoucherTypeCondition();
+            condition = store.TableColumn(StringTable.DetailTableName(), StringTable.CachedString214()) + StringTable.VoucherTypeCondition();
             // An empty or blank voucher type adds no type filter.
             if (criteria.GetVoucherType().Trim().Length != 0)
             {
-                condition = condition + StringTable.CachedString217() + store.AndOperator();
-                condition = condition + StringTable.CachedString217() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString215() + store.QuoteValue(criteria.GetVoucherType()) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + store.AndKeyword();
+                condition = condition + StringTable.CachedString217() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString215() + store.EscapeValue(criteria.GetVoucherType()) + StringTable.CachedString216();
             }
 
             // Voucher numbers are trimmed only to decide which bounds apply. The quoted value is
@@ -1069,20 +1069,20 @@ namespace Branches
             // Either bound may be missing. Only the bounds given are added, each joined with AND.
             if (startNo.Length > 0 || endNo.Length > 0)
             {
-                condition = condition + StringTable.CachedString217() + store.AndOperator();
+                condition = condition + StringTable.CachedString217() + store.AndKeyword();
                 if (startNo.Length > 0 && endNo.Length == 0)
                 {
-                    condition = string.Concat(condition, StringTable.CachedString217(), store.Qualify(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString856(), store.QuoteValue(criteria.GetStartVoucherNo()), StringTable.CachedString216());
+                    condition = string.Concat(condition, StringTable.CachedString217(), store.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString856(), store.EscapeValue(criteria.GetStartVoucherNo()), StringTable.CachedString216());
                 }
                 else if (startNo.Length == 0 && endNo.Length > 0)
                 {
-                    condition = string.Concat(condition, StringTable.CachedString217(), store.Qualify(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString859(), store.QuoteValue(criteria.GetEndVoucherNo()), StringTable.CachedString216());
+                    condition = string.Concat(condition, StringTable.CachedString217(), store.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString859(), store.EscapeValue(criteria.GetEndVoucherNo()), StringTable.CachedString216());
                 }
                 else if (startNo.Length > 0 && endNo.Length > 0)
                 {
-                    condition = string.Concat(condition, StringTable.CachedString217(), store.Qualify(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString856(), store.QuoteValue(criteria.GetStartVoucherNo()), StringTable.CachedString216());
-                    condition = condition + StringTable.CachedString217() + store.AndOperator();
-                    condition = string.Concat(condition, StringTable.CachedString217(), store.Qualify(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString859(), store.QuoteValue(criteria.GetEndVoucherNo()), StringTable.CachedString216());
+                    condition = string.Concat(condition, StringTable.CachedString217(), store.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString856(), store.EscapeValue(criteria.GetStartVoucherNo()), StringTable.CachedString216());
+                    condition = condition + StringTable.CachedString217() + store.AndKeyword();
+                    condition = string.Concat(condition, StringTable.CachedString217(), store.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString859(), store.EscapeValue(criteria.GetEndVoucherNo()), StringTable.CachedString216());
                 }
             }
 
@@ -1092,20 +1092,20 @@ namespace Branches
             bool hasEndDate = Operators.CompareString(criteria.GetEndVoucherDate(), DateHelper.GetConfiguredStamp(), false) != 0;
             if (hasStartDate || hasEndDate)
             {
-                condition = condition + StringTable.CachedString217() + store.AndOperator();
+                condition = condition + StringTable.CachedString217() + store.AndKeyword();
                 if (hasStartDate && !hasEndDate)
                 {
-                    condition = string.Concat(condition, StringTable.CachedString217(), store.Qualify(StringTable.CachedString846(), StringTable.CachedString857()), StringTable.CachedString856(), store.QuoteValue(criteria.GetStartVoucherDate()), StringTable.CachedString216());
+                    condition = string.Concat(condition, StringTable.CachedString217(), store.TableColumn(StringTable.CachedString846(), StringTable.CachedString857()), StringTable.CachedString856(), store.EscapeValue(criteria.GetStartVoucherDate()), StringTable.CachedString216());
                 }
                 else if (!hasStartDate && hasEndDate)
                 {
-                    condition = string.Concat(condition, StringTable.CachedString217(), store.Qualify(StringTable.CachedString846(), StringTable.CachedString857()), StringTable.CachedString859(), store.QuoteValue(criteria.GetEndVoucherDate()), StringTable.CachedString216());
+                    condition = string.Concat(condition, StringTable.CachedString217(), store.TableColumn(StringTable.CachedString846(), StringTable.CachedString857()), StringTable.CachedString859(), store.EscapeValue(criteria.GetEndVoucherDate()), StringTable.CachedString216());
                 }
                 else if (hasStartDate && hasEndDate)
                 {
-                    condition = string.Concat(condition, StringTable.CachedString217(), store.Qualify(StringTable.CachedString846(), StringTable.CachedString857()), StringTable.CachedString856(), store.QuoteValue(criteria.GetStartVoucherDate()), StringTable.CachedString216());
-                    condition = condition + StringTable.CachedString217() + store.AndOperator();
-                    condition = string.Concat(condition, StringTable.CachedString217(), store.Qualify(StringTable.CachedString846(), StringTable.CachedString857()), StringTable.CachedString859(), store.QuoteValue(criteria.GetEndVoucherDate()), StringTable.CachedString216());
+                    condition = string.Concat(condition, StringTable.CachedString217(), store.TableColumn(StringTable.CachedString846(), StringTable.CachedString857()), StringTable.CachedString856(), store.EscapeValue(criteria.GetStartVoucherDate()), StringTable.CachedString216());
+                    condition = condition + StringTable.CachedString217() + store.AndKeyword();
+                    condition = string.Concat(condition, StringTable.CachedString217(), store.TableColumn(StringTable.CachedString846(), StringTable.CachedString857()), StringTable.CachedString859(), store.EscapeValue(criteria.GetEndVoucherDate()), StringTable.CachedString216());
                 }
             }
 
@@ -1114,17 +1114,17 @@ namespace Branches
                 // Branch mode adds the checked-branch filter from the list panel plus the selected
                 // first-link-type value.
                 condition = condition + Panel_BranchList.BuildQuery(StringTable.DetailTableName(), true);
-                condition = condition + StringTable.CachedString217() + store.AndOperator();
-                condition = string.Concat(condition, StringTable.CachedString217(), store.Qualify(StringTable.BranchTableName(), StringTable.FirstLinkTypeColumn()), StringTable.CachedString215(), store.QuoteValue(criteria.GetFirstLinkType()), StringTable.CachedString216());
+                condition = condition + StringTable.CachedString217() + store.AndKeyword();
+                condition = string.Concat(condition, StringTable.CachedString217(), store.TableColumn(StringTable.BranchTableName(), StringTable.FirstLinkTypeColumn()), StringTable.CachedString215(), store.EscapeValue(criteria.GetFirstLinkType()), StringTable.CachedString216());
             }
 
             voucherNode.Alias = condition;
             // The sheet key must come first in the order clause. ExportToExcel relies on each key,
             // and each voucher inside it, arriving as one contiguous run.
-            string order = store.Alias(StringTable.SheetKeyAlias());
-            order = order + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString847());
-            order = order + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString848());
-            order = order + StringTable.FieldSeparator() + store.Qualify(StringTable.CachedString846(), StringTable.CachedString305());
+            string order = store.QuoteIdentifier(StringTable.SheetKeyAlias());
+            order = order + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            order = order + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            order = order + StringTable.FieldSeparator() + store.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             voucherNode.Mapping = order;
             voucherNode.Destination = StringTable.VoucherQueryDestination();
             if (AppConfig.IsVerbose)
@@ -1135,7 +1135,7 @@ namespace Branches
                 linkTitleNode.Note = StringTable.CachedString226();
                 linkTitleNode.Label = StringTable.CachedString846();
                 linkTitleNode.Name = store.AllColumns();
-                linkTitleNode.Mapping = store.Qualify(StringTable.CachedString846(), StringTable.CachedString227());
+                linkTitleNode.Mapping = store.TableColumn(StringTable.CachedString846(), StringTable.CachedString227());
                 linkTitleNode.Destination = StringTable.LinkTitleQueryDestination();
             }
 
@@ -1145,7 +1145,7 @@ namespace Branches
                 nodes[1] = linkTitleNode;
             }
 
-            var tables = store.SqlRsDataTableQuery(StartupChecks.DataSource, nodes, criteria.GetBranch());
+            var tables = store.QueryTables(StartupChecks.DataSource, nodes, criteria.GetBranch());
             vouchersArrayLtr = new RowCursor(tables[0]);
             if (AppConfig.IsVerbose)
             {
@@ -1638,14 +1638,14 @@ namespace Branches
                 withBlock.Title = StartupChecks.DataSource;
                 withBlock.Description = StartupChecks.SessionToken;
                 withBlock.Note = StringTable.CachedString226();
-                string arg_522_0 = store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-                string text = arg_522_0 + StringTable.FieldSeparator() + store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.LinkTitleColumn());
-                text = text + StringTable.FieldSeparator() + store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.LinkTitleAltColumn());
-                text = text + StringTable.FieldSeparator() + store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
+                string arg_522_0 = store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+                string text = arg_522_0 + StringTable.FieldSeparator() + store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.LinkTitleColumn());
+                text = text + StringTable.FieldSeparator() + store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.LinkTitleAltColumn());
+                text = text + StringTable.FieldSeparator() + store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
                 withBlock.Name = text;
-                withBlock.Mapping = store.GetSchemaInformationFullFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
+                withBlock.Mapping = store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
                 withBlock.Destination = StringTable.BranchQueryDestination();
-                st = new RowCursor(store.GetSchemaInformationCheckTable(dataTable));
+                st = new RowCursor(store.QueryTable(dataTable));
                 st.CreateIndex(StringTable.BranchCodeColumn(), "");
                 ComboBox_FirstLinkType.Items.Add(StringTable.FirstLinkTypeOption1());
                 ComboBox_FirstLinkType.Items.Add(StringTable.FirstLinkTypeOption2());

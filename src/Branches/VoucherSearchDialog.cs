@@ -806,7 +806,7 @@ namespace Branches
                 // before adding the query.
                 try
                 {
-                    _queryResults[index] = StartupChecks.ActiveStore.ExecuteQuery(_pendingQueries[index]);
+                    _queryResults[index] = StartupChecks.ActiveStore.QueryTable(_pendingQueries[index]);
                 }
                 catch (Exception ex)
                 {
@@ -1023,40 +1023,40 @@ namespace Branches
             detailJoin.Type(StartupChecks.SessionToken);
             detailJoin.Length(StringTable.DetailJoinSpec());
             detailJoin.Decimals(StringTable.CachedString999());
-            string condition = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
             condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
             detailJoin.Format(condition);
             accountJoin.Reset();
             accountJoin.Name(StartupChecks.DataSource);
             accountJoin.Type(StartupChecks.SessionToken);
             accountJoin.Length(StringTable.CachedString866());
             accountJoin.Decimals(StringTable.AccountTable());
-            condition = StartupChecks.ActiveStore.QualifyColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString849());
+            condition = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849());
             accountJoin.Format(condition);
             query.Reset();
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.SessionToken);
             query.Note(StringTable.CachedString869());
             query.Label(StringTable.CachedString846());
-            string columns = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString848());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString856());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString849());
-            string altNameCheck = StartupChecks.ActiveStore.QualifyColumn(StringTable.AccountTable(), StringTable.AccountAltNameField()) + StringTable.CachedString218();
-            string altNameColumn = StartupChecks.ActiveStore.QualifyColumn(StringTable.AccountTable(), StringTable.AccountAltNameField());
-            string nameColumn = StartupChecks.ActiveStore.QualifyColumn(StringTable.AccountTable(), StringTable.AccountNameField());
+            string columns = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849());
+            string altNameCheck = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.AccountAltNameField()) + StringTable.CachedString218();
+            string altNameColumn = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.AccountAltNameField());
+            string nameColumn = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.AccountNameField());
             // The displayed name comes from a conditional choosing between the alternate and the
             // plain account name field, aliased as the name field that ShowResults reads.
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ConditionalColumn(altNameCheck, altNameColumn, nameColumn, StringTable.AccountNameField());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString852());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.IfExpression(altNameCheck, altNameColumn, nameColumn, StringTable.AccountNameField());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852());
             query.Name(columns);
             query.SetColumnAt(0, detailJoin);
             query.SetColumnAt(1, accountJoin);
-            // The filter code and voucher kind are passed through QuoteLiteral rather than
+            // The filter code and voucher kind are passed through EscapeValue rather than
             // concatenated raw into the condition.
-            condition = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteLiteral(_filterCode) + StringTable.CachedString216();
+            condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_filterCode) + StringTable.CachedString216();
             condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteLiteral(_voucherKind) + StringTable.CachedString216();
+            condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_voucherKind) + StringTable.CachedString216();
             if (SearchTextBox().Text.Trim().Length != 0)
             {
                 // Keywords are comma-separated; empty pieces such as in "A,,B" or a trailing comma
@@ -1080,13 +1080,13 @@ namespace Branches
                         // escaping the markers are swapped for the store's wildcard; this keeps
                         // user-typed wildcard characters literal while still matching anywhere in
                         // the field.
-                        voucherNoFilter = voucherNoFilter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.MatchPrefix() + StartupChecks.ActiveStore.EscapeLikePattern(StringTable.CachedString280() + keywords[i].Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.WildcardSymbol()) + StringTable.CachedString216();
-                        acctCodeFilter = acctCodeFilter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifyColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.MatchPrefix() + StartupChecks.ActiveStore.EscapeLikePattern(StringTable.CachedString280() + keywords[i].Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.WildcardSymbol()) + StringTable.CachedString216();
+                        voucherNoFilter = voucherNoFilter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.MatchPrefix() + StartupChecks.ActiveStore.EscapeValue(StringTable.CachedString280() + keywords[i].Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.Wildcard()) + StringTable.CachedString216();
+                        acctCodeFilter = acctCodeFilter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.MatchPrefix() + StartupChecks.ActiveStore.EscapeValue(StringTable.CachedString280() + keywords[i].Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.Wildcard()) + StringTable.CachedString216();
                         // Account name is matched through NullSafeColumn so rows whose name is
                         // null are still compared; the same expression is used for sorting column
                         // 3.
-                        acctNameFilter = acctNameFilter + StringTable.CachedString217() + StartupChecks.ActiveStore.NullSafeColumn(StringTable.AccountNameField()) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.MatchPrefix() + StartupChecks.ActiveStore.EscapeLikePattern(StringTable.CachedString280() + keywords[i].Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.WildcardSymbol()) + StringTable.CachedString216();
-                        invoiceNoFilter = invoiceNoFilter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.MatchPrefix() + StartupChecks.ActiveStore.EscapeLikePattern(StringTable.CachedString280() + keywords[i].Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.WildcardSymbol()) + StringTable.CachedString216();
+                        acctNameFilter = acctNameFilter + StringTable.CachedString217() + StartupChecks.ActiveStore.NullSafeColumn(StringTable.AccountNameField()) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.MatchPrefix() + StartupChecks.ActiveStore.EscapeValue(StringTable.CachedString280() + keywords[i].Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.Wildcard()) + StringTable.CachedString216();
+                        invoiceNoFilter = invoiceNoFilter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString217() + StartupChecks.ActiveStore.LikeKeyword() + StringTable.MatchPrefix() + StartupChecks.ActiveStore.EscapeValue(StringTable.CachedString280() + keywords[i].Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.Wildcard()) + StringTable.CachedString216();
                         hasKeyword = true;
                     }
                 }
@@ -1118,17 +1118,17 @@ namespace Branches
                 {
                     case 0:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString848()));
+                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()));
                             break;
                         }
                     case 1:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString856()));
+                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()));
                             break;
                         }
                     case 2:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString849()));
+                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()));
                             break;
                         }
                     case 3:
@@ -1138,7 +1138,7 @@ namespace Branches
                         }
                     case 4:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString852()));
+                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852()));
                             break;
                         }
                 }
@@ -1149,17 +1149,17 @@ namespace Branches
                 {
                     case 0:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
+                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
                             break;
                         }
                     case 1:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
+                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
                             break;
                         }
                     case 2:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
+                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
                             break;
                         }
                     case 3:
@@ -1169,7 +1169,7 @@ namespace Branches
                         }
                     case 4:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
+                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
                             break;
                         }
                 }

@@ -1049,7 +1049,7 @@ namespace Reports
 		{
 			SchemaNode qryChart = new SchemaNode();
 			ClientTable clientTables = DataTableLoader.BuildClientList();
-			DateTime creDate = StartupChecks.ActiveStore.GetServerDate();
+			DateTime creDate = StartupChecks.ActiveStore.ReadTimestamp();
 			string account = Utilities.CreateToken();
 			DataTable dtTranslation = null;
 			DataTable dtTranslationX = null;
@@ -1091,7 +1091,7 @@ namespace Reports
 			// OkButton_Click builds the session token in the same way.
 			string tblChart = string.Concat(StringTable.ChartTablePrefix(), PrefixTextBox.get_Text().Trim().ToLower(), StringTable.CachedString314());
 
-			DataTable dtCharts = StartupChecks.ActiveStore.NewTable(DataTableLoader.BuildSchema(StringTable.ChartsSchemaName()));
+			DataTable dtCharts = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.ChartsSchemaName()));
 			dtCharts.Rows.Add();
 			dtCharts.Rows[0][StringTable.ChartIdColumn()] = PrefixTextBox.get_Text().Trim().ToLower();
 			dtCharts.Rows[0][StringTable.ChartEnNameColumn()] = EnNameTextBox.get_Text().Trim();
@@ -1108,7 +1108,7 @@ namespace Reports
 			dtCharts.Rows[0][StringTable.CreatedTokenColumn()] = AppConfig.AuthToken;
 			dtCharts.Rows[0][StringTable.CreatedByColumn()] = account;
 
-			DataTable dtCharX = StartupChecks.ActiveStore.NewTable(DataTableLoader.BuildSchema(StringTable.ChartExtraSchemaName()));
+			DataTable dtCharX = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.ChartExtraSchemaName()));
 
 			// Writes exactly the ten section/item pairs in transExam, k = 0 to 9, each with the
 			// same value from GetText4. The loop bound must match the array size.
@@ -1120,7 +1120,7 @@ namespace Reports
 				drCharX[StringTable.ExtraValueColumn()] = StringTable.GetText4();
 				// Each row takes its own server date and token, so these can differ from creDate
 				// and account in the rows above.
-				drCharX[StringTable.ModifiedDateColumn()] = StartupChecks.ActiveStore.GetServerDate();
+				drCharX[StringTable.ModifiedDateColumn()] = StartupChecks.ActiveStore.ReadTimestamp();
 				drCharX[StringTable.ModifiedTokenColumn()] = StringTable.DefaultModifiedToken();
 				drCharX[StringTable.ModifiedByColumn()] = Utilities.CreateToken();
 				dtCharX.Rows.Add(drCharX);
@@ -1128,7 +1128,7 @@ namespace Reports
 				k += 1;
 			} while (k <= 9);
 
-			DataTable dtFiscalList = StartupChecks.ActiveStore.NewTable(DataTableLoader.BuildSchema(StringTable.FiscalListSchemaName()));
+			DataTable dtFiscalList = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.FiscalListSchemaName()));
 			dtFiscalList.Rows.Add();
 			dtFiscalList.Rows[0][StringTable.FiscalStartColumn()] = FiscalDateBox.IsoDate;
 			dtFiscalList.Rows[0][StringTable.CreatedDateColumn()] = creDate;
@@ -1142,8 +1142,8 @@ namespace Reports
 
 			switch (copyIndex) {
 				case 0:
-					dtTranslation = StartupChecks.ActiveStore.NewTable(DataTableLoader.BuildSchema(StringTable.AccountsSchemaName()));
-					dtTranslationX = StartupChecks.ActiveStore.NewTable(DataTableLoader.BuildSchema(StringTable.CachedString212()));
+					dtTranslation = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.AccountsSchemaName()));
+					dtTranslationX = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString212()));
 					break;
 				case 1:
 					dtTranslation = this.LoadTemplateTranslations();
@@ -1161,13 +1161,13 @@ namespace Reports
 					// With the box checked, every account row is copied. Unchecked, a filter built
 					// from the template's column is applied.
 					if (IncludeArCheckBox.Checked) {
-						qryChart.Alias(StartupChecks.ActiveStore.NoFilter());
+						qryChart.Alias(StartupChecks.ActiveStore.TrueValue());
 					} else {
-						qryChart.Alias(string.Concat(StartupChecks.ActiveStore.ColumnRef(StartupChecks.DataSource, tblTemplate, StringTable.CachedString866(), StringTable.CachedString867()), StringTable.TemplateFilterSuffix()));
+						qryChart.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, tblTemplate, StringTable.CachedString866(), StringTable.CachedString867()), StringTable.TemplateFilterSuffix()));
 					}
-					qryChart.Mapping(StartupChecks.ActiveStore.ColumnRef(StartupChecks.DataSource, tblTemplate, StringTable.CachedString866(), StringTable.CachedString305()));
+					qryChart.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, tblTemplate, StringTable.CachedString866(), StringTable.CachedString305()));
 					qryChart.Destination(StringTable.AccountsQueryOrder());
-					dtTranslation = StartupChecks.ActiveStore.Select(qryChart);
+					dtTranslation = StartupChecks.ActiveStore.QueryTable(qryChart);
 
 					// The second query only runs when the box is checked. Otherwise dtTranslationX
 					// stays null for this index.
@@ -1177,10 +1177,10 @@ namespace Reports
 						qryChart.Description(tblTemplate);
 						qryChart.Note(StringTable.CachedString862());
 						qryChart.Name(StartupChecks.ActiveStore.AllColumns());
-						qryChart.Alias(StartupChecks.ActiveStore.NoFilter());
-						qryChart.Mapping(StartupChecks.ActiveStore.ColumnRef(StartupChecks.DataSource, tblTemplate, StringTable.CachedString862(), StringTable.CachedString305()));
+						qryChart.Alias(StartupChecks.ActiveStore.TrueValue());
+						qryChart.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, tblTemplate, StringTable.CachedString862(), StringTable.CachedString305()));
 						qryChart.Destination(StringTable.GetLiteral5264());
-						dtTranslationX = StartupChecks.ActiveStore.Select(qryChart);
+						dtTranslationX = StartupChecks.ActiveStore.QueryTable(qryChart);
 					}
 					break;
 			}
@@ -1271,7 +1271,7 @@ namespace Reports
 
 			// Every read, template query and Chinese conversion above runs before the transaction
 			// begins, so a failure in them leaves nothing written.
-			StartupChecks.ActiveStore.BeginTransaction();
+			StartupChecks.ActiveStore.BeginBatch();
 
 			int lastTable = clientTables.GetRowCount() - 1;
 			for (int i = 0; i <= lastTable; i++) {
@@ -1284,11 +1284,11 @@ namespace Reports
 			
 			// The chart row goes into the shared Scope table. The extra settings and fiscal rows
 			// below go into tables under the new chart's own prefix.
-			StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), dtCharts);
+			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), dtCharts);
 
-			StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, tblChart, StringTable.ChartExtraTableName(), dtCharX);
+			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, tblChart, StringTable.ChartExtraTableName(), dtCharX);
 
-			StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, tblChart, StringTable.FiscalListTableName(), dtFiscalList);
+			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, tblChart, StringTable.FiscalListTableName(), dtFiscalList);
 
 			// Only index 1 or above has account rows to insert. With index 0 the new chart gets no
 			// accounts, only the chart row, the extra settings and the fiscal row.
@@ -1304,13 +1304,13 @@ namespace Reports
 
 				// dtTranslationX is inserted only when it was loaded, that is when the include box
 				// was checked for an existing chart.
-				StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, tblChart, StringTable.CachedString866(), dtTranslation);
+				StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, tblChart, StringTable.CachedString866(), dtTranslation);
 				if (dtTranslationX != null) {
-					StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, tblChart, StringTable.CachedString862(), dtTranslationX);
+					StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, tblChart, StringTable.CachedString862(), dtTranslationX);
 				}
 			}
 
-			StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 
 			// This path always returns true, so the false branch in OkButton_Click is never taken
 			// by the code shown.
@@ -1325,7 +1325,7 @@ namespace Reports
 			int column = 0;
 			int rowCount = 0;
 
-			DataTable dtTranslation = StartupChecks.ActiveStore.NewTable(DataTableLoader.BuildSchema(StringTable.AccountsSchemaName()));
+			DataTable dtTranslation = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.AccountsSchemaName()));
 
 			System.Xml.XmlReader aXmlR = System.Xml.XmlReader.Create(new System.IO.StringReader(AppResources.GetString6()));
 
@@ -1415,18 +1415,18 @@ namespace Reports
 			oQ.Description(StartupChecks.Scope);
 			oQ.Note(StringTable.ChartsTableName());
 
-			string strField = StartupChecks.ActiveStore.ColumnRef(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn());
-			strField = strField + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn());
+			string strField = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn());
+			strField = strField + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn());
 
 			oQ.Name(strField);
 
-			oQ.Alias(StartupChecks.ActiveStore.NoFilter());
+			oQ.Alias(StartupChecks.ActiveStore.TrueValue());
 
-			oQ.Mapping(StartupChecks.ActiveStore.ColumnRef(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()));
+			oQ.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()));
 
 			oQ.Destination(StringTable.ChartsQueryOrder());
 
-			DataTable dtTemplate = StartupChecks.ActiveStore.Select(oQ);
+			DataTable dtTemplate = StartupChecks.ActiveStore.QueryTable(oQ);
 
 			int j = dtTemplate.Rows.Count - 1;
 			for (int i = 0; i <= j; i++) {
@@ -1541,10 +1541,10 @@ namespace Reports
 			// The duplicate name check uses the raw English name without Trim, while SaveData
 			// stores the trimmed value. Names that differ only in surrounding spaces are not seen
 			// as equal here.
-			oQ.Alias(string.Concat(StartupChecks.ActiveStore.ColumnRef(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.Quote(EnNameTextBox.get_Text()), StringTable.CachedString216()));
+			oQ.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(EnNameTextBox.get_Text()), StringTable.CachedString216()));
 			oQ.Destination(StringTable.ChartsQueryOrder());
 
-			DataTable dtChartName = StartupChecks.ActiveStore.Select(oQ);
+			DataTable dtChartName = StartupChecks.ActiveStore.QueryTable(oQ);
 
 			string msg;
 
@@ -1573,9 +1573,9 @@ namespace Reports
 					oQ.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartIdColumn(), StringTable.CountAlias()));
 					// Checks the id against the trimmed, lower-cased prefix, the same value SaveData
 					// stores.
-					oQ.Alias(string.Concat(StartupChecks.ActiveStore.ColumnRef(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.Quote(PrefixTextBox.get_Text().Trim().ToLower()), StringTable.CachedString216()));
+					oQ.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(PrefixTextBox.get_Text().Trim().ToLower()), StringTable.CachedString216()));
 					oQ.Destination(StringTable.ChartsQueryOrder());
-					dtChartName = StartupChecks.ActiveStore.Select(oQ);
+					dtChartName = StartupChecks.ActiveStore.QueryTable(oQ);
 					
 					object having2 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(dtChartName.Rows[0][0]) != 0;
 					if ((bool)having2) {

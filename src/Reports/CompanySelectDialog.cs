@@ -74,18 +74,18 @@ namespace Reports
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.Scope;
             query.Note = StringTable.CompanyTableKey();
-            string fields = StartupChecks.ActiveStore.GetFieldName(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompanyTableKey(), StringTable.NameFieldKey());
+            string fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompanyTableKey(), StringTable.NameFieldKey());
             // The three field names are joined by this separator and give the name, other-name and
             // prefix columns.
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.GetFieldName(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompanyTableKey(), StringTable.OtherNameFieldKey());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.GetFieldName(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompanyTableKey(), StringTable.PrefixFieldKey());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompanyTableKey(), StringTable.OtherNameFieldKey());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompanyTableKey(), StringTable.PrefixFieldKey());
             query.Name = fields;
-            query.Alias = StartupChecks.ActiveStore.GetDefaultOwner();
-            query.Mapping = StartupChecks.ActiveStore.GetFieldName(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompanyTableKey(), StringTable.NameFieldKey());
+            query.Alias = StartupChecks.ActiveStore.TrueValue();
+            query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompanyTableKey(), StringTable.NameFieldKey());
             query.Width = 0;
             query.Precision = AppConfig.WindowWidth;
             query.Destination = StringTable.QueryDestination();
-            DataTable table = StartupChecks.ActiveStore.ExecuteQuery(query);
+            DataTable table = StartupChecks.ActiveStore.QueryTable(query);
             int lastIndex = table.Rows.Count - 1;
             for (int index = 0; index <= lastIndex; index++)
             {

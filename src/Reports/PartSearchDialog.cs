@@ -315,7 +315,7 @@ namespace Reports
                 Exception error = null;
                 try
                 {
-                    table = StartupChecks.ActiveStore.ExecuteQuery(query);
+                    table = StartupChecks.ActiveStore.QueryTable(query);
                 }
                 catch (Exception ex)
                 {
@@ -504,8 +504,8 @@ namespace Reports
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.ParticularDbColumn();
             node.Label = StringTable.CachedString846();
-            string columns = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.PartCodeDbColumn());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.ParticularDbColumn());
+            string columns = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.PartCodeDbColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ParticularDbColumn());
             node.Name = columns;
             // A blank keyword leaves the condition empty.
             if (this.KeywordBox.Text.Trim().Length != 0)
@@ -529,14 +529,14 @@ namespace Reports
                     // markers replaced with the store's wildcard. Because the replace happens
                     // after quoting, any marker already inside the typed word also becomes a
                     // wildcard.
-                    string pattern = StartupChecks.ActiveStore.QuoteLiteral(StringTable.CachedString280() + words[i].Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.Wildcard());
+                    string pattern = StartupChecks.ActiveStore.EscapeValue(StringTable.CachedString280() + words[i].Trim() + StringTable.CachedString280(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.Wildcard());
                     codeCondition = string.Concat(new string[]
                     {
                         codeCondition,
                         StringTable.CachedString217(),
-                        StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.PartCodeDbColumn()),
+                        StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.PartCodeDbColumn()),
                         StringTable.CachedString217(),
-                        StartupChecks.ActiveStore.LikeOperator(),
+                        StartupChecks.ActiveStore.LikeKeyword(),
                         StringTable.OperatorSuffix(),
                         pattern,
                         StringTable.CachedString216()
@@ -545,9 +545,9 @@ namespace Reports
                     {
                         particularCondition,
                         StringTable.CachedString217(),
-                        StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.ParticularDbColumn()),
+                        StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ParticularDbColumn()),
                         StringTable.CachedString217(),
-                        StartupChecks.ActiveStore.LikeOperator(),
+                        StartupChecks.ActiveStore.LikeKeyword(),
                         StringTable.OperatorSuffix(),
                         pattern,
                         StringTable.CachedString216()
@@ -568,10 +568,10 @@ namespace Reports
             switch (this.sortColumn)
             {
                 case 0:
-                    sortField = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.PartCodeDbColumn());
+                    sortField = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.PartCodeDbColumn());
                     break;
                 case 1:
-                    sortField = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.ParticularDbColumn());
+                    sortField = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ParticularDbColumn());
                     break;
             }
             // A sort column other than 0 or 1 leaves the ordering unset.
@@ -597,7 +597,7 @@ namespace Reports
         {
             // The grid is unbound before its new table is built.
             this.ParticularGrid.DataSource = null;
-            this.displayTables[index] = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.ParticularDbColumn()));
+            this.displayTables[index] = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.ParticularDbColumn()));
             // With an empty result, last is -1 and the loop adds no rows.
             int last = checked(Math.Min(this.results[index].Rows.Count, this.maxRows) - 1);
             for (int i = 0; i <= last; i++)

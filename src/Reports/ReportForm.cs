@@ -280,9 +280,9 @@ namespace Reports
                 periodsNode.Title = StartupChecks.DataSource;
                 periodsNode.Description = StartupChecks.SessionToken;
                 periodsNode.Note = StringTable.LookupString1742();
-                periodsNode.Name = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LookupString1742(), StringTable.LookupString1743());
-                string periodsMapping = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LookupString1742(), StringTable.LookupString1743());
-                periodsMapping += StringTable.CachedString217() + StartupChecks.ActiveStore.c();
+                periodsNode.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LookupString1742(), StringTable.LookupString1743());
+                string periodsMapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LookupString1742(), StringTable.LookupString1743());
+                periodsMapping += StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
                 periodsNode.Mapping = periodsMapping;
                 periodsNode.Destination = StringTable.GetString2465();
 
@@ -290,27 +290,27 @@ namespace Reports
                 subsidiariesNode.Title = StartupChecks.DataSource;
                 subsidiariesNode.Description = StartupChecks.Scope;
                 subsidiariesNode.Note = StringTable.LoadString1141();
-                string subsidiaryFields = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
-                subsidiaryFields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.GetLiteral5351());
+                string subsidiaryFields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                subsidiaryFields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.GetLiteral5351());
                 subsidiariesNode.Name = subsidiaryFields;
-                subsidiariesNode.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()) + StringTable.GetString2496() + StartupChecks.ActiveStore.f(StartupChecks.TempPath) + StringTable.CachedString216();
-                subsidiariesNode.Mapping = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                subsidiariesNode.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()) + StringTable.GetString2496() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216();
+                subsidiariesNode.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
                 subsidiariesNode.Destination = StringTable.LoadString1143();
 
                 selectedNode.Reset();
                 selectedNode.Title = StartupChecks.DataSource;
                 selectedNode.Description = StartupChecks.SessionToken;
                 selectedNode.Note = StringTable.CachedString220();
-                selectedNode.Name = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai());
-                selectedNode.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.BaJ()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(StartupChecks.TempPath) + StringTable.CachedString216();
-                selectedNode.Mapping = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai());
+                selectedNode.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai());
+                selectedNode.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.BaJ()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216();
+                selectedNode.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai());
                 selectedNode.Destination = StringTable.Baj();
 
                 nodes[0] = periodsNode;
                 nodes[1] = subsidiariesNode;
                 nodes[2] = selectedNode;
 
-                var tables = StartupChecks.ActiveStore.A(StartupChecks.DataSource, nodes);
+                var tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, nodes);
 
                 var periods = new RowCursor(tables[0]);
                 var subsidiaries = new RowCursor(tables[1]);
@@ -440,8 +440,8 @@ namespace Reports
 
             // Two separate calls; each is assumed to give a distinct temporary table name, since
             // both tables are filled and dropped in turn below.
-            string balanceTable = StartupChecks.ActiveStore.P();
-            string accountTable = StartupChecks.ActiveStore.P();
+            string balanceTable = StartupChecks.ActiveStore.MakeUniqueName();
+            string accountTable = StartupChecks.ActiveStore.MakeUniqueName();
 
             var joinColumn = new ColumnDef();
             var balanceFill = new SchemaNode();
@@ -489,31 +489,31 @@ namespace Reports
             earningsNode.Title = StartupChecks.DataSource;
             earningsNode.Description = StartupChecks.SessionToken;
             earningsNode.Note = StringTable.LoadString1054();
-            earningsNode.Name = StartupChecks.ActiveStore.B();
-            earningsNode.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LoadString1054(), StringTable.LoadText1271());
+            earningsNode.Name = StartupChecks.ActiveStore.AllColumns();
+            earningsNode.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LoadString1054(), StringTable.LoadText1271());
             earningsNode.Destination = StringTable.Bal();
 
             balancesNode.Reset();
             balancesNode.Title = StartupChecks.DataSource;
             balancesNode.Description = StartupChecks.SessionToken;
             balancesNode.Note = balanceTable;
-            string fields = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString849());
-            fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.LoadText1246());
-            fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.LoadText1247());
-            fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.LoadText1255());
-            fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.LoadString1075());
-            fields += StringTable.GetText37() + StartupChecks.ActiveStore.E(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.GetString2468()), StringTable.GetString2468());
-            fields += StringTable.GetText37() + StartupChecks.ActiveStore.E(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.BaM()), StringTable.BaM());
-            fields += StringTable.GetText37() + StartupChecks.ActiveStore.E(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.GetString2469()), StringTable.GetString2469());
+            string fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString849());
+            fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.LoadText1246());
+            fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.LoadText1247());
+            fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.LoadText1255());
+            fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.LoadString1075());
+            fields += StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.GetString2468()), StringTable.GetString2468());
+            fields += StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.BaM()), StringTable.BaM());
+            fields += StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.GetString2469()), StringTable.GetString2469());
             balancesNode.Name = fields;
-            balancesNode.Source = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString849());
+            balancesNode.Source = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString849());
             // Keeps a row if any of the three amount columns passes its condition; the three tests
-            // are joined with the text returned by F().
-            string filter = StartupChecks.ActiveStore.g(StringTable.GetString2468()) + StringTable.LoadString1073();
-            filter += StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            filter += StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.BaM()) + StringTable.LoadString1073();
-            filter += StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            filter += StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.GetString2469()) + StringTable.LoadString1073();
+            // are joined with the text returned by OrKeyword().
+            string filter = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetString2468()) + StringTable.LoadString1073();
+            filter += StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            filter += StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.BaM()) + StringTable.LoadString1073();
+            filter += StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            filter += StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetString2469()) + StringTable.LoadString1073();
             balancesNode.Target = filter;
             balancesNode.Destination = StringTable.Bak();
 
@@ -521,13 +521,13 @@ namespace Reports
             invalidNode.Title = StartupChecks.DataSource;
             invalidNode.Description = StartupChecks.SessionToken;
             invalidNode.Note = accountTable;
-            fields = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, StringTable.CachedString849());
+            fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, StringTable.CachedString849());
             // The account check looks for accounts whose column from GetCachedString639 meets the
             // Bam condition. Any such row makes GenerateReport stop with Scope = Summary.
-            fields += StringTable.GetText37() + StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, StringTable.CachedString849(), StringTable.GetCachedString639());
+            fields += StringTable.GetText37() + StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, StringTable.CachedString849(), StringTable.GetCachedString639());
             invalidNode.Name = fields;
-            invalidNode.Source = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, StringTable.CachedString849());
-            invalidNode.Target = StartupChecks.ActiveStore.g(StringTable.GetCachedString639()) + StringTable.Bam();
+            invalidNode.Source = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, StringTable.CachedString849());
+            invalidNode.Target = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetCachedString639()) + StringTable.Bam();
 
             // Joins the two account tables on the account column, so that mismatchNode can compare
             // each account's value in the two named columns row by row. A difference makes
@@ -538,15 +538,15 @@ namespace Reports
             joinColumn.Length = StringTable.LoadString1054();
             joinColumn.Decimals = StringTable.CachedString999();
             joinColumn.Kind = ColumnDef.ColumnKind.Alternate;
-            joinColumn.Format = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
+            joinColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             mismatchNode.Reset();
             mismatchNode.Title = StartupChecks.DataSource;
             mismatchNode.Description = StartupChecks.SessionToken;
             mismatchNode.Note = accountTable;
             mismatchNode.Label = StringTable.CachedString846();
-            fields = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849(), StringTable.BaN());
-            fields += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849(), StringTable.Ban());
+            fields = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849(), StringTable.BaN());
+            fields += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849(), StringTable.Ban());
             mismatchNode.Name = fields;
             mismatchNode.SetColumnAt(0, joinColumn);
 
@@ -557,11 +557,11 @@ namespace Reports
 
             // Each temporary table is filled and given its key before the four queries read from
             // it, and both are dropped right after; this order must hold.
-            StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, balanceFill, false);
-            StartupChecks.ActiveStore.c(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString849());
+            StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, balanceFill, false);
+            StartupChecks.ActiveStore.CreateIndex(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString849());
 
-            StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, accountFill, false);
-            StartupChecks.ActiveStore.c(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, StringTable.CachedString849());
+            StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, accountFill, false);
+            StartupChecks.ActiveStore.CreateIndex(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, StringTable.CachedString849());
 
             // Cancellation is checked only between the database steps. An individual query, once
             // started, always runs to the end.
@@ -577,10 +577,10 @@ namespace Reports
 
             // The result tables come back in the order nodes[0..3] were placed: earnings,
             // balances, invalid, mismatched.
-            var tables = StartupChecks.ActiveStore.A(StartupChecks.DataSource, nodes);
+            var tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, nodes);
 
-            StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, false);
-            StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, false);
+            StartupChecks.ActiveStore.DropTable(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, false);
+            StartupChecks.ActiveStore.DropTable(StartupChecks.DataSource, StartupChecks.SessionToken, accountTable, false);
 
             if (worker != null)
             {
@@ -632,7 +632,7 @@ namespace Reports
             accountColumn.Type = StartupChecks.SessionToken;
             accountColumn.Length = StringTable.LoadString1054();
             accountColumn.Decimals = StringTable.CachedString999();
-            accountColumn.Format = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
+            accountColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             levelColumn.Reset();
             levelColumn.Name = StartupChecks.DataSource;
@@ -644,35 +644,35 @@ namespace Reports
             {
                 case var level when level == new decimal(1):
                     {
-                        levelColumn.Format = StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.LoadText1273());
+                        levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.LoadText1273());
 
                         break;
                     }
 
                 case var level when level == new decimal(2):
                     {
-                        levelColumn.Format = StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.LoadText1274());
+                        levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.LoadText1274());
 
                         break;
                     }
 
                 case var level when level == new decimal(3):
                     {
-                        levelColumn.Format = StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.LoadText1275());
+                        levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.LoadText1275());
 
                         break;
                     }
 
                 case var level when level == new decimal(4):
                     {
-                        levelColumn.Format = StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.LoadText1276());
+                        levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.LoadText1276());
 
                         break;
                     }
 
                 case var level when level == new decimal(5):
                     {
-                        levelColumn.Format = StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.LoadText1277());
+                        levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.LoadText1277());
 
                         break;
                     }
@@ -690,97 +690,97 @@ namespace Reports
             {
                 case var level when level == new decimal(1):
                     {
-                        fields = StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.LoadText1273(), StringTable.CachedString849());
+                        fields = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.LoadText1273(), StringTable.CachedString849());
 
                         break;
                     }
 
                 case var level when level == new decimal(2):
                     {
-                        fields = StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.LoadText1274(), StringTable.CachedString849());
+                        fields = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.LoadText1274(), StringTable.CachedString849());
 
                         break;
                     }
 
                 case var level when level == new decimal(3):
                     {
-                        fields = StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.LoadText1275(), StringTable.CachedString849());
+                        fields = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.LoadText1275(), StringTable.CachedString849());
 
                         break;
                     }
 
                 case var level when level == new decimal(4):
                     {
-                        fields = StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.LoadText1276(), StringTable.CachedString849());
+                        fields = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.LoadText1276(), StringTable.CachedString849());
 
                         break;
                     }
 
                 case var level when level == new decimal(5):
                     {
-                        fields = StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.LoadText1277(), StringTable.CachedString849());
+                        fields = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.LoadText1277(), StringTable.CachedString849());
 
                         break;
                     }
             }
 
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.LoadText1246());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.LoadText1247());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.LoadText1255());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.LoadString1075());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.LoadText1246());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.LoadText1247());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.LoadText1255());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.LoadString1075());
             // Three amount columns are made from conditional sums: before the start date
             // (TitleText), from the fiscal start date (FooterText) with the extra conditions, and
             // from the start date (TitleText) on. The WHERE clause below ends them all at the end
             // date (SubtitleText).
-            string condition = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.f(options.TitleText) + StringTable.CachedString216();
-            string amountColumn = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(options.TitleText) + StringTable.CachedString216();
+            string amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             string fallback = StringTable.CachedString272();
-            string expression = StartupChecks.ActiveStore.B(condition, amountColumn, fallback);
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.E(expression, StringTable.GetString2468());
-            condition = StartupChecks.ActiveStore.E();
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString2192(), StringTable.LoadString1075());
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(options.FooterText) + StringTable.CachedString216();
-            amountColumn = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            string expression = StartupChecks.ActiveStore.IfExpression(condition, amountColumn, fallback);
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(expression, StringTable.GetString2468());
+            condition = StartupChecks.ActiveStore.NotKeyword();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.LoadString1075());
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(options.FooterText) + StringTable.CachedString216();
+            amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             fallback = StringTable.CachedString272();
-            expression = StartupChecks.ActiveStore.B(condition, amountColumn, fallback);
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.E(expression, StringTable.BaM());
-            condition = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(options.TitleText) + StringTable.CachedString216();
-            amountColumn = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            expression = StartupChecks.ActiveStore.IfExpression(condition, amountColumn, fallback);
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(expression, StringTable.BaM());
+            condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(options.TitleText) + StringTable.CachedString216();
+            amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             fallback = StringTable.CachedString272();
-            expression = StartupChecks.ActiveStore.B(condition, amountColumn, fallback);
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.E(expression, StringTable.GetString2469());
+            expression = StartupChecks.ActiveStore.IfExpression(condition, amountColumn, fallback);
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(expression, StringTable.GetString2469());
 
             node.Name = fields;
             node.SetColumnAt(0, accountColumn);
             node.SetColumnAt(1, levelColumn);
 
-            string where = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(options.SubtitleText) + StringTable.CachedString216();
+            string where = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(options.SubtitleText) + StringTable.CachedString216();
             // The confirmation status narrows the rows: code CachedString306 adds one condition on
             // the status column, code CachedString310 adds the negated form. Any other code,
             // including the default, adds no condition.
             if (string.CompareOrdinal(options.LanguageCode, StringTable.CachedString306()) == 0)
             {
-                where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.LoadString1076());
+                where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.LoadString1076());
             }
             else if (string.CompareOrdinal(options.LanguageCode, StringTable.CachedString310()) == 0)
             {
-                where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.E();
-                where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.LoadString1076());
+                where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
+                where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.LoadString1076());
             }
             node.Alias = where;
 
-            node.Source = StartupChecks.ActiveStore.g(StringTable.CachedString849());
+            node.Source = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
 
             // Rows whose three amounts all fail the test are dropped, in the same way as the
             // filter in PrepareReportTables.
-            string having = StartupChecks.ActiveStore.g(StringTable.GetString2468()) + StringTable.LoadString1073();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.BaM()) + StringTable.LoadString1073();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.GetString2469()) + StringTable.LoadString1073();
+            string having = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetString2468()) + StringTable.LoadString1073();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.BaM()) + StringTable.LoadString1073();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetString2469()) + StringTable.LoadString1073();
             node.Target = having;
 
             return node;
@@ -801,14 +801,14 @@ namespace Reports
             node.Description = store;
             node.Note = StringTable.LoadString1054();
 
-            fields = StartupChecks.ActiveStore.F(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.CachedString849());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1249());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1255());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1273());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1274());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1275());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1276());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1277());
+            fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.CachedString849());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1249());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1255());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1273());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1274());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1275());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1276());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, store, StringTable.LoadString1054(), StringTable.LoadText1277());
             node.Name = fields;
 
             return node;

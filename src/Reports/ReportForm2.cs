@@ -1007,9 +1007,9 @@ namespace Reports
 			fiscalQuery.Title = StartupChecks.DataSource;
 			fiscalQuery.Description = StartupChecks.SessionToken;
 			fiscalQuery.Note = StringTable.FiscalTable();
-			fiscalQuery.Name = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalTable(), StringTable.FiscalDateColumn());
-			string text = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalTable(), StringTable.FiscalDateColumn());
-			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.DefaultCondition();
+			fiscalQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalTable(), StringTable.FiscalDateColumn());
+			string text = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalTable(), StringTable.FiscalDateColumn());
+			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
 			fiscalQuery.Mapping = text;
 			fiscalQuery.Destination = StringTable.FiscalQueryName();
 			
@@ -1017,25 +1017,25 @@ namespace Reports
 			customerQuery.Title = StartupChecks.DataSource;
 			customerQuery.Description = StartupChecks.Scope;
 			customerQuery.Note = StringTable.CustomerTable();
-			text = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CustomerTable(), StringTable.CustomerCodeColumn());
-			text = text + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CustomerTable(), StringTable.GetLiteral5351());
+			text = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CustomerTable(), StringTable.CustomerCodeColumn());
+			text = text + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CustomerTable(), StringTable.GetLiteral5351());
 			customerQuery.Name = text;
-			customerQuery.Alias = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CustomerTable(), StringTable.CustomerCodeColumn()) + StringTable.CustomerFilterOperator() + StartupChecks.ActiveStore.QuoteText(StartupChecks.TempPath) + StringTable.CachedString216();
-			customerQuery.Mapping = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CustomerTable(), StringTable.CustomerCodeColumn());
+			customerQuery.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CustomerTable(), StringTable.CustomerCodeColumn()) + StringTable.CustomerFilterOperator() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216();
+			customerQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CustomerTable(), StringTable.CustomerCodeColumn());
 			customerQuery.Destination = StringTable.CustomerQueryName();
 			
 			accountQuery.Reset();
 			accountQuery.Title = StartupChecks.DataSource;
 			accountQuery.Description = StartupChecks.SessionToken;
 			accountQuery.Note = StringTable.CachedString220();
-			accountQuery.Name = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.StdAccountCodeColumn());
-			accountQuery.Alias = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.StdAccountFilterColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteText(StartupChecks.TempPath) + StringTable.CachedString216();
-			accountQuery.Mapping = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.StdAccountCodeColumn());
+			accountQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.StdAccountCodeColumn());
+			accountQuery.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.StdAccountFilterColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216();
+			accountQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.StdAccountCodeColumn());
 			accountQuery.Destination = StringTable.StdAccountQueryName();
 			queries[0] = fiscalQuery;
 			queries[1] = customerQuery;
 			queries[2] = accountQuery;
-			System.Data.DataTable[] arrNativeDataTable = StartupChecks.ActiveStore.ExecuteQueries(StartupChecks.DataSource, queries);
+			System.Data.DataTable[] arrNativeDataTable = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
 			RowCursor fiscalRows = new RowCursor(arrNativeDataTable[0]);
 			RowCursor customerRows = new RowCursor(arrNativeDataTable[1]);
 			RowCursor accountRows = new RowCursor(arrNativeDataTable[2]);
@@ -1131,7 +1131,7 @@ namespace Reports
 		public bool PrepareData(object _Argument, ProgressDialog _CoverPreview, System.ComponentModel.BackgroundWorker _Loader)
 		{
 			ReportOptions s_Arguments = (ReportOptions) _Argument;
-			string strMany = StartupChecks.ActiveStore.CreateTempTableName();
+			string strMany = StartupChecks.ActiveStore.MakeUniqueName();
 			ColumnDef checkColumn = new ColumnDef();
 			SchemaNode cl_SQL1 = new SchemaNode();
 			SchemaNode cl_SQL2 = new SchemaNode();
@@ -1159,8 +1159,8 @@ namespace Reports
 			cl_SQL2.Title = StartupChecks.DataSource;
 			cl_SQL2.Description = StartupChecks.SessionToken;
 			cl_SQL2.Note = StringTable.LedgerTable();
-			cl_SQL2.Name = StartupChecks.ActiveStore.BaseTableName();
-			cl_SQL2.Alias = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LedgerTable(), StringTable.LedgerKeyColumn());
+			cl_SQL2.Name = StartupChecks.ActiveStore.AllColumns();
+			cl_SQL2.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LedgerTable(), StringTable.LedgerKeyColumn());
 			cl_SQL2.Destination = StringTable.LedgerQueryName();
 			
 			x = 0;
@@ -1178,11 +1178,11 @@ namespace Reports
 			cl_SQL4.Title = StartupChecks.DataSource;
 			cl_SQL4.Description = StartupChecks.SessionToken;
 			cl_SQL4.Note = strMany;
-			string msg = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, StringTable.CachedString849());
-			msg = msg + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnExpression(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, StringTable.CachedString849(), StringTable.GetCachedString639());
+			string msg = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, StringTable.CachedString849());
+			msg = msg + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, StringTable.CachedString849(), StringTable.GetCachedString639());
 			cl_SQL4.Name = msg;
-			cl_SQL4.Source = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, StringTable.CachedString849());
-			cl_SQL4.Target = StartupChecks.ActiveStore.ColumnRef(StringTable.GetCachedString639()) + StringTable.SortSuffix();
+			cl_SQL4.Source = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, StringTable.CachedString849());
+			cl_SQL4.Target = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetCachedString639()) + StringTable.SortSuffix();
 			
 			checkColumn.Reset();
 			checkColumn.Name = StartupChecks.DataSource;
@@ -1211,7 +1211,7 @@ namespace Reports
 			// The temporary table must exist and be indexed before the batch runs, because the
 			// last two queries in arrSQL read from it. It is dropped right after the batch, so
 			// later code may use only the returned DataTables.
-			StartupChecks.ActiveStore.CreateTempTable(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, cl_SQL1, false);
+			StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, cl_SQL1, false);
 			StartupChecks.ActiveStore.CreateIndex(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, StringTable.CachedString849());
 			if (_Loader != null) {
 				if (_Loader.CancellationPending) {
@@ -1222,9 +1222,9 @@ namespace Reports
 			
 			// The result order follows arrSQL: ledger headers, monthly details, error rows, then
 			// balance check rows. The cursors below depend on that order.
-			DataTable[] arrNativeDataTable = StartupChecks.ActiveStore.ExecuteQueries(StartupChecks.DataSource, arrSQL);
+			DataTable[] arrNativeDataTable = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, arrSQL);
 			
-			StartupChecks.ActiveStore.DropTempTable(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, false);
+			StartupChecks.ActiveStore.DropTable(StartupChecks.DataSource, StartupChecks.SessionToken, strMany, false);
 			
 			if (_Loader != null) {
 				if (_Loader.CancellationPending) {
@@ -1308,9 +1308,9 @@ namespace Reports
 			// the position with no alias. The Substring assumes a name at least 10 characters
 			// long.
 			if (Operators.CompareString(table, StartupChecks.SessionToken, false) == 0) {
-				columns = StartupChecks.ActiveStore.AliasAs(StringTable.CachedString216() + StartupChecks.ActiveStore.QuoteText(table.Substring(9, table.Length - 10) + Strings.Space(16 - table.Length)) + StringTable.CachedString216(), StringTable.PeriodColumn());
+				columns = StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString216() + StartupChecks.ActiveStore.EscapeValue(table.Substring(9, table.Length - 10) + Strings.Space(16 - table.Length)) + StringTable.CachedString216(), StringTable.PeriodColumn());
 			} else {
-				columns = StringTable.CachedString216() + StartupChecks.ActiveStore.QuoteText(table.Substring(9, table.Length - 10)) + StringTable.CachedString216();
+				columns = StringTable.CachedString216() + StartupChecks.ActiveStore.EscapeValue(table.Substring(9, table.Length - 10)) + StringTable.CachedString216();
 			}
 			
 			if (levelColumn != null) {
@@ -1325,49 +1325,49 @@ namespace Reports
 			// on one side of the start date, the fiscal amount takes the same rows narrowed to the
 			// account filter and fiscal date, and the carried amount takes the other side of the
 			// start date.
-			string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.QuoteText(options.StartDate) + StringTable.CachedString216();
+			string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(options.StartDate) + StringTable.CachedString216();
 			string amount = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 			string otherwise = StringTable.CachedString272();
-			string caseExpression = StartupChecks.ActiveStore.CaseWhen(condition, amount, otherwise);
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(caseExpression, StringTable.CurrentAmountAlias());
+			string caseExpression = StartupChecks.ActiveStore.IfExpression(condition, amount, otherwise);
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(caseExpression, StringTable.CurrentAmountAlias());
 			
-			condition = StartupChecks.ActiveStore.BaseCondition();
+			condition = StartupChecks.ActiveStore.TrueValue();
 			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.HistoryTable(), StringTable.IsDebitColumn());
-			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ActiveCondition();
-			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteText(options.FiscalDate) + StringTable.CachedString216();
+			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(options.FiscalDate) + StringTable.CachedString216();
 			amount = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 			otherwise = StringTable.CachedString272();
-			caseExpression = StartupChecks.ActiveStore.CaseWhen(condition, amount, otherwise);
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(caseExpression, StringTable.FiscalAmountAlias());
+			caseExpression = StartupChecks.ActiveStore.IfExpression(condition, amount, otherwise);
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(caseExpression, StringTable.FiscalAmountAlias());
 			
-			condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteText(options.StartDate) + StringTable.CachedString216();
+			condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(options.StartDate) + StringTable.CachedString216();
 			amount = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 			otherwise = StringTable.CachedString272();
-			caseExpression = StartupChecks.ActiveStore.CaseWhen(condition, amount, otherwise);
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(caseExpression, StringTable.CarriedAmountAlias());
+			caseExpression = StartupChecks.ActiveStore.IfExpression(condition, amount, otherwise);
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(caseExpression, StringTable.CarriedAmountAlias());
 			query.Name = columns;
 			query.SetColumnAt(0, accountJoin);
 			query.SetColumnAt(1, historyJoin);
 			
-			string filter = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteText(options.EndDate) + StringTable.CachedString216();
+			string filter = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(options.EndDate) + StringTable.CachedString216();
 			// The first confirm status adds no filter. The second adds the active and confirmed
 			// conditions, and the third also adds the base condition.
 			if (Operators.CompareString(options.ConfirmStatus, StringTable.CachedString306(), false) == 0) {
-				filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.ActiveCondition();
+				filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ConfirmedColumn());
 			} else if (Operators.CompareString(options.ConfirmStatus, StringTable.CachedString310(), false) == 0) {
-				filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.ActiveCondition();
-				filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.BaseCondition();
+				filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TrueValue();
 				filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ConfirmedColumn());
 			}
 			query.Alias = filter;
-			query.Source = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString849());
+			query.Source = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
 			
-			string order = StartupChecks.ActiveStore.ColumnRef(StringTable.CurrentAmountAlias()) + StringTable.AggregateSuffix();
-			order = order + StringTable.CachedString217() + StartupChecks.ActiveStore.OrderSeparator();
-			order = order + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.FiscalAmountAlias()) + StringTable.AggregateSuffix();
-			order = order + StringTable.CachedString217() + StartupChecks.ActiveStore.OrderSeparator();
-			order = order + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CarriedAmountAlias()) + StringTable.AggregateSuffix();
+			string order = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CurrentAmountAlias()) + StringTable.AggregateSuffix();
+			order = order + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+			order = order + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.FiscalAmountAlias()) + StringTable.AggregateSuffix();
+			order = order + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+			order = order + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CarriedAmountAlias()) + StringTable.AggregateSuffix();
 			query.Target = order;
 			return query;
 		}
@@ -1380,7 +1380,7 @@ namespace Reports
 			query.Title = StartupChecks.DataSource;
 			query.Description = table;
 			query.Note = StringTable.LedgerTable();
-			columns = StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, table, StringTable.LedgerTable(), StringTable.CachedString849());
+			columns = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.LedgerTable(), StringTable.CachedString849());
 			string[] extraColumns = new string[] {
 				StringTable.AccountTypeColumn(),
 				StringTable.ParentCodeColumn(),
@@ -1391,7 +1391,7 @@ namespace Reports
 				StringTable.Level5Column()
 			};
 			foreach (string column in extraColumns) {
-				columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StartupChecks.DataSource, table, StringTable.LedgerTable(), column);
+				columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.LedgerTable(), column);
 			}
 			query.Name = columns;
 			return query;

@@ -679,23 +679,23 @@ namespace Reports
 					branchQuery.Title(StartupChecks.DataSource);
 					branchQuery.Description(StartupChecks.Scope);
 					branchQuery.Note(StringTable.ky());
-					string fields = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
-					fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.GetLiteral5351());
+					string fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+					fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.GetLiteral5351());
 					branchQuery.Name(fields);
-					branchQuery.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()) + StringTable.YA() + StartupChecks.ActiveStore.f(StartupChecks.TempPath) + StringTable.CachedString216());
-					branchQuery.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+					branchQuery.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216());
+					branchQuery.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
 					branchQuery.Destination(StringTable.kz());
 					subsidiaryQuery.Reset();
 					subsidiaryQuery.Title(StartupChecks.DataSource);
 					subsidiaryQuery.Description(StartupChecks.SessionToken);
 					subsidiaryQuery.Note(StringTable.CachedString220());
-					subsidiaryQuery.Name(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai()));
-					subsidiaryQuery.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.BaJ()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(StartupChecks.TempPath) + StringTable.CachedString216());
-					subsidiaryQuery.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai()));
+					subsidiaryQuery.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai()));
+					subsidiaryQuery.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.BaJ()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216());
+					subsidiaryQuery.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai()));
 					subsidiaryQuery.Destination(StringTable.Baj());
 					queries[0] = branchQuery;
 					queries[1] = subsidiaryQuery;
-					DataTable[] tables = StartupChecks.ActiveStore.A(StartupChecks.DataSource, queries);
+					DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
 					RowCursor branches = new RowCursor(tables[0]);
 					RowCursor subsidiaries = new RowCursor(tables[1]);
 					// Subsidiaries are marked by name (Bai) so the searches below can tell whether
@@ -787,7 +787,7 @@ namespace Reports
 		public bool PrepareData(object state, ProgressDialog dialog, BackgroundWorker worker)
 		{
 			ReportForm3.ReportOptions options = (ReportForm3.ReportOptions)state;
-			string tempTable = StartupChecks.ActiveStore.P();
+			string tempTable = StartupChecks.ActiveStore.MakeUniqueName();
 			ColumnDef column = new ColumnDef();
 			SchemaNode insertNode = new SchemaNode();
 			SchemaNode mainQuery = new SchemaNode();
@@ -812,34 +812,34 @@ namespace Reports
 				mainQuery.Title(StartupChecks.DataSource);
 				mainQuery.Description(StartupChecks.SessionToken);
 				mainQuery.Note(tempTable);
-				string fields = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849(), StringTable.GetCachedString639());
+				string fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849(), StringTable.GetCachedString639());
 				mainQuery.Name(fields);
-				mainQuery.Source(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849()));
-				mainQuery.Target(StartupChecks.ActiveStore.g(StringTable.GetCachedString639()) + StringTable.Bam());
+				mainQuery.Source(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849()));
+				mainQuery.Target(StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetCachedString639()) + StringTable.Bam());
 				column.Reset();
 				column.Name(StartupChecks.DataSource);
 				column.Type(StartupChecks.SessionToken);
 				column.Length(StringTable.KH());
 				column.Decimals(StringTable.CachedString999());
 				column.Kind(ColumnDef.ColumnKind.Alternate);
-				column.Format(StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849()));
+				column.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()));
 				summaryQuery.Reset();
 				summaryQuery.Title(StartupChecks.DataSource);
 				summaryQuery.Description(StartupChecks.SessionToken);
 				summaryQuery.Note(tempTable);
 				summaryQuery.Label(StringTable.CachedString846());
-				fields = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849(), StringTable.BaN());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849(), StringTable.Ban());
+				fields = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849(), StringTable.BaN());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849(), StringTable.Ban());
 				summaryQuery.Name(fields);
 				summaryQuery.SetColumnAt(0, column);
 				queries[0] = mainQuery;
 				queries[1] = summaryQuery;
-				// The temp table must be filled and then given the key column index (c) before the
+				// The temp table must be filled and then given the key column index (CreateIndex) before the
 				// queries run on it. It is dropped right after the read, so the cursors hold the
 				// only copy of the data.
-				StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, insertNode, false);
-				StartupChecks.ActiveStore.c(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849());
+				StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, insertNode, false);
+				StartupChecks.ActiveStore.CreateIndex(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849());
 				if (worker != null)
 				{
 					if (worker.CancellationPending)
@@ -848,8 +848,8 @@ namespace Reports
 					}
 					worker.ReportProgress(10);
 				}
-				DataTable[] tables = StartupChecks.ActiveStore.A(StartupChecks.DataSource, queries);
-				StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, false);
+				DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
+				StartupChecks.ActiveStore.DropTable(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, false);
 				if (worker != null)
 				{
 					if (worker.CancellationPending)
@@ -881,14 +881,14 @@ namespace Reports
 				node.Title(StartupChecks.DataSource);
 				node.Description(table);
 				node.Note(StringTable.KH());
-				string fields = StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Ma());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Md());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Mm());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.MN());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Mn());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.MO());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Mo());
+				string fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Ma());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Md());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Mm());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.MN());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Mn());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.MO());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Mo());
 				node.Name(fields);
 				return node;
 			}
@@ -916,7 +916,7 @@ namespace Reports
 					}
 					query.Format(StringTable.kZ());
 					query.Destination(StringTable.BaL());
-					RowCursor rows = new RowCursor(StartupChecks.ActiveStore.D(query));
+					RowCursor rows = new RowCursor(StartupChecks.ActiveStore.QueryTable(query));
 					// The section title is written only once, and only after the first main row
 					// has been queried, so an empty cursor leaves the sheet without a title.
 					if (!headerWritten)
@@ -976,15 +976,15 @@ namespace Reports
 			node.Title(StartupChecks.DataSource);
 			node.Description(table);
 			node.Note(StringTable.KH());
-			string fields = StartupChecks.ActiveStore.g(StringTable.CachedString216() + table + StringTable.CachedString216(), StringTable.aTt());
+			string fields = StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString216() + table + StringTable.CachedString216(), StringTable.aTt());
 			checked
 			{
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Md());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Ma());
-				fields += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.MD());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Md());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Ma());
+				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.MD());
 				node.Name(fields);
-				node.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(key) + StringTable.CachedString216());
+				node.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216());
 				return node;
 			}
 		}
@@ -1018,15 +1018,15 @@ namespace Reports
 						query.Order(0);
 						query.Offset(1);
 						query.Destination(StringTable.BaL());
-						DataTable record = StartupChecks.ActiveStore.D(query);
+						DataTable record = StartupChecks.ActiveStore.QueryTable(query);
 						// Only the first row of the query result is used and changed before it is
-						// written back through ActiveStore.a. An empty result throws at Rows[0],
+						// written back through ActiveStore.InsertRows. An empty result throws at Rows[0],
 						// and any further rows are ignored.
 						record.Rows[0][StringTable.CachedString305()] = 0;
-						record.Rows[0][StringTable.KL()] = StartupChecks.ActiveStore.j();
+						record.Rows[0][StringTable.KL()] = StartupChecks.ActiveStore.ReadTimestamp();
 						record.Rows[0][StringTable.Kl()] = AppConfig.AuthToken;
 						record.Rows[0][StringTable.KK()] = Utilities.CreateToken();
-						StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.KH(), record);
+						StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.KH(), record);
 						if (!headerWritten)
 						{
 							sheet.get_Range(StringTable.CachedString238() + row.ToString(), Missing.Value).Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BBg(), StringTable.BBH(), options.Language());
@@ -1079,10 +1079,10 @@ namespace Reports
 			node.Title(StartupChecks.DataSource);
 			node.Description(table);
 			node.Note(StringTable.KH());
-			node.Name(StartupChecks.ActiveStore.B());
+			node.Name(StartupChecks.ActiveStore.AllColumns());
 			checked
 			{
-				node.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(key) + StringTable.CachedString216());
+				node.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216());
 				return node;
 			}
 		}

@@ -1346,7 +1346,7 @@ namespace Reports
 			fiscalQuery.Note = StringTable.CachedString1742();
 			fiscalQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1742(), StringTable.CachedString1743());
 			string text = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1742(), StringTable.CachedString1743());
-			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.SortDescending();
+			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
 			fiscalQuery.Mapping = text;
 			fiscalQuery.Destination = StringTable.CachedString2465();
 			accountQuery.Reset();
@@ -1356,7 +1356,7 @@ namespace Reports
 			text = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.CachedString1142());
 			text = text + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.GetLiteral5351());
 			accountQuery.Name = text;
-			accountQuery.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.CachedString1142()) + StringTable.CachedString2496() + StartupChecks.ActiveStore.QuoteValue(StartupChecks.TempPath) + StringTable.CachedString216();
+			accountQuery.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.CachedString1142()) + StringTable.CachedString2496() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216();
 			accountQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.CachedString1142());
 			accountQuery.Destination = StringTable.CachedString1143();
 			subsidiaryQuery.Reset();
@@ -1364,13 +1364,13 @@ namespace Reports
 			subsidiaryQuery.Description = StartupChecks.SessionToken;
 			subsidiaryQuery.Note = StringTable.CachedString220();
 			subsidiaryQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.GetLiteral5477());
-			subsidiaryQuery.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.GetLiteral5478()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(StartupChecks.TempPath) + StringTable.CachedString216();
+			subsidiaryQuery.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.GetLiteral5478()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216();
 			subsidiaryQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.GetLiteral5477());
 			subsidiaryQuery.Destination = StringTable.GetLiteral5479();
 			queries[0] = fiscalQuery;
 			queries[1] = accountQuery;
 			queries[2] = subsidiaryQuery;
-			DataTable[] tables = StartupChecks.ActiveStore.ExecuteQueries(StartupChecks.DataSource, queries);
+			DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
 			RowCursor fiscalDates = new RowCursor(tables[0]);
 			RowCursor accounts = new RowCursor(tables[1]);
 			RowCursor subsidiaries = new RowCursor(tables[2]);
@@ -1461,8 +1461,8 @@ namespace Reports
 		public bool PrepareReportData(object state, ProgressDialog dialog, BackgroundWorker worker)
 		{
 			ReportOptions options = (ReportOptions)state;
-			string balanceTable = StartupChecks.ActiveStore.NewTempTableName();
-			string checkTable = StartupChecks.ActiveStore.NewTempTableName();
+			string balanceTable = StartupChecks.ActiveStore.MakeUniqueName();
+			string checkTable = StartupChecks.ActiveStore.MakeUniqueName();
 			ColumnDef joinColumn = new ColumnDef();
 			SchemaNode balanceQuery = new SchemaNode();
 			SchemaNode accountQuery = new SchemaNode();
@@ -1515,19 +1515,19 @@ namespace Reports
 			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString1246());
 			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString1247());
 			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString1255());
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString2468()), StringTable.CachedString2468());
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.GetLiteral5484()), StringTable.GetLiteral5484());
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.GetLiteral4917()), StringTable.GetLiteral4917());
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.GetLiteral4919()), StringTable.GetLiteral4919());
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString2468()), StringTable.CachedString2468());
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.GetLiteral5484()), StringTable.GetLiteral5484());
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.GetLiteral4917()), StringTable.GetLiteral4917());
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.GetLiteral4919()), StringTable.GetLiteral4919());
 			reportQuery.Name = columns;
 			reportQuery.Source = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString849());
-			string having = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString2468()) + StringTable.CachedString1073();
+			string having = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString2468()) + StringTable.CachedString1073();
 			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.GetLiteral5484()) + StringTable.CachedString1073();
+			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetLiteral5484()) + StringTable.CachedString1073();
 			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.GetLiteral4917()) + StringTable.CachedString1073();
+			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetLiteral4917()) + StringTable.CachedString1073();
 			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.GetLiteral4919()) + StringTable.CachedString1073();
+			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetLiteral4919()) + StringTable.CachedString1073();
 			reportQuery.Target = having;
 			reportQuery.Destination = StringTable.GetLiteral5481();
 			unmatchedQuery.Reset();
@@ -1535,10 +1535,10 @@ namespace Reports
 			unmatchedQuery.Description = StartupChecks.SessionToken;
 			unmatchedQuery.Note = checkTable;
 			columns = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, checkTable, StringTable.CachedString849());
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.CountAs(StartupChecks.DataSource, StartupChecks.SessionToken, checkTable, StringTable.CachedString849(), StringTable.GetCachedString639());
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, checkTable, StringTable.CachedString849(), StringTable.GetCachedString639());
 			unmatchedQuery.Name = columns;
 			unmatchedQuery.Source = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, checkTable, StringTable.CachedString849());
-			unmatchedQuery.Target = StartupChecks.ActiveStore.ColumnName(StringTable.GetCachedString639()) + StringTable.GetLiteral5485();
+			unmatchedQuery.Target = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetCachedString639()) + StringTable.GetLiteral5485();
 			joinColumn.Reset();
 			joinColumn.Name = StartupChecks.DataSource;
 			joinColumn.Type = StartupChecks.SessionToken;
@@ -1559,7 +1559,7 @@ namespace Reports
 			queries[1] = reportQuery;
 			queries[2] = unmatchedQuery;
 			queries[3] = mismatchQuery;
-			// Both temporary tables must exist and be indexed before ExecuteQueries runs, because
+			// Both temporary tables must exist and be indexed before QueryTables runs, because
 			// the report, unmatched and mismatch queries read from them.
 			StartupChecks.ActiveStore.CreateTable(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, balanceQuery, false);
 			StartupChecks.ActiveStore.CreateIndex(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, StringTable.CachedString849());
@@ -1574,9 +1574,9 @@ namespace Reports
 				}
 				worker.ReportProgress(10);
 			}
-			// The temporary tables are dropped right after the query batch runs. If ExecuteQueries
+			// The temporary tables are dropped right after the query batch runs. If QueryTables
 			// throws, they are not dropped.
-			DataTable[] tables = StartupChecks.ActiveStore.ExecuteQueries(StartupChecks.DataSource, queries);
+			DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
 			StartupChecks.ActiveStore.DropTable(StartupChecks.DataSource, StartupChecks.SessionToken, balanceTable, false);
 			StartupChecks.ActiveStore.DropTable(StartupChecks.DataSource, StartupChecks.SessionToken, checkTable, false);
 			if (worker != null)
@@ -1690,37 +1690,37 @@ namespace Reports
 			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1246());
 			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1247());
 			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1255());
-			string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.QuoteValue(options.StartDate) + StringTable.CachedString216();
+			string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(options.StartDate) + StringTable.CachedString216();
 			string amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 			string elseValue = StringTable.CachedString272();
-			string caseExpression = StartupChecks.ActiveStore.CaseWhen(condition, amountColumn, elseValue);
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(caseExpression, StringTable.CachedString2468());
+			string caseExpression = StartupChecks.ActiveStore.IfExpression(condition, amountColumn, elseValue);
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(caseExpression, StringTable.CachedString2468());
 			condition = StartupChecks.ActiveStore.NotKeyword();
 			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1075());
 			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteValue(options.FiscalDate) + StringTable.CachedString216();
+			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(options.FiscalDate) + StringTable.CachedString216();
 			amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 			elseValue = StringTable.CachedString272();
-			caseExpression = StartupChecks.ActiveStore.CaseWhen(condition, amountColumn, elseValue);
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(caseExpression, StringTable.GetLiteral5484());
-			condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteValue(options.StartDate) + StringTable.CachedString216();
+			caseExpression = StartupChecks.ActiveStore.IfExpression(condition, amountColumn, elseValue);
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(caseExpression, StringTable.GetLiteral5484());
+			condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(options.StartDate) + StringTable.CachedString216();
 			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.GetLiteral4025();
 			amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 			elseValue = StringTable.CachedString272();
-			caseExpression = StartupChecks.ActiveStore.CaseWhen(condition, amountColumn, elseValue);
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(caseExpression, StringTable.GetLiteral4917());
-			condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteValue(options.StartDate) + StringTable.CachedString216();
+			caseExpression = StartupChecks.ActiveStore.IfExpression(condition, amountColumn, elseValue);
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(caseExpression, StringTable.GetLiteral4917());
+			condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(options.StartDate) + StringTable.CachedString216();
 			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.GetLiteral4918();
 			amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 			elseValue = StringTable.CachedString272();
-			caseExpression = StartupChecks.ActiveStore.CaseWhen(condition, amountColumn, elseValue);
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(caseExpression, StringTable.GetLiteral4919());
+			caseExpression = StartupChecks.ActiveStore.IfExpression(condition, amountColumn, elseValue);
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(caseExpression, StringTable.GetLiteral4919());
 			query.Name = columns;
 			query.SetColumnAt(0, accountJoin);
 			query.SetColumnAt(1, levelJoin);
-			string filter = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteValue(options.EndDate) + StringTable.CachedString216();
+			string filter = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(options.EndDate) + StringTable.CachedString216();
 			// The account-code filter is left out only when the account type equals this one
 			// value. For that type, every account is reported, and GenerateReport later folds the
 			// totals into a special account row.
@@ -1730,16 +1730,16 @@ namespace Reports
 				switch (options.MatchCount)
 				{
 				case 1:
-					filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1273()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(options.AcctCode) + StringTable.CachedString216();
+					filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1273()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(options.AcctCode) + StringTable.CachedString216();
 					break;
 				case 2:
-					filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1274()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(options.AcctCode) + StringTable.CachedString216();
+					filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1274()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(options.AcctCode) + StringTable.CachedString216();
 					break;
 				case 3:
-					filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1275()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(options.AcctCode) + StringTable.CachedString216();
+					filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1275()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(options.AcctCode) + StringTable.CachedString216();
 					break;
 				case 4:
-					filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1276()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(options.AcctCode) + StringTable.CachedString216();
+					filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1276()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(options.AcctCode) + StringTable.CachedString216();
 					break;
 				}
 			}
@@ -1757,14 +1757,14 @@ namespace Reports
 				filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString1076());
 			}
 			query.Alias = filter;
-			query.Source = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString849());
-			string having = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString2468()) + StringTable.CachedString1073();
+			query.Source = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
+			string having = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString2468()) + StringTable.CachedString1073();
 			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.GetLiteral5484()) + StringTable.CachedString1073();
+			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetLiteral5484()) + StringTable.CachedString1073();
 			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.GetLiteral4917()) + StringTable.CachedString1073();
+			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetLiteral4917()) + StringTable.CachedString1073();
 			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.GetLiteral4919()) + StringTable.CachedString1073();
+			having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetLiteral4919()) + StringTable.CachedString1073();
 			query.Target = having;
 			return query;
 		}

@@ -21,7 +21,7 @@ namespace Reports
         /// Returns true only when the counted value is strictly greater than limit; equal counts
         /// give false.
         /// </summary>
-        internal override bool Process(int limit)
+        internal override bool ExceedsLimit(int limit)
         {
             string query = Localization.StringTable.LimitQueryStart();
             // The query text is assembled from fixed parts around this instance's Terminator
@@ -29,7 +29,7 @@ namespace Reports
             query = query + Localization.StringTable.LimitQueryMiddle() + this.Terminator() + Localization.StringTable.LoadString428();
             // Conversions.ToInteger throws if the returned value cannot be converted to an
             // integer; the exception is not caught here.
-            int count = Conversions.ToInteger(this.Separator(query));
+            int count = Conversions.ToInteger(this.ExecuteScalar(query));
             bool exceeded = count > limit;
             bool result;
             if (exceeded)
@@ -46,7 +46,7 @@ namespace Reports
         /// <summary>
         /// Unlike the other reports, Template is not copied; the new instance keeps its own.
         /// </summary>
-        internal override App.Controls.ImportBase Process()
+        internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryLimitedScalarQuery();
             copy.Suffix(this.Suffix());
@@ -54,7 +54,7 @@ namespace Reports
             copy.Terminator(this.Terminator());
             copy.Separator(this.Separator());
             copy.SkipHeader(this.SkipHeader());
-            copy.Process(false);
+            copy.Connect(false);
             return copy;
         }
 
@@ -73,7 +73,7 @@ namespace Reports
         }
 
         [SpecialName]
-        internal override string Header(bool useDefault = false)
+        internal override string ServerVersion(bool useDefault = false)
         {
             string header;
             if (useDefault)
@@ -109,7 +109,7 @@ namespace Reports
                             ProjectData.ClearProjectError();
                             break;
                         }
-                        else if (this.Process(true) != 0)
+                        else if (this.Connect(true) != 0)
                         {
                             value = Localization.StringTable.GetText4();
                             ProjectData.ClearProjectError();

@@ -18,9 +18,9 @@ namespace Reports
         }
 
         /// <summary>
-        /// Copies this instance's settings into a new one, then applies Process(false) to the copy.
+        /// Copies this instance's settings into a new one, then applies Connect(false) to the copy.
         /// </summary>
-        internal override App.Controls.ImportBase Process()
+        internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQueryFifth();
             copy.Suffix(this.Suffix());
@@ -29,7 +29,7 @@ namespace Reports
             copy.Separator(this.Separator());
             copy.Template(this.Template());
             copy.SkipHeader(SkipHeader());
-            copy.Process(false);
+            copy.Connect(false);
             return copy;
         }
 
@@ -48,7 +48,7 @@ namespace Reports
         }
 
         [SpecialName]
-        internal override string Header(bool useDefault = false)
+        internal override string ServerVersion(bool useDefault = false)
         {
             string header;
             // useDefault returns the fixed header without touching the connection.
@@ -85,7 +85,7 @@ namespace Reports
                             ProjectData.ClearProjectError();
                             break;
                         }
-                        else if (this.Process(true) != 0)
+                        else if (this.Connect(true) != 0)
                         {
                             value = Localization.StringTable.GetText4();
                             ProjectData.ClearProjectError();

@@ -22,7 +22,7 @@ namespace Reports
         /// Builds a new instance carrying this one's settings; each value is read from this
         /// instance and handed to the matching member on the copy.
         /// </summary>
-        internal override App.Controls.ImportBase Process()
+        internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQueryFirst();
             copy.Suffix(this.Suffix());
@@ -33,7 +33,7 @@ namespace Reports
             copy.SkipHeader(this.SkipHeader());
             // Called only after all settings are copied, so the copy is finished before it is
             // returned.
-            copy.Process(false);
+            copy.Connect(false);
             return copy;
         }
 
@@ -55,7 +55,7 @@ namespace Reports
         /// With useDefault the caption-like default text is returned and no database call is made.
         /// </summary>
         [SpecialName]
-        internal override string Header(bool useDefault = false)
+        internal override string ServerVersion(bool useDefault = false)
         {
             string header;
             if (useDefault)
@@ -96,7 +96,7 @@ namespace Reports
                             ProjectData.ClearProjectError();
                             break;
                         }
-                        else if (this.Process(true) != 0)
+                        else if (this.Connect(true) != 0)
                         {
                             value = Localization.StringTable.GetText4();
                             ProjectData.ClearProjectError();

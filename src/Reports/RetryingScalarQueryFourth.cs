@@ -18,9 +18,9 @@ namespace Reports
         }
 
         /// <summary>
-        /// New instance receives this one's settings, then Process(false) is applied to it.
+        /// New instance receives this one's settings, then Connect(false) is applied to it.
         /// </summary>
-        internal override App.Controls.ImportBase Process()
+        internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQueryFourth();
             copy.Suffix(this.Suffix());
@@ -29,7 +29,7 @@ namespace Reports
             copy.Separator(this.Separator());
             copy.Template(this.Template());
             copy.SkipHeader(SkipHeader());
-            copy.Process(false);
+            copy.Connect(false);
             return copy;
         }
 
@@ -48,7 +48,7 @@ namespace Reports
         }
 
         [SpecialName]
-        internal override string Header(bool useDefault = false)
+        internal override string ServerVersion(bool useDefault = false)
         {
             string header;
             // When useDefault is true the database is never queried.
@@ -86,7 +86,7 @@ namespace Reports
                             ProjectData.ClearProjectError();
                             break;
                         }
-                        else if (this.Process(true) != 0)
+                        else if (this.Connect(true) != 0)
                         {
                             value = Localization.StringTable.GetText4();
                             ProjectData.ClearProjectError();

@@ -20,9 +20,9 @@ namespace Reports
 
         /// <summary>
         /// Copies this instance's settings into a fresh instance before marking it with
-        /// Process(false).
+        /// Connect(false).
         /// </summary>
-        internal override App.Controls.ImportBase Process()
+        internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQuerySecond();
             copy.Suffix(this.Suffix());
@@ -31,7 +31,7 @@ namespace Reports
             copy.Separator(this.Separator());
             copy.Template(this.Template());
             copy.SkipHeader(SkipHeader());
-            copy.Process(false);
+            copy.Connect(false);
             return copy;
         }
 
@@ -50,7 +50,7 @@ namespace Reports
         }
 
         [SpecialName]
-        internal override string Header(bool useDefault = false)
+        internal override string ServerVersion(bool useDefault = false)
         {
             // useDefault skips the database entirely.
             string header;
@@ -88,7 +88,7 @@ namespace Reports
                             ProjectData.ClearProjectError();
                             break;
                         }
-                        else if (this.Process(true) != 0)
+                        else if (this.Connect(true) != 0)
                         {
                             value = Localization.StringTable.GetText4();
                             ProjectData.ClearProjectError();

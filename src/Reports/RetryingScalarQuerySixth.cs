@@ -19,10 +19,10 @@ namespace Reports
         }
 
         /// <summary>
-        /// New instance gets this one's settings; Process(false) is called only after they are
+        /// New instance gets this one's settings; Connect(false) is called only after they are
         /// copied.
         /// </summary>
-        internal override App.Controls.ImportBase Process()
+        internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQuerySixth();
             copy.Suffix(this.Suffix());
@@ -31,7 +31,7 @@ namespace Reports
             copy.Separator(this.Separator());
             copy.Template(this.Template());
             copy.SkipHeader(SkipHeader());
-            copy.Process(false);
+            copy.Connect(false);
             return copy;
         }
 
@@ -50,7 +50,7 @@ namespace Reports
         }
 
         [SpecialName]
-        internal override string Header(bool useDefault = false)
+        internal override string ServerVersion(bool useDefault = false)
         {
             string header;
             // With useDefault set, no query runs.
@@ -88,7 +88,7 @@ namespace Reports
                             ProjectData.ClearProjectError();
                             break;
                         }
-                        else if (this.Process(true) != 0)
+                        else if (this.Connect(true) != 0)
                         {
                             value = Localization.StringTable.GetText4();
                             ProjectData.ClearProjectError();

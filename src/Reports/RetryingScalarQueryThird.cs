@@ -18,10 +18,10 @@ namespace Reports
         }
 
         /// <summary>
-        /// Returns a copy carrying this instance's settings; Process(false) runs last, after all
+        /// Returns a copy carrying this instance's settings; Connect(false) runs last, after all
         /// are set.
         /// </summary>
-        internal override App.Controls.ImportBase Process()
+        internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQueryThird();
             copy.Suffix(this.Suffix());
@@ -30,7 +30,7 @@ namespace Reports
             copy.Separator(this.Separator());
             copy.Template(this.Template());
             copy.SkipHeader(this.SkipHeader());
-            copy.Process(false);
+            copy.Connect(false);
             return copy;
         }
 
@@ -49,7 +49,7 @@ namespace Reports
         }
 
         [SpecialName]
-        internal override string Header(bool useDefault = false)
+        internal override string ServerVersion(bool useDefault = false)
         {
             string header;
             if (useDefault)
@@ -87,7 +87,7 @@ namespace Reports
                             ProjectData.ClearProjectError();
                             break;
                         }
-                        else if (this.Process(true) != 0)
+                        else if (this.Connect(true) != 0)
                         {
                             value = Localization.StringTable.GetText4();
                             ProjectData.ClearProjectError();

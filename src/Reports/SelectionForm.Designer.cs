@@ -107,11 +107,11 @@ namespace Reports
             aY.Title(StartupChecks.DataSource);
             aY.Description(StartupChecks.SessionToken);
             aY.Note(StringTable.CachedString220());
-            aY.Flagged(StartupChecks.ActiveStore.UsesServer());
-            aY.Alias(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.KeyColumnName()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteText(str) + StringTable.CachedString216());
-            aY.Mapping(StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.CachedString305()));
-            DataTable dataTable = StartupChecks.ActiveStore.SelectTable(aY);
-            DateTime dateTime = StartupChecks.ActiveStore.GetServerTime();
+            aY.Flagged(StartupChecks.ActiveStore.SkipHeader());
+            aY.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.KeyColumnName()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(str) + StringTable.CachedString216());
+            aY.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.CachedString305()));
+            DataTable dataTable = StartupChecks.ActiveStore.QueryTable(aY);
+            DateTime dateTime = StartupChecks.ActiveStore.ReadTimestamp();
             string text = Utilities.CreateToken();
             int num2 = checkBoxCount - 1;
             for (int i = 0; i <= num2; i++)
@@ -142,7 +142,7 @@ namespace Reports
             }
             StartupChecks.ActiveStore.BeginBatch();
             StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), dataTable);
-            StartupChecks.ActiveStore.EndBatch(StartupChecks.DataSource);
+            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
         }
 
         IContainer components;

@@ -14,7 +14,7 @@ namespace Reports
         /// Copies each import setting into a fresh reader so the copy can be changed without
         /// touching this instance.
         /// </summary>
-        override  internal App.Controls.ImportBase Process()
+        override  internal App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase objReturn = new SessionValueReader();
             objReturn.Suffix(this.Suffix());
@@ -25,7 +25,7 @@ namespace Reports
             objReturn.SkipHeader(this.SkipHeader());
             // Runs after all settings are copied, so the copy processes with the same suffix,
             // prefix, terminator, separator, template and header rule.
-            objReturn.Process(false);
+            objReturn.Connect(false);
             return objReturn;
         }
 
@@ -45,7 +45,7 @@ namespace Reports
         /// When blnDesc is true, only the localized description is returned and the database is
         /// never queried.
         /// </summary>
-        override internal string Header(bool blnDesc = false)
+        override internal string ServerVersion(bool blnDesc = false)
         {
             if (blnDesc)
             {
@@ -86,8 +86,8 @@ namespace Reports
                     }
                     else
                     {
-                        object bln = this.Process(true);
-                        // A true result from Process(true) ends the retries at once and the
+                        object bln = this.Connect(true);
+                        // A true result from Connect(true) ends the retries at once and the
                         // default text is returned.
                         if ((bln.Equals(true)))
                         {

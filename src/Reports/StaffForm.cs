@@ -1026,7 +1026,7 @@ namespace Reports
 
             // An empty table with the staff schema is created up front, so staffTable is never
             // null before the first lookup.
-            staffTable = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.CachedString2120()));
+            staffTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString2120()));
             isNewRecord = false;
             isEditing = false;
             tabPage = null;
@@ -1072,14 +1072,14 @@ namespace Reports
                 query.Title = StartupChecks.DataSource;
                 query.Description = StartupChecks.SessionToken;
                 query.Note = StringTable.CachedString2120();
-                query.Name = StartupChecks.ActiveStore.CountOf(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
-                query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
+                query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
+                query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
                 string title;
                 string message;
 
                 // The record is counted again before deleting because another session may already
                 // have removed it; on zero the form is reset to an empty code.
-                bool notFound = Convert.ToDecimal(StartupChecks.ActiveStore.ExecuteCount(query)) == 0m;
+                bool notFound = Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(query)) == 0m;
                 if (notFound)
                 {
                     title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2081(), StringTable.CachedString1480(), AppConfig.LastFileName);
@@ -1095,11 +1095,11 @@ namespace Reports
                     query.Title = StartupChecks.DataSource;
                     query.Description = StartupChecks.SessionToken;
                     query.Note = StringTable.CachedString1178();
-                    query.Name = StartupChecks.ActiveStore.CountOf(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1178(), StringTable.CachedString1221(), StringTable.CachedString2084());
-                    query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1178(), StringTable.CachedString1221()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
+                    query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1178(), StringTable.CachedString1221(), StringTable.CachedString2084());
+                    query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1178(), StringTable.CachedString1221()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
                     // A staff member whose code appears in the other table counts as in use and
                     // cannot be deleted; any count above zero blocks the delete.
-                    bool inUse = Convert.ToDecimal(StartupChecks.ActiveStore.ExecuteCount(query)) > 0m;
+                    bool inUse = Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0m;
                     if (inUse)
                     {
                         title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2081(), StringTable.CachedString1480(), AppConfig.LastFileName);
@@ -1122,11 +1122,11 @@ namespace Reports
                         {
                             // The delete condition is built from the loaded row's code, not from
                             // the text box, so it targets the record that was actually loaded.
-                            string condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(staffTable.Rows[0][StringTable.CachedString2121()].ToString()) + StringTable.LoadString430();
+                            string condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(staffTable.Rows[0][StringTable.CachedString2121()].ToString()) + StringTable.LoadString430();
                             // The delete runs inside a transaction committed on the data source.
-                            StartupChecks.ActiveStore.BeginTransaction();
+                            StartupChecks.ActiveStore.BeginBatch();
                             StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), condition);
-                            StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                             ClearFields();
                             StaffCodeTextBox().Text = StringTable.GetText4();
                             StaffCodeTextBox().Focus();
@@ -1149,12 +1149,12 @@ namespace Reports
                 query.Title = StartupChecks.DataSource;
                 query.Description = StartupChecks.SessionToken;
                 query.Note = StringTable.CachedString2120();
-                query.Name = StartupChecks.ActiveStore.CountOf(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
-                query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
+                query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
+                query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
 
                 // Same existence check as Delete: the code may have been removed elsewhere since
                 // it was loaded.
-                bool notFound = Convert.ToDecimal(StartupChecks.ActiveStore.ExecuteCount(query)) == 0m;
+                bool notFound = Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(query)) == 0m;
                 if (notFound)
                 {
                     string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2091(), StringTable.CachedString1480(), AppConfig.LastFileName);
@@ -1221,13 +1221,13 @@ namespace Reports
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString2120();
             query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
-            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString229() + StartupChecks.ActiveStore.QuoteValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString229() + StartupChecks.ActiveStore.EscapeValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
             query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
             query.Width = 0;
             // This is a lookup of one code past the current one, using the comparison built above.
             // An empty result means there is no next record.
             query.Precision = 1;
-            string code = StartupChecks.ActiveStore.LookupValue(query);
+            string code = StartupChecks.ActiveStore.ScalarText(query);
             bool noRecord = code.Trim().Length == 0;
             if (noRecord)
             {
@@ -1257,11 +1257,11 @@ namespace Reports
             query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
             // Same as Next but with the opposite comparison, so it finds the record before the
             // current code.
-            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString228() + StartupChecks.ActiveStore.QuoteValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
             query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
             query.Width = 0;
             query.Precision = 1;
-            string code = StartupChecks.ActiveStore.LookupValue(query);
+            string code = StartupChecks.ActiveStore.ScalarText(query);
             bool noRecord = code.Trim().Length == 0;
             if (noRecord)
             {
@@ -1375,9 +1375,9 @@ namespace Reports
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString2120();
             query.Name = StartupChecks.ActiveStore.AllColumns();
-            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(staffTable.Rows[0][StringTable.CachedString2121()].ToString()) + StringTable.CachedString216();
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(staffTable.Rows[0][StringTable.CachedString2121()].ToString()) + StringTable.CachedString216();
             query.Destination = StringTable.GetLiteral5464();
-            DataTable current = StartupChecks.ActiveStore.SelectTable(query);
+            DataTable current = StartupChecks.ActiveStore.QueryTable(query);
             bool missing = current.Rows.Count == 0;
             string title, message;
             SaveResult result;
@@ -1425,20 +1425,20 @@ namespace Reports
                         {
                             // Server time is used so the modified time does not depend on the
                             // client clock.
-                            DateTime now = StartupChecks.ActiveStore.GetServerTime();
+                            DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
                             string stamp = Utilities.CreateToken();
                             staffTable.Rows[0][StringTable.CachedString1062()] = now;
                             staffTable.Rows[0][StringTable.CachedString1063()] = AppConfig.AuthToken;
                             // A new token replaces the stamp on every save, so any other session
                             // still holding the old stamp will fail its concurrency check.
                             staffTable.Rows[0][StringTable.CachedString1060()] = stamp;
-                            StartupChecks.ActiveStore.BeginTransaction();
+                            StartupChecks.ActiveStore.BeginBatch();
                             // The stamp is read again inside the transaction, because another session may
                             // have saved (or deleted) the row while the confirm dialog was open.
-                            current = StartupChecks.ActiveStore.SelectTable(query);
+                            current = StartupChecks.ActiveStore.QueryTable(query);
                             if (current.Rows.Count == 0 || Operators.CompareString(current.Rows[0][StringTable.CachedString1060()].ToString(), recordStamp, false) != 0)
                             {
-                                StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                                StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                                 title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2098(), StringTable.CachedString1480(), AppConfig.LastFileName);
                                 message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2098(), StringTable.GetLiteral5465(), AppConfig.LastFileName);
                                 MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
@@ -1446,8 +1446,8 @@ namespace Reports
                             }
                             else
                             {
-                                StartupChecks.ActiveStore.UpdateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), staffTable);
-                                StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                                StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), staffTable);
+                                StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                                 result = SaveResult.Saved;
                             }
                         }
@@ -1471,12 +1471,12 @@ namespace Reports
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString2120();
-            query.Name = StartupChecks.ActiveStore.CountOf(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
+            query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
             // The duplicate check runs again at save time with the code stored in row 0, because
             // another session may have inserted the same code since it was first validated.
-            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(staffTable.Rows[0][StringTable.CachedString2121()].ToString()) + StringTable.CachedString216();
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(staffTable.Rows[0][StringTable.CachedString2121()].ToString()) + StringTable.CachedString216();
 
-            bool duplicate = Convert.ToDecimal(StartupChecks.ActiveStore.ExecuteCount(query)) > 0m;
+            bool duplicate = Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0m;
             string title, message;
             SaveResult result;
             if (duplicate)
@@ -1505,16 +1505,16 @@ namespace Reports
                     }
                     else
                     {
-                        DateTime now = StartupChecks.ActiveStore.GetServerTime();
+                        DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
                         string stamp = Utilities.CreateToken();
                         staffTable.Rows[0][StringTable.CachedString1062()] = now;
                         staffTable.Rows[0][StringTable.CachedString1063()] = AppConfig.AuthToken;
                         // The stamp is set here as well as on update, so the first edit of a new
                         // record has a value to compare against.
                         staffTable.Rows[0][StringTable.CachedString1060()] = stamp;
-                        StartupChecks.ActiveStore.BeginTransaction();
-                        StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), staffTable);
-                        StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                        StartupChecks.ActiveStore.BeginBatch();
+                        StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), staffTable);
+                        StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                         result = SaveResult.Saved;
                     }
                 }
@@ -1661,9 +1661,9 @@ namespace Reports
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString2120();
             query.Name = StartupChecks.ActiveStore.AllColumns();
-            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
             query.Destination = StringTable.GetLiteral5467();
-            staffTable = StartupChecks.ActiveStore.SelectTable(query);
+            staffTable = StartupChecks.ActiveStore.QueryTable(query);
             bool notFound = staffTable.Rows.Count == 0;
             bool loaded;
             if (notFound)
@@ -1870,10 +1870,10 @@ namespace Reports
                 query.Title = StartupChecks.DataSource;
                 query.Description = StartupChecks.SessionToken;
                 query.Note = StringTable.CachedString2120();
-                query.Name = StartupChecks.ActiveStore.CountOf(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
-                query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
+                query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
+                query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
 
-                bool duplicate = Convert.ToDecimal(StartupChecks.ActiveStore.ExecuteCount(query)) > 0m;
+                bool duplicate = Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0m;
                 if (duplicate)
                 {
                     string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetLiteral5468(), StringTable.CachedString1480(), AppConfig.LastFileName);

@@ -397,20 +397,20 @@ namespace Reports
 			query.Note(StringTable.CachedString2120());
 
             //SQLFROM句作成
-            string fromClause = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString305());
+            string fromClause = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString305());
             // The joined parts all come from one table group, separated by the same text each
             // time; the first part is also passed to Mapping below.
-            fromClause = fromClause + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
-            fromClause = fromClause + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2124());
-            fromClause = fromClause + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2123());
+            fromClause = fromClause + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
+            fromClause = fromClause + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2124());
+            fromClause = fromClause + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2123());
             query.Name(fromClause);
-            query.Alias(StartupChecks.ActiveStore.f());
-            query.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString305()));
+            query.Alias(StartupChecks.ActiveStore.TrueValue());
+            query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString305()));
             query.Destination(StringTable.CachedString5224());
 
             // The rows are loaded once per dialog. Typing only filters this cached table and never
             // queries again.
-            staffTable = StartupChecks.ActiveStore.D(query);
+            staffTable = StartupChecks.ActiveStore.QueryTable(query);
 
 			//明細を表示
 			RefreshList();

@@ -10,7 +10,7 @@ namespace Reports
         /// Copies each import setting into a fresh reader so the copy can be changed independently
         /// of this instance.
         /// </summary>
-        override  internal App.Controls.ImportBase Process()
+        override  internal App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase objReturn = new UserValueReader();
             objReturn.Suffix(this.Suffix());
@@ -20,7 +20,7 @@ namespace Reports
             objReturn.Template(this.Template());
             objReturn.SkipHeader(this.SkipHeader());
             // Called last, so the copy processes with every setting already copied.
-            objReturn.Process(false);
+            objReturn.Connect(false);
             return objReturn;
         }
 
@@ -39,7 +39,7 @@ namespace Reports
         /// <summary>
         /// When blnDesc is true, only the user description is returned and no query runs.
         /// </summary>
-        override internal string Header(bool blnDesc = false)
+        override internal string ServerVersion(bool blnDesc = false)
         {
             if (blnDesc)
             {
@@ -80,8 +80,8 @@ namespace Reports
                     }
                     else
                     {
-                        object bln = this.Process(true);
-                        // If Process(true) yields true, retrying stops and the default text is
+                        object bln = this.Connect(true);
+                        // If Connect(true) yields true, retrying stops and the default text is
                         // returned.
                         if ((bln.Equals(true)))
                         {

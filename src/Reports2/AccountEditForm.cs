@@ -92,9 +92,9 @@ namespace Reports2
 			query.Title = StartupChecks.DataSource;
 			query.Description = StartupChecks.SessionToken;
 			query.Note = StringTable.CachedString846();
-			query.Name = DataAccess.B();
-			query.Mapping = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString846(), StringTable.CachedString849());
-			accountTable = DataAccess.D(query);
+			query.Name = DataAccess.AllColumns();
+			query.Mapping = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString846(), StringTable.CachedString849());
+			accountTable = DataAccess.QueryTable(query);
 			AccountList.AutoGenerateColumns = false;
 			AccountList.Columns.Clear();
 			AddColumn(StringTable.CachedString849(), true);
@@ -121,9 +121,9 @@ namespace Reports2
 			if (changed == null) {
 				return;
 			}
-			DataAccess.I();
-			DataAccess.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString846(), changed);
-			DataAccess.e(StartupChecks.DataSource);
+			DataAccess.BeginBatch();
+			DataAccess.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString846(), changed);
+			DataAccess.RunBatch(StartupChecks.DataSource);
 			accountTable.AcceptChanges();
 		}
 	}

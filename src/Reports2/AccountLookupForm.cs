@@ -614,7 +614,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 					Exception error = null;
 					try
 					{
-						table = global::Branches.StartupChecks.ActiveStore.FetchTable(query);
+						table = global::Branches.StartupChecks.ActiveStore.QueryTable(query);
 					}
 					catch (Exception ex)
 					{
@@ -820,35 +820,35 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		y.Description(global::Branches.StartupChecks.SessionToken);
 		y.Note(Localization.StringTable.CachedString866());
 		y.Label(Localization.StringTable.CachedString846());
-		orderByColumn = global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
-		orderByColumn = orderByColumn + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField());
-		orderByColumn = orderByColumn + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField());
+		orderByColumn = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
+		orderByColumn = orderByColumn + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField());
+		orderByColumn = orderByColumn + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField());
 		y.Name(orderByColumn);
 		// The lookup mode chosen by the caller fixes the base filter. Contains and Any each join
 		// two conditions with AND. With no keywords, this clause is the whole filter.
 		switch (lookupMode)
 		{
 		case LookupMode.Exact:
-			prefixClause = global::Branches.StartupChecks.ActiveStore.DefaultCondition();
+			prefixClause = global::Branches.StartupChecks.ActiveStore.DescendingKeyword();
 			break;
 		case LookupMode.Start:
-			prefixClause = global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCodeFilterField()) + Localization.StringTable.StartsWithCondition();
+			prefixClause = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCodeFilterField()) + Localization.StringTable.StartsWithCondition();
 			break;
 		case LookupMode.End:
-			prefixClause = global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCodeFilterField()) + Localization.StringTable.EndsWithCondition();
+			prefixClause = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCodeFilterField()) + Localization.StringTable.EndsWithCondition();
 			break;
 		case LookupMode.StartAndEnd:
-			prefixClause = global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString214()) + Localization.StringTable.TypeCondition();
+			prefixClause = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString214()) + Localization.StringTable.TypeCondition();
 			break;
 		case LookupMode.Contains:
-			prefixClause = global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCodeFilterField()) + Localization.StringTable.StartsWithCondition();
+			prefixClause = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCodeFilterField()) + Localization.StringTable.StartsWithCondition();
 			prefixClause = prefixClause + global::Branches.StartupChecks.ActiveStore.AndKeyword();
-			prefixClause = prefixClause + global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString214()) + Localization.StringTable.TypeCondition();
+			prefixClause = prefixClause + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString214()) + Localization.StringTable.TypeCondition();
 			break;
 		case LookupMode.Any:
-			prefixClause = global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCodeFilterField()) + Localization.StringTable.EndsWithCondition();
+			prefixClause = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCodeFilterField()) + Localization.StringTable.EndsWithCondition();
 			prefixClause = prefixClause + global::Branches.StartupChecks.ActiveStore.AndKeyword();
-			prefixClause = prefixClause + global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString214()) + Localization.StringTable.TypeCondition();
+			prefixClause = prefixClause + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString214()) + Localization.StringTable.TypeCondition();
 			break;
 		}
 		// Keywords are comma-separated. Blank entries, such as in "A,,B" or a trailing comma, are
@@ -875,9 +875,9 @@ public class AccountLookupForm : App.Controls.ScaledForm
 				// the store's wildcard token only afterwards, so quoting does not escape the added
 				// wildcards. Any such token the user typed inside the keyword is swapped in the
 				// same way.
-				defaultA = defaultA + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.LikeKeyword() + Localization.StringTable.LikeSeparator() + global::Branches.StartupChecks.ActiveStore.QuoteLiteral(Localization.StringTable.CachedString280() + array[i].Trim() + Localization.StringTable.CachedString280(), true).Replace(Localization.StringTable.CachedString280(), global::Branches.StartupChecks.ActiveStore.WildcardToken()) + Localization.StringTable.CachedString216();
-				defaultB = defaultB + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.LikeKeyword() + Localization.StringTable.LikeSeparator() + global::Branches.StartupChecks.ActiveStore.QuoteLiteral(Localization.StringTable.CachedString280() + array[i].Trim() + Localization.StringTable.CachedString280(), true).Replace(Localization.StringTable.CachedString280(), global::Branches.StartupChecks.ActiveStore.WildcardToken()) + Localization.StringTable.CachedString216();
-				defaultC = defaultC + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.LikeKeyword() + Localization.StringTable.LikeSeparator() + global::Branches.StartupChecks.ActiveStore.QuoteLiteral(Localization.StringTable.CachedString280() + array[i].Trim() + Localization.StringTable.CachedString280(), true).Replace(Localization.StringTable.CachedString280(), global::Branches.StartupChecks.ActiveStore.WildcardToken()) + Localization.StringTable.CachedString216();
+				defaultA = defaultA + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.LikeKeyword() + Localization.StringTable.LikeSeparator() + global::Branches.StartupChecks.ActiveStore.EscapeValue(Localization.StringTable.CachedString280() + array[i].Trim() + Localization.StringTable.CachedString280(), true).Replace(Localization.StringTable.CachedString280(), global::Branches.StartupChecks.ActiveStore.Wildcard()) + Localization.StringTable.CachedString216();
+				defaultB = defaultB + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.LikeKeyword() + Localization.StringTable.LikeSeparator() + global::Branches.StartupChecks.ActiveStore.EscapeValue(Localization.StringTable.CachedString280() + array[i].Trim() + Localization.StringTable.CachedString280(), true).Replace(Localization.StringTable.CachedString280(), global::Branches.StartupChecks.ActiveStore.Wildcard()) + Localization.StringTable.CachedString216();
+				defaultC = defaultC + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.LikeKeyword() + Localization.StringTable.LikeSeparator() + global::Branches.StartupChecks.ActiveStore.EscapeValue(Localization.StringTable.CachedString280() + array[i].Trim() + Localization.StringTable.CachedString280(), true).Replace(Localization.StringTable.CachedString280(), global::Branches.StartupChecks.ActiveStore.Wildcard()) + Localization.StringTable.CachedString216();
 				flag = true;
 			}
 			// The code, name and second-name groups are joined with OR, so a keyword may match any
@@ -903,13 +903,13 @@ public class AccountLookupForm : App.Controls.ScaledForm
 			switch (sortColumn)
 			{
 			case 0:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849()));
+				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849()));
 				break;
 			case 1:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField()));
+				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField()));
 				break;
 			case 2:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField()));
+				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField()));
 				break;
 			}
 		}
@@ -918,13 +918,13 @@ public class AccountLookupForm : App.Controls.ScaledForm
 			switch (sortColumn)
 			{
 			case 0:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
+				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
 				break;
 			case 1:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
+				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
 				break;
 			case 2:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.QualifyColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
+				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
 				break;
 			}
 		}

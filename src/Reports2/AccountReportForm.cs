@@ -1236,41 +1236,41 @@ namespace Reports2
             joinColumn.Type = StartupChecks.SessionToken;
             joinColumn.Length = StringTable.CachedString866();
             joinColumn.Decimals = StringTable.CachedString999();
-            joinColumn.Format = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849());
+            joinColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             mainQuery.Reset();
             mainQuery.Title = StartupChecks.DataSource;
             mainQuery.Description = StartupChecks.SessionToken;
             mainQuery.Note = StringTable.CachedString864();
             mainQuery.Label = StringTable.CachedString846();
             mainQuery.Flagged = true;
-            string columns = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849());
+            string columns = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             mainQuery.Name = columns;
             mainQuery.SetColumnAt(0, joinColumn);
-            string condition = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.AccountFlagColumn());
+            string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.AccountFlagColumn());
             // Account-range filter. A start code alone means "from this code", an end code alone
             // means "up to this code", and both give a closed range. If both are blank, no account
             // restriction is added. The same three-way block is repeated for each query and must
             // be kept in step across them.
             if (filter.StartAcctCode.Trim().Length > 0 && filter.EndAcctCode.Trim().Length == 0)
             {
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartAcctCode) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(filter.StartAcctCode) + StringTable.CachedString216();
             }
             else
             {
                 if (filter.StartAcctCode.Trim().Length == 0 && filter.EndAcctCode.Trim().Length > 0)
                 {
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.EndAcctCode) + StringTable.CachedString216();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.EndAcctCode) + StringTable.CachedString216();
                 }
                 else
                 {
                     if (filter.StartAcctCode.Trim().Length > 0 && filter.EndAcctCode.Trim().Length > 0)
                     {
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartAcctCode) + StringTable.CachedString216();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.EndAcctCode) + StringTable.CachedString216();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(filter.StartAcctCode) + StringTable.CachedString216();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.EndAcctCode) + StringTable.CachedString216();
                     }
                 }
             }
@@ -1298,53 +1298,53 @@ namespace Reports2
             joinColumn.Type = StartupChecks.SessionToken;
             joinColumn.Length = StringTable.CachedString866();
             joinColumn.Decimals = StringTable.CachedString999();
-            joinColumn.Format = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849());
+            joinColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             mainQuery.Reset();
             mainQuery.Title = StartupChecks.DataSource;
             mainQuery.Description = StartupChecks.SessionToken;
             mainQuery.Note = StringTable.CachedString864();
             mainQuery.Label = StringTable.CachedString846();
             mainQuery.Flagged = true;
-            columns = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849());
+            columns = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             // The branch column is added to the select, the filter and the grouping only in the
             // detailed multi-branch layout. The summary layout therefore merges all branches into
             // one row per account and currency.
             if (isMultiBranch && filter.Layout == PrintLayout.Detailed)
-                columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString227());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString369());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.AccountNameColumn());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.AccountAltNameColumn());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.AccountFlagColumn());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.AccountKindColumn());
+                columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString227());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.AccountNameColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.AccountAltNameColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.AccountFlagColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.AccountKindColumn());
             mainQuery.Name = columns;
             mainQuery.SetColumnAt(0, joinColumn);
             condition = ledgerBuilder.BuildFileLink(StringTable.CachedString846());
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.PostingFlagColumn()) + StringTable.PostingCondition();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.PostingFlagColumn()) + StringTable.PostingCondition();
             // The summary query gets the branch filter only in the detailed layout. The detail and
             // opening queries get it whenever the form is multi-branch.
             if (isMultiBranch && filter.Layout == PrintLayout.Detailed)
                 condition = condition + BranchListPanel.BuildQuery(StringTable.CachedString846(), true);
             if (filter.StartAcctCode.Trim().Length > 0 && filter.EndAcctCode.Trim().Length == 0)
             {
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartAcctCode) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(filter.StartAcctCode) + StringTable.CachedString216();
             }
             else
             {
                 if (filter.StartAcctCode.Trim().Length == 0 && filter.EndAcctCode.Trim().Length > 0)
                 {
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.EndAcctCode) + StringTable.CachedString216();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.EndAcctCode) + StringTable.CachedString216();
                 }
                 else
                 {
                     if (filter.StartAcctCode.Trim().Length > 0 && filter.EndAcctCode.Trim().Length > 0)
                     {
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartAcctCode) + StringTable.CachedString216();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.EndAcctCode) + StringTable.CachedString216();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(filter.StartAcctCode) + StringTable.CachedString216();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.EndAcctCode) + StringTable.CachedString216();
                     }
                 }
             }
@@ -1355,41 +1355,41 @@ namespace Reports2
             detailQuery.Description = StartupChecks.SessionToken;
             detailQuery.Note = StringTable.CachedString864();
             detailQuery.Label = StringTable.CachedString846();
-            columns = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString847());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString848());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString856());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849());
+            columns = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             if (AppConfig.IsVerbose)
-                columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString227());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString369());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.DescriptionColumn());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.AltDescriptionColumn());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.AmountColumn());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString854());
+                columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString227());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.DescriptionColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.AltDescriptionColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.AmountColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             detailQuery.Name = columns;
             condition = ledgerBuilder.BuildFileLink(StringTable.CachedString846());
             if (isMultiBranch)
                 condition = condition + BranchListPanel.BuildQuery(StringTable.CachedString846(), true);
             if (filter.StartAcctCode.Trim().Length > 0 && filter.EndAcctCode.Trim().Length == 0)
             {
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartAcctCode) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(filter.StartAcctCode) + StringTable.CachedString216();
             }
             else
             {
                 if (filter.StartAcctCode.Trim().Length == 0 && filter.EndAcctCode.Trim().Length > 0)
                 {
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.EndAcctCode) + StringTable.CachedString216();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.EndAcctCode) + StringTable.CachedString216();
                 }
                 else
                 {
                     if (filter.StartAcctCode.Trim().Length > 0 && filter.EndAcctCode.Trim().Length > 0)
                     {
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartAcctCode) + StringTable.CachedString216();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.EndAcctCode) + StringTable.CachedString216();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(filter.StartAcctCode) + StringTable.CachedString216();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.EndAcctCode) + StringTable.CachedString216();
                     }
                 }
             }
@@ -1397,24 +1397,24 @@ namespace Reports2
             // checked on its own. When both dates equal their defaults, all dates are included.
             if (Operators.CompareString(filter.StartDate, DateHelper.GetCurrentCode(), false) != 0 && Operators.CompareString(filter.EndDate, DateHelper.GetConfiguredStamp(), false) == 0)
             {
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartDate) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(filter.StartDate) + StringTable.CachedString216();
             }
             else
             {
                 if (Operators.CompareString(filter.StartDate, DateHelper.GetCurrentCode(), false) == 0 && Operators.CompareString(filter.EndDate, DateHelper.GetConfiguredStamp(), false) != 0)
                 {
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.EndDate) + StringTable.CachedString216();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.EndDate) + StringTable.CachedString216();
                 }
                 else
                 {
                     if (Operators.CompareString(filter.StartDate, DateHelper.GetCurrentCode(), false) != 0 && Operators.CompareString(filter.EndDate, DateHelper.GetConfiguredStamp(), false) != 0)
                     {
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartDate) + StringTable.CachedString216();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.EndDate) + StringTable.CachedString216();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(filter.StartDate) + StringTable.CachedString216();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.EndDate) + StringTable.CachedString216();
                     }
                 }
             }
@@ -1422,25 +1422,25 @@ namespace Reports2
             // unconfirmed ones, and any other value adds no condition.
             if (Operators.CompareString(filter.ConfirmStatus, StringTable.CachedString306(), false) == 0)
             {
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.ConfirmedColumn());
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ConfirmedColumn());
             }
             else
             {
                 if (Operators.CompareString(filter.ConfirmStatus, StringTable.CachedString310(), false) == 0)
                 {
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.NotOperator();
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.ConfirmedColumn());
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ConfirmedColumn());
                 }
             }
             detailQuery.Alias = condition;
             // The entry order is by date, then the two reference parts and a final tie-breaker, so
             // running balances accumulate in posting order within each account.
-            string ordering = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString856());
-            ordering = ordering + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString847());
-            ordering = ordering + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString848());
-            ordering = ordering + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString305());
+            string ordering = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
+            ordering = ordering + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            ordering = ordering + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            ordering = ordering + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             detailQuery.Mapping = ordering;
             detailQuery.Destination = StringTable.DetailAlias();
             openingJoinColumn.Reset();
@@ -1448,33 +1448,33 @@ namespace Reports2
             openingJoinColumn.Type = StartupChecks.SessionToken;
             openingJoinColumn.Length = StringTable.CachedString866();
             openingJoinColumn.Decimals = StringTable.CachedString999();
-            openingJoinColumn.Format = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849());
+            openingJoinColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             openingQuery.Reset();
             openingQuery.Title = StartupChecks.DataSource;
             openingQuery.Description = StartupChecks.SessionToken;
             openingQuery.Note = StringTable.CachedString864();
             openingQuery.Label = StringTable.CachedString846();
-            columns = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849());
+            columns = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             if (isMultiBranch && filter.Layout == PrintLayout.Detailed)
-                columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString227());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString369());
+                columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString227());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
             // Rows dated on or before the fiscal start, and not marked as closing entries,
             // contribute the fallback value instead of their amount. Only movements after the
             // fiscal start reach the opening balance. The same rule is applied to both amount
             // columns.
-            string caseCondition = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.FiscalStartDate) + StringTable.CachedString216();
-            caseCondition = caseCondition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-            caseCondition = caseCondition + StringTable.CachedString217() + StartupChecks.ActiveStore.NotOperator() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.ClosingEntryColumn());
+            string caseCondition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.FiscalStartDate) + StringTable.CachedString216();
+            caseCondition = caseCondition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            caseCondition = caseCondition + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.ClosingEntryColumn());
             string elseValue = StringTable.CachedString272();
-            string amountColumn = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.AmountColumn());
-            string caseExpression = StartupChecks.ActiveStore.CaseWhen(caseCondition, elseValue, amountColumn);
+            string amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.AmountColumn());
+            string caseExpression = StartupChecks.ActiveStore.IfExpression(caseCondition, elseValue, amountColumn);
             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(caseExpression, StringTable.AmountColumn());
-            caseCondition = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.FiscalStartDate) + StringTable.CachedString216();
-            caseCondition = caseCondition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-            caseCondition = caseCondition + StringTable.CachedString217() + StartupChecks.ActiveStore.NotOperator() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString999(), StringTable.ClosingEntryColumn());
+            caseCondition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.FiscalStartDate) + StringTable.CachedString216();
+            caseCondition = caseCondition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            caseCondition = caseCondition + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.ClosingEntryColumn());
             elseValue = StringTable.CachedString272();
-            amountColumn = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString854());
-            caseExpression = StartupChecks.ActiveStore.CaseWhen(caseCondition, elseValue, amountColumn);
+            amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
+            caseExpression = StartupChecks.ActiveStore.IfExpression(caseCondition, elseValue, amountColumn);
             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(caseExpression, StringTable.CachedString854());
             openingQuery.Name = columns;
             openingQuery.SetColumnAt(0, openingJoinColumn);
@@ -1483,46 +1483,46 @@ namespace Reports2
                 condition = condition + BranchListPanel.BuildQuery(StringTable.CachedString846(), true);
             if (filter.StartAcctCode.Trim().Length > 0 && filter.EndAcctCode.Trim().Length == 0)
             {
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartAcctCode) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(filter.StartAcctCode) + StringTable.CachedString216();
             }
             else
             {
                 if (filter.StartAcctCode.Trim().Length == 0 && filter.EndAcctCode.Trim().Length > 0)
                 {
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.EndAcctCode) + StringTable.CachedString216();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.EndAcctCode) + StringTable.CachedString216();
                 }
                 else
                 {
                     if (filter.StartAcctCode.Trim().Length > 0 && filter.EndAcctCode.Trim().Length > 0)
                     {
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartAcctCode) + StringTable.CachedString216();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteLiteral(filter.EndAcctCode) + StringTable.CachedString216();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(filter.StartAcctCode) + StringTable.CachedString216();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(filter.EndAcctCode) + StringTable.CachedString216();
                     }
                 }
             }
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             // Opening balances cover only rows before the start date, so they never overlap the
             // entries listed in the range.
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.QuoteLiteral(filter.StartDate) + StringTable.CachedString216();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(filter.StartDate) + StringTable.CachedString216();
             openingQuery.Alias = condition;
-            string grouping = StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString849());
+            string grouping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             if (isMultiBranch && filter.Layout == PrintLayout.Detailed)
-                grouping = grouping + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString227());
-            grouping = grouping + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString369());
+                grouping = grouping + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString227());
+            grouping = grouping + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
             openingQuery.Source = grouping;
             // The having clause keeps a group if it is in a foreign currency with a non-zero
             // foreign sum, or if its local sum is non-zero. Groups that net to zero produce no
             // opening row.
             string having = StringTable.LoadString485();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnRef(StringTable.CachedString846(), StringTable.CachedString369()) + StringTable.NotEqualOperator() + StartupChecks.ActiveStore.QuoteLiteral(AppConfig.ReportFormat) + StringTable.CachedString216();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369()) + StringTable.NotEqualOperator() + StartupChecks.ActiveStore.EscapeValue(AppConfig.ReportFormat) + StringTable.CachedString216();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.SumOf(StringTable.AmountColumn()) + StringTable.NonZeroCondition();
             having = having + StringTable.ClosingParenthesis();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrOperator();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
             having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.SumOf(StringTable.CachedString854()) + StringTable.NonZeroCondition();
             openingQuery.Target = having;
             openingQuery.Destination = StringTable.OpeningAlias();
@@ -1996,8 +1996,8 @@ namespace Reports2
             periodQuery.Title = StartupChecks.DataSource;
             periodQuery.Description = StartupChecks.SessionToken;
             periodQuery.Note = StringTable.FiscalPeriodTable();
-            periodQuery.Name = StartupChecks.ActiveStore.SourceColumnRef(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalStartColumn());
-            periodQuery.Mapping = StartupChecks.ActiveStore.SourceColumnRef(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalStartColumn()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
+            periodQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalStartColumn());
+            periodQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalStartColumn()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
             periodQuery.Destination = StringTable.FiscalPeriodAlias();
             if (isMultiBranch)
             {
@@ -2005,12 +2005,12 @@ namespace Reports2
                 branchQuery.Title = StartupChecks.DataSource;
                 branchQuery.Description = StartupChecks.SessionToken;
                 branchQuery.Note = StringTable.CachedString226();
-                string branchColumns = StartupChecks.ActiveStore.SourceColumnRef(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-                branchColumns = branchColumns + StringTable.GetText37() + StartupChecks.ActiveStore.SourceColumnRef(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchNameColumn());
-                branchColumns = branchColumns + StringTable.GetText37() + StartupChecks.ActiveStore.SourceColumnRef(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchAltNameColumn());
-                branchColumns = branchColumns + StringTable.GetText37() + StartupChecks.ActiveStore.SourceColumnRef(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn());
+                string branchColumns = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+                branchColumns = branchColumns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchNameColumn());
+                branchColumns = branchColumns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchAltNameColumn());
+                branchColumns = branchColumns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn());
                 branchQuery.Name = branchColumns;
-                branchQuery.Mapping = StartupChecks.ActiveStore.SourceColumnRef(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn());
+                branchQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn());
                 branchQuery.Destination = StringTable.BranchAlias();
             }
             queries[0] = periodQuery;

@@ -1134,9 +1134,9 @@ public class AccountReportForm2 : FileDropControl
 		fiscalQuery.Title(StartupChecks.DataSource);
 		fiscalQuery.Description(StartupChecks.SessionToken);
 		fiscalQuery.Note(StringTable.qN());
-		fiscalQuery.Name(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn()));
-		string condition = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
-		condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Convert();
+		fiscalQuery.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn()));
+		string condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
+		condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
 		fiscalQuery.Mapping(condition);
 		fiscalQuery.Destination(StringTable.xk());
 		if (showBranches)
@@ -1145,12 +1145,12 @@ public class AccountReportForm2 : FileDropControl
 			branchQuery.Title(StartupChecks.DataSource);
 			branchQuery.Description(StartupChecks.SessionToken);
 			branchQuery.Note(StringTable.CachedString226());
-			string columns = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.VI());
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vi());
-			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
+			string columns = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.VI());
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vi());
+			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
 			branchQuery.Name(columns);
-			branchQuery.Mapping(StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw()));
+			branchQuery.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw()));
 			branchQuery.Destination(StringTable.VX());
 		}
 		queries[0] = fiscalQuery;
@@ -1158,7 +1158,7 @@ public class AccountReportForm2 : FileDropControl
 		{
 			queries[1] = branchQuery;
 		}
-		DataTable[] tables = StartupChecks.ActiveStore.Process(StartupChecks.DataSource, queries);
+		DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
 		RowCursor fiscalRows = new RowCursor(tables[0]);
 		if (showBranches)
 		{
@@ -1256,7 +1256,7 @@ public class AccountReportForm2 : FileDropControl
 		accountColumn.Type(StartupChecks.SessionToken);
 		accountColumn.Length(StringTable.KH());
 		accountColumn.Decimals(StringTable.CachedString999());
-		accountColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString849()));
+		accountColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()));
 		levelColumn.Reset();
 		levelColumn.Name(StartupChecks.DataSource);
 		levelColumn.Type(StartupChecks.SessionToken);
@@ -1271,16 +1271,16 @@ public class AccountReportForm2 : FileDropControl
 			switch (levelSum)
 			{
 			case 2:
-				levelColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.MN()));
+				levelColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MN()));
 				break;
 			case 3:
-				levelColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.Mn()));
+				levelColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mn()));
 				break;
 			case 4:
-				levelColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.MO()));
+				levelColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MO()));
 				break;
 			default:
-				levelColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.Mo()));
+				levelColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mo()));
 				break;
 			}
 			query.Reset();
@@ -1293,16 +1293,16 @@ public class AccountReportForm2 : FileDropControl
 			switch (request.Language())
 			{
 			case 1:
-				columnSettings = StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.Mm(), StringTable.xl());
+				columnSettings = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm(), StringTable.xl());
 				break;
 			case 2:
-				columnSettings = StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.MN(), StringTable.xl());
+				columnSettings = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN(), StringTable.xl());
 				break;
 			case 3:
-				columnSettings = StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.Mn(), StringTable.xl());
+				columnSettings = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn(), StringTable.xl());
 				break;
 			case 4:
-				columnSettings = StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.MO(), StringTable.xl());
+				columnSettings = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO(), StringTable.xl());
 				break;
 			}
 			// The same sum is recomputed here. Here it may also be 5, which the first switch sends
@@ -1311,28 +1311,28 @@ public class AccountReportForm2 : FileDropControl
 			switch (levelSum)
 			{
 			case 2:
-				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.MN(), StringTable.CachedString849());
+				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN(), StringTable.CachedString849());
 				break;
 			case 3:
-				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.Mn(), StringTable.CachedString849());
+				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn(), StringTable.CachedString849());
 				break;
 			case 4:
-				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.MO(), StringTable.CachedString849());
+				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO(), StringTable.CachedString849());
 				break;
 			case 5:
-				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.Mo(), StringTable.CachedString849());
+				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mo(), StringTable.CachedString849());
 				break;
 			}
-			columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.lZ());
-			columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.lz());
-			columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.Md());
+			columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lZ());
+			columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lz());
+			columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Md());
 			// The opening balance covers everything before the period start, so it becomes its own
 			// aggregate column ahead of the monthly ones.
-			string condition = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.Format(request.PeriodStart()) + StringTable.CachedString216();
-			string orderBy = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+			string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(request.PeriodStart()) + StringTable.CachedString216();
+			string orderBy = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 			string grouping = StringTable.CachedString272();
-			string expression = StartupChecks.ActiveStore.Build(condition, orderBy, grouping);
-			columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.Emit(expression, StringTable.xM());
+			string expression = StartupChecks.ActiveStore.IfExpression(condition, orderBy, grouping);
+			columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(expression, StringTable.xM());
 			int lastMonth = request.MonthCount() - 1;
 			// One aggregate column is emitted per month, bounded by that month's label and end
 			// date. The suffix (1000 + i) without its first digit gives a zero-padded three-digit
@@ -1340,20 +1340,20 @@ public class AccountReportForm2 : FileDropControl
 			// names.
 			for (int i = 0; i <= lastMonth; i++)
 			{
-				condition = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(request.GetMonthLabel(i)) + StringTable.CachedString216();
-				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(request.GetBranchCode(i)) + StringTable.CachedString216();
-				orderBy = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+				condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(request.GetMonthLabel(i)) + StringTable.CachedString216();
+				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(request.GetBranchCode(i)) + StringTable.CachedString216();
+				orderBy = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
 				grouping = StringTable.CachedString272();
-				expression = StartupChecks.ActiveStore.Build(condition, orderBy, grouping);
-				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.Emit(expression, StringTable.xm() + (1000 + i).ToString().Substring(1));
+				expression = StartupChecks.ActiveStore.IfExpression(condition, orderBy, grouping);
+				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(expression, StringTable.xm() + (1000 + i).ToString().Substring(1));
 			}
 			query.Name(columnSettings);
 			query.SetColumnAt(0, accountColumn);
 			query.SetColumnAt(1, levelColumn);
 			condition = ledgerBuilder.BuildFileLink(StringTable.CachedString846());
-			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(request.PeriodEnd()) + StringTable.CachedString216();
+			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(request.PeriodEnd()) + StringTable.CachedString216();
 			if (showBranches)
 			{
 				condition += BranchListPanel().BuildQuery(StringTable.CachedString846(), true);
@@ -1362,50 +1362,50 @@ public class AccountReportForm2 : FileDropControl
 			// value, and the column used depends on the account's level.
 			if (Operators.CompareString(request.Heading(), StringTable.Mf(), false) != 0)
 			{
-				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
+				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				switch (request.Language())
 				{
 				case 1:
-					condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.Mm()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(request.AcctCode()) + StringTable.CachedString216();
+					condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(request.AcctCode()) + StringTable.CachedString216();
 					break;
 				case 2:
-					condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.MN()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(request.AcctCode()) + StringTable.CachedString216();
+					condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(request.AcctCode()) + StringTable.CachedString216();
 					break;
 				case 3:
-					condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.Mn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(request.AcctCode()) + StringTable.CachedString216();
+					condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(request.AcctCode()) + StringTable.CachedString216();
 					break;
 				case 4:
-					condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.MO()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(request.AcctCode()) + StringTable.CachedString216();
+					condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(request.AcctCode()) + StringTable.CachedString216();
 					break;
 				}
 			}
 			if (Operators.CompareString(request.ConfirmStatus(), StringTable.CachedString306(), false) == 0)
 			{
-				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.KS());
+				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
 			}
 			else if (Operators.CompareString(request.ConfirmStatus(), StringTable.CachedString310(), false) == 0)
 			{
-				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Emit();
-				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.KS());
+				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
+				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
 			}
 			query.Alias(condition);
-			query.Source(StartupChecks.ActiveStore.Gather(StringTable.CachedString849()));
-			string sortOrder = StartupChecks.ActiveStore.Gather(StringTable.xM()) + StringTable.Kq();
+			query.Source(StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849()));
+			string sortOrder = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
 			int lastSortMonth = request.MonthCount() - 1;
 			// Each month column is added to the sort or total expression in the same order and
 			// naming scheme used when the columns were emitted.
 			for (int j = 0; j <= lastSortMonth; j++)
 			{
-				sortOrder = sortOrder + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch();
-				sortOrder = sortOrder + StringTable.CachedString217() + StartupChecks.ActiveStore.Gather(StringTable.xm() + (1000 + j).ToString().Substring(1)) + StringTable.Kq();
+				sortOrder = sortOrder + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+				sortOrder = sortOrder + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xm() + (1000 + j).ToString().Substring(1)) + StringTable.Kq();
 			}
 			query.Target(sortOrder);
 			query.Destination(StringTable.xN());
 			// The result is read under the name given to the row cursor, and this runs before the
 			// worker is checked, so cancelling takes effect only after the query has finished.
-			reportRows = new RowCursor(StartupChecks.ActiveStore.Process(query, request.OutputFormat()));
+			reportRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(query, request.OutputFormat()));
 			reportRows.A(StringTable.CachedString849(), StringTable.sB());
 			reportRows.B(StringTable.sB());
 			if (worker != null)

@@ -511,7 +511,7 @@ namespace Reports2
             groupCursor.IndexView(StringTable.CachedString1134()).RowFilter = StringTable.GetText4();
             // The time is taken once from the server, so all three tables receive the same stamp
             // and every row shares one value.
-            var now = StartupChecks.ActiveStore.GetServerTime();
+            var now = StartupChecks.ActiveStore.ReadTimestamp();
             ds.SelectIndex(0);
             ds.MoveFirst();
             while (!ds.IsEof())
@@ -545,14 +545,14 @@ namespace Reports2
             {
                 // The three tables are saved in one transaction, so the changes are committed
                 // together.
-                StartupChecks.ActiveStore.BeginTransaction();
+                StartupChecks.ActiveStore.BeginBatch();
                 if (ds.RecordCount() > 0)
                     StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1132(), ds.GetTable());
                 if (dg.RecordCount() > 0)
                     StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString4717(), dg.GetTable());
                 if (du.RecordCount() > 0)
                     StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1134(), du.GetTable());
-                StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
             }
 
             DialogResult = DialogResult.OK;
@@ -714,32 +714,32 @@ namespace Reports2
             menuNode.Title = StartupChecks.DataSource;
             menuNode.Description = StartupChecks.Scope;
             menuNode.Note = StringTable.CachedString1141();
-            var columns = StartupChecks.ActiveStore.GetFieldExpression(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.CachedString1142());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.GetFieldExpression(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.CachedString1362());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.GetFieldExpression(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.CachedString1363());
+            var columns = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.CachedString1142());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.CachedString1362());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1141(), StringTable.CachedString1363());
             menuNode.Name = columns;
             companyNode.Reset();
             companyNode.Title = StartupChecks.DataSource;
             companyNode.Description = StartupChecks.Scope;
             companyNode.Note = StringTable.CachedString1132();
-            companyNode.Name = StartupChecks.ActiveStore.GetAllColumns();
+            companyNode.Name = StartupChecks.ActiveStore.AllColumns();
             groupNode.Reset();
             groupNode.Title = StartupChecks.DataSource;
             groupNode.Description = StartupChecks.Scope;
             groupNode.Note = StringTable.CachedString1134();
-            groupNode.Name = StartupChecks.ActiveStore.GetAllColumns();
+            groupNode.Name = StartupChecks.ActiveStore.AllColumns();
             featureNode.Reset();
             featureNode.Title = StartupChecks.DataSource;
             featureNode.Description = StartupChecks.Scope;
             featureNode.Note = StringTable.CachedString1135();
-            featureNode.Name = StartupChecks.ActiveStore.GetAllColumns();
+            featureNode.Name = StartupChecks.ActiveStore.AllColumns();
             nodes[0] = menuNode;
             nodes[1] = companyNode;
             nodes[2] = groupNode;
             nodes[3] = featureNode;
             // The tables come back in the order of nodes. Index 0 feeds companyCursor, 1 feeds
             // userCursor, 2 feeds groupCursor and 3 feeds featureCursor.
-            DataTable[] tables = StartupChecks.ActiveStore.LoadTables(StartupChecks.DataSource, nodes);
+            DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, nodes);
             companyCursor = new RowCursor(tables[0]);
             companyCursor.AddIndex(StringTable.CachedString1362(), StringTable.CachedString4718());
             companyCursor.AddIndex(StringTable.CachedString1142(), StringTable.CachedString4719());

@@ -153,10 +153,10 @@ namespace Reports2
         public BranchMaintenanceForm(CustomTabPage tabPage)
         {
             this.Load += new EventHandler(this.OnEditClicked);
-            this.HeaderTable = StartupChecks.DataAccess.ToDataTable(DataTableLoader.BuildSchema(StringTable.HeaderTableName()));
-            this.DetailTable = StartupChecks.DataAccess.ToDataTable(DataTableLoader.BuildSchema(StringTable.DetailTableName()));
+            this.HeaderTable = StartupChecks.DataAccess.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.HeaderTableName()));
+            this.DetailTable = StartupChecks.DataAccess.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.DetailTableName()));
             this.BranchHistoryTable = this.CreateDataTable();
-            this.SummaryTable = StartupChecks.DataAccess.ToDataTable(DataTableLoader.BuildSchema(StringTable.SummaryTableName()));
+            this.SummaryTable = StartupChecks.DataAccess.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.SummaryTableName()));
             this.BranchView = this.CreateSummaryView();
             this.BranchDetailTable = this.CreateTableSchema();
             this.BranchDetailView = this.CreateCatalogListView();
@@ -250,15 +250,15 @@ namespace Reports2
             node.Title = StartupChecks.DataSource;
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.HeaderTableName();
-            node.Name = StartupChecks.DataAccess.GetColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847());
-            string condition = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetFirstTextBox().Text) + StringTable.CachedString216();
+            node.Name = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847());
+            string condition = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetFirstTextBox().Text) + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.AndKeyword();
-            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetSecondTextBox().Text) + StringTable.CachedString216();
+            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetSecondTextBox().Text) + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.AndKeyword();
-            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString214()) + StringTable.ActiveRowsFilter();
+            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString214()) + StringTable.ActiveRowsFilter();
             node.Alias = condition;
 
-            if (StartupChecks.DataAccess.CountRows(node) == 0)
+            if (StartupChecks.DataAccess.ScalarInteger(node) == 0)
             {
                 title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveSection(), StringTable.WarningTitle(), AppConfig.LastFileName);
                 message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveSection(), StringTable.RecordNotFoundMessage(), AppConfig.LastFileName);
@@ -281,39 +281,39 @@ namespace Reports2
             // Each statement filters on the same two key values from the first and second boxes.
             // The header statement adds a further row filter of its own; detail and summary use
             // the two keys only.
-            headerSql = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetFirstTextBox().Text) + StringTable.LoadString430();
+            headerSql = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetFirstTextBox().Text) + StringTable.LoadString430();
             headerSql = headerSql + StartupChecks.DataAccess.AndKeyword();
-            headerSql = headerSql + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetSecondTextBox().Text) + StringTable.LoadString430();
+            headerSql = headerSql + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetSecondTextBox().Text) + StringTable.LoadString430();
             headerSql = headerSql + StartupChecks.DataAccess.AndKeyword();
-            headerSql = headerSql + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString214()) + StringTable.SaveRowsFilter();
+            headerSql = headerSql + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString214()) + StringTable.SaveRowsFilter();
 
-            detailSql = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetFirstTextBox().Text) + StringTable.LoadString430();
+            detailSql = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetFirstTextBox().Text) + StringTable.LoadString430();
             detailSql = detailSql + StartupChecks.DataAccess.AndKeyword();
-            detailSql = detailSql + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetSecondTextBox().Text) + StringTable.LoadString430();
+            detailSql = detailSql + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetSecondTextBox().Text) + StringTable.LoadString430();
 
-            summarySql = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SummaryTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetFirstTextBox().Text) + StringTable.LoadString430();
+            summarySql = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SummaryTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetFirstTextBox().Text) + StringTable.LoadString430();
             summarySql = summarySql + StartupChecks.DataAccess.AndKeyword();
-            summarySql = summarySql + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SummaryTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetSecondTextBox().Text) + StringTable.LoadString430();
+            summarySql = summarySql + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SummaryTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetSecondTextBox().Text) + StringTable.LoadString430();
 
             // The archive table is included only when the session is valid; the same flag is
             // tested again below, so archiveSql is never used while it is null.
             if (StartupChecks.IsSessionValid)
             {
-                archiveSql = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ArchiveTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetFirstTextBox().Text) + StringTable.LoadString430();
+                archiveSql = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ArchiveTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetFirstTextBox().Text) + StringTable.LoadString430();
                 archiveSql = archiveSql + StartupChecks.DataAccess.AndKeyword();
-                archiveSql = archiveSql + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ArchiveTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetSecondTextBox().Text) + StringTable.LoadString430();
+                archiveSql = archiveSql + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ArchiveTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetSecondTextBox().Text) + StringTable.LoadString430();
             }
             // All three or four statements share one transaction, so the header, detail, summary
             // and archive rows change together or not at all.
-            StartupChecks.DataAccess.BeginTransaction();
-            StartupChecks.DataAccess.ExecuteStatement(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), headerSql);
-            StartupChecks.DataAccess.ExecuteStatement(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), detailSql);
-            StartupChecks.DataAccess.ExecuteStatement(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SummaryTableName(), summarySql);
+            StartupChecks.DataAccess.BeginBatch();
+            StartupChecks.DataAccess.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), headerSql);
+            StartupChecks.DataAccess.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), detailSql);
+            StartupChecks.DataAccess.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SummaryTableName(), summarySql);
             if (StartupChecks.IsSessionValid)
             {
-                StartupChecks.DataAccess.ExecuteStatement(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ArchiveTableName(), archiveSql);
+                StartupChecks.DataAccess.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ArchiveTableName(), archiveSql);
             }
-            StartupChecks.DataAccess.CommitTransaction(StartupChecks.DataSource);
+            StartupChecks.DataAccess.RunBatch(StartupChecks.DataSource);
             // The form reloads under the same first key and the second box is cleared, ready for
             // the next branch.
             this.ResetForm(this.GetFirstTextBox().Text);
@@ -354,15 +354,15 @@ namespace Reports2
             node.Title = StartupChecks.DataSource;
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.HeaderTableName();
-            node.Name = StartupChecks.DataAccess.GetColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847());
-            string condition = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetFirstTextBox().Text) + StringTable.CachedString216();
+            node.Name = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847());
+            string condition = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetFirstTextBox().Text) + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.AndKeyword();
-            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetSecondTextBox().Text) + StringTable.CachedString216();
+            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetSecondTextBox().Text) + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.AndKeyword();
-            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString214()) + StringTable.ActiveRowsFilter();
+            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString214()) + StringTable.ActiveRowsFilter();
             node.Alias = condition;
 
-            if (StartupChecks.DataAccess.CountRows(node) == 0)
+            if (StartupChecks.DataAccess.ScalarInteger(node) == 0)
             {
                 title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.AddSection(), StringTable.WarningTitle(), AppConfig.LastFileName);
                 message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.AddSection(), StringTable.RecordNotFoundMessage(), AppConfig.LastFileName);
@@ -446,17 +446,17 @@ namespace Reports2
             node.Title = StartupChecks.DataSource;
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.HeaderTableName();
-            node.Name = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848());
-            string condition = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetFirstTextBox().Text) + StringTable.CachedString216();
+            node.Name = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848());
+            string condition = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetFirstTextBox().Text) + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.AndKeyword();
-            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString214()) + StringTable.ActiveRowsFilter();
+            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString214()) + StringTable.ActiveRowsFilter();
             condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.AndKeyword();
-            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString229() + StartupChecks.DataAccess.QuoteValue(this.GetSecondTextBox().Text) + StringTable.CachedString216();
+            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString229() + StartupChecks.DataAccess.EscapeValue(this.GetSecondTextBox().Text) + StringTable.CachedString216();
             node.Alias = condition;
-            node.Mapping = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848());
+            node.Mapping = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848());
             node.Width = 0;
             node.Precision = 1;
-            string value = StartupChecks.DataAccess.LookupValue(node);
+            string value = StartupChecks.DataAccess.ScalarText(node);
             // An empty or blank result is treated as not found, and focus stays on the second box
             // so the code can be typed again.
             if (value.Trim().Length == 0)
@@ -478,7 +478,7 @@ namespace Reports2
 
         /// <summary>
         /// Same lookup as the code search, but with another comparison fragment, and the matches
-        /// are ordered by the second-key column in the direction SortDirection gives.
+        /// are ordered by the second-key column in the direction DescendingKeyword gives.
         /// </summary>
         private void OnBranchNameLookup(object sender, EventArgs e)
         {
@@ -487,17 +487,17 @@ namespace Reports2
             node.Title = StartupChecks.DataSource;
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.HeaderTableName();
-            node.Name = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848());
-            string condition = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetFirstTextBox().Text) + StringTable.CachedString216();
+            node.Name = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848());
+            string condition = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetFirstTextBox().Text) + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.AndKeyword();
-            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString214()) + StringTable.ActiveRowsFilter();
+            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString214()) + StringTable.ActiveRowsFilter();
             condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.AndKeyword();
-            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString228() + StartupChecks.DataAccess.QuoteValue(this.GetSecondTextBox().Text) + StringTable.CachedString216();
+            condition = condition + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString228() + StartupChecks.DataAccess.EscapeValue(this.GetSecondTextBox().Text) + StringTable.CachedString216();
             node.Alias = condition;
-            node.Mapping = StartupChecks.DataAccess.GetQualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.DataAccess.SortDirection();
+            node.Mapping = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.DataAccess.DescendingKeyword();
             node.Width = 0;
             node.Precision = 1;
-            string value = StartupChecks.DataAccess.LookupValue(node);
+            string value = StartupChecks.DataAccess.ScalarText(node);
             if (value.Trim().Length == 0)
             {
                 string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NameLookupSection(), StringTable.WarningTitle(), AppConfig.LastFileName);

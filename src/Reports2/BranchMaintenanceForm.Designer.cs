@@ -133,17 +133,17 @@ namespace Reports2
             optionPrinting.Title = global::Branches.StartupChecks.DataSource;
             optionPrinting.Description = global::Branches.StartupChecks.Scope;
             optionPrinting.Note = global::Localization.StringTable.CachedString1031();
-            optionPrinting.Name = global::Branches.StartupChecks.ActiveStore.F(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.CachedString1031(), global::Localization.StringTable.CachedString1034());
+            optionPrinting.Name = global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.CachedString1031(), global::Localization.StringTable.CachedString1034());
            
             string bodyText = "";
-            bodyText =  global::Branches.StartupChecks.ActiveStore.F(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.CachedString1031(), global::Localization.StringTable.CachedString1032()) + global::Localization.StringTable.CachedString215();
-            bodyText += global::Branches.StartupChecks.ActiveStore.f(global::Localization.StringTable.CachedString1031()) + global::Localization.StringTable.CachedString216();
-            bodyText += global::Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.b();
-            bodyText += global::Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.F(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.CachedString1031(), global::Localization.StringTable.CachedString1033()) + global::Localization.StringTable.CachedString215();
-            bodyText += global::Branches.StartupChecks.ActiveStore.f(global::Localization.StringTable.aPd()) + global::Localization.StringTable.CachedString216();
+            bodyText =  global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.CachedString1031(), global::Localization.StringTable.CachedString1032()) + global::Localization.StringTable.CachedString215();
+            bodyText += global::Branches.StartupChecks.ActiveStore.EscapeValue(global::Localization.StringTable.CachedString1031()) + global::Localization.StringTable.CachedString216();
+            bodyText += global::Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.AndKeyword();
+            bodyText += global::Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.CachedString1031(), global::Localization.StringTable.CachedString1033()) + global::Localization.StringTable.CachedString215();
+            bodyText += global::Branches.StartupChecks.ActiveStore.EscapeValue(global::Localization.StringTable.aPd()) + global::Localization.StringTable.CachedString216();
             optionPrinting.Alias = bodyText;
 
-            this.originalValue = global::Branches.StartupChecks.ActiveStore.b(optionPrinting);
+            this.originalValue = global::Branches.StartupChecks.ActiveStore.ScalarText(optionPrinting);
 		}
     }
 }

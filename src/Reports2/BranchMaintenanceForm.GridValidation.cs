@@ -392,14 +392,14 @@ namespace Reports2
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.SubAccountTable();
-            query.Flagged = StartupChecks.ActiveStore.IsServerMode();
-            // The typed value goes through QuoteValue before it is put into the select text.
-            query.Alias = StartupChecks.ActiveStore.BuildSelect(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SubAccountTable(), StringTable.SubCodeColumn())
+            query.Flagged = StartupChecks.ActiveStore.SkipHeader();
+            // The typed value goes through EscapeValue before it is put into the select text.
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SubAccountTable(), StringTable.SubCodeColumn())
                 + StringTable.CachedString215()
-                + StartupChecks.ActiveStore.QuoteValue(subCode)
+                + StartupChecks.ActiveStore.EscapeValue(subCode)
                 + StringTable.CachedString216();
             query.Destination = StringTable.SubCodeOrder();
-            DataTable subAccounts = StartupChecks.ActiveStore.ExecuteQuery(query);
+            DataTable subAccounts = StartupChecks.ActiveStore.QueryTable(query);
 
             // An unknown sub-code restores the stored value and cancels the edit.
             if (subAccounts.Rows.Count == 0)

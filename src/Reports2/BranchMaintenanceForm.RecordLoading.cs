@@ -33,15 +33,15 @@ public partial class BranchMaintenanceForm : FileDropControl {
         query.Title(StartupChecks.DataSource);
         query.Description(StartupChecks.SessionToken);
         query.Note(StringTable.LS());
-        query.Name(StartupChecks.ActiveStore.B());
-        var condition = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(GetFirstTextBox().Text) + StringTable.CachedString216();
-        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(GetSecondTextBox().Text) + StringTable.CachedString216();
-        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) + StringTable.Vg();
+        query.Name(StartupChecks.ActiveStore.AllColumns());
+        var condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
+        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetSecondTextBox().Text) + StringTable.CachedString216();
+        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) + StringTable.Vg();
         query.Alias(condition);
         query.Destination(StringTable.US());
-        var header = StartupChecks.ActiveStore.D(query);
+        var header = StartupChecks.ActiveStore.QueryTable(query);
         var notFound = header.Rows.Count == 0;
         if (notFound) {
             var shouldShow = showMessage;
@@ -69,10 +69,10 @@ public partial class BranchMaintenanceForm : FileDropControl {
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.SessionToken);
             query.Note(StringTable.CachedString226());
-            query.Name(StartupChecks.ActiveStore.B());
-            query.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(HeaderTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216());
+            query.Name(StartupChecks.ActiveStore.AllColumns());
+            query.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HeaderTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216());
             query.Destination(StringTable.apU());
-            var branch = StartupChecks.ActiveStore.D(query);
+            var branch = StartupChecks.ActiveStore.QueryTable(query);
             // Indexes row 0 without a count check, so the branch code stored on the header must
             // exist in the branch table.
             var useAlternateName = Translator.IsSupportedLanguage(StringTable.GetText4()) && branch.Rows[0][StringTable.Vi()].ToString().Trim().Length != 0;
@@ -88,19 +88,19 @@ public partial class BranchMaintenanceForm : FileDropControl {
         query.Title(StartupChecks.DataSource);
         query.Description(StartupChecks.SessionToken);
         query.Note(StringTable.LW());
-        query.Name(StartupChecks.ActiveStore.B());
-        condition = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(GetFirstTextBox().Text) + StringTable.CachedString216();
-        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(GetSecondTextBox().Text) + StringTable.CachedString216();
+        query.Name(StartupChecks.ActiveStore.AllColumns());
+        condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
+        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetSecondTextBox().Text) + StringTable.CachedString216();
         query.Alias(condition);
-        var ordering = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849());
-        ordering += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString369());
-        ordering += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString851());
-        ordering += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852());
-        ordering += StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString305());
+        var ordering = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849());
+        ordering += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString369());
+        ordering += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString851());
+        ordering += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852());
+        ordering += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString305());
         query.Mapping(ordering);
         query.Destination(StringTable.Uy());
-        SummaryTable = StartupChecks.ActiveStore.D(query);
+        SummaryTable = StartupChecks.ActiveStore.QueryTable(query);
         // The view is rebuilt after SummaryTable is replaced, because the view is created from the
         // new table.
         BranchView = CreateSummaryView();
@@ -108,14 +108,14 @@ public partial class BranchMaintenanceForm : FileDropControl {
         query.Title(StartupChecks.DataSource);
         query.Description(StartupChecks.SessionToken);
         query.Note(StringTable.lT());
-        query.Name(StartupChecks.ActiveStore.B());
-        condition = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(GetFirstTextBox().Text) + StringTable.CachedString216();
-        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(GetSecondTextBox().Text) + StringTable.CachedString216();
+        query.Name(StartupChecks.ActiveStore.AllColumns());
+        condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
+        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+        condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetSecondTextBox().Text) + StringTable.CachedString216();
         query.Alias(condition);
-        query.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.CachedString305()));
+        query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.CachedString305()));
         query.Destination(StringTable.UZ());
-        DetailTable = StartupChecks.ActiveStore.D(query);
+        DetailTable = StartupChecks.ActiveStore.QueryTable(query);
         var rowCount = DetailTable.Rows.Count;
         for (var row = 0; row <= rowCount - 1; row++) {
             // Positions ClientInfo on this row's account before the grid and history columns read
@@ -178,10 +178,10 @@ public partial class BranchMaintenanceForm : FileDropControl {
                 query.Title(StartupChecks.DataSource);
                 query.Description(StartupChecks.SessionToken);
                 query.Note(StringTable.LT());
-                query.Name(StartupChecks.ActiveStore.B());
-                query.Alias(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(DetailTable.Rows[row][StringTable.lu()].ToString()) + StringTable.CachedString216());
+                query.Name(StartupChecks.ActiveStore.AllColumns());
+                query.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(DetailTable.Rows[row][StringTable.lu()].ToString()) + StringTable.CachedString216());
                 query.Destination(StringTable.UX());
-                var subCode = StartupChecks.ActiveStore.D(query);
+                var subCode = StartupChecks.ActiveStore.QueryTable(query);
                 var subCodeEmpty = DetailTable.Rows[row][StringTable.lu()].ToString().Trim().Length == 0;
                 if (subCodeEmpty) {
                     BranchHistoryTable.Rows[row][StringTable.UP()] = StringTable.GetText4();
@@ -398,14 +398,14 @@ public partial class BranchMaintenanceForm : FileDropControl {
                 query.Title(StartupChecks.DataSource);
                 query.Description(StartupChecks.SessionToken);
                 query.Note(StringTable.LS());
-                query.Name(StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()));
-                var condition = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(GetFirstTextBox().Text) + StringTable.CachedString216();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(GetSecondTextBox().Text) + StringTable.CachedString216();
+                query.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()));
+                var condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetSecondTextBox().Text) + StringTable.CachedString216();
                 query.Alias(condition);
                 // The store returns a count; any value above zero means the key pair is already
                 // used.
-                var exists = decimal.Compare(new decimal(StartupChecks.ActiveStore.c(query)), decimal.Zero) > 0;
+                var exists = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(query)), decimal.Zero) > 0;
                 if (exists) {
                     var caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ug(), StringTable.OM(), AppConfig.LastFileName);
                     var message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ug(), StringTable.UO(), AppConfig.LastFileName);

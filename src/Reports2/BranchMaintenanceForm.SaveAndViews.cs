@@ -141,13 +141,13 @@ namespace Reports2
 
                         query.Note(StringTable.HeaderTableName());
 
-                        query.Name(StartupChecks.DataAccess.SelectAllColumns());
+                        query.Name(StartupChecks.DataAccess.AllColumns());
 
-                        string filter = StartupChecks.DataAccess.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.HeaderTable.Rows[0][StringTable.CachedString847()].ToString()) + StringTable.CachedString216();
+                        string filter = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.HeaderTable.Rows[0][StringTable.CachedString847()].ToString()) + StringTable.CachedString216();
 
                         filter = filter + StringTable.CachedString217() + StartupChecks.DataAccess.AndKeyword();
 
-                        filter = filter + StringTable.CachedString217() + StartupChecks.DataAccess.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.HeaderTable.Rows[0][StringTable.CachedString848()].ToString()) + StringTable.CachedString216();
+                        filter = filter + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.HeaderTable.Rows[0][StringTable.CachedString848()].ToString()) + StringTable.CachedString216();
 
                         query.Alias(filter);
 
@@ -193,7 +193,7 @@ namespace Reports2
                                 // header, detail and summary rows. Every row saved together then
                                 // carries the same stamp, and the token becomes the row version
                                 // that the next save compares against.
-                                System.DateTime now = StartupChecks.DataAccess.GetServerTime();
+                                System.DateTime now = StartupChecks.DataAccess.ReadTimestamp();
 
                                 string token = Utilities.CreateToken();
 
@@ -228,7 +228,7 @@ namespace Reports2
                                         // Lines are flagged as deleted rather than removed from
                                         // the table. Removing them would shift the indexes this
                                         // loop and BranchHistoryTable rely on, and the flag lets
-                                        // UpdateTable handle them.
+                                        // UpdateRows handle them.
                                         this.DetailTable.Rows[i][StringTable.DeletedColumn()] = true;
                                     }
                                     else
@@ -333,15 +333,15 @@ namespace Reports2
                                 }
 
                                 // The header, detail and summary updates and the optional branch
-                                // delete all run between BeginTransaction and CommitTransaction,
+                                // delete all run between BeginBatch and RunBatch,
                                 // so they are committed together.
-                                StartupChecks.DataAccess.BeginTransaction();
+                                StartupChecks.DataAccess.BeginBatch();
 
-                                StartupChecks.DataAccess.UpdateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), this.HeaderTable);
+                                StartupChecks.DataAccess.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), this.HeaderTable);
 
-                                StartupChecks.DataAccess.UpdateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), this.DetailTable);
+                                StartupChecks.DataAccess.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), this.DetailTable);
 
-                                StartupChecks.DataAccess.UpdateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SummaryTableName(), this.SummaryTable);
+                                StartupChecks.DataAccess.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SummaryTableName(), this.SummaryTable);
 
                                 // This repeats the empty-entry test together with the session
                                 // check. The branch rows are removed only when the whole entry is
@@ -351,18 +351,18 @@ namespace Reports2
                                 if (removeBranch)
                                 {
                                     // The branch filter uses the two text boxes, not the header
-                                    // row. Both values pass through QuoteValue before they are put
+                                    // row. Both values pass through EscapeValue before they are put
                                     // into the condition.
-                                    branchFilter = StartupChecks.DataAccess.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetFirstTextBox().Text) + StringTable.LoadString430();
+                                    branchFilter = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetFirstTextBox().Text) + StringTable.LoadString430();
 
                                     branchFilter = branchFilter + StartupChecks.DataAccess.AndKeyword();
 
-                                    branchFilter = branchFilter + StartupChecks.DataAccess.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.GetSecondTextBox().Text) + StringTable.LoadString430();
+                                    branchFilter = branchFilter + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.GetSecondTextBox().Text) + StringTable.LoadString430();
 
-                                    StartupChecks.DataAccess.DeleteWhere(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), branchFilter);
+                                    StartupChecks.DataAccess.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.BranchTableName(), branchFilter);
                                 }
 
-                                StartupChecks.DataAccess.CommitTransaction(StartupChecks.DataSource);
+                                StartupChecks.DataAccess.RunBatch(StartupChecks.DataSource);
 
                                 // The notice is sent only after the commit. A failure while
                                 // mailing therefore cannot undo the saved data, but it does stop
@@ -495,19 +495,19 @@ namespace Reports2
 
                             query.Note(StringTable.HeaderTableName());
 
-                            query.Name(StartupChecks.DataAccess.BuildCountField(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()));
+                            query.Name(StartupChecks.DataAccess.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()));
 
-                            string filter = StartupChecks.DataAccess.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.HeaderTable.Rows[0][StringTable.CachedString847()].ToString()) + StringTable.CachedString216();
+                            string filter = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.HeaderTable.Rows[0][StringTable.CachedString847()].ToString()) + StringTable.CachedString216();
 
                             filter = filter + StringTable.CachedString217() + StartupChecks.DataAccess.AndKeyword();
 
-                            filter = filter + StringTable.CachedString217() + StartupChecks.DataAccess.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(this.HeaderTable.Rows[0][StringTable.CachedString848()].ToString()) + StringTable.CachedString216();
+                            filter = filter + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.HeaderTable.Rows[0][StringTable.CachedString848()].ToString()) + StringTable.CachedString216();
 
                             query.Alias(filter);
 
                             // The row count is converted to decimal only to compare it with zero.
                             // Any existing header with the same two key values blocks the insert.
-                            bool exists = decimal.Compare(new decimal(StartupChecks.DataAccess.CountRows(query)), 0m) > 0;
+                            bool exists = decimal.Compare(new decimal(StartupChecks.DataAccess.ScalarInteger(query)), 0m) > 0;
 
                             if (exists)
                             {
@@ -525,7 +525,7 @@ namespace Reports2
                             }
                         }
 
-                        System.DateTime now = StartupChecks.DataAccess.GetServerTime();
+                        System.DateTime now = StartupChecks.DataAccess.ReadTimestamp();
 
                         string token = Utilities.CreateToken();
 
@@ -647,7 +647,7 @@ namespace Reports2
                             }
                         }
 
-                        // SaveVoucher runs before BeginTransaction and outside it. It is called
+                        // SaveVoucher runs before BeginBatch and outside it. It is called
                         // only for an existing header, and only when at least one line or summary
                         // row is kept.
                         bool saveVoucher = this.CanSubmit() && (detailCount > 0 || summaryCount > 0);
@@ -663,7 +663,7 @@ namespace Reports2
 
                         if (hasRows)
                         {
-                            StartupChecks.DataAccess.BeginTransaction();
+                            StartupChecks.DataAccess.BeginBatch();
 
                             // The header insert repeats the test made at the start of this branch.
                             // An existing header is left as stored, and only its lines are
@@ -672,17 +672,17 @@ namespace Reports2
 
                             if (insertHeader)
                             {
-                                StartupChecks.DataAccess.InsertTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), this.HeaderTable);
+                                StartupChecks.DataAccess.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), this.HeaderTable);
                             }
 
                             // The whole DetailTable is passed, including lines flagged as deleted
-                            // above. What InsertTable does with that flag decides whether they
+                            // above. What InsertRows does with that flag decides whether they
                             // reach the database.
-                            StartupChecks.DataAccess.InsertTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), this.DetailTable);
+                            StartupChecks.DataAccess.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), this.DetailTable);
 
-                            StartupChecks.DataAccess.InsertTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SummaryTableName(), this.SummaryTable);
+                            StartupChecks.DataAccess.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SummaryTableName(), this.SummaryTable);
 
-                            StartupChecks.DataAccess.CommitTransaction(StartupChecks.DataSource);
+                            StartupChecks.DataAccess.RunBatch(StartupChecks.DataSource);
                         }
 
                         result = BranchMaintenanceForm.ColumnSlot.Slot0;

@@ -28,9 +28,9 @@ namespace Reports2
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.DatabaseKind();
-            query.Name = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848());
-            string filter = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(GetFirstTextBox().Text) + StringTable.CachedString216();
-            filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
+            query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848());
+            string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
+            filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             if (StartupChecks.IsSessionValid)
             {
                 branchCode = GetBranchCodeBox().Text.Trim();
@@ -56,9 +56,9 @@ namespace Reports2
                 {
                     branchCode = StringTable.DefaultBranchCode();
                 }
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(branchCode + StringTable.CachedString249() + GetNameValidator().GetDateText().Substring(2, 4)) + StringTable.CachedString216();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(branchCode + StringTable.CachedString249() + GetNameValidator().GetDateText().Substring(2, 4) + StringTable.MaxSequenceSuffix()) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(branchCode + StringTable.CachedString249() + GetNameValidator().GetDateText().Substring(2, 4)) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(branchCode + StringTable.CachedString249() + GetNameValidator().GetDateText().Substring(2, 4) + StringTable.MaxSequenceSuffix()) + StringTable.CachedString216();
                 // numberStart must match the layout built in the loop below: a three-character
                 // branch code, one separator and four date characters put the sequence at offset
                 // 8. Change it together with that layout.
@@ -67,9 +67,9 @@ namespace Reports2
             }
             else if (Operators.CompareString(originalValue, StringTable.ShortNumberingMode(), false) == 0)
             {
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(GetNameValidator().GetDateText().Substring(2, 4)) + StringTable.CachedString216();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(GetNameValidator().GetDateText().Substring(2, 4) + StringTable.MaxSequenceSuffix()) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().GetDateText().Substring(2, 4)) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().GetDateText().Substring(2, 4) + StringTable.MaxSequenceSuffix()) + StringTable.CachedString216();
                 // With no branch prefix the sequence follows the four date characters directly, so
                 // it starts at offset 4.
                 numberStart = 4;
@@ -77,15 +77,15 @@ namespace Reports2
             }
             else if (Operators.CompareString(originalValue, StringTable.LongNumberingMode(), false) == 0)
             {
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(GetNameValidator().GetDateText().Substring(2, 4)) + StringTable.CachedString216();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(GetNameValidator().GetDateText().Substring(2, 4) + StringTable.MaxLongSequenceSuffix()) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().GetDateText().Substring(2, 4)) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().GetDateText().Substring(2, 4) + StringTable.MaxLongSequenceSuffix()) + StringTable.CachedString216();
                 numberStart = 4;
                 numberLength = 4;
             }
             query.Alias = filter;
-            query.Mapping = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.Convert();
-            DataTable existing = StartupChecks.ActiveStore.Describe(query);
+            query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
+            DataTable existing = StartupChecks.ActiveStore.QueryTable(query);
             if (existing.Rows.Count == 0)
             {
                 // With no matching row the loop below starts at 1. If no row parses, the TryParse
@@ -148,42 +148,42 @@ namespace Reports2
                 // The header row is rewritten on every pass, so the number saved is the one tried
                 // in this pass.
                 HeaderTable.Rows[0][StringTable.CachedString848()] = voucherNo;
-                StartupChecks.ActiveStore.Process(ImportBase.Slot.Slot7);
-                StartupChecks.ActiveStore.Process(StringTable.ResultParameter(), ImportBase.Slot.Slot7, 0);
-                StartupChecks.ActiveStore.Process(StringTable.CodeParameter(), ImportBase.Slot.Slot1, 10, StringTable.GetText4());
-                StartupChecks.ActiveStore.Emit(StartupChecks.ActiveStore.Build(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), HeaderTable)[0]);
+                StartupChecks.ActiveStore.BeginBatch(ImportBase.Slot.Slot7);
+                StartupChecks.ActiveStore.DeclareVariable(StringTable.ResultParameter(), ImportBase.Slot.Slot7, 0);
+                StartupChecks.ActiveStore.DeclareVariable(StringTable.CodeParameter(), ImportBase.Slot.Slot1, 10, StringTable.GetText4());
+                StartupChecks.ActiveStore.AddToBatch(StartupChecks.ActiveStore.InsertStatements(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), HeaderTable)[0]);
                 query.Reset();
                 query.Title = StartupChecks.DataSource;
                 query.Description = StartupChecks.SessionToken;
                 query.Note = StringTable.DatabaseKind();
-                string columns = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString305()) + StringTable.GetText37() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.TokenColumn());
+                string columns = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString305()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.TokenColumn());
                 query.Name = columns;
-                filter = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(GetFirstTextBox().Text) + StringTable.CachedString216();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(voucherNo) + StringTable.CachedString216();
+                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(voucherNo) + StringTable.CachedString216();
                 query.Alias = filter;
-                query.Mapping = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString305());
+                query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString305());
                 query.Width = 0;
                 query.Precision = 1;
                 query.Pattern = StringTable.CommandTemplate();
-                StartupChecks.ActiveStore.Emit(StartupChecks.ActiveStore.Dispatch(query));
+                StartupChecks.ActiveStore.AddToBatch(StartupChecks.ActiveStore.SelectStatement(query));
                 // The token passed in is bound into the statement and into the lookup filter
                 // below. The saved row is then found by type, number and token together, not by
                 // number alone.
-                StartupChecks.ActiveStore.Describe(StringTable.TokenClausePrefix() + StartupChecks.ActiveStore.Format(token) + StringTable.CachedString216());
-                StartupChecks.ActiveStore.Dispatch(StringTable.ResultParameter());
-                StartupChecks.ActiveStore.Gather();
-                filter = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(GetFirstTextBox().Text) + StringTable.CachedString216();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(voucherNo) + StringTable.CachedString216();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.TokenColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(token) + StringTable.CachedString216();
-                StartupChecks.ActiveStore.Extract(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), filter);
-                StartupChecks.ActiveStore.Dispatch(StringTable.CachedString272());
-                StartupChecks.ActiveStore.Hold();
+                StartupChecks.ActiveStore.BeginIf(StringTable.TokenClausePrefix() + StartupChecks.ActiveStore.EscapeValue(token) + StringTable.CachedString216());
+                StartupChecks.ActiveStore.ReturnValue(StringTable.ResultParameter());
+                StartupChecks.ActiveStore.Else();
+                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(voucherNo) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.TokenColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(token) + StringTable.CachedString216();
+                StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), filter);
+                StartupChecks.ActiveStore.ReturnValue(StringTable.CachedString272());
+                StartupChecks.ActiveStore.EndIf();
                 // The value read back becomes the header's key column at line 183. Zero is treated
                 // as a failed save and leads to another attempt.
-                result = Conversions.ToULong(StartupChecks.ActiveStore.Extract(StartupChecks.DataSource));
+                result = Conversions.ToULong(StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource));
                 if (result > 0)
                 {
                     break;
@@ -240,8 +240,8 @@ namespace Reports2
             OfficeOpenXml.ExcelPackage package = null;
             OfficeOpenXml.ExcelWorkbook workbook = null;
             string fileName = ((string[])e.Data.GetData(DataFormats.FileDrop))[0];
-            DataTable header = StartupChecks.ActiveStore.Process(DataTableLoader.BuildSchema(StringTable.CachedString869()));
-            DataTable details = StartupChecks.ActiveStore.Process(DataTableLoader.BuildSchema(StringTable.CachedString864()));
+            DataTable header = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString869()));
+            DataTable details = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString864()));
             // Indexes 11 to 25 hold the codes for columns 12 to 26; lower slots stay null.
             string[] codes = new string[26];
             decimal total = default;
@@ -327,10 +327,10 @@ namespace Reports2
             }
             if (decimal.Compare(total, decimal.Zero) > 0)
             {
-                StartupChecks.ActiveStore.Initialize();
-                StartupChecks.ActiveStore.Compose(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString869(), header);
-                StartupChecks.ActiveStore.Compose(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString864(), details);
-                StartupChecks.ActiveStore.Extract(StartupChecks.DataSource);
+                StartupChecks.ActiveStore.BeginBatch();
+                StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString869(), header);
+                StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString864(), details);
+                StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                 SendLookupKeys(header.Rows[0][StringTable.CachedString847()].ToString(), header.Rows[0][StringTable.CachedString848()].ToString());
             }
             package.Dispose();

@@ -340,7 +340,7 @@ namespace Reports2 {
                 } else {
                     this.userCursor.SelectRow(GetUserNameComboBox().SelectedIndex - 1);
                 }
-                DateTime now = StartupChecks.ActiveStore.GetServerDateTime();
+                DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
                 string token = Utilities.CreateToken();
                 update.Reset();
                 update.Key(StartupChecks.DataSource);
@@ -351,9 +351,9 @@ namespace Reports2 {
                 update.SetValueAt(2, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.ModifiedByColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AppConfig.AuthToken) + StringTable.CachedString216());
                 update.SetValueAt(3, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.ModifiedTokenColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(token) + StringTable.CachedString216());
                 update.Code(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.UserNameColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.userCursor.GetValue(StringTable.UserNameColumn())) + StringTable.CachedString216());
-                StartupChecks.ActiveStore.ClearPendingUpdates();
-                StartupChecks.ActiveStore.QueueUpdate(update);
-                StartupChecks.ActiveStore.CommitUpdates(StartupChecks.DataSource);
+                StartupChecks.ActiveStore.CancelBatch();
+                StartupChecks.ActiveStore.Update(update);
+                StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                 string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.PasswordSavedTitleKey(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.PasswordSavedMessageKey(), AppConfig.LastFileName);
                 MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -385,10 +385,10 @@ namespace Reports2 {
         		StartupChecks.ActiveStore.EscapeValue(AppConfig.AuthToken),
         		StringTable.CachedString216()
         	});
-        	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.ValidRowFilter();
+        	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
         	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.UserNameColumn()) + StringTable.UserNameCondition();
-        	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.ValidRowFilter();
-        	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.ScopeFilter();
+        	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+        	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
         	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.EnabledColumn());
         	otherUsersQuery.Alias(filter);
         	query.Reset();
@@ -407,8 +407,8 @@ namespace Reports2 {
         		StartupChecks.ActiveStore.EscapeValue(AppConfig.AuthToken),
         		StringTable.CachedString216()
         	});
-        	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.ValidRowFilter();
-        	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.ScopeFilter();
+        	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+        	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
         	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.EnabledColumn());
         	query.Alias(filter);
         	if (this.canChangeOtherUsers)
@@ -420,7 +420,7 @@ namespace Reports2 {
         	}
         	query.Destination(StringTable.UserListTarget());
 
-        	this.userCursor = new RowCursor(StartupChecks.ActiveStore.OpenQuery(query));
+        	this.userCursor = new RowCursor(StartupChecks.ActiveStore.QueryTable(query));
         	this.userCursor.CreateBookmark(StringTable.UserListBookmark(), StringTable.UserListBookmark());
         	this.userCursor.SetPosition(0);
         	this.userCursor.MoveFirst();

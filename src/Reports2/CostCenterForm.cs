@@ -459,7 +459,7 @@ namespace Reports2 {
         /// </summary>
         public CostCenterForm(CustomTabPage flujo) {
             base.Load += new System.EventHandler(Form_Load);
-            _Table = DataAccess.A(DataTableLoader.BuildSchema(StringTable.LT()));
+            _Table = DataAccess.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.LT()));
             _Nuevo = false;
             _Cambiar = false;
             _Flujo = null;
@@ -485,22 +485,22 @@ namespace Reports2 {
             modGeneralIden.Title = StartupChecks.DataSource;
             modGeneralIden.Description = StartupChecks.SessionToken;
             modGeneralIden.Note = StringTable.LT();
-            modGeneralIden.Name = DataAccess.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
-            modGeneralIden.Alias = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.f(TextBox_CostCenter.Text) + StringTable.CachedString216();
+            modGeneralIden.Name = DataAccess.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
+            modGeneralIden.Alias = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.EscapeValue(TextBox_CostCenter.Text) + StringTable.CachedString216();
             // The first count is nonzero when the cost center exists. The second count, against
             // another table, is positive when that table still refers to the code; the record is
             // then refused for deletion.
-            if (decimal.Compare(new decimal(DataAccess.c(modGeneralIden)), decimal.Zero) != 0) {
+            if (decimal.Compare(new decimal(DataAccess.ScalarInteger(modGeneralIden)), decimal.Zero) != 0) {
                 modGeneralIden.Reset();
                 modGeneralIden.Title = StartupChecks.DataSource;
                 modGeneralIden.Description = StartupChecks.SessionToken;
                 modGeneralIden.Note = StringTable.lT();
-                modGeneralIden.Name = DataAccess.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.lu(), StringTable.UC());
-                string @CaracterAscii = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.f(TextBox_CostCenter.Text) + StringTable.CachedString216();
+                modGeneralIden.Name = DataAccess.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.lu(), StringTable.UC());
+                string @CaracterAscii = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.EscapeValue(TextBox_CostCenter.Text) + StringTable.CachedString216();
                 modGeneralIden.Alias = @CaracterAscii;
                 // A positive count here blocks the delete, and focus returns to the code box
                 // without clearing it.
-                if (decimal.Compare(new decimal(DataAccess.c(modGeneralIden)), decimal.Zero) > 0) {
+                if (decimal.Compare(new decimal(DataAccess.ScalarInteger(modGeneralIden)), decimal.Zero) > 0) {
                     MessageBox.Show(text: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Ua(), StringTable.axG(), AppConfig.LastFileName), caption: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Ua(), StringTable.OM(), AppConfig.LastFileName), buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Hand, defaultButton: MessageBoxDefaultButton.Button1);
                     TextBox_CostCenter.Focus();
                 } else {
@@ -512,12 +512,12 @@ namespace Reports2 {
                     }
                     // The delete key comes from the loaded row in _Table rather than from the text
                     // box, so it is the record that was last positioned.
-                    @CaracterAscii = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.f(_Table.Rows[0][StringTable.lu()].ToString()) + StringTable.LoadString430();
-                    // Data access is wrapped by I() before the call and e(DataSource) after it;
+                    @CaracterAscii = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.EscapeValue(_Table.Rows[0][StringTable.lu()].ToString()) + StringTable.LoadString430();
+                    // Data access is wrapped by BeginBatch() before the call and RunBatch(DataSource) after it;
                     // the same bracket is used around every write in this form.
-                    DataAccess.I();
-                    DataAccess.e(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), @CaracterAscii);
-                    DataAccess.e(StartupChecks.DataSource);
+                    DataAccess.BeginBatch();
+                    DataAccess.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), @CaracterAscii);
+                    DataAccess.RunBatch(StartupChecks.DataSource);
                     Limpiar_Campos();
                     TextBox_CostCenter.Text = StringTable.GetText4();
                     TextBox_CostCenter.Focus();
@@ -538,9 +538,9 @@ namespace Reports2 {
             modGeneralIden.Title = StartupChecks.DataSource;
             modGeneralIden.Description = StartupChecks.SessionToken;
             modGeneralIden.Note = StringTable.LT();
-            modGeneralIden.Name = DataAccess.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
-            modGeneralIden.Alias = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.f(TextBox_CostCenter.Text) + StringTable.CachedString216();
-            if (decimal.Compare(new decimal(DataAccess.c(modGeneralIden)), decimal.Zero) == 0) {
+            modGeneralIden.Name = DataAccess.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
+            modGeneralIden.Alias = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.EscapeValue(TextBox_CostCenter.Text) + StringTable.CachedString216();
+            if (decimal.Compare(new decimal(DataAccess.ScalarInteger(modGeneralIden)), decimal.Zero) == 0) {
                 MessageBox.Show(text: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Uf(), StringTable.axf(), AppConfig.LastFileName), caption: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Uf(), StringTable.OM(), AppConfig.LastFileName), buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Hand, defaultButton: MessageBoxDefaultButton.Button1);
                 Limpiar_Campos();
                 TextBox_CostCenter.Text = StringTable.GetText4();
@@ -577,7 +577,7 @@ namespace Reports2 {
         /// <summary>
         /// Moves to the next code after the one typed in; Previous uses a different comparison
         /// fragment but is otherwise the same. Width 0 and Precision 1 are passed unchanged to
-        /// DataAccess.b, which returns blank when there is no further record.
+        /// DataAccess.ScalarText, which returns blank when there is no further record.
         /// </summary>
         private void Button_Next_Click(object sender, EventArgs e) {
             SchemaNode modGeneralIden = new SchemaNode();
@@ -585,12 +585,12 @@ namespace Reports2 {
             modGeneralIden.Title = StartupChecks.DataSource;
             modGeneralIden.Description = StartupChecks.SessionToken;
             modGeneralIden.Note = StringTable.LT();
-            modGeneralIden.Name = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
-            modGeneralIden.Alias = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString229() + DataAccess.f(TextBox_CostCenter.Text) + StringTable.CachedString216();
-            modGeneralIden.Mapping = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
+            modGeneralIden.Name = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
+            modGeneralIden.Alias = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString229() + DataAccess.EscapeValue(TextBox_CostCenter.Text) + StringTable.CachedString216();
+            modGeneralIden.Mapping = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
             modGeneralIden.Width = 0;
             modGeneralIden.Precision = 1;
-            string @CaracterAscii = DataAccess.b(modGeneralIden);
+            string @CaracterAscii = DataAccess.ScalarText(modGeneralIden);
             if (@CaracterAscii.Trim().Length == 0) {
                 MessageBox.Show(text: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.axH(), AppConfig.LastFileName), caption: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.OM(), AppConfig.LastFileName), buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Hand, defaultButton: MessageBoxDefaultButton.Button1);
                 TextBox_CostCenter.Focus();
@@ -609,12 +609,12 @@ namespace Reports2 {
             modGeneralIden.Title = StartupChecks.DataSource;
             modGeneralIden.Description = StartupChecks.SessionToken;
             modGeneralIden.Note = StringTable.LT();
-            modGeneralIden.Name = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
-            modGeneralIden.Alias = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString228() + DataAccess.f(TextBox_CostCenter.Text) + StringTable.CachedString216();
-            modGeneralIden.Mapping = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
+            modGeneralIden.Name = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
+            modGeneralIden.Alias = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString228() + DataAccess.EscapeValue(TextBox_CostCenter.Text) + StringTable.CachedString216();
+            modGeneralIden.Mapping = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
             modGeneralIden.Width = 0;
             modGeneralIden.Precision = 1;
-            string @CaracterAscii = DataAccess.b(modGeneralIden);
+            string @CaracterAscii = DataAccess.ScalarText(modGeneralIden);
             if (@CaracterAscii.Trim().Length == 0) {
                 MessageBox.Show(text: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.axh(), AppConfig.LastFileName), caption: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.OM(), AppConfig.LastFileName), buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Hand, defaultButton: MessageBoxDefaultButton.Button1);
                 TextBox_CostCenter.Focus();
@@ -663,12 +663,12 @@ namespace Reports2 {
             modGeneralIden.Title = StartupChecks.DataSource;
             modGeneralIden.Description = StartupChecks.SessionToken;
             modGeneralIden.Note = StringTable.LT();
-            modGeneralIden.Name = DataAccess.B();
+            modGeneralIden.Name = DataAccess.AllColumns();
             // The record is re-read by the code held in _Table, not by the text box, because the
             // text box is locked while editing and _Table holds the row being changed.
-            modGeneralIden.Alias = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.f(_Table.Rows[0][StringTable.lu()].ToString()) + StringTable.CachedString216();
+            modGeneralIden.Alias = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.EscapeValue(_Table.Rows[0][StringTable.lu()].ToString()) + StringTable.CachedString216();
             modGeneralIden.Destination = StringTable.axI();
-            DataTable tablaActual = DataAccess.D(modGeneralIden);
+            DataTable tablaActual = DataAccess.QueryTable(modGeneralIden);
             // Zero rows means the record was deleted after editing began, so the save cannot go
             // ahead.
             if (tablaActual.Rows.Count == 0) {
@@ -694,22 +694,22 @@ namespace Reports2 {
             // Each save stamps the row with the server time, the current user token and a fresh
             // group token. The new token is what makes a concurrent editor's check fail on their
             // next save.
-            DateTime fechaServidor = DataAccess.j();
+            DateTime fechaServidor = DataAccess.ReadTimestamp();
             string codigoAgrupacion = Utilities.CreateToken();
             _Table.Rows[0][StringTable.KL()] = fechaServidor;
             _Table.Rows[0][StringTable.Kl()] = AppConfig.AuthToken;
             _Table.Rows[0][StringTable.KK()] = codigoAgrupacion;
-            DataAccess.I();
+            DataAccess.BeginBatch();
             // The group code is read again inside the transaction, because another user may have saved
             // (or deleted) the record while the confirm dialog was open.
-            tablaActual = DataAccess.D(modGeneralIden);
+            tablaActual = DataAccess.QueryTable(modGeneralIden);
             if (tablaActual.Rows.Count == 0 || Operators.CompareString(tablaActual.Rows[0][StringTable.KK()].ToString(), _CodigoCostoCentroAgrupacion, false) != 0) {
-                DataAccess.e(StartupChecks.DataSource);
+                DataAccess.RunBatch(StartupChecks.DataSource);
                 MessageBox.Show(text: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.axi(), AppConfig.LastFileName), caption: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.OM(), AppConfig.LastFileName), buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Hand, defaultButton: MessageBoxDefaultButton.Button1);
                 return SaveOutcome.Failed;
             }
-            DataAccess.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), _Table);
-            DataAccess.e(StartupChecks.DataSource);
+            DataAccess.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), _Table);
+            DataAccess.RunBatch(StartupChecks.DataSource);
             return SaveOutcome.Saved;
         }
         private SaveOutcome ActualizarDatos_Nuevo(object sender, EventArgs e) {
@@ -718,11 +718,11 @@ namespace Reports2 {
             modGeneralIden.Title = StartupChecks.DataSource;
             modGeneralIden.Description = StartupChecks.SessionToken;
             modGeneralIden.Note = StringTable.LT();
-            modGeneralIden.Name = DataAccess.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
-            modGeneralIden.Alias = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.f(_Table.Rows[0][StringTable.lu()].ToString()) + StringTable.CachedString216();
+            modGeneralIden.Name = DataAccess.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
+            modGeneralIden.Alias = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.EscapeValue(_Table.Rows[0][StringTable.lu()].ToString()) + StringTable.CachedString216();
             // The duplicate code is checked again at save time, because another user may have
             // created the same code after it passed validation on leaving the code box.
-            if (decimal.Compare(new decimal(DataAccess.c(modGeneralIden)), decimal.Zero) > 0) {
+            if (decimal.Compare(new decimal(DataAccess.ScalarInteger(modGeneralIden)), decimal.Zero) > 0) {
                 MessageBox.Show(text: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Un(), StringTable.axJ(), AppConfig.LastFileName), caption: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Un(), StringTable.OM(), AppConfig.LastFileName), buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Hand, defaultButton: MessageBoxDefaultButton.Button1);
                 return SaveOutcome.Failed;
             }
@@ -733,14 +733,14 @@ namespace Reports2 {
             if (messageBoxResult == DialogResult.No) {
                 return SaveOutcome.Discarded;
             }
-            DateTime fechaServidor = DataAccess.j();
+            DateTime fechaServidor = DataAccess.ReadTimestamp();
             string codigoAgrupacion = Utilities.CreateToken();
             _Table.Rows[0][StringTable.KL()] = fechaServidor;
             _Table.Rows[0][StringTable.Kl()] = AppConfig.AuthToken;
             _Table.Rows[0][StringTable.KK()] = codigoAgrupacion;
-            DataAccess.I();
-            DataAccess.a(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), _Table);
-            DataAccess.e(StartupChecks.DataSource);
+            DataAccess.BeginBatch();
+            DataAccess.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), _Table);
+            DataAccess.RunBatch(StartupChecks.DataSource);
             return SaveOutcome.Saved;
         }
         /// <summary>
@@ -818,12 +818,12 @@ namespace Reports2 {
             modGeneralIden.Title = StartupChecks.DataSource;
             modGeneralIden.Description = StartupChecks.SessionToken;
             modGeneralIden.Note = StringTable.LT();
-            modGeneralIden.Name = DataAccess.B();
-            modGeneralIden.Alias = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.f(TextBox_CostCenter.Text) + StringTable.CachedString216();
+            modGeneralIden.Name = DataAccess.AllColumns();
+            modGeneralIden.Alias = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.EscapeValue(TextBox_CostCenter.Text) + StringTable.CachedString216();
             modGeneralIden.Destination = StringTable.axj();
             // _Table is replaced by the query result, so after a miss it holds zero rows, and code
             // that indexes Rows[0] must not run until a record is loaded again.
-            _Table = DataAccess.D(modGeneralIden);
+            _Table = DataAccess.QueryTable(modGeneralIden);
             if (_Table.Rows.Count == 0) {
                 if (CreandoRegistro) {
                     MessageBox.Show(text: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Us(), StringTable.axK(), AppConfig.LastFileName), caption: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Us(), StringTable.OM(), AppConfig.LastFileName), buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Hand, defaultButton: MessageBoxDefaultButton.Button1);
@@ -940,9 +940,9 @@ namespace Reports2 {
             modGeneralIden.Title = StartupChecks.DataSource;
             modGeneralIden.Description = StartupChecks.SessionToken;
             modGeneralIden.Note = StringTable.LT();
-            modGeneralIden.Name = DataAccess.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
-            modGeneralIden.Alias = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.f(TextBox_CostCenter.Text) + StringTable.CachedString216();
-            if (decimal.Compare(new decimal(DataAccess.c(modGeneralIden)), decimal.Zero) > 0) {
+            modGeneralIden.Name = DataAccess.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
+            modGeneralIden.Alias = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + DataAccess.EscapeValue(TextBox_CostCenter.Text) + StringTable.CachedString216();
+            if (decimal.Compare(new decimal(DataAccess.ScalarInteger(modGeneralIden)), decimal.Zero) > 0) {
                 MessageBox.Show(text: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.axk(), StringTable.axJ(), AppConfig.LastFileName), caption: Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.axk(), StringTable.OM(), AppConfig.LastFileName), buttons: MessageBoxButtons.OK, icon: MessageBoxIcon.Hand, defaultButton: MessageBoxDefaultButton.Button1);
                 TextBox_CostCenter.Text = StringTable.GetText4();
                 // Cancelling keeps focus in the code box after a duplicate code, so the user must

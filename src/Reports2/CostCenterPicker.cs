@@ -80,9 +80,9 @@ namespace Reports2
 			query.Title = StartupChecks.DataSource;
 			query.Description = StartupChecks.SessionToken;
 			query.Note = StringTable.LT();
-			query.Name = DataAccess.B();
-			query.Mapping = DataAccess.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
-			DataTable table = DataAccess.D(query);
+			query.Name = DataAccess.AllColumns();
+			query.Mapping = DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu());
+			DataTable table = DataAccess.QueryTable(query);
 			CostCenterList.Columns.Clear();
 			CostCenterList.Columns.Add(StringTable.lu(), StringTable.lu());
 			CostCenterList.Columns.Add(StringTable.UY(), StringTable.UY());

@@ -37,7 +37,7 @@ namespace Reports2
             accountColumn.Type(StartupChecks.SessionToken);
             accountColumn.Length(StringTable.KH());
             accountColumn.Decimals(StringTable.CachedString999());
-            accountColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString849()));
+            accountColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()));
 
             amountColumn.Reset();
             amountColumn.Name(StartupChecks.DataSource);
@@ -47,7 +47,7 @@ namespace Reports2
             string amountKey = GetAmountColumnKey(request.Amount());
             // When the key is null, amountColumn keeps only the settings made after Reset, with no
             // format.
-            if (amountKey != null) { amountColumn.Format(StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Generate(StringTable.CachedString999(), amountKey)); }
+            if (amountKey != null) { amountColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), amountKey)); }
 
             node.Reset();
             node.Title(StartupChecks.DataSource);
@@ -58,40 +58,40 @@ namespace Reports2
             amountKey = GetAmountColumnKey(request.Amount());
             // This replaces the GetText4 default rather than appending to it, so exactly one
             // amount field opens the list.
-            if (amountKey != null) { fields = StartupChecks.ActiveStore.Generate(StringTable.VE(), amountKey, StringTable.CachedString849()); }
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.lZ());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.lz());
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.VE(), StringTable.Md());
-            string condition = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.Format(request.StartValue()) + StringTable.CachedString216();
-            string sortOrder = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+            if (amountKey != null) { fields = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), amountKey, StringTable.CachedString849()); }
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lZ());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lz());
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Md());
+            string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(request.StartValue()) + StringTable.CachedString216();
+            string sortOrder = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             string grouping = StringTable.CachedString272();
-            string query = StartupChecks.ActiveStore.Build(condition, sortOrder, grouping);
-            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.Emit(query, StringTable.xM());
+            string query = StartupChecks.ActiveStore.IfExpression(condition, sortOrder, grouping);
+            fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(query, StringTable.xM());
             // When Count() is 0, lastSlot is -1 and the loop is skipped, leaving only the base
             // sub-query in fields.
             int lastSlot = checked(request.Count() - 1);
             for (int slot = 0; slot <= lastSlot; slot = checked(slot + 1))
             {
-                condition = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Format(request.GetFirstSlot(slot)) + StringTable.CachedString216();
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(request.GetSecondSlot(slot)) + StringTable.CachedString216();
-                sortOrder = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+                condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(request.GetFirstSlot(slot)) + StringTable.CachedString216();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(request.GetSecondSlot(slot)) + StringTable.CachedString216();
+                sortOrder = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
                 grouping = StringTable.CachedString272();
-                query = StartupChecks.ActiveStore.Build(condition, sortOrder, grouping);
+                query = StartupChecks.ActiveStore.IfExpression(condition, sortOrder, grouping);
                 // The suffix is the slot number as three zero-padded digits, taken by dropping the
                 // leading "1" (slot 0 gives "1000" and so "000"; slot 12 gives "012"). It stays
                 // three digits and distinct only for slots 0 to 999. Line 143 must build the same
                 // suffix so each target matches its sub-query.
-                fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.Emit(query, StringTable.xm() + checked(1000 + slot).ToString().Substring(1));
+                fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(query, StringTable.xm() + checked(1000 + slot).ToString().Substring(1));
             }
             node.Name(fields);
             node.SetColumnAt(0, accountColumn);
             node.SetColumnAt(1, amountColumn);
             // The filter begins with the file link for CachedString846. Each later condition is
-            // joined with the CachedString217 separator followed by a Compose piece.
+            // joined with the CachedString217 separator followed by a AndKeyword piece.
             string filter = ReportBuilder.BuildFileLink(StringTable.CachedString846());
-            filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-            filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Format(request.EndValue()) + StringTable.CachedString216();
+            filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(request.EndValue()) + StringTable.CachedString216();
             bool appendBranches = IncludeDetails;
             if (appendBranches) { filter = filter + GetPanelBranchList().A(StringTable.CachedString846(), true); }
             bool hasLoader = DataProviders.PagedRecordLoaderProvider() != null;
@@ -137,38 +137,38 @@ namespace Reports2
             bool isFirstCategory = Operators.CompareString(request.Category(), StringTable.CachedString306(), false) == 0;
             if (isFirstCategory)
             {
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 // The second category also gets the Emit clause before KS. Both categories share
                 // the same KS condition.
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.KS());
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
             }
             else
             {
                 bool isSecondCategory = Operators.CompareString(request.Category(), StringTable.CachedString310(), false) == 0;
                 if (isSecondCategory)
                 {
-                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Emit();
-                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.KS());
+                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
+                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
                 }
             }
             node.Alias(filter);
-            node.Source(StartupChecks.ActiveStore.Gather(StringTable.CachedString849()));
-            string targets = StartupChecks.ActiveStore.Gather(StringTable.xM()) + StringTable.Kq();
+            node.Source(StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849()));
+            string targets = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
             // Same bound as line 68, so targets gets one entry per slot sub-query added to fields.
             lastSlot = checked(request.Count() - 1);
             for (int slot = 0; slot <= lastSlot; slot = checked(slot + 1))
             {
-                targets = targets + StringTable.CachedString217() + StartupChecks.ActiveStore.Fetch();
+                targets = targets + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
                 // This suffix must be built exactly as on line 77, or a target will not line up
                 // with the sub-query emitted for the same slot.
-                targets = targets + StringTable.CachedString217() + StartupChecks.ActiveStore.Gather(StringTable.xm() + checked(1000 + slot).ToString().Substring(1)) + StringTable.Kq();
+                targets = targets + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xm() + checked(1000 + slot).ToString().Substring(1)) + StringTable.Kq();
             }
             node.Target(targets);
             node.Destination(StringTable.xN());
-            // Process runs on the finished node, so the alias, source, target and destination must
+            // QueryTable runs on the finished node, so the alias, source, target and destination must
             // all be set before this point. The renderer mappings are added only afterwards.
-            Renderer = new RowCursor(StartupChecks.ActiveStore.Process(node, request.Mode()));
+            Renderer = new RowCursor(StartupChecks.ActiveStore.QueryTable(node, request.Mode()));
             Renderer.A(StringTable.Md(), StringTable.Ya());
             Renderer.A(StringTable.CachedString849(), StringTable.sB());
             Renderer.A(StringTable.YB(), StringTable.Yb());
@@ -205,13 +205,13 @@ namespace Reports2
 
         private static string AppendAmountCondition(string filter, decimal amount, string value)
         {
-            // The Compose piece is appended even when the amount has no key. In that case only the
+            // The AndKeyword piece is appended even when the amount has no key. In that case only the
             // amount condition itself is left out.
-            filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
+            filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             string amountKey = GetAmountColumnKey(amount);
             if (amountKey != null)
             {
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.VE(), amountKey) + StringTable.YA() + StartupChecks.ActiveStore.Format(value) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), amountKey) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216();
             }
             return filter;
         }

@@ -282,8 +282,8 @@ namespace Reports2
 			fiscalQuery.Title = StartupChecks.DataSource;
 			fiscalQuery.Description = StartupChecks.SessionToken;
 			fiscalQuery.Note = StringTable.FiscalTable();
-			fiscalQuery.Name = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalTable(), StringTable.FiscalDateColumn());
-			fiscalQuery.Mapping = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalTable(), StringTable.FiscalDateColumn()) + StringTable.CachedString217() + StartupChecks.ActiveStore.OrderSuffix();
+			fiscalQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalTable(), StringTable.FiscalDateColumn());
+			fiscalQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalTable(), StringTable.FiscalDateColumn()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
 			fiscalQuery.Destination = StringTable.FiscalSortKey();
 			if (bool.Parse(IncludeDetails.ToString()) == true)
 			{
@@ -291,8 +291,8 @@ namespace Reports2
 				branchQuery.Title = StartupChecks.DataSource;
 				branchQuery.Description = StartupChecks.SessionToken;
 				branchQuery.Note = StringTable.CachedString226();
-				branchQuery.Name = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchNameColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchFlagColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
-				branchQuery.Mapping = StartupChecks.ActiveStore.QualifyColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
+				branchQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchNameColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchFlagColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
+				branchQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
 				branchQuery.Destination = StringTable.BranchSortKey();
 			}
 
@@ -302,7 +302,7 @@ namespace Reports2
 				queries[1] = branchQuery;
 			}
 
-			System.Data.DataTable[] tables = StartupChecks.ActiveStore.LoadTables(StartupChecks.DataSource, queries);
+			System.Data.DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
 			var fiscalCursor = new RowCursor(tables[0]);
 			if (bool.Parse(IncludeDetails.ToString()) == true)
 			{

@@ -341,7 +341,7 @@ namespace Reports2
         public ExchangeRateForm() : base()
         {
             Load += ExchangeRateForm_Load;
-            exRateTable = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.ExRateTableName()));
+            exRateTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.ExRateTableName()));
             lastUpdateStamp = StringTable.GetText4();
             InitializeComponent();
         }
@@ -357,11 +357,11 @@ namespace Reports2
             node.Title = StartupChecks.DataSource;
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.ExRateTableName();
-            node.Name = StartupChecks.ActiveStore.QualifyField(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExRateTableName(), StringTable.UpdateStampField());
-            node.Mapping = StartupChecks.ActiveStore.QualifyField(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExRateTableName(), StringTable.CachedString369());
+            node.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExRateTableName(), StringTable.UpdateStampField());
+            node.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExRateTableName(), StringTable.CachedString369());
             node.Precision = 1;
             node.Width = 0;
-            string stamp = StartupChecks.ActiveStore.QueryScalar(node);
+            string stamp = StartupChecks.ActiveStore.ScalarText(node);
             if (Operators.CompareString(stamp, lastUpdateStamp, false) != 0)
             {
                 {
@@ -395,7 +395,7 @@ namespace Reports2
                         // One server time and one token are used for every row, so all saved rows
                         // carry the same stamp. That stamp is what the next load picks up as
                         // lastUpdateStamp.
-                        System.DateTime dt = StartupChecks.ActiveStore.GetServerTime();
+                        System.DateTime dt = StartupChecks.ActiveStore.ReadTimestamp();
                         stamp = Utilities.CreateToken();
                         // With an empty table j is -1 and the loop is skipped; checked only guards
                         // the subtraction.
@@ -416,14 +416,14 @@ namespace Reports2
                             }
                         }
 
-                        // The whole table is written between BeginTransaction and
-                        // CommitTransaction, so the rows are meant to land as one unit.
-                        StartupChecks.ActiveStore.BeginTransaction();
+                        // The whole table is written between BeginBatch and
+                        // RunBatch, so the rows are meant to land as one unit.
+                        StartupChecks.ActiveStore.BeginBatch();
                         // The stamp is read again inside the transaction, because another user may
                         // have saved while the confirm dialog was open.
-                        if (Operators.CompareString(StartupChecks.ActiveStore.QueryScalar(node), lastUpdateStamp, false) != 0)
+                        if (Operators.CompareString(StartupChecks.ActiveStore.ScalarText(node), lastUpdateStamp, false) != 0)
                         {
-                            StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                             var changedTitle = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveSectionKey(), StringTable.ErrorTitle(), AppConfig.LastFileName);
                             string changedMessage = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveSectionKey(), StringTable.DataChangedMessage(), AppConfig.LastFileName);
                             MessageBox.Show(changedMessage, changedTitle, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
@@ -432,7 +432,7 @@ namespace Reports2
                         }
 
                         StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExRateTableName(), exRateTable);
-                        StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+                        StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                         DialogResult = DialogResult.OK;
                     }
                 }
@@ -453,8 +453,8 @@ namespace Reports2
                 node.Title = StartupChecks.DataSource;
                 node.Description = StartupChecks.SessionToken;
                 node.Note = StringTable.ExRateTableName();
-                node.Name = StartupChecks.ActiveStore.AllFields();
-                node.Mapping = StartupChecks.ActiveStore.QualifyField(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExRateTableName(), StringTable.CachedString369());
+                node.Name = StartupChecks.ActiveStore.AllColumns();
+                node.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExRateTableName(), StringTable.CachedString369());
                 node.Destination = StringTable.CurrencyOrder();
                 exRateTable = StartupChecks.ActiveStore.QueryTable(node);
                 int j = checked(exRateTable.Rows.Count - 1);

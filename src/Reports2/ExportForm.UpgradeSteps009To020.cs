@@ -27,17 +27,17 @@ namespace Reports2
             
             bw.ReportProgress(1);
             
-            // The return here comes before StartupChecks.ActiveStore.A() is called. That is why
-            // this early exit, unlike the empty-table exit, has no Prepare call.
+            // The return here comes before StartupChecks.ActiveStore.OpenCopy() is called. That is why
+            // this early exit, unlike the empty-table exit, has no Disconnect call.
             if (cancelRequested)
             {
                 currentState = ExportState.Active;
                 return;
             }
 
-            // From here on, every path that returns must call db.Prepare(). Both the empty-table
+            // From here on, every path that returns must call db.Disconnect(). Both the empty-table
             // exit and the normal end do so.
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
@@ -50,16 +50,16 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
-            // With no data sets listed, there is nothing to change. Prepare is still called
+            // With no data sets listed, there is nothing to change. Disconnect is still called
             // because db was obtained above, and UserRole is set as it is on every other finished
             // path.
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -153,7 +153,7 @@ namespace Reports2
             fields[11].RowStep(25);
             fields[11].StartRow(0);
 
-            db.Initialize();
+            db.BeginBatch();
             // rowCount is the last index, so the loop with <= visits every row exactly once. For 3
             // rows, i runs 0, 1, 2.
             int rowCount = dataTable.Rows.Count - 1;
@@ -161,22 +161,22 @@ namespace Reports2
             for (int i = 0; i <= rowCount; i++)
             {
                 // Each data set's kZ value is passed through FormatPath before use. The same
-                // settings array is handed to Process for every row.
+                // settings array is handed to AddColumns for every row.
                 string accountCode = FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString());
-                db.Process(StartupChecks.DataSource, accountCode, StringTable.aeI(), fields);
+                db.AddColumns(StartupChecks.DataSource, accountCode, StringTable.aeI(), fields);
             }
 
-            // These three calls run once after all rows, in this order, with Prepare last on the
+            // These three calls run once after all rows, in this order, with Disconnect last on the
             // normal path as well.
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
         /// <summary>
         /// Both entries are built fresh for each upgrade run. The value of aKJ is later used by
-        /// InsertRecordRows through Generate, so this step must run before that one.
+        /// InsertRecordRows through TableColumn, so this step must run before that one.
         /// </summary>
         public void ExportSummaryRows(BackgroundWorker bw)
         {
@@ -194,7 +194,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
@@ -205,13 +205,13 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -235,18 +235,18 @@ namespace Reports2
             fields[1].RowStep(1);
             fields[1].StartRow(0);
 
-            db.Initialize();
+            db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
 
             for (int i = 0; i <= rowCount; i++)
             {
                 string accountCode = FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString());
-                db.Process(StartupChecks.DataSource, accountCode, StringTable.aKk(), fields);
+                db.AddColumns(StartupChecks.DataSource, accountCode, StringTable.aKk(), fields);
             }
 
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -270,7 +270,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             SectionDef section = new SectionDef();
@@ -281,19 +281,19 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
 
             bw.ReportProgress(2);
-            db.Initialize();
+            db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
 
             for (int i = 0; i <= rowCount; i++)
@@ -308,35 +308,35 @@ namespace Reports2
                 
                 // The code is fetched from db on every pass, before Code is set, so each row's
                 // section gets its own value rather than the initial GetText4 text.
-                tableName = db.Format();
+                tableName = db.TrueValue();
                 
                 section.Code(tableName);
                 // The pieces are joined in this exact order: the generated name, CachedString215,
                 // the value looked up for aKL, then CachedString216. Moving any piece changes the
                 // text passed in.
-                section.SetValueAt(0, db.Generate(StringTable.CachedString846(), StringTable.aKJ()) 
+                section.SetValueAt(0, db.TableColumn(StringTable.CachedString846(), StringTable.aKJ()) 
                     + StringTable.CachedString215() 
-                    + StartupChecks.ActiveStore.f(StringTable.aKL()) 
+                    + StartupChecks.ActiveStore.EscapeValue(StringTable.aKL()) 
                     + StringTable.CachedString216());
                 
-                db.Process(section);
+                db.Update(section);
             }
 
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
         /// <summary>
         /// Unlike the other steps, this one never checks IsUpgradeCandidate and never queries the
-        /// list of data sets. It makes a single Process call against Scope instead of one call per
+        /// list of data sets. It makes a single AddColumns call against Scope instead of one call per
         /// row.
         /// </summary>
         public void ExportStaticTable(BackgroundWorker bw)
         {
             // Cancellation is checked only after progress stage 1 is reported, and before any
-            // connection is taken. That is why this early return does not need to call Prepare.
+            // connection is taken. That is why this early return does not need to call Disconnect.
             bw.ReportProgress(1);
             
             if (cancelRequested)
@@ -345,7 +345,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             ImportSettings[] fields = new ImportSettings[4];
 
@@ -382,13 +382,13 @@ namespace Reports2
             fields[3].RowStep(4);
             fields[3].StartRow(0);
 
-            db.Initialize();
+            db.BeginBatch();
             // This runs once, with Scope in the position where the per-row steps pass a formatted
             // code. No loop and no row count are involved.
-            db.Process(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), fields);
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.AddColumns(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), fields);
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -412,7 +412,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
@@ -422,32 +422,32 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
 
             bw.ReportProgress(2);
-            db.Initialize();
+            db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
 
             for (int i = 0; i <= rowCount; i++)
             {
                 // This Describe overload takes four strings and its result is not used. It is not
                 // the schema query above, which returns the DataTable.
-                db.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString()), 
+                db.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString()), 
                     StringTable.aeI(), StringTable.aKI());
             }
 
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -471,7 +471,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
@@ -481,19 +481,19 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
 
             bw.ReportProgress(2);
-            db.Initialize();
+            db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
 
             for (int i = 0; i <= rowCount; i++)
@@ -502,18 +502,18 @@ namespace Reports2
                 
                 // The last argument, aKH, is the Directory of the tenth entry in
                 // ExportDetailedRows. That step must therefore have run on this data set first.
-                db.Process(StartupChecks.DataSource, accountCode, StringTable.aeI(), 
+                db.ChangeColumn(StartupChecks.DataSource, accountCode, StringTable.aeI(), 
                     StringTable.aKi(), StringTable.aKi(), ImportBase.Level.Level1, 25, 0, StringTable.aKH());
                 
                 // The last argument is aKi, the value written by the call just above as its
                 // directory argument. Swapping these two calls would break that reference.
-                db.Process(StartupChecks.DataSource, accountCode, StringTable.aeI(), 
+                db.ChangeColumn(StartupChecks.DataSource, accountCode, StringTable.aeI(), 
                     StringTable.aKd(), StringTable.aKd(), ImportBase.Level.Level1, 25, 0, StringTable.aKi());
             }
 
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -537,7 +537,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[6];
@@ -547,13 +547,13 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -604,18 +604,18 @@ namespace Reports2
             fields[5].RowStep(4);
             fields[5].StartRow(0);
 
-            db.Initialize();
+            db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
 
             for (int i = 0; i <= rowCount; i++)
             {
                 string accountCode = FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString());
-                db.Process(StartupChecks.DataSource, accountCode, StringTable.aeI(), fields);
+                db.AddColumns(StartupChecks.DataSource, accountCode, StringTable.aeI(), fields);
             }
 
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -639,7 +639,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[9];
@@ -649,13 +649,13 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -728,24 +728,24 @@ namespace Reports2
             fields[8].RowStep(50);
             fields[8].StartRow(0);
 
-            db.Initialize();
+            db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
 
             for (int i = 0; i <= rowCount; i++)
             {
                 string accountCode = FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString());
                 
-                // The Convert calls run after Process, on the Level4 entries (aKq, aKS, aKt),
-                // because those names only exist once Process has handled this row.
-                db.Process(StartupChecks.DataSource, accountCode, StringTable.aeI(), fields);
+                // The Convert calls run after AddColumns, on the Level4 entries (aKq, aKS, aKt),
+                // because those names only exist once AddColumns has handled this row.
+                db.AddColumns(StartupChecks.DataSource, accountCode, StringTable.aeI(), fields);
                 db.Convert(StartupChecks.DataSource, accountCode, StringTable.aeI(), StringTable.aKq());
                 db.Convert(StartupChecks.DataSource, accountCode, StringTable.aeI(), StringTable.aKS());
                 db.Convert(StartupChecks.DataSource, accountCode, StringTable.aeI(), StringTable.aKt());
             }
 
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -765,7 +765,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
@@ -775,30 +775,30 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
 
             bw.ReportProgress(2);
-            db.Initialize();
+            db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
 
             for (int i = 0; i <= rowCount; i++)
             {
-                db.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString()), 
+                db.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString()), 
                     StringTable.aeI(), StringTable.aKV());
             }
 
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -822,7 +822,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
@@ -832,19 +832,19 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
 
             bw.ReportProgress(2);
-            db.Initialize();
+            db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
 
             for (int i = 0; i <= rowCount; i++)
@@ -853,19 +853,19 @@ namespace Reports2
                 
                 // This Prepare overload takes eight arguments. It is a different overload from the
                 // parameterless Prepare that ends every step.
-                db.Prepare(StartupChecks.DataSource, accountCode, StringTable.aeI(), 
+                db.ChangeColumn(StartupChecks.DataSource, accountCode, StringTable.aeI(), 
                     StringTable.aKR(), StringTable.aKv(), ImportBase.Level.Level1, 8, 0);
                 
-                db.Prepare(StartupChecks.DataSource, accountCode, StringTable.aeI(), 
+                db.ChangeColumn(StartupChecks.DataSource, accountCode, StringTable.aeI(), 
                     StringTable.aKs(), StringTable.aKW(), ImportBase.Level.Level1, 8, 0);
                 
-                db.Prepare(StartupChecks.DataSource, accountCode, StringTable.aeI(), 
+                db.ChangeColumn(StartupChecks.DataSource, accountCode, StringTable.aeI(), 
                     StringTable.aKU(), StringTable.aKw(), ImportBase.Level.Level1, 8, 0);
             }
 
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -890,7 +890,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[3];
@@ -900,13 +900,13 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -934,18 +934,18 @@ namespace Reports2
             fields[2].RowStep(12);
             fields[2].StartRow(0);
 
-            db.Initialize();
+            db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
 
             for (int i = 0; i <= rowCount; i++)
             {
                 string accountCode = FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString());
-                db.Process(StartupChecks.DataSource, accountCode, StringTable.aeI(), fields);
+                db.AddColumns(StartupChecks.DataSource, accountCode, StringTable.aeI(), fields);
             }
 
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -970,7 +970,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase db = StartupChecks.ActiveStore.A();
+            ImportBase db = StartupChecks.ActiveStore.OpenCopy();
             db.BufferSize(1500);
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[3];
@@ -980,13 +980,13 @@ namespace Reports2
             schema.Description(StartupChecks.Scope);
             schema.Note(StringTable.ky());
             schema.Label(StringTable.CachedString846());
-            schema.Name(db.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             schema.Destination(StringTable.kz());
-            DataTable dataTable = db.Describe(schema);
+            DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
             {
-                db.Prepare();
+                db.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -1014,24 +1014,24 @@ namespace Reports2
             fields[2].RowStep(1);
             fields[2].StartRow(0);
 
-            db.Initialize();
+            db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
 
             for (int i = 0; i <= rowCount; i++)
             {
                 string accountCode = FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString());
                 
-                // Process must run before the three Convert calls. The entries converted here come
+                // AddColumns must run before the three Convert calls. The entries converted here come
                 // from ExportCodeRows and are not part of this array.
-                db.Process(StartupChecks.DataSource, accountCode, StringTable.aeI(), fields);
+                db.AddColumns(StartupChecks.DataSource, accountCode, StringTable.aeI(), fields);
                 db.Convert(StartupChecks.DataSource, accountCode, StringTable.aeI(), StringTable.aKX());
                 db.Convert(StartupChecks.DataSource, accountCode, StringTable.aeI(), StringTable.aKx());
                 db.Convert(StartupChecks.DataSource, accountCode, StringTable.aeI(), StringTable.aKY());
             }
 
-            db.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            db.Extract(StartupChecks.DataSource);
-            db.Prepare();
+            db.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            db.RunBatch(StartupChecks.DataSource);
+            db.Disconnect();
             AppConfig.UserRole = outputPath;
         }
     }

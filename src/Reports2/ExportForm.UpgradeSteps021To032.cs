@@ -38,7 +38,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     // Every step sets the same buffer size of 1500 before it builds the query.
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
@@ -50,14 +50,14 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
-                    // If the list is empty, only the parameterless Prepare runs before the path is
-                    // recorded. Emit and Extract are skipped, so nothing is emitted for this run.
+                    DataTable dataTable = importer.QueryTable(query);
+                    // If the list is empty, only the parameterless Disconnect runs before the path is
+                    // recorded. WriteValue and RunBatch are skipped, so nothing is emitted for this run.
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
@@ -98,29 +98,29 @@ namespace Reports2
                         array[4].Mode(ImportBase.Level.Level4);
                         array[4].RowStep(1);
                         array[4].StartRow(0);
-                        // Initialize runs once, after the settings are built and before the first
+                        // BeginBatch runs once, after the settings are built and before the first
                         // database is processed. The checked loop below runs from 0 to Count - 1
                         // inclusive. The empty case is handled above, so the upper bound is never
                         // -1.
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
                         {
                             // The database path is read from the kZ column and passed through
                             // FormatPath again for each call. All calls in one pass therefore
                             // target the same database.
-                            importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), array);
+                            importer.AddColumns(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), array);
                             // Conversions run after Process, so they act on columns that Process
                             // has just created or changed.
                             importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akA());
                             importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akB());
                         }
-                        // Emit runs once after every database has been handled, and it receives
-                        // outputPath. Emit, then Extract, then Prepare is the closing order used
+                        // WriteValue runs once after every database has been handled, and it receives
+                        // outputPath. WriteValue, then RunBatch, then Disconnect is the closing order used
                         // by every step.
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         // outputPath is written to AppConfig.UserRole on every exit except cancel.
                         AppConfig.UserRole = this.outputPath;
                     }
@@ -148,7 +148,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     // text is assigned here but is not read again in this method.
@@ -158,18 +158,18 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
                     {
                         ca.ReportProgress(2);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
                         {
@@ -177,17 +177,17 @@ namespace Reports2
                             // as the first three entries in RewriteSixColumnLinks: akc/akD Level1
                             // 12 0, akd/akE Level6 6 3, and ake/akF Level6 14 2. They are passed
                             // as separate arguments, not as an ImportSettings array.
-                            importer.Prepare(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akc(), StringTable.akD(), ImportBase.Level.Level1, 12, 0);
-                            importer.Prepare(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akd(), StringTable.akE(), ImportBase.Level.Level6, 6, 3);
-                            importer.Prepare(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.ake(), StringTable.akF(), ImportBase.Level.Level6, 14, 2);
+                            importer.ChangeColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akc(), StringTable.akD(), ImportBase.Level.Level1, 12, 0);
+                            importer.ChangeColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akd(), StringTable.akE(), ImportBase.Level.Level6, 6, 3);
+                            importer.ChangeColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.ake(), StringTable.akF(), ImportBase.Level.Level6, 14, 2);
                             // Dispatch on akc follows the three Prepare calls, so it runs after
                             // the column named akc has been set up for this database.
                             importer.Dispatch(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akc());
                             importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akD());
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -213,7 +213,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
@@ -225,12 +225,12 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
@@ -276,19 +276,19 @@ namespace Reports2
                         array[5].Mode(ImportBase.Level.Level6);
                         array[5].RowStep(14);
                         array[5].StartRow(2);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
                         {
-                            importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), array);
+                            importer.AddColumns(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), array);
                             // The converted columns akc and akf are the first Directory of each
                             // group of three.
                             importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akc());
                             importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akf());
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -314,7 +314,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
@@ -323,28 +323,28 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
                     {
                         ca.ReportProgress(2);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
                         {
                             // The change uses akH with aJq as its second name argument. This is
                             // the only step here that targets agg.
-                            importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.agg(), StringTable.akH(), StringTable.aJq(), ImportBase.Level.Level4, 1, 0);
+                            importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.agg(), StringTable.akH(), StringTable.aJq(), ImportBase.Level.Level4, 1, 0);
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -370,7 +370,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
@@ -383,12 +383,12 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
@@ -424,15 +424,15 @@ namespace Reports2
                         array[4].Mode(ImportBase.Level.Level4);
                         array[4].RowStep(1);
                         array[4].StartRow(0);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
                         {
-                            importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), array);
+                            importer.AddColumns(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), array);
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -458,7 +458,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     // Four independent entries. No FilePath repeats a Directory from this array.
@@ -468,12 +468,12 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
@@ -506,15 +506,15 @@ namespace Reports2
                         array[3].Mode(ImportBase.Level.Level1);
                         array[3].RowStep(12);
                         array[3].StartRow(0);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
                         {
-                            importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), array);
+                            importer.AddColumns(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), array);
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -539,7 +539,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     query.Reset();
@@ -547,18 +547,18 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
                     {
                         ca.ReportProgress(2);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index1 = 0; index1 <= num; index1 = checked(index1 + 1))
                         {
@@ -603,11 +603,11 @@ namespace Reports2
                             while (index2 <= 4);
                             // All five rows are passed in one Prepare call per database, after the
                             // table is complete.
-                            importer.Prepare(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index1][StringTable.kZ()].ToString()), StringTable.KM(), dataTable1);
+                            importer.InsertRows(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index1][StringTable.kZ()].ToString()), StringTable.KM(), dataTable1);
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -633,7 +633,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     ImportSettings[] array = new ImportSettings[1];
@@ -642,12 +642,12 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
@@ -659,17 +659,17 @@ namespace Reports2
                         array[0].Mode(ImportBase.Level.Level1);
                         array[0].RowStep(12);
                         array[0].StartRow(0);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
                         {
                             // This call passes aEU. akN is later filled by RegenerateRecordText
                             // and converted by CopyFieldMappings on the same table.
-                            importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aEU(), array);
+                            importer.AddColumns(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aEU(), array);
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -694,7 +694,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     ImportSettings[] array = new ImportSettings[1];
@@ -703,12 +703,12 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
@@ -720,15 +720,15 @@ namespace Reports2
                         array[0].Mode(ImportBase.Level.Level1);
                         array[0].RowStep(12);
                         array[0].StartRow(0);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
                         {
-                            importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), array);
+                            importer.AddColumns(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), array);
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -754,7 +754,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
@@ -763,18 +763,18 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
                     {
                         ca.ReportProgress(2);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num1 = checked(dataTable.Rows.Count - 1);
                         for (int index1 = 0; index1 <= num1; index1 = checked(index1 + 1))
                         {
@@ -791,19 +791,19 @@ namespace Reports2
                             // The four selected columns are joined with the GetText37 separator:
                             // ajF, LU, aJR and akN. aJR and akN must be among them because the
                             // loop below reads one and writes the other.
-                            string columns = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.ajF());
-                            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.LU());
-                            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.aJR());
-                            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.akN());
+                            string columns = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ajF());
+                            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.LU());
+                            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.aJR());
+                            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.akN());
                             query.Name(columns);
-                            // The filter is built from three Format arguments (aGI, akO, ako)
-                            // joined with importer.Compose() between the parts. It is recomputed
+                            // The filter is built from three EscapeValue arguments (aGI, akO, ako)
+                            // joined with importer.AndKeyword() between the parts. It is recomputed
                             // for each database, even though nothing in it depends on the
                             // database.
-                            text = importer.Generate(StringTable.CachedString846(), StringTable.afx()) + StringTable.CachedString215() + importer.Format(StringTable.aGI()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.Compose() + StringTable.CachedString217() + importer.Generate(StringTable.CachedString846(), StringTable.sB()) + StringTable.CachedString857() + importer.Format(StringTable.akO()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.Compose() + StringTable.CachedString217() + importer.Generate(StringTable.CachedString846(), StringTable.sB()) + StringTable.CachedString859() + importer.Format(StringTable.ako()) + StringTable.CachedString216();
+                            text = importer.TableColumn(StringTable.CachedString846(), StringTable.afx()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.aGI()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.AndKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.sB()) + StringTable.CachedString857() + importer.EscapeValue(StringTable.akO()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.AndKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.sB()) + StringTable.CachedString859() + importer.EscapeValue(StringTable.ako()) + StringTable.CachedString216();
                             query.Alias(text);
                             query.Destination(StringTable.akP());
-                            DataTable dataTable1 = importer.Describe(query);
+                            DataTable dataTable1 = importer.QueryTable(query);
                             // If no row matches, the count is 0, the upper bound is -1, and the
                             // loop body never runs. Compose still writes the unchanged empty
                             // table.
@@ -834,11 +834,11 @@ namespace Reports2
                             }
                             // The edited rows go back through Compose for the same database and
                             // table (aEU) that they were read from.
-                            importer.Compose(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index1][StringTable.kZ()].ToString()), StringTable.aEU(), dataTable1);
+                            importer.SaveTable(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index1][StringTable.kZ()].ToString()), StringTable.aEU(), dataTable1);
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -864,7 +864,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
@@ -873,18 +873,18 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
                     {
                         ca.ReportProgress(2);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
                         {
@@ -893,9 +893,9 @@ namespace Reports2
                             importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.akN());
                             importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akn());
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -921,7 +921,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase importer = StartupChecks.ActiveStore.Process();
+                    ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
@@ -930,18 +930,18 @@ namespace Reports2
                     query.Description(StartupChecks.Scope);
                     query.Note(StringTable.ky());
                     query.Label(StringTable.CachedString846());
-                    query.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
                     query.Destination(StringTable.kz());
-                    DataTable dataTable = importer.Describe(query);
+                    DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                     else
                     {
                         ca.ReportProgress(2);
-                        importer.Initialize();
+                        importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
                         {
@@ -952,9 +952,9 @@ namespace Reports2
                             importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akq());
                             importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akR());
                         }
-                        importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-                        importer.Extract(StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+                        importer.RunBatch(StartupChecks.DataSource);
+                        importer.Disconnect();
                         AppConfig.UserRole = this.outputPath;
                     }
                 }

@@ -26,7 +26,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             string condition = StringTable.GetText4();
@@ -36,18 +36,18 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.ky());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             node.Destination(StringTable.kz());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
             int num2 = 0;
             for (; num2 <= num; num2 = checked(num2 + 1))
@@ -59,16 +59,16 @@ namespace Reports2
                 section.Footer(StringTable.CachedString846());
                 section.Lines(new string[] { StringTable.aEU() });
                 section.Tokens(new string[] { StringTable.CachedString999() });
-                condition = importer.Generate(StringTable.CachedString846(), StringTable.ajO()) + StringTable.LI();
-                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Compose();
-                condition = condition + StringTable.CachedString217() + importer.Generate(StringTable.CachedString846(), StringTable.akr()) + StringTable.CachedString1000() + importer.Generate(StringTable.CachedString999(), StringTable.sB());
+                condition = importer.TableColumn(StringTable.CachedString846(), StringTable.ajO()) + StringTable.LI();
+                condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                condition = condition + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.akr()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.sB());
                 section.Code(condition);
-                section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.akn()) + StringTable.CachedString1000() + importer.Generate(StringTable.CachedString999(), StringTable.akN()));
-                importer.Process(section);
+                section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.akn()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.akN()));
+                importer.Update(section);
             }
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -86,7 +86,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
@@ -95,12 +95,12 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.ky());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             node.Destination(StringTable.kz());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -112,17 +112,17 @@ namespace Reports2
             columns[0].Mode(ImportBase.Level.Level6);
             columns[0].RowStep(14);
             columns[0].StartRow(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
             int num2 = 0;
             for (; num2 <= num; num2 = checked(num2 + 1))
             {
                 var path = FormatPath(table.Rows[num2][StringTable.kZ()].ToString());
-                importer.Process(StartupChecks.DataSource, path, StringTable.aeI(), columns);
+                importer.AddColumns(StartupChecks.DataSource, path, StringTable.aeI(), columns);
             }
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -140,7 +140,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[4];
@@ -149,12 +149,12 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.ky());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             node.Destination(StringTable.kz());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -188,19 +188,19 @@ namespace Reports2
             columns[3].RowStep(50);
             columns[3].StartRow(0);
 
-            importer.Initialize();
+            importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
             int num2 = 0;
             for (; num2 <= num; num2 = checked(num2 + 1))
             {
-                importer.Process(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), columns);
+                importer.AddColumns(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), columns);
                 importer.Convert(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), StringTable.aks());
                 importer.Convert(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), StringTable.akt());
                 importer.Convert(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), StringTable.aKK());
             }
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -218,7 +218,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
@@ -227,12 +227,12 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.ky());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             node.Destination(StringTable.kz());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -245,17 +245,17 @@ namespace Reports2
             columns[0].RowStep(2);
             columns[0].StartRow(0);
 
-            importer.Initialize();
+            importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
             int num2 = 0;
             for (; num2 <= num; num2 = checked(num2 + 1))
             {
-                importer.Process(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), columns);
+                importer.AddColumns(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), columns);
                 importer.Convert(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), StringTable.aGM());
             }
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -272,7 +272,7 @@ namespace Reports2
                 currentState = ExportForm.ExportState.Active;
                 return;
             }
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
@@ -281,12 +281,12 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.ky());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             node.Destination(StringTable.kz());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -299,17 +299,17 @@ namespace Reports2
             columns[0].RowStep(2);
             columns[0].StartRow(0);
 
-            importer.Initialize();
+            importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
             int num2 = 0;
             for (; num2 <= num; num2 = checked(num2 + 1))
             {
-                importer.Process(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aku(), columns);
+                importer.AddColumns(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aku(), columns);
                 importer.Convert(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aku(), StringTable.aGM());
             }
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -326,7 +326,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             SectionDef section = new SectionDef();
@@ -336,17 +336,17 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.ky());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             node.Destination(StringTable.kz());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
             int num2 = 0;
             for (; num2 <= num; num2 = checked(num2 + 1))
@@ -358,14 +358,14 @@ namespace Reports2
                 section.Footer(StringTable.CachedString846());
                 section.Lines(new string[] { StringTable.aeI() });
                 section.Tokens(new string[] { StringTable.CachedString999() });
-                condition = importer.Generate(StringTable.CachedString846(), StringTable.aeN()) + StringTable.CachedString1000() + importer.Generate(StringTable.CachedString999(), StringTable.aeN());
+                condition = importer.TableColumn(StringTable.CachedString846(), StringTable.aeN()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aeN());
                 section.Code(condition);
-                section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.aGM()) + StringTable.CachedString1000() + importer.Generate(StringTable.CachedString999(), StringTable.aGM()));
-                importer.Process(section);
+                section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.aGM()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aGM()));
+                importer.Update(section);
             }
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -382,7 +382,7 @@ namespace Reports2
                 currentState = ExportForm.ExportState.Active;
                 return;
             }
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             SectionDef section = new SectionDef();
@@ -392,17 +392,17 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.ky());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             node.Destination(StringTable.kz());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
             int num2 = 0;
             for (; num2 <= num; num2 = checked(num2 + 1))
@@ -414,14 +414,14 @@ namespace Reports2
                 section.Footer(StringTable.CachedString846());
                 section.Lines(new string[] { StringTable.aeI() });
                 section.Tokens(new string[] { StringTable.CachedString999() });
-                condition = importer.Generate(StringTable.CachedString846(), StringTable.aeN()) + StringTable.CachedString1000() + importer.Generate(StringTable.CachedString999(), StringTable.aeN());
+                condition = importer.TableColumn(StringTable.CachedString846(), StringTable.aeN()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aeN());
                 section.Code(condition);
-                section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.aGM()) + StringTable.CachedString1000() + importer.Generate(StringTable.CachedString999(), StringTable.aGM()));
-                importer.Process(section);
+                section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.aGM()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aGM()));
+                importer.Update(section);
             }
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -439,7 +439,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
@@ -448,12 +448,12 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.ky());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             node.Destination(StringTable.kz());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -466,17 +466,17 @@ namespace Reports2
             columns[0].RowStep(1);
             columns[0].StartRow(0);
 
-            importer.Initialize();
+            importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
             int num2 = 0;
             for (; num2 <= num; num2 = checked(num2 + 1))
             {
-                importer.Process(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), columns);
+                importer.AddColumns(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), columns);
                 importer.Convert(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.aKk(), StringTable.aKK());
             }
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -489,7 +489,7 @@ namespace Reports2
                 return;
             }
 
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             ImportSettings[] columns = new ImportSettings[4];
             worker.ReportProgress(2);
@@ -521,11 +521,11 @@ namespace Reports2
             columns[3].RowStep(50);
             columns[3].StartRow(0);
 
-            importer.Initialize();
-            importer.Process(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), columns);
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.BeginBatch();
+            importer.AddColumns(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), columns);
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -543,24 +543,24 @@ namespace Reports2
                 return;
             }
 
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SectionDef section = new SectionDef();
             string condition = StringTable.GetText4();
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             section.Reset();
             section.Key(StartupChecks.DataSource);
             section.Group(StartupChecks.Scope);
             section.Header(StringTable.kv());
             section.Footer(StringTable.CachedString846());
-            condition = importer.Generate(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + importer.Format(StringTable.aky()) + StringTable.CachedString216();
+            condition = importer.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.aky()) + StringTable.CachedString216();
             section.Code(condition);
-            section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + importer.Format(StringTable.akZ()) + StringTable.CachedString216());
-            importer.Process(section);
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.akZ()) + StringTable.CachedString216());
+            importer.Update(section);
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -577,16 +577,16 @@ namespace Reports2
                 currentState = ExportForm.ExportState.Active;
                 return;
             }
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             string str = StringTable.GetText4();
             worker.ReportProgress(2);
-            importer.Initialize();
-            str = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kv(), StringTable.akz()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(StringTable.aLA()) + StringTable.CachedString216();
-            StartupChecks.ActiveStore.Extract(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kv(), str);
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.BeginBatch();
+            str = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kv(), StringTable.akz()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.aLA()) + StringTable.CachedString216();
+            StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kv(), str);
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -603,17 +603,17 @@ namespace Reports2
                 currentState = ExportForm.ExportState.Active;
                 return;
             }
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             string str = StringTable.GetText4();
             worker.ReportProgress(2);
-            importer.Initialize();
-            str = StartupChecks.ActiveStore.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kv(), StringTable.akY()) + StringTable.CachedString217() +
-                StartupChecks.ActiveStore.Dispatch() + StringTable.se() + StartupChecks.ActiveStore.Prepare(StringTable.aLa(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.Generate()) + StringTable.CachedString216();
-            StartupChecks.ActiveStore.Extract(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kv(), str);
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.BeginBatch();
+            str = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kv(), StringTable.akY()) + StringTable.CachedString217() +
+                StartupChecks.ActiveStore.LikeKeyword() + StringTable.se() + StartupChecks.ActiveStore.EscapeValue(StringTable.aLa(), true).Replace(StringTable.CachedString280(), StartupChecks.ActiveStore.Wildcard()) + StringTable.CachedString216();
+            StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kv(), str);
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -630,7 +630,7 @@ namespace Reports2
                 currentState = ExportForm.ExportState.Active;
                 return;
             }
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             string condition = StringTable.GetText4();
@@ -640,17 +640,17 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.kv());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Build());
-            condition = StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(StringTable.aLB()) + StringTable.CachedString216();
-            condition = condition + StringTable.CachedString217() + importer.Fetch();
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(StringTable.aLb()) + StringTable.CachedString216();
-            condition = condition + StringTable.CachedString217() + importer.Fetch();
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(StringTable.aLC()) + StringTable.CachedString216();
-            condition = condition + StringTable.CachedString217() + importer.Fetch();
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Generate(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(StringTable.aLc()) + StringTable.CachedString216();
+            node.Name(importer.AllColumns());
+            condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.aLB()) + StringTable.CachedString216();
+            condition = condition + StringTable.CachedString217() + importer.OrKeyword();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.aLb()) + StringTable.CachedString216();
+            condition = condition + StringTable.CachedString217() + importer.OrKeyword();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.aLC()) + StringTable.CachedString216();
+            condition = condition + StringTable.CachedString217() + importer.OrKeyword();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.aLc()) + StringTable.CachedString216();
             node.Alias(condition);
             node.Destination(StringTable.aLD());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             DateTime dateTime = importer.ReadTimestamp();
             string text = Utilities.CreateToken();
             int num = checked(table.Rows.Count - 1);
@@ -663,11 +663,11 @@ namespace Reports2
                 table.Rows[num2][StringTable.Kl()] = StringTable.LL();
                 table.Rows[num2][StringTable.KK()] = text;
             }
-            importer.Initialize();
-            StartupChecks.ActiveStore.Prepare(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kv(), table);
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.BeginBatch();
+            StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kv(), table);
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -679,7 +679,7 @@ namespace Reports2
                 currentState = ExportForm.ExportState.Active;
                 return;
             }
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             node.Reset();
@@ -687,24 +687,24 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.ky());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             node.Destination(StringTable.kz());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
             int num2 = 0;
             for (; num2 <= num; num2 = checked(num2 + 1))
-                importer.Process(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.afx(), StringTable.afx(), ImportBase.Level.Level1, 2, 0, StringTable.vg());
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+                importer.ChangeColumn(StartupChecks.DataSource, FormatPath(table.Rows[num2][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.afx(), StringTable.afx(), ImportBase.Level.Level1, 2, 0, StringTable.vg());
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -716,7 +716,7 @@ namespace Reports2
                 currentState = ExportForm.ExportState.Active;
                 return;
             }
-            ImportBase importer = StartupChecks.ActiveStore.Process();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[2];
@@ -725,12 +725,12 @@ namespace Reports2
             node.Description(StartupChecks.Scope);
             node.Note(StringTable.ky());
             node.Label(StringTable.CachedString846());
-            node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
             node.Destination(StringTable.kz());
-            DataTable table = importer.Describe(node);
+            DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 AppConfig.UserRole = outputPath;
                 return;
             }
@@ -747,18 +747,18 @@ namespace Reports2
             columns[1].Mode(ImportBase.Level.Level1);
             columns[1].RowStep(12);
             columns[1].StartRow(0);
-            importer.Initialize();
+            importer.BeginBatch();
             int index = checked(table.Rows.Count - 1);
             int i = 0;
             for (; i <= index; i += 1)
             {
-                importer.Process(StartupChecks.DataSource, FormatPath(table.Rows[i][StringTable.kZ()].ToString()), StringTable.LW(), columns);
+                importer.AddColumns(StartupChecks.DataSource, FormatPath(table.Rows[i][StringTable.kZ()].ToString()), StringTable.LW(), columns);
                 importer.Convert(StartupChecks.DataSource, FormatPath(table.Rows[i][StringTable.kZ()].ToString()), StringTable.LW(), StringTable.aLe());
                 importer.Convert(StartupChecks.DataSource, FormatPath(table.Rows[i][StringTable.kZ()].ToString()), StringTable.LW(), StringTable.aLf());
             }
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
 
             AppConfig.UserRole = outputPath;
         }

@@ -19,7 +19,7 @@ namespace Reports2
                 }
                 else
                 {
-                    global::App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+                    global::App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
                     importer.BufferSize(1500);
                     var schema = new global::App.Controls.SchemaNode();
 
@@ -27,20 +27,20 @@ namespace Reports2
                     schema.Title(global::Branches.StartupChecks.DataSource);
                     schema.Description(global::Branches.StartupChecks.Scope);
                     schema.Note(global::Localization.StringTable.SourceTableName());
-                    schema.Name(importer.Build());
+                    schema.Name(importer.AllColumns());
                     schema.Destination(global::Localization.StringTable.SourceFilter());
 
                     System.Data.DataTable dataTable;
-                    dataTable = importer.Describe(schema);
+                    dataTable = importer.QueryTable(schema);
                     if (dataTable.Rows.Count == 0)
                     {
-                        importer.Prepare();
+                        importer.Disconnect();
                         global::App.AppConfig.UserRole = this.outputPath;
                     }
                     else
                     {
                         worker.ReportProgress(2);
-                        importer.Initialize();
+                        importer.BeginBatch();
 
                         string[] detailColumns = new string[]
                         {
@@ -230,20 +230,20 @@ namespace Reports2
 
                             foreach (string column in detailColumns)
                             {
-                                importer.Describe(global::Branches.StartupChecks.DataSource, FormatPath(row[global::Localization.StringTable.IdColumn()].ToString()), global::Localization.StringTable.DetailTableName(), column);
+                                importer.CreateIndex(global::Branches.StartupChecks.DataSource, FormatPath(row[global::Localization.StringTable.IdColumn()].ToString()), global::Localization.StringTable.DetailTableName(), column);
                             }
 
                             foreach (string column in secondaryColumns)
                             {
-                                importer.Describe(global::Branches.StartupChecks.DataSource, FormatPath(row[global::Localization.StringTable.IdColumn()].ToString()), global::Localization.StringTable.SecondaryTableName(), column);
+                                importer.CreateIndex(global::Branches.StartupChecks.DataSource, FormatPath(row[global::Localization.StringTable.IdColumn()].ToString()), global::Localization.StringTable.SecondaryTableName(), column);
                             }
 
-                            importer.Describe(global::Branches.StartupChecks.DataSource, FormatPath(row[global::Localization.StringTable.IdColumn()].ToString()), global::Localization.StringTable.TertiaryTableName(), global::Localization.StringTable.Column157());
+                            importer.CreateIndex(global::Branches.StartupChecks.DataSource, FormatPath(row[global::Localization.StringTable.IdColumn()].ToString()), global::Localization.StringTable.TertiaryTableName(), global::Localization.StringTable.Column157());
                         }
-                        importer.Compose(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.SourceTableName(), dataTable);
-                        importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.ExportTableName(), this.outputPath);
-                        importer.Extract(global::Branches.StartupChecks.DataSource);
-                        importer.Prepare();
+                        importer.SaveTable(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.SourceTableName(), dataTable);
+                        importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.ExportTableName(), this.outputPath);
+                        importer.RunBatch(global::Branches.StartupChecks.DataSource);
+                        importer.Disconnect();
                         global::App.AppConfig.UserRole = this.outputPath;
                     }
                 }
@@ -259,13 +259,13 @@ namespace Reports2
             }
             else
             {
-                global::App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+                global::App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
                 importer.BufferSize(1500);
                 worker.ReportProgress(2);
-                importer.Initialize();
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.ExportTableName(), this.outputPath);
-                importer.Extract(global::Branches.StartupChecks.DataSource);
-                importer.Prepare();
+                importer.BeginBatch();
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.ExportTableName(), this.outputPath);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
+                importer.Disconnect();
                 global::App.AppConfig.UserRole = this.outputPath;
             }
         }

@@ -22,8 +22,8 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             // Each step takes its own importer from ActiveStore. Every exit after this line calls
-            // Prepare() on it.
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            // Disconnect() on it.
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             // Every step uses the same buffer size of 1500. Change it in all of them together.
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
@@ -38,13 +38,13 @@ namespace Reports2
             query.Note(StringTable.ky());
             // Builds the column list for the list of sources. Each returned row's kZ column is
             // later passed through FormatPath to name one company's store.
-            query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
+            sources = StartupChecks.ActiveStore.QueryTable(query);
             tables = new DataTable[sources.Rows.Count];
-            // With no source rows, the importer is released and the step ends before Initialize,
-            // so no Emit runs and no data version is written.
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            // With no source rows, the importer is released and the step ends before BeginBatch,
+            // so no WriteValue runs and no data version is written.
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
             {
@@ -63,13 +63,13 @@ namespace Reports2
                     withBlock.Title(StartupChecks.DataSource);
                     withBlock.Description(FormatPath(sources.Rows[i][StringTable.kZ()].ToString()));
                     withBlock.Note(StringTable.KM());
-                    withBlock.Name(importer.Build());
+                    withBlock.Name(importer.AllColumns());
                     // The filter is the fetched column, the formatted amg value, and the
                     // CachedString215/216 text around it. This limits the rows read to those
                     // matching that value.
-                    withBlock.Alias(importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.KM(), StringTable.Km()) + StringTable.CachedString215() + importer.Format(StringTable.amg()) + StringTable.CachedString216());
+                    withBlock.Alias(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.KM(), StringTable.Km()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.amg()) + StringTable.CachedString216());
                     withBlock.Destination(StringTable.amH());
-                    tables[i] = StartupChecks.ActiveStore.D(query);
+                    tables[i] = StartupChecks.ActiveStore.QueryTable(query);
 
                     table = tables[i];
                     lastRow = table.Rows.Count - 1;
@@ -95,17 +95,17 @@ namespace Reports2
                 }
             }
 
-            // All reads finish before Initialize. Writes (Compose, Process, Extract) come only
+            // All reads finish before BeginBatch. Writes (SaveTable, Process, RunBatch) come only
             // after it.
-            importer.Initialize();
+            importer.BeginBatch();
 
-            { int last = sources.Rows.Count - 1; for (int i = 0; i <= last; i++) importer.Compose(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.KM(), tables[i]); }
+            { int last = sources.Rows.Count - 1; for (int i = 0; i <= last; i++) importer.SaveTable(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.KM(), tables[i]); }
 
-            // Emit writes the ON entry with outputPath for the scope. Extract and Prepare follow
+            // WriteValue writes the ON entry with outputPath for the scope. RunBatch and Disconnect follow
             // in this order on every completing step.
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             // UserRole is set to outputPath on every non-cancel exit, so the caller sees the same
             // value whether or not rows were found.
             AppConfig.UserRole = outputPath;
@@ -116,7 +116,7 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
             DataTable sources;
@@ -125,28 +125,28 @@ namespace Reports2
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.Scope);
             query.Note(StringTable.ky());
-            query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            sources = StartupChecks.ActiveStore.QueryTable(query);
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
-            importer.Initialize();
+            importer.BeginBatch();
 
             {
                 int last = sources.Rows.Count - 1;
                 for (int i = 0; i <= last; i++)
                 {
-                    // Process runs first and Convert second, for the same source and the same pair
-                    // of names. The Process call passes Level1 and 12, 0.
-                    importer.Process(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LW(), StringTable.Lr(), StringTable.Lw(), ImportBase.Level.Level1, 12, 0);
+                    // AddColumn runs first and Convert second, for the same source and the same pair
+                    // of names. The AddColumn call passes Level1 and 12, 0.
+                    importer.AddColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LW(), StringTable.Lr(), StringTable.Lw(), ImportBase.Level.Level1, 12, 0);
                     importer.Convert(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LW(), StringTable.Lr());
                 }
             }
 
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
         public void ExportRowsWithLimit(BackgroundWorker worker)
@@ -154,7 +154,7 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
             DataTable sources;
@@ -163,27 +163,27 @@ namespace Reports2
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.Scope);
             query.Note(StringTable.ky());
-            query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            sources = StartupChecks.ActiveStore.QueryTable(query);
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
-            importer.Initialize();
+            importer.BeginBatch();
             {
                 int last = sources.Rows.Count - 1;
                 for (int i = 0; i <= last; i++)
                 {
                     // Same pattern as ExportRowsDefault; only the table and column names passed
                     // differ.
-                    importer.Process(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.Lr(), StringTable.amJ(), ImportBase.Level.Level1, 12, 0);
+                    importer.AddColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.Lr(), StringTable.amJ(), ImportBase.Level.Level1, 12, 0);
                     importer.Convert(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.Lr());
                 }
             }
 
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -192,7 +192,7 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
             DataTable sources;
@@ -201,26 +201,26 @@ namespace Reports2
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.Scope);
             query.Note(StringTable.ky());
-            query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            sources = StartupChecks.ActiveStore.QueryTable(query);
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
-            importer.Initialize();
+            importer.BeginBatch();
             {
                 int last = sources.Rows.Count - 1;
                 for (int i = 0; i <= last; i++)
                 {
                     // Same pattern again, with the tr and sB names.
-                    importer.Process(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.tr(), StringTable.Lr(), StringTable.sB(), ImportBase.Level.Level1, 12, 0);
+                    importer.AddColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.tr(), StringTable.Lr(), StringTable.sB(), ImportBase.Level.Level1, 12, 0);
                     importer.Convert(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.tr(), StringTable.Lr());
                 }
             }
 
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -230,7 +230,7 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
             // The one SectionDef is reset at the top of every pass, so its Lines and Code describe
@@ -242,13 +242,13 @@ namespace Reports2
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.Scope);
             query.Note(StringTable.ky());
-            query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            sources = StartupChecks.ActiveStore.QueryTable(query);
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
-            importer.Initialize();
+            importer.BeginBatch();
 
             {
                 int last = sources.Rows.Count - 1;
@@ -264,26 +264,26 @@ namespace Reports2
                     section.Lines(new[] {StringTable.LS()});
                     // The value joins the lT field and the LS field of this source with
                     // CachedString1000 between them.
-                    section.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString227()) + StringTable.CachedString1000() + importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString227()));
+                    section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString227()) + StringTable.CachedString1000() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString227()));
 
                     String code;
                     // code is three parts joined by CachedString217: a lT/LS pair on
-                    // CachedString847, importer.Compose(), and a lT/LS pair on CachedString848.
+                    // CachedString847, importer.AndKeyword(), and a lT/LS pair on CachedString848.
                     // Keep the parts in this order.
-                    code = importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString847()) + StringTable.CachedString1000() + importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString847());
-                    code += StringTable.CachedString217() + importer.Compose();
-                    code += StringTable.CachedString217() + importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString848()) + StringTable.CachedString1000() + importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString848());
+                    code = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString847()) + StringTable.CachedString1000() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString847());
+                    code += StringTable.CachedString217() + importer.AndKeyword();
+                    code += StringTable.CachedString217() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString848()) + StringTable.CachedString1000() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString848());
 
                     section.Code(code);
-                    // One Process call per source, after Code has been set. Setting Code after
+                    // One Update call per source, after Code has been set. Setting Code after
                     // this call would have no effect on that source.
-                    importer.Process(section);
+                    importer.Update(section);
                 }
             }
 
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
         public void ExportWithFlag(BackgroundWorker worker)
@@ -291,7 +291,7 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
             DataTable sources;
@@ -300,19 +300,19 @@ namespace Reports2
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.Scope);
             query.Note(StringTable.ky());
-            query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            sources = StartupChecks.ActiveStore.QueryTable(query);
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
-            importer.Initialize();
+            importer.BeginBatch();
 
-            { int last = sources.Rows.Count - 1; for (int i = 0; i <= last; i++) importer.Process(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.yP(), DataTableLoader.BuildSchema(StringTable.yP()), false); }
+            { int last = sources.Rows.Count - 1; for (int i = 0; i <= last; i++) importer.CreateTable(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.yP(), DataTableLoader.BuildSchema(StringTable.yP()), false); }
 
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
         public void ExportDatedTables(BackgroundWorker worker)
@@ -321,7 +321,7 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
             DataTable[] results = new DataTable[1 + 1];
@@ -339,15 +339,15 @@ namespace Reports2
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.Scope);
             query.Note(StringTable.ky());
-            query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             // For this step the source query also carries an alias: the fetched kZ column with amj
             // appended.
-            query.Alias(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()) + StringTable.amj());
+            query.Alias(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()) + StringTable.amj());
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
+            sources = StartupChecks.ActiveStore.QueryTable(query);
             results = new DataTable[sources.Rows.Count];
             tables = new DataTable[sources.Rows.Count];
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
             {
@@ -363,30 +363,30 @@ namespace Reports2
                     query.Note(StringTable.lT());
                     query.Label(StringTable.CachedString846());
 
-                    var columns = importer.Generate(StringTable.CachedString846(), StringTable.CachedString856());
+                    var columns = importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
                     // The select list is three generated CachedString846 columns joined by
                     // GetText37: CachedString856, CachedString227 and CachedString854, in that
                     // order.
-                    columns = columns + StringTable.GetText37() + importer.Generate(StringTable.CachedString846(), StringTable.CachedString227());
-                    columns = columns + StringTable.GetText37() + importer.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+                    columns = columns + StringTable.GetText37() + importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString227());
+                    columns = columns + StringTable.GetText37() + importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
                     query.Name(columns);
 
                     // The filter has three parts joined by CachedString217: the CachedString849
-                    // column against the formatted amK value, importer.Compose(), and the
+                    // column against the formatted amK value, importer.AndKeyword(), and the
                     // CachedString854 column followed by amk.
-                    var filter = importer.Generate(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString215() + importer.Format(StringTable.amK()) + StringTable.CachedString216();
-                    filter = filter + StringTable.CachedString217() + importer.Compose();
-                    filter = filter + StringTable.CachedString217() + importer.Generate(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.amk();
+                    var filter = importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.amK()) + StringTable.CachedString216();
+                    filter = filter + StringTable.CachedString217() + importer.AndKeyword();
+                    filter = filter + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.amk();
                     query.Alias(filter);
 
-                    var grouping = importer.Generate(StringTable.CachedString846(), StringTable.CachedString856());
-                    grouping = columns + StringTable.GetText37() + importer.Generate(StringTable.CachedString846(), StringTable.CachedString227());
+                    var grouping = importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
+                    grouping = columns + StringTable.GetText37() + importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString227());
                     query.Mapping(grouping);
 
                     query.Destination(StringTable.CachedString865());
                     // One result row becomes one new row in tables[i]. With no results, tables[i]
                     // stays empty and Compose later writes an empty table.
-                    results[i] = StartupChecks.ActiveStore.D(query);
+                    results[i] = StartupChecks.ActiveStore.QueryTable(query);
 
                     int lastRow = results[i].Rows.Count - 1;
                     for (int j = 0; j <= lastRow; j++)
@@ -409,13 +409,13 @@ namespace Reports2
                     }
                 }
             }
-            importer.Initialize();
+            importer.BeginBatch();
 
-            { int last = sources.Rows.Count - 1; for (int i = 0; i <= last; i++) { importer.Extract(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.yP()); importer.Compose(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.yP(), tables[i]); } }
+            { int last = sources.Rows.Count - 1; for (int i = 0; i <= last; i++) { importer.ClearTable(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.yP()); importer.SaveTable(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.yP(), tables[i]); } }
 
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
         public void ExportTenRowSets(BackgroundWorker worker)
@@ -423,7 +423,7 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
             // Both arrays hold ten entries, matching the do-while below, where k runs from 0 to 9.
@@ -440,13 +440,13 @@ namespace Reports2
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.Scope);
             query.Note(StringTable.ky());
-            query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            sources = StartupChecks.ActiveStore.QueryTable(query);
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
-            importer.Initialize();
+            importer.BeginBatch();
 
             captions = new String[] { StringTable.KO(), StringTable.KT(), StringTable.Kt(), StringTable.KU(), StringTable.Ku(), StringTable.KV(), StringTable.Kv(), StringTable.KW(), StringTable.Kw(), StringTable.KX() };
             // The values set depends on the session check. When that fails, it depends on an
@@ -495,13 +495,13 @@ namespace Reports2
 
                     // The ten rows are handed to Prepare per source. The no-argument Prepare at
                     // the end releases the importer.
-                    importer.Prepare(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.KM(), table);
+                    importer.InsertRows(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.KM(), table);
                 }
             }
 
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -511,7 +511,7 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
             DataTable sources;
@@ -520,13 +520,13 @@ namespace Reports2
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.Scope);
             query.Note(StringTable.ky());
-            query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            sources = StartupChecks.ActiveStore.QueryTable(query);
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
-            importer.Initialize();
+            importer.BeginBatch();
 
             {
                 int last = sources.Rows.Count - 1;
@@ -536,27 +536,27 @@ namespace Reports2
 
                     // This builds the same three-part code shape as ExportCombinedStrings, pairing
                     // lT with Vj.
-                    code = importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString847()) + StringTable.CachedString1000() + importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.Vj(), StringTable.CachedString847());
-                    code = code + StringTable.CachedString217() + importer.Compose();
-                    code = code + StringTable.CachedString217() + importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString848()) + StringTable.CachedString1000() + importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.Vj(), StringTable.CachedString848());
+                    code = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString847()) + StringTable.CachedString1000() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.Vj(), StringTable.CachedString847());
+                    code = code + StringTable.CachedString217() + importer.AndKeyword();
+                    code = code + StringTable.CachedString217() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString848()) + StringTable.CachedString1000() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.Vj(), StringTable.CachedString848());
                     // Registers Vj against lT using that code.
-                    importer.Process(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), new[] {StringTable.Vj()}, code);
+                    importer.DeleteRows(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), new[] {StringTable.Vj()}, code);
 
-                    code = importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString1000() + importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.Vj(), StringTable.CachedString847());
-                    code = code + StringTable.CachedString217() + importer.Compose();
-                    code = code + StringTable.CachedString217() + importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString1000() + importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.Vj(), StringTable.CachedString848());
+                    code = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString1000() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.Vj(), StringTable.CachedString847());
+                    code = code + StringTable.CachedString217() + importer.AndKeyword();
+                    code = code + StringTable.CachedString217() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString1000() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.Vj(), StringTable.CachedString848());
                     // The same registration against LS, with code rebuilt from LS fields.
-                    importer.Process(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), new[] {StringTable.Vj()}, code);
+                    importer.DeleteRows(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), new[] {StringTable.Vj()}, code);
 
                     // This runs only after both registrations that name Vj; the last argument is
                     // false.
-                    importer.Process(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.Vj(), false);
+                    importer.DropTable(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.Vj(), false);
                 }
             }
 
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
         public void ExportResetColumn(System.ComponentModel.BackgroundWorker worker)
@@ -565,7 +565,7 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
             DataTable[] tables = new DataTable[1 + 1];
@@ -575,10 +575,10 @@ namespace Reports2
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.Scope);
             query.Note(StringTable.ky());
-            query.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            sources = StartupChecks.ActiveStore.QueryTable(query);
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
             {
@@ -596,12 +596,12 @@ namespace Reports2
                     withBlock.Title(StartupChecks.DataSource);
                     withBlock.Description(FormatPath(sources.Rows[i][StringTable.kZ()].ToString()));
                     withBlock.Note(StringTable.lT());
-                    withBlock.Name(importer.Build());
+                    withBlock.Name(importer.AllColumns());
                     // Only rows whose CachedString849 matches the formatted amK value are loaded.
                     // Those rows are the only ones reset.
-                    withBlock.Alias(importer.Fetch(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString849()) + StringTable.CachedString215() + importer.Format(StringTable.amK()) + StringTable.CachedString216());
+                    withBlock.Alias(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString849()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.amK()) + StringTable.CachedString216());
                     withBlock.Destination(StringTable.CachedString865());
-                    tables[i] = StartupChecks.ActiveStore.D(query);
+                    tables[i] = StartupChecks.ActiveStore.QueryTable(query);
 
                     table = tables[i];
                     lastRow = table.Rows.Count - 1;
@@ -610,13 +610,13 @@ namespace Reports2
                 }
             }
 
-            importer.Initialize();
+            importer.BeginBatch();
 
-            { int last = sources.Rows.Count - 1; for (int i = 0; i <= last; i++) importer.Compose(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), tables[i]); }
+            { int last = sources.Rows.Count - 1; for (int i = 0; i <= last; i++) importer.SaveTable(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), tables[i]); }
 
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
 
@@ -625,22 +625,22 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             // This step has no source query; it acts once on Scope, not per company. Progress
             // jumps straight to 2.
             worker.ReportProgress(2);
 
-            importer.Initialize();
+            importer.BeginBatch();
 
             // Level5 with 0, 0, applied to Lo with amp and amQ.
-            importer.Process(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Lo(), StringTable.amp(), StringTable.amQ(), ImportBase.Level.Level5, 0, 0);
-            // A second Emit writes the oX entry with GetText4 before the usual ON entry. The two
+            importer.AddColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Lo(), StringTable.amp(), StringTable.amQ(), ImportBase.Level.Level5, 0, 0);
+            // A second WriteValue writes the oX entry with GetText4 before the usual ON entry. The two
             // are kept in this order.
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.oX(), StringTable.GetText4());
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.oX(), StringTable.GetText4());
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
         public void ExportHeaderOnly(System.ComponentModel.BackgroundWorker worker)
@@ -648,17 +648,17 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             worker.ReportProgress(2);
 
-            importer.Initialize();
+            importer.BeginBatch();
 
             // Like ExportSummaryOnly, but applied to ky with amq, and with no oX entry emitted.
-            importer.Process(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.amp(), StringTable.amq(), ImportBase.Level.Level5, 0, 0);
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.AddColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.amp(), StringTable.amq(), ImportBase.Level.Level5, 0, 0);
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
         public void UpdateComputedColumn(System.ComponentModel.BackgroundWorker worker)
@@ -666,7 +666,7 @@ namespace Reports2
             worker.ReportProgress(1);
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
-            ImportBase importer = StartupChecks.ActiveStore.A();
+            ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             SchemaNode query = new SchemaNode();
             DataTable sources;
@@ -675,16 +675,16 @@ namespace Reports2
             query.Title(StartupChecks.DataSource);
             query.Description(StartupChecks.Scope);
             query.Note(StringTable.ky());
-            // This selects with importer.Build() instead of a fetched column list. The rows must
+            // This selects with importer.AllColumns() instead of a fetched column list. The rows must
             // still contain kZ, NF, Nf, NG, Ng, CachedString369 and NI, because the loop reads and
             // writes them.
-            query.Name(importer.Build());
+            query.Name(importer.AllColumns());
             query.Destination(StringTable.kz());
-            sources = StartupChecks.ActiveStore.D(query);
-            if (sources.Rows.Count == 0) { importer.Prepare(); AppConfig.UserRole = outputPath; return ; }
+            sources = StartupChecks.ActiveStore.QueryTable(query);
+            if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
 
-            importer.Initialize();
+            importer.BeginBatch();
 
             {
                 int last = sources.Rows.Count - 1;
@@ -707,10 +707,10 @@ namespace Reports2
 
             // Unlike the other steps, the whole sources table is composed once against Scope, not
             // per company.
-            importer.Compose(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), sources);
-            importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
-            importer.Extract(StartupChecks.DataSource);
-            importer.Prepare();
+            importer.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), sources);
+            importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
+            importer.RunBatch(StartupChecks.DataSource);
+            importer.Disconnect();
             AppConfig.UserRole = outputPath;
         }
     }

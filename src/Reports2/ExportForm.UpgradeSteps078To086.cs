@@ -37,31 +37,31 @@ namespace Reports2
 				currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
-			// One importer, with a buffer size of 1500, serves every branch, and its final Emit,
-			// Extract and Prepare steps run only once, after the loop.
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
+			// One importer, with a buffer size of 1500, serves every branch, and its final WriteValue,
+			// RunBatch and Disconnect steps run only once, after the loop.
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.MasterTable());
-			node.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
+			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
 			node.Destination(StringTable.MasterFilter());
 			// Each row of the master table names one branch. Its path is read from
 			// BranchPathColumn and passed through FormatPath each time it is used.
-			DataTable branches = StartupChecks.ActiveStore.Query(node);
+			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
-			// With no branches, the method calls Prepare but skips Initialize and Emit, then sets
+			// With no branches, the method calls Disconnect but skips BeginBatch and WriteValue, then sets
 			// UserRole as on a normal finish.
 			if (isEmpty)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 				return;
 			}
 			worker.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 
 			// In the checked context, any overflow in the index arithmetic throws instead of
 			// wrapping.
@@ -77,10 +77,10 @@ namespace Reports2
 					node.Title(StartupChecks.DataSource);
 					node.Description(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
 					node.Note(StringTable.ContractTable());
-					node.Name(importer.Build());
-					node.Alias(importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractTypeColumn()) + StringTable.CachedString215() + importer.Format(StringTable.ContractTypeValue()) + StringTable.CachedString216());
+					node.Name(importer.AllColumns());
+					node.Alias(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractTypeColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.ContractTypeValue()) + StringTable.CachedString216());
 					node.Destination(StringTable.ContractFilter());
-					DataTable records = StartupChecks.ActiveStore.Query(node);
+					DataTable records = StartupChecks.ActiveStore.QueryTable(node);
 					int lastRecord = records.Rows.Count - 1;
 					for (int recordIndex = 0; recordIndex <= lastRecord; recordIndex++)
 					{
@@ -100,14 +100,14 @@ namespace Reports2
 					}
 					// The whole modified table for the branch is handed back, so every row that
 					// matched the filter is rewritten.
-					importer.Collect(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), records);
+					importer.UpdateRows(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), records);
 					branchIndex++;
 				}
-				// Emit, Extract and Prepare run in this order, once all branches are done.
+				// WriteValue, RunBatch and Disconnect run in this order, once all branches are done.
 				// UserRole is set last.
-				importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
-				importer.Extract(StartupChecks.DataSource);
-				importer.Prepare();
+				importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
+				importer.RunBatch(StartupChecks.DataSource);
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 			}
 		}
@@ -130,7 +130,7 @@ namespace Reports2
 				currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			// Four separate section objects are created once and reset for every branch. Reset
@@ -143,18 +143,18 @@ namespace Reports2
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.MasterTable());
-			node.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
+			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
 			node.Destination(StringTable.MasterFilter());
-			DataTable branches = StartupChecks.ActiveStore.Query(node);
+			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 				return;
 			}
 			worker.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 
 			checked
 			{
@@ -166,42 +166,42 @@ namespace Reports2
 					firstSection.Key(StartupChecks.DataSource);
 					firstSection.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
 					firstSection.Header(StringTable.SettingsTable());
-					firstSection.Code(importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.Format(StringTable.CachedString272()) + StringTable.CachedString216());
-					firstSection.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.Format(StringTable.SettingsDefaultValue()) + StringTable.CachedString216());
+					firstSection.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString272()) + StringTable.CachedString216());
+					firstSection.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SettingsDefaultValue()) + StringTable.CachedString216());
 					// Each section is processed as soon as it is filled, so the four updates run
 					// in a fixed order within each branch.
-					importer.Process(firstSection);
+					importer.Update(firstSection);
 					secondSection.Reset();
 					secondSection.Key(StartupChecks.DataSource);
 					secondSection.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
 					secondSection.Header(StringTable.SettingsTable());
-					secondSection.Code(importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.Format(StringTable.LoadString496()) + StringTable.CachedString216());
-					secondSection.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.Format(StringTable.CachedString309()) + StringTable.CachedString216());
-					importer.Process(secondSection);
+					secondSection.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LoadString496()) + StringTable.CachedString216());
+					secondSection.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString309()) + StringTable.CachedString216());
+					importer.Update(secondSection);
 					thirdSection.Reset();
 					thirdSection.Key(StartupChecks.DataSource);
 					thirdSection.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
 					thirdSection.Header(StringTable.SettingsTable());
-					thirdSection.Code(importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.Format(StringTable.LoadString498()) + StringTable.CachedString216());
-					thirdSection.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.Format(StringTable.SettingsAlternateValue()) + StringTable.CachedString216());
-					importer.Process(thirdSection);
+					thirdSection.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LoadString498()) + StringTable.CachedString216());
+					thirdSection.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SettingsAlternateValue()) + StringTable.CachedString216());
+					importer.Update(thirdSection);
 					fourthSection.Reset();
 					fourthSection.Key(StartupChecks.DataSource);
 					fourthSection.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
 					fourthSection.Header(StringTable.SettingsTable());
-					fourthSection.Code(importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.Format(StringTable.CachedString217()) + StringTable.CachedString216());
-					fourthSection.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.Format(StringTable.SettingsDefaultValue()) + StringTable.CachedString216());
-					importer.Process(fourthSection);
+					fourthSection.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString217()) + StringTable.CachedString216());
+					fourthSection.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SettingsDefaultValue()) + StringTable.CachedString216());
+					importer.Update(fourthSection);
 					branchIndex++;
 				}
-				importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
-				importer.Extract(StartupChecks.DataSource);
-				importer.Prepare();
+				importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
+				importer.RunBatch(StartupChecks.DataSource);
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 			}
 		}
 		/// <summary>
-		/// Clears twelve columns of the settings table in every branch, one Describe call per
+		/// Clears twelve columns of the settings table in every branch, one CreateIndex call per
 		/// column.
 		/// </summary>
 		public void ResetRecordFlags(BackgroundWorker worker)
@@ -219,25 +219,25 @@ namespace Reports2
 				currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.MasterTable());
-			node.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
+			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
 			node.Destination(StringTable.MasterFilter());
-			DataTable branches = StartupChecks.ActiveStore.Query(node);
+			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 				return;
 			}
 			worker.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 
 			checked
 			{
@@ -247,23 +247,23 @@ namespace Reports2
 				{
 					// All twelve calls differ only in the column, so adding or removing a column
 					// means changing only the last argument.
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn1());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn2());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn3());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn4());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn5());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn6());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn7());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn8());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn9());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn10());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn11());
-					importer.Describe(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn12());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn1());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn2());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn3());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn4());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn5());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn6());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn7());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn8());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn9());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn10());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn11());
+					importer.CreateIndex(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.ResetColumn12());
 					branchIndex++;
 				}
-				importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
-				importer.Extract(StartupChecks.DataSource);
-				importer.Prepare();
+				importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
+				importer.RunBatch(StartupChecks.DataSource);
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 			}
 		}
@@ -286,7 +286,7 @@ namespace Reports2
 				currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
@@ -294,18 +294,18 @@ namespace Reports2
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.MasterTable());
-			node.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
+			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
 			node.Destination(StringTable.MasterFilter());
-			DataTable branches = StartupChecks.ActiveStore.Query(node);
+			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 				return;
 			}
 			worker.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 
 			checked
 			{
@@ -315,29 +315,29 @@ namespace Reports2
 				{
 					// The six new columns share the type, level and the arguments 3 and 0. The
 					// amount column uses 2 in place of 3.
-					importer.Process(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn1(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
-					importer.Process(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn2(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
-					importer.Process(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn3(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
-					importer.Process(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn4(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
-					importer.Process(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn5(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
-					importer.Process(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn6(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
+					importer.AddColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn1(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
+					importer.AddColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn2(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
+					importer.AddColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn3(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
+					importer.AddColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn4(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
+					importer.AddColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn5(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
+					importer.AddColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.NewColumn6(), StringTable.NewColumnType(), ImportBase.Level.Level6, 3, 0);
 					// The amount column must be added before the update below assigns it, so these
-					// calls have to stay ahead of Process(section).
-					importer.Process(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.AmountColumn(), StringTable.AmountColumnType(), ImportBase.Level.Level6, 2, 0);
+					// calls have to stay ahead of Update(section).
+					importer.AddColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.AmountColumn(), StringTable.AmountColumnType(), ImportBase.Level.Level6, 2, 0);
 					section.Reset();
 					section.Key(StartupChecks.DataSource);
 					section.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
 					section.Header(StringTable.ContractTable());
 					// The update condition filters on ContractKindColumn, while the date methods
 					// filter on ContractTypeColumn.
-					section.Code(importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractKindColumn()) + StringTable.CachedString215() + importer.Format(StringTable.ContractTypeValue()) + StringTable.CachedString216());
-					section.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.AmountColumn()) + StringTable.AmountDefaultAssignment());
-					importer.Process(section);
+					section.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractKindColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.ContractTypeValue()) + StringTable.CachedString216());
+					section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.AmountColumn()) + StringTable.AmountDefaultAssignment());
+					importer.Update(section);
 					branchIndex++;
 				}
-				importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
-				importer.Extract(StartupChecks.DataSource);
-				importer.Prepare();
+				importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
+				importer.RunBatch(StartupChecks.DataSource);
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 			}
 		}
@@ -360,25 +360,25 @@ namespace Reports2
 				currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.MasterTable());
-			node.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
+			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
 			node.Destination(StringTable.MasterFilter());
-			DataTable branches = StartupChecks.ActiveStore.Query(node);
+			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 				return;
 			}
 			worker.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 
 			checked
 			{
@@ -390,10 +390,10 @@ namespace Reports2
 					node.Title(StartupChecks.DataSource);
 					node.Description(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
 					node.Note(StringTable.ContractTable());
-					node.Name(importer.Build());
-					node.Alias(importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractTypeColumn()) + StringTable.CachedString215() + importer.Format(StringTable.ContractTypeValue()) + StringTable.CachedString216());
+					node.Name(importer.AllColumns());
+					node.Alias(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractTypeColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.ContractTypeValue()) + StringTable.CachedString216());
 					node.Destination(StringTable.ContractFilter());
-					DataTable records = StartupChecks.ActiveStore.Query(node);
+					DataTable records = StartupChecks.ActiveStore.QueryTable(node);
 					int lastRecord = records.Rows.Count - 1;
 					for (int recordIndex = 0; recordIndex <= lastRecord; recordIndex++)
 					{
@@ -410,12 +410,12 @@ namespace Reports2
 						// method runs later decides the stored value.
 						row[column] = DateHelper.FormatCompactDate(startDate.AddDays(-1d));
 					}
-					importer.Collect(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), records);
+					importer.UpdateRows(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), records);
 					branchIndex++;
 				}
-				importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
-				importer.Extract(StartupChecks.DataSource);
-				importer.Prepare();
+				importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
+				importer.RunBatch(StartupChecks.DataSource);
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 			}
 		}
@@ -438,7 +438,7 @@ namespace Reports2
 				currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
@@ -446,18 +446,18 @@ namespace Reports2
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.MasterTable());
-			node.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
+			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
 			node.Destination(StringTable.MasterFilter());
-			DataTable branches = StartupChecks.ActiveStore.Query(node);
+			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 				return;
 			}
 			worker.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 
 			checked
 			{
@@ -467,19 +467,19 @@ namespace Reports2
 				{
 					// The column has to exist before the update in the section below can assign
 					// it.
-					importer.Process(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingValueColumn(), StringTable.SettingCodeColumn(), ImportBase.Level.Level1, 3, 0);
+					importer.AddColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingValueColumn(), StringTable.SettingCodeColumn(), ImportBase.Level.Level1, 3, 0);
 					section.Reset();
 					section.Key(StartupChecks.DataSource);
 					section.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
 					section.Header(StringTable.SettingsTable());
-					section.Code(importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingCodeColumn()) + StringTable.CachedString215() + importer.Format(StringTable.SettingCodeValue()) + StringTable.CachedString216());
-					section.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingValueColumn()) + StringTable.SettingValueAssignment());
-					importer.Process(section);
+					section.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingCodeColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SettingCodeValue()) + StringTable.CachedString216());
+					section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingValueColumn()) + StringTable.SettingValueAssignment());
+					importer.Update(section);
 					branchIndex++;
 				}
-				importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
-				importer.Extract(StartupChecks.DataSource);
-				importer.Prepare();
+				importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
+				importer.RunBatch(StartupChecks.DataSource);
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 			}
 		}
@@ -501,7 +501,7 @@ namespace Reports2
 				currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
@@ -509,18 +509,18 @@ namespace Reports2
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.MasterTable());
-			node.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
+			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
 			node.Destination(StringTable.MasterFilter());
-			DataTable branches = StartupChecks.ActiveStore.Query(node);
+			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 				return;
 			}
 			worker.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 
 			checked
 			{
@@ -535,17 +535,17 @@ namespace Reports2
 					// The condition is built from a record-type test, a part composed by the
 					// importer, and a second record-type test, joined by the same separator.
 					// Changing the order changes the filter.
-					string condition = importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.LedgerTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString857() + importer.Format(StringTable.FirstRecordType()) + StringTable.CachedString216();
-					condition = condition + StringTable.CachedString217() + importer.Compose();
-					condition = condition + StringTable.CachedString217() + importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.LedgerTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString859() + importer.Format(StringTable.SecondRecordType()) + StringTable.CachedString216();
+					string condition = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.LedgerTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString857() + importer.EscapeValue(StringTable.FirstRecordType()) + StringTable.CachedString216();
+					condition = condition + StringTable.CachedString217() + importer.AndKeyword();
+					condition = condition + StringTable.CachedString217() + importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.LedgerTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString859() + importer.EscapeValue(StringTable.SecondRecordType()) + StringTable.CachedString216();
 					section.Code(condition);
-					section.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.LedgerTable(), StringTable.LedgerTextColumn()) + StringTable.CachedString215() + importer.Format(StringTable.LedgerTextValue()) + StringTable.CachedString216());
-					importer.Process(section);
+					section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.LedgerTable(), StringTable.LedgerTextColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LedgerTextValue()) + StringTable.CachedString216());
+					importer.Update(section);
 					branchIndex++;
 				}
-				importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
-				importer.Extract(StartupChecks.DataSource);
-				importer.Prepare();
+				importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
+				importer.RunBatch(StartupChecks.DataSource);
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 			}
 		}
@@ -568,7 +568,7 @@ namespace Reports2
 				currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
@@ -576,18 +576,18 @@ namespace Reports2
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.MasterTable());
-			node.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
+			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
 			node.Destination(StringTable.MasterFilter());
-			DataTable branches = StartupChecks.ActiveStore.Query(node);
+			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 				return;
 			}
 			worker.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 
 			checked
 			{
@@ -599,17 +599,17 @@ namespace Reports2
 					section.Key(StartupChecks.DataSource);
 					section.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
 					section.Header(StringTable.CachedString212());
-					string condition = importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CachedString212(), StringTable.RecordTypeColumn()) + StringTable.CachedString857() + importer.Format(StringTable.FirstRecordType()) + StringTable.CachedString216();
-					condition = condition + StringTable.CachedString217() + importer.Compose();
-					condition = condition + StringTable.CachedString217() + importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CachedString212(), StringTable.RecordTypeColumn()) + StringTable.CachedString859() + importer.Format(StringTable.SecondRecordType()) + StringTable.CachedString216();
+					string condition = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CachedString212(), StringTable.RecordTypeColumn()) + StringTable.CachedString857() + importer.EscapeValue(StringTable.FirstRecordType()) + StringTable.CachedString216();
+					condition = condition + StringTable.CachedString217() + importer.AndKeyword();
+					condition = condition + StringTable.CachedString217() + importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CachedString212(), StringTable.RecordTypeColumn()) + StringTable.CachedString859() + importer.EscapeValue(StringTable.SecondRecordType()) + StringTable.CachedString216();
 					section.Code(condition);
-					section.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CachedString212(), StringTable.CombinedTextColumn()) + StringTable.CachedString215() + importer.Format(StringTable.CachedString236()) + StringTable.CachedString216());
-					importer.Process(section);
+					section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CachedString212(), StringTable.CombinedTextColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString236()) + StringTable.CachedString216());
+					importer.Update(section);
 					branchIndex++;
 				}
-				importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
-				importer.Extract(StartupChecks.DataSource);
-				importer.Prepare();
+				importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
+				importer.RunBatch(StartupChecks.DataSource);
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 			}
 		}
@@ -632,7 +632,7 @@ namespace Reports2
 				currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
@@ -640,18 +640,18 @@ namespace Reports2
 			node.Title(StartupChecks.DataSource);
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.MasterTable());
-			node.Name(importer.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
+			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
 			node.Destination(StringTable.MasterFilter());
-			DataTable branches = StartupChecks.ActiveStore.Query(node);
+			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 				return;
 			}
 			worker.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 
 			checked
 			{
@@ -663,27 +663,27 @@ namespace Reports2
 					section.Key(StartupChecks.DataSource);
 					section.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
 					section.Header(StringTable.CompositeTable());
-					string condition = importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString857() + importer.Format(StringTable.FirstRecordType()) + StringTable.CachedString216();
-					condition = condition + StringTable.CachedString217() + importer.Compose();
-					condition = condition + StringTable.CachedString217() + importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString859() + importer.Format(StringTable.SecondRecordType()) + StringTable.CachedString216();
+					string condition = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString857() + importer.EscapeValue(StringTable.FirstRecordType()) + StringTable.CachedString216();
+					condition = condition + StringTable.CachedString217() + importer.AndKeyword();
+					condition = condition + StringTable.CachedString217() + importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString859() + importer.EscapeValue(StringTable.SecondRecordType()) + StringTable.CachedString216();
 					section.Code(condition);
 					// Value slots 0 to 7 are filled in order, one per column. Columns 3 to 7 all
 					// take CompositeDefaultValue.
-					section.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn1()) + StringTable.CachedString215() + importer.Format(StringTable.CompositeValue1()) + StringTable.CachedString216());
-					section.SetValueAt(1, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn2()) + StringTable.CachedString215() + importer.Format(StringTable.CompositeValue2()) + StringTable.CachedString216());
-					section.SetValueAt(2, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn3()) + StringTable.CachedString215() + importer.Format(StringTable.CompositeDefaultValue()) + StringTable.CachedString216());
-					section.SetValueAt(3, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn4()) + StringTable.CachedString215() + importer.Format(StringTable.CompositeDefaultValue()) + StringTable.CachedString216());
-					section.SetValueAt(4, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn5()) + StringTable.CachedString215() + importer.Format(StringTable.CompositeDefaultValue()) + StringTable.CachedString216());
-					section.SetValueAt(5, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn6()) + StringTable.CachedString215() + importer.Format(StringTable.CompositeDefaultValue()) + StringTable.CachedString216());
-					section.SetValueAt(6, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn7()) + StringTable.CachedString215() + importer.Format(StringTable.CompositeDefaultValue()) + StringTable.CachedString216());
+					section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn1()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CompositeValue1()) + StringTable.CachedString216());
+					section.SetValueAt(1, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn2()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CompositeValue2()) + StringTable.CachedString216());
+					section.SetValueAt(2, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn3()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CompositeDefaultValue()) + StringTable.CachedString216());
+					section.SetValueAt(3, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn4()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CompositeDefaultValue()) + StringTable.CachedString216());
+					section.SetValueAt(4, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn5()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CompositeDefaultValue()) + StringTable.CachedString216());
+					section.SetValueAt(5, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn6()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CompositeDefaultValue()) + StringTable.CachedString216());
+					section.SetValueAt(6, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn7()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CompositeDefaultValue()) + StringTable.CachedString216());
 					// Slot 7 writes the same combined text value that BuildCombinedText uses.
-					section.SetValueAt(7, importer.Fetch(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CombinedTextColumn()) + StringTable.CachedString215() + importer.Format(StringTable.CachedString236()) + StringTable.CachedString216());
-					importer.Process(section);
+					section.SetValueAt(7, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CombinedTextColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString236()) + StringTable.CachedString216());
+					importer.Update(section);
 					branchIndex++;
 				}
-				importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
-				importer.Extract(StartupChecks.DataSource);
-				importer.Prepare();
+				importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CompletionStep(), outputPath);
+				importer.RunBatch(StartupChecks.DataSource);
+				importer.Disconnect();
 				AppConfig.UserRole = outputPath;
 			}
 		}

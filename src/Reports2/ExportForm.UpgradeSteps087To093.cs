@@ -40,7 +40,7 @@ namespace Reports2
 	               }
 	               else
 	               {
-	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 	                   importer.BufferSize(1500);
 	                   // One node serves both the branch-list query and every per-branch detail
 	                   // query. Reset() comes before each use so settings from the previous query
@@ -51,22 +51,22 @@ namespace Reports2
 	                   node.Title(global::Branches.StartupChecks.DataSource);
 	                   node.Description(global::Branches.StartupChecks.Scope);
 	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.Fetch(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
+	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
 	                   node.Destination(Localization.StringTable.ListOrder());
-	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.Query(node);
+	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   // With no branches the importer is prepared and the role set, but
-	                   // Initialize and Emit are skipped, so no output is written.
+	                   // BeginBatch and WriteValue are skipped, so no output is written.
 	                   if (branches.Rows.Count == 0)
 	                   {
-	                       importer.Prepare();
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	                   else
 	                   {
 	                       worker.ReportProgress(2);
-	                       // Initialize is called once, before the loop. Every branch below adds
-	                       // to the same importer, and a single Emit follows the loop.
-	                       importer.Initialize();
+	                       // BeginBatch is called once, before the loop. Every branch below adds
+	                       // to the same importer, and a single WriteValue follows the loop.
+	                       importer.BeginBatch();
 	                       // Branches are visited by index from 0 to Count-1. With one branch,
 	                       // lastBranch is 0 and the loop runs once.
 	                       int lastBranch = branches.Rows.Count - 1;
@@ -79,16 +79,16 @@ namespace Reports2
 	                           // so all calls for one branch name the same path.
 	                           node.Description(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
 	                           node.Note(Localization.StringTable.DetailTable());
-	                           node.Name(importer.Build());
+	                           node.Name(importer.AllColumns());
 	                           // The filter joins two kind comparisons, one for FirstKind and one
 	                           // for SecondKind. Only rows of those two kinds come back, and those
 	                           // are the only kinds the split loop below acts on.
-	                           string filter = Localization.StringTable.LoadString485() + importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.FirstKind()) + Localization.StringTable.CachedString216();
-	                           filter = filter + Localization.StringTable.CachedString217() + importer.Fetch();
-	                           filter = filter + Localization.StringTable.CachedString217() + importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.SecondKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.LoadString444();
+	                           string filter = Localization.StringTable.LoadString485() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.FirstKind()) + Localization.StringTable.CachedString216();
+	                           filter = filter + Localization.StringTable.CachedString217() + importer.OrKeyword();
+	                           filter = filter + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.SecondKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.LoadString444();
 	                           node.Alias(filter);
 	                           node.Destination(Localization.StringTable.DetailOrder());
-	                           DataTable details = global::Branches.StartupChecks.ActiveStore.Query(node);
+	                           DataTable details = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                           // The upper bound is fixed before any rows are added. Rows appended
 	                           // inside the loop are never visited again, so a copy is not split a
 	                           // second time even if it carried a matching kind. For example, with
@@ -158,14 +158,14 @@ namespace Reports2
 	                           }
 	                           // The edited table, holding the original rows plus the appended
 	                           // ones, is passed back for this branch.
-	                           importer.Prepare(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), details);
+	                           importer.InsertRows(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), details);
 	                       }
-	                       // Emit runs once, after all branches are processed, and writes the
-	                       // combined result under ResultName to outputPath. Extract and Prepare
+	                       // WriteValue runs once, after all branches are processed, and writes the
+	                       // combined result under ResultName to outputPath. RunBatch and Prepare
 	                       // follow in that order, and the role is set last.
-	                       importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
-	                       importer.Extract(global::Branches.StartupChecks.DataSource);
-	                       importer.Prepare();
+	                       importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
+	                       importer.RunBatch(global::Branches.StartupChecks.DataSource);
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	               }
@@ -192,7 +192,7 @@ namespace Reports2
 	               }
 	               else
 	               {
-	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 	                   importer.BufferSize(1500);
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   // A single section object is reused for every branch. Reset() at the top of
@@ -202,18 +202,18 @@ namespace Reports2
 	                   node.Title(global::Branches.StartupChecks.DataSource);
 	                   node.Description(global::Branches.StartupChecks.Scope);
 	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.Fetch(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
+	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
 	                   node.Destination(Localization.StringTable.ListOrder());
-	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.Query(node);
+	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
-	                       importer.Prepare();
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	                   else
 	                   {
 	                       worker.ReportProgress(2);
-	                       importer.Initialize();
+	                       importer.BeginBatch();
 	                       int lastBranch = branches.Rows.Count - 1;
 	                       for (int i = 0; i <= lastBranch; i++)
 	                       {
@@ -224,24 +224,24 @@ namespace Reports2
 	                           // The code expression combines a kind condition (FirstRuleKind),
 	                           // the importer's composed part and a source condition
 	                           // (FirstRuleSource), linked by the same joiners.
-	                           section.Code(importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.Format(Localization.StringTable.FirstRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.Compose() + Localization.StringTable.CachedString217() + importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.Format(Localization.StringTable.FirstRuleSource()) + Localization.StringTable.CachedString216());
+	                           section.Code(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.FirstRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.AndKeyword() + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.FirstRuleSource()) + Localization.StringTable.CachedString216());
 	                           // Slot 0 is set to FirstSplitKind, the kind that ExportLineItems
 	                           // gives its first companion rows.
-	                           section.SetValueAt(0, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn0()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.FirstSplitKind()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(0, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn0()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.FirstSplitKind()) + Localization.StringTable.CachedString216());
 	                           // Slots 2 through 6 all receive FirstRuleValue. Slot 1 is not set
 	                           // here.
-	                           section.SetValueAt(2, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn2()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.FirstRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(3, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn3()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.FirstRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(4, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn4()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.FirstRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(5, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn5()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.FirstRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(6, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn6()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.FirstRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(2, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn2()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.FirstRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(3, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn3()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.FirstRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(4, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn4()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.FirstRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(5, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn5()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.FirstRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(6, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn6()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.FirstRuleValue()) + Localization.StringTable.CachedString216());
 	                           // The section is processed inside the loop, once per branch, before
 	                           // Reset() clears it for the next one.
-	                           importer.Process(section);
+	                           importer.Update(section);
 	                       }
-	                       importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
-	                       importer.Extract(global::Branches.StartupChecks.DataSource);
-	                       importer.Prepare();
+	                       importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
+	                       importer.RunBatch(global::Branches.StartupChecks.DataSource);
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	               }
@@ -267,7 +267,7 @@ namespace Reports2
 	               }
 	               else
 	               {
-	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 	                   importer.BufferSize(1500);
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
@@ -275,18 +275,18 @@ namespace Reports2
 	                   node.Title(global::Branches.StartupChecks.DataSource);
 	                   node.Description(global::Branches.StartupChecks.Scope);
 	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.Fetch(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
+	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
 	                   node.Destination(Localization.StringTable.ListOrder());
-	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.Query(node);
+	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
-	                       importer.Prepare();
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	                   else
 	                   {
 	                       worker.ReportProgress(2);
-	                       importer.Initialize();
+	                       importer.BeginBatch();
 	                       int lastBranch = branches.Rows.Count - 1;
 	                       for (int i = 0; i <= lastBranch; i++)
 	                       {
@@ -294,21 +294,21 @@ namespace Reports2
 	                           section.Key(global::Branches.StartupChecks.DataSource);
 	                           section.Group(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
 	                           section.Header(Localization.StringTable.DetailTable());
-	                           section.Code(importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.Format(Localization.StringTable.SecondRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.Compose() + Localization.StringTable.CachedString217() + importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.Format(Localization.StringTable.SecondRuleSource()) + Localization.StringTable.CachedString216());
+	                           section.Code(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.SecondRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.AndKeyword() + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.SecondRuleSource()) + Localization.StringTable.CachedString216());
 	                           // ThirdSplitKind is the kind that ExportLineItems gives the
 	                           // companion of a second-kind row.
-	                           section.SetValueAt(0, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn0()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.ThirdSplitKind()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(0, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn0()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.ThirdSplitKind()) + Localization.StringTable.CachedString216());
 	                           // Slots 2 through 6 receive SecondRuleValue. Slot 1 is not set.
-	                           section.SetValueAt(2, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn2()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.SecondRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(3, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn3()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.SecondRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(4, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn4()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.SecondRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(5, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn5()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.SecondRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(6, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn6()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.SecondRuleValue()) + Localization.StringTable.CachedString216());
-	                           importer.Process(section);
+	                           section.SetValueAt(2, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn2()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.SecondRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(3, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn3()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.SecondRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(4, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn4()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.SecondRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(5, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn5()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.SecondRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(6, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn6()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.SecondRuleValue()) + Localization.StringTable.CachedString216());
+	                           importer.Update(section);
 	                       }
-	                       importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
-	                       importer.Extract(global::Branches.StartupChecks.DataSource);
-	                       importer.Prepare();
+	                       importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
+	                       importer.RunBatch(global::Branches.StartupChecks.DataSource);
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	               }
@@ -334,7 +334,7 @@ namespace Reports2
 	               }
 	               else
 	               {
-	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 	                   importer.BufferSize(1500);
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
@@ -342,18 +342,18 @@ namespace Reports2
 	                   node.Title(global::Branches.StartupChecks.DataSource);
 	                   node.Description(global::Branches.StartupChecks.Scope);
 	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.Fetch(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
+	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
 	                   node.Destination(Localization.StringTable.ListOrder());
-	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.Query(node);
+	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
-	                       importer.Prepare();
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	                   else
 	                   {
 	                       worker.ReportProgress(2);
-	                       importer.Initialize();
+	                       importer.BeginBatch();
 	                       int lastBranch = branches.Rows.Count - 1;
 	                       for (int i = 0; i <= lastBranch; i++)
 	                       {
@@ -361,20 +361,20 @@ namespace Reports2
 	                           section.Key(global::Branches.StartupChecks.DataSource);
 	                           section.Group(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
 	                           section.Header(Localization.StringTable.DetailTable());
-	                           section.Code(importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.Format(Localization.StringTable.ThirdRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.Compose() + Localization.StringTable.CachedString217() + importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.Format(Localization.StringTable.ThirdRuleSource()) + Localization.StringTable.CachedString216());
+	                           section.Code(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.ThirdRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.AndKeyword() + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.ThirdRuleSource()) + Localization.StringTable.CachedString216());
 	                           // SecondSplitKind is the kind of the second companion row that
 	                           // ExportLineItems adds for a first-kind row.
-	                           section.SetValueAt(0, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn0()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.SecondSplitKind()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(2, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn2()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.ThirdRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(3, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn3()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.ThirdRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(4, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn4()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.ThirdRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(5, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn5()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.ThirdRuleValue()) + Localization.StringTable.CachedString216());
-	                           section.SetValueAt(6, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn6()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.ThirdRuleValue()) + Localization.StringTable.CachedString216());
-	                           importer.Process(section);
+	                           section.SetValueAt(0, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn0()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.SecondSplitKind()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(2, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn2()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.ThirdRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(3, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn3()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.ThirdRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(4, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn4()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.ThirdRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(5, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn5()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.ThirdRuleValue()) + Localization.StringTable.CachedString216());
+	                           section.SetValueAt(6, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn6()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.ThirdRuleValue()) + Localization.StringTable.CachedString216());
+	                           importer.Update(section);
 	                       }
-	                       importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
-	                       importer.Extract(global::Branches.StartupChecks.DataSource);
-	                       importer.Prepare();
+	                       importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
+	                       importer.RunBatch(global::Branches.StartupChecks.DataSource);
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	               }
@@ -382,7 +382,7 @@ namespace Reports2
 	       }
 	       /// <summary>
 	       /// For each branch in PairTable, runs PairFieldA and then PairFieldB through Process
-	       /// against PairSourceField. It then applies a section and finally calls Describe. The
+	       /// against PairSourceField. It then applies a section and finally calls CreateIndex. The
 	       /// guards and the emit sequence are the same as in the other exports.
 	       /// </summary>
 	       public void ExportPairedEntries(BackgroundWorker worker)
@@ -401,7 +401,7 @@ namespace Reports2
 	               }
 	               else
 	               {
-	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 	                   importer.BufferSize(1500);
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
@@ -409,43 +409,43 @@ namespace Reports2
 	                   node.Title(global::Branches.StartupChecks.DataSource);
 	                   node.Description(global::Branches.StartupChecks.Scope);
 	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.Fetch(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
+	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
 	                   node.Destination(Localization.StringTable.ListOrder());
-	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.Query(node);
+	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
-	                       importer.Prepare();
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	                   else
 	                   {
 	                       worker.ReportProgress(2);
-	                       importer.Initialize();
+	                       importer.BeginBatch();
 	                       int lastBranch = branches.Rows.Count - 1;
 	                       for (int i = 0; i <= lastBranch; i++)
 	                       {
 	                           // Both pair fields are processed with the same level and numeric
 	                           // arguments, before the section that reads them is built.
-	                           importer.Process(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldA(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
-	                           importer.Process(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldB(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
+	                           importer.AddColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldA(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
+	                           importer.AddColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldB(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
 	                           section.Reset();
 	                           section.Key(global::Branches.StartupChecks.DataSource);
 	                           section.Group(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
 	                           section.Header(Localization.StringTable.PairTable());
 	                           // The section applies only where PairFilterColumn equals
 	                           // PairFilterValue.
-	                           section.Code(importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFilterColumn()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.PairFilterValue()) + Localization.StringTable.CachedString216());
+	                           section.Code(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFilterColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.PairFilterValue()) + Localization.StringTable.CachedString216());
 	                           // The slots cross over: slot 0 pairs field B with the source field,
 	                           // and slot 1 pairs field A with it.
-	                           section.SetValueAt(0, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldB()) + Localization.StringTable.CachedString1000() + importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairSourceField()));
-	                           section.SetValueAt(1, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldA()) + Localization.StringTable.CachedString1000() + importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairSourceField()));
-	                           importer.Process(section);
-	                           // Describe runs after the section is processed, once per branch.
-	                           importer.Describe(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairSourceField());
+	                           section.SetValueAt(0, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldB()) + Localization.StringTable.CachedString1000() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairSourceField()));
+	                           section.SetValueAt(1, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldA()) + Localization.StringTable.CachedString1000() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairSourceField()));
+	                           importer.Update(section);
+	                           // CreateIndex runs after the section is processed, once per branch.
+	                           importer.CreateIndex(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairSourceField());
 	                       }
-	                       importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
-	                       importer.Extract(global::Branches.StartupChecks.DataSource);
-	                       importer.Prepare();
+	                       importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
+	                       importer.RunBatch(global::Branches.StartupChecks.DataSource);
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	               }
@@ -471,7 +471,7 @@ namespace Reports2
 	               }
 	               else
 	               {
-	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 	                   importer.BufferSize(1500);
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
@@ -479,45 +479,45 @@ namespace Reports2
 	                   node.Title(global::Branches.StartupChecks.DataSource);
 	                   node.Description(global::Branches.StartupChecks.Scope);
 	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.Fetch(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
+	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
 	                   node.Destination(Localization.StringTable.ListOrder());
-	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.Query(node);
+	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
-	                       importer.Prepare();
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	                   else
 	                   {
 	                       worker.ReportProgress(2);
-	                       importer.Initialize();
+	                       importer.BeginBatch();
 	                       int lastBranch = branches.Rows.Count - 1;
 	                       for (int i = 0; i <= lastBranch; i++)
 	                       {
-	                           importer.Process(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldA(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
-	                           importer.Process(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldB(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
+	                           importer.AddColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldA(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
+	                           importer.AddColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldB(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
 	                           section.Reset();
 	                           section.Key(global::Branches.StartupChecks.DataSource);
 	                           section.Group(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
 	                           section.Header(Localization.StringTable.PairTypeTable());
-	                           section.Code(importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairTypeFilterColumn()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.PairTypeFilterValue()) + Localization.StringTable.CachedString216());
+	                           section.Code(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairTypeFilterColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.PairTypeFilterValue()) + Localization.StringTable.CachedString216());
 	                           // As in the untyped export, slot 0 takes field B and slot 1 takes
 	                           // field A.
-	                           section.SetValueAt(0, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldB()) + Localization.StringTable.CachedString1000() + importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairSourceField()));
-	                           section.SetValueAt(1, importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldA()) + Localization.StringTable.CachedString1000() + importer.Fetch(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairSourceField()));
-	                           importer.Process(section);
-	                           importer.Describe(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairSourceField());
+	                           section.SetValueAt(0, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldB()) + Localization.StringTable.CachedString1000() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairSourceField()));
+	                           section.SetValueAt(1, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldA()) + Localization.StringTable.CachedString1000() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairSourceField()));
+	                           importer.Update(section);
+	                           importer.CreateIndex(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairSourceField());
 	                       }
-	                       importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
-	                       importer.Extract(global::Branches.StartupChecks.DataSource);
-	                       importer.Prepare();
+	                       importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
+	                       importer.RunBatch(global::Branches.StartupChecks.DataSource);
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	               }
 	           }
 	       }
 	       /// <summary>
-	       /// Runs one Process call per branch on PairTypeTable, for FlagField against
+	       /// Runs one AddColumn call per branch on PairTypeTable, for FlagField against
 	       /// FlagSourceField. No section is built here. The guards and the emit sequence match the
 	       /// other exports.
 	       /// </summary>
@@ -537,35 +537,35 @@ namespace Reports2
 	               }
 	               else
 	               {
-	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 	                   importer.BufferSize(1500);
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   node.Reset();
 	                   node.Title(global::Branches.StartupChecks.DataSource);
 	                   node.Description(global::Branches.StartupChecks.Scope);
 	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.Fetch(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
+	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
 	                   node.Destination(Localization.StringTable.ListOrder());
-	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.Query(node);
+	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
-	                       importer.Prepare();
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	                   else
 	                   {
 	                       worker.ReportProgress(2);
-	                       importer.Initialize();
+	                       importer.BeginBatch();
 	                       int last = branches.Rows.Count - 1;
 	                       for (int i = 0; i <= last; i++)
 	                       {
 	                           // This call uses Level6 and the arguments 14 and 2, where the pair
 	                           // exports use Level4, 1 and 0.
-	                           importer.Process(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.FlagField(), Localization.StringTable.FlagSourceField(), global::App.Controls.ImportBase.Level.Level6, 14, 2);
+	                           importer.AddColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.FlagField(), Localization.StringTable.FlagSourceField(), global::App.Controls.ImportBase.Level.Level6, 14, 2);
 	                       }
-	                       importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
-	                       importer.Extract(global::Branches.StartupChecks.DataSource);
-	                       importer.Prepare();
+	                       importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ResultName(), outputPath);
+	                       importer.RunBatch(global::Branches.StartupChecks.DataSource);
+	                       importer.Disconnect();
 	                       global::App.AppConfig.UserRole = outputPath;
 	                   }
 	               }

@@ -16,7 +16,7 @@ namespace Reports2
 		/// <summary>
 		/// Pattern shared by all steps in this file: check the gate, report progress 1, honour
 		/// cancellation, read the company list, report progress 2, then change each company in
-		/// turn. At the end the step records the upgrade through Emit, runs Extract and Prepare,
+		/// turn. At the end the step records the upgrade through WriteValue, runs RunBatch and Disconnect,
 		/// and sets AppConfig.UserRole to outputPath.
 		/// </summary>
 		public void ExportMainReport(BackgroundWorker ca)
@@ -42,7 +42,7 @@ namespace Reports2
 				return;
 			}
 
-			ImportBase importer = StartupChecks.ActiveStore.A();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			// The buffer size is set before any query so that it applies to the master-list read
 			// and to every per-company call.
 			importer.BufferSize(1500);
@@ -55,22 +55,22 @@ namespace Reports2
 			node.Label(StringTable.CachedString846());
 			// The name given to the master-list query is built from the same column key, kZ, that
 			// is used to read each company's identifier from the returned rows.
-			node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
 			node.Destination(StringTable.kz());
-			var dataTable = importer.Describe(node);
-			// With no companies there is nothing to change. Prepare is still called and UserRole
-			// is set, but Initialize, Emit and Extract are skipped.
+			var dataTable = importer.QueryTable(node);
+			// With no companies there is nothing to change. Disconnect is still called and UserRole
+			// is set, but BeginBatch, WriteValue and RunBatch are skipped.
 			if (dataTable.Rows.Count == 0)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				
 				AppConfig.UserRole = this.outputPath;
 				return;
 			}
 			ca.ReportProgress(2);
-			// Initialize runs only after at least one company is known, and always before the
+			// BeginBatch runs only after at least one company is known, and always before the
 			// first per-company change.
-			importer.Initialize();
+			importer.BeginBatch();
 			
 
 
@@ -87,69 +87,69 @@ namespace Reports2
 					break;
 				}
 				// For every company, each field in this list is passed to Describe before the
-				// matching Process calls below run. The two groups follow the same field order.
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEu());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEV());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEv());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEW());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEw());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEX());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEx());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEY());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEy());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEZ());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEz());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeA());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aea());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeB());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeb());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeC());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aec());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeD());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aed());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeE());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aee());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeF());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aef());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeG());
-				// Each Process call reuses the same field name as one of the Describe calls above
+				// matching AddColumn calls below run. The two groups follow the same field order.
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEu());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEV());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEv());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEW());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEw());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEX());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEx());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEY());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEy());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEZ());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEz());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeA());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aea());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeB());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeb());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeC());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aec());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeD());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aed());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeE());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aee());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeF());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aef());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeG());
+				// Each AddColumn call reuses the same field name as one of the Describe calls above
 				// and applies the same remaining arguments. Both lists must stay in step when a
 				// field is added or removed.
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEu(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEV(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEv(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEW(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEw(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEX(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEx(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEY(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEy(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEZ(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEz(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeA(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aea(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeB(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeb(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeC(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aec(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeD(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aed(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeE(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aee(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeF(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aef(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeG(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEu(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEV(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEv(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEW(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEw(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEX(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEx(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEY(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEy(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEZ(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEz(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeA(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aea(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeB(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeb(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeC(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aec(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeD(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aed(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeE(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aee(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeF(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aef(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeG(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);
 				checked
 				{
 					num2 += 1L;
 				}
 			}
-			// Emit runs only after every company has been processed. An exception inside the loop
-			// therefore skips the record of the upgrade, as well as Extract, Prepare and the
+			// WriteValue runs only after every company has been processed. An exception inside the loop
+			// therefore skips the record of the upgrade, as well as RunBatch, Disconnect and the
 			// UserRole assignment.
-			importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-			importer.Extract(StartupChecks.DataSource);
-			importer.Prepare();
+			importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+			importer.RunBatch(StartupChecks.DataSource);
+			importer.Disconnect();
 			
 			// UserRole is assigned on every exit path except cancellation.
 			AppConfig.UserRole = this.outputPath;
@@ -171,7 +171,7 @@ namespace Reports2
 				this.currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.A();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			node.Reset();
@@ -179,18 +179,18 @@ namespace Reports2
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.ky());
 			node.Label(StringTable.CachedString846());
-			node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
 			node.Destination(StringTable.kz());
-			var dataTable = importer.Describe(node);
+			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				
 				AppConfig.UserRole = this.outputPath;
 				return;
 			}
 			ca.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 			
 			var num = checked(dataTable.Rows.Count - 1);
 			long num2 = 0;
@@ -201,15 +201,15 @@ namespace Reports2
 				{
 					break;
 				}
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeH(), StringTable.aeh(), ImportBase.Level.Level6, 2, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeH(), StringTable.aeh(), ImportBase.Level.Level6, 2, 0);
 				checked
 				{
 					num2 += 1L;
 				}
 			}
-			importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-			importer.Extract(StartupChecks.DataSource);
-			importer.Prepare();
+			importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+			importer.RunBatch(StartupChecks.DataSource);
+			importer.Disconnect();
 			
 			AppConfig.UserRole = this.outputPath;
 		}
@@ -230,7 +230,7 @@ namespace Reports2
 				this.currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.A();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			node.Reset();
@@ -238,18 +238,18 @@ namespace Reports2
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.ky());
 			node.Label(StringTable.CachedString846());
-			node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
 			node.Destination(StringTable.kz());
-			var dataTable = importer.Describe(node);
+			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				
 				AppConfig.UserRole = this.outputPath;
 				return;
 			}
 			ca.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 			
 
 
@@ -262,16 +262,16 @@ namespace Reports2
 				{
 					break;
 				}
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aei(), StringTable.aeJ(), ImportBase.Level.Level6, 14, 2);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aej(), StringTable.aeJ(), ImportBase.Level.Level6, 14, 2);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aei(), StringTable.aeJ(), ImportBase.Level.Level6, 14, 2);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aej(), StringTable.aeJ(), ImportBase.Level.Level6, 14, 2);
 				checked
 				{
 					num2 += 1L;
 				}
 			}
-			importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-			importer.Extract(StartupChecks.DataSource);
-			importer.Prepare();
+			importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+			importer.RunBatch(StartupChecks.DataSource);
+			importer.Disconnect();
 			
 			AppConfig.UserRole = this.outputPath;
 		}
@@ -292,7 +292,7 @@ namespace Reports2
 				this.currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.A();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			node.Reset();
@@ -300,18 +300,18 @@ namespace Reports2
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.ky());
 			node.Label(StringTable.CachedString846());
-			node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
 			node.Destination(StringTable.kz());
-			var dataTable = importer.Describe(node);
+			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				
 				AppConfig.UserRole = this.outputPath;
 				return;
 			}
 			ca.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 			
 
 
@@ -324,9 +324,9 @@ namespace Reports2
 				{
 					break;
 				}
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeK(), StringTable.aek(), ImportBase.Level.Level4, 1, 0);
-				// The field first goes through Process and is then passed to Convert together with
-				// two other fields. Within this iteration, Convert runs after Process.
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeK(), StringTable.aek(), ImportBase.Level.Level4, 1, 0);
+				// The field first goes through AddColumn and is then passed to Convert together with
+				// two other fields. Within this iteration, Convert runs after AddColumn.
 				importer.Convert(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeL());
 				importer.Convert(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.ael());
 				importer.Convert(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeK());
@@ -335,9 +335,9 @@ namespace Reports2
 					num2 += 1L;
 				}
 			}
-			importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-			importer.Extract(StartupChecks.DataSource);
-			importer.Prepare();
+			importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+			importer.RunBatch(StartupChecks.DataSource);
+			importer.Disconnect();
 			
 			AppConfig.UserRole = this.outputPath;
 		}
@@ -360,7 +360,7 @@ namespace Reports2
 				this.currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.A();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			node.Reset();
@@ -368,18 +368,18 @@ namespace Reports2
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.ky());
 			node.Label(StringTable.CachedString846());
-			node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
 			node.Destination(StringTable.kz());
-			var dataTable = importer.Describe(node);
+			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				
 				AppConfig.UserRole = this.outputPath;
 				return;
 			}
 			ca.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 			
 
 
@@ -394,15 +394,15 @@ namespace Reports2
 				}
 				// The schema passed here is built from the same name given as the table argument,
 				// so both always refer to the same entry.
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeM(), DataTableLoader.BuildSchema(StringTable.aeM()), false);
+				importer.CreateTable(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeM(), DataTableLoader.BuildSchema(StringTable.aeM()), false);
 				checked
 				{
 					num2 += 1L;
 				}
 			}
-			importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-			importer.Extract(StartupChecks.DataSource);
-			importer.Prepare();
+			importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+			importer.RunBatch(StartupChecks.DataSource);
+			importer.Disconnect();
 			
 			AppConfig.UserRole = this.outputPath;
 		}
@@ -423,7 +423,7 @@ namespace Reports2
 				this.currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.A();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
@@ -456,18 +456,18 @@ namespace Reports2
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.ky());
 			node.Label(StringTable.CachedString846());
-			node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
 			node.Destination(StringTable.kz());
-			var dataTable = importer.Describe(node);
+			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				
 				AppConfig.UserRole = this.outputPath;
 				return;
 			}
 			ca.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 			
 			var num = checked(dataTable.Rows.Count - 1);
 			long num2 = 0;
@@ -495,19 +495,19 @@ namespace Reports2
 					section.Key(StartupChecks.DataSource);
 					section.Group(FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()));
 					section.Header(StringTable.KH());
-					section.Code(importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.KH(), StringTable.Md()) + StringTable.CachedString215() + importer.Format(array[(int)num4]) + StringTable.CachedString216());
+					section.Code(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.KH(), StringTable.Md()) + StringTable.CachedString215() + importer.EscapeValue(array[(int)num4]) + StringTable.CachedString216());
 					// The first seven entries of the array (indexes 0 through 6) get a value built
-					// with Format(). All later entries get one built with Describe(). Reordering
+					// with TrueValue(). All later entries get one built with FalseValue(). Reordering
 					// or inserting entries in the array shifts which branch each entry takes.
 					if (num4 <= 6L)
 					{
-						section.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.KH(), StringTable.Kr()) + StringTable.CachedString1000() + importer.Format());
+						section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.KH(), StringTable.Kr()) + StringTable.CachedString1000() + importer.TrueValue());
 					}
 					else
 					{
-						section.SetValueAt(0, importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.KH(), StringTable.Kr()) + StringTable.CachedString1000() + importer.Describe());
+						section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.KH(), StringTable.Kr()) + StringTable.CachedString1000() + importer.FalseValue());
 					}
-					importer.Process(section);
+					importer.Update(section);
 					checked
 					{
 						num4 += 1L;
@@ -518,9 +518,9 @@ namespace Reports2
 					num2 += 1L;
 				}
 			}
-			importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-			importer.Extract(StartupChecks.DataSource);
-			importer.Prepare();
+			importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+			importer.RunBatch(StartupChecks.DataSource);
+			importer.Disconnect();
 			
 			AppConfig.UserRole = this.outputPath;
 		}
@@ -541,7 +541,7 @@ namespace Reports2
 				this.currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.A();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
@@ -550,18 +550,18 @@ namespace Reports2
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.ky());
 			node.Label(StringTable.CachedString846());
-			node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
 			node.Destination(StringTable.kz());
-			var dataTable = importer.Describe(node);
+			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				
 				AppConfig.UserRole = this.outputPath;
 				return;
 			}
 			ca.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 			
 			var num = checked(dataTable.Rows.Count - 1);
 			long num2 = 0;
@@ -579,17 +579,17 @@ namespace Reports2
 				section.Footer(StringTable.CachedString846());
 				section.Lines(new string[]{ StringTable.aeI() });
 				section.Tokens(new string[]{ StringTable.CachedString999() });
-				section.Code(importer.Generate(StringTable.CachedString846(), StringTable.aem()) + StringTable.CachedString1000() + importer.Generate(StringTable.CachedString999(), StringTable.aeN()));
-				section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.aen()) + StringTable.CachedString1000() + importer.Generate(StringTable.CachedString999(), StringTable.aeO()));
-				importer.Process(section);
+				section.Code(importer.TableColumn(StringTable.CachedString846(), StringTable.aem()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aeN()));
+				section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.aen()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aeO()));
+				importer.Update(section);
 				checked
 				{
 					num2 += 1L;
 				}
 			}
-			importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-			importer.Extract(StartupChecks.DataSource);
-			importer.Prepare();
+			importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+			importer.RunBatch(StartupChecks.DataSource);
+			importer.Disconnect();
 			
 			AppConfig.UserRole = this.outputPath;
 		}
@@ -611,7 +611,7 @@ namespace Reports2
 				this.currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.A();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			node.Reset();
@@ -619,18 +619,18 @@ namespace Reports2
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.ky());
 			node.Label(StringTable.CachedString846());
-			node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
 			node.Destination(StringTable.kz());
-			var dataTable = importer.Describe(node);
+			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				
 				AppConfig.UserRole = this.outputPath;
 				return;
 			}
 			ca.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 			
 			var num = checked(dataTable.Rows.Count - 1);
 			long num2 = 0;
@@ -641,25 +641,25 @@ namespace Reports2
 				{
 					break;
 				}
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeo());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeP());
-				importer.Describe(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aep());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeo());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeP());
+				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aep());
 				// Prepare is called here with field arguments per company. This is a different
 				// overload from the argument-less Prepare used at the end of the method.
-				importer.Prepare(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeQ(), StringTable.aeQ(), ImportBase.Level.Level1, 20, 0);
-				// The three Process calls pass different size and scale pairs: 3/0, 14/2 and 6/3.
+				importer.ChangeColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeQ(), StringTable.aeQ(), ImportBase.Level.Level1, 20, 0);
+				// The three AddColumn calls pass different size and scale pairs: 3/0, 14/2 and 6/3.
 				// These pairs are given per field and are not shared.
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeq(), StringTable.aem(), ImportBase.Level.Level6, 3, 0);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeR(), StringTable.aer(), ImportBase.Level.Level6, 14, 2);
-				importer.Process(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeS(), StringTable.aer(), ImportBase.Level.Level6, 6, 3);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeq(), StringTable.aem(), ImportBase.Level.Level6, 3, 0);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeR(), StringTable.aer(), ImportBase.Level.Level6, 14, 2);
+				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeS(), StringTable.aer(), ImportBase.Level.Level6, 6, 3);
 				checked
 				{
 					num2 += 1L;
 				}
 			}
-			importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-			importer.Extract(StartupChecks.DataSource);
-			importer.Prepare();
+			importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+			importer.RunBatch(StartupChecks.DataSource);
+			importer.Disconnect();
 			
 			AppConfig.UserRole = this.outputPath;
 		}
@@ -680,7 +680,7 @@ namespace Reports2
 				this.currentState = ExportState.Active;
 				return;
 			}
-			ImportBase importer = StartupChecks.ActiveStore.A();
+			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			importer.BufferSize(1500);
 			SchemaNode node = new SchemaNode();
 			node.Reset();
@@ -688,18 +688,18 @@ namespace Reports2
 			node.Description(StartupChecks.Scope);
 			node.Note(StringTable.ky());
 			node.Label(StringTable.CachedString846());
-			node.Name(importer.Generate(StringTable.CachedString846(), StringTable.kZ()));
+			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
 			node.Destination(StringTable.kz());
-			var dataTable = importer.Describe(node);
+			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
-				importer.Prepare();
+				importer.Disconnect();
 				
 				AppConfig.UserRole = this.outputPath;
 				return;
 			}
 			ca.ReportProgress(2);
-			importer.Initialize();
+			importer.BeginBatch();
 			
 			var num = checked(dataTable.Rows.Count - 1);
 			long num2 = 0;
@@ -716,27 +716,27 @@ namespace Reports2
 				node.Title(StartupChecks.DataSource);
 				node.Description(FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()));
 				node.Note(StringTable.aeI());
-				string text = importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.sI());
+				string text = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.sI());
 				// The field list is built by joining six fetched names with the same separator.
 				// The order of these names is the order of the columns that dataTable2 will hold.
-				text = text + StringTable.GetText37() + importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.LU());
-				text = text + StringTable.GetText37() + importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeN());
-				text = text + StringTable.GetText37() + importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeO());
-				text = text + StringTable.GetText37() + importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeq());
-				text = text + StringTable.GetText37() + importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aen());
+				text = text + StringTable.GetText37() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.LU());
+				text = text + StringTable.GetText37() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeN());
+				text = text + StringTable.GetText37() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeO());
+				text = text + StringTable.GetText37() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeq());
+				text = text + StringTable.GetText37() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aen());
 				node.Name(text);
 				// The filter is assembled as fetched text, then CachedString215, then the
 				// formatted value, then CachedString216. The two cached strings wrap the formatted
 				// value in the same way as the filter in ExportMonthlyColumns.
-				node.Alias(importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aes()) + StringTable.CachedString215() + importer.Format(StringTable.aeT()) + StringTable.CachedString216());
-				node.Mapping(importer.Fetch(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeN()));
+				node.Alias(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aes()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.aeT()) + StringTable.CachedString216());
+				node.Mapping(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeN()));
 				node.Destination(StringTable.aet());
-				var dataTable2 = importer.Describe(node);
+				var dataTable2 = importer.QueryTable(node);
 				checked
 				{
 
 					// The inner loop bound is Count - 1, so an empty per-company result runs zero
-					// iterations. Collect is still called with the empty table.
+					// iterations. UpdateRows is still called with the empty table.
 					int num3 = dataTable2.Rows.Count - 1;
 					for (int i = 0; i <= num3; i++)
 					{
@@ -790,20 +790,20 @@ namespace Reports2
 							}
 						}
 						// The computed count is written back into the same in-memory row. It
-						// reaches storage only through the Collect call after the loop, so every
+						// reaches storage only through the UpdateRows call after the loop, so every
 						// row of this company is updated before any is saved.
 						dataTable2.Rows[i][StringTable.aeq()] = num5;
 					}
 					// The whole modified table for one company is handed over in a single call. If
 					// this call fails, none of that company's recalculated counts are written, and
 					// later companies are not processed.
-					importer.Collect(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeU(), dataTable2);
+					importer.UpdateRows(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeU(), dataTable2);
 					num2 += 1L;
 				}
 			}
-			importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
-			importer.Extract(StartupChecks.DataSource);
-			importer.Prepare();
+			importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), this.outputPath);
+			importer.RunBatch(StartupChecks.DataSource);
+			importer.Disconnect();
 			
 			AppConfig.UserRole = this.outputPath;
 		}

@@ -41,9 +41,9 @@ namespace Reports2
 				else
 				{
 					// Each step creates its own importer from the active store, and all calls
-					// below go through that one instance. Emit, Extract and Prepare must run on
-					// the same importer that ran Initialize.
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					// below go through that one instance. WriteValue, RunBatch and Prepare must run on
+					// the same importer that ran BeginBatch.
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
@@ -53,17 +53,17 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					// The selected column is built through importer.Generate, so the branch code
+					// The selected column is built through importer.TableColumn, so the branch code
 					// column name is produced in the importer's own form. The same call shape is
 					// reused for every field name built later.
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
-					// With no branches, Prepare and the setting restore still run, but Emit is
+					DataTable dataTable = importer.QueryTable(query);
+					// With no branches, Prepare and the setting restore still run, but WriteValue is
 					// never called, so the step is not recorded in this case.
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
@@ -71,7 +71,7 @@ namespace Reports2
 						// Progress 2 is reported only after at least one branch was found and
 						// before any branch is changed.
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						// Rows.Count is at least 1 here, so lastRow is never negative and the
 						// inclusive loop runs once per branch. For example, 3 branches give
 						// lastRow = 2 and rows 0, 1 and 2. The checked context turns any
@@ -151,18 +151,18 @@ namespace Reports2
 								// before use, and every per-branch call in this file does the
 								// same. The row goes into that branch's tax-bracket table under
 								// the current data source.
-								importer.Prepare(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.TaxBracketTable(), dataTable2);
+								importer.InsertRows(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.TaxBracketTable(), dataTable2);
 								row++;
 							}
-							// Emit runs once, after every branch has been handled, and records the
+							// WriteValue runs once, after every branch has been handled, and records the
 							// step name together with outputPath. If any branch call throws, this
 							// line is never reached and the step stays unrecorded.
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							// Extract, then Prepare, then the setting restore always follow Emit
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							// RunBatch, then Prepare, then the setting restore always follow WriteValue
 							// in this order in every step here. Prepare is also the only cleanup
 							// call on the no-branch path.
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							// AppConfig.UserRole is set back from outputPath on every normal exit,
 							// but not on the cancel path.
 							AppConfig.UserRole = this.outputPath;
@@ -173,7 +173,7 @@ namespace Reports2
 		}
 
 		/// <summary>
-		/// Changes the item table of every branch: two Process calls on the rate and code fields,
+		/// Changes the item table of every branch: two AddColumn calls on the rate and code fields,
 		/// followed by a Convert on the code field.
 		/// </summary>
 		public void ExportDiscountRows(BackgroundWorker worker)
@@ -191,7 +191,7 @@ namespace Reports2
 				}
 				else
 				{
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					query.Reset();
@@ -199,36 +199,36 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
+					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
 					{
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						int lastRow = checked(dataTable.Rows.Count - 1);
 						int row = 0;
 						checked
 						{
 							while (row <= lastRow)
 							{
-								// The two Process calls pass different levels and numeric pairs
+								// The two AddColumn calls pass different levels and numeric pairs
 								// (4, 2 and 12, 0). Both numbers are passed exactly as given.
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.RateField(), StringTable.CachedString224(), ImportBase.Level.Level6, 4, 2);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.CodeField(), StringTable.CachedString224(), ImportBase.Level.Level1, 12, 0);
-								// Convert on the code field runs only after both Process calls for
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.RateField(), StringTable.CachedString224(), ImportBase.Level.Level6, 4, 2);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.CodeField(), StringTable.CachedString224(), ImportBase.Level.Level1, 12, 0);
+								// Convert on the code field runs only after both AddColumn calls for
 								// the same branch have finished.
 								importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.CodeField());
 								row++;
 							}
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							AppConfig.UserRole = this.outputPath;
 						}
 					}
@@ -256,7 +256,7 @@ namespace Reports2
 				}
 				else
 				{
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
@@ -266,18 +266,18 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
+					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
 					{
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						int lastRow = checked(dataTable.Rows.Count - 1);
 						int row = 0;
 						checked
@@ -294,17 +294,17 @@ namespace Reports2
 								// The code text is the generated tier field, then CachedString215,
 								// then the formatted tier table name, then CachedString216. Other
 								// steps build their link text with this same pattern.
-								section.Code(importer.Generate(StringTable.CachedString846(), StringTable.TierField()) + StringTable.CachedString215() + importer.Format(StringTable.TierTableName()) + StringTable.CachedString216());
-								// Value slots 0 and 1 are filled in that order before Process is
+								section.Code(importer.TableColumn(StringTable.CachedString846(), StringTable.TierField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TierTableName()) + StringTable.CachedString216());
+								// Value slots 0 and 1 are filled in that order before Update is
 								// called.
-								section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.CodeField()) + StringTable.CodeKeySuffix());
-								section.SetValueAt(1, importer.Generate(StringTable.CachedString846(), StringTable.RateField()) + StringTable.RateKeySuffix());
-								importer.Process(section);
+								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.CodeField()) + StringTable.CodeKeySuffix());
+								section.SetValueAt(1, importer.TableColumn(StringTable.CachedString846(), StringTable.RateField()) + StringTable.RateKeySuffix());
+								importer.Update(section);
 								row++;
 							}
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							AppConfig.UserRole = this.outputPath;
 						}
 					}
@@ -331,7 +331,7 @@ namespace Reports2
 				}
 				else
 				{
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					string text;
@@ -341,18 +341,18 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
+					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
 					{
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						int lastRow = checked(dataTable.Rows.Count - 1);
 						int row = 0;
 						checked
@@ -361,13 +361,13 @@ namespace Reports2
 							{
 								// The ledger and journal calls pass identical arguments apart from
 								// the table, so the two tables end up with matching columns.
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.LineTypeField(), StringTable.LineTypeAfterField(), ImportBase.Level.Level1, 1, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.JournalTable(), StringTable.LineTypeField(), StringTable.LineTypeAfterField(), ImportBase.Level.Level1, 1, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.LineTypeField(), StringTable.LineTypeAfterField(), ImportBase.Level.Level1, 1, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.JournalTable(), StringTable.LineTypeField(), StringTable.LineTypeAfterField(), ImportBase.Level.Level1, 1, 0);
 								row++;
 							}
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							AppConfig.UserRole = this.outputPath;
 						}
 					}
@@ -377,7 +377,7 @@ namespace Reports2
 
 		/// <summary>
 		/// For each branch, three sections are built on the ledger table and then the same three on
-		/// the journal table, giving six Process calls per branch. Each of the three is keyed on
+		/// the journal table, giving six Update calls per branch. Each of the three is keyed on
 		/// the line-type field with its own suffix.
 		/// </summary>
 		public void ExportDualLines(BackgroundWorker worker)
@@ -395,7 +395,7 @@ namespace Reports2
 				}
 				else
 				{
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
@@ -411,18 +411,18 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
+					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
 					{
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						int lastRow = checked(dataTable.Rows.Count - 1);
 						int row = 0;
 						checked
@@ -436,10 +436,10 @@ namespace Reports2
 								section.Footer(StringTable.CachedString846());
 								// Format is called with no arguments here, unlike the link and
 								// account sections, which format a named table.
-								text = importer.Format();
+								text = importer.TrueValue();
 								section.Code(text);
-								section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LineTypeKeySuffix());
-								importer.Process(section);
+								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LineTypeKeySuffix());
+								importer.Update(section);
 								linkSection.Reset();
 								linkSection.Key(StartupChecks.DataSource);
 								linkSection.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
@@ -447,10 +447,10 @@ namespace Reports2
 								linkSection.Footer(StringTable.CachedString846());
 								// The link text follows the field, CachedString215, table,
 								// CachedString216 pattern, using the link table.
-								text = importer.Generate(StringTable.CachedString846(), StringTable.LineLinkField()) + StringTable.CachedString215() + importer.Format(StringTable.LinkTableName()) + StringTable.CachedString216();
+								text = importer.TableColumn(StringTable.CachedString846(), StringTable.LineLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LinkTableName()) + StringTable.CachedString216();
 								linkSection.Code(text);
-								linkSection.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LinkKeySuffix());
-								importer.Process(linkSection);
+								linkSection.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LinkKeySuffix());
+								importer.Update(linkSection);
 								linkSection.Reset();
 								accountSection.Key(StartupChecks.DataSource);
 								accountSection.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
@@ -459,11 +459,11 @@ namespace Reports2
 								// The account text joins two field-table pairs, first with the
 								// account table and then with the sub-account table. The two pairs
 								// are separated by CachedString217, the result of
-								// importer.Fetch(), and CachedString217 again.
-								text = importer.Generate(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.Format(StringTable.AccountTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.Fetch() + StringTable.CachedString217() + importer.Generate(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.Format(StringTable.SubAccountTableName()) + StringTable.CachedString216();
+								// importer.OrKeyword(), and CachedString217 again.
+								text = importer.TableColumn(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.AccountTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.OrKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SubAccountTableName()) + StringTable.CachedString216();
 								accountSection.Code(text);
-								accountSection.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.AccountKeySuffix());
-								importer.Process(accountSection);
+								accountSection.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.AccountKeySuffix());
+								importer.Update(accountSection);
 								// The journal half repeats the ledger half with only the header
 								// table changed. Any edit to one half needs the same edit to the
 								// other half.
@@ -472,33 +472,33 @@ namespace Reports2
 								section.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
 								section.Header(StringTable.JournalTable());
 								section.Footer(StringTable.CachedString846());
-								text = importer.Format();
+								text = importer.TrueValue();
 								section.Code(text);
-								section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LineTypeKeySuffix());
-								importer.Process(section);
+								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LineTypeKeySuffix());
+								importer.Update(section);
 								linkSection.Reset();
 								linkSection.Key(StartupChecks.DataSource);
 								linkSection.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
 								linkSection.Header(StringTable.JournalTable());
 								linkSection.Footer(StringTable.CachedString846());
-								text = importer.Generate(StringTable.CachedString846(), StringTable.LineLinkField()) + StringTable.CachedString215() + importer.Format(StringTable.LinkTableName()) + StringTable.CachedString216();
+								text = importer.TableColumn(StringTable.CachedString846(), StringTable.LineLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LinkTableName()) + StringTable.CachedString216();
 								linkSection.Code(text);
-								linkSection.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LinkKeySuffix());
-								importer.Process(linkSection);
+								linkSection.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LinkKeySuffix());
+								importer.Update(linkSection);
 								linkSection.Reset();
 								accountSection.Key(StartupChecks.DataSource);
 								accountSection.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
 								accountSection.Header(StringTable.JournalTable());
 								accountSection.Footer(StringTable.CachedString846());
-								text = importer.Generate(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.Format(StringTable.AccountTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.Fetch() + StringTable.CachedString217() + importer.Generate(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.Format(StringTable.SubAccountTableName()) + StringTable.CachedString216();
+								text = importer.TableColumn(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.AccountTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.OrKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SubAccountTableName()) + StringTable.CachedString216();
 								accountSection.Code(text);
-								accountSection.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.AccountKeySuffix());
-								importer.Process(accountSection);
+								accountSection.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.AccountKeySuffix());
+								importer.Update(accountSection);
 								row++;
 							}
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							AppConfig.UserRole = this.outputPath;
 						}
 					}
@@ -526,7 +526,7 @@ namespace Reports2
 				}
 				else
 				{
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					string text;
@@ -536,18 +536,18 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
+					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
 					{
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						int lastRow = checked(dataTable.Rows.Count - 1);
 						int row = 0;
 						checked
@@ -556,16 +556,16 @@ namespace Reports2
 							{
 								// The code and name columns use Level1 and the flags use Level4,
 								// each with the length pair passed as given.
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.MarkupCodeField(), StringTable.MarkupAfterField(), ImportBase.Level.Level1, 10, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.MarkupFlagField1(), StringTable.MarkupAfterField(), ImportBase.Level.Level4, 1, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.MarkupFlagField2(), StringTable.MarkupAfterField(), ImportBase.Level.Level4, 1, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.MarkupNameField1(), StringTable.NameAfterField(), ImportBase.Level.Level1, 50, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.MarkupNameField2(), StringTable.NameAfterField(), ImportBase.Level.Level1, 50, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.MarkupCodeField(), StringTable.MarkupAfterField(), ImportBase.Level.Level1, 10, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.MarkupFlagField1(), StringTable.MarkupAfterField(), ImportBase.Level.Level4, 1, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.MarkupFlagField2(), StringTable.MarkupAfterField(), ImportBase.Level.Level4, 1, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.MarkupNameField1(), StringTable.NameAfterField(), ImportBase.Level.Level1, 50, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.ItemTable(), StringTable.MarkupNameField2(), StringTable.NameAfterField(), ImportBase.Level.Level1, 50, 0);
 								row++;
 							}
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							AppConfig.UserRole = this.outputPath;
 						}
 					}
@@ -592,7 +592,7 @@ namespace Reports2
 				}
 				else
 				{
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
@@ -602,18 +602,18 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
+					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
 					{
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						int lastRow = checked(dataTable.Rows.Count - 1);
 						int row = 0;
 						checked
@@ -627,14 +627,14 @@ namespace Reports2
 								section.Footer(StringTable.CachedString846());
 								// This uses the same tier field as ExportTierLinks but the markup
 								// table instead of the tier table.
-								section.Code(importer.Generate(StringTable.CachedString846(), StringTable.TierField()) + StringTable.CachedString215() + importer.Format(StringTable.MarkupTableName()) + StringTable.CachedString216());
-								section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.MarkupCodeField()) + StringTable.CodeIndexSuffix());
-								importer.Process(section);
+								section.Code(importer.TableColumn(StringTable.CachedString846(), StringTable.TierField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.MarkupTableName()) + StringTable.CachedString216());
+								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.MarkupCodeField()) + StringTable.CodeIndexSuffix());
+								importer.Update(section);
 								row++;
 							}
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							AppConfig.UserRole = this.outputPath;
 						}
 					}
@@ -661,7 +661,7 @@ namespace Reports2
 				}
 				else
 				{
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					string text;
@@ -671,34 +671,34 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
+					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
 					{
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						int lastRow = checked(dataTable.Rows.Count - 1);
 						int row = 0;
 						checked
 						{
 							while (row <= lastRow)
 							{
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.SurchargeCodeField(), StringTable.SurchargeAfterField(), ImportBase.Level.Level1, 10, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.SurchargeFlagField1(), StringTable.SurchargeAfterField(), ImportBase.Level.Level4, 1, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.SurchargeFlagField2(), StringTable.SurchargeAfterField(), ImportBase.Level.Level4, 1, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.SurchargeNameField1(), StringTable.SurchargeAfterField(), ImportBase.Level.Level1, 50, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.SurchargeNameField2(), StringTable.SurchargeAfterField(), ImportBase.Level.Level1, 50, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.SurchargeCodeField(), StringTable.SurchargeAfterField(), ImportBase.Level.Level1, 10, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.SurchargeFlagField1(), StringTable.SurchargeAfterField(), ImportBase.Level.Level4, 1, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.SurchargeFlagField2(), StringTable.SurchargeAfterField(), ImportBase.Level.Level4, 1, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.SurchargeNameField1(), StringTable.SurchargeAfterField(), ImportBase.Level.Level1, 50, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.SurchargeNameField2(), StringTable.SurchargeAfterField(), ImportBase.Level.Level1, 50, 0);
 								row++;
 							}
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							AppConfig.UserRole = this.outputPath;
 						}
 					}
@@ -725,7 +725,7 @@ namespace Reports2
 				}
 				else
 				{
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
@@ -735,18 +735,18 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
+					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
 					{
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						int lastRow = checked(dataTable.Rows.Count - 1);
 						int row = 0;
 						checked
@@ -759,19 +759,19 @@ namespace Reports2
 								section.Header(StringTable.LedgerTable());
 								section.Footer(StringTable.CachedString846());
 								// This is the two-pair pattern again: the tax table, then the
-								// Fetch result framed by CachedString217, then the alternate tax
+								// OrKeyword result framed by CachedString217, then the alternate tax
 								// table, all built from the tax link field.
-								string text = importer.Generate(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.Format(StringTable.TaxTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.Fetch() + StringTable.CachedString217() + importer.Generate(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.Format(StringTable.TaxAltTableName()) + StringTable.CachedString216();
+								string text = importer.TableColumn(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TaxTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.OrKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TaxAltTableName()) + StringTable.CachedString216();
 								section.Code(text);
 								// The key uses the surcharge code field that ExportSurcharges
 								// adds, so ExportSurcharges must run before this step.
-								section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.SurchargeCodeField()) + StringTable.CodeIndexSuffix());
-								importer.Process(section);
+								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.SurchargeCodeField()) + StringTable.CodeIndexSuffix());
+								importer.Update(section);
 								row++;
 							}
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							AppConfig.UserRole = this.outputPath;
 						}
 					}
@@ -799,7 +799,7 @@ namespace Reports2
 				}
 				else
 				{
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					string text;
@@ -809,18 +809,18 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
+					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
 					{
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						int lastRow = checked(dataTable.Rows.Count - 1);
 						int row = 0;
 						checked
@@ -830,21 +830,21 @@ namespace Reports2
 								// All ten calls share the same anchor field, so the order of the
 								// calls decides how the new columns are placed relative to one
 								// another.
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeNameField1(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 50, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeNameField2(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 50, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeNameField3(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 50, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeFlagField1(), StringTable.SurchargeCodeField(), ImportBase.Level.Level4, 1, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeReferenceField(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 25, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeDateField(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 8, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeTypeField(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 1, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeNameField4(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 50, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeNameField5(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 50, 0);
-								importer.Process(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeFlagField2(), StringTable.SurchargeCodeField(), ImportBase.Level.Level4, 1, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeNameField1(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 50, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeNameField2(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 50, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeNameField3(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 50, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeFlagField1(), StringTable.SurchargeCodeField(), ImportBase.Level.Level4, 1, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeReferenceField(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 25, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeDateField(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 8, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeTypeField(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 1, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeNameField4(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 50, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeNameField5(), StringTable.SurchargeCodeField(), ImportBase.Level.Level1, 50, 0);
+								importer.AddColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()), StringTable.LedgerTable(), StringTable.FeeFlagField2(), StringTable.SurchargeCodeField(), ImportBase.Level.Level4, 1, 0);
 								row++;
 							}
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							AppConfig.UserRole = this.outputPath;
 						}
 					}
@@ -872,7 +872,7 @@ namespace Reports2
 				}
 				else
 				{
-					ImportBase importer = StartupChecks.ActiveStore.CreateImporter();
+					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 					importer.BufferSize(1500);
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
@@ -882,18 +882,18 @@ namespace Reports2
 					query.Description(StartupChecks.Scope);
 					query.Note(StringTable.BranchTable());
 					query.Label(StringTable.CachedString846());
-					query.Name(importer.Generate(StringTable.CachedString846(), StringTable.BranchCodeField()));
+					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
 					query.Destination(StringTable.BranchSortField());
-					DataTable dataTable = importer.Describe(query);
+					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
-						importer.Prepare();
+						importer.Disconnect();
 						AppConfig.UserRole = this.outputPath;
 					}
 					else
 					{
 						worker.ReportProgress(2);
-						importer.Initialize();
+						importer.BeginBatch();
 						int lastRow = checked(dataTable.Rows.Count - 1);
 						int row = 0;
 						checked
@@ -907,15 +907,15 @@ namespace Reports2
 								section.Footer(StringTable.CachedString846());
 								// This text must match the one in ExportTaxLines character for
 								// character for both sections to point at the same tables.
-								string text = importer.Generate(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.Format(StringTable.TaxTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.Fetch() + StringTable.CachedString217() + importer.Generate(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.Format(StringTable.TaxAltTableName()) + StringTable.CachedString216();
+								string text = importer.TableColumn(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TaxTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.OrKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TaxAltTableName()) + StringTable.CachedString216();
 								section.Code(text);
-								section.SetValueAt(0, importer.Generate(StringTable.CachedString846(), StringTable.FeeTypeField()) + StringTable.FeeTypeKeySuffix());
-								importer.Process(section);
+								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.FeeTypeField()) + StringTable.FeeTypeKeySuffix());
+								importer.Update(section);
 								row++;
 							}
-							importer.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
-							importer.Extract(StartupChecks.DataSource);
-							importer.Prepare();
+							importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UpgradeStepName(), this.outputPath);
+							importer.RunBatch(StartupChecks.DataSource);
+							importer.Disconnect();
 							AppConfig.UserRole = this.outputPath;
 						}
 					}

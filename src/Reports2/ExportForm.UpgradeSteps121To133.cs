@@ -41,7 +41,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             // The same buffer size of 1500 is used by every step in this form.
             _Xls.BufferSize(1500);
 
@@ -52,17 +52,17 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
             // xCusts lists the client codes chosen by the customer filter. Each row drives one
             // pass over that client's store.
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             // With no clients there is nothing to change. The importer is still released through
-            // Prepare(), and the step is still marked done.
+            // Disconnect(), and the step is still marked done.
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
@@ -71,7 +71,7 @@ namespace Reports2
             // started.
             ca.ReportProgress(2);
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
@@ -79,15 +79,15 @@ namespace Reports2
             // does not run at all when the count is 0, but that case has already returned above.
             stp = xCusts.Rows.Count - 1;
             for (i = 0; i <= stp; i++)
-                _Xls.Prepare(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.PrimaryTable(), StringTable.PrimaryColumn(), StringTable.PrimaryColumn(), ImportBase.Level.Level1, 60, 0);
+                _Xls.ChangeColumn(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.PrimaryTable(), StringTable.PrimaryColumn(), StringTable.PrimaryColumn(), ImportBase.Level.Level1, 60, 0);
 
-            // Emit writes the completion key for the whole scope only after every client has been
+            // WriteValue writes the completion key for the whole scope only after every client has been
             // processed. A failure part-way through throws before this point and leaves the key
             // unwritten.
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            // The parameterless Prepare() ends every exit path that created an importer.
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            // The parameterless Disconnect() ends every exit path that created an importer.
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -110,7 +110,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -120,30 +120,30 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             ca.ReportProgress(2);
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
             stp = xCusts.Rows.Count - 1;
             for (i = 0; i <= stp; i++)
-                _Xls.Prepare(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.SecondaryColumn(), StringTable.SecondaryColumn(), ImportBase.Level.Level1, 60, 0);
+                _Xls.ChangeColumn(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.SecondaryColumn(), StringTable.SecondaryColumn(), ImportBase.Level.Level1, 60, 0);
 
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -171,7 +171,7 @@ namespace Reports2
             // at the top of each pass clears values left from the previous client.
             SectionDef _Fndr = new SectionDef();
             SectionDef _Fndr1 = new SectionDef();
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -181,20 +181,20 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             ca.ReportProgress(2);
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
@@ -206,24 +206,24 @@ namespace Reports2
                 _Fndr.Group(FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()));
                 _Fndr.Header(StringTable.PrimaryTable());
                 _Fndr.Footer(StringTable.CachedString846());
-                _Fndr.Code(_Xls.Generate(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.ColumnSuffixA());
-                _Fndr.SetValueAt(0, _Xls.Generate(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.ColumnSuffixB());
-                _Xls.Process(_Fndr);
+                _Fndr.Code(_Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.ColumnSuffixA());
+                _Fndr.SetValueAt(0, _Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.ColumnSuffixB());
+                _Xls.Update(_Fndr);
 
                 _Fndr1.Reset();
                 _Fndr1.Key(global::Branches.StartupChecks.DataSource);
                 _Fndr1.Group(FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()));
                 _Fndr1.Header(StringTable.PrimaryTable());
                 _Fndr1.Footer(StringTable.CachedString846());
-                _Fndr1.Code(_Xls.Generate(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.CachedString218());
+                _Fndr1.Code(_Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.CachedString218());
                 // The value combines the column expression, a separator, and the column processed
                 // with the length argument, so the column name is repeated in the value.
-                _Fndr1.SetValueAt(0, _Xls.Generate(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.CachedString1000() + _Xls.Process(_Xls.Generate(StringTable.CachedString846(), StringTable.PrimaryColumn()), _Xls.Hold(StringTable.LengthArgument())));
-                _Xls.Process(_Fndr1);
+                _Fndr1.SetValueAt(0, _Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.CachedString1000() + _Xls.Process(_Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()), _Xls.AliasExpression(StringTable.LengthArgument())));
+                _Xls.Update(_Fndr1);
             }
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -247,7 +247,7 @@ namespace Reports2
             ImportBase _Xls = null;
             SectionDef _Fndr = new SectionDef();
             SectionDef _Fndr1 = new SectionDef();
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -257,20 +257,20 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             ca.ReportProgress(2);
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
@@ -282,22 +282,22 @@ namespace Reports2
                 _Fndr.Group(FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()));
                 _Fndr.Header(StringTable.SecondaryTable());
                 _Fndr.Footer(StringTable.CachedString846());
-                _Fndr.Code(_Xls.Generate(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.ColumnSuffixA());
-                _Fndr.SetValueAt(0, _Xls.Generate(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.ColumnSuffixB());
-                _Xls.Process(_Fndr);
+                _Fndr.Code(_Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.ColumnSuffixA());
+                _Fndr.SetValueAt(0, _Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.ColumnSuffixB());
+                _Xls.Update(_Fndr);
 
                 _Fndr1.Reset();
                 _Fndr1.Key(global::Branches.StartupChecks.DataSource);
                 _Fndr1.Group(FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()));
                 _Fndr1.Header(StringTable.SecondaryTable());
                 _Fndr1.Footer(StringTable.CachedString846());
-                _Fndr1.Code(_Xls.Generate(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.CachedString218());
-                _Fndr1.SetValueAt(0, _Xls.Generate(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.CachedString1000() + _Xls.Process(_Xls.Generate(StringTable.CachedString846(), StringTable.SecondaryColumn()), _Xls.Hold(StringTable.LengthArgument())));
-                _Xls.Process(_Fndr1);
+                _Fndr1.Code(_Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.CachedString218());
+                _Fndr1.SetValueAt(0, _Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.CachedString1000() + _Xls.Process(_Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()), _Xls.AliasExpression(StringTable.LengthArgument())));
+                _Xls.Update(_Fndr1);
             }
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -321,7 +321,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -331,20 +331,20 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             ca.ReportProgress(2);
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
@@ -353,12 +353,12 @@ namespace Reports2
             {
                 // Column A is handled before column B for each client. Keep this pair together
                 // inside the loop so that no client is left with only one of the two.
-                _Xls.Process(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.PairedColumnA(), StringTable.PairedAfterA(), ImportBase.Level.Level4, 1, 0);
-                _Xls.Process(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.PairedColumnB(), StringTable.PairedAfterB(), ImportBase.Level.Level6, 1, 0);
+                _Xls.AddColumn(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.PairedColumnA(), StringTable.PairedAfterA(), ImportBase.Level.Level4, 1, 0);
+                _Xls.AddColumn(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.PairedColumnB(), StringTable.PairedAfterB(), ImportBase.Level.Level6, 1, 0);
             }
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -381,7 +381,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -391,32 +391,32 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             ca.ReportProgress(2);
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
             stp = xCusts.Rows.Count - 1;
             for (i = 0; i <= stp; i++)
             {
-                _Xls.Process(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.AlternateColumnA(), StringTable.AlternateAfter(), ImportBase.Level.Level1, 8, 0);
-                _Xls.Process(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.AlternateColumnB(), StringTable.AlternateAfter(), ImportBase.Level.Level6, 1, 0);
+                _Xls.AddColumn(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.AlternateColumnA(), StringTable.AlternateAfter(), ImportBase.Level.Level1, 8, 0);
+                _Xls.AddColumn(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.AlternateColumnB(), StringTable.AlternateAfter(), ImportBase.Level.Level6, 1, 0);
             }
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -439,7 +439,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -449,30 +449,30 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             ca.ReportProgress(2);
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
             stp = xCusts.Rows.Count - 1;
             for (i = 0; i <= stp; i++)
-                _Xls.Process(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.SingleColumn(), StringTable.AlternateColumnA(), ImportBase.Level.Level1, 12, 0);
+                _Xls.AddColumn(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.SingleColumn(), StringTable.AlternateColumnA(), ImportBase.Level.Level1, 12, 0);
 
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -495,7 +495,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -505,32 +505,32 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             ca.ReportProgress(2);
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
             stp = xCusts.Rows.Count - 1;
             for (i = 0; i <= stp; i++)
             {
-                _Xls.Prepare(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.SingleColumn(), StringTable.SingleAfter(), ImportBase.Level.Level1, 12, 0);
+                _Xls.ChangeColumn(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.SingleColumn(), StringTable.SingleAfter(), ImportBase.Level.Level1, 12, 0);
                 _Xls.Convert(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.SingleAfter());
             }
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -554,7 +554,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -567,13 +567,13 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
@@ -603,22 +603,22 @@ namespace Reports2
             XlsHdrInfo[3].Mode(ImportBase.Level.Level1);
             XlsHdrInfo[3].RowStep(8);
             XlsHdrInfo[3].StartRow(0);
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
             stp = xCusts.Rows.Count - 1;
             for (i = 0; i <= stp; i++)
             {
-                _Xls.Process(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), XlsHdrInfo);
-                // Layout columns 1 and 3 are converted only after Process has applied all four
+                _Xls.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), XlsHdrInfo);
+                // Layout columns 1 and 3 are converted only after AddColumns has applied all four
                 // columns to this client.
                 _Xls.Convert(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.LayoutColumn1());
                 _Xls.Convert(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SecondaryTable(), StringTable.LayoutColumn3());
             }
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -641,7 +641,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -652,13 +652,13 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
@@ -676,17 +676,17 @@ namespace Reports2
             XlsHdrInfo[1].Mode(ImportBase.Level.Level1);
             XlsHdrInfo[1].RowStep(12);
             XlsHdrInfo[1].StartRow(0);
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
             stp = xCusts.Rows.Count - 1;
             for (i = 0; i <= stp; i++)
-                _Xls.Process(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.PrimaryTable(), XlsHdrInfo);
+                _Xls.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.PrimaryTable(), XlsHdrInfo);
 
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -709,7 +709,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -721,13 +721,13 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
@@ -753,16 +753,16 @@ namespace Reports2
                 XlsHdrInfo[i].StartRow(0);
             }
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int stp;
             stp = xCusts.Rows.Count - 1;
             for (i = 0; i <= stp; i++)
-                _Xls.Process(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.PrimaryTable(), XlsHdrInfo);
+                _Xls.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.PrimaryTable(), XlsHdrInfo);
 
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -779,7 +779,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             // The array length of 2 has to match the two entries filled in below.
@@ -802,22 +802,22 @@ namespace Reports2
             XlsHdrInfo[1].RowStep(5);
             XlsHdrInfo[1].StartRow(0);
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
             // The header layout is applied to the shared scope before the header key is written.
             // Swapping the two steps would record the key for a layout that has not been applied
             // yet.
-            _Xls.Process(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.HeaderTable(), XlsHdrInfo);
+            _Xls.AddColumns(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.HeaderTable(), XlsHdrInfo);
             // HeaderKey is written on its own before the general completion key below.
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.HeaderKey(), StringTable.CachedString272());
-            _Xls.Describe(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.HeaderTable(), StringTable.HeaderValue());
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.HeaderKey(), StringTable.CachedString272());
+            _Xls.CreateIndex(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.HeaderTable(), StringTable.HeaderValue());
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
 
             // Settings are reloaded after the header changes, so values read later come from the
             // updated data.
             global::Branches.StartupChecks.LoadSettings(true);
 
-            _Xls.Prepare();
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
 
@@ -835,7 +835,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -848,13 +848,13 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
@@ -896,7 +896,7 @@ namespace Reports2
             _voucherTypes[9, 1] = StringTable.VoucherType10();
 
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
@@ -912,16 +912,16 @@ namespace Reports2
                 _w.Description(FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()));
                 _w.Note(StringTable.VoucherTypeTable());
                 _w.Label(StringTable.CachedString846());
-                _w.Name(_Xls.Build());
+                _w.Name(_Xls.AllColumns());
                 // The filter selects rows in the default voucher group, adds the clause returned
-                // by Fetch, and also selects the type that belongs to the other group. This lets
+                // by OrKeyword, and also selects the type that belongs to the other group. This lets
                 // one lookup cover all ten entries before the missing ones are added.
-                sqlWhere = _Xls.Generate(StringTable.CachedString846(), StringTable.VoucherGroupColumn()) + StringTable.CachedString215() + _Xls.Format(StringTable.VoucherGroupDefault()) + StringTable.CachedString216();
-                sqlWhere = sqlWhere + StringTable.CachedString217() + _Xls.Fetch();
-                sqlWhere = sqlWhere + StringTable.CachedString217() + _Xls.Generate(StringTable.CachedString846(), StringTable.VoucherTypeColumn()) + StringTable.CachedString215() + _Xls.Format(StringTable.VoucherType10()) + StringTable.CachedString216();
+                sqlWhere = _Xls.TableColumn(StringTable.CachedString846(), StringTable.VoucherGroupColumn()) + StringTable.CachedString215() + _Xls.EscapeValue(StringTable.VoucherGroupDefault()) + StringTable.CachedString216();
+                sqlWhere = sqlWhere + StringTable.CachedString217() + _Xls.OrKeyword();
+                sqlWhere = sqlWhere + StringTable.CachedString217() + _Xls.TableColumn(StringTable.CachedString846(), StringTable.VoucherTypeColumn()) + StringTable.CachedString215() + _Xls.EscapeValue(StringTable.VoucherType10()) + StringTable.CachedString216();
                 _w.Alias(sqlWhere);
                 _w.Destination(StringTable.VoucherTypeOrder());
-                App.RowCursor ts = new App.RowCursor(_Xls.Describe(_w));
+                App.RowCursor ts = new App.RowCursor(_Xls.QueryTable(_w));
                 // The cursor is indexed on the voucher-type column, so Find below matches on the
                 // type value alone and not on the group.
                 ts.SetIndex(StringTable.VoucherTypeColumn(), StringTable.CachedString873());
@@ -953,13 +953,13 @@ namespace Reports2
                 // When every standard type already exists, nothing is written for this client.
                 if (vouchs.Rows.Count > 0)
                 {
-                    _Xls.Prepare(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.VoucherTypeTable(), vouchs);   
+                    _Xls.InsertRows(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.VoucherTypeTable(), vouchs);   
                 }
 
             }
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
         /// <summary>
@@ -976,7 +976,7 @@ namespace Reports2
             }
 
             ImportBase _Xls = null;
-            _Xls = global::Branches.StartupChecks.ActiveStore.CreateImporter();
+            _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             _Xls.BufferSize(1500);
 
             SchemaNode _w = new SchemaNode();
@@ -988,13 +988,13 @@ namespace Reports2
             _w.Description(global::Branches.StartupChecks.Scope);
             _w.Note(StringTable.CustomerTable());
             _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.Generate(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
+            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
             _w.Destination(StringTable.CustomerFilter());
-            DataTable xCusts = _Xls.Describe(_w);
+            DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
             {
-                _Xls.Prepare();
+                _Xls.Disconnect();
                 global::App.AppConfig.UserRole = outputPath;
                 return;
             }
@@ -1007,17 +1007,17 @@ namespace Reports2
             XlsHdrInfo[0].RowStep(30);
             XlsHdrInfo[0].StartRow(0);
 
-            _Xls.Initialize();
+            _Xls.BeginBatch();
 
             int i;
             int stp;
             stp = xCusts.Rows.Count - 1;
             for (i = 0; i <= stp; i++)
-                _Xls.Process(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SingleColumnTable(), XlsHdrInfo);
+                _Xls.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()), StringTable.SingleColumnTable(), XlsHdrInfo);
 
-            _Xls.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
-            _Xls.Extract(global::Branches.StartupChecks.DataSource);
-            _Xls.Prepare();
+            _Xls.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, StringTable.ExportKey(), outputPath);
+            _Xls.RunBatch(global::Branches.StartupChecks.DataSource);
+            _Xls.Disconnect();
             global::App.AppConfig.UserRole = outputPath;
         }
     }

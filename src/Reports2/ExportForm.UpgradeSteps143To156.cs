@@ -12,7 +12,7 @@ namespace Reports2
     {
         /// <summary>
         /// Runs one upgrade step across every company database listed by the describe query. Each
-        /// database gets two Process calls on the same target: first with one pair of column names,
+        /// database gets two CreateIndex calls on the same target: first with one pair of column names,
         /// then on a second target with another pair. A non-candidate run, an empty list and a
         /// completed run all end by copying outputPath into AppConfig.UserRole. The cancel path
         /// does not.
@@ -39,8 +39,8 @@ namespace Reports2
             else
             {
                 // The importer comes from the active store for this run only. Every exit after
-                // this point calls Prepare on it, including the early return for an empty list.
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                // this point calls Disconnect on it, including the early return for an empty list.
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 // The buffer size is fixed at 1500 in every step of this form.
                 importer.BufferSize(1500);
@@ -55,19 +55,19 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                // Generate combines CachedString846 with kZ. The same pair is used in Label, so
+                // TableColumn combines CachedString846 with kZ. The same pair is used in Label, so
                 // the name and label refer to the same source.
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
                 // Each row of this table is one company database. The loops below index rows from
                 // 0 to Count - 1, in the order returned.
-                var table = importer.Describe(schema);
-                // With no databases there is nothing to upgrade. Prepare is still called, and
+                var table = importer.QueryTable(schema);
+                // With no databases there is nothing to upgrade. Disconnect is still called, and
                 // outputPath is still published, so the outcome matches a completed run.
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
@@ -75,32 +75,32 @@ namespace Reports2
                 // Progress 2 is reported only once at least one database has been found.
                 worker.ReportProgress(2);
 
-                // Initialize runs once, before the loop. All databases then share one importer
-                // session, which Emit and Extract close out after the loop.
-                importer.Initialize();
+                // BeginBatch runs once, before the loop. All databases then share one importer
+                // session, which WriteValue and RunBatch close out after the loop.
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
                     // FormatPath is applied to the raw kZ value for every call, so each call
                     // addresses the same database for that row.
-                    importer.Process(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.agg(), new string[] { Localization.StringTable.aIO(), Localization.StringTable.aIo() });
+                    importer.CreateIndex(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.agg(), new string[] { Localization.StringTable.aIO(), Localization.StringTable.aIo() });
 
-                    importer.Process(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aeI(), new string[] { Localization.StringTable.aHT(), Localization.StringTable.aHt() });
+                    importer.CreateIndex(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aeI(), new string[] { Localization.StringTable.aHT(), Localization.StringTable.aHt() });
                 }
 
 
-                // Emit runs once after all databases are processed, writing under Scope with
+                // WriteValue runs once after all databases are processed, writing under Scope with
                 // outputPath. The version is therefore recorded only after every row has been
                 // handled without an exception.
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                // Extract and then Prepare finish the session. This mirrors the early-exit path,
-                // which also ends with Prepare.
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                // RunBatch and then Disconnect finish the session. This mirrors the early-exit path,
+                // which also ends with Disconnect.
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -127,7 +127,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -156,13 +156,13 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
@@ -178,7 +178,7 @@ namespace Reports2
                 settings[0].RowStep(1);
                 settings[0].StartRow(0);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
@@ -186,89 +186,89 @@ namespace Reports2
                     // This Prepare call, with Level1, 50 and 0, runs before the Process call on
                     // the same target. The sections below then reference the aIP and aGz columns
                     // that the two calls set up.
-                    importer.Prepare(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), Localization.StringTable.aGz(), Localization.StringTable.aIP(), App.Controls.ImportBase.Level.Level1, 50, 0);
+                    importer.ChangeColumn(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), Localization.StringTable.aGz(), Localization.StringTable.aIP(), App.Controls.ImportBase.Level.Level1, 50, 0);
 
-                    importer.Process(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), settings);
+                    importer.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), settings);
 
                     section1.Reset();
                     section1.Key(global::Branches.StartupChecks.DataSource);
                     section1.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
                     section1.Header(Localization.StringTable.aEU());
                     section1.Footer(Localization.StringTable.CachedString846());
-                    // Code is built as Generate(aIP) + CachedString215 + Format(value) +
-                    // CachedString216. Only the Format argument differs between the six sections
+                    // Code is built as Generate(aIP) + CachedString215 + EscapeValue(value) +
+                    // CachedString216. Only the EscapeValue argument differs between the six sections
                     // (aIp, aIq, aIr, aIs, aIt, aIU).
-                    section1.Code(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.aIp()) + Localization.StringTable.CachedString216());
+                    section1.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIp()) + Localization.StringTable.CachedString216());
                     // Value 0 is Generate(aGz) followed by a per-section suffix. Sections 3 and 6
                     // use the same suffix, aIS.
-                    section1.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIQ());
+                    section1.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIQ());
 
                     // Each section is processed immediately after it is filled. Because the
                     // objects are reused, moving this call after a later Reset would lose that
                     // section's values.
-                    importer.Process(section1);
+                    importer.Update(section1);
 
                     section2.Reset();
                     section2.Key(global::Branches.StartupChecks.DataSource);
                     section2.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
                     section2.Header(Localization.StringTable.aEU());
                     section2.Footer(Localization.StringTable.CachedString846());
-                    section2.Code(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.aIq()) + Localization.StringTable.CachedString216());
-                    section2.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIR());
+                    section2.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIq()) + Localization.StringTable.CachedString216());
+                    section2.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIR());
 
-                    importer.Process(section2);
+                    importer.Update(section2);
 
                     section3.Reset();
                     section3.Key(global::Branches.StartupChecks.DataSource);
                     section3.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
                     section3.Header(Localization.StringTable.aEU());
                     section3.Footer(Localization.StringTable.CachedString846());
-                    section3.Code(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.aIr()) + Localization.StringTable.CachedString216());
-                    section3.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIS());
+                    section3.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIr()) + Localization.StringTable.CachedString216());
+                    section3.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIS());
 
-                    importer.Process(section3);
+                    importer.Update(section3);
 
                     section4.Reset();
                     section4.Key(global::Branches.StartupChecks.DataSource);
                     section4.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
                     section4.Header(Localization.StringTable.aEU());
                     section4.Footer(Localization.StringTable.CachedString846());
-                    section4.Code(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.aIs()) + Localization.StringTable.CachedString216());
-                    section4.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIT());
+                    section4.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIs()) + Localization.StringTable.CachedString216());
+                    section4.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIT());
 
-                    importer.Process(section4);
+                    importer.Update(section4);
 
                     section5.Reset();
                     section5.Key(global::Branches.StartupChecks.DataSource);
                     section5.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
                     section5.Header(Localization.StringTable.aEU());
                     section5.Footer(Localization.StringTable.CachedString846());
-                    section5.Code(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.aIt()) + Localization.StringTable.CachedString216());
-                    section5.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.LI());
+                    section5.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIt()) + Localization.StringTable.CachedString216());
+                    section5.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.LI());
 
-                    importer.Process(section5);
+                    importer.Update(section5);
 
                     section6.Reset();
                     section6.Key(global::Branches.StartupChecks.DataSource);
                     section6.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
                     section6.Header(Localization.StringTable.aEU());
                     section6.Footer(Localization.StringTable.CachedString846());
-                    section6.Code(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.aIU()) + Localization.StringTable.CachedString216());
-                    section6.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIS());
+                    section6.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIU()) + Localization.StringTable.CachedString216());
+                    section6.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIS());
 
-                    importer.Process(section6);
+                    importer.Update(section6);
 
                     // Describe on aIP runs last for each database, after all six section updates
                     // on that database.
-                    importer.Describe(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), Localization.StringTable.aIP());
+                    importer.CreateIndex(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), Localization.StringTable.aIP());
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -294,7 +294,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -306,34 +306,34 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
 
                 worker.ReportProgress(2);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
-                    importer.Prepare(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), Localization.StringTable.aGz(), Localization.StringTable.aIu(), App.Controls.ImportBase.Level.Level6, 3, 1);
+                    importer.ChangeColumn(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), Localization.StringTable.aGz(), Localization.StringTable.aIu(), App.Controls.ImportBase.Level.Level6, 3, 1);
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -341,7 +341,7 @@ namespace Reports2
 
 
         /// <summary>
-        /// For each company database, one Process call on the agg target, using a single setting
+        /// For each company database, one AddColumns call on the agg target, using a single setting
         /// with Level1, step 25 and start 0.
         /// </summary>
         public void ExportHeaderRows(BackgroundWorker worker)
@@ -359,7 +359,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -373,13 +373,13 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
@@ -394,22 +394,22 @@ namespace Reports2
                 settings[0].RowStep(25);
                 settings[0].StartRow(0);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
                     // The same settings array instance is passed for every database.
-                    importer.Process(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.agg(), settings);
+                    importer.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.agg(), settings);
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -417,9 +417,9 @@ namespace Reports2
 
 
         /// <summary>
-        /// For each database, a Process call on aeI with one setting, followed by a Convert on aeI
+        /// For each database, a AddColumns call on aeI with one setting, followed by a Convert on aeI
         /// for the aIW column. That is the same column given to the setting's Directory, so Convert
-        /// runs after Process has handled it.
+        /// runs after AddColumns has handled it.
         /// </summary>
         public void ExportItemRows(BackgroundWorker worker)
         {
@@ -436,7 +436,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -450,13 +450,13 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
@@ -472,24 +472,24 @@ namespace Reports2
                 settings[0].RowStep(12);
                 settings[0].StartRow(0);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
-                    importer.Process(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aeI(), settings);
+                    importer.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aeI(), settings);
 
                     importer.Convert(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aeI(), Localization.StringTable.aIW());
 
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -509,7 +509,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -521,35 +521,35 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
 
                 worker.ReportProgress(2);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
                     // TK is passed as the target and as both column arguments, with Level1, 120
                     // and 0. Convert then runs on that same TK column for the same database.
-                    importer.Prepare(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.TK(), Localization.StringTable.TK(), Localization.StringTable.TK(), App.Controls.ImportBase.Level.Level1, 120, 0);
+                    importer.ChangeColumn(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.TK(), Localization.StringTable.TK(), Localization.StringTable.TK(), App.Controls.ImportBase.Level.Level1, 120, 0);
                     importer.Convert(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.TK(), Localization.StringTable.TK());
                 }
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -557,7 +557,7 @@ namespace Reports2
 
 
         /// <summary>
-        /// For each database, one Process call on aEU, using a single setting with Level6, step 2
+        /// For each database, one AddColumns call on aEU, using a single setting with Level6, step 2
         /// and start 0.
         /// </summary>
         public void ExportStatusRows2(BackgroundWorker worker)
@@ -575,7 +575,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -589,13 +589,13 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
@@ -610,21 +610,21 @@ namespace Reports2
                 settings[0].RowStep(2);
                 settings[0].StartRow(0);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
-                    importer.Process(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), settings);
+                    importer.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), settings);
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -650,7 +650,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -667,14 +667,14 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
 
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
@@ -697,42 +697,42 @@ namespace Reports2
                 settings[1].RowStep(14);
                 settings[1].StartRow(2);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
-                    importer.Process(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aeI(), settings);
+                    importer.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aeI(), settings);
 
                     section.Reset();
                     section.Key(global::Branches.StartupChecks.DataSource);
                     section.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
                     section.Header(Localization.StringTable.aeI());
                     section.Footer(Localization.StringTable.CachedString846());
-                    section.Code(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aGM()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.aeT()) + Localization.StringTable.CachedString216());
+                    section.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGM()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aeT()) + Localization.StringTable.CachedString216());
 
                     // Value 0 is Generate(aIX) + aIy. This is the column the first setting
                     // targets.
-                    section.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aIX()) + Localization.StringTable.aIy());
+                    section.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIX()) + Localization.StringTable.aIy());
 
                     // Value 1 joins Generate(aIY) and Generate(aIx) with CachedString1000. It
                     // reads two columns set by the settings above, so it must run after the
                     // Process call at the top of the loop.
-                    section.SetValueAt(1, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aIY()) + Localization.StringTable.CachedString1000() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.aIx()));
+                    section.SetValueAt(1, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIY()) + Localization.StringTable.CachedString1000() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIx()));
 
 
                     // The single section object is Reset at the start of each row and filled again
                     // before this call.
-                    importer.Process(section);
+                    importer.Update(section);
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -759,7 +759,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -771,20 +771,20 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
 
                 worker.ReportProgress(2);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
@@ -796,12 +796,12 @@ namespace Reports2
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -809,7 +809,7 @@ namespace Reports2
 
 
         /// <summary>
-        /// There is no upgrade-candidate check and no database list. This step makes one Process
+        /// There is no upgrade-candidate check and no database list. This step makes one AddColumns
         /// call against Scope itself, on the kU target.
         /// </summary>
         public void ExportFooterRows(BackgroundWorker worker)
@@ -821,7 +821,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -835,23 +835,23 @@ namespace Reports2
                 settings[0].Directory(Localization.StringTable.aia());
                 settings[0].FilePath(Localization.StringTable.aiB());
                 settings[0].Mode(App.Controls.ImportBase.Level.Level1);
-                // A step of 50 with start 0 is used for the single Process call below.
+                // A step of 50 with start 0 is used for the single AddColumns call below.
                 settings[0].RowStep(50);
                 settings[0].StartRow(0);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 // Scope is passed where the other steps pass a formatted database value, so this
                 // call applies once rather than per database.
-                importer.Process(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.kU(), settings);
+                importer.AddColumns(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.kU(), settings);
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -859,7 +859,7 @@ namespace Reports2
 
 
         /// <summary>
-        /// For each database, one Process call on agg, using a single setting with Level6, step 6
+        /// For each database, one AddColumns call on agg, using a single setting with Level6, step 6
         /// and start 2.
         /// </summary>
         public void ExportTotalRows(BackgroundWorker worker)
@@ -877,7 +877,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -891,13 +891,13 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
@@ -911,21 +911,21 @@ namespace Reports2
                 settings[0].RowStep(6);
                 settings[0].StartRow(2);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
-                    importer.Process(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.agg(), settings);
+                    importer.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.agg(), settings);
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -951,7 +951,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
                 importer.BufferSize(1500);
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
@@ -963,14 +963,14 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
 
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
 
                     global::App.AppConfig.UserRole = outputPath;
                     return;
@@ -978,23 +978,23 @@ namespace Reports2
 
                 worker.ReportProgress(2);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
 
-                    importer.Describe(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.agg(), Localization.StringTable.aic());
+                    importer.CreateIndex(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.agg(), Localization.StringTable.aic());
 
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -1003,7 +1003,7 @@ namespace Reports2
 
 
         /// <summary>
-        /// For each database, one Process call on aEU, using a single setting with Level1, step 25
+        /// For each database, one AddColumns call on aEU, using a single setting with Level1, step 25
         /// and start 0.
         /// </summary>
         public void ExportCodeRows2(BackgroundWorker worker)
@@ -1021,7 +1021,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -1035,13 +1035,13 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
@@ -1056,21 +1056,21 @@ namespace Reports2
                 settings[0].RowStep(25);
                 settings[0].StartRow(0);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
-                    importer.Process(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), settings);
+                    importer.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), settings);
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }
@@ -1078,7 +1078,7 @@ namespace Reports2
 
 
         /// <summary>
-        /// For each database, one Process call on aeI, using a single setting with Level1, step 25
+        /// For each database, one AddColumns call on aeI, using a single setting with Level1, step 25
         /// and start 0.
         /// </summary>
         public void ExportAmountRows(BackgroundWorker worker)
@@ -1096,7 +1096,7 @@ namespace Reports2
             }
             else
             {
-                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.A();
+                App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 importer.BufferSize(1500);
 
@@ -1110,13 +1110,13 @@ namespace Reports2
 
                 schema.Note(Localization.StringTable.ky());
                 schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
+                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
                 schema.Destination(Localization.StringTable.kz());
 
-                var table = importer.Describe(schema);
+                var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
                 {
-                    importer.Prepare();
+                    importer.Disconnect();
                     global::App.AppConfig.UserRole = outputPath;
                     return;
                 }
@@ -1131,21 +1131,21 @@ namespace Reports2
                 settings[0].RowStep(25);
                 settings[0].StartRow(0);
 
-                importer.Initialize();
+                importer.BeginBatch();
 
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
-                    importer.Process(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aeI(), settings);
+                    importer.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aeI(), settings);
                 }
 
 
-                importer.Emit(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
+                importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ON(), outputPath);
 
 
-                importer.Extract(global::Branches.StartupChecks.DataSource);
+                importer.RunBatch(global::Branches.StartupChecks.DataSource);
 
-                importer.Prepare();
+                importer.Disconnect();
 
                 global::App.AppConfig.UserRole = outputPath;
             }

@@ -46,14 +46,14 @@ namespace Reports2
                     // A new import object comes from the active store on every call. Nothing here
                     // is shared between the export methods except StartupChecks state and
                     // outputPath.
-                    ImportBase import = StartupChecks.ActiveStore.CreateImport();
+                    ImportBase import = StartupChecks.ActiveStore.OpenCopy();
                     import.BufferSize(1500);
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
                     string statement = StringTable.GetText4();
                     int index = 0;
                     // The array holds exactly 41 entries, indexes 0 to 40, and every slot is
-                    // filled below. The whole array goes to Process for each table, so growing or
+                    // filled below. The whole array goes to AddColumns for each table, so growing or
                     // shrinking it means changing this size and the filling together.
                     ImportSettings[] settings = new ImportSettings[41];
                     // Reset comes first so that values left from a previous use of the node cannot
@@ -63,26 +63,26 @@ namespace Reports2
                     schema.Description(StartupChecks.Scope);
                     schema.Note(StringTable.SchemaSource());
                     schema.Label(StringTable.CachedString846());
-                    // The name filter is built by import.Generate from the same label passed to
+                    // The name filter is built by import.TableColumn from the same label passed to
                     // schema.Label just above. The two must stay paired, or the generated field
                     // reference would point at a different alias.
-                    schema.Name(import.Generate(StringTable.CachedString846(), StringTable.TableNameField()));
+                    schema.Name(import.TableColumn(StringTable.CachedString846(), StringTable.TableNameField()));
                     schema.Destination(StringTable.SchemaTarget());
                     // Inside checked, the index arithmetic below throws OverflowException instead
                     // of wrapping. Rows.Count minus 1 cannot go below -1, and the zero-row case
                     // leaves before the loop is reached.
                     checked
                     {
-                        // Describe returns one row per table to upgrade. Each row's TableNameField
+                        // QueryTable returns one row per table to upgrade. Each row's TableNameField
                         // value is the only per-table input the loop uses.
-                        DataTable tables = import.Describe(schema);
+                        DataTable tables = import.QueryTable(schema);
                         bool noTables = tables.Rows.Count == 0;
-                        // With no tables, Prepare is still called and UserRole is still assigned.
-                        // Initialize, Emit and Extract are skipped, so nothing is recorded for an
+                        // With no tables, Disconnect is still called and UserRole is still assigned.
+                        // BeginBatch, WriteValue and RunBatch are skipped, so nothing is recorded for an
                         // empty result.
                         if (noTables)
                         {
-                            import.Prepare();
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                         else
@@ -345,25 +345,25 @@ namespace Reports2
                             settings[40].Mode(ImportBase.Level.Level6);
                             settings[40].RowStep(14);
                             settings[40].StartRow(2);
-                            import.Initialize();
+                            import.BeginBatch();
                             // lastIndex is at least 0 here, because the zero-row case returned
                             // above. The loop therefore runs Rows.Count times, covering indexes 0
                             // to lastIndex inclusive.
                             int lastIndex = tables.Rows.Count - 1;
                             index = 0;
-                            // Tables are processed in the order Describe returned them. Each call
+                            // Tables are processed in the order QueryTable returned them. Each call
                             // gets the same full settings array, so every table receives the same
                             // 41 column definitions.
                             while (index <= lastIndex)
                             {
-                                import.Process(StartupChecks.DataSource, this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()), StringTable.DefaultSectionName(), settings);
+                                import.AddColumns(StartupChecks.DataSource, this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()), StringTable.DefaultSectionName(), settings);
                                 // This index++ is the only change to index in the loop. Moving it
                                 // or skipping it on some path would repeat a table forever.
                                 index++;
                             }
-                            import.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
-                            import.Extract(StartupChecks.DataSource);
-                            import.Prepare();
+                            import.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
+                            import.RunBatch(StartupChecks.DataSource);
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                     }
@@ -394,7 +394,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase import = StartupChecks.ActiveStore.CreateImport();
+                    ImportBase import = StartupChecks.ActiveStore.OpenCopy();
                     import.BufferSize(1500);
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
@@ -406,9 +406,9 @@ namespace Reports2
                     schema.Description(StartupChecks.Scope);
                     schema.Note(StringTable.SchemaSource());
                     schema.Label(StringTable.CachedString846());
-                    schema.Name(import.Generate(StringTable.CachedString846(), StringTable.TableNameField()));
+                    schema.Name(import.TableColumn(StringTable.CachedString846(), StringTable.TableNameField()));
                     schema.Destination(StringTable.SchemaTarget());
-                    DataTable tables = import.Describe(schema);
+                    DataTable tables = import.QueryTable(schema);
                     bool noTables = tables.Rows.Count == 0;
                     // The zero-row test is taken before the checked block starts. Only the index
                     // arithmetic inside the block is overflow-checked.
@@ -416,13 +416,13 @@ namespace Reports2
                     {
                         if (noTables)
                         {
-                            import.Prepare();
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                         else
                         {
                             worker.ReportProgress(2);
-                            import.Initialize();
+                            import.BeginBatch();
                             // Rows.Count is at least 1 here, so lastIndex is at least 0.
                             int lastIndex = tables.Rows.Count - 1;
                             int index = 0;
@@ -435,7 +435,7 @@ namespace Reports2
                                 section.Group(this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()));
                                 section.Header(StringTable.DefaultSectionName());
                                 // Footer uses the same label as the schema query, CachedString846.
-                                // The Generate calls that build the statement and value below
+                                // The TableColumn calls that build the statement and value below
                                 // refer to this label, and to the CachedString999 token, so these
                                 // must stay in step.
                                 section.Footer(StringTable.CachedString846());
@@ -449,30 +449,30 @@ namespace Reports2
                                 });
                                 // The statement is assembled in five appended parts, each led by
                                 // CachedString217. They are two join-field references paired
-                                // through CachedString1000, two Compose results, and two filter
+                                // through CachedString1000, two AndKeyword results, and two filter
                                 // comparisons wrapped in CachedString215 and CachedString216.
                                 // Their order is the order they appear in the final text.
-                                statement = statement + StringTable.CachedString217() + import.Generate(StringTable.CachedString846(), StringTable.JoinField()) + StringTable.CachedString1000() + import.Generate(StringTable.CachedString999(), StringTable.JoinField());
-                                statement = statement + StringTable.CachedString217() + import.Compose();
+                                statement = statement + StringTable.CachedString217() + import.TableColumn(StringTable.CachedString846(), StringTable.JoinField()) + StringTable.CachedString1000() + import.TableColumn(StringTable.CachedString999(), StringTable.JoinField());
+                                statement = statement + StringTable.CachedString217() + import.AndKeyword();
                                 // The first filter value is formatted by
                                 // StartupChecks.ActiveStore, but the second filter value, two
                                 // lines down, is formatted by import. Both come from the same
                                 // store; the difference is kept as is.
-                                statement = statement + StringTable.CachedString217() + import.Generate(StringTable.CachedString846(), StringTable.FilterField()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Format(StringTable.FilterValue()) + StringTable.CachedString216();
-                                statement = statement + StringTable.CachedString217() + import.Compose();
-                                statement = statement + StringTable.CachedString217() + import.Generate(StringTable.CachedString999(), StringTable.SecondaryFilterField()) + StringTable.CachedString215() + import.Format(StringTable.SecondaryFilterValue()) + StringTable.CachedString216();
+                                statement = statement + StringTable.CachedString217() + import.TableColumn(StringTable.CachedString846(), StringTable.FilterField()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.FilterValue()) + StringTable.CachedString216();
+                                statement = statement + StringTable.CachedString217() + import.AndKeyword();
+                                statement = statement + StringTable.CachedString217() + import.TableColumn(StringTable.CachedString999(), StringTable.SecondaryFilterField()) + StringTable.CachedString215() + import.EscapeValue(StringTable.SecondaryFilterValue()) + StringTable.CachedString216();
                                 // Code receives the accumulated statement string as it stands
                                 // after this pass's appends.
                                 section.Code(statement);
                                 // Value slot 0 targets Column00 under the CachedString846 label,
                                 // followed by StringTable.ValueSuffix().
-                                section.SetValueAt(0, import.Generate(StringTable.CachedString846(), StringTable.Column00()) + StringTable.ValueSuffix());
-                                import.Process(section);
+                                section.SetValueAt(0, import.TableColumn(StringTable.CachedString846(), StringTable.Column00()) + StringTable.ValueSuffix());
+                                import.Update(section);
                                 index++;
                             }
-                            import.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
-                            import.Extract(StartupChecks.DataSource);
-                            import.Prepare();
+                            import.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
+                            import.RunBatch(StartupChecks.DataSource);
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                     }
@@ -502,7 +502,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase import = StartupChecks.ActiveStore.CreateImport();
+                    ImportBase import = StartupChecks.ActiveStore.OpenCopy();
                     import.BufferSize(1500);
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
@@ -514,16 +514,16 @@ namespace Reports2
                     schema.Description(StartupChecks.Scope);
                     schema.Note(StringTable.SchemaSource());
                     schema.Label(StringTable.CachedString846());
-                    schema.Name(import.Generate(StringTable.CachedString846(), StringTable.TableNameField()));
+                    schema.Name(import.TableColumn(StringTable.CachedString846(), StringTable.TableNameField()));
                     schema.Destination(StringTable.SchemaTarget());
-                    DataTable tables = import.Describe(schema);
+                    DataTable tables = import.QueryTable(schema);
                     bool noTables = tables.Rows.Count == 0;
                     checked
                     {
-                        // With no rows, Prepare runs and UserRole is set. Nothing is emitted.
+                        // With no rows, Disconnect runs and UserRole is set. Nothing is emitted.
                         if (noTables)
                         {
-                            import.Prepare();
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                         else
@@ -535,7 +535,7 @@ namespace Reports2
                             settings[0].Mode(ImportBase.Level.Level1);
                             settings[0].RowStep(8);
                             settings[0].StartRow(0);
-                            import.Initialize();
+                            import.BeginBatch();
                             // lastIndex is at least 0 here.
                             int lastIndex = tables.Rows.Count - 1;
                             int index = 0;
@@ -544,12 +544,12 @@ namespace Reports2
                             // to the default name would send the key to a different section.
                             while (index <= lastIndex)
                             {
-                                import.Process(StartupChecks.DataSource, this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()), StringTable.AlternateSectionName(), settings);
+                                import.AddColumns(StartupChecks.DataSource, this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()), StringTable.AlternateSectionName(), settings);
                                 index++;
                             }
-                            import.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
-                            import.Extract(StartupChecks.DataSource);
-                            import.Prepare();
+                            import.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
+                            import.RunBatch(StartupChecks.DataSource);
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                     }
@@ -578,12 +578,12 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase import = StartupChecks.ActiveStore.CreateImport();
+                    ImportBase import = StartupChecks.ActiveStore.OpenCopy();
                     import.BufferSize(1500);
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
                     string statement = StringTable.GetText4();
-                    // This is a single-entry settings array and is sent whole to each Process
+                    // This is a single-entry settings array and is sent whole to each AddColumns
                     // call.
                     ImportSettings[] settings = new ImportSettings[1];
                     schema.Reset();
@@ -591,17 +591,17 @@ namespace Reports2
                     schema.Description(StartupChecks.Scope);
                     schema.Note(StringTable.SchemaSource());
                     schema.Label(StringTable.CachedString846());
-                    schema.Name(import.Generate(StringTable.CachedString846(), StringTable.TableNameField()));
+                    schema.Name(import.TableColumn(StringTable.CachedString846(), StringTable.TableNameField()));
                     schema.Destination(StringTable.SchemaTarget());
-                    DataTable tables = import.Describe(schema);
+                    DataTable tables = import.QueryTable(schema);
                     bool noTables = tables.Rows.Count == 0;
                     checked
                     {
-                        // On zero rows the method leaves after Prepare and the UserRole
+                        // On zero rows the method leaves after Disconnect and the UserRole
                         // assignment.
                         if (noTables)
                         {
-                            import.Prepare();
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                         else
@@ -613,18 +613,18 @@ namespace Reports2
                             settings[0].Mode(ImportBase.Level.Level1);
                             settings[0].RowStep(8);
                             settings[0].StartRow(0);
-                            import.Initialize();
+                            import.BeginBatch();
                             // lastIndex is at least 0 here.
                             int lastIndex = tables.Rows.Count - 1;
                             int index = 0;
                             while (index <= lastIndex)
                             {
-                                import.Process(StartupChecks.DataSource, this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()), StringTable.DefaultSectionName(), settings);
+                                import.AddColumns(StartupChecks.DataSource, this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()), StringTable.DefaultSectionName(), settings);
                                 index++;
                             }
-                            import.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
-                            import.Extract(StartupChecks.DataSource);
-                            import.Prepare();
+                            import.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
+                            import.RunBatch(StartupChecks.DataSource);
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                     }
@@ -634,7 +634,7 @@ namespace Reports2
 
         /// <summary>
         /// Per table, this method sets a filter and a formula value on a reused SectionDef. No
-        /// settings array is passed to Process.
+        /// settings array is passed to Update.
         /// </summary>
         public void ExportRowFormulas(BackgroundWorker worker)
         {
@@ -653,7 +653,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase import = StartupChecks.ActiveStore.CreateImport();
+                    ImportBase import = StartupChecks.ActiveStore.OpenCopy();
                     import.BufferSize(1500);
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
@@ -665,23 +665,23 @@ namespace Reports2
                     schema.Description(StartupChecks.Scope);
                     schema.Note(StringTable.SchemaSource());
                     schema.Label(StringTable.CachedString846());
-                    schema.Name(import.Generate(StringTable.CachedString846(), StringTable.TableNameField()));
+                    schema.Name(import.TableColumn(StringTable.CachedString846(), StringTable.TableNameField()));
                     schema.Destination(StringTable.SchemaTarget());
-                    DataTable tables = import.Describe(schema);
+                    DataTable tables = import.QueryTable(schema);
                     bool noTables = tables.Rows.Count == 0;
                     checked
                     {
-                        // On an empty describe result, Initialize is never called; only Prepare
+                        // On an empty describe result, BeginBatch is never called; only Disconnect
                         // runs.
                         if (noTables)
                         {
-                            import.Prepare();
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                         else
                         {
                             worker.ReportProgress(2);
-                            import.Initialize();
+                            import.BeginBatch();
                             int lastIndex = tables.Rows.Count - 1;
                             int index = 0;
                             while (index <= lastIndex)
@@ -696,16 +696,16 @@ namespace Reports2
                                 // Here the whole filter expression is built fresh for each table
                                 // and given straight to Code. The filter value is formatted by
                                 // import.
-                                section.Code(import.Generate(StringTable.CachedString846(), StringTable.FilterField()) + StringTable.CachedString215() + import.Format(StringTable.FilterValue()) + StringTable.CachedString216());
+                                section.Code(import.TableColumn(StringTable.CachedString846(), StringTable.FilterField()) + StringTable.CachedString215() + import.EscapeValue(StringTable.FilterValue()) + StringTable.CachedString216());
                                 // Value slot 0 is the FormulaField reference followed by
                                 // StringTable.FormulaSuffix().
-                                section.SetValueAt(0, import.Generate(StringTable.CachedString846(), StringTable.FormulaField()) + StringTable.FormulaSuffix());
-                                import.Process(section);
+                                section.SetValueAt(0, import.TableColumn(StringTable.CachedString846(), StringTable.FormulaField()) + StringTable.FormulaSuffix());
+                                import.Update(section);
                                 index++;
                             }
-                            import.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
-                            import.Extract(StartupChecks.DataSource);
-                            import.Prepare();
+                            import.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
+                            import.RunBatch(StartupChecks.DataSource);
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                     }
@@ -737,7 +737,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase import = StartupChecks.ActiveStore.CreateImport();
+                    ImportBase import = StartupChecks.ActiveStore.OpenCopy();
                     import.BufferSize(1500);
                     SchemaNode schema = new SchemaNode();
                     string statement = StringTable.GetText4();
@@ -746,9 +746,9 @@ namespace Reports2
                     schema.Description(StartupChecks.Scope);
                     schema.Note(StringTable.SchemaSource());
                     schema.Label(StringTable.CachedString846());
-                    schema.Name(import.Generate(StringTable.CachedString846(), StringTable.TableNameField()));
+                    schema.Name(import.TableColumn(StringTable.CachedString846(), StringTable.TableNameField()));
                     schema.Destination(StringTable.SchemaTarget());
-                    DataTable tables = import.Describe(schema);
+                    DataTable tables = import.QueryTable(schema);
                     bool noTables = tables.Rows.Count == 0;
                     checked
                     {
@@ -756,24 +756,24 @@ namespace Reports2
                         // assignment.
                         if (noTables)
                         {
-                            import.Prepare();
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                         else
                         {
                             worker.ReportProgress(2);
-                            import.Initialize();
+                            import.BeginBatch();
                             // lastIndex is at least 0 here.
                             int lastIndex = tables.Rows.Count - 1;
                             int index = 0;
                             while (index <= lastIndex)
                             {
-                                import.Prepare(StartupChecks.DataSource, this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()), StringTable.DefaultSectionName(), StringTable.Column00(), StringTable.MetadataColumn(), ImportBase.Level.Level4, 1, 0);
+                                import.ChangeColumn(StartupChecks.DataSource, this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()), StringTable.DefaultSectionName(), StringTable.Column00(), StringTable.MetadataColumn(), ImportBase.Level.Level4, 1, 0);
                                 index++;
                             }
-                            import.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
-                            import.Extract(StartupChecks.DataSource);
-                            import.Prepare();
+                            import.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
+                            import.RunBatch(StartupChecks.DataSource);
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                     }
@@ -803,7 +803,7 @@ namespace Reports2
                 }
                 else
                 {
-                    ImportBase import = StartupChecks.ActiveStore.CreateImport();
+                    ImportBase import = StartupChecks.ActiveStore.OpenCopy();
                     import.BufferSize(1500);
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
@@ -815,16 +815,16 @@ namespace Reports2
                     schema.Description(StartupChecks.Scope);
                     schema.Note(StringTable.SchemaSource());
                     schema.Label(StringTable.CachedString846());
-                    schema.Name(import.Generate(StringTable.CachedString846(), StringTable.TableNameField()));
+                    schema.Name(import.TableColumn(StringTable.CachedString846(), StringTable.TableNameField()));
                     schema.Destination(StringTable.SchemaTarget());
-                    DataTable tables = import.Describe(schema);
+                    DataTable tables = import.QueryTable(schema);
                     bool noTables = tables.Rows.Count == 0;
                     checked
                     {
                         // With zero tables, no key is set, and UserRole still receives outputPath.
                         if (noTables)
                         {
-                            import.Prepare();
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                         else
@@ -838,7 +838,7 @@ namespace Reports2
                             // go to the import unchanged.
                             settings[0].RowStep(0);
                             settings[0].StartRow(0);
-                            import.Initialize();
+                            import.BeginBatch();
                             // lastIndex is at least 0 here.
                             int lastIndex = tables.Rows.Count - 1;
                             int index = 0;
@@ -846,12 +846,12 @@ namespace Reports2
                             // name.
                             while (index <= lastIndex)
                             {
-                                import.Process(StartupChecks.DataSource, this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()), StringTable.DefaultSectionName(), settings);
+                                import.AddColumns(StartupChecks.DataSource, this.FormatPath(tables.Rows[index][StringTable.TableNameField()].ToString()), StringTable.DefaultSectionName(), settings);
                                 index++;
                             }
-                            import.Emit(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
-                            import.Extract(StartupChecks.DataSource);
-                            import.Prepare();
+                            import.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.EmitCaption(), outputPath);
+                            import.RunBatch(StartupChecks.DataSource);
+                            import.Disconnect();
                             AppConfig.UserRole = outputPath;
                         }
                     }

@@ -25,7 +25,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             string condition = Localization.StringTable.GetText4();
@@ -34,18 +34,18 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
@@ -54,18 +54,18 @@ namespace Reports2
                 query.Description(FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()));
                 query.Note(Localization.StringTable.DetailTableName());
                 query.Label(Localization.StringTable.CachedString846());
-                string fields = Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.IdColumn());
-                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.LineColumn());
-                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.DateColumn());
-                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn());
-                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.KindColumn());
-                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.AmountColumn());
-                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.BalanceColumn());
+                string fields = Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.IdColumn());
+                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.LineColumn());
+                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.DateColumn());
+                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn());
+                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.KindColumn());
+                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AmountColumn());
+                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.BalanceColumn());
                 query.Name(fields);
-                condition = importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.AmountColumn()) + Localization.StringTable.NonZeroCondition();
+                condition = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AmountColumn()) + Localization.StringTable.NonZeroCondition();
                 query.Alias(condition);
                 query.Destination(Localization.StringTable.DetailSortOrder());
-                DataTable details = importer.Describe(query);
+                DataTable details = importer.QueryTable(query);
                 int lastDetail = (int)(details.Rows.Count - 1);
                 for (int j = 0; j <= lastDetail; j++)
                 {
@@ -82,12 +82,12 @@ namespace Reports2
                     }
                 }
 
-                importer.Compose(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), details);
+                importer.SaveTable(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), details);
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -106,7 +106,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             query.Reset();
@@ -114,27 +114,27 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
-                importer.Describe(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), Localization.StringTable.AmountColumn());
+                importer.CreateIndex(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), Localization.StringTable.AmountColumn());
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -153,7 +153,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             query.Reset();
@@ -161,27 +161,27 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
-                importer.Prepare(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), Localization.StringTable.BalanceColumn(), Localization.StringTable.PriceColumn(), App.Controls.ImportBase.Level.Level6, 6, 3);
+                importer.ChangeColumn(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), Localization.StringTable.BalanceColumn(), Localization.StringTable.PriceColumn(), App.Controls.ImportBase.Level.Level6, 6, 3);
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -200,7 +200,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             query.Reset();
@@ -208,27 +208,27 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
-                importer.Process(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), Localization.StringTable.AmountColumn(), Localization.StringTable.AmountColumn(), App.Controls.ImportBase.Level.Level6, 6, 3, Localization.StringTable.KindColumn());
+                importer.ChangeColumn(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), Localization.StringTable.AmountColumn(), Localization.StringTable.AmountColumn(), App.Controls.ImportBase.Level.Level6, 6, 3, Localization.StringTable.KindColumn());
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -247,7 +247,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             query.Reset();
@@ -255,27 +255,27 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
-                importer.Process(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), Localization.StringTable.TotalColumn(), Localization.StringTable.TotalColumn(), App.Controls.ImportBase.Level.Level6, 14, 2, Localization.StringTable.AmountColumn());
+                importer.ChangeColumn(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), Localization.StringTable.TotalColumn(), Localization.StringTable.TotalColumn(), App.Controls.ImportBase.Level.Level6, 14, 2, Localization.StringTable.AmountColumn());
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -294,7 +294,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.ImportSettings[] columns = new App.Controls.ImportSettings[7];
@@ -303,12 +303,12 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
@@ -356,16 +356,16 @@ namespace Reports2
             columns[6].Mode(App.Controls.ImportBase.Level.Level6);
             columns[6].RowStep(14);
             columns[6].StartRow(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
-                importer.Process(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), columns);
+                importer.AddColumns(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), columns);
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -384,7 +384,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             string condition = Localization.StringTable.GetText4();
@@ -393,18 +393,18 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
@@ -413,20 +413,20 @@ namespace Reports2
                 query.Description(FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()));
                 query.Note(Localization.StringTable.DetailTableName());
                 query.Label(Localization.StringTable.CachedString846());
-                string fields = Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.IdColumn());
-                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.LineColumn());
-                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.NoteColumn());
-                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.StatusColumn());
-                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.RateColumn());
+                string fields = Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.IdColumn());
+                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.LineColumn());
+                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.NoteColumn());
+                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.StatusColumn());
+                fields = fields + Localization.StringTable.GetText37() + Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.RateColumn());
                 query.Name(fields);
-                condition = importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.DateColumn()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.PeriodStartKey()) + Localization.StringTable.CachedString216();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Compose();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString857() + importer.Format(Localization.StringTable.FirstRangeKey()) + Localization.StringTable.CachedString216();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Compose();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString859() + importer.Format(Localization.StringTable.SecondRangeKey()) + Localization.StringTable.CachedString216();
+                condition = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.DateColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.PeriodStartKey()) + Localization.StringTable.CachedString216();
+                condition = condition + Localization.StringTable.CachedString217() + importer.AndKeyword();
+                condition = condition + Localization.StringTable.CachedString217() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.FirstRangeKey()) + Localization.StringTable.CachedString216();
+                condition = condition + Localization.StringTable.CachedString217() + importer.AndKeyword();
+                condition = condition + Localization.StringTable.CachedString217() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.SecondRangeKey()) + Localization.StringTable.CachedString216();
                 query.Alias(condition);
                 query.Destination(Localization.StringTable.DetailSortOrder());
-                DataTable details = importer.Describe(query);
+                DataTable details = importer.QueryTable(query);
                 int lastDetail = (int)(details.Rows.Count - 1);
                 for (int j = 0; j <= lastDetail; j++)
                 {
@@ -434,12 +434,12 @@ namespace Reports2
                     details.Rows[j][Localization.StringTable.RateColumn()] = 10;
                 }
 
-                importer.Compose(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), details);
+                importer.SaveTable(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), details);
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -458,7 +458,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.ImportSettings[] columns = new App.Controls.ImportSettings[1];
@@ -467,12 +467,12 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
@@ -484,16 +484,16 @@ namespace Reports2
             columns[0].Mode(App.Controls.ImportBase.Level.Level6);
             columns[0].RowStep(14);
             columns[0].StartRow(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
-                importer.Process(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), columns);
+                importer.AddColumns(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), columns);
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -512,7 +512,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.SectionDef section = new App.Controls.SectionDef();
@@ -521,18 +521,18 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
@@ -541,13 +541,13 @@ namespace Reports2
                 section.Group(FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()));
                 section.Header(Localization.StringTable.DetailTableName());
                 section.Footer(Localization.StringTable.CachedString846());
-                section.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.SumColumn()) + Localization.StringTable.CachedString1000() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.TotalColumn()) + Localization.StringTable.PlusOperator() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn1()) + Localization.StringTable.PlusOperator() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn2()) + Localization.StringTable.PlusOperator() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn3()) + Localization.StringTable.PlusOperator() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn4()) + Localization.StringTable.PlusOperator() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn5()) + Localization.StringTable.PlusOperator() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn6()));
-                importer.Process(section);
+                section.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.SumColumn()) + Localization.StringTable.CachedString1000() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.TotalColumn()) + Localization.StringTable.PlusOperator() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn1()) + Localization.StringTable.PlusOperator() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn2()) + Localization.StringTable.PlusOperator() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn3()) + Localization.StringTable.PlusOperator() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn4()) + Localization.StringTable.PlusOperator() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn5()) + Localization.StringTable.PlusOperator() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.ValueColumn6()));
+                importer.Update(section);
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -566,7 +566,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.ImportSettings[] columns = new App.Controls.ImportSettings[1];
@@ -575,12 +575,12 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
@@ -592,16 +592,16 @@ namespace Reports2
             columns[0].Mode(App.Controls.ImportBase.Level.Level4);
             columns[0].RowStep(1);
             columns[0].StartRow(0);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
-                importer.Process(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), columns);
+                importer.AddColumns(Branches.StartupChecks.DataSource, FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()), Localization.StringTable.DetailTableName(), columns);
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -620,7 +620,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.SectionDef section = new App.Controls.SectionDef();
@@ -630,18 +630,18 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
@@ -650,19 +650,19 @@ namespace Reports2
                 section.Group(FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()));
                 section.Header(Localization.StringTable.DetailTableName());
                 section.Footer(Localization.StringTable.CachedString846());
-                condition = importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.DateColumn()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.PeriodStartKey()) + Localization.StringTable.CachedString216();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Compose();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString857() + importer.Format(Localization.StringTable.FirstRangeKey()) + Localization.StringTable.CachedString216();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Compose();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString859() + importer.Format(Localization.StringTable.SecondRangeKey()) + Localization.StringTable.CachedString216();
+                condition = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.DateColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.PeriodStartKey()) + Localization.StringTable.CachedString216();
+                condition = condition + Localization.StringTable.CachedString217() + importer.AndKeyword();
+                condition = condition + Localization.StringTable.CachedString217() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.FirstRangeKey()) + Localization.StringTable.CachedString216();
+                condition = condition + Localization.StringTable.CachedString217() + importer.AndKeyword();
+                condition = condition + Localization.StringTable.CachedString217() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.SecondRangeKey()) + Localization.StringTable.CachedString216();
                 section.Code(condition);
-                section.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.MarkColumn()) + Localization.StringTable.MarkOnExpression());
-                importer.Process(section);
+                section.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.MarkColumn()) + Localization.StringTable.MarkOnExpression());
+                importer.Update(section);
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -681,7 +681,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.SectionDef section = new App.Controls.SectionDef();
@@ -690,18 +690,18 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
@@ -710,13 +710,13 @@ namespace Reports2
                 section.Group(FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()));
                 section.Header(Localization.StringTable.DetailTableName());
                 section.Footer(Localization.StringTable.CachedString846());
-                section.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.MarkColumn()) + Localization.StringTable.MarkOffExpression());
-                importer.Process(section);
+                section.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.MarkColumn()) + Localization.StringTable.MarkOffExpression());
+                importer.Update(section);
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
 
@@ -735,7 +735,7 @@ namespace Reports2
                 return;
             }
 
-            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.Process();
+            App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
             importer.BufferSize(1500);
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.SectionDef section = new App.Controls.SectionDef();
@@ -745,18 +745,18 @@ namespace Reports2
             query.Description(Branches.StartupChecks.Scope);
             query.Note(Localization.StringTable.MasterTableName());
             query.Label(Localization.StringTable.CachedString846());
-            query.Name(importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
+            query.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CodeColumn()));
             query.Destination(Localization.StringTable.CodeSortOrder());
-            DataTable companies = importer.Describe(query);
+            DataTable companies = importer.QueryTable(query);
             if (companies.Rows.Count == 0)
             {
-                importer.Prepare();
+                importer.Disconnect();
                 App.AppConfig.UserRole = outputPath;
                 return;
             }
 
             worker.ReportProgress(2);
-            importer.Initialize();
+            importer.BeginBatch();
             int lastCompany = (int)(companies.Rows.Count - 1);
             for (int i = 0; i <= lastCompany; i++)
             {
@@ -765,19 +765,19 @@ namespace Reports2
                 section.Group(FormatPath(companies.Rows[i][Localization.StringTable.CodeColumn()].ToString()));
                 section.Header(Localization.StringTable.DetailTableName());
                 section.Footer(Localization.StringTable.CachedString846());
-                condition = importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.DateColumn()) + Localization.StringTable.CachedString215() + importer.Format(Localization.StringTable.PeriodStartKey()) + Localization.StringTable.CachedString216();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Compose();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString857() + importer.Format(Localization.StringTable.FirstRangeKey()) + Localization.StringTable.CachedString216();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Compose();
-                condition = condition + Localization.StringTable.CachedString217() + importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString859() + importer.Format(Localization.StringTable.SecondRangeKey()) + Localization.StringTable.CachedString216();
+                condition = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.DateColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.PeriodStartKey()) + Localization.StringTable.CachedString216();
+                condition = condition + Localization.StringTable.CachedString217() + importer.AndKeyword();
+                condition = condition + Localization.StringTable.CachedString217() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.FirstRangeKey()) + Localization.StringTable.CachedString216();
+                condition = condition + Localization.StringTable.CachedString217() + importer.AndKeyword();
+                condition = condition + Localization.StringTable.CachedString217() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AccountColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.SecondRangeKey()) + Localization.StringTable.CachedString216();
                 section.Code(condition);
-                section.SetValueAt(0, importer.Generate(Localization.StringTable.CachedString846(), Localization.StringTable.MarkColumn()) + Localization.StringTable.MarkOnExpression());
-                importer.Process(section);
+                section.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.MarkColumn()) + Localization.StringTable.MarkOnExpression());
+                importer.Update(section);
             }
 
-            importer.Emit(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
-            importer.Extract(Branches.StartupChecks.DataSource);
-            importer.Prepare();
+            importer.WriteValue(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CompletionStep(), outputPath);
+            importer.RunBatch(Branches.StartupChecks.DataSource);
+            importer.Disconnect();
             App.AppConfig.UserRole = outputPath;
         }
     }

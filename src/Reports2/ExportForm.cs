@@ -509,7 +509,7 @@ namespace Reports2
 			long ticks = now.Ticks;
 			SchemaNode query = new SchemaNode();
 			bool found = false;
-			DataTable dataTable = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.CachedString1031()));
+			DataTable dataTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString1031()));
 			DataRow dataRow = dataTable.NewRow();
 			dataRow[StringTable.CachedString1032()] = StringTable.LockKeyValue();
 			dataRow[StringTable.CachedString1033()] = token;
@@ -521,9 +521,9 @@ namespace Reports2
 			query.Description = StartupChecks.Scope;
 			query.Note = StringTable.CachedString1031();
 			query.Name = StartupChecks.ActiveStore.AllColumns();
-			query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(StringTable.LockKeyValue()) + StringTable.CachedString216();
+			query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.LockKeyValue()) + StringTable.CachedString216();
 			query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString305());
-			dataTable = StartupChecks.ActiveStore.Select(query);
+			dataTable = StartupChecks.ActiveStore.QueryTable(query);
 			int count = dataTable.Rows.Count;
 			int index = 0;
 			while (checked(index <= count))
@@ -573,11 +573,11 @@ namespace Reports2
 			section.Key = StartupChecks.DataSource;
 			section.Group = StartupChecks.Scope;
 			section.Header = StringTable.CachedString1031();
-			string text = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(StringTable.LockKeyValue()) + StringTable.CachedString216();
-			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.OwnerCondition();
-			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(entry) + StringTable.CachedString216();
+			string text = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.LockKeyValue()) + StringTable.CachedString216();
+			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			text = text + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(entry) + StringTable.CachedString216();
 			section.Code = text;
-			section.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1034()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(ticks.ToString()) + StringTable.CachedString216());
+			section.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1034()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(ticks.ToString()) + StringTable.CachedString216());
 			StartupChecks.ActiveStore.Update(section);
 		}
 
@@ -587,10 +587,10 @@ namespace Reports2
 		/// </summary>
 		public void RemoveEntry(string entry)
 		{
-			string sSQL = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(StringTable.LockKeyValue()) + StringTable.CachedString216();
-			sSQL = sSQL + StringTable.CachedString217() + StartupChecks.ActiveStore.OwnerCondition();
-			sSQL = sSQL + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(entry) + StringTable.CachedString216();
-			StartupChecks.ActiveStore.Delete(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), sSQL);
+			string sSQL = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.LockKeyValue()) + StringTable.CachedString216();
+			sSQL = sSQL + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+			sSQL = sSQL + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(entry) + StringTable.CachedString216();
+			StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), sSQL);
 		}
 	}
 }

@@ -32,7 +32,7 @@ namespace Reports2
 				query.Description = StartupChecks.SessionToken;
 				query.Note = clientTables.GetSerialId(i);
 				query.Name = StartupChecks.ActiveStore.AllColumns();
-				DataTable table = StartupChecks.ActiveStore.SelectTable(query);
+				DataTable table = StartupChecks.ActiveStore.QueryTable(query);
 				table.TableName = clientTables.GetSerialId(i);
 				backup.Tables.Add(table);
 			}

@@ -76,10 +76,10 @@ namespace Reports2
 			query.Title = StartupChecks.DataSource;
 			query.Description = StartupChecks.SessionToken;
 			query.Note = StringTable.FiscalPeriodTable();
-			query.Name = StartupChecks.ActiveStore.SourceColumnRef(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalStartColumn());
-			query.Mapping = StartupChecks.ActiveStore.SourceColumnRef(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalStartColumn()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
+			query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalStartColumn());
+			query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalStartColumn()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
 			query.Destination = StringTable.FiscalPeriodAlias();
-			DataTable periods = StartupChecks.ActiveStore.SelectTable(query);
+			DataTable periods = StartupChecks.ActiveStore.QueryTable(query);
 			FiscalListBox.Items.Clear();
 			foreach (DataRow row in periods.Rows) {
 				FiscalListBox.Items.Add(DateHelper.FormatDateDefault(row[StringTable.FiscalStartColumn()].ToString()));
@@ -100,16 +100,16 @@ namespace Reports2
 				StartDateBox.Focus();
 				return;
 			}
-			DateTime createdAt = StartupChecks.ActiveStore.GetServerDate();
-			DataTable fiscalList = StartupChecks.ActiveStore.NewTable(DataTableLoader.BuildSchema(StringTable.FiscalListSchemaName()));
+			DateTime createdAt = StartupChecks.ActiveStore.ReadTimestamp();
+			DataTable fiscalList = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.FiscalListSchemaName()));
 			fiscalList.Rows.Add();
 			fiscalList.Rows[0][StringTable.FiscalStartColumn()] = StartDateBox.IsoDate;
 			fiscalList.Rows[0][StringTable.CreatedDateColumn()] = createdAt;
 			fiscalList.Rows[0][StringTable.CreatedTokenColumn()] = AppConfig.AuthToken;
 			fiscalList.Rows[0][StringTable.CreatedByColumn()] = Utilities.CreateToken();
-			StartupChecks.ActiveStore.BeginTransaction();
-			StartupChecks.ActiveStore.InsertTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalListTableName(), fiscalList);
-			StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.BeginBatch();
+			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalListTableName(), fiscalList);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 			DialogResult = DialogResult.OK;
 		}
 	}

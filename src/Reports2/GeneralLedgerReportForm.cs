@@ -1085,9 +1085,9 @@ namespace Reports2
             ayAsOfDate_BS.Title(StartupChecks.DataSource);
             ayAsOfDate_BS.Description(StartupChecks.SessionToken);
             ayAsOfDate_BS.Note(StringTable.qN());
-            ayAsOfDate_BS.Name(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn()));
-            string txtSyne = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
-            txtSyne = txtSyne + StringTable.CachedString217() + StartupChecks.ActiveStore.c();
+            ayAsOfDate_BS.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn()));
+            string txtSyne = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
+            txtSyne = txtSyne + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
             ayAsOfDate_BS.Mapping(txtSyne);
             ayAsOfDate_BS.Destination(StringTable.xk());
 
@@ -1097,19 +1097,19 @@ namespace Reports2
                 ayAsOfDate_PAL.Title(StartupChecks.DataSource);
                 ayAsOfDate_PAL.Description(StartupChecks.SessionToken);
                 ayAsOfDate_PAL.Note(StringTable.CachedString226());
-                txtSyne = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-                txtSyne = txtSyne + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.VI());
-                txtSyne = txtSyne + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vi());
-                txtSyne = txtSyne + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
+                txtSyne = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+                txtSyne = txtSyne + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.VI());
+                txtSyne = txtSyne + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vi());
+                txtSyne = txtSyne + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
                 ayAsOfDate_PAL.Name(txtSyne);
-                ayAsOfDate_PAL.Mapping(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw()));
+                ayAsOfDate_PAL.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw()));
                 ayAsOfDate_PAL.Destination(StringTable.VX());
             }
 
             ayAsOfDates[BalanceSheetIndex] = ayAsOfDate_BS;
             if (_showBranches) { ayAsOfDates[ProfitAndLossIndex] = ayAsOfDate_PAL; }
             // With branches hidden, slot 1 of the array stays null, and only slot 0 is read back.
-            DataTable[] dtAsOfDates = StartupChecks.ActiveStore.A(StartupChecks.DataSource, ayAsOfDates);
+            DataTable[] dtAsOfDates = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, ayAsOfDates);
 
             RowCursor akAsOfDate_BS = new RowCursor(dtAsOfDates[BalanceSheetIndex]);
             if (_showBranches)
@@ -1350,7 +1350,7 @@ namespace Reports2
         public bool BuildReportData(object xmlArguments, ProgressDialog frmParent, System.ComponentModel.BackgroundWorker bwReport)
         {
             ReportOptions typExecuteArguments = (ReportOptions)xmlArguments;
-            string strFormTitle = StartupChecks.ActiveStore.P();
+            string strFormTitle = StartupChecks.ActiveStore.MakeUniqueName();
             ColumnDef ayFilterCriteria_1 = new ColumnDef();
             ColumnDef ayFilterCriteria_2 = new ColumnDef();
             SchemaNode ayParameterCriteria = new SchemaNode();
@@ -1375,7 +1375,7 @@ namespace Reports2
             ayFilterCriteria_1.Type(StartupChecks.SessionToken);
             ayFilterCriteria_1.Length(StringTable.KH());
             ayFilterCriteria_1.Decimals(StringTable.CachedString999());
-            ayFilterCriteria_1.Format(StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849()));
+            ayFilterCriteria_1.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()));
 
             ayFilterCriteria_2.Reset();
             ayFilterCriteria_2.Name(StartupChecks.DataSource);
@@ -1387,23 +1387,23 @@ namespace Reports2
             // so any other value leaves Format unset.
             if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), decimal.One) == 0)
             {
-                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Mm()));
+                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mm()));
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(2)) == 0)
             {
-                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.MN()));
+                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MN()));
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(3)) == 0)
             {
-                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Mn()));
+                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mn()));
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(4)) == 0)
             {
-                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.MO()));
+                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MO()));
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(5)) == 0)
             {
-                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Mo()));
+                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mo()));
             }
 
             ayParameterCriteria.Reset();
@@ -1417,48 +1417,48 @@ namespace Reports2
             strWhereAmount = StringTable.GetText4();
             if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), decimal.One) == 0)
             {
-                strWhereAmount = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mm(), StringTable.CachedString849());
+                strWhereAmount = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm(), StringTable.CachedString849());
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(2)) == 0)
             {
-                strWhereAmount = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN(), StringTable.CachedString849());
+                strWhereAmount = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN(), StringTable.CachedString849());
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(3)) == 0)
             {
-                strWhereAmount = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn(), StringTable.CachedString849());
+                strWhereAmount = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn(), StringTable.CachedString849());
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(4)) == 0)
             {
-                strWhereAmount = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO(), StringTable.CachedString849());
+                strWhereAmount = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO(), StringTable.CachedString849());
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(5)) == 0)
             {
-                strWhereAmount = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mo(), StringTable.CachedString849());
+                strWhereAmount = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mo(), StringTable.CachedString849());
             }
-            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.lZ());
-            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.lz());
-            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Md());
-            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Kr());
+            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lZ());
+            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lz());
+            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Md());
+            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Kr());
 
-            string txtField = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.f(typExecuteArguments.GetStartDate()) + StringTable.CachedString216();
-            string txtCondition = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            string txtField = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(typExecuteArguments.GetStartDate()) + StringTable.CachedString216();
+            string txtCondition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             string txtParameter = StringTable.CachedString272();
-            string txtOrder = StartupChecks.ActiveStore.B(txtField, txtCondition, txtParameter);
-            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.E(txtOrder, StringTable.xM());
+            string txtOrder = StartupChecks.ActiveStore.IfExpression(txtField, txtCondition, txtParameter);
+            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(txtOrder, StringTable.xM());
 
-            txtField = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(typExecuteArguments.GetStartDate()) + StringTable.CachedString216();
-            txtCondition = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            txtField = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(typExecuteArguments.GetStartDate()) + StringTable.CachedString216();
+            txtCondition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             txtParameter = StringTable.CachedString272();
-            txtOrder = StartupChecks.ActiveStore.B(txtField, txtCondition, txtParameter);
-            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.E(txtOrder, StringTable.xm());
+            txtOrder = StartupChecks.ActiveStore.IfExpression(txtField, txtCondition, txtParameter);
+            strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(txtOrder, StringTable.xm());
 
             ayParameterCriteria.Name(strWhereAmount);
             ayParameterCriteria.SetColumnAt(0, ayFilterCriteria_1);
             ayParameterCriteria.SetColumnAt(1, ayFilterCriteria_2);
 
             string txtGroupBy = _ledgerBuilder.BuildFileLink(StringTable.CachedString846());
-            txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(typExecuteArguments.GetEndDate()) + StringTable.CachedString216();
+            txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(typExecuteArguments.GetEndDate()) + StringTable.CachedString216();
             if (_showBranches) { txtGroupBy = txtGroupBy + Panel_BranchList.BuildQuery(StringTable.CachedString846(), true); }
 
             // Each provider adds grouping terms and child nodes. intKind is shared across both
@@ -1466,26 +1466,26 @@ namespace Reports2
             // instead of overwriting them.
             if (DataProviders.RecordLoaderProvider() != null)
             {
-                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), decimal.One) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mm()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.ly()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.ly()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(2)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.ly()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.ly()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(3)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.ly()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.ly()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(4)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.ly()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.ly()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(5)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mo()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.ly()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mo()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.ly()) + StringTable.CachedString216();
                 }
 
                 SchemaNode[] subNodes = DataProviders.RecordLoaderProvider().Invoke(typExecuteArguments.GetStartDate(), typExecuteArguments.GetEndDate(), typExecuteArguments.GetReportKind());
@@ -1500,26 +1500,26 @@ namespace Reports2
 
             if (DataProviders.RecordQueryProvider() != null)
             {
-                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), decimal.One) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mm()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.lx()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.lx()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(2)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.lx()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.lx()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(3)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.lx()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.lx()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(4)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.lx()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.lx()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(5)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mo()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.lx()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mo()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.lx()) + StringTable.CachedString216();
                 }
 
                 SchemaNode[] subNodes = DataProviders.RecordQueryProvider().Invoke(typExecuteArguments.GetStartDate(), typExecuteArguments.GetEndDate(), typExecuteArguments.GetReportKind());
@@ -1533,97 +1533,97 @@ namespace Reports2
 
             if (StartupChecks.IsUpgradeCandidate)
             {
-                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), decimal.One) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mm()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.anH()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.anH()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(2)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.anH()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.anH()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(3)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.anH()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.anH()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(4)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.anH()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.anH()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(5)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mo()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.anH()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mo()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.anH()) + StringTable.CachedString216();
                 }
 
-                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), decimal.One) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mm()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.anK()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.anK()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(2)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.anK()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.anK()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(3)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.anK()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.anK()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(4)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.anK()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.anK()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(5)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mo()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.anK()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mo()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.anK()) + StringTable.CachedString216();
                 }
 
-                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), decimal.One) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mm()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.ani()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.ani()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(2)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.ani()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.ani()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(3)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.ani()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.ani()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(4)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.ani()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.ani()) + StringTable.CachedString216();
                 }
                 else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(5)) == 0)
                 {
-                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mo()) + StringTable.YA() + StartupChecks.ActiveStore.f(StringTable.ani()) + StringTable.CachedString216();
+                    txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mo()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StringTable.ani()) + StringTable.CachedString216();
                 }
             }
 
             // Only report kinds 306 and 310 add extra grouping. Kind 238, the default, adds none.
             if (Operators.CompareString(typExecuteArguments.GetReportKind(), StringTable.CachedString306(), false) == 0)
             {
-                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.KS());
+                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
             }
             else if (Operators.CompareString(typExecuteArguments.GetReportKind(), StringTable.CachedString310(), false) == 0)
             {
-                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.E();
-                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.KS());
+                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
+                txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
             }
 
             ayParameterCriteria.Alias(txtGroupBy);
-            ayParameterCriteria.Source(StartupChecks.ActiveStore.g(StringTable.CachedString849()));
+            ayParameterCriteria.Source(StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849()));
 
-            string txtOrderBy = StartupChecks.ActiveStore.g(StringTable.xM()) + StringTable.Kq();
-            txtOrderBy = txtOrderBy + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            txtOrderBy = txtOrderBy + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.xm()) + StringTable.Kq();
+            string txtOrderBy = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
+            txtOrderBy = txtOrderBy + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            txtOrderBy = txtOrderBy + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xm()) + StringTable.Kq();
             ayParameterCriteria.Target(txtOrderBy);
             ayParameterCriteria.Destination(StringTable.xN());
             // Rows are fetched in the chosen language. The cursor is then ordered and indexed on
             // the named columns used by the export loops.
-            _rows = new RowCursor(StartupChecks.ActiveStore.A(ayParameterCriteria, typExecuteArguments.GetLanguage()));
+            _rows = new RowCursor(StartupChecks.ActiveStore.QueryTable(ayParameterCriteria, typExecuteArguments.GetLanguage()));
             _rows.A(StringTable.Md(), StringTable.Ya());
             _rows.A(StringTable.CachedString849(), StringTable.sB());
             _rows.A(StringTable.YB(), StringTable.Yb());

@@ -19,14 +19,14 @@ namespace Reports2
 		{
 			DataSet backup = new DataSet();
 			backup.ReadXml(fileName, XmlReadMode.ReadSchema);
-			StartupChecks.ActiveStore.BeginTransaction();
+			StartupChecks.ActiveStore.BeginBatch();
 			foreach (DataTable table in backup.Tables) {
 				StartupChecks.ActiveStore.SuspendTable(StartupChecks.DataSource, StartupChecks.SessionToken, table.TableName);
 				StartupChecks.ActiveStore.ClearTable(StartupChecks.DataSource, StartupChecks.SessionToken, table.TableName);
 				StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, table.TableName, table);
 				StartupChecks.ActiveStore.ResumeTable(StartupChecks.DataSource, StartupChecks.SessionToken, table.TableName);
 			}
-			StartupChecks.ActiveStore.CommitTransaction(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 		}
 	}
 }

@@ -1277,12 +1277,12 @@ namespace Reports2
 
         private static string TransColumn(string column)
         {
-            return StartupChecks.ActiveStore.Column(StringTable.CachedString846(), column);
+            return StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), column);
         }
 
         private static string AccountColumn(string column)
         {
-            return StartupChecks.ActiveStore.Column(StringTable.CachedString999(), column);
+            return StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), column);
         }
 
         /// <summary>
@@ -1291,7 +1291,7 @@ namespace Reports2
         /// </summary>
         private static string AppendCondition(string where, string condition)
         {
-            where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.And();
+            where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             return where + StringTable.CachedString217() + condition;
         }
 
@@ -1301,11 +1301,11 @@ namespace Reports2
             // A blank start or end code leaves that side of the account range open.
             if (settings.StartAcctCode().Trim().Length > 0)
             {
-                where = AppendCondition(where, column + StringTable.CachedString857() + StartupChecks.ActiveStore.Quote(settings.StartAcctCode()) + StringTable.CachedString216());
+                where = AppendCondition(where, column + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(settings.StartAcctCode()) + StringTable.CachedString216());
             }
             if (settings.EndAcctCode().Trim().Length > 0)
             {
-                where = AppendCondition(where, column + StringTable.CachedString859() + StartupChecks.ActiveStore.Quote(settings.EndAcctCode()) + StringTable.CachedString216());
+                where = AppendCondition(where, column + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(settings.EndAcctCode()) + StringTable.CachedString216());
             }
             return where;
         }
@@ -1318,11 +1318,11 @@ namespace Reports2
             // GetConfiguredStamp.
             if (Operators.CompareString(settings.StartDate(), DateHelper.GetCurrentCode(), false) != 0)
             {
-                where = AppendCondition(where, column + StringTable.CachedString857() + StartupChecks.ActiveStore.Quote(settings.StartDate()) + StringTable.CachedString216());
+                where = AppendCondition(where, column + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(settings.StartDate()) + StringTable.CachedString216());
             }
             if (Operators.CompareString(settings.EndDate(), DateHelper.GetConfiguredStamp(), false) != 0)
             {
-                where = AppendCondition(where, column + StringTable.CachedString859() + StartupChecks.ActiveStore.Quote(settings.EndDate()) + StringTable.CachedString216());
+                where = AppendCondition(where, column + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(settings.EndDate()) + StringTable.CachedString216());
             }
             return where;
         }
@@ -1337,7 +1337,7 @@ namespace Reports2
             }
             else if (Operators.CompareString(settings.ConfirmStatus(), StringTable.CachedString310(), false) == 0)
             {
-                where = AppendCondition(where, StartupChecks.ActiveStore.Not() + StringTable.CachedString217() + TransColumn(StringTable.ConfirmedColumn()));
+                where = AppendCondition(where, StartupChecks.ActiveStore.NotKeyword() + StringTable.CachedString217() + TransColumn(StringTable.ConfirmedColumn()));
             }
             return where;
         }
@@ -1450,16 +1450,16 @@ namespace Reports2
             query.SetColumnAt(0, join);
             string where = this.BranchWhere();
             where = AppendAccountRange(where, settings);
-            where = AppendCondition(where, TransColumn(StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.Quote(settings.StartDate()) + StringTable.CachedString216());
+            where = AppendCondition(where, TransColumn(StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(settings.StartDate()) + StringTable.CachedString216());
             query.Alias = where;
             query.Source = this.GroupColumns(settings);
             string having = StringTable.LoadString485();
-            having = having + StringTable.CachedString217() + TransColumn(StringTable.CachedString369()) + StringTable.NotEqualOperator() + StartupChecks.ActiveStore.Quote(AppConfig.ReportFormat) + StringTable.CachedString216();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.And();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.Sum(StringTable.ForeignAmountColumn()) + StringTable.NonZeroSuffix();
+            having = having + StringTable.CachedString217() + TransColumn(StringTable.CachedString369()) + StringTable.NotEqualOperator() + StartupChecks.ActiveStore.EscapeValue(AppConfig.ReportFormat) + StringTable.CachedString216();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.SumOf(StringTable.ForeignAmountColumn()) + StringTable.NonZeroSuffix();
             having = having + StringTable.GroupCloser();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.Or();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.Sum(StringTable.CachedString854()) + StringTable.NonZeroSuffix();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.SumOf(StringTable.CachedString854()) + StringTable.NonZeroSuffix();
             query.Target = having;
             query.Destination = StringTable.OpeningQueryName();
         }
@@ -1471,7 +1471,7 @@ namespace Reports2
         /// </summary>
         private bool LoadCursors(SchemaNode[] queries, ReportSettings settings, BackgroundWorker worker)
         {
-            DataTable[] tables = StartupChecks.ActiveStore.ExecuteQueries(StartupChecks.DataSource, queries, settings.Language());
+            DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries, settings.Language());
             if (worker != null)
             {
                 if (worker.CancellationPending)
@@ -1503,7 +1503,7 @@ namespace Reports2
 
         /// <summary>
         /// This alternative data loader always processes subledgers. It sums the opening amounts
-        /// with SumAs instead of the CASE expression built in OpeningAmountColumn. The export
+        /// with SumColumn instead of the CASE expression built in OpeningAmountColumn. The export
         /// methods call BuildWorkbookDataSimple instead.
         /// </summary>
         public bool BuildWorkbookData(object config, ProgressDialog dialog, BackgroundWorker worker)
@@ -1536,8 +1536,8 @@ namespace Reports2
             InitAccountJoin(openingJoin);
             InitQuery(openingQuery);
             string columns = this.GroupColumns(settings);
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(StringTable.CachedString846(), StringTable.ForeignAmountColumn(), StringTable.ForeignAmountColumn());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(StringTable.CachedString846(), StringTable.CachedString854(), StringTable.CachedString854());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumColumn(StringTable.CachedString846(), StringTable.ForeignAmountColumn(), StringTable.ForeignAmountColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumColumn(StringTable.CachedString846(), StringTable.CachedString854(), StringTable.CachedString854());
             this.BuildOpeningQuery(openingQuery, openingJoin, columns, settings);
             queries[0] = groupQuery;
             queries[1] = detailQuery;
@@ -1570,7 +1570,7 @@ namespace Reports2
             groupQuery.Destination = StringTable.SubLedgerQueryName();
             // This query runs before groupQuery and groupJoin are reset and rebuilt by
             // BuildGroupQuery. Moving it after that call would change the query it runs.
-            RowCursor subLedgerAccounts = new RowCursor(StartupChecks.ActiveStore.ExecuteQuery(groupQuery));
+            RowCursor subLedgerAccounts = new RowCursor(StartupChecks.ActiveStore.QueryTable(groupQuery));
             this._ledgerBuilder = new LedgerBuilder();
             this._ledgerBuilder.CurrentAccount = settings.FiscalFromDate();
             this._ledgerBuilder.RangeEnd = settings.StartDate();
@@ -1606,11 +1606,11 @@ namespace Reports2
         /// </summary>
         private string OpeningAmountColumn(ReportSettings settings, string amountColumn)
         {
-            string condition = TransColumn(StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.Quote(settings.FiscalFromDate()) + StringTable.CachedString216();
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.And();
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Not() + AccountColumn(StringTable.OpeningFlagColumn());
-            string expression = StartupChecks.ActiveStore.CaseWhen(condition, StringTable.CachedString272(), TransColumn(amountColumn));
-            return StartupChecks.ActiveStore.As(expression, amountColumn);
+            string condition = TransColumn(StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(settings.FiscalFromDate()) + StringTable.CachedString216();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword() + AccountColumn(StringTable.OpeningFlagColumn());
+            string expression = StartupChecks.ActiveStore.IfExpression(condition, StringTable.CachedString272(), TransColumn(amountColumn));
+            return StartupChecks.ActiveStore.AliasExpression(expression, amountColumn);
         }
 
         /// <summary>
@@ -2572,7 +2572,7 @@ namespace Reports2
             fiscalQuery.Note = StringTable.FiscalTable();
             fiscalQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalTable(), StringTable.FiscalDateColumn());
             string order = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalTable(), StringTable.FiscalDateColumn());
-            order = order + StringTable.CachedString217() + StartupChecks.ActiveStore.Descending();
+            order = order + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
             fiscalQuery.Mapping = order;
             fiscalQuery.Destination = StringTable.FiscalQueryName();
             if (this._showBranches)
@@ -2594,7 +2594,7 @@ namespace Reports2
             {
                 queries[1] = branchQuery;
             }
-            DataTable[] tables = StartupChecks.ActiveStore.ExecuteQueries(StartupChecks.DataSource, queries);
+            DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
             RowCursor fiscalDates = new RowCursor(tables[0]);
             if (this._showBranches)
             {

@@ -1306,9 +1306,9 @@ namespace Reports2
             fiscalNode.Title = StartupChecks.DataSource;
             fiscalNode.Description = StartupChecks.SessionToken;
             fiscalNode.Note = StringTable.qN();
-            fiscalNode.Name = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
-            string orderBy = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
-            orderBy = orderBy + StringTable.CachedString217() + StartupChecks.ActiveStore.c();
+            fiscalNode.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
+            string orderBy = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
+            orderBy = orderBy + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
             fiscalNode.Mapping = orderBy;
             fiscalNode.Destination = StringTable.xk();
 
@@ -1319,12 +1319,12 @@ namespace Reports2
                 branchNode.Title = StartupChecks.DataSource;
                 branchNode.Description = StartupChecks.SessionToken;
                 branchNode.Note = StringTable.CachedString226();
-                string fields = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-                fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.VI());
-                fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vi());
-                fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
+                string fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+                fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.VI());
+                fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vi());
+                fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
                 branchNode.Name = fields;
-                branchNode.Mapping = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
+                branchNode.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
                 branchNode.Destination = StringTable.VX();
             }
 
@@ -1334,7 +1334,7 @@ namespace Reports2
             nodes[0] = fiscalNode;
             if (_multiBranch)
                 nodes[1] = branchNode;
-            DataTable[] dataTables = StartupChecks.ActiveStore.A(StartupChecks.DataSource, nodes);
+            DataTable[] dataTables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, nodes);
             RowCursor fiscalRows = new RowCursor(dataTables[0]);
             if (_multiBranch)
                 branchRows = new RowCursor(dataTables[1]);
@@ -1440,7 +1440,7 @@ namespace Reports2
         {
 
             ReportSettings PR = (ReportSettings)Expr1;
-            var reportDate = StartupChecks.ActiveStore.P();
+            var reportDate = StartupChecks.ActiveStore.MakeUniqueName();
 
             ColumnDef ED = new ColumnDef();
 
@@ -1484,7 +1484,7 @@ namespace Reports2
             ED.Type = StartupChecks.SessionToken;
             ED.Length = StringTable.CachedString866();
             ED.Decimals = StringTable.CachedString999();
-            ED.Format = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
+            ED.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             BS.Reset();
             BS.Name = StartupChecks.DataSource;
@@ -1499,22 +1499,22 @@ namespace Reports2
             {
                 case 2:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.MN());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MN());
                         break;
                     }
                 case 3:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Mn());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mn());
                         break;
                     }
                 case 4:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.MO());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MO());
                         break;
                     }
                 default:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Mo());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mo());
                         break;
                     }
             }
@@ -1533,16 +1533,16 @@ namespace Reports2
             switch (PR.SelectedBranch)
             {
                 case 1:
-                    sqlstr = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mm(), StringTable.xl());
+                    sqlstr = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm(), StringTable.xl());
                     break;
                 case 2:
-                    sqlstr = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN(), StringTable.xl());
+                    sqlstr = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN(), StringTable.xl());
                     break;
                 case 3:
-                    sqlstr = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn(), StringTable.xl());
+                    sqlstr = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn(), StringTable.xl());
                     break;
                 case 4:
-                    sqlstr = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO(), StringTable.xl());
+                    sqlstr = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO(), StringTable.xl());
                     break;
             }
 
@@ -1551,75 +1551,75 @@ namespace Reports2
             switch (PR.SelectedBranch + System.Convert.ToInt32(PR.DisclosureLevel))
             {
                 case 2:
-                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN(), StringTable.CachedString849());
+                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN(), StringTable.CachedString849());
                     break;
                 case 3:
-                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn(), StringTable.CachedString849());
+                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn(), StringTable.CachedString849());
                     break;
                 case 4:
-                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO(), StringTable.CachedString849());
+                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO(), StringTable.CachedString849());
                     break;
                 case 5:
-                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mo(), StringTable.CachedString849());
+                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mo(), StringTable.CachedString849());
                     break;
             }
 
 
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.lZ());
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lZ());
 
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.lz());
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Kr());
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString369());
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lz());
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Kr());
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
 
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.g(StringTable.CachedString272(), StringTable.aVO());
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString272(), StringTable.aVO());
 
             // Each balance column is a conditional aggregate that includes only rows meeting a
             // date condition. The opening balance uses rows before the start date. The movement
             // columns use rows from the start date on, split by a sign condition on the amount.
-            string Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            string Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            string Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            string Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             string Scol1 = StringTable.CachedString272();
-            string Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.xM());
+            string Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.xM());
 
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.amk();
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.amk();
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVo());
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.aVP();
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVo());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.aVP();
 
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVp());
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVp());
 
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.g(StringTable.CachedString272(), StringTable.aVQ());
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString272(), StringTable.aVQ());
 
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVq());
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb()) + StringTable.amk();
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb());
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVq());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb()) + StringTable.amk();
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVR());
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb()) + StringTable.aVP();
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVR());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb()) + StringTable.aVP();
 
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb());
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVr());
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVr());
 
             je.Name = sqlstr;
             je.SetColumnAt(0, ED);
@@ -1628,74 +1628,74 @@ namespace Reports2
 
             string whErr = _ledger.BuildFileLink(StringTable.CachedString846());
 
-            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(PR.EndDate) + StringTable.CachedString216();
+            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(PR.EndDate) + StringTable.CachedString216();
 
             if (_multiBranch)
             {
                 whErr = whErr + BranchListPanel.BuildQuery(StringTable.CachedString846(), true);
             }
-            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 
 
 
             switch (PR.SelectedBranch)
             {
                 case 1:
-                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mm()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(PR.AcctCode) + StringTable.CachedString216();
+                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(PR.AcctCode) + StringTable.CachedString216();
                     break;
                 case 2:
-                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(PR.AcctCode) + StringTable.CachedString216();
+                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(PR.AcctCode) + StringTable.CachedString216();
                     break;
                 case 3:
-                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(PR.AcctCode) + StringTable.CachedString216();
+                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(PR.AcctCode) + StringTable.CachedString216();
                     break;
                 case 4:
-                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(PR.AcctCode) + StringTable.CachedString216();
+                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(PR.AcctCode) + StringTable.CachedString216();
                     break;
             }
 
             // The confirm status adds extra filters. One status filters on KS alone. Another
-            // status also adds the store's E() condition. The default adds nothing.
+            // status also adds the store's NotKeyword() condition. The default adds nothing.
             if (Operators.CompareString(PR.ConfirmStatusCode, StringTable.CachedString306(), false) == 0)
             {
 
-                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.KS());
+                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
             }
 
             else if (Operators.CompareString(PR.ConfirmStatusCode, StringTable.CachedString310(), false) == 0)
             {
-                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.E();
+                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
 
-                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.KS());
+                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
             }
 
             je.Alias = whErr;
 
-            string grpby = StartupChecks.ActiveStore.g(StringTable.CachedString849());
+            string grpby = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
 
             // When detail is included, the query also groups by the detail column, so each account
             // may return one row per detail value.
             if (PR.IncludeDetail)
             {
-                grpby = grpby + StringTable.GetText37() + StartupChecks.ActiveStore.g(StringTable.CachedString369());
+                grpby = grpby + StringTable.GetText37() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString369());
             }
 
             je.Source = grpby;
 
-            string od = StartupChecks.ActiveStore.g(StringTable.xM()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVo()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVp()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVq()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVR()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVr()) + StringTable.Kq();
+            string od = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVo()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVp()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVq()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVR()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVr()) + StringTable.Kq();
 
             je.Target = od;
 
@@ -1703,7 +1703,7 @@ namespace Reports2
 
             // Rows are fetched in the chosen language. The cursor is then sorted by account code,
             // and the exporters depend on that order.
-            _rows = (new RowCursor(StartupChecks.ActiveStore.A(je, PR.LanguageCode)));
+            _rows = (new RowCursor(StartupChecks.ActiveStore.QueryTable(je, PR.LanguageCode)));
 
 
             _rows.A(StringTable.CachedString849(), StringTable.sB());
@@ -1724,7 +1724,7 @@ namespace Reports2
         {
 
             ReportSettings PR = (ReportSettings) Expr1;
-            var reportDate = StartupChecks.ActiveStore.P();
+            var reportDate = StartupChecks.ActiveStore.MakeUniqueName();
 
 
             ColumnDef ED = new ColumnDef();
@@ -1742,7 +1742,7 @@ namespace Reports2
             ED.Type = StartupChecks.SessionToken;
             ED.Length = StringTable.CachedString866();
             ED.Decimals = StringTable.CachedString999();
-            ED.Format = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
+            ED.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             BS.Reset();
             BS.Name = StartupChecks.DataSource;
@@ -1754,22 +1754,22 @@ namespace Reports2
             {
                 case 2:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.MN());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MN());
                         break;
                     }
                 case 3:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Mn());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mn());
                         break;
                     }
                 case 4:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.MO());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MO());
                         break;
                     }
                 default:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Mo());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mo());
                         break;
                     }
             }
@@ -1781,14 +1781,14 @@ namespace Reports2
             je.Label = StringTable.CachedString846();
 
             je.Flagged = true;
-            sqlstr = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
+            sqlstr = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             je.Name = sqlstr;
             je.SetColumnAt(0, ED);
             je.SetColumnAt(1, BS);
 
 
-            string sqlstr1 = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Ml());
+            string sqlstr1 = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Ml());
 
 
             je.Alias = sqlstr1;
@@ -1796,7 +1796,7 @@ namespace Reports2
 
             // This first query only checks whether earlier rows exist. Its result sets
             // ProcessSubLedger.
-            RowCursor priorRows = new RowCursor(StartupChecks.ActiveStore.D(je));
+            RowCursor priorRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(je));
 
 
             _ledger = new LedgerBuilder();
@@ -1831,7 +1831,7 @@ namespace Reports2
             ED.Type = StartupChecks.SessionToken;
             ED.Length = StringTable.CachedString866();
             ED.Decimals = StringTable.CachedString999();
-            ED.Format = StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
+            ED.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             BS.Reset();
             BS.Name = StartupChecks.DataSource;
@@ -1843,22 +1843,22 @@ namespace Reports2
             {
                 case 2:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.MN());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MN());
                         break;
                     }
                 case 3:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Mn());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mn());
                         break;
                     }
                 case 4:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.MO());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MO());
                         break;
                     }
                 default:
                     {
-                        BS.Format = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.G(StringTable.CachedString999(), StringTable.Mo());
+                        BS.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mo());
                         break;
                     }
             }
@@ -1873,97 +1873,97 @@ namespace Reports2
             switch (PR.SelectedBranch)
             {
                 case 1:
-                    sqlstr = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mm(), StringTable.xl());
+                    sqlstr = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm(), StringTable.xl());
                     break;
                 case 2:
-                    sqlstr = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN(), StringTable.xl());
+                    sqlstr = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN(), StringTable.xl());
                     break;
                 case 3:
-                    sqlstr = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn(), StringTable.xl());
+                    sqlstr = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn(), StringTable.xl());
                     break;
                 case 4:
-                    sqlstr = StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO(), StringTable.xl());
+                    sqlstr = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO(), StringTable.xl());
                     break;
             }
 
             switch (PR.SelectedBranch + System.Convert.ToInt32(PR.DisclosureLevel))
             {
                 case 2:
-                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN(), StringTable.CachedString849());
+                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN(), StringTable.CachedString849());
                     break;
                 case 3:
-                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn(), StringTable.CachedString849());
+                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn(), StringTable.CachedString849());
                     break;
                 case 4:
-                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO(), StringTable.CachedString849());
+                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO(), StringTable.CachedString849());
                     break;
                 case 5:
-                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mo(), StringTable.CachedString849());
+                    sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mo(), StringTable.CachedString849());
                     break;
             }
 
 
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.lZ());
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lZ());
 
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.lz());
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Kr());
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString369());
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lz());
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Kr());
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
 
 
             // The summary query adds columns dated from the fiscal start. These are the values
             // that the exporter subtracts for rows without the Kr flag.
-            string Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(PR.FiscalDate) + StringTable.CachedString216();
-            string Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            string Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(PR.FiscalDate) + StringTable.CachedString216();
+            string Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             string Scol1 = StringTable.CachedString272();
-            string Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVO());
+            string Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVO());
 
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.xM());
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.xM());
 
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.amk();
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.amk();
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVo());
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.aVP();
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVo());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.aVP();
 
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString854());
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVp());
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(PR.FiscalDate) + StringTable.CachedString216();
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb());
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVp());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(PR.FiscalDate) + StringTable.CachedString216();
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVQ());
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb());
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVQ());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVq());
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb()) + StringTable.amk();
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb());
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVq());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb()) + StringTable.amk();
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVR());
-            Swh1 = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.f(PR.StartDate) + StringTable.CachedString216();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb()) + StringTable.aVP();
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVR());
+            Swh1 = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(PR.StartDate) + StringTable.CachedString216();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            Swh1 = Swh1 + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb()) + StringTable.aVP();
 
-            Scol = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.lb());
+            Scol = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.lb());
             Scol1 = StringTable.CachedString272();
-            Scol2 = StartupChecks.ActiveStore.B(Swh1, Scol, Scol1);
-            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.E(Scol2, StringTable.aVr());
+            Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
+            sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVr());
 
             je.Name = sqlstr;
             je.SetColumnAt(0, ED);
@@ -1972,80 +1972,80 @@ namespace Reports2
 
             string whErr = _ledger.BuildFileLink(StringTable.CachedString846());
 
-            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.f(PR.EndDate) + StringTable.CachedString216();
+            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(PR.EndDate) + StringTable.CachedString216();
 
             if (_multiBranch)
             {
                 whErr = whErr + BranchListPanel.BuildQuery(StringTable.CachedString846(), true);
             }
-            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+            whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 
 
 
             switch (PR.SelectedBranch)
             {
                 case 1:
-                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mm()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(PR.AcctCode) + StringTable.CachedString216();
+                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mm()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(PR.AcctCode) + StringTable.CachedString216();
                     break;
                 case 2:
-                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MN()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(PR.AcctCode) + StringTable.CachedString216();
+                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MN()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(PR.AcctCode) + StringTable.CachedString216();
                     break;
                 case 3:
-                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.Mn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(PR.AcctCode) + StringTable.CachedString216();
+                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Mn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(PR.AcctCode) + StringTable.CachedString216();
                     break;
                 case 4:
-                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.VE(), StringTable.MO()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(PR.AcctCode) + StringTable.CachedString216();
+                    whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.MO()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(PR.AcctCode) + StringTable.CachedString216();
                     break;
             }
 
             if (Operators.CompareString(PR.ConfirmStatusCode, StringTable.CachedString306(), false) == 0)
             {
 
-                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.KS());
+                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
             }
 
             else if (Operators.CompareString(PR.ConfirmStatusCode, StringTable.CachedString310(), false) == 0)
             {
-                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.E();
+                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
 
-                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.KS());
+                whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
             }
 
             je.Alias = whErr;
 
-            string grpby = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString849());
+            string grpby = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             if (PR.IncludeDetail)
             {
-                grpby = grpby + StringTable.GetText37() + StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.CachedString369());
+                grpby = grpby + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
             }
 
             je.Source = grpby;
 
-            string od = StartupChecks.ActiveStore.g(StringTable.aVO()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.xM()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVo()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVp()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVQ()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVq()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVR()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.F();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.g(StringTable.aVr()) + StringTable.Kq();
+            string od = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVO()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVo()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVp()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVQ()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVq()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVR()) + StringTable.Kq();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVr()) + StringTable.Kq();
 
             je.Target = od;
 
             je.Destination = StringTable.xN();
 
-            _rows = (new RowCursor(StartupChecks.ActiveStore.A(je, PR.LanguageCode)));
+            _rows = (new RowCursor(StartupChecks.ActiveStore.QueryTable(je, PR.LanguageCode)));
 
 
             _rows.A(StringTable.CachedString849(), StringTable.sB());

@@ -397,22 +397,22 @@ namespace Reports2 {
             objCND.Title = Branches.StartupChecks.DataSource;
             objCND.Description = Branches.StartupChecks.Scope;
             objCND.Note = Localization.StringTable.UserTableName();
-            objCND.Name = Branches.StartupChecks.ActiveStore.BuildSelect(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CountExpression(), Localization.StringTable.LoginNameColumn(), Localization.StringTable.CountAlias());
+            objCND.Name = Branches.StartupChecks.ActiveStore.CountColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.CountExpression(), Localization.StringTable.LoginNameColumn(), Localization.StringTable.CountAlias());
 
-            string SQL = string.Concat(Branches.StartupChecks.ActiveStore.QualifyColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.UserTableName(), Localization.StringTable.LoginNameColumn()), Localization.StringTable.CachedString215(), Branches.StartupChecks.ActiveStore.QuoteValue(LoginNameBox.Text), Localization.StringTable.CachedString216());
-            SQL = string.Concat(SQL, Localization.StringTable.CachedString217(), Branches.StartupChecks.ActiveStore.ConditionJoiner());
+            string SQL = string.Concat(Branches.StartupChecks.ActiveStore.QualifiedColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.UserTableName(), Localization.StringTable.LoginNameColumn()), Localization.StringTable.CachedString215(), Branches.StartupChecks.ActiveStore.EscapeValue(LoginNameBox.Text), Localization.StringTable.CachedString216());
+            SQL = string.Concat(SQL, Localization.StringTable.CachedString217(), Branches.StartupChecks.ActiveStore.AndKeyword());
             SQL = string.Concat(new string[] {
                 SQL,
                 Localization.StringTable.CachedString217(),
-                Branches.StartupChecks.ActiveStore.QualifyColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.UserTableName(), Localization.StringTable.PasswordColumn()),
+                Branches.StartupChecks.ActiveStore.QualifiedColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.UserTableName(), Localization.StringTable.PasswordColumn()),
                 Localization.StringTable.CachedString215(),
-                Branches.StartupChecks.ActiveStore.QuoteValue(App.CryptoHelper.EncryptString(string.Concat(LoginNameBox.Text, Localization.StringTable.CredentialSeparator(), PasswordBox.Text), Branches.StartupChecks.CipherKey, Branches.StartupChecks.CipherIv)),
+                Branches.StartupChecks.ActiveStore.EscapeValue(App.CryptoHelper.EncryptString(string.Concat(LoginNameBox.Text, Localization.StringTable.CredentialSeparator(), PasswordBox.Text), Branches.StartupChecks.CipherKey, Branches.StartupChecks.CipherIv)),
                 Localization.StringTable.CachedString216()
             });
             objCND.Alias = SQL;
             objCND.Destination = Localization.StringTable.QueryDestination();
 
-            System.Data.DataTable dt = Branches.StartupChecks.ActiveStore.ExecuteQuery(objCND);
+            System.Data.DataTable dt = Branches.StartupChecks.ActiveStore.QueryTable(objCND);
 
             string strPTitle, strMSG;
             if (Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(dt.Rows[0][0]) == 0) {

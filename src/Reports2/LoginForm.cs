@@ -412,25 +412,25 @@ namespace Reports2
         private void OkButton_Click(object f, EventArgs g)
         {
             // The lookup is built as a single query string. Both typed values go through
-            // ActiveStore.f before they are joined in, and any new condition should be passed
+            // ActiveStore.EscapeValue before they are joined in, and any new condition should be passed
             // through it the same way.
             SchemaNode h = new SchemaNode();
             h.Reset();
             h.Title = StartupChecks.DataSource;
             h.Description = StartupChecks.Scope;
             h.Note = StringTable.kU();
-            h.Name = StartupChecks.ActiveStore.B();
-            string i = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kW()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(GetExitCode().Text) + StringTable.CachedString216();
-            i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
+            h.Name = StartupChecks.ActiveStore.AllColumns();
+            string i = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kW()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetExitCode().Text) + StringTable.CachedString216();
+            i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             // The stored credential is the login name, a separator and the password, encrypted
             // together with the shared key and IV. Changing the separator, the order or the casing
             // of either field makes every existing record stop matching.
-            i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(CryptoHelper.EncryptString(GetExitCode().Text + StringTable.kx() + CaptureFormImage().Text, StartupChecks.CipherKey, StartupChecks.CipherIv)) + StringTable.CachedString216();
-            i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.b();
-            i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.b(StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kw()));
+            i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(CryptoHelper.EncryptString(GetExitCode().Text + StringTable.kx() + CaptureFormImage().Text, StartupChecks.CipherKey, StartupChecks.CipherIv)) + StringTable.CachedString216();
+            i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.NullSafeColumn(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kw()));
             h.Alias = i;
             h.Destination = StringTable.ku();
-            DataTable j = StartupChecks.ActiveStore.D(h);
+            DataTable j = StartupChecks.ActiveStore.QueryTable(h);
             // No row means the name or the credentials did not match. The dialog stays open, shows
             // the localized error, clears both fields and puts focus back on the login name.
             if (j.Rows.Count == 0)

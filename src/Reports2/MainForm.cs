@@ -641,7 +641,7 @@ namespace Reports2
 		/// </summary>
 		private void CheckAccessRights()
 		{
-			var store = StartupChecks.ActiveStore.A();
+			var store = StartupChecks.ActiveStore.OpenCopy();
 
 			var rightsChanged = false;
 			// The loop runs at most 11 attempts (0 through 10). Only an exception leads to another
@@ -649,7 +649,7 @@ namespace Reports2
 			// after the try block and stops the loop.
 			for (int attempt = 0; attempt <= 10; attempt++) {
 				try {
-					if (Operators.CompareString(store.Fetch(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON()), ProductPathResolver.ResolvePath(ProductPathResolver.PathKind.Secondary), false) != 0) {
+					if (Operators.CompareString(store.ReadValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON()), ProductPathResolver.ResolvePath(ProductPathResolver.PathKind.Secondary), false) != 0) {
 						string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.atp(), StringTable.nY(), AppConfig.LastFileName);
 						string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.atp(), StringTable.atQ(), AppConfig.LastFileName);
 

@@ -60,7 +60,7 @@ namespace Reports2
             this.Load += new EventHandler(this.PartMaintenanceForm_Load);
             // Starts with an empty table built from the part schema, so partTable is never null
             // before the first load.
-            this.partTable = StartupChecks.ActiveStore.A(DataTableLoader.BuildSchema(StringTable.TK()));
+            this.partTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.TK()));
             this.isNewRecord = false;
             this.isEditing = false;
             this.tabPage = null;
@@ -82,11 +82,11 @@ namespace Reports2
                 node.Title = StartupChecks.DataSource;
                 node.Description = StartupChecks.SessionToken;
                 node.Note = StringTable.TK();
-                node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-                node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+                node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+                node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
                 // A zero count means the code in the box no longer exists, so the fields are reset
                 // instead of attempting the delete.
-                if (Convert.ToDecimal(StartupChecks.ActiveStore.c(node)) == 0M)
+                if (Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(node)) == 0M)
                 {
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Ua(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Ua(), StringTable.aXx(), AppConfig.LastFileName);
@@ -108,12 +108,12 @@ namespace Reports2
                     {
                         // The delete targets the code held in partTable, which is the loaded
                         // record, not the current text of the code box.
-                        string expression = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.partTable.Rows[0][StringTable.aXX()].ToString()) + StringTable.LoadString430();
-                        // The delete is wrapped between I() and e(DataSource) on the store, the
+                        string expression = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.partTable.Rows[0][StringTable.aXX()].ToString()) + StringTable.LoadString430();
+                        // The delete is wrapped between BeginBatch() and RunBatch(DataSource) on the store, the
                         // same bracketing used around the insert and update writes.
-                        StartupChecks.ActiveStore.I();
-                        StartupChecks.ActiveStore.e(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), expression);
-                        StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+                        StartupChecks.ActiveStore.BeginBatch();
+                        StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), expression);
+                        StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                         this.ClearFields();
                         this.ScaleControlLayout().Text = StringTable.GetText4();
                         this.ScaleControlLayout().Focus();
@@ -131,11 +131,11 @@ namespace Reports2
                 node.Title = StartupChecks.DataSource;
                 node.Description = StartupChecks.SessionToken;
                 node.Note = StringTable.TK();
-                node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-                node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+                node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+                node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
                 // Edit rechecks that the code still exists before unlocking the description, since
                 // it may have been deleted since it was loaded.
-                if (Convert.ToDecimal(StartupChecks.ActiveStore.c(node)) == 0M)
+                if (Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(node)) == 0M)
                 {
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Uf(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Uf(), StringTable.aXx(), AppConfig.LastFileName);
@@ -179,12 +179,12 @@ namespace Reports2
             node.Title = StartupChecks.DataSource;
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.TK();
-            node.Name = StartupChecks.ActiveStore.B();
-            node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.partTable.Rows[0][StringTable.aXX()].ToString()) + StringTable.CachedString216();
+            node.Name = StartupChecks.ActiveStore.AllColumns();
+            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.partTable.Rows[0][StringTable.aXX()].ToString()) + StringTable.CachedString216();
             node.Destination = StringTable.aXz();
             // Rereads the record from the store rather than trusting partTable, because the token
             // check below must see the current stored row.
-            DataTable table = StartupChecks.ActiveStore.D(node);
+            DataTable table = StartupChecks.ActiveStore.QueryTable(node);
             // No row for the stored part code means the record was deleted by someone else while
             // it was being edited; the save fails instead of recreating it.
             if (table.Rows.Count == 0)
@@ -217,27 +217,27 @@ namespace Reports2
             {
                 return SaveOutcome.Discarded;
             }
-            DateTime now = StartupChecks.ActiveStore.j();
+            DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
             // A fresh token is written with every save, so any other session still holding the
             // previous token will fail its own comparison and must reload.
             token = Utilities.CreateToken();
             this.partTable.Rows[0][StringTable.KL()] = now;
             this.partTable.Rows[0][StringTable.Kl()] = AppConfig.AuthToken;
             this.partTable.Rows[0][StringTable.KK()] = token;
-            StartupChecks.ActiveStore.I();
+            StartupChecks.ActiveStore.BeginBatch();
             // The token is read again inside the transaction, because another user may have saved
             // (or deleted) the record while the confirm dialog was open.
-            table = StartupChecks.ActiveStore.D(node);
+            table = StartupChecks.ActiveStore.QueryTable(node);
             if (table.Rows.Count == 0 || Operators.CompareString(table.Rows[0][StringTable.KK()].ToString(), this.originalToken, false) != 0)
             {
-                StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+                StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.OM(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.axA(), AppConfig.LastFileName);
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 return SaveOutcome.Failed;
             }
-            StartupChecks.ActiveStore.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), this.partTable);
-            StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+            StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), this.partTable);
+            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
             return SaveOutcome.Saved;
         }
 
@@ -263,12 +263,12 @@ namespace Reports2
             node.Note = StringTable.TK();
             // Next and Previous ask the store for the neighbouring code relative to the current
             // text; an empty result means there is none in that direction.
-            node.Name = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-            node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString229() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
-            node.Mapping = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+            node.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString229() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+            node.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
             node.Width = 0;
             node.Precision = 1;
-            string str = StartupChecks.ActiveStore.b(node);
+            string str = StartupChecks.ActiveStore.ScalarText(node);
             if (str.Trim().Length == 0)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.OM(), AppConfig.LastFileName);
@@ -294,12 +294,12 @@ namespace Reports2
             node.Title = StartupChecks.DataSource;
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.TK();
-            node.Name = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-            node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString228() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
-            node.Mapping = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+            node.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+            node.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
             node.Width = 0;
             node.Precision = 1;
-            string str = StartupChecks.ActiveStore.b(node);
+            string str = StartupChecks.ActiveStore.ScalarText(node);
             if (str.Trim().Length == 0)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.OM(), AppConfig.LastFileName);
@@ -370,11 +370,11 @@ namespace Reports2
             node.Title = StartupChecks.DataSource;
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.TK();
-            node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-            node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.partTable.Rows[0][StringTable.aXX()].ToString()) + StringTable.CachedString216();
+            node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.partTable.Rows[0][StringTable.aXX()].ToString()) + StringTable.CachedString216();
             // The duplicate check is repeated at save time because another user may have created
             // the same code after ValidateNewPartCode accepted it.
-            if (Convert.ToDecimal(StartupChecks.ActiveStore.c(node)) > 0M)
+            if (Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(node)) > 0M)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Un(), StringTable.OM(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Un(), StringTable.axa(), AppConfig.LastFileName);
@@ -394,14 +394,14 @@ namespace Reports2
             {
                 return SaveOutcome.Discarded;
             }
-            DateTime now = StartupChecks.ActiveStore.j();
+            DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
             string token = Utilities.CreateToken();
             this.partTable.Rows[0][StringTable.KL()] = now;
             this.partTable.Rows[0][StringTable.Kl()] = AppConfig.AuthToken;
             this.partTable.Rows[0][StringTable.KK()] = token;
-            StartupChecks.ActiveStore.I();
-            StartupChecks.ActiveStore.a(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), this.partTable);
-            StartupChecks.ActiveStore.e(StartupChecks.DataSource);
+            StartupChecks.ActiveStore.BeginBatch();
+            StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), this.partTable);
+            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
             return SaveOutcome.Saved;
         }
 
@@ -488,11 +488,11 @@ namespace Reports2
                 node.Title = StartupChecks.DataSource;
                 node.Description = StartupChecks.SessionToken;
                 node.Note = StringTable.TK();
-                node.Name = StartupChecks.ActiveStore.A(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-                node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+                node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
+                node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
                 // A count above zero means the code already exists; the text is cleared and focus
                 // is held in the code box by cancelling validation.
-                if (Convert.ToDecimal(StartupChecks.ActiveStore.c(node)) > 0M)
+                if (Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(node)) > 0M)
                 {
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.axC(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.axC(), StringTable.axa(), AppConfig.LastFileName);
@@ -1081,11 +1081,11 @@ namespace Reports2
             node.Title = StartupChecks.DataSource;
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.TK();
-            node.Name = StartupChecks.ActiveStore.B();
-            node.Alias = StartupChecks.ActiveStore.F(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+            node.Name = StartupChecks.ActiveStore.AllColumns();
+            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
             node.Destination = StringTable.axB();
             // partTable is replaced here, so any unsaved values in the previous table are dropped.
-            this.partTable = StartupChecks.ActiveStore.D(node);
+            this.partTable = StartupChecks.ActiveStore.QueryTable(node);
             if (this.partTable.Rows.Count == 0)
             {
                 if (showMessage)

@@ -393,10 +393,10 @@ namespace Reports2
 				query.Title = StartupChecks.DataSource;
 				query.Description = StartupChecks.Scope;
 				query.Note = StringTable.PeriodTableName();
-				query.Name = StartupChecks.ActiveStore.GetConnectionString();
-				query.Alias = StartupChecks.ActiveStore.BuildSelect(StartupChecks.DataSource, StartupChecks.Scope, StringTable.PeriodTableName(), StringTable.PeriodSelectColumns()) + StringTable.CachedString215() + StartupChecks.ActiveStore.FormatValue(StartupChecks.TempPath) + StringTable.CachedString216();
+				query.Name = StartupChecks.ActiveStore.AllColumns();
+				query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.PeriodTableName(), StringTable.PeriodSelectColumns()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216();
 				query.Destination = StringTable.PeriodLoadOption();
-				periodTable = StartupChecks.ActiveStore.FillTable(query);
+				periodTable = StartupChecks.ActiveStore.QueryTable(query);
 				// Only the first row is used; an empty result here throws, since unlike the save
 				// path this one does not check the row count.
 				MonthStartBox.CompactDate = periodTable.Rows[0][StringTable.MonthStartColumn()].ToString();
@@ -413,11 +413,11 @@ namespace Reports2
 		private void OkButton_Click(System.Object sender, System.EventArgs e)
 		{
 			var query = new SchemaNode() ;
-			query.Reset(); query.Title = StartupChecks.DataSource; query.Description = StartupChecks.Scope; query.Note = StringTable.PeriodTableName(); query.Name = StartupChecks.ActiveStore.GetConnectionString(); query.Alias = StartupChecks.ActiveStore.BuildSelect(StartupChecks.DataSource, StartupChecks.Scope, StringTable.PeriodTableName(), StringTable.PeriodSelectColumns()) + StringTable.CachedString215() + StartupChecks.ActiveStore.FormatValue(StartupChecks.TempPath) + StringTable.CachedString216(); query.Destination = StringTable.PeriodSaveOption();
+			query.Reset(); query.Title = StartupChecks.DataSource; query.Description = StartupChecks.Scope; query.Note = StringTable.PeriodTableName(); query.Name = StartupChecks.ActiveStore.AllColumns(); query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.PeriodTableName(), StringTable.PeriodSelectColumns()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216(); query.Destination = StringTable.PeriodSaveOption();
 			// The row is read again at save time rather than reusing the table from load, so the
 			// stamp check below sees what is stored now and the write is applied to the current
 			// row.
-			periodTable = StartupChecks.ActiveStore.FillTable(query); var missing = periodTable.Rows.Count == 0;
+			periodTable = StartupChecks.ActiveStore.QueryTable(query); var missing = periodTable.Rows.Count == 0;
 			// An empty result means the period row is gone; the dialog reports it and closes with
 			// Cancel without writing anything.
 			if (missing)
@@ -441,7 +441,7 @@ namespace Reports2
 					this.DialogResult = DialogResult.Cancel;
 					return;
 				}
-				var savedAt = StartupChecks.ActiveStore.GetServerTime();
+				var savedAt = StartupChecks.ActiveStore.ReadTimestamp();
 				// A fresh stamp is written with every save, so any other dialog still holding the
 				// old stamp fails its own check above.
 				var stamp = Utilities.CreateToken();
@@ -450,11 +450,11 @@ namespace Reports2
 				periodTable.Rows[0][StringTable.ModifiedTimeColumn()] = savedAt;
 				periodTable.Rows[0][StringTable.ModifiedByColumn()] = AppConfig.AuthToken;
 				periodTable.Rows[0][StringTable.StampColumn()] = stamp;
-				// BeginSave and EndSave bracket the write; keep SaveTable between them and keep
-				// EndSave after it.
-				StartupChecks.ActiveStore.BeginSave();
+				// BeginBatch and RunBatch bracket the write; keep SaveTable between them and keep
+				// RunBatch after it.
+				StartupChecks.ActiveStore.BeginBatch();
 				StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.PeriodTableName(), periodTable);
-				StartupChecks.ActiveStore.EndSave(StartupChecks.DataSource);
+				StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 				// The in-memory settings are updated only after the store write has returned, so
 				// they match what was saved.
 				AppConfig.DefaultFont = MonthStartBox.IsoDate;

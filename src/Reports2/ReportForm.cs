@@ -991,9 +991,9 @@ namespace Reports2
             FiscalNode.Title = StartupChecks.DataSource;
             FiscalNode.Description = StartupChecks.SessionToken;
             FiscalNode.Note = StringTable.CachedString1742();
-            FiscalNode.Name = Store.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1742(), StringTable.CachedString1743());
-            string FiscalMapping = Store.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1742(), StringTable.CachedString1743());
-            FiscalMapping = FiscalMapping + StringTable.CachedString217() + Store.Convert();
+            FiscalNode.Name = Store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1742(), StringTable.CachedString1743());
+            string FiscalMapping = Store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1742(), StringTable.CachedString1743());
+            FiscalMapping = FiscalMapping + StringTable.CachedString217() + Store.DescendingKeyword();
             FiscalNode.Mapping = FiscalMapping;
             FiscalNode.Destination = StringTable.CachedString2465();
             if (IsNonApprover)
@@ -1002,12 +1002,12 @@ namespace Reports2
                 BranchNode.Title = StartupChecks.DataSource;
                 BranchNode.Description = StartupChecks.SessionToken;
                 BranchNode.Note = StringTable.CachedString226();
-                string BranchFields = Store.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
-                BranchFields = BranchFields + StringTable.GetText37() + Store.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString2200());
-                BranchFields = BranchFields + StringTable.GetText37() + Store.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString2201());
-                BranchFields = BranchFields + StringTable.GetText37() + Store.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString2229());
+                string BranchFields = Store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+                BranchFields = BranchFields + StringTable.GetText37() + Store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString2200());
+                BranchFields = BranchFields + StringTable.GetText37() + Store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString2201());
+                BranchFields = BranchFields + StringTable.GetText37() + Store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString2229());
                 BranchNode.Name = BranchFields;
-                BranchNode.Mapping = Store.Fetch(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString2229());
+                BranchNode.Mapping = Store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString2229());
                 BranchNode.Destination = StringTable.CachedString2230();
             }
             NodeArray[0] = FiscalNode;
@@ -1015,7 +1015,7 @@ namespace Reports2
             {
                 NodeArray[1] = BranchNode;
             }
-            DataTable[] Tables = Store.Process(StartupChecks.DataSource, NodeArray);
+            DataTable[] Tables = Store.QueryTables(StartupChecks.DataSource, NodeArray);
             RowCursor FiscalRows = new RowCursor(Tables[0]);
             if (IsNonApprover)
             {
@@ -1123,10 +1123,10 @@ namespace Reports2
         /// </summary>
         private static string AppendLevelCondition(ImportBase Store, string Criteria, string LevelField, string Code)
         {
-            Criteria = Criteria + StringTable.CachedString217() + Store.Compose();
+            Criteria = Criteria + StringTable.CachedString217() + Store.AndKeyword();
             if (LevelField != null)
             {
-                Criteria = string.Concat(new string[] { Criteria, StringTable.CachedString217(), Store.Generate(StringTable.CachedString2192(), LevelField), StringTable.CachedString2496(), Store.Format(Code), StringTable.CachedString216() });
+                Criteria = string.Concat(new string[] { Criteria, StringTable.CachedString217(), Store.TableColumn(StringTable.CachedString2192(), LevelField), StringTable.CachedString2496(), Store.EscapeValue(Code), StringTable.CachedString216() });
             }
             return Criteria;
         }
@@ -1169,7 +1169,7 @@ namespace Reports2
             AccountColumn.Type = StartupChecks.SessionToken;
             AccountColumn.Length = StringTable.CachedString1054();
             AccountColumn.Decimals = StringTable.CachedString999();
-            AccountColumn.Format = Store.Generate(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + Store.Generate(StringTable.CachedString846(), StringTable.CachedString849());
+            AccountColumn.Format = Store.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + Store.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             LevelColumn.Reset();
             LevelColumn.Name = StartupChecks.DataSource;
@@ -1178,7 +1178,7 @@ namespace Reports2
             LevelColumn.Decimals = StringTable.CachedString2192();
             if (LevelField != null)
             {
-                LevelColumn.Format = Store.Generate(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + Store.Generate(StringTable.CachedString999(), LevelField);
+                LevelColumn.Format = Store.TableColumn(StringTable.CachedString2192(), StringTable.CachedString849()) + StringTable.CachedString1000() + Store.TableColumn(StringTable.CachedString999(), LevelField);
             }
 
             QueryNode.Reset();
@@ -1189,42 +1189,42 @@ namespace Reports2
             FieldList = StringTable.GetText4();
             if (LevelField != null)
             {
-                FieldList = Store.Generate(StringTable.CachedString2192(), LevelField, StringTable.CachedString849());
+                FieldList = Store.TableColumn(StringTable.CachedString2192(), LevelField, StringTable.CachedString849());
             }
-            FieldList = FieldList + StringTable.GetText37() + Store.Generate(StringTable.CachedString2192(), StringTable.CachedString1246());
-            FieldList = FieldList + StringTable.GetText37() + Store.Generate(StringTable.CachedString2192(), StringTable.CachedString1247());
-            FieldList = FieldList + StringTable.GetText37() + Store.Generate(StringTable.CachedString2192(), StringTable.CachedString1255());
+            FieldList = FieldList + StringTable.GetText37() + Store.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1246());
+            FieldList = FieldList + StringTable.GetText37() + Store.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1247());
+            FieldList = FieldList + StringTable.GetText37() + Store.TableColumn(StringTable.CachedString2192(), StringTable.CachedString1255());
             // The opening-balance column adds up amounts dated before the start date. The header
             // written later shows that balance as of FromDate minus one day.
-            string Condition = Store.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + Store.Format(info.FromDate) + StringTable.CachedString216();
-            string SumField = Store.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+            string Condition = Store.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + Store.EscapeValue(info.FromDate) + StringTable.CachedString216();
+            string SumField = Store.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             string SumDefault = StringTable.CachedString272();
-            string SumExpression = Store.Build(Condition, SumField, SumDefault);
-            FieldList = FieldList + StringTable.GetText37() + Store.Emit(SumExpression, StringTable.CachedString2468());
+            string SumExpression = Store.IfExpression(Condition, SumField, SumDefault);
+            FieldList = FieldList + StringTable.GetText37() + Store.SumOf(SumExpression, StringTable.CachedString2468());
             for (int LoopInt = 0; LoopInt <= info.ActiveCount - 1; LoopInt++)
             {
                 // Each month column adds up amounts dated from that month's label through its
                 // remark, both ends included.
-                Condition = Store.Generate(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + Store.Format(info.LabelAt(LoopInt)) + StringTable.CachedString216();
-                Condition = Condition + StringTable.CachedString217() + Store.Compose();
-                Condition = string.Concat(new string[] { Condition, StringTable.CachedString217(), Store.Generate(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString859(), Store.Format(info.RemarkAt(LoopInt)), StringTable.CachedString216() });
-                SumField = Store.Generate(StringTable.CachedString846(), StringTable.CachedString854());
+                Condition = Store.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + Store.EscapeValue(info.LabelAt(LoopInt)) + StringTable.CachedString216();
+                Condition = Condition + StringTable.CachedString217() + Store.AndKeyword();
+                Condition = string.Concat(new string[] { Condition, StringTable.CachedString217(), Store.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString859(), Store.EscapeValue(info.RemarkAt(LoopInt)), StringTable.CachedString216() });
+                SumField = Store.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
                 SumDefault = StringTable.CachedString272();
-                SumExpression = Store.Build(Condition, SumField, SumDefault);
+                SumExpression = Store.IfExpression(Condition, SumField, SumDefault);
                 // Each month's sum column is named with a fixed prefix plus a three-digit,
                 // zero-padded index: (1000 + 7).ToString().Substring(1) gives "007". The same
                 // suffix has to be rebuilt exactly wherever these columns are read or grouped.
-                FieldList = FieldList + StringTable.GetText37() + Store.Emit(SumExpression, StringTable.CachedString2469() + (1000 + LoopInt).ToString().Substring(1));
+                FieldList = FieldList + StringTable.GetText37() + Store.SumOf(SumExpression, StringTable.CachedString2469() + (1000 + LoopInt).ToString().Substring(1));
             }
             QueryNode.Name = FieldList;
             QueryNode.SetColumnAt(0, AccountColumn);
             QueryNode.SetColumnAt(1, LevelColumn);
 
             string Criteria = Ledger_Instance.BuildFileLink(StringTable.CachedString846());
-            Criteria = Criteria + StringTable.CachedString217() + Store.Compose();
+            Criteria = Criteria + StringTable.CachedString217() + Store.AndKeyword();
             // The overall criteria take in rows up to the end date, so the opening column and
             // every month column are all drawn from a single pass.
-            Criteria = string.Concat(new string[] { Criteria, StringTable.CachedString217(), Store.Generate(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString859(), Store.Format(info.ToDate), StringTable.CachedString216() });
+            Criteria = string.Concat(new string[] { Criteria, StringTable.CachedString217(), Store.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString859(), Store.EscapeValue(info.ToDate), StringTable.CachedString216() });
             if (IsNonApprover)
             {
                 Criteria = Criteria + PanelBranchList.BuildQuery(StringTable.CachedString846(), true);
@@ -1265,29 +1265,29 @@ namespace Reports2
             // choice adds no filter.
             if (Operators.CompareString(info.DisclosureKind, StringTable.CachedString306(), false) == 0)
             {
-                Criteria = Criteria + StringTable.CachedString217() + Store.Compose();
-                Criteria = Criteria + StringTable.CachedString217() + Store.Generate(StringTable.CachedString846(), StringTable.CachedString1076());
+                Criteria = Criteria + StringTable.CachedString217() + Store.AndKeyword();
+                Criteria = Criteria + StringTable.CachedString217() + Store.TableColumn(StringTable.CachedString846(), StringTable.CachedString1076());
             }
             else if (Operators.CompareString(info.DisclosureKind, StringTable.CachedString310(), false) == 0)
             {
-                Criteria = Criteria + StringTable.CachedString217() + Store.Compose();
-                Criteria = Criteria + StringTable.CachedString217() + Store.Emit();
-                Criteria = Criteria + StringTable.CachedString217() + Store.Generate(StringTable.CachedString846(), StringTable.CachedString1076());
+                Criteria = Criteria + StringTable.CachedString217() + Store.AndKeyword();
+                Criteria = Criteria + StringTable.CachedString217() + Store.NotKeyword();
+                Criteria = Criteria + StringTable.CachedString217() + Store.TableColumn(StringTable.CachedString846(), StringTable.CachedString1076());
             }
             QueryNode.Alias = Criteria;
-            QueryNode.Source = Store.Gather(StringTable.CachedString849());
-            string GroupList = Store.Gather(StringTable.CachedString2468()) + StringTable.CachedString1073();
+            QueryNode.Source = Store.QuoteIdentifier(StringTable.CachedString849());
+            string GroupList = Store.QuoteIdentifier(StringTable.CachedString2468()) + StringTable.CachedString1073();
             for (int LoopInt = 0; LoopInt <= info.ActiveCount - 1; LoopInt++)
             {
-                GroupList = GroupList + StringTable.CachedString217() + Store.Fetch();
-                GroupList = GroupList + StringTable.CachedString217() + Store.Gather(StringTable.CachedString2469() + (1000 + LoopInt).ToString().Substring(1)) + StringTable.CachedString1073();
+                GroupList = GroupList + StringTable.CachedString217() + Store.OrKeyword();
+                GroupList = GroupList + StringTable.CachedString217() + Store.QuoteIdentifier(StringTable.CachedString2469() + (1000 + LoopInt).ToString().Substring(1)) + StringTable.CachedString1073();
             }
             QueryNode.Target = GroupList;
             QueryNode.Destination = StringTable.CachedString2470();
 
             // The three indexes are used by the writers in this way: the group-code index is for
             // Seek, and the position-ordered index walks the rows within a group.
-            ReportRows = new RowCursor(Store.Process(QueryNode, info.Language));
+            ReportRows = new RowCursor(Store.QueryTable(QueryNode, info.Language));
             ReportRows.AddIndex(StringTable.CachedString1255(), StringTable.CachedString2497());
             ReportRows.AddIndex(StringTable.CachedString849(), StringTable.CachedString1926());
             ReportRows.AddIndex(StringTable.CachedString2498(), StringTable.CachedString2499());

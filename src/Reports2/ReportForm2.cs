@@ -201,7 +201,7 @@ namespace Reports2
                 nodes[1] = branchNode;
             }
 
-            DataTable[] tables = StartupChecks.ActiveStore.ExecuteQueries(StartupChecks.DataSource, nodes);
+            DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, nodes);
             RowCursor fiscalCursor = new RowCursor(tables[0]);
             if (CopiedMode)
             {
@@ -309,7 +309,7 @@ namespace Reports2
             filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             if (levelColumn != null)
             {
-                filter = string.Concat(new string[] { filter, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.AccountTableName(), levelColumn), StringTable.NotEqualOperator(), StartupChecks.ActiveStore.Quote(excludedCode), StringTable.CachedString216() });
+                filter = string.Concat(new string[] { filter, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.AccountTableName(), levelColumn), StringTable.NotEqualOperator(), StartupChecks.ActiveStore.EscapeValue(excludedCode), StringTable.CachedString216() });
             }
             return filter;
         }
@@ -351,7 +351,7 @@ namespace Reports2
             accountJoin.Type = StartupChecks.SessionToken;
             accountJoin.Length = StringTable.JoinType();
             accountJoin.Decimals = StringTable.CachedString999();
-            accountJoin.Format = StartupChecks.ActiveStore.Column(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            accountJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             levelJoin.Reset();
             levelJoin.Name = StartupChecks.DataSource;
@@ -360,7 +360,7 @@ namespace Reports2
             levelJoin.Decimals = StringTable.AccountTableName();
             if (levelColumn != null)
             {
-                levelJoin.Format = StartupChecks.ActiveStore.Column(StringTable.AccountTableName(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Column(StringTable.CachedString999(), levelColumn);
+                levelJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTableName(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), levelColumn);
             }
 
             query.Reset();
@@ -371,39 +371,39 @@ namespace Reports2
             columns = StringTable.GetText4();
             if (levelColumn != null)
             {
-                columns = StartupChecks.ActiveStore.ColumnAs(StringTable.AccountTableName(), levelColumn, StringTable.CachedString849());
+                columns = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTableName(), levelColumn, StringTable.CachedString849());
             }
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.AccountTableName(), StringTable.AccountNameColumn());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.AccountTableName(), StringTable.AccountAltNameColumn());
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.AccountTableName(), StringTable.AccountCategoryColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTableName(), StringTable.AccountNameColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTableName(), StringTable.AccountAltNameColumn());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.AccountTableName(), StringTable.AccountCategoryColumn());
 
             // Opening balance: amounts are summed only where the entry date meets this comparison
             // with the start date. Other entries add the else value.
-            string condition = StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.Quote(request.StartDate) + StringTable.CachedString216();
-            string amountColumn = StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString854());
+            string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(request.StartDate) + StringTable.CachedString216();
+            string amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             string elseValue = StringTable.CachedString272();
             string expression = StartupChecks.ActiveStore.IfExpression(condition, amountColumn, elseValue);
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(expression, StringTable.OpeningBalanceAlias());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(expression, StringTable.OpeningBalanceAlias());
 
             // Period debit: entries meeting the second date comparison with the start date,
             // combined with the debit condition on the amount.
-            condition = StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Quote(request.StartDate) + StringTable.CachedString216();
+            condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(request.StartDate) + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.DebitConditionSuffix();
-            amountColumn = StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString854());
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.DebitConditionSuffix();
+            amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             elseValue = StringTable.CachedString272();
             expression = StartupChecks.ActiveStore.IfExpression(condition, amountColumn, elseValue);
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(expression, StringTable.PeriodDebitAlias());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(expression, StringTable.PeriodDebitAlias());
 
             // Period credit: the same date comparison as the debit column, but using the credit
             // condition on the amount.
-            condition = StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.Quote(request.StartDate) + StringTable.CachedString216();
+            condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(request.StartDate) + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.CreditConditionSuffix();
-            amountColumn = StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString854());
+            condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.CreditConditionSuffix();
+            amountColumn = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             elseValue = StringTable.CachedString272();
             expression = StartupChecks.ActiveStore.IfExpression(condition, amountColumn, elseValue);
-            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumAs(expression, StringTable.PeriodCreditAlias());
+            columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(expression, StringTable.PeriodCreditAlias());
 
             query.Name = columns;
             query.SetColumnAt(0, accountJoin);
@@ -413,7 +413,7 @@ namespace Reports2
             filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             // The upper bound on entry date comes from the end date, and it applies to all three
             // sums.
-            filter = string.Concat(new string[] { filter, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString859(), StartupChecks.ActiveStore.Quote(request.EndDate), StringTable.CachedString216() });
+            filter = string.Concat(new string[] { filter, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString859(), StartupChecks.ActiveStore.EscapeValue(request.EndDate), StringTable.CachedString216() });
             if (CopiedMode)
             {
                 // In branch mode, the selected branches narrow the ledger rows through a condition
@@ -465,31 +465,31 @@ namespace Reports2
             if (Operators.CompareString(request.ConfirmStatus, StringTable.CachedString306(), false) == 0)
             {
                 filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.ConfirmedColumn());
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ConfirmedColumn());
             }
             else if (Operators.CompareString(request.ConfirmStatus, StringTable.CachedString310(), false) == 0)
             {
                 filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.ConfirmedColumn());
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ConfirmedColumn());
             }
 
             query.Alias = filter;
-            query.Source = StartupChecks.ActiveStore.FieldRef(StringTable.CachedString849());
+            query.Source = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
             // The having clause keeps only accounts where at least one of the three sums is
             // non-zero. IsEmptyAccountRow repeats the same test row by row while the sheet is
             // filled.
-            string having = StartupChecks.ActiveStore.FieldRef(StringTable.OpeningBalanceAlias()) + StringTable.NonZeroCondition();
+            string having = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.OpeningBalanceAlias()) + StringTable.NonZeroCondition();
             having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.FieldRef(StringTable.PeriodDebitAlias()) + StringTable.NonZeroCondition();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.PeriodDebitAlias()) + StringTable.NonZeroCondition();
             having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.FieldRef(StringTable.PeriodCreditAlias()) + StringTable.NonZeroCondition();
+            having = having + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.PeriodCreditAlias()) + StringTable.NonZeroCondition();
             query.Target = having;
             query.Destination = StringTable.BalanceQueryName();
 
             // The language is passed with the query. The three indexes built next serve different
             // purposes: category for seeking, sort for walking, and account code.
-            RecordSet = new RowCursor(StartupChecks.ActiveStore.ExecuteQuery(query, request.Language));
+            RecordSet = new RowCursor(StartupChecks.ActiveStore.QueryTable(query, request.Language));
             RecordSet.CreateIndex(StringTable.AccountCategoryColumn(), StringTable.CategoryIndexName());
             RecordSet.CreateIndex(StringTable.CachedString849(), StringTable.AccountIndexName());
             RecordSet.CreateIndex(StringTable.SortColumn(), StringTable.SortIndexName());

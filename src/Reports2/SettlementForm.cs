@@ -633,7 +633,7 @@ namespace Reports2
             {
                 SchemaNode Query = SourceForm.BuildQuery(AcctCode, Currency);
                 Query.Destination = StringTable.InvoiceQueryDestination();
-                DataTable ResultTable = StartupChecks.ActiveStore.ExecuteQuery(Query);
+                DataTable ResultTable = StartupChecks.ActiveStore.QueryTable(Query);
                 if (ResultTable.Rows.Count != 0)
                 {
                     int I = 0;
@@ -918,40 +918,40 @@ namespace Reports2
         {
             var Query = new SchemaNode();
             var JoinColumn = new ColumnDef();
-            string SelectText = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString849());
-            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString369());
-            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.LineNoField());
-            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString851());
-            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString852());
-            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString856());
-            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.ReferenceField());
-            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.AmountField());
-            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString854());
-            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumnAs(StringTable.CachedString846(), StringTable.AmountField(), StringTable.OpenPrincipalField());
-            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumnAs(StringTable.CachedString846(), StringTable.CachedString854(), StringTable.OpenInterestField());
-            string JoinText = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString849());
-            JoinText = JoinText + StringTable.CachedString217() + StartupChecks.ActiveStore.LineBreak();
-            JoinText = string.Concat(new string[] { JoinText, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString852()), StringTable.CachedString1000(), StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString852()) });
-            JoinText = JoinText + StringTable.CachedString217() + StartupChecks.ActiveStore.LineBreak();
-            JoinText = JoinText + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.JoinSuffix();
-            // Each key value goes through QuoteValue before it enters the text, and the company
+            string SelectText = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849());
+            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString369());
+            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.LineNoField());
+            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString851());
+            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852());
+            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString856());
+            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.ReferenceField());
+            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.AmountField());
+            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString854());
+            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.AmountField(), StringTable.OpenPrincipalField());
+            SelectText = SelectText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854(), StringTable.OpenInterestField());
+            string JoinText = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
+            JoinText = JoinText + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            JoinText = string.Concat(new string[] { JoinText, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852()), StringTable.CachedString1000(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString852()) });
+            JoinText = JoinText + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            JoinText = JoinText + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString853()) + StringTable.JoinSuffix();
+            // Each key value goes through EscapeValue before it enters the text, and the company
             // fields come from the first voucher master row.
-            string WhereText = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(InvoiceKeyArray[0]) + StringTable.CachedString216();
-            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.LineBreak();
-            WhereText = string.Concat(new string[] { WhereText, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString369()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(InvoiceKeyArray[1]), StringTable.CachedString216() });
-            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.LineBreak();
-            WhereText = string.Concat(new string[] { WhereText, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString851()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(InvoiceKeyArray[2]), StringTable.CachedString216() });
-            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.LineBreak();
-            WhereText = string.Concat(new string[] { WhereText, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString852()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(InvoiceKeyArray[3]), StringTable.CachedString216() });
-            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.LineBreak();
-            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.ActiveRowsCondition();
+            string WhereText = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(InvoiceKeyArray[0]) + StringTable.CachedString216();
+            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            WhereText = string.Concat(new string[] { WhereText, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(InvoiceKeyArray[1]), StringTable.CachedString216() });
+            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            WhereText = string.Concat(new string[] { WhereText, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString851()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(InvoiceKeyArray[2]), StringTable.CachedString216() });
+            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            WhereText = string.Concat(new string[] { WhereText, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString852()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(InvoiceKeyArray[3]), StringTable.CachedString216() });
+            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
             WhereText = WhereText + StringTable.LoadString443();
-            WhereText = string.Concat(new string[] { WhereText, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(VoucherMasterTable.Rows[0][StringTable.CachedString847()].ToString()), StringTable.CachedString216() });
-            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.LineBreak();
-            WhereText = string.Concat(new string[] { WhereText, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(VoucherMasterTable.Rows[0][StringTable.CachedString848()].ToString()), StringTable.CachedString216() });
+            WhereText = string.Concat(new string[] { WhereText, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(VoucherMasterTable.Rows[0][StringTable.CachedString847()].ToString()), StringTable.CachedString216() });
+            WhereText = WhereText + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            WhereText = string.Concat(new string[] { WhereText, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(VoucherMasterTable.Rows[0][StringTable.CachedString848()].ToString()), StringTable.CachedString216() });
             WhereText = WhereText + StringTable.LoadString444();
-            string OrderText = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString851());
-            OrderText = OrderText + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString852());
+            string OrderText = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString851());
+            OrderText = OrderText + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString852());
             JoinColumn.Reset();
             JoinColumn.Name = StartupChecks.DataSource;
             JoinColumn.Type = StartupChecks.SessionToken;
@@ -967,8 +967,8 @@ namespace Reports2
             Query.SetColumnAt(0, JoinColumn);
             Query.Alias = WhereText;
             Query.Source = OrderText;
-            Query.Mapping = StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString851()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifyColumn(StringTable.CachedString846(), StringTable.CachedString852()) + StringTable.CachedString217();
-            InvoiceTable.Rows.Add(StartupChecks.ActiveStore.ExecuteQuery(Query).Rows[0].ItemArray);
+            Query.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString851()) + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString852()) + StringTable.CachedString217();
+            InvoiceTable.Rows.Add(StartupChecks.ActiveStore.QueryTable(Query).Rows[0].ItemArray);
         }
 
         /// <summary>

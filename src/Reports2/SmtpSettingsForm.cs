@@ -613,10 +613,10 @@ namespace Reports2
 				node.Description = StartupChecks.SessionToken;
 				node.Note = StringTable.aCT();
 				node.Label = StringTable.CachedString846();
-				node.Name = StartupChecks.ActiveStore.B();
-				node.Alias = StartupChecks.ActiveStore.G(StringTable.CachedString846(), StringTable.Km()) + StringTable.CachedString215() + StartupChecks.ActiveStore.f(StringTable.aCt()) + StringTable.CachedString216();
+				node.Name = StartupChecks.ActiveStore.AllColumns();
+				node.Alias = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.Km()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.aCt()) + StringTable.CachedString216();
 				node.Destination = StringTable.aCU();
-				this.smtpSettingsTable = StartupChecks.ActiveStore.D(node);
+				this.smtpSettingsTable = StartupChecks.ActiveStore.QueryTable(node);
 				// Rows are read positionally from 0 to Count-1; an empty table gives -1 here, so
 				// the loop body never runs and every control keeps its designer default.
 				int num = checked(this.smtpSettingsTable.Rows.Count - 1);
@@ -728,7 +728,7 @@ namespace Reports2
 				{
 					// The timestamp and token are taken once before the loop so every row written
 					// in this save carries the same pair.
-					DateTime d = StartupChecks.ActiveStore.j();
+					DateTime d = StartupChecks.ActiveStore.ReadTimestamp();
 					string ls = Utilities.CreateToken();
 					int num = checked(this.smtpSettingsTable.Rows.Count - 1);
 					for (int num2 = 0; num2 <= num; num2 = checked(num2 + 1))
@@ -783,7 +783,7 @@ namespace Reports2
 					}
 					// The whole table, all rows, is written back in one call after every row is
 					// updated; DialogResult is set only after that call returns.
-					StartupChecks.ActiveStore.b(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.aCT(), this.smtpSettingsTable);
+					StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.aCT(), this.smtpSettingsTable);
 					base.DialogResult = DialogResult.OK;
 				}
 			}

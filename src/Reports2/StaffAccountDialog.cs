@@ -1018,50 +1018,50 @@ namespace Reports2
 			userQuery.Title = StartupChecks.DataSource;
 			userQuery.Description = StartupChecks.Scope;
 			userQuery.Note = StringTable.UserTable();
-			userQuery.Name = StartupChecks.ActiveStore.ColumnReference(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.UserNameColumn());
-			userQuery.Alias = StartupChecks.ActiveStore.ColumnReference(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.UserNameColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.UserNameTextBox.Text.Trim()) + StringTable.CachedString216();
+			userQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.UserNameColumn());
+			userQuery.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.UserNameColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.UserNameTextBox.Text.Trim()) + StringTable.CachedString216();
 			extra01Query.Reset();
 			extra01Query.Title = StartupChecks.DataSource;
 			extra01Query.Description = StartupChecks.Scope;
 			extra01Query.Note = StringTable.UserTable();
-			extra01Query.Name = StartupChecks.ActiveStore.ColumnReference(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra01Column()) + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnReference(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra02Column());
+			extra01Query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra01Column()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra02Column());
 			extra01Query.Alias = string.Concat(new string[]
 			{
-				StartupChecks.ActiveStore.ColumnReference(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra01Column()),
+				StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra01Column()),
 				StringTable.CachedString215(),
-				StartupChecks.ActiveStore.QuoteValue(this.Extra01TextBox.Text.Trim()),
+				StartupChecks.ActiveStore.EscapeValue(this.Extra01TextBox.Text.Trim()),
 				StringTable.CachedString216(),
 				StringTable.CachedString217(),
-				StartupChecks.ActiveStore.OrOperator(),
+				StartupChecks.ActiveStore.OrKeyword(),
 				StringTable.CachedString217(),
-				StartupChecks.ActiveStore.ColumnReference(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra02Column()),
+				StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra02Column()),
 				StringTable.CachedString215(),
-				StartupChecks.ActiveStore.QuoteValue(this.Extra01TextBox.Text.Trim()),
+				StartupChecks.ActiveStore.EscapeValue(this.Extra01TextBox.Text.Trim()),
 				StringTable.CachedString216()
 			});
 			extra02Query.Reset();
 			extra02Query.Title = StartupChecks.DataSource;
 			extra02Query.Description = StartupChecks.Scope;
 			extra02Query.Note = StringTable.UserTable();
-			extra02Query.Name = StartupChecks.ActiveStore.ColumnReference(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra01Column()) + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnReference(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra02Column());
+			extra02Query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra01Column()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra02Column());
 			extra02Query.Alias = string.Concat(new string[]
 			{
-				StartupChecks.ActiveStore.ColumnReference(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra01Column()),
+				StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra01Column()),
 				StringTable.CachedString215(),
-				StartupChecks.ActiveStore.QuoteValue(this.Extra02TextBox.Text.Trim()),
+				StartupChecks.ActiveStore.EscapeValue(this.Extra02TextBox.Text.Trim()),
 				StringTable.CachedString216(),
 				StringTable.CachedString217(),
-				StartupChecks.ActiveStore.OrOperator(),
+				StartupChecks.ActiveStore.OrKeyword(),
 				StringTable.CachedString217(),
-				StartupChecks.ActiveStore.ColumnReference(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra02Column()),
+				StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), StringTable.Extra02Column()),
 				StringTable.CachedString215(),
-				StartupChecks.ActiveStore.QuoteValue(this.Extra02TextBox.Text.Trim()),
+				StartupChecks.ActiveStore.EscapeValue(this.Extra02TextBox.Text.Trim()),
 				StringTable.CachedString216()
 			});
 			queries[0] = userQuery;
 			queries[1] = extra01Query;
 			queries[2] = extra02Query;
-			DataTable[] array = StartupChecks.ActiveStore.RunQueries(StartupChecks.DataSource, queries);
+			DataTable[] array = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
 			if (array[0].Rows.Count > 0)
 			{
 				string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.MessageSectionKey(), StringTable.ErrorCaptionKey(), AppConfig.LastFileName);
@@ -1086,9 +1086,9 @@ namespace Reports2
 				MessageBox.Show(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.MessageSectionKey(), StringTable.Extra02ExistsMessageKey(), AppConfig.LastFileName), caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			DateTime dateTime = StartupChecks.ActiveStore.GetServerTime();
+			DateTime dateTime = StartupChecks.ActiveStore.ReadTimestamp();
 			string token = Utilities.CreateToken();
-			DataTable dataTable = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.UserTable()));
+			DataTable dataTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.UserTable()));
 			dataTable.Rows.Add(new object[0]);
 			dataTable.Rows[0][StringTable.UserNameColumn()] = this.UserNameTextBox.Text;
 			if (this.UserRadio.Checked)
@@ -1135,9 +1135,9 @@ namespace Reports2
 			dataTable.Rows[0][StringTable.CreatedAtColumn()] = dateTime;
 			dataTable.Rows[0][StringTable.CreatedByColumn()] = AppConfig.AuthToken;
 			dataTable.Rows[0][StringTable.RecordTokenColumn()] = token;
-			StartupChecks.ActiveStore.BeginInsert();
+			StartupChecks.ActiveStore.BeginBatch();
 			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UserTable(), dataTable);
-			StartupChecks.ActiveStore.CommitInsert(StartupChecks.DataSource);
+			StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
 			this.ResetForm();
 		}
 

@@ -660,7 +660,7 @@ namespace Reports2
 		public StockEntryForm(CustomTabPage _Frm)
 		{
 			base.Load += ToolForm_Load;
-			iDt_Kitchen_Mst = StartupChecks.DataAccess.CreateTable(DataTableLoader.BuildSchema(StringTable.StockTableName()));
+			iDt_Kitchen_Mst = StartupChecks.DataAccess.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.StockTableName()));
 			iAddStatus = false;
 			iEditStatus = false;
 			Ifrm = null;
@@ -694,11 +694,11 @@ namespace Reports2
 			node.Title = StartupChecks.DataSource;
 			node.Description = StartupChecks.SessionToken;
 			node.Note = StringTable.StockTableName();
-			node.Name = StartupChecks.DataAccess.BuildSelectField(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
-			node.Alias = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(TrandateBox.IsoDate) + StringTable.CachedString216();
+			node.Name = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
+			node.Alias = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(TrandateBox.IsoDate) + StringTable.CachedString216();
 			// The row is recounted on the server so that a date already removed elsewhere is
 			// reported as not found instead of being deleted silently.
-			if (Convert.ToDecimal(StartupChecks.DataAccess.CountRows(node)) == 0m)
+			if (Convert.ToDecimal(StartupChecks.DataAccess.ScalarInteger(node)) == 0m)
 			{
 				string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DeleteMessageKey(), StringTable.ErrorCaption(), AppConfig.LastFileName);
 				string text2 = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DeleteMessageKey(), StringTable.RecordNotFoundText(), AppConfig.LastFileName);
@@ -719,10 +719,10 @@ namespace Reports2
 			}
 			// The key of the row is taken from the loaded row rather than the box. This relies on
 			// the row for the displayed date having been loaded into iDt_Kitchen_Mst.
-			string fieldValue = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(iDt_Kitchen_Mst.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.LoadString430();
-			StartupChecks.DataAccess.BeginTransaction();
+			string fieldValue = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(iDt_Kitchen_Mst.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.LoadString430();
+			StartupChecks.DataAccess.BeginBatch();
 			StartupChecks.DataAccess.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), fieldValue);
-			StartupChecks.DataAccess.Commit(StartupChecks.DataSource);
+			StartupChecks.DataAccess.RunBatch(StartupChecks.DataSource);
 			Clear();
 			TrandateBox.CompactDate = StringTable.GetText4();
 			TrandateBox.Focus();
@@ -739,9 +739,9 @@ namespace Reports2
 			node.Title = StartupChecks.DataSource;
 			node.Description = StartupChecks.SessionToken;
 			node.Note = StringTable.StockTableName();
-			node.Name = StartupChecks.DataAccess.BuildSelectField(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
-			node.Alias = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(TrandateBox.IsoDate) + StringTable.CachedString216();
-			if (Convert.ToDecimal(StartupChecks.DataAccess.CountRows(node)) == 0m)
+			node.Name = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
+			node.Alias = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(TrandateBox.IsoDate) + StringTable.CachedString216();
+			if (Convert.ToDecimal(StartupChecks.DataAccess.ScalarInteger(node)) == 0m)
 			{
 				string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.EditMessageKey(), StringTable.ErrorCaption(), AppConfig.LastFileName);
 				string text2 = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.EditMessageKey(), StringTable.RecordNotFoundText(), AppConfig.LastFileName);
@@ -789,14 +789,14 @@ namespace Reports2
 			node.Title = StartupChecks.DataSource;
 			node.Description = StartupChecks.SessionToken;
 			node.Note = StringTable.StockTableName();
-			node.Name = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
+			node.Name = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
 			// Looks up the neighbouring date from the current one. A blank result means there is
 			// no further record in that direction.
-			node.Alias = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString229() + StartupChecks.DataAccess.QuoteValue(TrandateBox.IsoDate) + StringTable.CachedString216();
-			node.Mapping = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
+			node.Alias = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString229() + StartupChecks.DataAccess.EscapeValue(TrandateBox.IsoDate) + StringTable.CachedString216();
+			node.Mapping = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
 			node.Width = 0;
 			node.Precision = 1;
-			string text = StartupChecks.DataAccess.LookupValue(node);
+			string text = StartupChecks.DataAccess.ScalarText(node);
 			if (text.Trim().Length == 0)
 			{
 				string text2 = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NextMessageKey(), StringTable.ErrorCaption(), AppConfig.LastFileName);
@@ -822,14 +822,14 @@ namespace Reports2
 			node.Title = StartupChecks.DataSource;
 			node.Description = StartupChecks.SessionToken;
 			node.Note = StringTable.StockTableName();
-			node.Name = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
-			node.Alias = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.DataAccess.QuoteValue(TrandateBox.IsoDate) + StringTable.CachedString216();
+			node.Name = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
+			node.Alias = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.DataAccess.EscapeValue(TrandateBox.IsoDate) + StringTable.CachedString216();
 			// This ordering differs from Next's so that the nearest earlier date is returned
 			// first.
-			node.Mapping = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString217() + StartupChecks.DataAccess.GetSortSuffix();
+			node.Mapping = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString217() + StartupChecks.DataAccess.DescendingKeyword();
 			node.Width = 0;
 			node.Precision = 1;
-			string text = StartupChecks.DataAccess.LookupValue(node);
+			string text = StartupChecks.DataAccess.ScalarText(node);
 			if (text.Trim().Length == 0)
 			{
 				string text2 = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.PreviousMessageKey(), StringTable.ErrorCaption(), AppConfig.LastFileName);
@@ -881,12 +881,12 @@ namespace Reports2
 			node.Title = StartupChecks.DataSource;
 			node.Description = StartupChecks.SessionToken;
 			node.Note = StringTable.StockTableName();
-			node.Name = StartupChecks.DataAccess.GetAllColumns();
+			node.Name = StartupChecks.DataAccess.AllColumns();
 			// The key comes from the loaded row rather than from the date box. The box is disabled
 			// while editing, but the row is the value that actually gets updated.
-			node.Alias = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(iDt_Kitchen_Mst.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216();
+			node.Alias = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(iDt_Kitchen_Mst.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216();
 			node.Destination = StringTable.UpdateSelectOption();
-			DataTable current = StartupChecks.DataAccess.SelectTable(node);
+			DataTable current = StartupChecks.DataAccess.QueryTable(node);
 			string caption;
 			string message;
 			if (current.Rows.Count == 0)
@@ -921,25 +921,25 @@ namespace Reports2
 			// The time is taken from the server rather than the local clock, so modification times
 			// agree across workstations. A fresh token is written with every save, and that is
 			// what makes the next concurrency check detect this change.
-			DateTime serverTime = StartupChecks.DataAccess.GetServerTime();
+			DateTime serverTime = StartupChecks.DataAccess.ReadTimestamp();
 			string rowToken = Utilities.CreateToken();
 			iDt_Kitchen_Mst.Rows[0][StringTable.ModifiedTimeColumn()] = serverTime;
 			iDt_Kitchen_Mst.Rows[0][StringTable.ModifiedByColumn()] = AppConfig.AuthToken;
 			iDt_Kitchen_Mst.Rows[0][StringTable.RowTokenColumn()] = rowToken;
-			StartupChecks.DataAccess.BeginTransaction();
+			StartupChecks.DataAccess.BeginBatch();
 			// The token is read again inside the transaction, because another user may have saved
 			// (or deleted) the row while the confirm dialog was open.
-			current = StartupChecks.DataAccess.SelectTable(node);
+			current = StartupChecks.DataAccess.QueryTable(node);
 			if (current.Rows.Count == 0 || Operators.CompareString(current.Rows[0][StringTable.RowTokenColumn()].ToString(), iFromUser, TextCompare: false) != 0)
 			{
-				StartupChecks.DataAccess.Commit(StartupChecks.DataSource);
+				StartupChecks.DataAccess.RunBatch(StartupChecks.DataSource);
 				caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UpdateMessageKey(), StringTable.ErrorCaption(), AppConfig.LastFileName);
 				message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UpdateMessageKey(), StringTable.RecordChangedText(), AppConfig.LastFileName);
 				MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return SaveResult.Failed;
 			}
-			StartupChecks.DataAccess.UpdateTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), iDt_Kitchen_Mst);
-			StartupChecks.DataAccess.Commit(StartupChecks.DataSource);
+			StartupChecks.DataAccess.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), iDt_Kitchen_Mst);
+			StartupChecks.DataAccess.RunBatch(StartupChecks.DataSource);
 			return SaveResult.Saved;
 		}
 
@@ -950,13 +950,13 @@ namespace Reports2
 			node.Title = StartupChecks.DataSource;
 			node.Description = StartupChecks.SessionToken;
 			node.Note = StringTable.StockTableName();
-			node.Name = StartupChecks.DataAccess.BuildSelectField(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
-			node.Alias = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(iDt_Kitchen_Mst.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216();
+			node.Name = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
+			node.Alias = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(iDt_Kitchen_Mst.Rows[0][StringTable.CachedString856()].ToString()) + StringTable.CachedString216();
 			string caption;
 			string message;
 			// Checked again at save time because the date may have been inserted elsewhere since
 			// it was validated.
-			if (Convert.ToDecimal(StartupChecks.DataAccess.CountRows(node)) > 0m)
+			if (Convert.ToDecimal(StartupChecks.DataAccess.ScalarInteger(node)) > 0m)
 			{
 				caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.InsertMessageKey(), StringTable.ErrorCaption(), AppConfig.LastFileName);
 				message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.InsertMessageKey(), StringTable.DuplicateRecordText(), AppConfig.LastFileName);
@@ -974,14 +974,14 @@ namespace Reports2
 			{
 				return SaveResult.Discarded;
 			}
-			DateTime serverTime = StartupChecks.DataAccess.GetServerTime();
+			DateTime serverTime = StartupChecks.DataAccess.ReadTimestamp();
 			string rowToken = Utilities.CreateToken();
 			iDt_Kitchen_Mst.Rows[0][StringTable.ModifiedTimeColumn()] = serverTime;
 			iDt_Kitchen_Mst.Rows[0][StringTable.ModifiedByColumn()] = AppConfig.AuthToken;
 			iDt_Kitchen_Mst.Rows[0][StringTable.RowTokenColumn()] = rowToken;
-			StartupChecks.DataAccess.BeginTransaction();
-			StartupChecks.DataAccess.InsertTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), iDt_Kitchen_Mst);
-			StartupChecks.DataAccess.Commit(StartupChecks.DataSource);
+			StartupChecks.DataAccess.BeginBatch();
+			StartupChecks.DataAccess.InsertRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), iDt_Kitchen_Mst);
+			StartupChecks.DataAccess.RunBatch(StartupChecks.DataSource);
 			return SaveResult.Saved;
 		}
 
@@ -1068,12 +1068,12 @@ namespace Reports2
 			node.Title = StartupChecks.DataSource;
 			node.Description = StartupChecks.SessionToken;
 			node.Note = StringTable.StockTableName();
-			node.Name = StartupChecks.DataAccess.GetAllColumns();
-			node.Alias = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(TrandateBox.IsoDate) + StringTable.CachedString216();
+			node.Name = StartupChecks.DataAccess.AllColumns();
+			node.Alias = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(TrandateBox.IsoDate) + StringTable.CachedString216();
 			node.Destination = StringTable.SelectOption();
 			// The field is replaced with a new table from the select. Every later Rows[0] access
 			// in the form depends on this table or on the one built for an add.
-			iDt_Kitchen_Mst = StartupChecks.DataAccess.SelectTable(node);
+			iDt_Kitchen_Mst = StartupChecks.DataAccess.QueryTable(node);
 			if (iDt_Kitchen_Mst.Rows.Count == 0)
 			{
 				if (blnMessage)
@@ -1186,12 +1186,12 @@ namespace Reports2
 			node.Title = StartupChecks.DataSource;
 			node.Description = StartupChecks.SessionToken;
 			node.Note = StringTable.StockTableName();
-			node.Name = StartupChecks.DataAccess.BuildSelectField(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
-			node.Alias = StartupChecks.DataAccess.BuildFieldName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.QuoteValue(TrandateBox.IsoDate) + StringTable.CachedString216();
+			node.Name = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856());
+			node.Alias = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.StockTableName(), StringTable.CachedString856()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(TrandateBox.IsoDate) + StringTable.CachedString216();
 			// The duplicate check happens at date entry so the user cannot type amounts for a date
 			// that already exists. SaveAddMode repeats the check before inserting, in case another
 			// session added that date in between.
-			if (Convert.ToDecimal(StartupChecks.DataAccess.CountRows(node)) > 0m)
+			if (Convert.ToDecimal(StartupChecks.DataAccess.ScalarInteger(node)) > 0m)
 			{
 				string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DateMessageKey(), StringTable.ErrorCaption(), AppConfig.LastFileName);
 				string text2 = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DateMessageKey(), StringTable.DuplicateRecordText(), AppConfig.LastFileName);

@@ -388,18 +388,18 @@ namespace Reports2
             headerQuery.Title = StartupChecks.DataSource;
             headerQuery.Description = StartupChecks.SessionToken;
             headerQuery.Note = StringTable.HeaderTableName();
-            headerQuery.Name = StartupChecks.ActiveStore.GetColumnSelection(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848());
+            headerQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848());
             // The criteria are built from type, the current period and number, each value passed
-            // through EscapeQuotes before it is placed inside the quoted literal.
-            criteria = StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(GetTextBoxVoucherType().Text) + StringTable.CachedString216();
-            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetPeriodCriteria();
-            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(GetTextBoxVoucherNo().Text) + StringTable.CachedString216();
+            // through EscapeValue before it is placed inside the quoted literal.
+            criteria = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetTextBoxVoucherType().Text) + StringTable.CachedString216();
+            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetTextBoxVoucherNo().Text) + StringTable.CachedString216();
             headerQuery.Alias = criteria;
             headerQuery.Destination = StringTable.CachedString870();
 
             // Any existing header under the new type and number blocks the save. Leaving both
             // unchanged matches the voucher itself, so that also stops here.
-            if (StartupChecks.ActiveStore.GetRecordCount(headerQuery) != 0)
+            if (StartupChecks.ActiveStore.ScalarInteger(headerQuery) != 0)
             {
                 caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.FormMessageSuffix(), StringTable.ErrorCaptionKey(), AppConfig.LastFileName);
                 message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.FormMessageSuffix(), StringTable.VoucherExistsMessageKey(), AppConfig.LastFileName);
@@ -413,10 +413,10 @@ namespace Reports2
             headerQuery.Title = StartupChecks.DataSource;
             headerQuery.Description = StartupChecks.SessionToken;
             headerQuery.Note = StringTable.HeaderTableName();
-            headerQuery.Name = StartupChecks.ActiveStore.GetAllColumnsSelection();
-            criteria = StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherType) + StringTable.CachedString216();
-            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetPeriodCriteria();
-            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherNo) + StringTable.CachedString216();
+            headerQuery.Name = StartupChecks.ActiveStore.AllColumns();
+            criteria = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherType) + StringTable.CachedString216();
+            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherNo) + StringTable.CachedString216();
             headerQuery.Alias = criteria;
             headerQuery.Destination = StringTable.CachedString870();
 
@@ -424,10 +424,10 @@ namespace Reports2
             detailQuery.Title = StartupChecks.DataSource;
             detailQuery.Description = StartupChecks.SessionToken;
             detailQuery.Note = StringTable.DetailTableName();
-            detailQuery.Name = StartupChecks.ActiveStore.GetAllColumnsSelection();
-            criteria = StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherType) + StringTable.CachedString216();
-            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetPeriodCriteria();
-            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherNo) + StringTable.CachedString216();
+            detailQuery.Name = StartupChecks.ActiveStore.AllColumns();
+            criteria = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherType) + StringTable.CachedString216();
+            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherNo) + StringTable.CachedString216();
             detailQuery.Alias = criteria;
             detailQuery.Destination = StringTable.DetailSortOrder();
 
@@ -435,10 +435,10 @@ namespace Reports2
             lineQuery.Title = StartupChecks.DataSource;
             lineQuery.Description = StartupChecks.SessionToken;
             lineQuery.Note = StringTable.LineTableName();
-            lineQuery.Name = StartupChecks.ActiveStore.GetAllColumnsSelection();
-            criteria = StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LineTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherType) + StringTable.CachedString216();
-            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetPeriodCriteria();
-            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LineTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherNo) + StringTable.CachedString216();
+            lineQuery.Name = StartupChecks.ActiveStore.AllColumns();
+            criteria = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LineTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherType) + StringTable.CachedString216();
+            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LineTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherNo) + StringTable.CachedString216();
             lineQuery.Alias = criteria;
             lineQuery.Destination = StringTable.LineSortOrder();
 
@@ -450,10 +450,10 @@ namespace Reports2
                 extraQuery.Title = StartupChecks.DataSource;
                 extraQuery.Description = StartupChecks.SessionToken;
                 extraQuery.Note = StringTable.ExtraTableName();
-                extraQuery.Name = StartupChecks.ActiveStore.GetAllColumnsSelection();
-                criteria = StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExtraTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherType) + StringTable.CachedString216();
-                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetPeriodCriteria();
-                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExtraTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherNo) + StringTable.CachedString216();
+                extraQuery.Name = StartupChecks.ActiveStore.AllColumns();
+                criteria = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExtraTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherType) + StringTable.CachedString216();
+                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExtraTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherNo) + StringTable.CachedString216();
                 extraQuery.Alias = criteria;
                 extraQuery.Destination = StringTable.ExtraSortOrder();
 
@@ -461,10 +461,10 @@ namespace Reports2
                 entryQuery.Title = StartupChecks.DataSource;
                 entryQuery.Description = StartupChecks.SessionToken;
                 entryQuery.Note = StringTable.EntryTableName();
-                entryQuery.Name = StartupChecks.ActiveStore.GetAllColumnsSelection();
-                criteria = StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.EntryTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherType) + StringTable.CachedString216();
-                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetPeriodCriteria();
-                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.EntryTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherNo) + StringTable.CachedString216();
+                entryQuery.Name = StartupChecks.ActiveStore.AllColumns();
+                criteria = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.EntryTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherType) + StringTable.CachedString216();
+                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.EntryTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherNo) + StringTable.CachedString216();
                 entryQuery.Alias = criteria;
                 entryQuery.Destination = StringTable.EntrySortOrder();
             }
@@ -474,10 +474,10 @@ namespace Reports2
                 extraQuery.Title = StartupChecks.DataSource;
                 extraQuery.Description = StartupChecks.SessionToken;
                 extraQuery.Note = StringTable.AuxTableName();
-                extraQuery.Name = StartupChecks.ActiveStore.GetAllColumnsSelection();
-                criteria = StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.AuxTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherType) + StringTable.CachedString216();
-                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetPeriodCriteria();
-                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.GetFieldAlias(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.AuxTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeQuotes(_originalVoucherNo) + StringTable.CachedString216();
+                extraQuery.Name = StartupChecks.ActiveStore.AllColumns();
+                criteria = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.AuxTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherType) + StringTable.CachedString216();
+                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                criteria += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.AuxTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(_originalVoucherNo) + StringTable.CachedString216();
                 extraQuery.Alias = criteria;
                 extraQuery.Destination = StringTable.AuxSortOrder();
             }
@@ -497,7 +497,7 @@ namespace Reports2
                 queries[3] = extraQuery;
             }
 
-            DataTable[] tables = StartupChecks.ActiveStore.GetRecordsCollection(StartupChecks.DataSource, queries);
+            DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
             headerTable = tables[0];
             detailTable = tables[1];
             lineTable = tables[2];
@@ -536,7 +536,7 @@ namespace Reports2
 
             // One timestamp and one new token are shared by every row, so all the linked records
             // carry the same change stamp.
-            DateTime modifiedOn = StartupChecks.ActiveStore.CurrentDateTime();
+            DateTime modifiedOn = StartupChecks.ActiveStore.ReadTimestamp();
             string newToken = Utilities.CreateToken();
             headerTable.Rows[0][StringTable.CachedString847()] = GetTextBoxVoucherType().Text;
             headerTable.Rows[0][StringTable.CachedString848()] = GetTextBoxVoucherNo().Text;
@@ -600,24 +600,24 @@ namespace Reports2
                 }
             }
 
-            // Writes go through BeginUpdate and finish with UpdateApplicationDatabase; the header
+            // Writes go through BeginBatch and finish with RunBatch; the header
             // is written first, then the linked tables in load order.
-            StartupChecks.ActiveStore.BeginUpdate();
-            StartupChecks.ActiveStore.UpdateRecords(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), headerTable);
+            StartupChecks.ActiveStore.BeginBatch();
+            StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), headerTable);
             // Detail, line and aux rows are saved under their own save-table names rather than the
             // names they were queried by.
-            StartupChecks.ActiveStore.UpdateRecords(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailSaveTableName(), detailTable);
-            StartupChecks.ActiveStore.UpdateRecords(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LineSaveTableName(), lineTable);
+            StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DetailSaveTableName(), detailTable);
+            StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LineSaveTableName(), lineTable);
             if (_action == (int)VoucherAction.Modify)
             {
-                StartupChecks.ActiveStore.UpdateRecords(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExtraTableName(), extraTable);
-                StartupChecks.ActiveStore.UpdateRecords(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.EntryTableName(), entryTable);
+                StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExtraTableName(), extraTable);
+                StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.EntryTableName(), entryTable);
             }
             else if (StartupChecks.IsSessionValid)
             {
-                StartupChecks.ActiveStore.UpdateRecords(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.AuxSaveTableName(), auxTable);
+                StartupChecks.ActiveStore.UpdateRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.AuxSaveTableName(), auxTable);
             }
-            StartupChecks.ActiveStore.UpdateApplicationDatabase(StartupChecks.DataSource);
+            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
             // Stores the new token so that a second OK in this dialog checks against the stamp it
             // just wrote.
             _recordToken = newToken;

@@ -937,15 +937,15 @@ namespace Reports2
             headerJoin.Type = StartupChecks.SessionToken;
             headerJoin.Length = StringTable.HeaderJoinType();
             headerJoin.Decimals = StringTable.CachedString999();
-            headerJoin.Format = StartupChecks.ActiveStore.Column(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString849());
+            headerJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             voucherJoin.Reset();
             voucherJoin.Name = StartupChecks.DataSource;
             voucherJoin.Type = StartupChecks.SessionToken;
             voucherJoin.Length = StringTable.VoucherJoinType();
             voucherJoin.Decimals = StringTable.VoucherTable();
-            string Formula = StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Column(StringTable.VoucherTable(), StringTable.CachedString847());
-            Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-            Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Column(StringTable.VoucherTable(), StringTable.CachedString848());
+            string Formula = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.VoucherTable(), StringTable.CachedString847());
+            Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.VoucherTable(), StringTable.CachedString848());
             voucherJoin.Format = Formula;
             // The link table join exists only in branch mode. The link type filter added at the
             // end of the WHERE clause depends on it.
@@ -956,9 +956,9 @@ namespace Reports2
                 linkJoin.Type = StartupChecks.SessionToken;
                 linkJoin.Length = StringTable.LinkJoinType();
                 linkJoin.Decimals = StringTable.LinkTable();
-                Formula = StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Column(StringTable.LinkTable(), StringTable.CachedString847());
-                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.Column(StringTable.LinkTable(), StringTable.CachedString848());
+                Formula = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.LinkTable(), StringTable.CachedString847());
+                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.LinkTable(), StringTable.CachedString848());
                 linkJoin.Format = Formula;
             }
             voucherQuery.Reset();
@@ -972,27 +972,27 @@ namespace Reports2
             // has a single sheet.
             if (AppConfig.IsVerbose)
             {
-                string condition = StartupChecks.ActiveStore.Column(StringTable.VoucherTable(), StringTable.CachedString227()) + StringTable.NullCheckSuffix();
+                string condition = StartupChecks.ActiveStore.TableColumn(StringTable.VoucherTable(), StringTable.CachedString227()) + StringTable.NullCheckSuffix();
                 string fallback = StringTable.DefaultGroupValue();
-                string value = StartupChecks.ActiveStore.Column(StringTable.VoucherTable(), StringTable.CachedString227());
-                Columns = StartupChecks.ActiveStore.ConditionalColumn(condition, fallback, value, StringTable.GroupColumn());
+                string value = StartupChecks.ActiveStore.TableColumn(StringTable.VoucherTable(), StringTable.CachedString227());
+                Columns = StartupChecks.ActiveStore.IfExpression(condition, fallback, value, StringTable.GroupColumn());
             }
             else
             {
-                Columns = StartupChecks.ActiveStore.AliasColumn(StringTable.DefaultGroupValue(), StringTable.GroupColumn());
+                Columns = StartupChecks.ActiveStore.AliasExpression(StringTable.DefaultGroupValue(), StringTable.GroupColumn());
             }
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString847());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString848());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString856());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString849());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString999(), StringTable.AccountTextColumn());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString999(), StringTable.AccountAltTextColumn());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.VoucherTable(), StringTable.CachedString227());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.RemarkColumn());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.RemarkPrefixColumn());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString369());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.ForeignAmountColumn());
-            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString854());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.AccountTextColumn());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.AccountAltTextColumn());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VoucherTable(), StringTable.CachedString227());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.RemarkColumn());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.RemarkPrefixColumn());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ForeignAmountColumn());
+            Columns = Columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             voucherQuery.Name = Columns;
             // The join slots are positional: header at 0, voucher at 1, link at 2 in branch mode
             // only.
@@ -1002,52 +1002,52 @@ namespace Reports2
             {
                 voucherQuery.SetColumnAt(2, linkJoin);
             }
-            Formula = StartupChecks.ActiveStore.Column(StringTable.VoucherTable(), StringTable.CachedString214()) + StringTable.VoucherFilterSuffix();
+            Formula = StartupChecks.ActiveStore.TableColumn(StringTable.VoucherTable(), StringTable.CachedString214()) + StringTable.VoucherFilterSuffix();
             // Each filter below is added only when it has a value. An empty type or voucher number
             // adds no condition.
             if (sourceVoucher.VoucherType.Trim().Length != 0)
             {
-                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(sourceVoucher.VoucherType) + StringTable.CachedString216();
+                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(sourceVoucher.VoucherType) + StringTable.CachedString216();
             }
             // An open-ended voucher number range uses one bound only. When both bounds are given,
             // both conditions are joined with AND.
             if ((sourceVoucher.StartVoucherNo.Trim().Length > 0) || (sourceVoucher.EndVoucherNo.Trim().Length > 0))
             {
-                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
+                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if ((sourceVoucher.StartVoucherNo.Trim().Length > 0) && (sourceVoucher.EndVoucherNo.Trim().Length == 0))
                 {
-                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString857(), StartupChecks.ActiveStore.QuoteValue(sourceVoucher.StartVoucherNo), StringTable.CachedString216() });
+                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString857(), StartupChecks.ActiveStore.EscapeValue(sourceVoucher.StartVoucherNo), StringTable.CachedString216() });
                 }
                 else if ((sourceVoucher.StartVoucherNo.Trim().Length == 0) && (sourceVoucher.EndVoucherNo.Trim().Length > 0))
                 {
-                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString859(), StartupChecks.ActiveStore.QuoteValue(sourceVoucher.EndVoucherNo), StringTable.CachedString216() });
+                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString859(), StartupChecks.ActiveStore.EscapeValue(sourceVoucher.EndVoucherNo), StringTable.CachedString216() });
                 }
                 else if ((sourceVoucher.StartVoucherNo.Trim().Length > 0) && (sourceVoucher.EndVoucherNo.Trim().Length > 0))
                 {
-                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString857(), StartupChecks.ActiveStore.QuoteValue(sourceVoucher.StartVoucherNo), StringTable.CachedString216() });
-                    Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString859(), StartupChecks.ActiveStore.QuoteValue(sourceVoucher.EndVoucherNo), StringTable.CachedString216() });
+                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString857(), StartupChecks.ActiveStore.EscapeValue(sourceVoucher.StartVoucherNo), StringTable.CachedString216() });
+                    Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString859(), StartupChecks.ActiveStore.EscapeValue(sourceVoucher.EndVoucherNo), StringTable.CachedString216() });
                 }
             }
             // Dates equal to the defaults set in PrintRequest's constructor are treated as
             // unbounded and add no condition.
             if ((Operators.CompareString(sourceVoucher.StartDate, DateHelper.GetCurrentCode(), false) != 0) || (Operators.CompareString(sourceVoucher.EndDate, DateHelper.GetConfiguredStamp(), false) != 0))
             {
-                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
+                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if ((Operators.CompareString(sourceVoucher.StartDate, DateHelper.GetCurrentCode(), false) != 0) && (Operators.CompareString(sourceVoucher.EndDate, DateHelper.GetConfiguredStamp(), false) == 0))
                 {
-                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString857(), StartupChecks.ActiveStore.QuoteValue(sourceVoucher.StartDate), StringTable.CachedString216() });
+                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString857(), StartupChecks.ActiveStore.EscapeValue(sourceVoucher.StartDate), StringTable.CachedString216() });
                 }
                 else if ((Operators.CompareString(sourceVoucher.StartDate, DateHelper.GetCurrentCode(), false) == 0) && (Operators.CompareString(sourceVoucher.EndDate, DateHelper.GetConfiguredStamp(), false) != 0))
                 {
-                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString859(), StartupChecks.ActiveStore.QuoteValue(sourceVoucher.EndDate), StringTable.CachedString216() });
+                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString859(), StartupChecks.ActiveStore.EscapeValue(sourceVoucher.EndDate), StringTable.CachedString216() });
                 }
                 else if ((Operators.CompareString(sourceVoucher.StartDate, DateHelper.GetCurrentCode(), false) != 0) && (Operators.CompareString(sourceVoucher.EndDate, DateHelper.GetConfiguredStamp(), false) != 0))
                 {
-                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString857(), StartupChecks.ActiveStore.QuoteValue(sourceVoucher.StartDate), StringTable.CachedString216() });
-                    Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString859(), StartupChecks.ActiveStore.QuoteValue(sourceVoucher.EndDate), StringTable.CachedString216() });
+                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString857(), StartupChecks.ActiveStore.EscapeValue(sourceVoucher.StartDate), StringTable.CachedString216() });
+                    Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString859(), StartupChecks.ActiveStore.EscapeValue(sourceVoucher.EndDate), StringTable.CachedString216() });
                 }
             }
             if (this.formMode == FormMode.ByBranch)
@@ -1055,16 +1055,16 @@ namespace Reports2
                 // The branch condition text comes from the panel and is appended as it stands,
                 // followed by the link type condition.
                 Formula = Formula + this.BranchListPanel.BuildQuery(StringTable.VoucherTable(), true);
-                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.Column(StringTable.LinkTable(), StringTable.LinkTypeColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.QuoteValue(sourceVoucher.FirstLinkType), StringTable.CachedString216() });
+                Formula = Formula + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                Formula = string.Concat(new string[] { Formula, StringTable.CachedString217(), StartupChecks.ActiveStore.TableColumn(StringTable.LinkTable(), StringTable.LinkTypeColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(sourceVoucher.FirstLinkType), StringTable.CachedString216() });
             }
             voucherQuery.Alias = Formula;
             // This order (group, type, number, then line) is what the sheet and voucher loops in
             // CreateExcelReport rely on.
-            string Order = StartupChecks.ActiveStore.AliasColumn(StringTable.GroupColumn());
-            Order = Order + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString847());
-            Order = Order + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString848());
-            Order = Order + StringTable.GetText37() + StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString305());
+            string Order = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GroupColumn());
+            Order = Order + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            Order = Order + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            Order = Order + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             voucherQuery.Mapping = Order;
             voucherQuery.Destination = StringTable.DetailQueryTarget();
             if (AppConfig.IsVerbose)
@@ -1075,7 +1075,7 @@ namespace Reports2
                 accountQuery.Note = StringTable.CachedString226();
                 accountQuery.Label = StringTable.CachedString846();
                 accountQuery.Name = StartupChecks.ActiveStore.AllColumns();
-                accountQuery.Mapping = StartupChecks.ActiveStore.Column(StringTable.CachedString846(), StringTable.CachedString227());
+                accountQuery.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString227());
                 accountQuery.Destination = StringTable.AccountQueryTarget();
             }
             dtTables[0] = voucherQuery;
@@ -1085,7 +1085,7 @@ namespace Reports2
             {
                 dtTables[1] = accountQuery;
             }
-            DataTable[] dtList = StartupChecks.ActiveStore.LoadTables(StartupChecks.DataSource, dtTables, sourceVoucher.Language);
+            DataTable[] dtList = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, dtTables, sourceVoucher.Language);
             this.voucherRows = new RowCursor(dtList[0]);
             if (AppConfig.IsVerbose)
             {
@@ -1518,7 +1518,7 @@ namespace Reports2
                 branchQuery.Name = Columns;
                 branchQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
                 branchQuery.Destination = StringTable.BranchQueryTarget();
-                branchRows = new RowCursor(StartupChecks.ActiveStore.LoadTable(branchQuery));
+                branchRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(branchQuery));
                 branchRows.Sort(StringTable.BranchCodeColumn(), StringTable.GetText4());
                 this.FirstLinkTypeComboBox.Items.Add(StringTable.LinkTypeItem1());
                 this.FirstLinkTypeComboBox.Items.Add(StringTable.LinkTypeItem2());

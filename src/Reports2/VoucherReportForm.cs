@@ -800,15 +800,15 @@ namespace Reports2
             detailJoin.Type = StartupChecks.SessionToken;
             detailJoin.Length = StringTable.JoinTable();
             detailJoin.Decimals = StringTable.CachedString999();
-            detailJoin.Format = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString849());
+            detailJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             headerJoin.Reset();
             headerJoin.Name = StartupChecks.DataSource;
             headerJoin.Type = StartupChecks.SessionToken;
             headerJoin.Length = StringTable.ReportKey();
             headerJoin.Decimals = StringTable.HeaderTable();
-            string M = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.ColumnName(StringTable.HeaderTable(), StringTable.CachedString847());
-            M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-            M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.ColumnName(StringTable.HeaderTable(), StringTable.CachedString848());
+            string M = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.HeaderTable(), StringTable.CachedString847());
+            M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.HeaderTable(), StringTable.CachedString848());
             headerJoin.Format = M;
             AR.Reset();
             AR.Title = StartupChecks.DataSource;
@@ -816,45 +816,45 @@ namespace Reports2
             AR.Note = StringTable.DetailTable();
             AR.Label = StringTable.CachedString846();
             AR.Flagged = true;
-            string D = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString847());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString856());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString849());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.NameColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.AltNameColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.HeaderTable(), StringTable.CachedString227());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.DescriptionColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.RemarksColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString369());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.NumberColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString854());
+            string D = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.NameColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.AltNameColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.HeaderTable(), StringTable.CachedString227());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.DescriptionColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.RemarksColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.NumberColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             AR.Name = D;
             AR.SetColumnAt(0, detailJoin);
             AR.SetColumnAt(1, headerJoin);
             // The base filter restricts the header table to the report key given to the
             // constructor. The voucher type, number and date conditions are ANDed onto it.
-            M = StartupChecks.ActiveStore.ColumnName(StringTable.HeaderTable(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.voucherRangeText) + StringTable.CachedString216();
+            M = StartupChecks.ActiveStore.TableColumn(StringTable.HeaderTable(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.voucherRangeText) + StringTable.CachedString216();
             if (bgf2.VoucherType.Trim().Length != 0)
             {
-                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(bgf2.VoucherType) + StringTable.CachedString216();
+                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(bgf2.VoucherType) + StringTable.CachedString216();
             }
             if (bgf2.StartVoucherNo.Trim().Length > 0 || bgf2.EndVoucherNo.Trim().Length > 0)
             {
-                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
+                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if (bgf2.StartVoucherNo.Trim().Length > 0 && bgf2.EndVoucherNo.Trim().Length == 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteValue(bgf2.StartVoucherNo) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(bgf2.StartVoucherNo) + StringTable.CachedString216();
                 }
                 else if (bgf2.StartVoucherNo.Trim().Length == 0 && bgf2.EndVoucherNo.Trim().Length > 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteValue(bgf2.EndVoucherNo) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(bgf2.EndVoucherNo) + StringTable.CachedString216();
                 }
                 else if (bgf2.StartVoucherNo.Trim().Length > 0 && bgf2.EndVoucherNo.Trim().Length > 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteValue(bgf2.StartVoucherNo) + StringTable.CachedString216();
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteValue(bgf2.EndVoucherNo) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(bgf2.StartVoucherNo) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(bgf2.EndVoucherNo) + StringTable.CachedString216();
                 }
             }
             // A date bound is added only when it differs from the request defaults. A default
@@ -862,31 +862,31 @@ namespace Reports2
             // the voucher numbers: an empty field means no bound.
             if (Operators.CompareString(bgf2.StartVoucherDate, DateHelper.GetCurrentCode(), false) != 0 || Operators.CompareString(bgf2.EndVoucherDate, DateHelper.GetConfiguredStamp(), false) != 0)
             {
-                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
+                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if (Operators.CompareString(bgf2.StartVoucherDate, DateHelper.GetCurrentCode(), false) != 0 && Operators.CompareString(bgf2.EndVoucherDate, DateHelper.GetConfiguredStamp(), false) == 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteValue(bgf2.StartVoucherDate) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(bgf2.StartVoucherDate) + StringTable.CachedString216();
                 }
                 else if (Operators.CompareString(bgf2.StartVoucherDate, DateHelper.GetCurrentCode(), false) == 0 && Operators.CompareString(bgf2.EndVoucherDate, DateHelper.GetConfiguredStamp(), false) != 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteValue(bgf2.EndVoucherDate) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(bgf2.EndVoucherDate) + StringTable.CachedString216();
                 }
                 else if (Operators.CompareString(bgf2.StartVoucherDate, DateHelper.GetCurrentCode(), false) != 0 && Operators.CompareString(bgf2.EndVoucherDate, DateHelper.GetConfiguredStamp(), false) != 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteValue(bgf2.StartVoucherDate) + StringTable.CachedString216();
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteValue(bgf2.EndVoucherDate) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(bgf2.StartVoucherDate) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(bgf2.EndVoucherDate) + StringTable.CachedString216();
                 }
             }
             AR.Alias = M;
-            string H = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString847());
-            H = H + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848());
-            H = H + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString305());
+            string H = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            H = H + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            H = H + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             AR.Mapping = H;
             AR.Destination = StringTable.QueryTarget();
             // The table replaces rowCursor. The export methods read the cursor afterwards, so this
             // method must run before any output is written.
-            DataTable lSD = StartupChecks.ActiveStore.LoadTable(AR, bgf2.Language);
+            DataTable lSD = StartupChecks.ActiveStore.QueryTable(AR, bgf2.Language);
             this.rowCursor = new RowCursor(lSD);
         }
 
@@ -906,15 +906,15 @@ namespace Reports2
             detailJoin.Type = StartupChecks.SessionToken;
             detailJoin.Length = StringTable.JoinTable();
             detailJoin.Decimals = StringTable.CachedString999();
-            detailJoin.Format = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString849());
+            detailJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
             headerJoin.Reset();
             headerJoin.Name = StartupChecks.DataSource;
             headerJoin.Type = StartupChecks.SessionToken;
             headerJoin.Length = StringTable.ReportKey();
             headerJoin.Decimals = StringTable.HeaderTable();
-            string M = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.ColumnName(StringTable.HeaderTable(), StringTable.CachedString847());
-            M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-            M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.ColumnName(StringTable.HeaderTable(), StringTable.CachedString848());
+            string M = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.HeaderTable(), StringTable.CachedString847());
+            M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.HeaderTable(), StringTable.CachedString848());
             headerJoin.Format = M;
             AR.Reset();
             AR.Title = StartupChecks.DataSource;
@@ -922,72 +922,72 @@ namespace Reports2
             AR.Note = StringTable.DetailTable();
             AR.Label = StringTable.CachedString846();
             AR.Flagged = false;
-            string D = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString847());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString856());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString849());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.NameColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString999(), StringTable.AltNameColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.HeaderTable(), StringTable.CachedString227());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.DescriptionColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.RemarksColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString369());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.NumberColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString854());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CategoryColumn());
-            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CategoryDateColumn());
+            string D = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.NameColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.AltNameColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.HeaderTable(), StringTable.CachedString227());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.DescriptionColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.RemarksColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.NumberColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CategoryColumn());
+            D = D + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CategoryDateColumn());
             AR.Name = D;
             AR.SetColumnAt(0, detailJoin);
             AR.SetColumnAt(1, headerJoin);
-            M = StartupChecks.ActiveStore.ColumnName(StringTable.HeaderTable(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(this.voucherRangeText) + StringTable.CachedString216();
+            M = StartupChecks.ActiveStore.TableColumn(StringTable.HeaderTable(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.voucherRangeText) + StringTable.CachedString216();
             if (bgf2.VoucherType.Trim().Length != 0)
             {
-                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.QuoteValue(bgf2.VoucherType) + StringTable.CachedString216();
+                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(bgf2.VoucherType) + StringTable.CachedString216();
             }
             if (bgf2.StartVoucherNo.Trim().Length > 0 || bgf2.EndVoucherNo.Trim().Length > 0)
             {
-                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
+                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if (bgf2.StartVoucherNo.Trim().Length > 0 && bgf2.EndVoucherNo.Trim().Length == 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteValue(bgf2.StartVoucherNo) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(bgf2.StartVoucherNo) + StringTable.CachedString216();
                 }
                 else if (bgf2.StartVoucherNo.Trim().Length == 0 && bgf2.EndVoucherNo.Trim().Length > 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteValue(bgf2.EndVoucherNo) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(bgf2.EndVoucherNo) + StringTable.CachedString216();
                 }
                 else if (bgf2.StartVoucherNo.Trim().Length > 0 && bgf2.EndVoucherNo.Trim().Length > 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteValue(bgf2.StartVoucherNo) + StringTable.CachedString216();
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteValue(bgf2.EndVoucherNo) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(bgf2.StartVoucherNo) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(bgf2.EndVoucherNo) + StringTable.CachedString216();
                 }
             }
             if (Operators.CompareString(bgf2.StartVoucherDate, DateHelper.GetCurrentCode(), false) != 0 || Operators.CompareString(bgf2.EndVoucherDate, DateHelper.GetConfiguredStamp(), false) != 0)
             {
-                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
+                M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 if (Operators.CompareString(bgf2.StartVoucherDate, DateHelper.GetCurrentCode(), false) != 0 && Operators.CompareString(bgf2.EndVoucherDate, DateHelper.GetConfiguredStamp(), false) == 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteValue(bgf2.StartVoucherDate) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(bgf2.StartVoucherDate) + StringTable.CachedString216();
                 }
                 else if (Operators.CompareString(bgf2.StartVoucherDate, DateHelper.GetCurrentCode(), false) == 0 && Operators.CompareString(bgf2.EndVoucherDate, DateHelper.GetConfiguredStamp(), false) != 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteValue(bgf2.EndVoucherDate) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(bgf2.EndVoucherDate) + StringTable.CachedString216();
                 }
                 else if (Operators.CompareString(bgf2.StartVoucherDate, DateHelper.GetCurrentCode(), false) != 0 && Operators.CompareString(bgf2.EndVoucherDate, DateHelper.GetConfiguredStamp(), false) != 0)
                 {
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.QuoteValue(bgf2.StartVoucherDate) + StringTable.CachedString216();
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndOperator();
-                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.QuoteValue(bgf2.EndVoucherDate) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(bgf2.StartVoucherDate) + StringTable.CachedString216();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                    M = M + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(bgf2.EndVoucherDate) + StringTable.CachedString216();
                 }
             }
             AR.Alias = M;
-            string H = StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString847());
-            H = H + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString848());
-            H = H + StringTable.GetText37() + StartupChecks.ActiveStore.ColumnName(StringTable.CachedString846(), StringTable.CachedString305());
+            string H = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
+            H = H + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+            H = H + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString305());
             AR.Mapping = H;
             AR.Destination = StringTable.QueryTarget();
-            DataTable lSD = StartupChecks.ActiveStore.LoadTable(AR, bgf2.Language);
+            DataTable lSD = StartupChecks.ActiveStore.QueryTable(AR, bgf2.Language);
             this.rowCursor = new RowCursor(lSD);
             if (bw != null)
             {

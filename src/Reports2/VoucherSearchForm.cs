@@ -532,7 +532,7 @@ namespace Reports2
 						DataTable table = null;
 						try
 						{
-							table = StartupChecks.DataAccess.D(query);
+							table = StartupChecks.DataAccess.QueryTable(query);
 						}
 						catch (Exception)
 						{
@@ -725,18 +725,18 @@ namespace Reports2
 			result.Description(StartupChecks.SessionToken);
 			result.Note(StringTable.CachedString869());
 			result.Label(StringTable.CachedString846());
-			string st = StartupChecks.DataAccess.G(StringTable.CachedString846(), StringTable.CachedString848());
-			st = string.Concat(st, StringTable.GetText37(), StartupChecks.DataAccess.G(StringTable.CachedString846(), StringTable.CachedString856()));
+			string st = StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+			st = string.Concat(st, StringTable.GetText37(), StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()));
 			result.Name(st);
-			text = string.Concat(StartupChecks.DataAccess.G(StringTable.CachedString846(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.DataAccess.f(this.primaryFilter), StringTable.CachedString216());
-			text = string.Concat(text, StringTable.CachedString217(), StartupChecks.DataAccess.b());
+			text = string.Concat(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.DataAccess.EscapeValue(this.primaryFilter), StringTable.CachedString216());
+			text = string.Concat(text, StringTable.CachedString217(), StartupChecks.DataAccess.AndKeyword());
 			text = string.Concat(new string[]
 			{
 				text,
 				StringTable.CachedString217(),
-				StartupChecks.DataAccess.G(StringTable.CachedString846(), StringTable.CachedString214()),
+				StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString214()),
 				StringTable.CachedString215(),
-				StartupChecks.DataAccess.f(this.secondaryFilter),
+				StartupChecks.DataAccess.EscapeValue(this.secondaryFilter),
 				StringTable.CachedString216()
 			});
 			// Commas separate the keywords. Blank pieces such as "A,,B" or a trailing comma are
@@ -758,17 +758,17 @@ namespace Reports2
 						bool flag5 = flag;
 						if (flag5)
 						{
-							text2 = string.Concat(text2, StringTable.CachedString217(), StartupChecks.DataAccess.F());
+							text2 = string.Concat(text2, StringTable.CachedString217(), StartupChecks.DataAccess.OrKeyword());
 						}
 						text2 = string.Concat(new string[]
 						{
 							text2,
 							StringTable.CachedString217(),
-							StartupChecks.DataAccess.G(StringTable.CachedString846(), StringTable.CachedString848()),
+							StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()),
 							StringTable.CachedString217(),
-							StartupChecks.DataAccess.d(),
+							StartupChecks.DataAccess.LikeKeyword(),
 							StringTable.se(),
-							StartupChecks.DataAccess.a(string.Concat(StringTable.CachedString280(), array[i].Trim(), StringTable.CachedString280()), true).Replace(StringTable.CachedString280(), StartupChecks.DataAccess.G()),
+							StartupChecks.DataAccess.EscapeValue(string.Concat(StringTable.CachedString280(), array[i].Trim(), StringTable.CachedString280()), true).Replace(StringTable.CachedString280(), StartupChecks.DataAccess.Wildcard()),
 							StringTable.CachedString216()
 						});
 						flag = true;
@@ -779,7 +779,7 @@ namespace Reports2
 				bool flag6 = flag;
 				if (flag6)
 				{
-					text = string.Concat(text, StringTable.CachedString217(), StartupChecks.DataAccess.b());
+					text = string.Concat(text, StringTable.CachedString217(), StartupChecks.DataAccess.AndKeyword());
 					text = string.Concat(text, StringTable.LoadString443());
 					text = string.Concat(text, StringTable.CachedString217(), text2);
 					text = string.Concat(text, StringTable.LoadString444());
@@ -794,10 +794,10 @@ namespace Reports2
 				switch (this.sortColumn)
 				{
 				case 0:
-					result.Mapping(StartupChecks.DataAccess.G(StringTable.CachedString846(), StringTable.CachedString848()));
+					result.Mapping(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()));
 					break;
 				case 1:
-					result.Mapping(StartupChecks.DataAccess.G(StringTable.CachedString846(), StringTable.CachedString856()));
+					result.Mapping(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()));
 					break;
 				}
 			}
@@ -806,10 +806,10 @@ namespace Reports2
 				switch (this.sortColumn)
 				{
 				case 0:
-					result.Mapping(string.Concat(StartupChecks.DataAccess.G(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString217(), StartupChecks.DataAccess.c()));
+					result.Mapping(string.Concat(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString217(), StartupChecks.DataAccess.DescendingKeyword()));
 					break;
 				case 1:
-					result.Mapping(string.Concat(StartupChecks.DataAccess.G(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString217(), StartupChecks.DataAccess.c()));
+					result.Mapping(string.Concat(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString217(), StartupChecks.DataAccess.DescendingKeyword()));
 					break;
 				}
 			}

@@ -38,25 +38,25 @@ namespace Accounting.Tests
         // Connects and creates a fresh database holding table t (id, name, amount).
         string Open()
         {
-            store.Process(false);
+            store.Connect(false);
             db = "t4_" + Guid.NewGuid().ToString("N");
-            store.Template("CREATE DATABASE " + db);
-            store.Template("CREATE TABLE " + db + ".t (id INT PRIMARY KEY, name VARCHAR(20), amount DECIMAL(12,2))");
+            store.Execute("CREATE DATABASE " + db);
+            store.Execute("CREATE TABLE " + db + ".t (id INT PRIMARY KEY, name VARCHAR(20), amount DECIMAL(12,2))");
             return db;
         }
 
-        long Count() { return Convert.ToInt64(store.Separator("SELECT COUNT(*) FROM " + db + ".t")); }
-        long ConnectionId(MySqlDatabase s) { return Convert.ToInt64(s.Separator("SELECT CONNECTION_ID()")); }
+        long Count() { return Convert.ToInt64(store.ExecuteScalar("SELECT COUNT(*) FROM " + db + ".t")); }
+        long ConnectionId(MySqlDatabase s) { return Convert.ToInt64(s.ExecuteScalar("SELECT CONNECTION_ID()")); }
 
         public void Dispose()
         {
             if (db != null)
             {
                 // Closing first ends any batch left open; the statement then reconnects.
-                store.Prepare();
-                store.Template("DROP DATABASE IF EXISTS " + db);
+                store.Disconnect();
+                store.Execute("DROP DATABASE IF EXISTS " + db);
             }
-            store.Prepare();
+            store.Disconnect();
         }
 
         [Theory]
@@ -68,8 +68,8 @@ namespace Accounting.Tests
                 + "c" + StringTable.GetText2371() + "d" + StringTable.CachedString314();
             string expected = StringTable.LoadString422() + "a" + StringTable.GetText2676() + "b" + StringTable.GetText2677()
                 + "c" + (wildcards ? StringTable.GetText2678() : StringTable.GetText2371()) + "d" + (wildcards ? StringTable.GetText2679() : StringTable.CachedString314());
-            Assert.Equal(expected, store.EscapeLikePattern(input, wildcards));
-            Assert.Equal(store.EscapeLikePattern(input, false), store.Format(input));
+            Assert.Equal(expected, store.EscapeValue(input, wildcards));
+            Assert.Equal(store.EscapeValue(input, false), store.EscapeValue(input));
         }
 
         [Fact]
@@ -77,20 +77,20 @@ namespace Accounting.Tests
         {
             string q = StringTable.GetText2636();
             string table = q + "Acc" + StringTable.LoadString424() + "P_" + "vouchers" + q;
-            Assert.Equal(table, store.ColumnExpression(" Acc ", "P_", " Vouchers ", "", "x"));
-            Assert.Equal(table + StringTable.GetText2761() + "amount" + q, store.ColumnExpression(" Acc ", "P_", " Vouchers ", " Amount ", ""));
+            Assert.Equal(table, store.QualifiedColumn(" Acc ", "P_", " Vouchers ", "", "x"));
+            Assert.Equal(table + StringTable.GetText2761() + "amount" + q, store.QualifiedColumn(" Acc ", "P_", " Vouchers ", " Amount ", ""));
             Assert.Equal(table + StringTable.GetText2761() + "amount" + q + StringTable.GetText2680() + "total" + q,
-                store.ColumnExpression(" Acc ", "P_", " Vouchers ", " Amount ", " Total "));
-            Assert.Equal(q + "v" + q + StringTable.GetText2761() + "amount" + q, store.ColumnAs(" V ", " Amount ", ""));
+                store.QualifiedColumn(" Acc ", "P_", " Vouchers ", " Amount ", " Total "));
+            Assert.Equal(q + "v" + q + StringTable.GetText2761() + "amount" + q, store.TableColumn(" V ", " Amount ", ""));
             Assert.Equal("a + b", store.AliasExpression(" a + b ", ""));
         }
 
         [Fact]
         public void CountAndListFormsWrapTheQualifiedColumnAndAppendALoweredAlias()
         {
-            string count = store.CountExpression("Acc", "p_", "t", "id");
-            Assert.Equal(StringTable.GetText2684() + store.Fetch("Acc", "p_", "t", "id") + StringTable.LoadString444(), count);
-            Assert.Equal(count + StringTable.GetText2680() + "n" + StringTable.GetText2636(), store.CountExpression("Acc", "p_", "t", "id", " N "));
+            string count = store.CountColumn("Acc", "p_", "t", "id");
+            Assert.Equal(StringTable.GetText2684() + store.QualifiedColumn("Acc", "p_", "t", "id") + StringTable.LoadString444(), count);
+            Assert.Equal(count + StringTable.GetText2680() + "n" + StringTable.GetText2636(), store.CountColumn("Acc", "p_", "t", "id", " N "));
             string list = StringTable.GetText2682() + "a" + StringTable.GetText37() + "b" + StringTable.GetText1069();
             Assert.Equal(list, store.Process(new List<string> { "a", "b" }, StringTable.GetText4()));
             Assert.Equal(list + StringTable.GetText2683() + "x" + StringTable.GetText2636(), store.Process(new List<string> { "a", "b" }, " X "));
@@ -109,7 +109,7 @@ namespace Accounting.Tests
                 fields.SetName(i, names[i]);
                 fields.SetFieldType(i, codes[i]);
             }
-            DataTable table = store.CreateTable(fields);
+            DataTable table = store.BuildSchemaTable(fields);
             Type[] types = { typeof(ulong), typeof(string), typeof(uint), typeof(bool), typeof(string), typeof(decimal), typeof(DateTime), typeof(string) };
             for (int i = 0; i < names.Length; i++)
             {
@@ -124,18 +124,18 @@ namespace Accounting.Tests
         [Fact]
         public void StoreConnectsWithTheTranslatorSettingsAndKeepsAnOpenConnection()
         {
-            store.Process(false);
-            Assert.StartsWith("accounting@", store.Separator("SELECT CURRENT_USER()").ToString());
+            store.Connect(false);
+            Assert.StartsWith("accounting@", store.ExecuteScalar("SELECT CURRENT_USER()").ToString());
             long id = ConnectionId(store);
-            Assert.Equal(ImportBase.Phase.Primary, store.Process(false));
+            Assert.Equal(ImportBase.Phase.Primary, store.Connect(false));
             Assert.Equal(id, ConnectionId(store));
         }
 
         [Fact]
         public void CreateImportHandsOutASeparatelyConnectedStore()
         {
-            store.Process(false);
-            ImportBase other = store.CreateImport();
+            store.Connect(false);
+            ImportBase other = store.OpenCopy();
             try
             {
                 Assert.Equal(store.GetType(), other.GetType());
@@ -143,7 +143,7 @@ namespace Accounting.Tests
             }
             finally
             {
-                other.Prepare();
+                other.Disconnect();
             }
         }
 
@@ -151,13 +151,13 @@ namespace Accounting.Tests
         public void StatementsInsertSelectUpdateAndDeleteRows()
         {
             string d = Open();
-            store.Template("INSERT INTO " + d + ".t VALUES (1, 'cash', 10.50), (2, 'bank', 2.25)");
-            Assert.Equal(12.75m, Convert.ToDecimal(store.Separator("SELECT SUM(amount) FROM " + d + ".t")));
-            store.Template("UPDATE " + d + ".t SET amount = amount * 2 WHERE id = 2");
-            Assert.Equal(4.50m, Convert.ToDecimal(store.Separator("SELECT amount FROM " + d + ".t WHERE name = 'bank'")));
-            store.Template("DELETE FROM " + d + ".t WHERE id = 1");
+            store.Execute("INSERT INTO " + d + ".t VALUES (1, 'cash', 10.50), (2, 'bank', 2.25)");
+            Assert.Equal(12.75m, Convert.ToDecimal(store.ExecuteScalar("SELECT SUM(amount) FROM " + d + ".t")));
+            store.Execute("UPDATE " + d + ".t SET amount = amount * 2 WHERE id = 2");
+            Assert.Equal(4.50m, Convert.ToDecimal(store.ExecuteScalar("SELECT amount FROM " + d + ".t WHERE name = 'bank'")));
+            store.Execute("DELETE FROM " + d + ".t WHERE id = 1");
             Assert.Equal(1L, Count());
-            Assert.Null(store.Separator("SELECT name FROM " + d + ".t WHERE id = 1"));
+            Assert.Null(store.ExecuteScalar("SELECT name FROM " + d + ".t WHERE id = 1"));
         }
 
         [Fact]
@@ -165,7 +165,7 @@ namespace Accounting.Tests
         {
             string d = Open();
             long before = ConnectionId(store);
-            Assert.ThrowsAny<MySqlException>(() => store.Template("INSERT INTO " + d + ".missing VALUES (1)"));
+            Assert.ThrowsAny<MySqlException>(() => store.Execute("INSERT INTO " + d + ".missing VALUES (1)"));
             Assert.NotEqual(before, ConnectionId(store));
             Assert.Equal(0L, Count());
         }
@@ -174,7 +174,7 @@ namespace Accounting.Tests
         public void VoucherSearchKeepsItsWorkerAfterTheStoreRefusesASearch()
         {
             // The search's statement is a hidden string, so the server refuses it, as on a lost connection.
-            store.Process(false);
+            store.Connect(false);
             MySqlDatabase active = StartupChecks.ActiveStore;
             StartupChecks.ActiveStore = store;
             try
@@ -201,12 +201,12 @@ namespace Accounting.Tests
         public void OpenTransactionQueuesStatementsAndClearPendingUpdatesDiscardsThem()
         {
             string d = Open();
-            store.BeginTransaction();
-            store.Template("INSERT INTO " + d + ".t VALUES (1, 'a', 1)");
+            store.BeginBatch();
+            store.Execute("INSERT INTO " + d + ".t VALUES (1, 'a', 1)");
             Assert.Equal(0L, Count());
-            store.ClearPendingUpdates();
+            store.CancelBatch();
             Assert.Equal(0L, Count());
-            store.Template("INSERT INTO " + d + ".t VALUES (2, 'b', 2)");
+            store.Execute("INSERT INTO " + d + ".t VALUES (2, 'b', 2)");
             Assert.Equal(1L, Count());
         }
 
@@ -214,31 +214,31 @@ namespace Accounting.Tests
         public void CommitOfAnEmptyTransactionEndsIt()
         {
             string d = Open();
-            store.BeginTransaction();
-            Assert.Null(store.Commit(d));
-            store.Template("INSERT INTO " + d + ".t VALUES (1, 'a', 1)");
+            store.BeginBatch();
+            Assert.Null(store.RunBatch(d));
+            store.Execute("INSERT INTO " + d + ".t VALUES (1, 'a', 1)");
             Assert.Equal(1L, Count());
         }
 
         [Fact]
         public void CommitWithNoOpenBatchReturnsNothing()
         {
-            Assert.Null(store.Commit("x"));
+            Assert.Null(store.RunBatch("x"));
             string d = Open();
-            store.BeginTransaction();
-            store.Prepare();
-            Assert.Null(store.Commit(d));
+            store.BeginBatch();
+            store.Disconnect();
+            Assert.Null(store.RunBatch(d));
         }
 
         [Fact]
         public void ClosingTheStoreDropsTheOpenBatchAndTheNextStatementReconnects()
         {
             string d = Open();
-            store.BeginTransaction();
-            store.Template("INSERT INTO " + d + ".t VALUES (1, 'a', 1)");
-            store.Prepare();
-            store.Template("INSERT INTO " + d + ".t VALUES (2, 'b', 2)");
-            Assert.Equal(2L, Convert.ToInt64(store.Separator("SELECT SUM(id) FROM " + d + ".t")));
+            store.BeginBatch();
+            store.Execute("INSERT INTO " + d + ".t VALUES (1, 'a', 1)");
+            store.Disconnect();
+            store.Execute("INSERT INTO " + d + ".t VALUES (2, 'b', 2)");
+            Assert.Equal(2L, Convert.ToInt64(store.ExecuteScalar("SELECT SUM(id) FROM " + d + ".t")));
         }
     }
 }

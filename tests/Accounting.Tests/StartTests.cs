@@ -74,7 +74,7 @@ namespace Accounting.Tests
             {
                 timer.Dispose();
                 DataStore.DebuggerAttached = debugger;
-                StartupChecks.ActiveStore.Prepare();
+                StartupChecks.ActiveStore.Disconnect();
             }
         }
 

@@ -24,7 +24,7 @@ namespace App.Controls
 			resultTable = null;
 			// The table gets its schema up front, so RowCount is 0 rather than throwing before any
 			// Load call.
-			resultTable = StartupChecks.ActiveStore.CreateTable(DataTableLoader.BuildSchema(StringTable.CachedString226()));
+			resultTable = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.CachedString226()));
 		}
 
 		/// <summary>
@@ -84,19 +84,19 @@ namespace App.Controls
 			oqSearch.Title = StartupChecks.DataSource;
 			oqSearch.Description = StartupChecks.SessionToken;
 			oqSearch.Note = StringTable.CachedString226();
-			oqSearch.Name = StartupChecks.ActiveStore.GetDatabaseName();
+			oqSearch.Name = StartupChecks.ActiveStore.AllColumns();
             switch (aReq)
             {
                 case LoadMode.Previous:
 						// The three modes share the same select and quoted key; only the
 						// comparison text between them and the key differs.
-						sqlQuery = StartupChecks.ActiveStore.BuildSelect(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString228() + StartupChecks.ActiveStore.Quote(arel) + StringTable.CachedString216();
+						sqlQuery = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(arel) + StringTable.CachedString216();
 					break;
 				 case LoadMode.Current :
-						sqlQuery = StartupChecks.ActiveStore.BuildSelect(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.Quote(arel) + StringTable.CachedString216();
+						sqlQuery = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(arel) + StringTable.CachedString216();
 					break;
 				 case LoadMode.Next :
-						sqlQuery = StartupChecks.ActiveStore.BuildSelect(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString229() + StartupChecks.ActiveStore.Quote(arel) + StringTable.CachedString216();
+						sqlQuery = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString229() + StartupChecks.ActiveStore.EscapeValue(arel) + StringTable.CachedString216();
 					break;
 			}
 			oqSearch.Alias = sqlQuery;
@@ -105,10 +105,10 @@ namespace App.Controls
 			switch (aReq)
             {
 				case LoadMode.Previous:
-					oqSearch.Mapping = StartupChecks.ActiveStore.BuildSelect(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString217() + StartupChecks.ActiveStore.GetFilterSuffix();
+					oqSearch.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
 					break;
 				case LoadMode.Next :
-					oqSearch.Mapping = StartupChecks.ActiveStore.BuildSelect(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
+					oqSearch.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
 					break;
 			}
 
@@ -121,7 +121,7 @@ namespace App.Controls
 			}
 
 			//go for it.
-			resultTable = StartupChecks.ActiveStore.ExecuteQuery(oqSearch);
+			resultTable = StartupChecks.ActiveStore.QueryTable(oqSearch);
 
 		}
 

@@ -294,7 +294,7 @@ namespace App.Controls
         }
         /// <summary>
         /// Returns one column's values for rows that match the given value. The value passes
-        /// through ToText before it is joined into the condition text. The array has one entry per
+        /// through EscapeValue before it is joined into the condition text. The array has one entry per
         /// returned row, so an empty result gives an empty array.
         /// </summary>
         public static string[] QueryValues(string value)
@@ -309,18 +309,18 @@ namespace App.Controls
             tbCreator.Description(StartupChecks.SessionToken);
             tbCreator.Note(StringTable.CachedString212());
             tbCreator.Flagged(true);
-            tbCreator.Name(StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213()));
+            tbCreator.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213()));
 
-            string tbCreatorWhere = StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.ToText(value) + StringTable.CachedString216();
-            tbCreatorWhere += StringTable.CachedString217() + StartupChecks.ActiveStore.ConditionOperator();
-            tbCreatorWhere += StringTable.CachedString217() + StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213()) + StringTable.CachedString218();
+            string tbCreatorWhere = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216();
+            tbCreatorWhere += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            tbCreatorWhere += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213()) + StringTable.CachedString218();
             tbCreator.Alias(tbCreatorWhere);
 
-            tbCreator.Mapping(StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213()));
+            tbCreator.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213()));
 
             tbCreator.Destination(StringTable.CachedString219());
 
-            DataTable dt = StartupChecks.ActiveStore.RunSelectAll(tbCreator);
+            DataTable dt = StartupChecks.ActiveStore.QueryTable(tbCreator);
 
             string[] values = new string[dt.Rows.Count - 1 + 1];
             for (int i = 0, loopTo = dt.Rows.Count - 1; i <= loopTo; i++)
@@ -390,16 +390,16 @@ namespace App.Controls
             tbCreator.Description(StartupChecks.SessionToken);
             tbCreator.Note(StringTable.CachedString212());
 
-            string tbCreatorText = StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString222());
-            tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString223());
-            tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString224());
+            string tbCreatorText = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString222());
+            tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString223());
+            tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString224());
             tbCreator.Name(tbCreatorText);
 
-            tbCreator.Alias(StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.ToText(value) + StringTable.CachedString216());
+            tbCreator.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216());
 
             tbCreator.Destination(StringTable.CachedString225());
 
-            DataTable result = StartupChecks.ActiveStore.RunSelectAll(tbCreator);
+            DataTable result = StartupChecks.ActiveStore.QueryTable(tbCreator);
 
             for (int i = 0, loopTo = result.Rows.Count - 1; i <= loopTo; i++)
             {
@@ -462,9 +462,9 @@ namespace App.Controls
             tbCreator.Title(StartupChecks.DataSource);
             tbCreator.Description(StartupChecks.SessionToken);
             tbCreator.Note(StringTable.CachedString212());
-            string tbCreatorText = StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString222());
-            tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString223());
-            tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString224());
+            string tbCreatorText = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString222());
+            tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString223());
+            tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString224());
             tbCreator.Name(tbCreatorText);
 
 
@@ -477,16 +477,16 @@ namespace App.Controls
 
                 if (i > 0)
                 {
-                    tbCreatorWhere = tbCreatorWhere + StringTable.CachedString217() + StartupChecks.ActiveStore.DatabaseColumnName() + StringTable.CachedString217();
+                    tbCreatorWhere = tbCreatorWhere + StringTable.CachedString217() + StartupChecks.ActiveStore.AllColumns() + StringTable.CachedString217();
                 }
 
-                tbCreatorWhere = tbCreatorWhere + StartupChecks.ActiveStore.DatabaseColumnName(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.ToText(values[i]) + StringTable.CachedString216();
+                tbCreatorWhere = tbCreatorWhere + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(values[i]) + StringTable.CachedString216();
             }
 
             tbCreator.Alias(tbCreatorWhere);
             tbCreator.Destination(StringTable.CachedString225());
 
-            data = StartupChecks.ActiveStore.RunSelectAll(tbCreator);
+            data = StartupChecks.ActiveStore.QueryTable(tbCreator);
 
             view = new DataView(data) { Sort = StringTable.CachedString222() };
             dtSorted = view.ToTable(true, new string[] { StringTable.CachedString222() });
