@@ -52,7 +52,7 @@ namespace Branches
             ap.Description(StartupChecks.SessionToken);
             ap.Note(Localization.StringTable.LS());
             ap.Name(StartupChecks.ActiveStore.AllColumns());
-            // The filter joins three field-equals-value terms with the same joiner and a AndKeyword() term
+            // The filter joins three field-equals-value terms with the same joiner and an AndKeyword() term
             // between each: the name key, the amount key and the currency code. The header,
             // account-detail, line, summary and history queries all select on the same key fields.
             string aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();

@@ -5,14 +5,11 @@ using App.Controls;
 namespace Branches
 {
     /// <summary>
-    /// The names the callers use for the SQL building and execution members of the open
-    /// database. Each name is a thin alias of the one implementation in MySqlDatabase (or
-    /// ImportBase): qualified columns, identifiers, quoted literals, keywords, aggregates,
-    /// queries, batches and table operations.
+    /// The query of one node through a command that carries parameter values.
     /// </summary>
     public abstract partial class MySqlDatabase
     {
-        // As D(node), but run through the given command, whose parameters carry the values the
+        // As QueryTable(node), but run through the given command, whose parameters carry the values the
         // node's parameter markers stand for.
         internal DataTable QueryTable(SchemaNode node, MySql.Data.MySqlClient.MySqlCommand command) { return QueryTables(node.Title(), new SchemaNode[1] { node }, Template(), false, command)[0]; }
     }

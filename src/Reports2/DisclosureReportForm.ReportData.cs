@@ -88,7 +88,7 @@ namespace Reports2
             node.SetColumnAt(0, accountColumn);
             node.SetColumnAt(1, amountColumn);
             // The filter begins with the file link for CachedString846. Each later condition is
-            // joined with the CachedString217 separator followed by a AndKeyword piece.
+            // joined with the CachedString217 separator followed by an AndKeyword piece.
             string filter = ReportBuilder.BuildFileLink(StringTable.CachedString846());
             filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(request.EndValue()) + StringTable.CachedString216();

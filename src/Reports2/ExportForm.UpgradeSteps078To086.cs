@@ -201,7 +201,7 @@ namespace Reports2
 			}
 		}
 		/// <summary>
-		/// Clears twelve columns of the settings table in every branch, one CreateIndex call per
+		/// Runs CreateIndex on twelve columns of the settings table in every branch, one call per
 		/// column.
 		/// </summary>
 		public void ResetRecordFlags(BackgroundWorker worker)

@@ -319,10 +319,10 @@ namespace Reports2
 						// CachedString3321 is passed here with Level1, 12, 0 and is converted
 						// first in the Convert group below.
 						importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[i][StringTable.LoadString1142()].ToString()), StringTable.CachedString3274(), StringTable.CachedString3321(), StringTable.LoadString1184(), ImportBase.Level.Level1, 12, 0);
-						// Each Convert names a column that a Process call earlier in this same
+						// Each Convert names a column that an AddColumn call earlier in this same
 						// iteration already passed for table CachedString3274: CachedString3321,
 						// LoadString1174, LoadString1175 and LoadString1176. Keep these four after
-						// the Process calls so that, for every store, each name is processed
+						// the AddColumn calls so that, for every store, each name is processed
 						// before it is converted.
 						importer.Convert(StartupChecks.DataSource, FormatPath(dataTable.Rows[i][StringTable.LoadString1142()].ToString()), StringTable.CachedString3274(), StringTable.CachedString3321());
 						importer.Convert(StartupChecks.DataSource, FormatPath(dataTable.Rows[i][StringTable.LoadString1142()].ToString()), StringTable.CachedString3274(), StringTable.LoadString1174());

@@ -417,7 +417,7 @@ namespace Reports2
 
 
         /// <summary>
-        /// For each database, a AddColumns call on aeI with one setting, followed by a Convert on aeI
+        /// For each database, an AddColumns call on aeI with one setting, followed by a Convert on aeI
         /// for the aIW column. That is the same column given to the setting's Directory, so Convert
         /// runs after AddColumns has handled it.
         /// </summary>

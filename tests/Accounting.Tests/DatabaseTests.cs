@@ -13,8 +13,8 @@ namespace Accounting.Tests
 {
     // The store is the program's own StartupChecks.OpenDatabase, connected with the settings held
     // by Translator as the program's settings would set them. Its SQL keywords are hidden strings,
-    // so the database tests send their own statements through the store's Template (execute) and
-    // Separator (scalar) members.
+    // so the database tests send their own statements through the store's Execute and
+    // ExecuteScalar members.
     public class DatabaseTests : IDisposable
     {
         readonly MySqlDatabase store;
