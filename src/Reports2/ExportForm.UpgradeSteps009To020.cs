@@ -803,7 +803,7 @@ namespace Reports2
         }
 
         /// <summary>
-        /// Each Prepare call here uses the Directories aKR, aKs and aKU from ExportGroupedRows, and
+        /// Each ChangeColumn call here uses the Directories aKR, aKs and aKU from ExportGroupedRows, and
         /// introduces aKv, aKW and aKw. ExportCodeRows depends on those new names.
         /// </summary>
         public void ExportTimestampRows(BackgroundWorker bw)

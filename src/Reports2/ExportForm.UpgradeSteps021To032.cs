@@ -180,7 +180,7 @@ namespace Reports2
                             importer.ChangeColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akc(), StringTable.akD(), ImportBase.Level.Level1, 12, 0);
                             importer.ChangeColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akd(), StringTable.akE(), ImportBase.Level.Level6, 6, 3);
                             importer.ChangeColumn(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.ake(), StringTable.akF(), ImportBase.Level.Level6, 14, 2);
-                            // Dispatch on akc follows the three Prepare calls, so it runs after
+                            // Dispatch on akc follows the three ChangeColumn calls, so it runs after
                             // the column named akc has been set up for this database.
                             importer.Dispatch(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akc());
                             importer.Convert(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.akD());
@@ -601,7 +601,7 @@ namespace Reports2
                                 index2 = checked(index2 + 1);
                             }
                             while (index2 <= 4);
-                            // All five rows are passed in one Prepare call per database, after the
+                            // All five rows are passed in one InsertRows call per database, after the
                             // table is complete.
                             importer.InsertRows(StartupChecks.DataSource, this.FormatPath(dataTable.Rows[index1][StringTable.kZ()].ToString()), StringTable.KM(), dataTable1);
                         }

@@ -95,7 +95,7 @@ namespace Reports2
                 }
             }
 
-            // All reads finish before BeginBatch. Writes (SaveTable, Process, RunBatch) come only
+            // All reads finish before BeginBatch. Writes (SaveTable, AddColumn, RunBatch) come only
             // after it.
             importer.BeginBatch();
 

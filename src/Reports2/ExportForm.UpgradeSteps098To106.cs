@@ -112,7 +112,7 @@ namespace Reports2
 				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeF());
 				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aef());
 				importer.CreateIndex(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aeG());
-				// Each AddColumn call reuses the same field name as one of the Describe calls above
+				// Each AddColumn call reuses the same field name as one of the CreateIndex calls above
 				// and applies the same remaining arguments. Both lists must stay in step when a
 				// field is added or removed.
 				importer.AddColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aEU(), StringTable.aEu(), StringTable.aeg(), ImportBase.Level.Level6, 2, 0);

@@ -19,7 +19,7 @@ namespace Reports2
 		/// WorkerReportsProgress set, or ReportProgress throws InvalidOperationException. There are
 		/// three outcomes: not an upgrade candidate, cancelled, or run. Every outcome except
 		/// cancellation ends with AppConfig.UserRole set to outputPath. Per store it makes 24
-		/// Describe calls against table CachedString3160, so 3 stores mean 72 calls before WriteValue.
+		/// CreateIndex calls against table CachedString3160, so 3 stores mean 72 calls before WriteValue.
 		/// </summary>
 		public void ExportBasicRows(BackgroundWorker worker)
 		{
@@ -216,7 +216,7 @@ namespace Reports2
 		/// <summary>
 		/// Same skeleton as ExportBasicRows, but every per-store call targets table
 		/// CachedString3274 instead of CachedString3160. Per store it makes 54 importer calls: one
-		/// with a BuildSchema result, 49 Process calls and 4 Convert calls. So 5 stores mean 270
+		/// with a BuildSchema result, 49 AddColumn calls and 4 Convert calls. So 5 stores mean 270
 		/// calls before WriteValue.
 		/// </summary>
 		public void ExportSummaryRows3(BackgroundWorker worker)
@@ -259,7 +259,7 @@ namespace Reports2
 					for (int i = 0; i <= num; i = checked(i + 1))
 					{
 						// This BuildSchema-based call is the first step for table CachedString3274
-						// in each store. It runs before the 49 Process calls that name the same
+						// in each store. It runs before the 49 AddColumn calls that name the same
 						// table. Keep it first when adding entries to this list.
 						importer.CreateTable(StartupChecks.DataSource, FormatPath(dataTable.Rows[i][StringTable.LoadString1142()].ToString()), StringTable.CachedString3274(), DataTableLoader.BuildSchema(StringTable.CachedString3275()), false);
 						// The next three calls name LoadString1176, LoadString1175 and

@@ -83,7 +83,7 @@ namespace Reports2
 							while (row <= lastRow)
 							{
 								// A fresh table is built from the tax-bracket schema on every
-								// pass. This way each Prepare call below receives exactly one new
+								// pass. This way each InsertRows call below receives exactly one new
 								// row for that branch and not the rows of earlier branches.
 								DataTable dataTable2 = importer.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.TaxBracketTable()));
 								DataRow dataRow = dataTable2.NewRow();

@@ -183,7 +183,7 @@ namespace Reports2
                 int lastRow = table.Rows.Count - 1;
                 for (int i = 0; i <= lastRow; i = (i + 1))
                 {
-                    // This Prepare call, with Level1, 50 and 0, runs before the Process call on
+                    // This ChangeColumn call, with Level1, 50 and 0, runs before the AddColumns call on
                     // the same target. The sections below then reference the aIP and aGz columns
                     // that the two calls set up.
                     importer.ChangeColumn(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), Localization.StringTable.aGz(), Localization.StringTable.aIP(), App.Controls.ImportBase.Level.Level1, 50, 0);
@@ -195,11 +195,11 @@ namespace Reports2
                     section1.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
                     section1.Header(Localization.StringTable.aEU());
                     section1.Footer(Localization.StringTable.CachedString846());
-                    // Code is built as Generate(aIP) + CachedString215 + EscapeValue(value) +
+                    // Code is built as TableColumn(aIP) + CachedString215 + EscapeValue(value) +
                     // CachedString216. Only the EscapeValue argument differs between the six sections
                     // (aIp, aIq, aIr, aIs, aIt, aIU).
                     section1.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIp()) + Localization.StringTable.CachedString216());
-                    // Value 0 is Generate(aGz) followed by a per-section suffix. Sections 3 and 6
+                    // Value 0 is TableColumn(aGz) followed by a per-section suffix. Sections 3 and 6
                     // use the same suffix, aIS.
                     section1.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIQ());
 
@@ -276,7 +276,7 @@ namespace Reports2
 
 
         /// <summary>
-        /// For each database, a single Prepare call on the aEU target with Level6, 3 and 1. It uses
+        /// For each database, a single ChangeColumn call on the aEU target with Level6, 3 and 1. It uses
         /// the same aGz argument as the detail step, but column aIu. There is no settings array.
         /// </summary>
         public void ImportSecondaryRecords(BackgroundWorker worker)
@@ -632,7 +632,7 @@ namespace Reports2
 
 
         /// <summary>
-        /// For each database, one Process call with two settings, followed by one computed-field
+        /// For each database, one AddColumns call with two settings, followed by one computed-field
         /// update on aeI.
         /// </summary>
         public void ExportDualColumnRows(BackgroundWorker worker)
@@ -711,13 +711,13 @@ namespace Reports2
                     section.Footer(Localization.StringTable.CachedString846());
                     section.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGM()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aeT()) + Localization.StringTable.CachedString216());
 
-                    // Value 0 is Generate(aIX) + aIy. This is the column the first setting
+                    // Value 0 is TableColumn(aIX) + aIy. This is the column the first setting
                     // targets.
                     section.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIX()) + Localization.StringTable.aIy());
 
-                    // Value 1 joins Generate(aIY) and Generate(aIx) with CachedString1000. It
+                    // Value 1 joins TableColumn(aIY) and TableColumn(aIx) with CachedString1000. It
                     // reads two columns set by the settings above, so it must run after the
-                    // Process call at the top of the loop.
+                    // AddColumns call at the top of the loop.
                     section.SetValueAt(1, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIY()) + Localization.StringTable.CachedString1000() + importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIx()));
 
 
@@ -933,7 +933,7 @@ namespace Reports2
 
 
         /// <summary>
-        /// For each database, one Describe call on the agg target for the aic column. No settings
+        /// For each database, one CreateIndex call on the agg target for the aic column. No settings
         /// are built.
         /// </summary>
         public void ExportNoteRows(BackgroundWorker worker)
