@@ -178,16 +178,7 @@ namespace Microsoft.Office.Interop.Excel
     /// The sheets of a workbook. An index is a 1-based position or a sheet name; a name not yet
     /// held adds a sheet of that name.
     /// </summary>
-    /// <summary>
-    /// Callers also reach the sheets' indexer through its accessor name (Sheets.get_Item(x)),
-    /// which C# does not allow on the indexer itself; this method passes straight on to it.
-    /// </summary>
-    public class SheetsAccessors
-    {
-        public object get_Item(object Index) { return ((Sheets)this)[Index]; }
-    }
-
-    public class Sheets : SheetsAccessors
+    public class Sheets
     {
         private readonly _Workbook workbook;
         private readonly List<Worksheet> items = new List<Worksheet>();

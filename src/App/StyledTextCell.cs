@@ -10,7 +10,7 @@ namespace App
 	/// Numeric text cell with two colour sets for normal drawing and two for selection, chosen by
 	/// UseDefaultColors. Editing uses NumericEditingControl.
 	/// </summary>
-	public class StyledTextCell : App.Controls.StyledTextCellAccessors
+	public class StyledTextCell : System.Windows.Forms.DataGridViewTextBoxCell
 	{
 		private bool useDefaultColors;
 		private Color activeBackColor;

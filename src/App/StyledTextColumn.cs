@@ -10,7 +10,7 @@ namespace App
 	/// Text column whose default cell style switches between an active and an inactive colour pair,
 	/// chosen by UseDefaultColors.
 	/// </summary>
-	public class StyledTextColumn : App.Controls.StyledTextColumnAccessors
+	public class StyledTextColumn : System.Windows.Forms.DataGridViewTextBoxColumn
 	{
 		private bool showHint;
 		private DataGridViewContentAlignment alignment;

@@ -384,17 +384,17 @@ namespace Branches
 			where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			if (Operators.CompareString(backupPath, StringTable.AutoNoModeThreeDigit(), TextCompare: false) == 0)
 			{
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(ZoneField().get_IsoDate().Substring(2, 4)) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(ZoneField().IsoDate.Substring(2, 4)) + StringTable.CachedString216();
 				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(ZoneField().get_IsoDate().Substring(2, 4) + StringTable.ThreeDigitWildcard()) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(ZoneField().IsoDate.Substring(2, 4) + StringTable.ThreeDigitWildcard()) + StringTable.CachedString216();
 				serialStart = 4;
 				serialLength = 3;
 			}
 			else if (Operators.CompareString(backupPath, StringTable.AutoNoModeFourDigit(), TextCompare: false) == 0)
 			{
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(ZoneField().get_IsoDate().Substring(2, 4)) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(ZoneField().IsoDate.Substring(2, 4)) + StringTable.CachedString216();
 				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(ZoneField().get_IsoDate().Substring(2, 4) + StringTable.FourDigitWildcard()) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(ZoneField().IsoDate.Substring(2, 4) + StringTable.FourDigitWildcard()) + StringTable.CachedString216();
 				serialStart = 4;
 				serialLength = 4;
 			}
@@ -422,12 +422,12 @@ namespace Branches
 				if (Operators.CompareString(backupPath, StringTable.AutoNoModeThreeDigit(), TextCompare: false) == 0)
 				{
 					int padded = checked(1000 + serial);
-					voucherNo = ZoneField().get_IsoDate().Substring(2, 4) + padded.ToString().Substring(1, 3);
+					voucherNo = ZoneField().IsoDate.Substring(2, 4) + padded.ToString().Substring(1, 3);
 				}
 				else if (Operators.CompareString(backupPath, StringTable.AutoNoModeFourDigit(), TextCompare: false) == 0)
 				{
 					int padded = checked(10000 + serial);
-					voucherNo = ZoneField().get_IsoDate().Substring(2, 4) + padded.ToString().Substring(1, 4);
+					voucherNo = ZoneField().IsoDate.Substring(2, 4) + padded.ToString().Substring(1, 4);
 				}
 				headerTable.Rows[0][StringTable.CachedString848()] = voucherNo;
 				StartupChecks.ActiveStore.BeginBatch(ImportBase.Slot.Slot7);

@@ -228,7 +228,7 @@ namespace Branches
                     this.ResultsGrid().Rows[bd].Cells[0].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[bd][Localization.StringTable.CachedString849()]);
                     this.ResultsGrid().Rows[bd].Cells[2].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[bd][Localization.StringTable.lu()]);
                     this.ResultsGrid().Rows[bd].Cells[3].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[bd][Localization.StringTable.lv()]);
-                    ((App.StyledTextCell) this.ResultsGrid().Rows[bd].Cells[4]).set_NumericValue(Conversions.ToDecimal(this.lineTable.Rows[bd][Localization.StringTable.lb()]));
+                    ((App.StyledTextCell) this.ResultsGrid().Rows[bd].Cells[4]).NumericValue = Conversions.ToDecimal(this.lineTable.Rows[bd][Localization.StringTable.lb()]);
 
                     bool bm;
                     if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {

@@ -76,38 +76,38 @@ namespace Branches
 			// 
 			//Button_Reset
 			// 
-			this.RunLayoutSequence().set_Armed(true);
-			this.RunLayoutSequence().set_ScalingEnabled(true);
+			this.RunLayoutSequence().Armed = true;
+			this.RunLayoutSequence().ScalingEnabled = true;
 			this.RunLayoutSequence().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
 			//Button_Reset.Location
 			this.RunLayoutSequence().Location = new System.Drawing.Point(11, 591);
 			this.RunLayoutSequence().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
 			this.RunLayoutSequence().Name = StringTable.ResetButtonName();
-			this.RunLayoutSequence().set_LeftOffset(0);
-			this.RunLayoutSequence().set_WidthOffset(0);
+			this.RunLayoutSequence().LeftOffset = 0;
+			this.RunLayoutSequence().WidthOffset = 0;
 			this.RunLayoutSequence().Size = new System.Drawing.Size(110, 24);
 			this.RunLayoutSequence().TabIndex = 190;
 			this.RunLayoutSequence().TabStop = false;
 			this.RunLayoutSequence().Text = StringTable.ResetButtonText();
-			this.RunLayoutSequence().set_ToolTipText(StringTable.GetText4());
+			this.RunLayoutSequence().ToolTipText = StringTable.GetText4();
 			this.RunLayoutSequence().UseVisualStyleBackColor = true;
 			// 
 			//Button_Print
 			// 
-			this.ReadFileFilter().set_Armed(true);
-			this.ReadFileFilter().set_ScalingEnabled(true);
+			this.ReadFileFilter().Armed = true;
+			this.ReadFileFilter().ScalingEnabled = true;
 			this.ReadFileFilter().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
 			//Button_Print.Location
 			this.ReadFileFilter().Location = new System.Drawing.Point(239, 591);
 			this.ReadFileFilter().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
 			this.ReadFileFilter().Name = StringTable.PrintButtonName();
-			this.ReadFileFilter().set_LeftOffset(0);
-			this.ReadFileFilter().set_WidthOffset(0);
+			this.ReadFileFilter().LeftOffset = 0;
+			this.ReadFileFilter().WidthOffset = 0;
 			this.ReadFileFilter().Size = new System.Drawing.Size(110, 24);
 			this.ReadFileFilter().TabIndex = 189;
 			this.ReadFileFilter().TabStop = false;
 			this.ReadFileFilter().Text = StringTable.PrintButtonText();
-			this.ReadFileFilter().set_ToolTipText(StringTable.GetText4());
+			this.ReadFileFilter().ToolTipText = StringTable.GetText4();
 			this.ReadFileFilter().UseVisualStyleBackColor = true;
 			// 
 			//ComboBox_Language
@@ -151,30 +151,30 @@ namespace Branches
 			// 
 			//DateBox_EndDate
 			// 
-			this.CanDropFiles().set_UseDateMask(false);
-			this.CanDropFiles().set_ControlEnabled(true);
+			this.CanDropFiles().UseDateMask = false;
+			this.CanDropFiles().ControlEnabled = true;
 			this.CanDropFiles().BackColor = System.Drawing.SystemColors.Window;
-			this.CanDropFiles().set_EnabledBackColor(System.Drawing.SystemColors.Window);
-			this.CanDropFiles().set_DisabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208))));
-			this.CanDropFiles().set_FillMode(DateTextBox.DatePreset.FirstDayOfWeek);
+			this.CanDropFiles().EnabledBackColor = System.Drawing.SystemColors.Window;
+			this.CanDropFiles().DisabledBackColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208)));
+			this.CanDropFiles().FillMode = DateTextBox.DatePreset.FirstDayOfWeek;
 			this.CanDropFiles().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
 			this.CanDropFiles().ForeColor = System.Drawing.SystemColors.WindowText;
-			this.CanDropFiles().set_EnabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.CanDropFiles().set_DisabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.CanDropFiles().set_DateValue(new System.DateTime((long)0));
-			this.CanDropFiles().set_SelectOnEnter(false);
+			this.CanDropFiles().EnabledForeColor = System.Drawing.SystemColors.WindowText;
+			this.CanDropFiles().DisabledForeColor = System.Drawing.SystemColors.WindowText;
+			this.CanDropFiles().DateValue = new System.DateTime((long)0);
+			this.CanDropFiles().SelectOnEnter = false;
 			//DateBox_EndDate.Location
 			this.CanDropFiles().Location = new System.Drawing.Point(175, 48);
 			this.CanDropFiles().Margin = new System.Windows.Forms.Padding(2);
 			this.CanDropFiles().MaxLength = 10;
 			this.CanDropFiles().Name = StringTable.EndDateBoxName();
-			this.CanDropFiles().set_CompactDate(StringTable.GetText4());
-			this.CanDropFiles().set_LeftInset(0);
-			this.CanDropFiles().set_WidthInset(0);
+			this.CanDropFiles().CompactDate = StringTable.GetText4();
+			this.CanDropFiles().LeftInset = 0;
+			this.CanDropFiles().WidthInset = 0;
 			this.CanDropFiles().Size = new System.Drawing.Size(100, 22);
 			this.CanDropFiles().TabIndex = 200;
 			this.CanDropFiles().Text = StringTable.CachedString260();
-			this.CanDropFiles().set_PlaceholderText(StringTable.GetText4());
+			this.CanDropFiles().PlaceholderText = StringTable.GetText4();
 			this.CanDropFiles().WordWrap = false;
 			// 
 			//Label_EndDate
@@ -194,30 +194,30 @@ namespace Branches
 			// 
 			//DateBox_StartDate
 			// 
-			this.StartDateBox().set_UseDateMask(false);
-			this.StartDateBox().set_ControlEnabled(true);
+			this.StartDateBox().UseDateMask = false;
+			this.StartDateBox().ControlEnabled = true;
 			this.StartDateBox().BackColor = System.Drawing.SystemColors.Window;
-			this.StartDateBox().set_EnabledBackColor(System.Drawing.SystemColors.Window);
-			this.StartDateBox().set_DisabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208))));
-			this.StartDateBox().set_FillMode(DateTextBox.DatePreset.Custom);
+			this.StartDateBox().EnabledBackColor = System.Drawing.SystemColors.Window;
+			this.StartDateBox().DisabledBackColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208)));
+			this.StartDateBox().FillMode = DateTextBox.DatePreset.Custom;
 			this.StartDateBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
 			this.StartDateBox().ForeColor = System.Drawing.SystemColors.WindowText;
-			this.StartDateBox().set_EnabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.StartDateBox().set_DisabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.StartDateBox().set_DateValue(new System.DateTime((long)0));
-			this.StartDateBox().set_SelectOnEnter(false);
+			this.StartDateBox().EnabledForeColor = System.Drawing.SystemColors.WindowText;
+			this.StartDateBox().DisabledForeColor = System.Drawing.SystemColors.WindowText;
+			this.StartDateBox().DateValue = new System.DateTime((long)0);
+			this.StartDateBox().SelectOnEnter = false;
 			//DateBox_StartDate.Location
 			this.StartDateBox().Location = new System.Drawing.Point(175, 22);
 			this.StartDateBox().Margin = new System.Windows.Forms.Padding(2);
 			this.StartDateBox().MaxLength = 10;
 			this.StartDateBox().Name = StringTable.StartDateBoxName();
-			this.StartDateBox().set_CompactDate(StringTable.GetText4());
-			this.StartDateBox().set_LeftInset(0);
-			this.StartDateBox().set_WidthInset(0);
+			this.StartDateBox().CompactDate = StringTable.GetText4();
+			this.StartDateBox().LeftInset = 0;
+			this.StartDateBox().WidthInset = 0;
 			this.StartDateBox().Size = new System.Drawing.Size(100, 22);
 			this.StartDateBox().TabIndex = 198;
 			this.StartDateBox().Text = StringTable.CachedString260();
-			this.StartDateBox().set_PlaceholderText(StringTable.GetText4());
+			this.StartDateBox().PlaceholderText = StringTable.GetText4();
 			this.StartDateBox().WordWrap = false;
 			// 
 			//Label_StartDate
@@ -277,38 +277,38 @@ namespace Branches
 			// 
 			//Button_Test
 			// 
-			this.ScaleControlLayout().set_Armed(true);
-			this.ScaleControlLayout().set_ScalingEnabled(true);
+			this.ScaleControlLayout().Armed = true;
+			this.ScaleControlLayout().ScalingEnabled = true;
 			this.ScaleControlLayout().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
 			//Button_Test.Location
 			this.ScaleControlLayout().Location = new System.Drawing.Point(353, 591);
 			this.ScaleControlLayout().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
 			this.ScaleControlLayout().Name = StringTable.TestButtonName();
-			this.ScaleControlLayout().set_LeftOffset(0);
-			this.ScaleControlLayout().set_WidthOffset(0);
+			this.ScaleControlLayout().LeftOffset = 0;
+			this.ScaleControlLayout().WidthOffset = 0;
 			this.ScaleControlLayout().Size = new System.Drawing.Size(110, 24);
 			this.ScaleControlLayout().TabIndex = 217;
 			this.ScaleControlLayout().TabStop = false;
 			this.ScaleControlLayout().Text = StringTable.TestButtonText();
-			this.ScaleControlLayout().set_ToolTipText(StringTable.GetText4());
+			this.ScaleControlLayout().ToolTipText = StringTable.GetText4();
 			this.ScaleControlLayout().UseVisualStyleBackColor = true;
 			// 
 			//Button_Preview
 			// 
-			this.InvokeLayoutHooks().set_Armed(true);
-			this.InvokeLayoutHooks().set_ScalingEnabled(true);
+			this.InvokeLayoutHooks().Armed = true;
+			this.InvokeLayoutHooks().ScalingEnabled = true;
 			this.InvokeLayoutHooks().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
 			//Button_Preview.Location
 			this.InvokeLayoutHooks().Location = new System.Drawing.Point(125, 591);
 			this.InvokeLayoutHooks().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
 			this.InvokeLayoutHooks().Name = StringTable.PreviewButtonName();
-			this.InvokeLayoutHooks().set_LeftOffset(0);
-			this.InvokeLayoutHooks().set_WidthOffset(0);
+			this.InvokeLayoutHooks().LeftOffset = 0;
+			this.InvokeLayoutHooks().WidthOffset = 0;
 			this.InvokeLayoutHooks().Size = new System.Drawing.Size(110, 24);
 			this.InvokeLayoutHooks().TabIndex = 218;
 			this.InvokeLayoutHooks().TabStop = false;
 			this.InvokeLayoutHooks().Text = StringTable.PreviewButtonText();
-			this.InvokeLayoutHooks().set_ToolTipText(StringTable.GetText4());
+			this.InvokeLayoutHooks().ToolTipText = StringTable.GetText4();
 			this.InvokeLayoutHooks().UseVisualStyleBackColor = true;
 			// 
 			//NumericUpDown_DisclosureLevel
@@ -869,7 +869,7 @@ namespace Branches
 		}
 		private void EndDateBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(CanDropFiles().get_IsoDate(), StartDateBox().get_IsoDate(), false) < 0)
+			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(CanDropFiles().IsoDate, StartDateBox().IsoDate, false) < 0)
 			{
 				//選取範圍錯誤
 				string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.InvalidRangeSection(), StringTable.MessageTitleKey(), AppConfig.LastFileName);
@@ -880,9 +880,9 @@ namespace Branches
 		}
 		private void StartDateBox_Validated(object sender, System.EventArgs e)
 		{
-			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(StartDateBox().get_IsoDate(), CanDropFiles().get_IsoDate(), false) > 0)
+			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(StartDateBox().IsoDate, CanDropFiles().IsoDate, false) > 0)
 			{
-				CanDropFiles().set_CompactDate(StartDateBox().get_IsoDate());
+				CanDropFiles().CompactDate = StartDateBox().IsoDate;
 			}
 
 		}
@@ -909,7 +909,7 @@ namespace Branches
 
 				fiscalDateText = AppHelpers.GetFormattedDate(DateHelper.FormatCompactDate(Microsoft.VisualBasic.DateAndTime.Now));
 
-				StartDateBox().set_PresetText(DateHelper.FormatCompactDate(DateHelper.ParseDate(fiscalDateText).AddDays(1.0d)));
+				StartDateBox().PresetText = DateHelper.FormatCompactDate(DateHelper.ParseDate(fiscalDateText).AddDays(1.0d));
 
 				periodQuery.Reset();
 
@@ -1659,14 +1659,14 @@ namespace Branches
 			string[] branches = BranchListPanel().ReadScaledWidth();
 
 			//起始日期
-			options.SetStartDate(StartDateBox().get_IsoDate());
+			options.SetStartDate(StartDateBox().IsoDate);
 			//截止日期
-			options.SetEndDate(CanDropFiles().get_IsoDate());
+			options.SetEndDate(CanDropFiles().IsoDate);
 
 			//會計年度
 			if (ReadStoredOffsetY().SelectedIndex == 0)
 			{
-				options.SetFiscalDate(AppHelpers.GetFormattedDate(StartDateBox().get_IsoDate()));
+				options.SetFiscalDate(AppHelpers.GetFormattedDate(StartDateBox().IsoDate));
 			}
 			else
 			{

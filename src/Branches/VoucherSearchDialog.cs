@@ -77,34 +77,34 @@ namespace Branches
             LoadWorker(new BackgroundWorker());
             ((ISupportInitialize)GridVouchers()).BeginInit();
             SuspendLayout();
-            ButtonOk().set_Armed(false);
-            ButtonOk().set_ScalingEnabled(true);
+            ButtonOk().Armed = false;
+            ButtonOk().ScalingEnabled = true;
             ButtonOk().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-            ButtonOk().set_HeightOffset(0);
+            ButtonOk().HeightOffset = 0;
             ButtonOk().Location = new Point(692, 319);
             ButtonOk().Margin = new Padding(2, 28, 2, 2);
             ButtonOk().Name = StringTable.ButtonOkName();
-            ButtonOk().set_LeftOffset(0);
-            ButtonOk().set_WidthOffset(0);
+            ButtonOk().LeftOffset = 0;
+            ButtonOk().WidthOffset = 0;
             ButtonOk().Size = new Size(96, 24);
             ButtonOk().TabIndex = 6;
             ButtonOk().Text = StringTable.ButtonOkText();
-            ButtonOk().set_ToolTipText(StringTable.GetText4());
+            ButtonOk().ToolTipText = StringTable.GetText4();
             ButtonOk().UseVisualStyleBackColor = true;
-            ButtonCancel().set_Armed(true);
-            ButtonCancel().set_ScalingEnabled(true);
+            ButtonCancel().Armed = true;
+            ButtonCancel().ScalingEnabled = true;
             ButtonCancel().DialogResult = DialogResult.Cancel;
             ButtonCancel().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-            ButtonCancel().set_HeightOffset(0);
+            ButtonCancel().HeightOffset = 0;
             ButtonCancel().Location = new Point(792, 319);
             ButtonCancel().Margin = new Padding(2, 28, 2, 2);
             ButtonCancel().Name = StringTable.ButtonCancelName();
-            ButtonCancel().set_LeftOffset(0);
-            ButtonCancel().set_WidthOffset(0);
+            ButtonCancel().LeftOffset = 0;
+            ButtonCancel().WidthOffset = 0;
             ButtonCancel().Size = new Size(96, 24);
             ButtonCancel().TabIndex = 7;
             ButtonCancel().Text = StringTable.ButtonCancelText();
-            ButtonCancel().set_ToolTipText(StringTable.GetText4());
+            ButtonCancel().ToolTipText = StringTable.GetText4();
             ButtonCancel().UseVisualStyleBackColor = true;
             GridVouchers().SetStylingEnabled(true);
             GridVouchers().AllowUserToAddRows = false;
@@ -148,23 +148,23 @@ namespace Branches
             ColumnVoucherNo().MaxInputLength(0);
             ColumnVoucherNo().SortMode = DataGridViewColumnSortMode.NotSortable;
             ColumnVoucherNo().Width = 140;
-            ColumnTranDate().set_ShowHint(false);
-            ColumnTranDate().set_Alignment(DataGridViewContentAlignment.MiddleLeft);
-            ColumnTranDate().set_UseDefaultColors(true);
-            ColumnTranDate().set_IsHighlighted(true);
-            ColumnTranDate().set_ActiveBackColor(Color.FromArgb(255, 255, 255));
-            ColumnTranDate().set_InactiveBackColor(Color.FromArgb(255, 255, 208));
+            ColumnTranDate().ShowHint = false;
+            ColumnTranDate().Alignment = DataGridViewContentAlignment.MiddleLeft;
+            ColumnTranDate().UseDefaultColors = true;
+            ColumnTranDate().IsHighlighted = true;
+            ColumnTranDate().ActiveBackColor = Color.FromArgb(255, 255, 255);
+            ColumnTranDate().InactiveBackColor = Color.FromArgb(255, 255, 208);
             tranDateStyle.BackColor = Color.FromArgb(255, 255, 255);
             tranDateStyle.ForeColor = SystemColors.WindowText;
             ColumnTranDate().DefaultCellStyle = tranDateStyle;
-            ColumnTranDate().set_DefaultText(StringTable.CachedString320());
-            ColumnTranDate().set_ActiveForeColor(SystemColors.WindowText);
-            ColumnTranDate().set_InactiveForeColor(SystemColors.WindowText);
+            ColumnTranDate().DefaultText = StringTable.CachedString320();
+            ColumnTranDate().ActiveForeColor = SystemColors.WindowText;
+            ColumnTranDate().InactiveForeColor = SystemColors.WindowText;
             ColumnTranDate().HeaderText = StringTable.ColumnTranDateHeader();
-            ColumnTranDate().set_CanCopy(false);
+            ColumnTranDate().CanCopy = false;
             ColumnTranDate().Name = StringTable.ColumnTranDateName();
             ColumnTranDate().ReadOnly = true;
-            ColumnTranDate().set_MaxLength(0);
+            ColumnTranDate().MaxLength = 0;
             ColumnTranDate().SortMode = DataGridViewColumnSortMode.NotSortable;
             ColumnTranDate().Width = 145;
             ColumnAcctCode().CellAlignment(DataGridViewContentAlignment.MiddleLeft);
@@ -300,19 +300,19 @@ namespace Branches
             LabelWildcardA().TabIndex = 62;
             LabelWildcardA().Text = StringTable.LabelWildcardAText();
             LabelWildcardA().SetHintText(StringTable.GetText4());
-            ButtonMoreData().set_Armed(true);
-            ButtonMoreData().set_ScalingEnabled(true);
+            ButtonMoreData().Armed = true;
+            ButtonMoreData().ScalingEnabled = true;
             ButtonMoreData().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-            ButtonMoreData().set_HeightOffset(0);
+            ButtonMoreData().HeightOffset = 0;
             ButtonMoreData().Location = new Point(592, 319);
             ButtonMoreData().Margin = new Padding(2, 28, 2, 2);
             ButtonMoreData().Name = StringTable.ButtonMoreDataName();
-            ButtonMoreData().set_LeftOffset(0);
-            ButtonMoreData().set_WidthOffset(0);
+            ButtonMoreData().LeftOffset = 0;
+            ButtonMoreData().WidthOffset = 0;
             ButtonMoreData().Size = new Size(96, 24);
             ButtonMoreData().TabIndex = 61;
             ButtonMoreData().Text = StringTable.ButtonMoreDataText();
-            ButtonMoreData().set_ToolTipText(StringTable.GetText4());
+            ButtonMoreData().ToolTipText = StringTable.GetText4();
             ButtonMoreData().UseVisualStyleBackColor = true;
             LoadWorker().WorkerReportsProgress = true;
             LoadWorker().WorkerSupportsCancellation = true;
@@ -1211,21 +1211,21 @@ namespace Branches
             // limit.
             if (_queryResults[index].Rows.Count > _rowLimit)
             {
-                ButtonMoreData().set_Armed(true);
+                ButtonMoreData().Armed = true;
             }
             else
             {
-                ButtonMoreData().set_Armed(false);
+                ButtonMoreData().Armed = false;
             }
             // OK is armed only when at least one row came back; on an empty result it stays
             // disarmed.
             if (_queryResults[index].Rows.Count != 0)
             {
-                ButtonOk().set_Armed(true);
+                ButtonOk().Armed = true;
             }
             else
             {
-                ButtonOk().set_Armed(false);
+                ButtonOk().Armed = false;
             }
         }
 

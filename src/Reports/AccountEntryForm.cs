@@ -1039,7 +1039,7 @@ namespace Reports
 		{
 			// Returns the trimmed prefix plus the shared suffix, without lower-casing, unlike the
 			// table name built in SaveData.
-			return string.Concat(PrefixTextBox.get_Text().Trim(), StringTable.CachedString314());
+			return string.Concat(PrefixTextBox.Text.Trim(), StringTable.CachedString314());
 		}
 		
 		//</getChart>
@@ -1089,21 +1089,21 @@ namespace Reports
 
 			// Built from the lower-cased, trimmed prefix, the same value stored as the chart id.
 			// OkButton_Click builds the session token in the same way.
-			string tblChart = string.Concat(StringTable.ChartTablePrefix(), PrefixTextBox.get_Text().Trim().ToLower(), StringTable.CachedString314());
+			string tblChart = string.Concat(StringTable.ChartTablePrefix(), PrefixTextBox.Text.Trim().ToLower(), StringTable.CachedString314());
 
 			DataTable dtCharts = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.ChartsSchemaName()));
 			dtCharts.Rows.Add();
-			dtCharts.Rows[0][StringTable.ChartIdColumn()] = PrefixTextBox.get_Text().Trim().ToLower();
-			dtCharts.Rows[0][StringTable.ChartEnNameColumn()] = EnNameTextBox.get_Text().Trim();
-			dtCharts.Rows[0][StringTable.ChartChNameColumn()] = ChNameTextBox.get_Text().Trim();
-			dtCharts.Rows[0][StringTable.ChartEnShortNameColumn()] = EnShortNameTextBox.get_Text().Trim();
-			dtCharts.Rows[0][StringTable.ChartChShortNameColumn()] = ChShortNameTextBox.get_Text().Trim();
+			dtCharts.Rows[0][StringTable.ChartIdColumn()] = PrefixTextBox.Text.Trim().ToLower();
+			dtCharts.Rows[0][StringTable.ChartEnNameColumn()] = EnNameTextBox.Text.Trim();
+			dtCharts.Rows[0][StringTable.ChartChNameColumn()] = ChNameTextBox.Text.Trim();
+			dtCharts.Rows[0][StringTable.ChartEnShortNameColumn()] = EnShortNameTextBox.Text.Trim();
+			dtCharts.Rows[0][StringTable.ChartChShortNameColumn()] = ChShortNameTextBox.Text.Trim();
 			dtCharts.Rows[0][StringTable.CachedString369()] = CurrencyComboBox.SelectedItem.ToString();
 			dtCharts.Rows[0][StringTable.ChartCodeColumn()] = DateHelper.GetCurrentCode();
 			dtCharts.Rows[0][StringTable.ChartStampColumn()] = DateHelper.GetConfiguredStamp();
 			// The composite key uses the same trimmed values written to the row above. Any change
 			// to those values must also be made here.
-			dtCharts.Rows[0][StringTable.ChartKeyColumn()] = MainActions.BuildCompositeKey(tblChart, EnNameTextBox.get_Text().Trim(), ChNameTextBox.get_Text().Trim(), EnShortNameTextBox.get_Text().Trim(), ChShortNameTextBox.get_Text().Trim(), CurrencyComboBox.SelectedItem.ToString());
+			dtCharts.Rows[0][StringTable.ChartKeyColumn()] = MainActions.BuildCompositeKey(tblChart, EnNameTextBox.Text.Trim(), ChNameTextBox.Text.Trim(), EnShortNameTextBox.Text.Trim(), ChShortNameTextBox.Text.Trim(), CurrencyComboBox.SelectedItem.ToString());
 			dtCharts.Rows[0][StringTable.CreatedDateColumn()] = creDate;
 			dtCharts.Rows[0][StringTable.CreatedTokenColumn()] = AppConfig.AuthToken;
 			dtCharts.Rows[0][StringTable.CreatedByColumn()] = account;
@@ -1367,23 +1367,23 @@ namespace Reports
 			// date and currency are not checked here.
 			object having1 = true;
 
-			if ((EnNameTextBox.get_Text().Trim().Length == 0)) {
+			if ((EnNameTextBox.Text.Trim().Length == 0)) {
 				having1 = false;
 			}
 
-			if ((ChNameTextBox.get_Text().Trim().Length == 0)) {
+			if ((ChNameTextBox.Text.Trim().Length == 0)) {
 				having1 = false;
 			}
 
-			if ((EnShortNameTextBox.get_Text().Trim().Length == 0)) {
+			if ((EnShortNameTextBox.Text.Trim().Length == 0)) {
 				having1 = false;
 			}
 
-			if ((ChShortNameTextBox.get_Text().Trim().Length == 0)) {
+			if ((ChShortNameTextBox.Text.Trim().Length == 0)) {
 				having1 = false;
 			}
 
-			if ((PrefixTextBox.get_Text().Trim().Length == 0)) {
+			if ((PrefixTextBox.Text.Trim().Length == 0)) {
 				having1 = false;
 			}
 
@@ -1541,7 +1541,7 @@ namespace Reports
 			// The duplicate name check uses the raw English name without Trim, while SaveData
 			// stores the trimmed value. Names that differ only in surrounding spaces are not seen
 			// as equal here.
-			oQ.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(EnNameTextBox.get_Text()), StringTable.CachedString216()));
+			oQ.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(EnNameTextBox.Text), StringTable.CachedString216()));
 			oQ.Destination(StringTable.ChartsQueryOrder());
 
 			DataTable dtChartName = StartupChecks.ActiveStore.QueryTable(oQ);
@@ -1559,7 +1559,7 @@ namespace Reports
 			} else {
 				// This is a case-insensitive comparison after Trim and ToLower, the value SaveData
 				// stores, against the reserved prefix.
-				object having1 = global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(PrefixTextBox.get_Text().Trim().ToLower(), StringTable.ReservedPrefix(), false) == 0;
+				object having1 = global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(PrefixTextBox.Text.Trim().ToLower(), StringTable.ReservedPrefix(), false) == 0;
 				if ((bool)having1) {
 					MessageBoxIcon mbi = MessageBoxIcon.Hand;
 					string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.MessageKeySuffix(), StringTable.ErrorCaptionKey(), AppConfig.LastFileName);
@@ -1573,7 +1573,7 @@ namespace Reports
 					oQ.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartIdColumn(), StringTable.CountAlias()));
 					// Checks the id against the trimmed, lower-cased prefix, the same value SaveData
 					// stores.
-					oQ.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(PrefixTextBox.get_Text().Trim().ToLower()), StringTable.CachedString216()));
+					oQ.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(PrefixTextBox.Text.Trim().ToLower()), StringTable.CachedString216()));
 					oQ.Destination(StringTable.ChartsQueryOrder());
 					dtChartName = StartupChecks.ActiveStore.QueryTable(oQ);
 					
@@ -1590,9 +1590,9 @@ namespace Reports
 
 						// The session token, TempPath and DefaultFolder are set only after a save
 						// succeeds and before the dialog closes with OK.
-						StartupChecks.SessionToken = string.Concat(StringTable.ChartTablePrefix(), PrefixTextBox.get_Text().Trim().ToLower(), StringTable.CachedString314());
+						StartupChecks.SessionToken = string.Concat(StringTable.ChartTablePrefix(), PrefixTextBox.Text.Trim().ToLower(), StringTable.CachedString314());
 
-						StartupChecks.TempPath = PrefixTextBox.get_Text().Trim().ToLower();
+						StartupChecks.TempPath = PrefixTextBox.Text.Trim().ToLower();
 						AppConfig.DefaultFolder = FiscalDateBox.IsoDate;
 
 						this.DialogResult = DialogResult.OK;

@@ -123,7 +123,7 @@ namespace Reports
 			this.HideTimer(new System.Windows.Forms.Timer(this.components));
 			this.ShowTimer(new System.Windows.Forms.Timer(this.components));
 			this.SuspendLayout();
-			this.IsLocalized().set_ScalingEnabled(true);
+			this.IsLocalized().ScalingEnabled = true;
 			this.IsLocalized().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
 			this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap74();
 			this.IsLocalized().Location = new System.Drawing.Point(-4, 20);
@@ -131,7 +131,7 @@ namespace Reports
 			this.IsLocalized().Name = Localization.StringTable.ToolBoxButtonName();
 			this.IsLocalized().Size = new System.Drawing.Size(23, 100);
 			this.IsLocalized().TabIndex = 0;
-			this.IsLocalized().set_ToolTipText(Localization.StringTable.GetText4());
+			this.IsLocalized().ToolTipText = Localization.StringTable.GetText4();
 			this.IsLocalized().UseVisualStyleBackColor = true;
 			this.Controls.Add(this.IsLocalized());
 			this.Name = Localization.StringTable.SlideBarName();

@@ -183,33 +183,33 @@ public class AccountReportForm2 : FileDropControl
 		SetBranchListLabel(new ScaledLabel());
 		((ISupportInitialize)ClearMenus()).BeginInit();
 		SuspendLayout();
-		RunLayoutSequence().set_Armed(true);
-		RunLayoutSequence().set_ScalingEnabled(true);
+		RunLayoutSequence().Armed = true;
+		RunLayoutSequence().ScalingEnabled = true;
 		RunLayoutSequence().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
 		RunLayoutSequence().Location = new Point(11, 591);
 		RunLayoutSequence().Margin = new Padding(2, 28, 2, 2);
 		RunLayoutSequence().Name = StringTable.uL();
-		RunLayoutSequence().set_LeftOffset(0);
-		RunLayoutSequence().set_WidthOffset(0);
+		RunLayoutSequence().LeftOffset = 0;
+		RunLayoutSequence().WidthOffset = 0;
 		RunLayoutSequence().Size = new Size(110, 24);
 		RunLayoutSequence().TabIndex = 190;
 		RunLayoutSequence().TabStop = false;
 		RunLayoutSequence().Text = StringTable.ul();
-		RunLayoutSequence().set_ToolTipText(StringTable.GetText4());
+		RunLayoutSequence().ToolTipText = StringTable.GetText4();
 		RunLayoutSequence().UseVisualStyleBackColor = true;
-		ReadFileFilter().set_Armed(true);
-		ReadFileFilter().set_ScalingEnabled(true);
+		ReadFileFilter().Armed = true;
+		ReadFileFilter().ScalingEnabled = true;
 		ReadFileFilter().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
 		ReadFileFilter().Location = new Point(239, 591);
 		ReadFileFilter().Margin = new Padding(2, 28, 2, 2);
 		ReadFileFilter().Name = StringTable.uM();
-		ReadFileFilter().set_LeftOffset(0);
-		ReadFileFilter().set_WidthOffset(0);
+		ReadFileFilter().LeftOffset = 0;
+		ReadFileFilter().WidthOffset = 0;
 		ReadFileFilter().Size = new Size(110, 24);
 		ReadFileFilter().TabIndex = 189;
 		ReadFileFilter().TabStop = false;
 		ReadFileFilter().Text = StringTable.um();
-		ReadFileFilter().set_ToolTipText(StringTable.GetText4());
+		ReadFileFilter().ToolTipText = StringTable.GetText4();
 		ReadFileFilter().UseVisualStyleBackColor = true;
 		ReadTextAppendEnabled().SetEnabled(true);
 		ReadTextAppendEnabled().BackColor = SystemColors.Window;
@@ -242,29 +242,29 @@ public class AccountReportForm2 : FileDropControl
 		ResetMenus().TabIndex = 207;
 		ResetMenus().Text = StringTable.uO();
 		ResetMenus().SetHintText(StringTable.GetText4());
-		CanDropFiles().set_UseDateMask(false);
-		CanDropFiles().set_ControlEnabled(true);
+		CanDropFiles().UseDateMask = false;
+		CanDropFiles().ControlEnabled = true;
 		CanDropFiles().BackColor = SystemColors.Window;
-		CanDropFiles().set_EnabledBackColor(SystemColors.Window);
-		CanDropFiles().set_DisabledBackColor(Color.FromArgb(255, 255, 208));
-		CanDropFiles().set_FillMode(DateTextBox.DatePreset.FirstDayOfWeek);
+		CanDropFiles().EnabledBackColor = SystemColors.Window;
+		CanDropFiles().DisabledBackColor = Color.FromArgb(255, 255, 208);
+		CanDropFiles().FillMode = DateTextBox.DatePreset.FirstDayOfWeek;
 		CanDropFiles().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
 		CanDropFiles().ForeColor = SystemColors.WindowText;
-		CanDropFiles().set_EnabledForeColor(SystemColors.WindowText);
-		CanDropFiles().set_DisabledForeColor(SystemColors.WindowText);
-		CanDropFiles().set_DateValue(new DateTime(0L));
-		CanDropFiles().set_SelectOnEnter(false);
+		CanDropFiles().EnabledForeColor = SystemColors.WindowText;
+		CanDropFiles().DisabledForeColor = SystemColors.WindowText;
+		CanDropFiles().DateValue = new DateTime(0L);
+		CanDropFiles().SelectOnEnter = false;
 		CanDropFiles().Location = new Point(175, 110);
 		CanDropFiles().Margin = new Padding(2);
 		CanDropFiles().MaxLength = 10;
 		CanDropFiles().Name = StringTable.xA();
-		CanDropFiles().set_CompactDate(StringTable.GetText4());
-		CanDropFiles().set_LeftInset(0);
-		CanDropFiles().set_WidthInset(0);
+		CanDropFiles().CompactDate = StringTable.GetText4();
+		CanDropFiles().LeftInset = 0;
+		CanDropFiles().WidthInset = 0;
 		CanDropFiles().Size = new Size(100, 22);
 		CanDropFiles().TabIndex = 200;
 		CanDropFiles().Text = StringTable.CachedString260();
-		CanDropFiles().set_PlaceholderText(StringTable.GetText4());
+		CanDropFiles().PlaceholderText = StringTable.GetText4();
 		CanDropFiles().WordWrap = false;
 		ReadIsScaled().SetAppendTitleSuffix(true);
 		ReadIsScaled().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
@@ -277,29 +277,29 @@ public class AccountReportForm2 : FileDropControl
 		ReadIsScaled().TabIndex = 199;
 		ReadIsScaled().Text = StringTable.xB();
 		ReadIsScaled().SetHintText(StringTable.GetText4());
-		StartDateBox().set_UseDateMask(false);
-		StartDateBox().set_ControlEnabled(true);
+		StartDateBox().UseDateMask = false;
+		StartDateBox().ControlEnabled = true;
 		StartDateBox().BackColor = SystemColors.Window;
-		StartDateBox().set_EnabledBackColor(SystemColors.Window);
-		StartDateBox().set_DisabledBackColor(Color.FromArgb(255, 255, 208));
-		StartDateBox().set_FillMode(DateTextBox.DatePreset.Custom);
+		StartDateBox().EnabledBackColor = SystemColors.Window;
+		StartDateBox().DisabledBackColor = Color.FromArgb(255, 255, 208);
+		StartDateBox().FillMode = DateTextBox.DatePreset.Custom;
 		StartDateBox().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
 		StartDateBox().ForeColor = SystemColors.WindowText;
-		StartDateBox().set_EnabledForeColor(SystemColors.WindowText);
-		StartDateBox().set_DisabledForeColor(SystemColors.WindowText);
-		StartDateBox().set_DateValue(new DateTime(0L));
-		StartDateBox().set_SelectOnEnter(false);
+		StartDateBox().EnabledForeColor = SystemColors.WindowText;
+		StartDateBox().DisabledForeColor = SystemColors.WindowText;
+		StartDateBox().DateValue = new DateTime(0L);
+		StartDateBox().SelectOnEnter = false;
 		StartDateBox().Location = new Point(175, 84);
 		StartDateBox().Margin = new Padding(2);
 		StartDateBox().MaxLength = 10;
 		StartDateBox().Name = StringTable.xb();
-		StartDateBox().set_CompactDate(StringTable.GetText4());
-		StartDateBox().set_LeftInset(0);
-		StartDateBox().set_WidthInset(0);
+		StartDateBox().CompactDate = StringTable.GetText4();
+		StartDateBox().LeftInset = 0;
+		StartDateBox().WidthInset = 0;
 		StartDateBox().Size = new Size(100, 22);
 		StartDateBox().TabIndex = 198;
 		StartDateBox().Text = StringTable.CachedString260();
-		StartDateBox().set_PlaceholderText(StringTable.GetText4());
+		StartDateBox().PlaceholderText = StringTable.GetText4();
 		StartDateBox().WordWrap = false;
 		StartDateLabel().SetAppendTitleSuffix(true);
 		StartDateLabel().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
@@ -344,33 +344,33 @@ public class AccountReportForm2 : FileDropControl
 		PrinterLabel().TabIndex = 209;
 		PrinterLabel().Text = StringTable.uv();
 		PrinterLabel().SetHintText(StringTable.GetText4());
-		ScaleControlLayout().set_Armed(true);
-		ScaleControlLayout().set_ScalingEnabled(true);
+		ScaleControlLayout().Armed = true;
+		ScaleControlLayout().ScalingEnabled = true;
 		ScaleControlLayout().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
 		ScaleControlLayout().Location = new Point(353, 591);
 		ScaleControlLayout().Margin = new Padding(2, 28, 2, 2);
 		ScaleControlLayout().Name = StringTable.Vb();
-		ScaleControlLayout().set_LeftOffset(0);
-		ScaleControlLayout().set_WidthOffset(0);
+		ScaleControlLayout().LeftOffset = 0;
+		ScaleControlLayout().WidthOffset = 0;
 		ScaleControlLayout().Size = new Size(110, 24);
 		ScaleControlLayout().TabIndex = 217;
 		ScaleControlLayout().TabStop = false;
 		ScaleControlLayout().Text = StringTable.VC();
-		ScaleControlLayout().set_ToolTipText(StringTable.GetText4());
+		ScaleControlLayout().ToolTipText = StringTable.GetText4();
 		ScaleControlLayout().UseVisualStyleBackColor = true;
-		InvokeLayoutHooks().set_Armed(true);
-		InvokeLayoutHooks().set_ScalingEnabled(true);
+		InvokeLayoutHooks().Armed = true;
+		InvokeLayoutHooks().ScalingEnabled = true;
 		InvokeLayoutHooks().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
 		InvokeLayoutHooks().Location = new Point(125, 591);
 		InvokeLayoutHooks().Margin = new Padding(2, 28, 2, 2);
 		InvokeLayoutHooks().Name = StringTable.uW();
-		InvokeLayoutHooks().set_LeftOffset(0);
-		InvokeLayoutHooks().set_WidthOffset(0);
+		InvokeLayoutHooks().LeftOffset = 0;
+		InvokeLayoutHooks().WidthOffset = 0;
 		InvokeLayoutHooks().Size = new Size(110, 24);
 		InvokeLayoutHooks().TabIndex = 218;
 		InvokeLayoutHooks().TabStop = false;
 		InvokeLayoutHooks().Text = StringTable.uw();
-		InvokeLayoutHooks().set_ToolTipText(StringTable.GetText4());
+		InvokeLayoutHooks().ToolTipText = StringTable.GetText4();
 		InvokeLayoutHooks().UseVisualStyleBackColor = true;
 		ClearMenus().WriteEnabledState(true);
 		ClearMenus().BackColor = Color.FromArgb(255, 255, 255);
@@ -467,20 +467,20 @@ public class AccountReportForm2 : FileDropControl
 		FromFiscalDateLabel().TabIndex = 251;
 		FromFiscalDateLabel().Text = StringTable.xH();
 		FromFiscalDateLabel().SetHintText(StringTable.GetText4());
-		SearchAcctCodeButton().set_Armed(true);
-		SearchAcctCodeButton().set_ScalingEnabled(true);
+		SearchAcctCodeButton().Armed = true;
+		SearchAcctCodeButton().ScalingEnabled = true;
 		SearchAcctCodeButton().BackColor = Color.Transparent;
 		SearchAcctCodeButton().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
 		SearchAcctCodeButton().Image = AppResources.GetBitmap81();
 		SearchAcctCodeButton().Location = new Point(299, 22);
 		SearchAcctCodeButton().Margin = new Padding(2);
 		SearchAcctCodeButton().Name = StringTable.tb();
-		SearchAcctCodeButton().set_LeftOffset(0);
-		SearchAcctCodeButton().set_WidthOffset(0);
+		SearchAcctCodeButton().LeftOffset = 0;
+		SearchAcctCodeButton().WidthOffset = 0;
 		SearchAcctCodeButton().Size = new Size(22, 22);
 		SearchAcctCodeButton().TabIndex = 258;
 		SearchAcctCodeButton().TabStop = false;
-		SearchAcctCodeButton().set_ToolTipText(StringTable.GetText4());
+		SearchAcctCodeButton().ToolTipText = StringTable.GetText4();
 		SearchAcctCodeButton().UseVisualStyleBackColor = true;
 		AcctCodeTextBox().SetEditable(true);
 		AcctCodeTextBox().BackColor = SystemColors.Window;
@@ -1078,7 +1078,7 @@ public class AccountReportForm2 : FileDropControl
 	{
 		// ISO dates (yyyyMMdd) compare correctly as ordinal strings, so an end date earlier than
 		// the start date is rejected and focus stays in the box.
-		if (Operators.CompareString(CanDropFiles().get_IsoDate(), StartDateBox().get_IsoDate(), false) < 0)
+		if (Operators.CompareString(CanDropFiles().IsoDate, StartDateBox().IsoDate, false) < 0)
 		{
 			string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.xJ(), StringTable.OM(), AppConfig.LastFileName);
 			string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.xJ(), StringTable.xj(), AppConfig.LastFileName);
@@ -1091,9 +1091,9 @@ public class AccountReportForm2 : FileDropControl
 	{
 		// Moving the start date past the end date pulls the end date forward to match, so the
 		// range stays valid without an error prompt.
-		if (Operators.CompareString(StartDateBox().get_IsoDate(), CanDropFiles().get_IsoDate(), false) > 0)
+		if (Operators.CompareString(StartDateBox().IsoDate, CanDropFiles().IsoDate, false) > 0)
 		{
-			CanDropFiles().set_CompactDate(StartDateBox().get_IsoDate());
+			CanDropFiles().CompactDate = StartDateBox().IsoDate;
 		}
 	}
 
@@ -1129,7 +1129,7 @@ public class AccountReportForm2 : FileDropControl
 		}
 		currentDate = AppHelpers.GetFormattedDate(DateHelper.FormatCompactDate(DateAndTime.Now));
 		// The start date preset is the day after the formatted current date.
-		StartDateBox().set_PresetText(DateHelper.FormatCompactDate(DateHelper.ParseDate(currentDate).AddDays(1.0)));
+		StartDateBox().PresetText = DateHelper.FormatCompactDate(DateHelper.ParseDate(currentDate).AddDays(1.0));
 		fiscalQuery.Reset();
 		fiscalQuery.Title(StartupChecks.DataSource);
 		fiscalQuery.Description(StartupChecks.SessionToken);
@@ -1863,14 +1863,14 @@ public class AccountReportForm2 : FileDropControl
 		// text when the code is cleared.
 		request.SetLanguage(acctLevel);
 		request.SetHeading(acctGroup);
-		request.SetPeriodStart(StartDateBox().get_IsoDate());
-		request.SetPeriodEnd(CanDropFiles().get_IsoDate());
+		request.SetPeriodStart(StartDateBox().IsoDate);
+		request.SetPeriodEnd(CanDropFiles().IsoDate);
 		// Index 0 of the fiscal-date combo is the translated default entry added first in Load, so
 		// it falls back to a value derived from the start date. Any other entry is a date shown in
 		// display order and is reversed back to storage order.
 		if (((ComboBox)ReadStoredOffsetY()).SelectedIndex == 0)
 		{
-			request.SetBranchCode(AppHelpers.GetFormattedDate(StartDateBox().get_IsoDate()));
+			request.SetBranchCode(AppHelpers.GetFormattedDate(StartDateBox().IsoDate));
 		}
 		else
 		{
@@ -1895,8 +1895,8 @@ public class AccountReportForm2 : FileDropControl
 		request.SetFiscalStartDate(((ComboBox)PrinterComboBox()).Text);
 		// Month columns start at the calendar month of the period start; the ISO start date is
 		// read as yyyyMMdd, so year is chars 0-3 and month chars 4-5.
-		int year = Conversions.ToInteger(StartDateBox().get_IsoDate().Substring(0, 4));
-		int month = Conversions.ToInteger(StartDateBox().get_IsoDate().Substring(4, 2));
+		int year = Conversions.ToInteger(StartDateBox().IsoDate.Substring(0, 4));
+		int month = Conversions.ToInteger(StartDateBox().IsoDate.Substring(4, 2));
 		checked
 		{
 			// At most MaxRows (120) months are examined; a range longer than that is cut to the
@@ -1908,14 +1908,14 @@ public class AccountReportForm2 : FileDropControl
 				// A month counts only if its first day is not after the period end. MonthCount is
 				// set to the last such index plus one, so the columns always form a contiguous run
 				// from index 0.
-				if (Operators.CompareString(monthStart, CanDropFiles().get_IsoDate(), false) <= 0)
+				if (Operators.CompareString(monthStart, CanDropFiles().IsoDate, false) <= 0)
 				{
 					request.SetMonthCount(index + 1);
 					// The first column is clipped to the real start date. For example, a start of
 					// 20240315 gives a first label of 20240315, not 20240301.
-					if (Operators.CompareString(monthStart, StartDateBox().get_IsoDate(), false) < 0)
+					if (Operators.CompareString(monthStart, StartDateBox().IsoDate, false) < 0)
 					{
-						request.SetMonthLabel(index, StartDateBox().get_IsoDate());
+						request.SetMonthLabel(index, StartDateBox().IsoDate);
 					}
 					else
 					{
@@ -1923,9 +1923,9 @@ public class AccountReportForm2 : FileDropControl
 					}
 					// The last column is clipped to the period end. With an end of 20240610,
 					// June's column closes on 20240610 instead of the month's last day.
-					if (Operators.CompareString(DateHelper.GetLastDayOfMonth(monthStart), CanDropFiles().get_IsoDate(), false) > 0)
+					if (Operators.CompareString(DateHelper.GetLastDayOfMonth(monthStart), CanDropFiles().IsoDate, false) > 0)
 					{
-						request.SetBranchCodeAt(index, CanDropFiles().get_IsoDate());
+						request.SetBranchCodeAt(index, CanDropFiles().IsoDate);
 					}
 					else
 					{

@@ -149,17 +149,17 @@ namespace Reports2
             {
                 if (_s == 0)
                 {
-                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avy());
+                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avy()];
                     ((Microsoft.Office.Interop.Excel._Worksheet)tws).Activate();
                 }
                 else if (_s == 1)
                 {
-                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avZ());
+                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avZ()];
                     ((Microsoft.Office.Interop.Excel._Worksheet)tws).Activate();
                 }
                 else if (_s == 2)
                 {
-                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avz());
+                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avz()];
                     ((Microsoft.Office.Interop.Excel._Worksheet)tws).Activate();
                 }
 
@@ -288,17 +288,17 @@ namespace Reports2
                 {
                     case 0:
                         {
-                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avy());
+                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avy()];
                             break;
                         }
                     case 1:
                         {
-                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avZ());
+                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avZ()];
                             break;
                         }
                     case 2:
                         {
-                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avz());
+                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avz()];
                             break;
                         }
                 }
@@ -698,17 +698,17 @@ namespace Reports2
                 {
                     case 0:
                         {
-                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avy());
+                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avy()];
                             break;
                         }
                     case 1:
                         {
-                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avZ());
+                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avZ()];
                             break;
                         }
                     case 2:
                         {
-                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avz());
+                            tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avz()];
                             break;
                         }
                 }
@@ -734,17 +734,17 @@ namespace Reports2
                     {
                         case 0:
                             {
-                                tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avy());
+                                tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avy()];
                                 break;
                             }
                         case 1:
                             {
-                                tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avZ());
+                                tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avZ()];
                                 break;
                             }
                         case 2:
                             {
-                                tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avz());
+                                tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avz()];
                                 break;
                             }
                     }
@@ -773,17 +773,17 @@ namespace Reports2
                         {
                             case 0:
                                 {
-                                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avy());
+                                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avy()];
                                     break;
                                 }
                             case 1:
                                 {
-                                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avZ());
+                                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avZ()];
                                     break;
                                 }
                             case 2:
                                 {
-                                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets.get_Item(StringTable.avz());
+                                    tws = (Microsoft.Office.Interop.Excel.Worksheet)_wb.Sheets[StringTable.avz()];
                                     break;
                                 }
                         }

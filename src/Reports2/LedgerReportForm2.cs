@@ -2128,7 +2128,7 @@ namespace Reports2
 
             var Vwb = excelApp.Workbooks.Open(SPT);
             Vwb.Activate();
-            var Vwsh = (Microsoft.Office.Interop.Excel.Worksheet)Vwb.Sheets.get_Item(StringTable.aVS());
+            var Vwsh = (Microsoft.Office.Interop.Excel.Worksheet)Vwb.Sheets[StringTable.aVS()];
 
             Vwsh.Activate();
 
@@ -2820,7 +2820,7 @@ namespace Reports2
                     var cbObj = excelApp.Workbooks.Open(SPT);
 
                     cbObj.Activate();
-                    var cbsh = (Microsoft.Office.Interop.Excel.Worksheet)cbObj.Sheets.get_Item(StringTable.aVM());
+                    var cbsh = (Microsoft.Office.Interop.Excel.Worksheet)cbObj.Sheets[StringTable.aVM()];
 
                     cbsh.Activate();
                     cbsh.PrintOut();
@@ -3225,7 +3225,7 @@ namespace Reports2
                     var cbObj = excelApp.Workbooks.Open(SPT);
 
                     cbObj.Activate();
-                    var cbsh = (Microsoft.Office.Interop.Excel.Worksheet)cbObj.Sheets.get_Item(StringTable.aVM());
+                    var cbsh = (Microsoft.Office.Interop.Excel.Worksheet)cbObj.Sheets[StringTable.aVM()];
 
                     cbsh.Activate();
                     cbsh.PrintOut();

@@ -54,34 +54,34 @@ namespace Reports2
 			this.SetWorker(new BackgroundWorker());
 			((ISupportInitialize)this.VoucherGrid()).BeginInit();
 			base.SuspendLayout();
-			this.OkButton().set_Armed(false);
-			this.OkButton().set_ScalingEnabled(true);
+			this.OkButton().Armed = false;
+			this.OkButton().ScalingEnabled = true;
 			this.OkButton().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-			this.OkButton().set_HeightOffset(0);
+			this.OkButton().HeightOffset = 0;
 			this.OkButton().Location = new Point(152, 319);
 			this.OkButton().Margin = new Padding(2, 28, 2, 2);
 			this.OkButton().Name = StringTable.So();
-			this.OkButton().set_LeftOffset(0);
-			this.OkButton().set_WidthOffset(0);
+			this.OkButton().LeftOffset = 0;
+			this.OkButton().WidthOffset = 0;
 			this.OkButton().Size = new Size(96, 24);
 			this.OkButton().TabIndex = 6;
 			this.OkButton().Text = StringTable.kL();
-			this.OkButton().set_ToolTipText(StringTable.GetText4());
+			this.OkButton().ToolTipText = StringTable.GetText4();
 			this.OkButton().UseVisualStyleBackColor = true;
-			this.CancelButtonControl().set_Armed(true);
-			this.CancelButtonControl().set_ScalingEnabled(true);
+			this.CancelButtonControl().Armed = true;
+			this.CancelButtonControl().ScalingEnabled = true;
 			this.CancelButtonControl().DialogResult = DialogResult.Cancel;
 			this.CancelButtonControl().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-			this.CancelButtonControl().set_HeightOffset(0);
+			this.CancelButtonControl().HeightOffset = 0;
 			this.CancelButtonControl().Location = new Point(252, 319);
 			this.CancelButtonControl().Margin = new Padding(2, 28, 2, 2);
 			this.CancelButtonControl().Name = StringTable.SP();
-			this.CancelButtonControl().set_LeftOffset(0);
-			this.CancelButtonControl().set_WidthOffset(0);
+			this.CancelButtonControl().LeftOffset = 0;
+			this.CancelButtonControl().WidthOffset = 0;
 			this.CancelButtonControl().Size = new Size(96, 24);
 			this.CancelButtonControl().TabIndex = 7;
 			this.CancelButtonControl().Text = StringTable.kl();
-			this.CancelButtonControl().set_ToolTipText(StringTable.GetText4());
+			this.CancelButtonControl().ToolTipText = StringTable.GetText4();
 			this.CancelButtonControl().UseVisualStyleBackColor = true;
 			this.VoucherGrid().SetStylingEnabled(true);
 			this.VoucherGrid().AllowUserToAddRows = false;
@@ -129,23 +129,23 @@ namespace Reports2
 			this.VoucherNoColumn().MaxInputLength(0);
 			this.VoucherNoColumn().SortMode = DataGridViewColumnSortMode.NotSortable;
 			this.VoucherNoColumn().Width = 140;
-			this.TranDateColumn().set_ShowHint(false);
-			this.TranDateColumn().set_Alignment(DataGridViewContentAlignment.MiddleLeft);
-			this.TranDateColumn().set_UseDefaultColors(true);
-			this.TranDateColumn().set_IsHighlighted(true);
-			this.TranDateColumn().set_ActiveBackColor(Color.FromArgb(255, 255, 255));
-			this.TranDateColumn().set_InactiveBackColor(Color.FromArgb(255, 255, 208));
+			this.TranDateColumn().ShowHint = false;
+			this.TranDateColumn().Alignment = DataGridViewContentAlignment.MiddleLeft;
+			this.TranDateColumn().UseDefaultColors = true;
+			this.TranDateColumn().IsHighlighted = true;
+			this.TranDateColumn().ActiveBackColor = Color.FromArgb(255, 255, 255);
+			this.TranDateColumn().InactiveBackColor = Color.FromArgb(255, 255, 208);
 			dataGridViewCellStyle2.BackColor = Color.FromArgb(255, 255, 255);
 			dataGridViewCellStyle2.ForeColor = SystemColors.WindowText;
 			this.TranDateColumn().DefaultCellStyle = dataGridViewCellStyle2;
-			this.TranDateColumn().set_DefaultText(StringTable.CachedString320());
-			this.TranDateColumn().set_ActiveForeColor(SystemColors.WindowText);
-			this.TranDateColumn().set_InactiveForeColor(SystemColors.WindowText);
+			this.TranDateColumn().DefaultText = StringTable.CachedString320();
+			this.TranDateColumn().ActiveForeColor = SystemColors.WindowText;
+			this.TranDateColumn().InactiveForeColor = SystemColors.WindowText;
 			this.TranDateColumn().HeaderText = StringTable.vC();
-			this.TranDateColumn().set_CanCopy(false);
+			this.TranDateColumn().CanCopy = false;
 			this.TranDateColumn().Name = StringTable.vc();
 			this.TranDateColumn().ReadOnly = true;
-			this.TranDateColumn().set_MaxLength(0);
+			this.TranDateColumn().MaxLength = 0;
 			this.TranDateColumn().SortMode = DataGridViewColumnSortMode.NotSortable;
 			this.TranDateColumn().Width = 145;
 			this.SearchBox().SetEditable(true);
@@ -224,19 +224,19 @@ namespace Reports2
 			this.WildcardALabel().TabIndex = 61;
 			this.WildcardALabel().Text = StringTable.SY();
 			this.WildcardALabel().SetHintText(StringTable.GetText4());
-			this.MoreDataButton().set_Armed(true);
-			this.MoreDataButton().set_ScalingEnabled(true);
+			this.MoreDataButton().Armed = true;
+			this.MoreDataButton().ScalingEnabled = true;
 			this.MoreDataButton().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-			this.MoreDataButton().set_HeightOffset(0);
+			this.MoreDataButton().HeightOffset = 0;
 			this.MoreDataButton().Location = new Point(52, 319);
 			this.MoreDataButton().Margin = new Padding(2, 28, 2, 2);
 			this.MoreDataButton().Name = StringTable.Sy();
-			this.MoreDataButton().set_LeftOffset(0);
-			this.MoreDataButton().set_WidthOffset(0);
+			this.MoreDataButton().LeftOffset = 0;
+			this.MoreDataButton().WidthOffset = 0;
 			this.MoreDataButton().Size = new Size(96, 24);
 			this.MoreDataButton().TabIndex = 65;
 			this.MoreDataButton().Text = StringTable.SZ();
-			this.MoreDataButton().set_ToolTipText(StringTable.GetText4());
+			this.MoreDataButton().ToolTipText = StringTable.GetText4();
 			this.MoreDataButton().UseVisualStyleBackColor = true;
 			this.Worker().WorkerReportsProgress = true;
 			this.Worker().WorkerSupportsCancellation = true;
@@ -847,20 +847,20 @@ namespace Reports2
 			bool flag = this.queryResults[value].Rows.Count > this.rowLimit;
 			if (flag)
 			{
-				this.MoreDataButton().set_Armed(true);
+				this.MoreDataButton().Armed = true;
 			}
 			else
 			{
-				this.MoreDataButton().set_Armed(false);
+				this.MoreDataButton().Armed = false;
 			}
 			bool flag2 = this.queryResults[value].Rows.Count != 0;
 			if (flag2)
 			{
-				this.OkButton().set_Armed(true);
+				this.OkButton().Armed = true;
 			}
 			else
 			{
-				this.OkButton().set_Armed(false);
+				this.OkButton().Armed = false;
 			}
 		}
 

@@ -12,7 +12,7 @@ namespace App.Controls
 	/// Text box that holds a date as a fixed ten-character day, month, year mask: day at 0-1, month
 	/// at 3-4, year at 6-9, with one separator character at 2 and 5.
 	/// </summary>
-	public class DateTextBox : DateTextBoxAccessors
+	public class DateTextBox : TextBox
 	{
 		public enum DatePreset
 		{

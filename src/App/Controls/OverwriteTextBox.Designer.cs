@@ -6,7 +6,7 @@ using Localization;
 
 namespace App.Controls
 {
-    public class OverwriteTextBox : OverwriteTextBoxAccessors
+    public class OverwriteTextBox : TextBox
     {
         public event UserTextChangedHandler UserTextChanged;
 

@@ -13,7 +13,7 @@ namespace App.Controls
 	/// Button with the same one-time scaling and translation as ScalingUserControl. It also
 	/// translates its tooltip and exposes incoming focus messages to subscribers.
 	/// </summary>
-	public class ScalingButton : ScalingButtonAccessors
+	public class ScalingButton : Button
 	{
 		public delegate void FocusHandler(object sender, WindowHandleEventArgs e);
 
