@@ -25,12 +25,12 @@ namespace App
 			table.Rows.Add(row);
 			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), table);
 			query.Reset();
-			query.Title(StartupChecks.DataSource);
-			query.Description(StartupChecks.Scope);
-			query.Note(StringTable.CachedString1031());
-			query.Name(StartupChecks.ActiveStore.AllColumns());
-			query.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216());
-			query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString305()));
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.Scope;
+			query.Note = StringTable.CachedString1031();
+			query.Name = StartupChecks.ActiveStore.AllColumns();
+			query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216();
+			query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString305());
 			table = StartupChecks.ActiveStore.QueryTable(query);
 			int count = table.Rows.Count;
 			// Rows are scanned in the order the store returns them, so the first matching value or
@@ -65,15 +65,15 @@ namespace App
 			DateTime now = DateAndTime.Now;
 			long ticks = now.Ticks;
 			entry.Reset();
-			entry.Key(StartupChecks.DataSource);
-			entry.Group(StartupChecks.Scope);
-			entry.Header(StringTable.CachedString1031());
+			entry.Key = StartupChecks.DataSource;
+			entry.Group = StartupChecks.Scope;
+			entry.Header = StringTable.CachedString1031();
 			// The key and value filters share one ActiveStore.AndKeyword() term, joined by CachedString217,
 			// the same way SaveAttempt builds its filter.
 			string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1032()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216();
 			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1033()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216();
-			entry.Code(filter);
+			entry.Code = filter;
 			// Only the stamp column is set, to the current ticks, on rows matching the filter.
 			entry.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.CachedString1034()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(ticks.ToString()) + StringTable.CachedString216());
 			StartupChecks.ActiveStore.Update(entry);

@@ -13,7 +13,7 @@ namespace App
     /// Grid text column whose settings (colours, casing, format, length, read-only) are read by its
     /// editing control and cells; its cell template is a NumericTextCell.
     /// </summary>
-    public class StyledTextColumn2 : StyledTextColumn2Accessors
+    public class StyledTextColumn2 : DataGridViewTextBoxColumn
     {
         // Field
         private DataGridViewContentAlignment cellAlignment;

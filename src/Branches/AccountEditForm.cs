@@ -2635,7 +2635,7 @@ namespace Branches
             {
                 base.ResetMenus();
                 // Reselects the tab control's current tab after the menus are reset.
-                MyServices.AppShell.Instance().TabHost().SelectTab(MyServices.AppShell.Instance().TabHost().TabControl().SelectedTab);
+                MyServices.AppShell.MainForm.TabHost().SelectTab(MyServices.AppShell.MainForm.TabHost().TabControl().SelectedTab);
                 return;
             }
 

@@ -162,13 +162,13 @@ namespace Branches
             if (any)
                 filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword() + StringTable.LoadString443() + StringTable.CachedString217() + keywords + StringTable.LoadString444();
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString212());
-            query.Name(StartupChecks.ActiveStore.AllColumns());
-            query.Alias(filter);
-            query.Mapping(codeColumn);
-            query.Destination(StringTable.LookupDestination());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString212();
+            query.Name = StartupChecks.ActiveStore.AllColumns();
+            query.Alias = filter;
+            query.Mapping = codeColumn;
+            query.Destination = StringTable.LookupDestination();
             return query;
         }
 

@@ -148,11 +148,11 @@ namespace Branches
 				objectKey = objectKey.Substring(0, objectKey.Length - 1);
 			}
 			table.Reset();
-			table.Title(StartupChecks.DataSource);
-			table.Description(StartupChecks.Scope);
-			table.Note(StringTable.GetString1135());
-			table.Label(StringTable.CachedString846());
-			table.Name(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()));
+			table.Title = StartupChecks.DataSource;
+			table.Description = StartupChecks.Scope;
+			table.Note = StringTable.GetString1135();
+			table.Label = StringTable.CachedString846();
+			table.Name = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488());
 			string filter = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1136()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(userName) + StringTable.CachedString216();
 			filter += StringTable.CachedString217();
 			filter = filter + StartupChecks.ActiveStore.AndKeyword() + StringTable.LoadString443();
@@ -174,19 +174,19 @@ namespace Branches
 			filter = filter + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(groupKey.ToLower() + ((actionKey.Trim().Length == 0) ? StringTable.GetText4() : (StringTable.CachedString314() + actionKey.ToLower()))) + StringTable.CachedString216();
 			filter += StringTable.GetString1723();
 			filter += StringTable.GetString1723();
-			table.Alias(filter);
+			table.Alias = filter;
 			column.Reset();
-			column.Name(StartupChecks.DataSource);
-			column.Type(StartupChecks.Scope);
-			column.Length(StringTable.GetString1134());
-			column.Decimals(StringTable.CachedString999());
-			column.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.GetString1140()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1136()));
+			column.Name = StartupChecks.DataSource;
+			column.Type = StartupChecks.Scope;
+			column.Length = StringTable.GetString1134();
+			column.Decimals = StringTable.CachedString999();
+			column.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.GetString1140()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1136());
 			table2.Reset();
-			table2.Title(StartupChecks.DataSource);
-			table2.Description(StartupChecks.Scope);
-			table2.Note(StringTable.GetString1135());
-			table2.Label(StringTable.CachedString846());
-			table2.Name(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()));
+			table2.Title = StartupChecks.DataSource;
+			table2.Description = StartupChecks.Scope;
+			table2.Note = StringTable.GetString1135();
+			table2.Label = StringTable.CachedString846();
+			table2.Name = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488());
 			table2.SetColumnAt(0, column);
 			// This builds the same condition again for the child node, with the user field taken
 			// from the joined table. Both filters must be kept in step when either one changes.
@@ -209,7 +209,7 @@ namespace Branches
 			filter = filter + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.GetString1488()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(groupKey.ToLower() + ((actionKey.Trim().Length == 0) ? StringTable.GetText4() : (StringTable.CachedString314() + actionKey.ToLower()))) + StringTable.CachedString216();
 			filter += StringTable.GetString1723();
 			filter += StringTable.GetString1723();
-			table2.Alias(filter);
+			table2.Alias = filter;
 			// The child node has to be attached before QueryTable runs, so the joined column is part of
 			// the request.
 			table.SetChildAt(0, table2);
@@ -443,15 +443,15 @@ namespace Branches
 				value = DateHelper.FormatCompactDate(DateTime.MinValue);
 			}
 			query.Reset();
-			query.Title(StartupChecks.DataSource);
-			query.Description(StartupChecks.SessionToken);
-			query.Note(StringTable.GetString1742());
-			query.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()));
-			query.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216());
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.SessionToken;
+			query.Note = StringTable.GetString1742();
+			query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743());
+			query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216();
 			// The query is sorted descending on the same column it filters on.
-			query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
-			query.Width(0);
-			query.Precision(1);
+			query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.GetString1742(), StringTable.GetString1743()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
+			query.Width = 0;
+			query.Precision = 1;
 			string text = StartupChecks.ActiveStore.ScalarText(query);
 			// When the query yields nothing, the result falls back to the DateTime.MinValue form,
 			// so callers always receive a formatted date string and never null.

@@ -94,7 +94,7 @@ namespace Branches
             if (flag)
             {
                 base.ResetMenus();
-                MyServices.Forms.MainWindow().PageHost().ClosePage(MyServices.Forms.MainWindow().PageHost().GetTabControl().SelectedTab);
+                MyServices.Forms.MainForm.PageHost().ClosePage(MyServices.Forms.MainForm.PageHost().GetTabControl().SelectedTab);
             }
             else
             {

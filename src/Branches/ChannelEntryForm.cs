@@ -880,12 +880,12 @@ namespace Branches
 			// be unused. Each failure shows a message and leaves the dialog open.
 			SchemaNode query = new SchemaNode();
 			query.Reset();
-			query.Title(StartupChecks.DataSource);
-			query.Description(StartupChecks.Scope);
-			query.Note(str.CachedString1360());
-			query.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1141(), str.CachedString1362(), str.CachedString2084()));
-			query.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), str.CachedString1362()), str.CachedString215(), StartupChecks.ActiveStore.EscapeValue(CaptureFormImage().Text), str.CachedString216()));
-			query.Destination(str.CachedString2867());
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.Scope;
+			query.Note = str.CachedString1360();
+			query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1141(), str.CachedString1362(), str.CachedString2084());
+			query.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), str.CachedString1362()), str.CachedString215(), StartupChecks.ActiveStore.EscapeValue(CaptureFormImage().Text), str.CachedString216());
+			query.Destination = str.CachedString2867();
 			DataTable result = StartupChecks.ActiveStore.QueryTable(query);
 			string title;
 			string message;
@@ -906,14 +906,14 @@ namespace Branches
 			else
 			{
 				query.Reset();
-				query.Title(StartupChecks.DataSource);
-				query.Description(StartupChecks.Scope);
-				query.Note(str.CachedString1360());
-				query.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1141(), str.CachedString1142(), str.CachedString2084()));
+				query.Title = StartupChecks.DataSource;
+				query.Description = StartupChecks.Scope;
+				query.Note = str.CachedString1360();
+				query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1141(), str.CachedString1142(), str.CachedString2084());
 				// The prefix is quoted and lowered exactly as it is stored in CreateDatabase. If
 				// either side changes its case, the uniqueness check stops matching.
-				query.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), str.CachedString1142()), str.CachedString215(), StartupChecks.ActiveStore.EscapeValue(GetPrefixTextBox().Text.ToLower()), str.CachedString216()));
-				query.Destination(str.CachedString2867());
+				query.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), str.CachedString1142()), str.CachedString215(), StartupChecks.ActiveStore.EscapeValue(GetPrefixTextBox().Text.ToLower()), str.CachedString216());
+				query.Destination = str.CachedString2867();
 				result = StartupChecks.ActiveStore.QueryTable(query);
 				if (Conversions.ToInteger(result.Rows[0][0]) != 0)
 				{
@@ -1091,57 +1091,57 @@ namespace Branches
 			// separator in between. The last constraint instead links the contact table to the
 			// account table on a single column.
 			constraint.Reset();
-			constraint.Key(StartupChecks.DataSource);
-			constraint.Group(database);
-			constraint.Header(str.CachedString1188());
-			constraint.Lines(new string[1] { str.CachedString1180() });
+			constraint.Key = StartupChecks.DataSource;
+			constraint.Group = database;
+			constraint.Header = str.CachedString1188();
+			constraint.Lines = new string[1] { str.CachedString1180() };
 			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1188(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
 			code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1188(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
 			code = code + str.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1188(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
-			constraint.Code(code);
+			constraint.Code = code;
 			StartupChecks.ActiveStore.Update(constraint);
 			constraint.Reset();
-			constraint.Key(StartupChecks.DataSource);
-			constraint.Group(database);
-			constraint.Header(str.CachedString1234());
-			constraint.Lines(new string[1] { str.CachedString1180() });
+			constraint.Key = StartupChecks.DataSource;
+			constraint.Group = database;
+			constraint.Header = str.CachedString1234();
+			constraint.Lines = new string[1] { str.CachedString1180() };
 			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1234(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
 			code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1234(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
 			code = code + str.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1234(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
-			constraint.Code(code);
+			constraint.Code = code;
 			StartupChecks.ActiveStore.Update(constraint);
 			constraint.Reset();
-			constraint.Key(StartupChecks.DataSource);
-			constraint.Group(database);
-			constraint.Header(str.CachedString2063());
-			constraint.Lines(new string[1] { str.CachedString1180() });
+			constraint.Key = StartupChecks.DataSource;
+			constraint.Group = database;
+			constraint.Header = str.CachedString2063();
+			constraint.Lines = new string[1] { str.CachedString1180() };
 			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString2063(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
 			code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString2063(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
 			code = code + str.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString2063(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
-			constraint.Code(code);
+			constraint.Code = code;
 			StartupChecks.ActiveStore.Update(constraint);
 			constraint.Reset();
-			constraint.Key(StartupChecks.DataSource);
-			constraint.Group(database);
-			constraint.Header(str.CachedString1178());
-			constraint.Lines(new string[1] { str.CachedString1180() });
+			constraint.Key = StartupChecks.DataSource;
+			constraint.Group = database;
+			constraint.Header = str.CachedString1178();
+			constraint.Lines = new string[1] { str.CachedString1180() };
 			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1178(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString1060()));
 			code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1178(), str.CachedString847()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString847());
 			code = code + str.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			code = code + str.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1178(), str.CachedString848()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1180(), str.CachedString848());
-			constraint.Code(code);
+			constraint.Code = code;
 			StartupChecks.ActiveStore.Update(constraint);
 			constraint.Reset();
-			constraint.Key(StartupChecks.DataSource);
-			constraint.Group(database);
-			constraint.Header(str.CachedString212());
-			constraint.Lines(new string[1] { str.CachedString1054() });
+			constraint.Key = StartupChecks.DataSource;
+			constraint.Group = database;
+			constraint.Header = str.CachedString212();
+			constraint.Lines = new string[1] { str.CachedString1054() };
 			constraint.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString212(), str.CachedString1060()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1054(), str.CachedString1060()));
 			code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString212(), str.CachedString849()) + str.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, str.CachedString1054(), str.CachedString849());
-			constraint.Code(code);
+			constraint.Code = code;
 			StartupChecks.ActiveStore.Update(constraint);
 			return true;
 		}

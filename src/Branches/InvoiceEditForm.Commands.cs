@@ -332,7 +332,7 @@ namespace Branches
 			if (flag)
 			{
 				base.ResetMenus();
-				MyServices.AppShell.I().c().A(MyServices.AppShell.I().c().B().SelectedTab);
+				MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
 				return;
 			}
 			EnableActionButtons();

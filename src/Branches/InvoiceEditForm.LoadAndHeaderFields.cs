@@ -48,10 +48,10 @@ namespace Branches
             // before each new set of Title, Description, Note, Name, Alias and Destination, or
             // settings from the previous query would carry over.
             ap.Reset();
-            ap.Title(StartupChecks.DataSource);
-            ap.Description(StartupChecks.SessionToken);
-            ap.Note(Localization.StringTable.LS());
-            ap.Name(StartupChecks.ActiveStore.AllColumns());
+            ap.Title = StartupChecks.DataSource;
+            ap.Description = StartupChecks.SessionToken;
+            ap.Note = Localization.StringTable.LS();
+            ap.Name = StartupChecks.ActiveStore.AllColumns();
             // The filter joins three field-equals-value terms with the same joiner and an AndKeyword() term
             // between each: the name key, the amount key and the currency code. The header,
             // account-detail, line, summary and history queries all select on the same key fields.
@@ -60,8 +60,8 @@ namespace Branches
             aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
             aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString214()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.currencyCodeLabel) + Localization.StringTable.CachedString216();
-            ap.Alias(aq);
-            ap.Destination(Localization.StringTable.US());
+            ap.Alias = aq;
+            ap.Destination = Localization.StringTable.US();
             DataTable ar = StartupChecks.ActiveStore.QueryTable(ap);
             // An empty header result is the only failure path; every later step reads Rows[0]
             // without a count check and relies on this branch having been skipped.
@@ -104,15 +104,15 @@ namespace Branches
                 this.headerTable.Rows.Add(ar.Rows[0].ItemArray);
                 this.ZoneField().a(this.headerTable.Rows[0][Localization.StringTable.CachedString856()].ToString());
                 ap.Reset();
-                ap.Title(StartupChecks.DataSource);
-                ap.Description(StartupChecks.SessionToken);
-                ap.Note(Localization.StringTable.LR());
-                ap.Name(StartupChecks.ActiveStore.AllColumns());
+                ap.Title = StartupChecks.DataSource;
+                ap.Description = StartupChecks.SessionToken;
+                ap.Note = Localization.StringTable.LR();
+                ap.Name = StartupChecks.ActiveStore.AllColumns();
                 aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
                 aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
-                ap.Alias(aq);
-                ap.Destination(Localization.StringTable.Ut());
+                ap.Alias = aq;
+                ap.Destination = Localization.StringTable.Ut();
                 this.acctDetailTable = StartupChecks.ActiveStore.QueryTable(ap);
                 // acctDetailTable is replaced, not filled, and Rows[0] is read straight away, so
                 // the account-detail query must return at least one row for any voucher whose
@@ -159,12 +159,12 @@ namespace Branches
                 if (az)
                 {
                     ap.Reset();
-                    ap.Title(StartupChecks.DataSource);
-                    ap.Description(StartupChecks.SessionToken);
-                    ap.Note(Localization.StringTable.UU());
-                    ap.Name(StartupChecks.ActiveStore.AllColumns());
-                    ap.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216());
-                    ap.Destination(Localization.StringTable.UV());
+                    ap.Title = StartupChecks.DataSource;
+                    ap.Description = StartupChecks.SessionToken;
+                    ap.Note = Localization.StringTable.UU();
+                    ap.Name = StartupChecks.ActiveStore.AllColumns();
+                    ap.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216();
+                    ap.Destination = Localization.StringTable.UV();
                     // ba.Rows[0] is read without a count check, so a stored in-charge code must
                     // still exist in the staff table or this load throws.
                     ba = StartupChecks.ActiveStore.QueryTable(ap);
@@ -194,16 +194,16 @@ namespace Branches
                 }
 
                 ap.Reset();
-                ap.Title(StartupChecks.DataSource);
-                ap.Description(StartupChecks.SessionToken);
-                ap.Note(Localization.StringTable.tr());
-                ap.Name(StartupChecks.ActiveStore.AllColumns());
+                ap.Title = StartupChecks.DataSource;
+                ap.Description = StartupChecks.SessionToken;
+                ap.Note = Localization.StringTable.tr();
+                ap.Name = StartupChecks.ActiveStore.AllColumns();
                 aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
                 aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
-                ap.Alias(aq);
-                ap.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString305()));
-                ap.Destination(Localization.StringTable.Uw());
+                ap.Alias = aq;
+                ap.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString305());
+                ap.Destination = Localization.StringTable.Uw();
                 // The line query also sets a Mapping; the summary and history queries use the same
                 // pattern.
                 this.lineTable = StartupChecks.ActiveStore.QueryTable(ap);
@@ -257,12 +257,12 @@ namespace Branches
                     if (be)
                     {
                         ap.Reset();
-                        ap.Title(StartupChecks.DataSource);
-                        ap.Description(StartupChecks.SessionToken);
-                        ap.Note(Localization.StringTable.LT());
-                        ap.Name(StartupChecks.ActiveStore.AllColumns());
-                        ap.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LT(), Localization.StringTable.lu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString()) + Localization.StringTable.CachedString216());
-                        ap.Destination(Localization.StringTable.UX());
+                        ap.Title = StartupChecks.DataSource;
+                        ap.Description = StartupChecks.SessionToken;
+                        ap.Note = Localization.StringTable.LT();
+                        ap.Name = StartupChecks.ActiveStore.AllColumns();
+                        ap.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LT(), Localization.StringTable.lu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString()) + Localization.StringTable.CachedString216();
+                        ap.Destination = Localization.StringTable.UX();
                         // bf.Rows[0] is read in the else branch without a count check, so a line's
                         // lu value must match a row.
                         DataTable bf = StartupChecks.ActiveStore.QueryTable(ap);
@@ -306,28 +306,28 @@ namespace Branches
                 }
 
                 ap.Reset();
-                ap.Title(StartupChecks.DataSource);
-                ap.Description(StartupChecks.SessionToken);
-                ap.Note(Localization.StringTable.LW());
-                ap.Name(StartupChecks.ActiveStore.AllColumns());
+                ap.Title = StartupChecks.DataSource;
+                ap.Description = StartupChecks.SessionToken;
+                ap.Note = Localization.StringTable.LW();
+                ap.Name = StartupChecks.ActiveStore.AllColumns();
                 aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
                 aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
-                ap.Alias(aq);
-                ap.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString305()));
-                ap.Destination(Localization.StringTable.Uy());
+                ap.Alias = aq;
+                ap.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString305());
+                ap.Destination = Localization.StringTable.Uy();
                 this.summaryTable = StartupChecks.ActiveStore.QueryTable(ap);
                 ap.Reset();
-                ap.Title(StartupChecks.DataSource);
-                ap.Description(StartupChecks.SessionToken);
-                ap.Note(Localization.StringTable.lT());
-                ap.Name(StartupChecks.ActiveStore.AllColumns());
+                ap.Title = StartupChecks.DataSource;
+                ap.Description = StartupChecks.SessionToken;
+                ap.Note = Localization.StringTable.lT();
+                ap.Name = StartupChecks.ActiveStore.AllColumns();
                 aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
                 aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
-                ap.Alias(aq);
-                ap.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString305()));
-                ap.Destination(Localization.StringTable.UZ());
+                ap.Alias = aq;
+                ap.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString305());
+                ap.Destination = Localization.StringTable.UZ();
                 this.historyTable = StartupChecks.ActiveStore.QueryTable(ap);
                 this.CodeTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
                 this.NotesTextBox().Text = this.custTable.Rows[0][Localization.StringTable.sb()].ToString();
@@ -506,12 +506,12 @@ namespace Branches
                         else
                         {
                             aq.Reset();
-                            aq.Title(StartupChecks.DataSource);
-                            aq.Description(StartupChecks.SessionToken);
-                            aq.Note(Localization.StringTable.CachedString212());
-                            aq.Name(StartupChecks.ActiveStore.AllColumns());
-                            aq.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.CachedString212(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216());
-                            aq.Destination(Localization.StringTable.uC());
+                            aq.Title = StartupChecks.DataSource;
+                            aq.Description = StartupChecks.SessionToken;
+                            aq.Note = Localization.StringTable.CachedString212();
+                            aq.Name = StartupChecks.ActiveStore.AllColumns();
+                            aq.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.CachedString212(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
+                            aq.Destination = Localization.StringTable.uC();
                             DataTable ax = StartupChecks.ActiveStore.QueryTable(aq);
                             this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()] = this.TagTextBox().Text;
                             // The Ly date is worked out from the ZoneField value and two integers
@@ -628,12 +628,12 @@ namespace Branches
                 if (at)
                 {
                     aq.Reset();
-                    aq.Title(StartupChecks.DataSource);
-                    aq.Description(StartupChecks.SessionToken);
-                    aq.Note(Localization.StringTable.UU());
-                    aq.Name(StartupChecks.ActiveStore.AllColumns());
-                    aq.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216());
-                    aq.Destination(Localization.StringTable.uD());
+                    aq.Title = StartupChecks.DataSource;
+                    aq.Description = StartupChecks.SessionToken;
+                    aq.Note = Localization.StringTable.UU();
+                    aq.Name = StartupChecks.ActiveStore.AllColumns();
+                    aq.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216();
+                    aq.Destination = Localization.StringTable.uD();
                     au = StartupChecks.ActiveStore.QueryTable(aq);
                     av = au.Rows.Count == 0;
                     if (av)
@@ -711,10 +711,10 @@ namespace Branches
                 else
                 {
                     aq.Reset();
-                    aq.Title(StartupChecks.DataSource);
-                    aq.Description(StartupChecks.SessionToken);
-                    aq.Note(Localization.StringTable.LR());
-                    aq.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()));
+                    aq.Title = StartupChecks.DataSource;
+                    aq.Description = StartupChecks.SessionToken;
+                    aq.Note = Localization.StringTable.LR();
+                    aq.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852());
                     string av = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ExtraTextBox().Text) + Localization.StringTable.CachedString216();
                     bool aw = this.categoryEnabled;
                     if (aw)
@@ -722,7 +722,7 @@ namespace Branches
                         av = av + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                         av = av + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
                     }
-                    aq.Alias(av);
+                    aq.Alias = av;
                     // c() is taken as a count of matching rows; any result above zero rejects the
                     // value. The current voucher's own stored value never reaches this check,
                     // because unchanged text is accepted earlier.

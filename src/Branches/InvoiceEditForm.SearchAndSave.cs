@@ -14,10 +14,10 @@ namespace Branches
         {
             var query = new SchemaNode();
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.LS());
-            query.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()));
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.LS();
+            query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848());
             var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel), StringTable.CachedString216());
@@ -25,11 +25,11 @@ namespace Branches
             // The comparison with the current number, combined with the Mapping order below, picks
             // the adjacent voucher.
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString229(), StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text), StringTable.CachedString216());
-            query.Alias(condition);
-            query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()));
+            query.Alias = condition;
+            query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848());
             // Width 0 and Precision 1 are kept the same in both search handlers.
-            query.Width(0);
-            query.Precision(1);
+            query.Width = 0;
+            query.Precision = 1;
             var found = StartupChecks.ActiveStore.ScalarText(query);
             // A blank or whitespace-only result means no voucher was found in that direction. The
             // box keeps its text and gets focus back.
@@ -55,10 +55,10 @@ namespace Branches
         {
             var query = new SchemaNode();
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.LS());
-            query.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()));
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.LS();
+            query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848());
             var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel), StringTable.CachedString216());
@@ -66,10 +66,10 @@ namespace Branches
             // This differs from OnSearchClick only in the comparison string here and in the extra
             // ordering term in Mapping, which select the other neighbouring voucher.
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString228(), StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text), StringTable.CachedString216());
-            query.Alias(condition);
-            query.Mapping(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString217(), StartupChecks.ActiveStore.DescendingKeyword()));
-            query.Width(0);
-            query.Precision(1);
+            query.Alias = condition;
+            query.Mapping = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString217(), StartupChecks.ActiveStore.DescendingKeyword());
+            query.Width = 0;
+            query.Precision = 1;
             var found = StartupChecks.ActiveStore.ScalarText(query);
             if (found.Trim().Length == 0)
             {
@@ -168,17 +168,17 @@ namespace Branches
             // The header and detail tables each need at least one row when this runs.
             DataRow header = headerTable.Rows[0];
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.LS());
-            query.Name(StartupChecks.ActiveStore.AllColumns());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.LS();
+            query.Name = StartupChecks.ActiveStore.AllColumns();
             var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(),
                 StartupChecks.ActiveStore.EscapeValue(header[StringTable.CachedString847()].ToString()), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()),
                 StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(header[StringTable.CachedString848()].ToString()), StringTable.CachedString216());
-            query.Alias(condition);
-            query.Destination(StringTable.UL());
+            query.Alias = condition;
+            query.Destination = StringTable.UL();
             DataTable current = StartupChecks.ActiveStore.QueryTable(query);
             // A voucher that no longer exists cannot be saved. Invalid makes the caller leave edit
             // mode and reload.

@@ -183,7 +183,7 @@ namespace Branches
                 criteria.SetStartVoucherNo(HideAlternateMenu().Text);
                 criteria.SetEndVoucherNo(HideAlternateMenu().Text);
             }
-            ((VoucherReportForm)MyServices.Forms.I().c().A(panelIndex).Controls[0]).LoadCriteria(criteria);
+            ((VoucherReportForm)MyServices.Forms.MainForm.c().A(panelIndex).Controls[0]).LoadCriteria(criteria);
         }
         private void ShowVoucherPanel(int panelIndex)
         {
@@ -195,7 +195,7 @@ namespace Branches
                 request.StartVoucherNo = HideAlternateMenu().Text;
                 request.EndVoucherNo = HideAlternateMenu().Text;
             }
-            ((Reports2.VoucherReportForm)MyServices.Forms.I().c().A(panelIndex).Controls[0]).SetFieldsFromRequest(request);
+            ((Reports2.VoucherReportForm)MyServices.Forms.MainForm.c().A(panelIndex).Controls[0]).SetFieldsFromRequest(request);
         }
         /// <summary>
         /// The check mark flips only when backupPath is non-empty. Turning it off, from checked,

@@ -6,7 +6,7 @@ namespace Branches
     /// Builds closing and opening ledger entries for one batch; set the date and flag properties
     /// first, then call Generate.
     /// </summary>
-    public class LedgerBuilder : LedgerBuilderAccessors
+    public class LedgerBuilder
     {
         private string batchPrefix;
         private string closingAccount;
@@ -567,29 +567,6 @@ namespace Branches
             Secondary = 2,
             Unclassified = 254
         }
-    }
-
-    // Report forms set the builder's properties in method form (builder.RangeEnd(date)); these
-    // methods pass straight on to the properties, so both forms reach the one implementation.
-    public class LedgerBuilderAccessors
-    {
-        public void CurrentAccount(string value) { ((LedgerBuilder)this).CurrentAccount = value; }
-
-        public void Footer(BranchCheckListForm value) { ((LedgerBuilder)this).Footer = value; }
-
-        public void HasPriorPeriod(bool value) { ((LedgerBuilder)this).HasPriorPeriod = value; }
-
-        public void IncludeClosing(bool value) { ((LedgerBuilder)this).IncludeClosing = value; }
-
-        public void IncludeRange(bool value) { ((LedgerBuilder)this).IncludeRange = value; }
-
-        public void ProcessSubLedger(bool value) { ((LedgerBuilder)this).ProcessSubLedger = value; }
-
-        public void RangeEnd(string value) { ((LedgerBuilder)this).RangeEnd = value; }
-
-        public void RangeStart(string value) { ((LedgerBuilder)this).RangeStart = value; }
-
-        public void ReportType(string value) { ((LedgerBuilder)this).ReportType = value; }
     }
 
 }

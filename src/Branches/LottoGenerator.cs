@@ -752,23 +752,23 @@ namespace Branches
 				num++;
 			}
 			while (num <= 49);
-			query.Suffix(StringTable.QuerySuffix());
-			query.Prefix(StringTable.QueryPrefix());
-			query.Terminator(StringTable.QueryTerminator());
-			query.Separator(StringTable.QuerySeparator());
-			query.SkipHeader(false);
+			query.Suffix = StringTable.QuerySuffix();
+			query.Prefix = StringTable.QueryPrefix();
+			query.Terminator = StringTable.QueryTerminator();
+			query.Separator = StringTable.QuerySeparator();
+			query.SkipHeader = false;
 			query.Connect(false);
 			node.Reset();
-			node.Title(StringTable.DrawsTitle());
-			node.Description(StringTable.GetText4());
-			node.Note(StringTable.DrawsNote());
-			node.Label(StringTable.CachedString846());
-			node.Name(query.AllColumns());
+			node.Title = StringTable.DrawsTitle();
+			node.Description = StringTable.GetText4();
+			node.Note = StringTable.DrawsNote();
+			node.Label = StringTable.CachedString846();
+			node.Name = query.AllColumns();
 			// drawFilter is passed through query.EscapeValue before it is joined into the alias text.
-			node.Alias(query.TableColumn(StringTable.CachedString846(), StringTable.DrawIdColumn()) + StringTable.CachedString859() + query.EscapeValue(drawFilter) + StringTable.CachedString216());
-			node.Mapping(query.TableColumn(StringTable.CachedString846(), StringTable.DrawIdColumn()) + StringTable.CachedString217() + query.DescendingKeyword());
-			node.Width(0);
-			node.Precision(11);
+			node.Alias = query.TableColumn(StringTable.CachedString846(), StringTable.DrawIdColumn()) + StringTable.CachedString859() + query.EscapeValue(drawFilter) + StringTable.CachedString216();
+			node.Mapping = query.TableColumn(StringTable.CachedString846(), StringTable.DrawIdColumn()) + StringTable.CachedString217() + query.DescendingKeyword();
+			node.Width = 0;
+			node.Precision = 11;
 			App.RowCursor cursor = new App.RowCursor(query.QueryTable(node));
 			cursor.MoveFirst();
 			int lastIndex = cursor.RowCount() - 1;

@@ -343,7 +343,7 @@ namespace Branches
         }
         internal override string EscapeValue(string value, bool escapeWildcards)
         {
-            if ((SkipHeader() && Operators.CompareString(Template(), StringTable.CachedString291(), false) == 0))
+            if ((SkipHeader && Operators.CompareString(Template, StringTable.CachedString291(), false) == 0))
             {
                 value = Translator.ToTraditionalChinese(value);
             }
@@ -801,7 +801,7 @@ namespace Branches
         internal override string ScalarText(SchemaNode node)
         {
             object value = FetchScalar(node);
-            return value == null ? StringTable.GetText4() : SkipHeader() && Operators.CompareString(Template(), StringTable.CachedString291(), false) == 0 ? Translator.ToSimplifiedChinese(value.ToString()) : value.ToString();
+            return value == null ? StringTable.GetText4() : SkipHeader && Operators.CompareString(Template, StringTable.CachedString291(), false) == 0 ? Translator.ToSimplifiedChinese(value.ToString()) : value.ToString();
         }
         internal override uint ScalarUInteger(SchemaNode node)
         {
@@ -816,11 +816,11 @@ namespace Branches
         internal override void AddColumn(string database, string tablePrefix, string table, string column, string position, ImportBase.Level type, int length, int decimals)
         {
             ImportSettings settings = new ImportSettings();
-            settings.Directory(column);
-            settings.FilePath(position);
-            settings.Mode(type);
-            settings.RowStep(length);
-            settings.StartRow(decimals);
+            settings.Directory = column;
+            settings.FilePath = position;
+            settings.Mode = type;
+            settings.RowStep = length;
+            settings.StartRow = decimals;
             this.AddColumns(database, tablePrefix, table, new ImportSettings[] { settings });
         }
         internal override void AddColumns(string database, string tablePrefix, string table, ImportSettings[] columns)
@@ -841,12 +841,12 @@ namespace Branches
             int index = 0;
             for (; index <= last; index = checked(index + 1))
             {
-                sql = sql + StringTable.GetText2699() + columns[index].Directory().Trim().ToLower() + StringTable.LoadString425();
-                ImportBase.Level type = columns[index].Mode();
+                sql = sql + StringTable.GetText2699() + columns[index].Directory.Trim().ToLower() + StringTable.LoadString425();
+                ImportBase.Level type = columns[index].Mode;
                 switch (type)
                 {
                     case ImportBase.Level.Varchar:
-                        sql = sql + StringTable.GetText2648() + columns[index].RowStep().ToString() + StringTable.GetText1069();
+                        sql = sql + StringTable.GetText2648() + columns[index].RowStep.ToString() + StringTable.GetText1069();
                         sql += StringTable.GetText2700();
                         break;
                     case ImportBase.Level.Text:
@@ -864,7 +864,7 @@ namespace Branches
                         sql += StringTable.GetText2702();
                         break;
                     case ImportBase.Level.Decimal:
-                        sql = sql + StringTable.GetText2655() + columns[index].RowStep().ToString() + StringTable.CachedString270() + columns[index].StartRow().ToString() + StringTable.GetText1069();
+                        sql = sql + StringTable.GetText2655() + columns[index].RowStep.ToString() + StringTable.CachedString270() + columns[index].StartRow.ToString() + StringTable.GetText1069();
                         sql += StringTable.GetText2701();
                         break;
                     case ImportBase.Level.Date:
@@ -872,7 +872,7 @@ namespace Branches
                         sql += StringTable.GetText2703();
                         break;
                 }
-                sql = sql + StringTable.GetText2704() + columns[index].FilePath().Trim().ToLower() + StringTable.GetText2663();
+                sql = sql + StringTable.GetText2704() + columns[index].FilePath.Trim().ToLower() + StringTable.GetText2663();
             }
             sql = sql.Substring(0, checked(sql.Length - 2)) + StringTable.GetText1041();
             Execute(sql);
@@ -1179,7 +1179,7 @@ namespace Branches
         private string BuildColumnDefinition(ColumnDef column)
         {
             string text = StringTable.GetText4();
-            switch (column.Kind())
+            switch (column.Kind)
             {
                 case ColumnDef.ColumnKind.Unset:
                     text = StringTable.GetText2714();
@@ -1191,24 +1191,24 @@ namespace Branches
                     text = StringTable.GetText2716();
                     break;
             }
-            text = text + StringTable.GetText2636() + column.Name().Trim() + StringTable.LoadString424() + column.Type().Trim().ToLower() + column.Length().Trim().ToLower() + StringTable.GetText2636();
-            if ((column.Decimals().Trim().Length != 0))
+            text = text + StringTable.GetText2636() + column.Name.Trim() + StringTable.LoadString424() + column.Type.Trim().ToLower() + column.Length.Trim().ToLower() + StringTable.GetText2636();
+            if ((column.Decimals.Trim().Length != 0))
             {
-                text = text + StringTable.GetText2717() + column.Decimals().Trim().ToLower() + StringTable.LoadString425();
+                text = text + StringTable.GetText2717() + column.Decimals.Trim().ToLower() + StringTable.LoadString425();
             }
-            if ((column.Format().Trim().Length == 0))
+            if ((column.Format.Trim().Length == 0))
             {
                 text += StringTable.GetText2718();
             }
             else
             {
-                if ((Operators.CompareString(column.Format().ToLower(), StringTable.GetText2719(), false) == 0))
+                if ((Operators.CompareString(column.Format.ToLower(), StringTable.GetText2719(), false) == 0))
                 {
                     text += StringTable.GetText2718();
                 }
                 else
                 {
-                    text = text + StringTable.GetText2720() + column.Format() + StringTable.CachedString217();
+                    text = text + StringTable.GetText2720() + column.Format + StringTable.CachedString217();
                 }
             }
             string result = text;
@@ -1216,17 +1216,17 @@ namespace Branches
         }
         internal override System.Data.DataTable QueryTable(SchemaNode node)
         {
-            DataTable table = this.QueryTables(node.Title(), new SchemaNode[1] { node }, Template(), false)[0];
+            DataTable table = this.QueryTables(node.Title, new SchemaNode[1] { node }, Template, false)[0];
             return table;
         }
         internal override System.Data.DataTable QueryTable(SchemaNode node, string language)
         {
-            DataTable table = this.QueryTables(node.Title(), new SchemaNode[1] { node }, language, false)[0];
+            DataTable table = this.QueryTables(node.Title, new SchemaNode[1] { node }, language, false)[0];
             return table;
         }
         internal override DataTable[] QueryTables(string database, SchemaNode[] nodes)
         {
-            var tables = this.QueryTables(database, nodes, Template(), false);
+            var tables = this.QueryTables(database, nodes, Template, false);
             return tables;
         }
         internal override DataTable[] QueryTables(string database, SchemaNode[] nodes, string language)
@@ -1238,29 +1238,29 @@ namespace Branches
         {
             bool hasChildren = false;
             string sql = StringTable.GetText2721();
-            if ((node.Flagged()))
+            if ((node.Flagged))
             {
                 sql += StringTable.GetText2722();
             }
-            if ((node.Name().Trim().Length == 0))
+            if ((node.Name.Trim().Length == 0))
             {
                 sql += StringTable.GetText2723();
             }
             else
             {
-                sql = sql + StringTable.CachedString217() + node.Name();
+                sql = sql + StringTable.CachedString217() + node.Name;
             }
-            if ((node.Parent() != null))
+            if ((node.Parent != null))
             {
-                sql = sql + StringTable.GetText2724() + Subquery(node.Parent());
+                sql = sql + StringTable.GetText2724() + Subquery(node.Parent);
             }
             else
             {
-                sql = sql + StringTable.GetText2725() + node.Title().Trim() + StringTable.LoadString424() + node.Description().Trim().ToLower() + node.Note().Trim().ToLower() + StringTable.GetText2636();
+                sql = sql + StringTable.GetText2725() + node.Title.Trim() + StringTable.LoadString424() + node.Description.Trim().ToLower() + node.Note.Trim().ToLower() + StringTable.GetText2636();
             }
-            if ((node.Label().Trim().Length != 0))
+            if ((node.Label.Trim().Length != 0))
             {
-                sql = sql + StringTable.GetText2680() + node.Label().Trim().ToLower() + StringTable.GetText2636();
+                sql = sql + StringTable.GetText2680() + node.Label.Trim().ToLower() + StringTable.GetText2636();
             }
             int index = 0;
             do
@@ -1272,36 +1272,36 @@ namespace Branches
                 index = checked(index + 1);
             }
             while (!(index > 255));
-            if ((node.Alias().Trim().Length == 0))
+            if ((node.Alias.Trim().Length == 0))
             {
                 sql += StringTable.GetText2726();
             }
             else
             {
-                if ((Operators.CompareString(node.Alias().ToLower(), StringTable.GetText2719(), false) == 0))
+                if ((Operators.CompareString(node.Alias.ToLower(), StringTable.GetText2719(), false) == 0))
                 {
                     sql += StringTable.GetText2726();
                 }
                 else
                 {
-                    sql = sql + StringTable.GetText2727() + node.Alias();
+                    sql = sql + StringTable.GetText2727() + node.Alias;
                 }
             }
-            if ((node.Source().Trim().Length != 0))
+            if ((node.Source.Trim().Length != 0))
             {
-                sql = sql + StringTable.GetText2728() + node.Source();
+                sql = sql + StringTable.GetText2728() + node.Source;
             }
-            if ((node.Target().Trim().Length != 0))
+            if ((node.Target.Trim().Length != 0))
             {
-                sql = sql + StringTable.GetText2729() + node.Target();
+                sql = sql + StringTable.GetText2729() + node.Target;
             }
-            if ((node.Mapping().Trim().Length != 0))
+            if ((node.Mapping.Trim().Length != 0))
             {
-                sql = sql + StringTable.GetText2730() + node.Mapping();
+                sql = sql + StringTable.GetText2730() + node.Mapping;
             }
-            if ((node.Precision() > 0))
+            if ((node.Precision > 0))
             {
-                sql = sql + StringTable.GetText2731() + node.Width().ToString() + StringTable.GetText37() + node.Precision().ToString();
+                sql = sql + StringTable.GetText2731() + node.Width.ToString() + StringTable.GetText37() + node.Precision.ToString();
             }
             index = 0;
             do
@@ -1324,17 +1324,17 @@ namespace Branches
                 index = checked(index + 1);
             }
             while (!(index > 255));
-            if ((hasChildren && node.Format().Trim().Length != 0))
+            if ((hasChildren && node.Format.Trim().Length != 0))
             {
-                sql = sql + StringTable.GetText2730() + node.Format();
+                sql = sql + StringTable.GetText2730() + node.Format;
             }
-            if ((hasChildren && node.Offset() > 0))
+            if ((hasChildren && node.Offset > 0))
             {
-                sql = sql + StringTable.GetText2731() + node.Order().ToString() + StringTable.GetText37() + node.Offset().ToString();
+                sql = sql + StringTable.GetText2731() + node.Order.ToString() + StringTable.GetText37() + node.Offset.ToString();
             }
-            if ((node.Pattern().Trim().Length != 0))
+            if ((node.Pattern.Trim().Length != 0))
             {
-                sql = sql + StringTable.GetText2736() + node.Pattern();
+                sql = sql + StringTable.GetText2736() + node.Pattern;
             }
             sql += StringTable.GetText2668();
             if ((DataStore.DebuggerAttached))
@@ -1397,7 +1397,7 @@ namespace Branches
                 {
                     if ((nodes[index] != null))
                     {
-                        tables[index].TableName = nodes[index].Destination();
+                        tables[index].TableName = nodes[index].Destination;
                     }
                     else
                     {
@@ -1522,7 +1522,7 @@ namespace Branches
                                 }
                                 else if ((Operators.CompareString(typeName, StringTable.GetText2740(), false) == 0))
                                 {
-                                    if ((SkipHeader() && Operators.CompareString(language, StringTable.CachedString291(), false) == 0))
+                                    if ((SkipHeader && Operators.CompareString(language, StringTable.CachedString291(), false) == 0))
                                     {
                                         if ((countOnly))
                                         {
@@ -1605,7 +1605,7 @@ namespace Branches
                     }
                     if ((countOnly))
                     {
-                        nodes[tableIndex].Writer().WriteLine(line.Substring(0, checked(line.Length - 1)));
+                        nodes[tableIndex].Writer.WriteLine(line.Substring(0, checked(line.Length - 1)));
                     }
                     rowIndex = checked(rowIndex + 1);
                 }
@@ -1625,7 +1625,7 @@ namespace Branches
         }
         internal override System.Data.DataTable ExportQuery(SchemaNode node)
         {
-            DataTable table = this.QueryTables(node.Title(), new SchemaNode[1] { node }, Template(), true)[0];
+            DataTable table = this.QueryTables(node.Title, new SchemaNode[1] { node }, Template, true)[0];
             return table;
         }
         internal override bool ExceedsLimit(int value)
@@ -2313,7 +2313,7 @@ namespace Branches
             string sql = StringTable.GetText2816() + column + StringTable.GetText2817() + database.Trim() + StringTable.LoadString424() + table + StringTable.GetText2818();
             object scalar = this.ExecuteScalar(sql);
             string text = scalar == null ? StringTable.GetText4() : scalar.ToString();
-            if ((SkipHeader() && Operators.CompareString(Template(), StringTable.CachedString291(), false) == 0))
+            if ((SkipHeader && Operators.CompareString(Template, StringTable.CachedString291(), false) == 0))
             {
                 text = Translator.ToSimplifiedChinese(text);
             }
@@ -2418,7 +2418,7 @@ namespace Branches
                                                 if ((Operators.CompareString(dataType, StringTable.GetText2711(), false) == 0)) { statements[count] = statements[count] + Conversions.ToDecimal(rows.Rows[row][column]).ToString() + StringTable.GetText37(); }
                                                 else
                                                 {
-                                                    if ((SkipHeader() && Operators.CompareString(Template(), StringTable.CachedString291(), false) == 0)) { statements[count] = statements[count] + StringTable.CachedString216() + this.EscapeValue(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689(); }
+                                                    if ((SkipHeader && Operators.CompareString(Template, StringTable.CachedString291(), false) == 0)) { statements[count] = statements[count] + StringTable.CachedString216() + this.EscapeValue(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689(); }
                                                     else { statements[count] = statements[count] + StringTable.CachedString216() + this.EscapeValue(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689(); }
                                                 }
                                             }
@@ -2454,7 +2454,7 @@ namespace Branches
         }
         internal override void Update(SectionDef section)
         {
-            this.Update(section.Key(), new SectionDef[1] { section });
+            this.Update(section.Key, new SectionDef[1] { section });
         }
         internal override void Update(string name, SectionDef[] sections)
         {
@@ -2477,21 +2477,21 @@ namespace Branches
         private string BuildSectionStatement(SectionDef section)
         {
             string sql = StringTable.GetText2828();
-            sql = sql + StringTable.GetText2747() + section.Key().Trim() + StringTable.LoadString424() + section.Group().Trim().ToLower() + section.Header().Trim().ToLower() + StringTable.GetText2636();
-            if ((section.Footer().Trim().Length != 0))
+            sql = sql + StringTable.GetText2747() + section.Key.Trim() + StringTable.LoadString424() + section.Group.Trim().ToLower() + section.Header.Trim().ToLower() + StringTable.GetText2636();
+            if ((section.Footer.Trim().Length != 0))
             {
-                sql = sql + StringTable.GetText2680() + section.Footer().Trim().ToLower() + StringTable.GetText2636();
+                sql = sql + StringTable.GetText2680() + section.Footer.Trim().ToLower() + StringTable.GetText2636();
             }
-            if ((section.Lines() != null))
+            if ((section.Lines != null))
             {
                 {
-                    var last = checked(section.Lines().Length - 1);
+                    var last = checked(section.Lines.Length - 1);
                     for (int index = 0; index <= last; index = checked(index + 1))
                     {
-                        sql = sql + StringTable.GetText2829() + section.Key().Trim() + StringTable.LoadString424() + section.Group() + section.Lines()[index].Trim().ToLower() + StringTable.GetText2636();
-                        if ((section.Tokens() != null))
+                        sql = sql + StringTable.GetText2829() + section.Key.Trim() + StringTable.LoadString424() + section.Group + section.Lines[index].Trim().ToLower() + StringTable.GetText2636();
+                        if ((section.Tokens != null))
                         {
-                            sql = sql + StringTable.GetText2680() + section.Tokens()[index].Trim().ToLower() + StringTable.GetText2636();
+                            sql = sql + StringTable.GetText2680() + section.Tokens[index].Trim().ToLower() + StringTable.GetText2636();
                         }
                     }
                 }
@@ -2512,19 +2512,19 @@ namespace Branches
                     sql = sql.Substring(0, checked(sql.Length - 2));
                 }
             }
-            if ((section.Code().Trim().Length == 0))
+            if ((section.Code.Trim().Length == 0))
             {
                 sql += StringTable.GetText2726();
             }
             else
             {
-                if ((Operators.CompareString(section.Code().ToLower(), StringTable.GetText2719(), false) == 0))
+                if ((Operators.CompareString(section.Code.ToLower(), StringTable.GetText2719(), false) == 0))
                 {
                     sql += StringTable.GetText2726();
                 }
                 else
                 {
-                    sql = sql + StringTable.GetText2727() + section.Code();
+                    sql = sql + StringTable.GetText2727() + section.Code;
                 }
             }
             sql += StringTable.GetText2668();

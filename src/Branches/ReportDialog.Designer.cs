@@ -39,7 +39,7 @@ namespace Branches
 
 			//Add any initialization after the InitializeComponent() call
 			tabPage = page;
-			tabPage.Session(this);
+			tabPage.Session = this;
 
 			this.BranchListLabel().Visible = true;
 			this.BranchListPanel().Visible = true;
@@ -830,7 +830,7 @@ namespace Branches
 			{
 				options.SetAction(kind);
 
-				Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title(), kind, options);
+				Reports2.ProgressDialog dialog = new Reports2.ProgressDialog(tabPage.Title, kind, options);
 				dialog.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(ExportToExcel));
 
 				if (kind == Reports2.ProgressDialog.TaskKind.Idle)
@@ -893,10 +893,10 @@ namespace Branches
 			SchemaNode[] queries = new SchemaNode[2];
 			RowCursor branchRows = null;
 
-			if (! AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ReportSheetName(), StringTable.ReportAccessKey(), tabPage.Title(), true, true))
+			if (! AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ReportSheetName(), StringTable.ReportAccessKey(), tabPage.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainWindow().TabHost().CloseTab(MyServices.AppShell.MainWindow().TabHost().TabControl().SelectedTab);
+				MyServices.AppShell.MainForm.TabHost().CloseTab(MyServices.AppShell.MainForm.TabHost().TabControl().SelectedTab);
 			}
 			else
 			{
@@ -913,21 +913,21 @@ namespace Branches
 
 				periodQuery.Reset();
 
-				periodQuery.Title(StartupChecks.DataSource);
-				periodQuery.Description(StartupChecks.SessionToken);
-				periodQuery.Note(StringTable.FiscalPeriodTable());
-				periodQuery.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalDateColumn()));
-				periodQuery.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalDateColumn()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
-				periodQuery.Destination(StringTable.FiscalPeriodQueryName());
+				periodQuery.Title = StartupChecks.DataSource;
+				periodQuery.Description = StartupChecks.SessionToken;
+				periodQuery.Note = StringTable.FiscalPeriodTable();
+				periodQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalDateColumn());
+				periodQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.FiscalPeriodTable(), StringTable.FiscalDateColumn()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
+				periodQuery.Destination = StringTable.FiscalPeriodQueryName();
 
 				branchQuery.Reset();
 
-				branchQuery.Title(StartupChecks.DataSource);
-				branchQuery.Description(StartupChecks.SessionToken);
-				branchQuery.Note(StringTable.CachedString226());
-				branchQuery.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchNameColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchShortNameColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn()));
-				branchQuery.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn()));
-				branchQuery.Destination(StringTable.BranchQueryName());
+				branchQuery.Title = StartupChecks.DataSource;
+				branchQuery.Description = StartupChecks.SessionToken;
+				branchQuery.Note = StringTable.CachedString226();
+				branchQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchNameColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchShortNameColumn()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn());
+				branchQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchSortColumn());
+				branchQuery.Destination = StringTable.BranchQueryName();
 
 				queries[0] = periodQuery;
 				queries[1] = branchQuery;
@@ -1159,56 +1159,56 @@ namespace Branches
 
 			ledgerBuilder = new LedgerBuilder();
 
-			ledgerBuilder.CurrentAccount(options.FiscalDate());
-			ledgerBuilder.RangeEnd(options.StartDate());
-			ledgerBuilder.RangeStart(options.EndDate());
-			ledgerBuilder.Footer(BranchListPanel());
-			ledgerBuilder.ReportType(options.ConfirmStatus());
+			ledgerBuilder.CurrentAccount = options.FiscalDate();
+			ledgerBuilder.RangeEnd = options.StartDate();
+			ledgerBuilder.RangeStart = options.EndDate();
+			ledgerBuilder.Footer = BranchListPanel();
+			ledgerBuilder.ReportType = options.ConfirmStatus();
 
-			ledgerBuilder.HasPriorPeriod(false);
-			ledgerBuilder.IncludeClosing(false);
-			ledgerBuilder.IncludeRange(false);
-			ledgerBuilder.ProcessSubLedger(true);
+			ledgerBuilder.HasPriorPeriod = false;
+			ledgerBuilder.IncludeClosing = false;
+			ledgerBuilder.IncludeRange = false;
+			ledgerBuilder.ProcessSubLedger = true;
 
 			ledgerBuilder.Generate();
 
 			branchJoin.Reset();
-			branchJoin.Name(StartupChecks.DataSource);
-			branchJoin.Type(StartupChecks.SessionToken);
-			branchJoin.Length(StringTable.CachedString866());
-			branchJoin.Decimals(StringTable.CachedString999());
-			branchJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()));
+			branchJoin.Name = StartupChecks.DataSource;
+			branchJoin.Type = StartupChecks.SessionToken;
+			branchJoin.Length = StringTable.CachedString866();
+			branchJoin.Decimals = StringTable.CachedString999();
+			branchJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 			accountJoin.Reset();
-			accountJoin.Name(StartupChecks.DataSource);
-			accountJoin.Type(StartupChecks.SessionToken);
-			accountJoin.Length(StringTable.CachedString866());
-			accountJoin.Decimals(StringTable.AccountTable());
+			accountJoin.Name = StartupChecks.DataSource;
+			accountJoin.Type = StartupChecks.SessionToken;
+			accountJoin.Length = StringTable.CachedString866();
+			accountJoin.Decimals = StringTable.AccountTable();
 			if (options.Copies() == 1)
 			{
-				accountJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level1Column()));
+				accountJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level1Column());
 			}
 			else if (options.Copies() == 2)
 			{
-				accountJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level2Column()));
+				accountJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level2Column());
 			}
 			else if (options.Copies() == 3)
 			{
-				accountJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level3Column()));
+				accountJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level3Column());
 			}
 			else if (options.Copies() == 4)
 			{
-				accountJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level4Column()));
+				accountJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level4Column());
 			}
 			else if (options.Copies() == 5)
 			{
-				accountJoin.Format(StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level5Column()));
+				accountJoin.Format = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Level5Column());
 			}
 
 			query.Reset();
-			query.Title(StartupChecks.DataSource);
-			query.Description(StartupChecks.SessionToken);
-			query.Note(StringTable.CachedString864());
-			query.Label(StringTable.CachedString846());
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.SessionToken;
+			query.Note = StringTable.CachedString864();
+			query.Label = StringTable.CachedString846();
 
 			fields = StringTable.GetText4();
 			if (options.Copies() == 1)
@@ -1256,7 +1256,7 @@ namespace Branches
 				fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(subQuery, StringTable.PeriodColumnPrefix() + suffixNumber.ToString().Substring(1));
 			}
 
-			query.Name(fields);
+			query.Name = fields;
 			query.SetColumnAt(0, branchJoin);
 			query.SetColumnAt(1, accountJoin);
 
@@ -1352,8 +1352,8 @@ namespace Branches
 				whereClause = whereClause + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.ConfirmedFilter());
 			}
 
-			query.Alias(whereClause);
-			query.Source(StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849()));
+			query.Alias = whereClause;
+			query.Source = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
 
 			string havingClause = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.OpeningBalanceColumn()) + StringTable.HavingSuffix();
 			int lastHavingBranch = checked(options.BranchCount() - 1);
@@ -1364,8 +1364,8 @@ namespace Branches
 				havingClause = havingClause + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.PeriodColumnPrefix() + suffixNumber.ToString().Substring(1)) + StringTable.HavingSuffix();
 			}
 
-			query.Target(havingClause);
-			query.Destination(StringTable.LedgerQueryName());
+			query.Target = havingClause;
+			query.Destination = StringTable.LedgerQueryName();
 
 			reportRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(query));
 

@@ -1617,7 +1617,7 @@ namespace Branches
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ReportKey(), StringTable.AccessRightKey(), tabPage.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.Forms.MainWindow().TabHost().CloseTab(MyServices.Forms.MainWindow().TabHost().Tabs().SelectedTab);
+                MyServices.Forms.MainForm.TabHost().CloseTab(MyServices.Forms.MainForm.TabHost().Tabs().SelectedTab);
                 return;
             }
 

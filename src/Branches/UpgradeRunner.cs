@@ -110,11 +110,11 @@ namespace Branches
 		{
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(tableName);
-			node.Name(StartupChecks.ActiveStore.AllColumns());
-			node.Destination(StringTable.UserKeyColumn());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = tableName;
+			node.Name = StartupChecks.ActiveStore.AllColumns();
+			node.Destination = StringTable.UserKeyColumn();
 			return node;
 		}
 
@@ -126,17 +126,17 @@ namespace Branches
 		{
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.BranchesTable());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.BranchesTable();
 			string columns = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.BranchesTable(), StringTable.BranchIdColumn());
 			if (includeName)
 			{
 				// GetText37 joins the two column expressions into one column list.
 				columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.BranchesTable(), StringTable.CachedString369());
 			}
-			node.Name(columns);
-			node.Destination(StringTable.BranchOrderColumn());
+			node.Name = columns;
+			node.Destination = StringTable.BranchOrderColumn();
 			return StartupChecks.ActiveStore.QueryTable(node);
 		}
 
@@ -279,9 +279,9 @@ namespace Branches
 		private static void FillStep4AmountValues(SectionDef section, string database, string table, DataRow branch)
 		{
 			section.Reset();
-			section.Key(StartupChecks.DataSource);
-			section.Group(database);
-			section.Header(table);
+			section.Key = StartupChecks.DataSource;
+			section.Group = database;
+			section.Header = table;
 			// Requires the branch row to hold the name column, so this only works with
 			// LoadBranches(true).
 			section.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnA()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(branch[StringTable.CachedString369()].ToString()) + StringTable.CachedString216());
@@ -293,9 +293,9 @@ namespace Branches
 		private static void FillStep4TotalValues(SectionDef section, string database, string table)
 		{
 			section.Reset();
-			section.Key(StartupChecks.DataSource);
-			section.Group(database);
-			section.Header(table);
+			section.Key = StartupChecks.DataSource;
+			section.Group = database;
+			section.Header = table;
 			section.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnF()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnJ()));
 			section.SetValueAt(1, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnH()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, database, table, StringTable.Step4ColumnK()));
 			StartupChecks.ActiveStore.Update(section);
@@ -348,11 +348,11 @@ namespace Branches
 			// After the branch loop a single shared settings table gets its defaults, once per
 			// run.
 			section.Reset();
-			section.Key(StartupChecks.DataSource);
-			section.Group(StringTable.Step4Database());
-			section.Header(StringTable.CachedString1031());
+			section.Key = StartupChecks.DataSource;
+			section.Group = StringTable.Step4Database();
+			section.Header = StringTable.CachedString1031();
 			section.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.Step4ColumnL()) + StringTable.Step4DefaultB());
-			section.Code(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.Step4ColumnM()) + StringTable.Step4DefaultC());
+			section.Code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1031(), StringTable.Step4ColumnM()) + StringTable.Step4DefaultC();
 			StartupChecks.ActiveStore.Update(section);
 			return true;
 		}
@@ -370,9 +370,9 @@ namespace Branches
 			StartupChecks.ActiveStore.Convert(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnC());
 
 			section.Reset();
-			section.Key(StartupChecks.DataSource);
-			section.Group(StartupChecks.Scope);
-			section.Header(StringTable.Step5Table());
+			section.Key = StartupChecks.DataSource;
+			section.Group = StartupChecks.Scope;
+			section.Header = StringTable.Step5Table();
 			section.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Step5Table(), StringTable.Step5ColumnB()) + StringTable.Step5DefaultA());
 			// The token is created once here, so all rows updated by this statement get the same
 			// value.

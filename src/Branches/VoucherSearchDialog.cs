@@ -129,23 +129,23 @@ namespace Branches
             GridVouchers().SetWidthOffset(0);
             GridVouchers().Size = new Size(877, 189);
             GridVouchers().TabIndex = 8;
-            ColumnVoucherNo().CellAlignment(DataGridViewContentAlignment.MiddleLeft);
-            ColumnVoucherNo().UseSystemColors(true);
-            ColumnVoucherNo().AllowEditing(true);
-            ColumnVoucherNo().NormalBackColor(Color.FromArgb(255, 255, 255));
-            ColumnVoucherNo().HighlightBackColor(Color.FromArgb(255, 255, 208));
-            ColumnVoucherNo().InputCasing(CharacterCasing.Upper);
+            ColumnVoucherNo().CellAlignment = DataGridViewContentAlignment.MiddleLeft;
+            ColumnVoucherNo().UseSystemColors = true;
+            ColumnVoucherNo().AllowEditing = true;
+            ColumnVoucherNo().NormalBackColor = Color.FromArgb(255, 255, 255);
+            ColumnVoucherNo().HighlightBackColor = Color.FromArgb(255, 255, 208);
+            ColumnVoucherNo().InputCasing = CharacterCasing.Upper;
             voucherNoStyle.BackColor = Color.FromArgb(255, 255, 255);
             voucherNoStyle.ForeColor = SystemColors.WindowText;
             ColumnVoucherNo().DefaultCellStyle = voucherNoStyle;
-            ColumnVoucherNo().FormatName(StringTable.CachedString320());
-            ColumnVoucherNo().NormalForeColor(SystemColors.WindowText);
-            ColumnVoucherNo().HighlightForeColor(SystemColors.WindowText);
+            ColumnVoucherNo().FormatName = StringTable.CachedString320();
+            ColumnVoucherNo().NormalForeColor = SystemColors.WindowText;
+            ColumnVoucherNo().HighlightForeColor = SystemColors.WindowText;
             ColumnVoucherNo().HeaderText = StringTable.ColumnVoucherNoHeader();
-            ColumnVoucherNo().IsReadOnly(false);
+            ColumnVoucherNo().IsReadOnly = false;
             ColumnVoucherNo().Name = StringTable.ColumnVoucherNoName();
             ColumnVoucherNo().ReadOnly = true;
-            ColumnVoucherNo().MaxInputLength(0);
+            ColumnVoucherNo().MaxInputLength = 0;
             ColumnVoucherNo().SortMode = DataGridViewColumnSortMode.NotSortable;
             ColumnVoucherNo().Width = 140;
             ColumnTranDate().ShowHint = false;
@@ -167,61 +167,61 @@ namespace Branches
             ColumnTranDate().MaxLength = 0;
             ColumnTranDate().SortMode = DataGridViewColumnSortMode.NotSortable;
             ColumnTranDate().Width = 145;
-            ColumnAcctCode().CellAlignment(DataGridViewContentAlignment.MiddleLeft);
-            ColumnAcctCode().UseSystemColors(true);
-            ColumnAcctCode().AllowEditing(true);
-            ColumnAcctCode().NormalBackColor(Color.FromArgb(255, 255, 255));
-            ColumnAcctCode().HighlightBackColor(Color.FromArgb(255, 255, 208));
-            ColumnAcctCode().InputCasing(CharacterCasing.Upper);
+            ColumnAcctCode().CellAlignment = DataGridViewContentAlignment.MiddleLeft;
+            ColumnAcctCode().UseSystemColors = true;
+            ColumnAcctCode().AllowEditing = true;
+            ColumnAcctCode().NormalBackColor = Color.FromArgb(255, 255, 255);
+            ColumnAcctCode().HighlightBackColor = Color.FromArgb(255, 255, 208);
+            ColumnAcctCode().InputCasing = CharacterCasing.Upper;
             acctCodeStyle.BackColor = Color.FromArgb(255, 255, 255);
             acctCodeStyle.ForeColor = SystemColors.WindowText;
             ColumnAcctCode().DefaultCellStyle = acctCodeStyle;
-            ColumnAcctCode().FormatName(StringTable.CachedString320());
-            ColumnAcctCode().NormalForeColor(SystemColors.WindowText);
-            ColumnAcctCode().HighlightForeColor(SystemColors.WindowText);
+            ColumnAcctCode().FormatName = StringTable.CachedString320();
+            ColumnAcctCode().NormalForeColor = SystemColors.WindowText;
+            ColumnAcctCode().HighlightForeColor = SystemColors.WindowText;
             ColumnAcctCode().HeaderText = StringTable.ColumnAcctCodeHeader();
-            ColumnAcctCode().IsReadOnly(false);
+            ColumnAcctCode().IsReadOnly = false;
             ColumnAcctCode().Name = StringTable.ColumnAcctCodeName();
             ColumnAcctCode().ReadOnly = true;
-            ColumnAcctCode().MaxInputLength(0);
+            ColumnAcctCode().MaxInputLength = 0;
             ColumnAcctCode().SortMode = DataGridViewColumnSortMode.NotSortable;
             ColumnAcctCode().Width = 120;
-            ColumnAcctName().CellAlignment(DataGridViewContentAlignment.MiddleLeft);
-            ColumnAcctName().UseSystemColors(true);
-            ColumnAcctName().AllowEditing(true);
-            ColumnAcctName().NormalBackColor(Color.FromArgb(255, 255, 255));
-            ColumnAcctName().HighlightBackColor(Color.FromArgb(255, 255, 208));
-            ColumnAcctName().InputCasing(CharacterCasing.Upper);
+            ColumnAcctName().CellAlignment = DataGridViewContentAlignment.MiddleLeft;
+            ColumnAcctName().UseSystemColors = true;
+            ColumnAcctName().AllowEditing = true;
+            ColumnAcctName().NormalBackColor = Color.FromArgb(255, 255, 255);
+            ColumnAcctName().HighlightBackColor = Color.FromArgb(255, 255, 208);
+            ColumnAcctName().InputCasing = CharacterCasing.Upper;
             acctNameStyle.BackColor = Color.FromArgb(255, 255, 255);
             acctNameStyle.ForeColor = SystemColors.WindowText;
             ColumnAcctName().DefaultCellStyle = acctNameStyle;
-            ColumnAcctName().FormatName(StringTable.CachedString320());
-            ColumnAcctName().NormalForeColor(SystemColors.WindowText);
-            ColumnAcctName().HighlightForeColor(SystemColors.WindowText);
+            ColumnAcctName().FormatName = StringTable.CachedString320();
+            ColumnAcctName().NormalForeColor = SystemColors.WindowText;
+            ColumnAcctName().HighlightForeColor = SystemColors.WindowText;
             ColumnAcctName().HeaderText = StringTable.ColumnAcctNameHeader();
-            ColumnAcctName().IsReadOnly(false);
+            ColumnAcctName().IsReadOnly = false;
             ColumnAcctName().Name = StringTable.ColumnAcctNameName();
             ColumnAcctName().ReadOnly = true;
-            ColumnAcctName().MaxInputLength(0);
+            ColumnAcctName().MaxInputLength = 0;
             ColumnAcctName().SortMode = DataGridViewColumnSortMode.NotSortable;
             ColumnAcctName().Width = 300;
-            ColumnInvoiceNo().CellAlignment(DataGridViewContentAlignment.MiddleLeft);
-            ColumnInvoiceNo().UseSystemColors(true);
-            ColumnInvoiceNo().AllowEditing(true);
-            ColumnInvoiceNo().NormalBackColor(Color.FromArgb(255, 255, 255));
-            ColumnInvoiceNo().HighlightBackColor(Color.FromArgb(255, 255, 208));
-            ColumnInvoiceNo().InputCasing(CharacterCasing.Upper);
+            ColumnInvoiceNo().CellAlignment = DataGridViewContentAlignment.MiddleLeft;
+            ColumnInvoiceNo().UseSystemColors = true;
+            ColumnInvoiceNo().AllowEditing = true;
+            ColumnInvoiceNo().NormalBackColor = Color.FromArgb(255, 255, 255);
+            ColumnInvoiceNo().HighlightBackColor = Color.FromArgb(255, 255, 208);
+            ColumnInvoiceNo().InputCasing = CharacterCasing.Upper;
             invoiceNoStyle.BackColor = Color.FromArgb(255, 255, 255);
             invoiceNoStyle.ForeColor = SystemColors.WindowText;
             ColumnInvoiceNo().DefaultCellStyle = invoiceNoStyle;
-            ColumnInvoiceNo().FormatName(StringTable.CachedString320());
-            ColumnInvoiceNo().NormalForeColor(SystemColors.WindowText);
-            ColumnInvoiceNo().HighlightForeColor(SystemColors.WindowText);
+            ColumnInvoiceNo().FormatName = StringTable.CachedString320();
+            ColumnInvoiceNo().NormalForeColor = SystemColors.WindowText;
+            ColumnInvoiceNo().HighlightForeColor = SystemColors.WindowText;
             ColumnInvoiceNo().HeaderText = StringTable.ColumnInvoiceNoHeader();
-            ColumnInvoiceNo().IsReadOnly(false);
+            ColumnInvoiceNo().IsReadOnly = false;
             ColumnInvoiceNo().Name = StringTable.ColumnInvoiceNoName();
             ColumnInvoiceNo().ReadOnly = true;
-            ColumnInvoiceNo().MaxInputLength(0);
+            ColumnInvoiceNo().MaxInputLength = 0;
             ColumnInvoiceNo().SortMode = DataGridViewColumnSortMode.NotSortable;
             ColumnInvoiceNo().Width = 120;
             SearchTextBox().SetEditable(true);
@@ -1019,26 +1019,26 @@ namespace Branches
             string acctNameFilter = StringTable.GetText4();
             string invoiceNoFilter = StringTable.GetText4();
             detailJoin.Reset();
-            detailJoin.Name(StartupChecks.DataSource);
-            detailJoin.Type(StartupChecks.SessionToken);
-            detailJoin.Length(StringTable.DetailJoinSpec());
-            detailJoin.Decimals(StringTable.CachedString999());
+            detailJoin.Name = StartupChecks.DataSource;
+            detailJoin.Type = StartupChecks.SessionToken;
+            detailJoin.Length = StringTable.DetailJoinSpec();
+            detailJoin.Decimals = StringTable.CachedString999();
             string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString847()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString847());
             condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             condition += StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString848()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
-            detailJoin.Format(condition);
+            detailJoin.Format = condition;
             accountJoin.Reset();
-            accountJoin.Name(StartupChecks.DataSource);
-            accountJoin.Type(StartupChecks.SessionToken);
-            accountJoin.Length(StringTable.CachedString866());
-            accountJoin.Decimals(StringTable.AccountTable());
+            accountJoin.Name = StartupChecks.DataSource;
+            accountJoin.Type = StartupChecks.SessionToken;
+            accountJoin.Length = StringTable.CachedString866();
+            accountJoin.Decimals = StringTable.AccountTable();
             condition = StartupChecks.ActiveStore.TableColumn(StringTable.AccountTable(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849());
-            accountJoin.Format(condition);
+            accountJoin.Format = condition;
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString869());
-            query.Label(StringTable.CachedString846());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString869();
+            query.Label = StringTable.CachedString846();
             string columns = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849());
@@ -1049,7 +1049,7 @@ namespace Branches
             // plain account name field, aliased as the name field that ShowResults reads.
             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.IfExpression(altNameCheck, altNameColumn, nameColumn, StringTable.AccountNameField());
             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852());
-            query.Name(columns);
+            query.Name = columns;
             query.SetColumnAt(0, detailJoin);
             query.SetColumnAt(1, accountJoin);
             // The filter code and voucher kind are passed through EscapeValue rather than
@@ -1109,7 +1109,7 @@ namespace Branches
                     condition = condition + StringTable.LoadString444();
                 }
             }
-            query.Alias(condition);
+            query.Alias = condition;
             // Sorting is by one column only; the index maps to the same fields used in the select
             // list and in the grid's column order.
             if (_sortAscending)
@@ -1118,27 +1118,27 @@ namespace Branches
                 {
                     case 0:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()));
+                            query.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
                             break;
                         }
                     case 1:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()));
+                            query.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
                             break;
                         }
                     case 2:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()));
+                            query.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849());
                             break;
                         }
                     case 3:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.NullSafeColumn(StringTable.AccountNameField()));
+                            query.Mapping = StartupChecks.ActiveStore.NullSafeColumn(StringTable.AccountNameField());
                             break;
                         }
                     case 4:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852()));
+                            query.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852());
                             break;
                         }
                 }
@@ -1149,36 +1149,36 @@ namespace Branches
                 {
                     case 0:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
+                            query.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
                             break;
                         }
                     case 1:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
+                            query.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
                             break;
                         }
                     case 2:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
+                            query.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
                             break;
                         }
                     case 3:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.NullSafeColumn(StringTable.AccountNameField()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
+                            query.Mapping = StartupChecks.ActiveStore.NullSafeColumn(StringTable.AccountNameField()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
                             break;
                         }
                     case 4:
                         {
-                            query.Mapping(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword());
+                            query.Mapping = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString852()) + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
                             break;
                         }
                 }
             }
-            query.Width(0);
+            query.Width = 0;
             // One row beyond the display limit is requested so ShowResults can tell whether a
             // further page exists without a separate count query.
-            query.Precision(checked(_rowLimit + 1));
-            query.Destination(StringTable.QueryDestination());
+            query.Precision = checked(_rowLimit + 1);
+            query.Destination = StringTable.QueryDestination();
             SchemaNode result = query;
             return result;
         }

@@ -408,61 +408,61 @@ namespace Reports
 			//
 			//TranslateScRadio
 			//
-			this.TranslateScRadio.ControlEnabled(true);
-			this.TranslateScRadio.ScaleText(true);
+			this.TranslateScRadio.ControlEnabled = true;
+			this.TranslateScRadio.ScaleText = true;
 			this.TranslateScRadio.BackColor = global::System.Drawing.SystemColors.Control;
-			this.TranslateScRadio.EnabledBackColor(Color.FromArgb(255, 255, 255));
-			this.TranslateScRadio.DisabledBackColor(Color.FromArgb(255, 255, 208));
+			this.TranslateScRadio.EnabledBackColor = Color.FromArgb(255, 255, 255);
+			this.TranslateScRadio.DisabledBackColor = Color.FromArgb(255, 255, 208);
 			this.TranslateScRadio.Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
 			this.TranslateScRadio.Location = new System.Drawing.Point(0, 52);
 			this.TranslateScRadio.Margin = new global::System.Windows.Forms.Padding(2);
 			this.TranslateScRadio.Name = StringTable.TranslateScRadioName();
-			this.TranslateScRadio.LeftInset(0);
-			this.TranslateScRadio.WidthInset(0);
+			this.TranslateScRadio.LeftInset = 0;
+			this.TranslateScRadio.WidthInset = 0;
 			this.TranslateScRadio.Size = new System.Drawing.Size(360, 22);
 			this.TranslateScRadio.TabIndex = 48;
 			this.TranslateScRadio.Text = StringTable.TranslateScRadioText();
-			this.TranslateScRadio.StateKey(StringTable.GetText4());
+			this.TranslateScRadio.StateKey = StringTable.GetText4();
 			this.TranslateScRadio.UseVisualStyleBackColor = false;
 			//
 			//TranslateTcRadio
 			//
-			this.TranslateTcRadio.ControlEnabled(true);
-			this.TranslateTcRadio.ScaleText(true);
+			this.TranslateTcRadio.ControlEnabled = true;
+			this.TranslateTcRadio.ScaleText = true;
 			this.TranslateTcRadio.BackColor = global::System.Drawing.SystemColors.Control;
-			this.TranslateTcRadio.EnabledBackColor(Color.FromArgb(255, 255, 255));
-			this.TranslateTcRadio.DisabledBackColor(Color.FromArgb(255, 255, 208));
+			this.TranslateTcRadio.EnabledBackColor = Color.FromArgb(255, 255, 255);
+			this.TranslateTcRadio.DisabledBackColor = Color.FromArgb(255, 255, 208);
 			this.TranslateTcRadio.Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
 			this.TranslateTcRadio.Location = new System.Drawing.Point(0, 26);
 			this.TranslateTcRadio.Margin = new global::System.Windows.Forms.Padding(2);
 			this.TranslateTcRadio.Name = StringTable.TranslateTcRadioName();
-			this.TranslateTcRadio.LeftInset(0);
-			this.TranslateTcRadio.WidthInset(0);
+			this.TranslateTcRadio.LeftInset = 0;
+			this.TranslateTcRadio.WidthInset = 0;
 			this.TranslateTcRadio.Size = new System.Drawing.Size(360, 22);
 			this.TranslateTcRadio.TabIndex = 47;
 			this.TranslateTcRadio.Text = StringTable.TranslateTcRadioText();
-			this.TranslateTcRadio.StateKey(StringTable.GetText4());
+			this.TranslateTcRadio.StateKey = StringTable.GetText4();
 			this.TranslateTcRadio.UseVisualStyleBackColor = false;
 			//
 			//NoTranslateRadio
 			//
-			this.NoTranslateRadio.ControlEnabled(true);
-			this.NoTranslateRadio.ScaleText(true);
+			this.NoTranslateRadio.ControlEnabled = true;
+			this.NoTranslateRadio.ScaleText = true;
 			this.NoTranslateRadio.BackColor = global::System.Drawing.SystemColors.Control;
-			this.NoTranslateRadio.EnabledBackColor(Color.FromArgb(255, 255, 255));
-			this.NoTranslateRadio.DisabledBackColor(Color.FromArgb(255, 255, 208));
+			this.NoTranslateRadio.EnabledBackColor = Color.FromArgb(255, 255, 255);
+			this.NoTranslateRadio.DisabledBackColor = Color.FromArgb(255, 255, 208);
 			this.NoTranslateRadio.Checked = true;
 			this.NoTranslateRadio.Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
 			this.NoTranslateRadio.Location = new System.Drawing.Point(0, 0);
 			this.NoTranslateRadio.Margin = new global::System.Windows.Forms.Padding(2);
 			this.NoTranslateRadio.Name = StringTable.NoTranslateRadioName();
-			this.NoTranslateRadio.LeftInset(0);
-			this.NoTranslateRadio.WidthInset(0);
+			this.NoTranslateRadio.LeftInset = 0;
+			this.NoTranslateRadio.WidthInset = 0;
 			this.NoTranslateRadio.Size = new System.Drawing.Size(360, 22);
 			this.NoTranslateRadio.TabIndex = 46;
 			this.NoTranslateRadio.TabStop = true;
 			this.NoTranslateRadio.Text = StringTable.NoTranslateRadioText();
-			this.NoTranslateRadio.StateKey(StringTable.GetText4());
+			this.NoTranslateRadio.StateKey = StringTable.GetText4();
 			this.NoTranslateRadio.UseVisualStyleBackColor = false;
 			//
 			//TranslationLabel
@@ -1154,32 +1154,32 @@ namespace Reports
 					string tblTemplate = string.Concat(StringTable.ChartTablePrefix(), this.templateCharts[((ComboBox)CopyChartComboBox).SelectedIndex - 2, 0], StringTable.CachedString314());
 
 					qryChart.Reset();
-					qryChart.Title(StartupChecks.DataSource);
-					qryChart.Description(tblTemplate);
-					qryChart.Note(StringTable.CachedString866());
-					qryChart.Name(StartupChecks.ActiveStore.AllColumns());
+					qryChart.Title = StartupChecks.DataSource;
+					qryChart.Description = tblTemplate;
+					qryChart.Note = StringTable.CachedString866();
+					qryChart.Name = StartupChecks.ActiveStore.AllColumns();
 					// With the box checked, every account row is copied. Unchecked, a filter built
 					// from the template's column is applied.
 					if (IncludeArCheckBox.Checked) {
-						qryChart.Alias(StartupChecks.ActiveStore.TrueValue());
+						qryChart.Alias = StartupChecks.ActiveStore.TrueValue();
 					} else {
-						qryChart.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, tblTemplate, StringTable.CachedString866(), StringTable.CachedString867()), StringTable.TemplateFilterSuffix()));
+						qryChart.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, tblTemplate, StringTable.CachedString866(), StringTable.CachedString867()), StringTable.TemplateFilterSuffix());
 					}
-					qryChart.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, tblTemplate, StringTable.CachedString866(), StringTable.CachedString305()));
-					qryChart.Destination(StringTable.AccountsQueryOrder());
+					qryChart.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, tblTemplate, StringTable.CachedString866(), StringTable.CachedString305());
+					qryChart.Destination = StringTable.AccountsQueryOrder();
 					dtTranslation = StartupChecks.ActiveStore.QueryTable(qryChart);
 
 					// The second query only runs when the box is checked. Otherwise dtTranslationX
 					// stays null for this index.
 					if (IncludeArCheckBox.Checked) {
 						qryChart.Reset();
-						qryChart.Title(StartupChecks.DataSource);
-						qryChart.Description(tblTemplate);
-						qryChart.Note(StringTable.CachedString862());
-						qryChart.Name(StartupChecks.ActiveStore.AllColumns());
-						qryChart.Alias(StartupChecks.ActiveStore.TrueValue());
-						qryChart.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, tblTemplate, StringTable.CachedString862(), StringTable.CachedString305()));
-						qryChart.Destination(StringTable.GetLiteral5264());
+						qryChart.Title = StartupChecks.DataSource;
+						qryChart.Description = tblTemplate;
+						qryChart.Note = StringTable.CachedString862();
+						qryChart.Name = StartupChecks.ActiveStore.AllColumns();
+						qryChart.Alias = StartupChecks.ActiveStore.TrueValue();
+						qryChart.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, tblTemplate, StringTable.CachedString862(), StringTable.CachedString305());
+						qryChart.Destination = StringTable.GetLiteral5264();
 						dtTranslationX = StartupChecks.ActiveStore.QueryTable(qryChart);
 					}
 					break;
@@ -1411,20 +1411,20 @@ namespace Reports
 			CopyChartComboBox.Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetLiteral5265(), StringTable.GetLiteral5267(), AppConfig.LastFileName));
 
 			oQ.Reset();
-			oQ.Title(StartupChecks.DataSource);
-			oQ.Description(StartupChecks.Scope);
-			oQ.Note(StringTable.ChartsTableName());
+			oQ.Title = StartupChecks.DataSource;
+			oQ.Description = StartupChecks.Scope;
+			oQ.Note = StringTable.ChartsTableName();
 
 			string strField = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn());
 			strField = strField + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn());
 
-			oQ.Name(strField);
+			oQ.Name = strField;
 
-			oQ.Alias(StartupChecks.ActiveStore.TrueValue());
+			oQ.Alias = StartupChecks.ActiveStore.TrueValue();
 
-			oQ.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()));
+			oQ.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn());
 
-			oQ.Destination(StringTable.ChartsQueryOrder());
+			oQ.Destination = StringTable.ChartsQueryOrder();
 
 			DataTable dtTemplate = StartupChecks.ActiveStore.QueryTable(oQ);
 
@@ -1533,16 +1533,16 @@ namespace Reports
 			SchemaNode oQ = new SchemaNode();
 
 			oQ.Reset();
-			oQ.Title(StartupChecks.DataSource);
-			oQ.Description(StartupChecks.Scope);
-			oQ.Note(StringTable.ChartsTableName());
-			oQ.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartEnNameColumn(), StringTable.CountAlias()));
+			oQ.Title = StartupChecks.DataSource;
+			oQ.Description = StartupChecks.Scope;
+			oQ.Note = StringTable.ChartsTableName();
+			oQ.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartEnNameColumn(), StringTable.CountAlias());
 
 			// The duplicate name check uses the raw English name without Trim, while SaveData
 			// stores the trimmed value. Names that differ only in surrounding spaces are not seen
 			// as equal here.
-			oQ.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(EnNameTextBox.Text), StringTable.CachedString216()));
-			oQ.Destination(StringTable.ChartsQueryOrder());
+			oQ.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(EnNameTextBox.Text), StringTable.CachedString216());
+			oQ.Destination = StringTable.ChartsQueryOrder();
 
 			DataTable dtChartName = StartupChecks.ActiveStore.QueryTable(oQ);
 
@@ -1567,14 +1567,14 @@ namespace Reports
 					MessageBox.Show(msg, caption, MessageBoxButtons.OK, mbi, MessageBoxDefaultButton.Button1);
 				} else {
 					oQ.Reset();
-					oQ.Title(StartupChecks.DataSource);
-					oQ.Description(StartupChecks.Scope);
-					oQ.Note(StringTable.ChartsTableName());
-					oQ.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartIdColumn(), StringTable.CountAlias()));
+					oQ.Title = StartupChecks.DataSource;
+					oQ.Description = StartupChecks.Scope;
+					oQ.Note = StringTable.ChartsTableName();
+					oQ.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartIdColumn(), StringTable.CountAlias());
 					// Checks the id against the trimmed, lower-cased prefix, the same value SaveData
 					// stores.
-					oQ.Alias(string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(PrefixTextBox.Text.Trim().ToLower()), StringTable.CachedString216()));
-					oQ.Destination(StringTable.ChartsQueryOrder());
+					oQ.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(PrefixTextBox.Text.Trim().ToLower()), StringTable.CachedString216());
+					oQ.Destination = StringTable.ChartsQueryOrder();
 					dtChartName = StartupChecks.ActiveStore.QueryTable(oQ);
 					
 					object having2 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(dtChartName.Rows[0][0]) != 0;

@@ -2626,7 +2626,7 @@ namespace Reports
             // Tile 0 is always the Raised tile, which opens the selection dialog through
             // Slot01_Click, so data rows start at tile 1. It is placed through the form instance
             // returned by MyServices.Forms, not through this.
-            MyServices.Forms.I().C().PlaceTile(0, TileKind.Raised, StringTable.GetText4(), StringTable.GetText4(), Translator.Translate(StringTable.GetLiteral5349(), StringTable.GetLiteral5350(), AppConfig.LastFileName));
+            MyServices.Forms.MainForm.C().PlaceTile(0, TileKind.Raised, StringTable.GetText4(), StringTable.GetText4(), Translator.Translate(StringTable.GetLiteral5349(), StringTable.GetLiteral5350(), AppConfig.LastFileName));
             bool isBusy = AppConfig.IsBusy;
             int tileCount;
             // The busy layout shows 35 tiles, which is seven columns. Otherwise 45 are shown. The
@@ -2641,18 +2641,18 @@ namespace Reports
             }
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.Ne());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.Ne();
             string columns = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Ne(), StringTable.kZ());
             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Ne(), StringTable.NG());
             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Ne(), StringTable.Ng());
-            query.Name(columns);
-            query.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Ne(), StringTable.GetLiteral5351()) + StringTable.GetLiteral5352());
-            query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Ne(), StringTable.kZ()));
-            query.Width(0);
-            query.Precision(AppConfig.WindowWidth);
-            query.Destination(StringTable.Ni());
+            query.Name = columns;
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Ne(), StringTable.GetLiteral5351()) + StringTable.GetLiteral5352();
+            query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.Ne(), StringTable.kZ());
+            query.Width = 0;
+            query.Precision = AppConfig.WindowWidth;
+            query.Destination = StringTable.Ni();
             System.Data.DataTable table = StartupChecks.ActiveStore.QueryTable(query);
             int rowIndex = 0;
             int lastTile = checked(tileCount - 1);

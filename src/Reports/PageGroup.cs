@@ -116,15 +116,15 @@ namespace Reports
 				string language = global::App.AppConfig.LastFileName;
 				if (Operators.CompareString(language, Localization.StringTable.CachedString290(), false) == 0)
 				{
-					this.links[this.linkCount - 1].Text = page.FullText();
+					this.links[this.linkCount - 1].Text = page.FullText;
 				}
 				else if (Operators.CompareString(language, Localization.StringTable.CachedString291(), false) == 0)
 				{
-					this.links[this.linkCount - 1].Text = page.LineTwo();
+					this.links[this.linkCount - 1].Text = page.LineTwo;
 				}
 				else
 				{
-					this.links[this.linkCount - 1].Text = page.LineOne();
+					this.links[this.linkCount - 1].Text = page.LineOne;
 				}
 				this.Controls.Add(this.links[this.linkCount - 1]);
 				this.links[this.linkCount - 1].Left = 0;
@@ -163,7 +163,7 @@ namespace Reports
 				// Only a collapsed group animates; clicking an expanded header does nothing.
 				if (!expanded)
 				{
-					PageListPanel panel = global::App.Controls.MyServices.Forms.MainForm().PageList();
+					PageListPanel panel = global::App.Controls.MyServices.Forms.MainForm.PageList();
 					PageGroup group = this;
 					panel.AnimateGroups(ref group);
 				}

@@ -988,7 +988,7 @@ namespace Reports
 			// 액세스 확인
 			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ProgramCode(), StringTable.AccessRightKey(), _tabPage.Title, true, true)) {
 				ResetMenus();
-				MyServices.Forms.GetMainWindow().GetTabHost().CloseTab(MyServices.Forms.GetMainWindow().GetTabHost().GetTabControl().SelectedTab);
+				MyServices.Forms.MainForm.GetTabHost().CloseTab(MyServices.Forms.MainForm.GetTabHost().GetTabControl().SelectedTab);
 				return;
 			}
 			

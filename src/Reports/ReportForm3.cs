@@ -558,7 +558,7 @@ namespace Reports
 			this._tabPage = null;
 			this.InitializeComponent();
 			this._tabPage = tabPage;
-			this._tabPage.Session(this);
+			this._tabPage.Session = this;
 		}
 
 		private void OnPreviewClick(object sender, EventArgs e)
@@ -581,7 +581,7 @@ namespace Reports
 			string message = null;
 			this.SubsidiaryPanel().ReadEnabledBackColor();
 			options.SetDestination(task);
-			ProgressDialog dialog = new ProgressDialog(this._tabPage.Title(), task, options);
+			ProgressDialog dialog = new ProgressDialog(this._tabPage.Title, task, options);
 			dialog.SetPredicate(new ProgressDialog.WorkerPredicate(this.ExportReport));
 			// A printer name is handed to the dialog only for printing; preview ignores the
 			// printer box.
@@ -661,10 +661,10 @@ namespace Reports
 			SchemaNode[] queries = new SchemaNode[2];
 			// If the dialog check fails, the form resets and the shell is asked to act on its
 			// selected tab, and nothing else loads.
-			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BBF(), StringTable.aTg(), this._tabPage.Title(), true, true))
+			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BBF(), StringTable.aTg(), this._tabPage.Title, true, true))
 			{
 				base.ResetMenus();
-				global::App.Controls.MyServices.AppShell.I().c().A(global::App.Controls.MyServices.AppShell.I().c().B().SelectedTab);
+				global::App.Controls.MyServices.AppShell.MainForm.c().A(global::App.Controls.MyServices.AppShell.MainForm.c().B().SelectedTab);
 			}
 			else
 			{
@@ -676,23 +676,23 @@ namespace Reports
 						this.TestButton().Visible = false;
 					}
 					branchQuery.Reset();
-					branchQuery.Title(StartupChecks.DataSource);
-					branchQuery.Description(StartupChecks.Scope);
-					branchQuery.Note(StringTable.ky());
+					branchQuery.Title = StartupChecks.DataSource;
+					branchQuery.Description = StartupChecks.Scope;
+					branchQuery.Note = StringTable.ky();
 					string fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
 					fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.GetLiteral5351());
-					branchQuery.Name(fields);
-					branchQuery.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216());
-					branchQuery.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
-					branchQuery.Destination(StringTable.kz());
+					branchQuery.Name = fields;
+					branchQuery.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()) + StringTable.YA() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216();
+					branchQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+					branchQuery.Destination = StringTable.kz();
 					subsidiaryQuery.Reset();
-					subsidiaryQuery.Title(StartupChecks.DataSource);
-					subsidiaryQuery.Description(StartupChecks.SessionToken);
-					subsidiaryQuery.Note(StringTable.CachedString220());
-					subsidiaryQuery.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai()));
-					subsidiaryQuery.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.BaJ()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216());
-					subsidiaryQuery.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai()));
-					subsidiaryQuery.Destination(StringTable.Baj());
+					subsidiaryQuery.Title = StartupChecks.DataSource;
+					subsidiaryQuery.Description = StartupChecks.SessionToken;
+					subsidiaryQuery.Note = StringTable.CachedString220();
+					subsidiaryQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai());
+					subsidiaryQuery.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.BaJ()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StartupChecks.TempPath) + StringTable.CachedString216();
+					subsidiaryQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.Bai());
+					subsidiaryQuery.Destination = StringTable.Baj();
 					queries[0] = branchQuery;
 					queries[1] = subsidiaryQuery;
 					DataTable[] tables = StartupChecks.ActiveStore.QueryTables(StartupChecks.DataSource, queries);
@@ -807,31 +807,31 @@ namespace Reports
 					insertNode.SetFlagAt(childIndex, true);
 					childIndex++;
 				}
-				insertNode.Destination(StringTable.BaL());
+				insertNode.Destination = StringTable.BaL();
 				mainQuery.Reset();
-				mainQuery.Title(StartupChecks.DataSource);
-				mainQuery.Description(StartupChecks.SessionToken);
-				mainQuery.Note(tempTable);
+				mainQuery.Title = StartupChecks.DataSource;
+				mainQuery.Description = StartupChecks.SessionToken;
+				mainQuery.Note = tempTable;
 				string fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849());
 				fields += StringTable.GetText37() + StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849(), StringTable.GetCachedString639());
-				mainQuery.Name(fields);
-				mainQuery.Source(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849()));
-				mainQuery.Target(StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetCachedString639()) + StringTable.Bam());
+				mainQuery.Name = fields;
+				mainQuery.Source = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, tempTable, StringTable.CachedString849());
+				mainQuery.Target = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.GetCachedString639()) + StringTable.Bam();
 				column.Reset();
-				column.Name(StartupChecks.DataSource);
-				column.Type(StartupChecks.SessionToken);
-				column.Length(StringTable.KH());
-				column.Decimals(StringTable.CachedString999());
-				column.Kind(ColumnDef.ColumnKind.Alternate);
-				column.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()));
+				column.Name = StartupChecks.DataSource;
+				column.Type = StartupChecks.SessionToken;
+				column.Length = StringTable.KH();
+				column.Decimals = StringTable.CachedString999();
+				column.Kind = ColumnDef.ColumnKind.Alternate;
+				column.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 				summaryQuery.Reset();
-				summaryQuery.Title(StartupChecks.DataSource);
-				summaryQuery.Description(StartupChecks.SessionToken);
-				summaryQuery.Note(tempTable);
-				summaryQuery.Label(StringTable.CachedString846());
+				summaryQuery.Title = StartupChecks.DataSource;
+				summaryQuery.Description = StartupChecks.SessionToken;
+				summaryQuery.Note = tempTable;
+				summaryQuery.Label = StringTable.CachedString846();
 				fields = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849(), StringTable.BaN());
 				fields += StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849(), StringTable.Ban());
-				summaryQuery.Name(fields);
+				summaryQuery.Name = fields;
 				summaryQuery.SetColumnAt(0, column);
 				queries[0] = mainQuery;
 				queries[1] = summaryQuery;
@@ -878,9 +878,9 @@ namespace Reports
 			checked
 			{
 				node.Reset();
-				node.Title(StartupChecks.DataSource);
-				node.Description(table);
-				node.Note(StringTable.KH());
+				node.Title = StartupChecks.DataSource;
+				node.Description = table;
+				node.Note = StringTable.KH();
 				string fields = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849());
 				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Ma());
 				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Md());
@@ -889,7 +889,7 @@ namespace Reports
 				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Mn());
 				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.MO());
 				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Mo());
-				node.Name(fields);
+				node.Name = fields;
 				return node;
 			}
 		}
@@ -914,8 +914,8 @@ namespace Reports
 						query.SetFlagAt(childIndex, false);
 						childIndex++;
 					}
-					query.Format(StringTable.kZ());
-					query.Destination(StringTable.BaL());
+					query.Format = StringTable.kZ();
+					query.Destination = StringTable.BaL();
 					RowCursor rows = new RowCursor(StartupChecks.ActiveStore.QueryTable(query));
 					// The section title is written only once, and only after the first main row
 					// has been queried, so an empty cursor leaves the sheet without a title.
@@ -973,9 +973,9 @@ namespace Reports
 		{
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(table);
-			node.Note(StringTable.KH());
+			node.Title = StartupChecks.DataSource;
+			node.Description = table;
+			node.Note = StringTable.KH();
 			string fields = StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString216() + table + StringTable.CachedString216(), StringTable.aTt());
 			checked
 			{
@@ -983,8 +983,8 @@ namespace Reports
 				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Md());
 				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.Ma());
 				fields += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.MD());
-				node.Name(fields);
-				node.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216());
+				node.Name = fields;
+				node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216();
 				return node;
 			}
 		}
@@ -1015,9 +1015,9 @@ namespace Reports
 							query.SetFlagAt(childIndex, false);
 							childIndex++;
 						}
-						query.Order(0);
-						query.Offset(1);
-						query.Destination(StringTable.BaL());
+						query.Order = 0;
+						query.Offset = 1;
+						query.Destination = StringTable.BaL();
 						DataTable record = StartupChecks.ActiveStore.QueryTable(query);
 						// Only the first row of the query result is used and changed before it is
 						// written back through ActiveStore.InsertRows. An empty result throws at Rows[0],
@@ -1076,13 +1076,13 @@ namespace Reports
 		{
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(table);
-			node.Note(StringTable.KH());
-			node.Name(StartupChecks.ActiveStore.AllColumns());
+			node.Title = StartupChecks.DataSource;
+			node.Description = table;
+			node.Note = StringTable.KH();
+			node.Name = StartupChecks.ActiveStore.AllColumns();
 			checked
 			{
-				node.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216());
+				node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, table, StringTable.KH(), StringTable.CachedString849()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(key) + StringTable.CachedString216();
 				return node;
 			}
 		}

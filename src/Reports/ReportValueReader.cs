@@ -17,12 +17,12 @@ namespace Reports
         override  internal App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase objReturn = new ReportValueReader();
-            objReturn.Suffix(this.Suffix());
-            objReturn.Prefix(this.Prefix());
-            objReturn.Terminator(this.Terminator());
-            objReturn.Separator(this.Separator());
-            objReturn.Template(this.Template());
-            objReturn.SkipHeader(this.SkipHeader());
+            objReturn.Suffix = this.Suffix;
+            objReturn.Prefix = this.Prefix;
+            objReturn.Terminator = this.Terminator;
+            objReturn.Separator = this.Separator;
+            objReturn.Template = this.Template;
+            objReturn.SkipHeader = this.SkipHeader;
             // Runs after all settings are copied, so the copy processes with the same suffix,
             // prefix, terminator, separator, template and header rule.
             objReturn.Connect(false);

@@ -26,7 +26,7 @@ namespace Reports
             string query = Localization.StringTable.LimitQueryStart();
             // The query text is assembled from fixed parts around this instance's Terminator
             // value, so a change to Terminator changes the query.
-            query = query + Localization.StringTable.LimitQueryMiddle() + this.Terminator() + Localization.StringTable.LoadString428();
+            query = query + Localization.StringTable.LimitQueryMiddle() + this.Terminator + Localization.StringTable.LoadString428();
             // Conversions.ToInteger throws if the returned value cannot be converted to an
             // integer; the exception is not caught here.
             int count = Conversions.ToInteger(this.ExecuteScalar(query));
@@ -49,11 +49,11 @@ namespace Reports
         internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryLimitedScalarQuery();
-            copy.Suffix(this.Suffix());
-            copy.Prefix(this.Prefix());
-            copy.Terminator(this.Terminator());
-            copy.Separator(this.Separator());
-            copy.SkipHeader(this.SkipHeader());
+            copy.Suffix = this.Suffix;
+            copy.Prefix = this.Prefix;
+            copy.Terminator = this.Terminator;
+            copy.Separator = this.Separator;
+            copy.SkipHeader = this.SkipHeader;
             copy.Connect(false);
             return copy;
         }

@@ -25,12 +25,12 @@ namespace Reports
         internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQueryFirst();
-            copy.Suffix(this.Suffix());
-            copy.Prefix(this.Prefix());
-            copy.Terminator(this.Terminator());
-            copy.Separator(this.Separator());
-            copy.Template(this.Template());
-            copy.SkipHeader(this.SkipHeader());
+            copy.Suffix = this.Suffix;
+            copy.Prefix = this.Prefix;
+            copy.Terminator = this.Terminator;
+            copy.Separator = this.Separator;
+            copy.Template = this.Template;
+            copy.SkipHeader = this.SkipHeader;
             // Called only after all settings are copied, so the copy is finished before it is
             // returned.
             copy.Connect(false);

@@ -23,12 +23,12 @@ namespace Reports
         internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQueryFourth();
-            copy.Suffix(this.Suffix());
-            copy.Prefix(this.Prefix());
-            copy.Terminator(this.Terminator());
-            copy.Separator(this.Separator());
-            copy.Template(this.Template());
-            copy.SkipHeader(SkipHeader());
+            copy.Suffix = this.Suffix;
+            copy.Prefix = this.Prefix;
+            copy.Terminator = this.Terminator;
+            copy.Separator = this.Separator;
+            copy.Template = this.Template;
+            copy.SkipHeader = SkipHeader;
             copy.Connect(false);
             return copy;
         }

@@ -104,12 +104,12 @@ namespace Reports
             string str = StartupChecks.TempPath;
             int num = 0;
             aY.Reset();
-            aY.Title(StartupChecks.DataSource);
-            aY.Description(StartupChecks.SessionToken);
-            aY.Note(StringTable.CachedString220());
-            aY.Flagged(StartupChecks.ActiveStore.SkipHeader());
-            aY.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.KeyColumnName()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(str) + StringTable.CachedString216());
-            aY.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.CachedString305()));
+            aY.Title = StartupChecks.DataSource;
+            aY.Description = StartupChecks.SessionToken;
+            aY.Note = StringTable.CachedString220();
+            aY.Flagged = StartupChecks.ActiveStore.SkipHeader;
+            aY.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.KeyColumnName()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(str) + StringTable.CachedString216();
+            aY.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.CachedString305());
             DataTable dataTable = StartupChecks.ActiveStore.QueryTable(aY);
             DateTime dateTime = StartupChecks.ActiveStore.ReadTimestamp();
             string text = Utilities.CreateToken();

@@ -1309,7 +1309,7 @@ namespace Reports
 
 		private void ExitButton_Click(object sender, EventArgs e)
 		{
-			MyServices.AppShell.I().Close();
+			MyServices.AppShell.MainForm.Close();
 		}
 
 		private void FireFoxButton_Click(object sender, EventArgs e)

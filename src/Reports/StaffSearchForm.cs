@@ -392,9 +392,9 @@ namespace Reports
 			// those must be set before this form loads.
 			SchemaNode query = new SchemaNode();
             query.Reset();
-			query.Title(StartupChecks.DataSource);
-			query.Description(StartupChecks.SessionToken);
-			query.Note(StringTable.CachedString2120());
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.SessionToken;
+			query.Note = StringTable.CachedString2120();
 
             //SQLFROM句作成
             string fromClause = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString305());
@@ -403,10 +403,10 @@ namespace Reports
             fromClause = fromClause + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2121());
             fromClause = fromClause + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2124());
             fromClause = fromClause + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString2123());
-            query.Name(fromClause);
-            query.Alias(StartupChecks.ActiveStore.TrueValue());
-            query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString305()));
-            query.Destination(StringTable.CachedString5224());
+            query.Name = fromClause;
+            query.Alias = StartupChecks.ActiveStore.TrueValue();
+            query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString2120(), StringTable.CachedString305());
+            query.Destination = StringTable.CachedString5224();
 
             // The rows are loaded once per dialog. Typing only filters this cached table and never
             // queries again.

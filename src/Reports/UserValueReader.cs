@@ -13,12 +13,12 @@ namespace Reports
         override  internal App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase objReturn = new UserValueReader();
-            objReturn.Suffix(this.Suffix());
-            objReturn.Prefix(this.Prefix());
-            objReturn.Terminator(this.Terminator());
-            objReturn.Separator(this.Separator());
-            objReturn.Template(this.Template());
-            objReturn.SkipHeader(this.SkipHeader());
+            objReturn.Suffix = this.Suffix;
+            objReturn.Prefix = this.Prefix;
+            objReturn.Terminator = this.Terminator;
+            objReturn.Separator = this.Separator;
+            objReturn.Template = this.Template;
+            objReturn.SkipHeader = this.SkipHeader;
             // Called last, so the copy processes with every setting already copied.
             objReturn.Connect(false);
             return objReturn;

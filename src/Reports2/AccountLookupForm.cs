@@ -816,14 +816,14 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		string defaultC = Localization.StringTable.GetText4();
 		string orderByColumn;
 		y.Reset();
-		y.Title(global::Branches.StartupChecks.DataSource);
-		y.Description(global::Branches.StartupChecks.SessionToken);
-		y.Note(Localization.StringTable.CachedString866());
-		y.Label(Localization.StringTable.CachedString846());
+		y.Title = global::Branches.StartupChecks.DataSource;
+		y.Description = global::Branches.StartupChecks.SessionToken;
+		y.Note = Localization.StringTable.CachedString866();
+		y.Label = Localization.StringTable.CachedString846();
 		orderByColumn = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
 		orderByColumn = orderByColumn + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField());
 		orderByColumn = orderByColumn + Localization.StringTable.GetText37() + global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField());
-		y.Name(orderByColumn);
+		y.Name = orderByColumn;
 		// The lookup mode chosen by the caller fixes the base filter. Contains and Any each join
 		// two conditions with AND. With no keywords, this clause is the whole filter.
 		switch (lookupMode)
@@ -895,7 +895,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 				prefixClause = prefixClause + Localization.StringTable.LoadString444();
 			}
 		}
-		y.Alias(prefixClause);
+		y.Alias = prefixClause;
 		// The sort is done by the query itself. The grid columns are set to NotSortable, and a
 		// header click searches again.
 		if (sortAscending)
@@ -903,13 +903,13 @@ public class AccountLookupForm : App.Controls.ScaledForm
 			switch (sortColumn)
 			{
 			case 0:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849()));
+				y.Mapping = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849());
 				break;
 			case 1:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField()));
+				y.Mapping = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField());
 				break;
 			case 2:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField()));
+				y.Mapping = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField());
 				break;
 			}
 		}
@@ -918,22 +918,22 @@ public class AccountLookupForm : App.Controls.ScaledForm
 			switch (sortColumn)
 			{
 			case 0:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
+				y.Mapping = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword();
 				break;
 			case 1:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
+				y.Mapping = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword();
 				break;
 			case 2:
-				y.Mapping(global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword());
+				y.Mapping = global::Branches.StartupChecks.ActiveStore.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.AcctCNameField()) + Localization.StringTable.CachedString217() + global::Branches.StartupChecks.ActiveStore.DescendingKeyword();
 				break;
 			}
 		}
-		y.Width(0);
+		y.Width = 0;
 		// One row more than is shown is asked for. ShowResults uses that extra row to tell whether
 		// more data exists. For example, with rowLimit 100, a result of 101 rows shows 100 and
 		// enables the more-data button.
-		y.Precision(rowLimit + 1);
-		y.Destination(Localization.StringTable.LookupDestination());
+		y.Precision = rowLimit + 1;
+		y.Destination = Localization.StringTable.LookupDestination();
 		return y;
 	}
 

@@ -981,7 +981,7 @@ public class AccountReportForm2 : FileDropControl
 		InitializeComponent();
 		hostPage = tabPage;
 		showBranches = withBranches;
-		hostPage.Session(this);
+		hostPage.Session = this;
 		if (showBranches)
 		{
 			BranchListLabel().Visible = true;
@@ -1020,7 +1020,7 @@ public class AccountReportForm2 : FileDropControl
 			return;
 		}
 		request.SetReportMode(kind);
-		ProgressDialog dialog = new ProgressDialog(hostPage.Title(), kind, request);
+		ProgressDialog dialog = new ProgressDialog(hostPage.Title, kind, request);
 		dialog.SetPredicate(ExportOpenXmlFile);
 		// Only print mode passes the chosen printer name to the dialog.
 		if (kind == ProgressDialog.TaskKind.Idle)
@@ -1108,17 +1108,17 @@ public class AccountReportForm2 : FileDropControl
 			// Opening the screen requires a permission check, which differs with and without
 			// branches. When it fails, the tab closes and the selected tab is removed through the
 			// shell.
-			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avr(), StringTable.st(), hostPage.Title(), true, true))
+			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avr(), StringTable.st(), hostPage.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.I().c().A(MyServices.AppShell.I().c().B().SelectedTab);
+				MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
 				return;
 			}
 		}
-		else if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avS(), StringTable.st(), hostPage.Title(), true, true))
+		else if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avS(), StringTable.st(), hostPage.Title, true, true))
 		{
 			base.ResetMenus();
-			MyServices.AppShell.I().c().A(MyServices.AppShell.I().c().B().SelectedTab);
+			MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
 			return;
 		}
 		EnableToolbarButtons();
@@ -1131,27 +1131,27 @@ public class AccountReportForm2 : FileDropControl
 		// The start date preset is the day after the formatted current date.
 		StartDateBox().PresetText = DateHelper.FormatCompactDate(DateHelper.ParseDate(currentDate).AddDays(1.0));
 		fiscalQuery.Reset();
-		fiscalQuery.Title(StartupChecks.DataSource);
-		fiscalQuery.Description(StartupChecks.SessionToken);
-		fiscalQuery.Note(StringTable.qN());
-		fiscalQuery.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn()));
+		fiscalQuery.Title = StartupChecks.DataSource;
+		fiscalQuery.Description = StartupChecks.SessionToken;
+		fiscalQuery.Note = StringTable.qN();
+		fiscalQuery.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
 		string condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
 		condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
-		fiscalQuery.Mapping(condition);
-		fiscalQuery.Destination(StringTable.xk());
+		fiscalQuery.Mapping = condition;
+		fiscalQuery.Destination = StringTable.xk();
 		if (showBranches)
 		{
 			branchQuery.Reset();
-			branchQuery.Title(StartupChecks.DataSource);
-			branchQuery.Description(StartupChecks.SessionToken);
-			branchQuery.Note(StringTable.CachedString226());
+			branchQuery.Title = StartupChecks.DataSource;
+			branchQuery.Description = StartupChecks.SessionToken;
+			branchQuery.Note = StringTable.CachedString226();
 			string columns = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
 			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.VI());
 			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vi());
 			columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
-			branchQuery.Name(columns);
-			branchQuery.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw()));
-			branchQuery.Destination(StringTable.VX());
+			branchQuery.Name = columns;
+			branchQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
+			branchQuery.Destination = StringTable.VX();
 		}
 		queries[0] = fiscalQuery;
 		if (showBranches)
@@ -1238,30 +1238,30 @@ public class AccountReportForm2 : FileDropControl
 		ledgerBuilder = new LedgerBuilder();
 		// These arguments are passed exactly as written: the builder's RangeEnd takes PeriodStart
 		// and RangeStart takes PeriodEnd.
-		ledgerBuilder.CurrentAccount(request.BranchCode());
-		ledgerBuilder.RangeEnd(request.PeriodStart());
-		ledgerBuilder.RangeStart(request.PeriodEnd());
+		ledgerBuilder.CurrentAccount = request.BranchCode();
+		ledgerBuilder.RangeEnd = request.PeriodStart();
+		ledgerBuilder.RangeStart = request.PeriodEnd();
 		if (showBranches)
 		{
-			ledgerBuilder.Footer(BranchListPanel());
+			ledgerBuilder.Footer = BranchListPanel();
 		}
-		ledgerBuilder.ReportType(request.ConfirmStatus());
-		ledgerBuilder.HasPriorPeriod(false);
-		ledgerBuilder.IncludeClosing(false);
-		ledgerBuilder.IncludeRange(false);
-		ledgerBuilder.ProcessSubLedger(true);
+		ledgerBuilder.ReportType = request.ConfirmStatus();
+		ledgerBuilder.HasPriorPeriod = false;
+		ledgerBuilder.IncludeClosing = false;
+		ledgerBuilder.IncludeRange = false;
+		ledgerBuilder.ProcessSubLedger = true;
 		ledgerBuilder.Generate();
 		accountColumn.Reset();
-		accountColumn.Name(StartupChecks.DataSource);
-		accountColumn.Type(StartupChecks.SessionToken);
-		accountColumn.Length(StringTable.KH());
-		accountColumn.Decimals(StringTable.CachedString999());
-		accountColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()));
+		accountColumn.Name = StartupChecks.DataSource;
+		accountColumn.Type = StartupChecks.SessionToken;
+		accountColumn.Length = StringTable.KH();
+		accountColumn.Decimals = StringTable.CachedString999();
+		accountColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 		levelColumn.Reset();
-		levelColumn.Name(StartupChecks.DataSource);
-		levelColumn.Type(StartupChecks.SessionToken);
-		levelColumn.Length(StringTable.KH());
-		levelColumn.Decimals(StringTable.VE());
+		levelColumn.Name = StartupChecks.DataSource;
+		levelColumn.Type = StartupChecks.SessionToken;
+		levelColumn.Length = StringTable.KH();
+		levelColumn.Decimals = StringTable.VE();
 		checked
 		{
 			// Summing the account level and the disclosure level picks which level column to group
@@ -1271,23 +1271,23 @@ public class AccountReportForm2 : FileDropControl
 			switch (levelSum)
 			{
 			case 2:
-				levelColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MN()));
+				levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MN());
 				break;
 			case 3:
-				levelColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mn()));
+				levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mn());
 				break;
 			case 4:
-				levelColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MO()));
+				levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MO());
 				break;
 			default:
-				levelColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mo()));
+				levelColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mo());
 				break;
 			}
 			query.Reset();
-			query.Title(StartupChecks.DataSource);
-			query.Description(StartupChecks.SessionToken);
-			query.Note(StringTable.lT());
-			query.Label(StringTable.CachedString846());
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.SessionToken;
+			query.Note = StringTable.lT();
+			query.Label = StringTable.CachedString846();
 			// The account column chosen depends on the account's own level (1-4). Any other level
 			// leaves columnSettings null before the columns below are appended.
 			switch (request.Language())
@@ -1348,7 +1348,7 @@ public class AccountReportForm2 : FileDropControl
 				expression = StartupChecks.ActiveStore.IfExpression(condition, orderBy, grouping);
 				columnSettings = columnSettings + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(expression, StringTable.xm() + (1000 + i).ToString().Substring(1));
 			}
-			query.Name(columnSettings);
+			query.Name = columnSettings;
 			query.SetColumnAt(0, accountColumn);
 			query.SetColumnAt(1, levelColumn);
 			condition = ledgerBuilder.BuildFileLink(StringTable.CachedString846());
@@ -1390,8 +1390,8 @@ public class AccountReportForm2 : FileDropControl
 				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
 				condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
 			}
-			query.Alias(condition);
-			query.Source(StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849()));
+			query.Alias = condition;
+			query.Source = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
 			string sortOrder = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
 			int lastSortMonth = request.MonthCount() - 1;
 			// Each month column is added to the sort or total expression in the same order and
@@ -1401,8 +1401,8 @@ public class AccountReportForm2 : FileDropControl
 				sortOrder = sortOrder + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
 				sortOrder = sortOrder + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xm() + (1000 + j).ToString().Substring(1)) + StringTable.Kq();
 			}
-			query.Target(sortOrder);
-			query.Destination(StringTable.xN());
+			query.Target = sortOrder;
+			query.Destination = StringTable.xN();
 			// The result is read under the name given to the row cursor, and this runs before the
 			// worker is checked, so cancelling takes effect only after the query has finished.
 			reportRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(query, request.OutputFormat()));

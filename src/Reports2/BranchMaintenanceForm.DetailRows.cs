@@ -175,7 +175,7 @@ namespace Reports2
       if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.sR(), StringTable.tU(), this.accessGuard.Title, true, true))
       {
         base.ResetMenus();
-        MyServices.AppShell.I().c().A(MyServices.AppShell.I().c().B().SelectedTab);
+        MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
       }
       else
       {

@@ -15,7 +15,7 @@ namespace Reports2
 
             if (tenthEmpty)
             {
-                bool denied = !Branches.AppHelpers.SaveRecordWithDialog(App.AppConfig.AuthToken, Branches.StartupChecks.SessionToken, Localization.StringTable.sR(), Localization.StringTable.GetText101(), accessGuard.Title(), true, true);
+                bool denied = !Branches.AppHelpers.SaveRecordWithDialog(App.AppConfig.AuthToken, Branches.StartupChecks.SessionToken, Localization.StringTable.sR(), Localization.StringTable.GetText101(), accessGuard.Title, true, true);
                 if (denied == true)
                 {
                     return;
@@ -23,7 +23,7 @@ namespace Reports2
             }
             else
             {
-                bool denied = !Branches.AppHelpers.SaveRecordWithDialog(App.AppConfig.AuthToken, Branches.StartupChecks.SessionToken, Localization.StringTable.sR(), Localization.StringTable.ss(), accessGuard.Title(), true, true);
+                bool denied = !Branches.AppHelpers.SaveRecordWithDialog(App.AppConfig.AuthToken, Branches.StartupChecks.SessionToken, Localization.StringTable.sR(), Localization.StringTable.ss(), accessGuard.Title, true, true);
                 if (denied == true)
                 {
                     return;
@@ -349,7 +349,7 @@ namespace Reports2
         {
             // The back and forward actions each use their own rights key. The same key is used to
             // find the tab entry, and a new panel is opened before the report or list is shown.
-            bool denied = !Branches.AppHelpers.SaveRecordWithDialog(App.AppConfig.AuthToken, Branches.StartupChecks.SessionToken, Localization.StringTable.aPt(), Localization.StringTable.st(), accessGuard.Title(), true, true);
+            bool denied = !Branches.AppHelpers.SaveRecordWithDialog(App.AppConfig.AuthToken, Branches.StartupChecks.SessionToken, Localization.StringTable.aPt(), Localization.StringTable.st(), accessGuard.Title, true, true);
             if (denied == true) return;
 
             App.Controls.TabTextInfo entry = Branches.MainActions.FindRowEntry(Localization.StringTable.aPt());
@@ -359,7 +359,7 @@ namespace Reports2
 
         private void OnBrowseForwardClick(object sender, System.EventArgs e)
         {
-            bool denied = !Branches.AppHelpers.SaveRecordWithDialog(App.AppConfig.AuthToken, Branches.StartupChecks.SessionToken, Localization.StringTable.aPU(), Localization.StringTable.st(), accessGuard.Title(), true, true);
+            bool denied = !Branches.AppHelpers.SaveRecordWithDialog(App.AppConfig.AuthToken, Branches.StartupChecks.SessionToken, Localization.StringTable.aPU(), Localization.StringTable.st(), accessGuard.Title, true, true);
             if (denied == true) return;
 
             App.Controls.TabTextInfo entry = Branches.MainActions.FindRowEntry(Localization.StringTable.aPU());

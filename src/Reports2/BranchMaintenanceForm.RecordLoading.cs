@@ -30,17 +30,17 @@ public partial class BranchMaintenanceForm : FileDropControl {
         GetNinthButton().A(false);
         GetTenthButton().A(false);
         query.Reset();
-        query.Title(StartupChecks.DataSource);
-        query.Description(StartupChecks.SessionToken);
-        query.Note(StringTable.LS());
-        query.Name(StartupChecks.ActiveStore.AllColumns());
+        query.Title = StartupChecks.DataSource;
+        query.Description = StartupChecks.SessionToken;
+        query.Note = StringTable.LS();
+        query.Name = StartupChecks.ActiveStore.AllColumns();
         var condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
         condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
         condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetSecondTextBox().Text) + StringTable.CachedString216();
         condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
         condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) + StringTable.Vg();
-        query.Alias(condition);
-        query.Destination(StringTable.US());
+        query.Alias = condition;
+        query.Destination = StringTable.US();
         var header = StartupChecks.ActiveStore.QueryTable(query);
         var notFound = header.Rows.Count == 0;
         if (notFound) {
@@ -66,12 +66,12 @@ public partial class BranchMaintenanceForm : FileDropControl {
         var hasBranchCode = AppConfig.IsVerbose && HeaderTable.Rows[0][StringTable.CachedString227()].ToString().Trim() != StringTable.GetText4();
         if (hasBranchCode) {
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.SessionToken);
-            query.Note(StringTable.CachedString226());
-            query.Name(StartupChecks.ActiveStore.AllColumns());
-            query.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HeaderTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216());
-            query.Destination(StringTable.apU());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString226();
+            query.Name = StartupChecks.ActiveStore.AllColumns();
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HeaderTable.Rows[0][StringTable.CachedString227()].ToString()) + StringTable.CachedString216();
+            query.Destination = StringTable.apU();
             var branch = StartupChecks.ActiveStore.QueryTable(query);
             // Indexes row 0 without a count check, so the branch code stored on the header must
             // exist in the branch table.
@@ -85,36 +85,36 @@ public partial class BranchMaintenanceForm : FileDropControl {
             GetBranchNameBox().Text = StringTable.GetText4();
         }
         query.Reset();
-        query.Title(StartupChecks.DataSource);
-        query.Description(StartupChecks.SessionToken);
-        query.Note(StringTable.LW());
-        query.Name(StartupChecks.ActiveStore.AllColumns());
+        query.Title = StartupChecks.DataSource;
+        query.Description = StartupChecks.SessionToken;
+        query.Note = StringTable.LW();
+        query.Name = StartupChecks.ActiveStore.AllColumns();
         condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
         condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
         condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetSecondTextBox().Text) + StringTable.CachedString216();
-        query.Alias(condition);
+        query.Alias = condition;
         var ordering = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849());
         ordering += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString369());
         ordering += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString851());
         ordering += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852());
         ordering += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString305());
-        query.Mapping(ordering);
-        query.Destination(StringTable.Uy());
+        query.Mapping = ordering;
+        query.Destination = StringTable.Uy();
         SummaryTable = StartupChecks.ActiveStore.QueryTable(query);
         // The view is rebuilt after SummaryTable is replaced, because the view is created from the
         // new table.
         BranchView = CreateSummaryView();
         query.Reset();
-        query.Title(StartupChecks.DataSource);
-        query.Description(StartupChecks.SessionToken);
-        query.Note(StringTable.lT());
-        query.Name(StartupChecks.ActiveStore.AllColumns());
+        query.Title = StartupChecks.DataSource;
+        query.Description = StartupChecks.SessionToken;
+        query.Note = StringTable.lT();
+        query.Name = StartupChecks.ActiveStore.AllColumns();
         condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
         condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
         condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetSecondTextBox().Text) + StringTable.CachedString216();
-        query.Alias(condition);
-        query.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.CachedString305()));
-        query.Destination(StringTable.UZ());
+        query.Alias = condition;
+        query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.lT(), StringTable.CachedString305());
+        query.Destination = StringTable.UZ();
         DetailTable = StartupChecks.ActiveStore.QueryTable(query);
         var rowCount = DetailTable.Rows.Count;
         for (var row = 0; row <= rowCount - 1; row++) {
@@ -175,12 +175,12 @@ public partial class BranchMaintenanceForm : FileDropControl {
             var hasSubCode = AppConfig.IsQuiet && DetailTable.Rows[row][StringTable.lu()].ToString().Trim() != StringTable.GetText4();
             if (hasSubCode) {
                 query.Reset();
-                query.Title(StartupChecks.DataSource);
-                query.Description(StartupChecks.SessionToken);
-                query.Note(StringTable.LT());
-                query.Name(StartupChecks.ActiveStore.AllColumns());
-                query.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(DetailTable.Rows[row][StringTable.lu()].ToString()) + StringTable.CachedString216());
-                query.Destination(StringTable.UX());
+                query.Title = StartupChecks.DataSource;
+                query.Description = StartupChecks.SessionToken;
+                query.Note = StringTable.LT();
+                query.Name = StartupChecks.ActiveStore.AllColumns();
+                query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LT(), StringTable.lu()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(DetailTable.Rows[row][StringTable.lu()].ToString()) + StringTable.CachedString216();
+                query.Destination = StringTable.UX();
                 var subCode = StartupChecks.ActiveStore.QueryTable(query);
                 var subCodeEmpty = DetailTable.Rows[row][StringTable.lu()].ToString().Trim().Length == 0;
                 if (subCodeEmpty) {
@@ -395,14 +395,14 @@ public partial class BranchMaintenanceForm : FileDropControl {
             var checkDuplicate = !CanSubmit();
             if (checkDuplicate) {
                 query.Reset();
-                query.Title(StartupChecks.DataSource);
-                query.Description(StartupChecks.SessionToken);
-                query.Note(StringTable.LS());
-                query.Name(StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()));
+                query.Title = StartupChecks.DataSource;
+                query.Description = StartupChecks.SessionToken;
+                query.Note = StringTable.LS();
+                query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
                 var condition = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetFirstTextBox().Text) + StringTable.CachedString216();
                 condition += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 condition += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetSecondTextBox().Text) + StringTable.CachedString216();
-                query.Alias(condition);
+                query.Alias = condition;
                 // The store returns a count; any value above zero means the key pair is already
                 // used.
                 var exists = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(query)), decimal.Zero) > 0;

@@ -135,13 +135,13 @@ namespace Reports2
                         // changed record leaves the form's tables untouched.
                         query.Reset();
 
-                        query.Title(StartupChecks.DataSource);
+                        query.Title = StartupChecks.DataSource;
 
-                        query.Description(StartupChecks.SessionToken);
+                        query.Description = StartupChecks.SessionToken;
 
-                        query.Note(StringTable.HeaderTableName());
+                        query.Note = StringTable.HeaderTableName();
 
-                        query.Name(StartupChecks.DataAccess.AllColumns());
+                        query.Name = StartupChecks.DataAccess.AllColumns();
 
                         string filter = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.HeaderTable.Rows[0][StringTable.CachedString847()].ToString()) + StringTable.CachedString216();
 
@@ -149,9 +149,9 @@ namespace Reports2
 
                         filter = filter + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.HeaderTable.Rows[0][StringTable.CachedString848()].ToString()) + StringTable.CachedString216();
 
-                        query.Alias(filter);
+                        query.Alias = filter;
 
-                        query.Destination(StringTable.QueryDestination());
+                        query.Destination = StringTable.QueryDestination();
 
                         DataTable existing = StartupChecks.DataAccess.QueryTable(query);
 
@@ -489,13 +489,13 @@ namespace Reports2
                         {
                             query.Reset();
 
-                            query.Title(StartupChecks.DataSource);
+                            query.Title = StartupChecks.DataSource;
 
-                            query.Description(StartupChecks.SessionToken);
+                            query.Description = StartupChecks.SessionToken;
 
-                            query.Note(StringTable.HeaderTableName());
+                            query.Note = StringTable.HeaderTableName();
 
-                            query.Name(StartupChecks.DataAccess.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()));
+                            query.Name = StartupChecks.DataAccess.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847());
 
                             string filter = StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.HeaderTable.Rows[0][StringTable.CachedString847()].ToString()) + StringTable.CachedString216();
 
@@ -503,7 +503,7 @@ namespace Reports2
 
                             filter = filter + StringTable.CachedString217() + StartupChecks.DataAccess.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.HeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.HeaderTable.Rows[0][StringTable.CachedString848()].ToString()) + StringTable.CachedString216();
 
-                            query.Alias(filter);
+                            query.Alias = filter;
 
                             // The row count is converted to decimal only to compare it with zero.
                             // Any existing header with the same two key values blocks the insert.

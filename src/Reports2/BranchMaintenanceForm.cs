@@ -675,7 +675,7 @@ namespace Reports2
                 request.StartVoucherNo = GetSecondTextBox().Text;
                 request.EndVoucherNo = GetSecondTextBox().Text;
             }
-            ((VoucherPrintForm)MyServices.Forms.MainWindow().TabHost().GetPage(pageIndex).Controls[0]).SetFormValues(request);
+            ((VoucherPrintForm)MyServices.Forms.MainForm.TabHost().GetPage(pageIndex).Controls[0]).SetFormValues(request);
         }
 
         private void ShowVoucherList(int pageIndex)
@@ -687,7 +687,7 @@ namespace Reports2
                 request.StartVoucherNo = GetSecondTextBox().Text;
                 request.EndVoucherNo = GetSecondTextBox().Text;
             }
-            ((VoucherReportForm)MyServices.Forms.MainWindow().TabHost().GetPage(pageIndex).Controls[0]).SetFieldsFromRequest(request);
+            ((VoucherReportForm)MyServices.Forms.MainForm.TabHost().GetPage(pageIndex).Controls[0]).SetFieldsFromRequest(request);
         }
 
         private void ToggleAutoNo(object sender, EventArgs e)

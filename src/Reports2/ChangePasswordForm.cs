@@ -343,14 +343,14 @@ namespace Reports2 {
                 DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
                 string token = Utilities.CreateToken();
                 update.Reset();
-                update.Key(StartupChecks.DataSource);
-                update.Group(StartupChecks.Scope);
-                update.Header(StringTable.UsersTable());
+                update.Key = StartupChecks.DataSource;
+                update.Group = StartupChecks.Scope;
+                update.Header = StringTable.UsersTable();
                 update.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.PasswordColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(CryptoHelper.EncryptString(this.userCursor.GetValue(StringTable.UserNameColumn()) + StringTable.PasswordKeySeparator() + GetNewPasswordBox().Text, StartupChecks.CipherKey, StartupChecks.CipherIv)) + StringTable.CachedString216());
                 update.SetValueAt(1, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.ModifiedDateColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(now.ToString(StartupChecks.ActiveStore.DateTimeFormat())) + StringTable.CachedString216());
                 update.SetValueAt(2, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.ModifiedByColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AppConfig.AuthToken) + StringTable.CachedString216());
                 update.SetValueAt(3, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.ModifiedTokenColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(token) + StringTable.CachedString216());
-                update.Code(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.UserNameColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.userCursor.GetValue(StringTable.UserNameColumn())) + StringTable.CachedString216());
+                update.Code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.UserNameColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.userCursor.GetValue(StringTable.UserNameColumn())) + StringTable.CachedString216();
                 StartupChecks.ActiveStore.CancelBatch();
                 StartupChecks.ActiveStore.Update(update);
                 StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
@@ -370,14 +370,14 @@ namespace Reports2 {
         	SchemaNode otherUsersQuery = new SchemaNode();
         	this.canChangeOtherUsers = AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StringTable.GetText4(), StringTable.UserAdminRight(), StringTable.GetText4(), StringTable.GetText4(), false, false);
         	otherUsersQuery.Reset();
-        	otherUsersQuery.Title(StartupChecks.DataSource);
-        	otherUsersQuery.Description(StartupChecks.Scope);
-        	otherUsersQuery.Note(StringTable.UsersTable());
+        	otherUsersQuery.Title = StartupChecks.DataSource;
+        	otherUsersQuery.Description = StartupChecks.Scope;
+        	otherUsersQuery.Note = StringTable.UsersTable();
         	string selectList = StartupChecks.ActiveStore.AliasExpression(StringTable.LoadString496(), StringTable.SortOrderAlias());
         	selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.FullNameColumn());
         	selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.UserNameColumn());
         	selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString272(), StringTable.RowKindAlias());
-        	otherUsersQuery.Name(selectList);
+        	otherUsersQuery.Name = selectList;
         	string filter = String.Concat(new string[]
         	{
         		StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.UserNameColumn()),
@@ -390,16 +390,16 @@ namespace Reports2 {
         	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
         	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
         	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.EnabledColumn());
-        	otherUsersQuery.Alias(filter);
+        	otherUsersQuery.Alias = filter;
         	query.Reset();
-        	query.Title(StartupChecks.DataSource);
-        	query.Description(StartupChecks.Scope);
-        	query.Note(StringTable.UsersTable());
+        	query.Title = StartupChecks.DataSource;
+        	query.Description = StartupChecks.Scope;
+        	query.Note = StringTable.UsersTable();
         	selectList = StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString272(), StringTable.SortOrderAlias());
         	selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.FullNameColumn());
         	selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.UserNameColumn());
         	selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(StringTable.CachedString272(), StringTable.RowKindAlias());
-        	query.Name(selectList);
+        	query.Name = selectList;
         	filter = String.Concat(new string[]
         	{
         		StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.UserNameColumn()),
@@ -410,15 +410,15 @@ namespace Reports2 {
         	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
         	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
         	filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.EnabledColumn());
-        	query.Alias(filter);
+        	query.Alias = filter;
         	if (this.canChangeOtherUsers)
         	{
         		query.SetChildAt(0, otherUsersQuery);
         		selectList = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.SortOrderAlias());
         		selectList = selectList + StringTable.GetText37() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.FullNameColumn());
-        		query.Format(selectList);
+        		query.Format = selectList;
         	}
-        	query.Destination(StringTable.UserListTarget());
+        	query.Destination = StringTable.UserListTarget();
 
         	this.userCursor = new RowCursor(StartupChecks.ActiveStore.QueryTable(query));
         	this.userCursor.CreateBookmark(StringTable.UserListBookmark(), StringTable.UserListBookmark());

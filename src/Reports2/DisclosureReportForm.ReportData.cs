@@ -19,41 +19,41 @@ namespace Reports2
             string fields = null;
             int childIndex = 0;
             ReportBuilder = new LedgerBuilder();
-            ReportBuilder.CurrentAccount(request.Caption());
-            ReportBuilder.RangeEnd(request.StartValue());
-            ReportBuilder.RangeStart(request.EndValue());
+            ReportBuilder.CurrentAccount = request.Caption();
+            ReportBuilder.RangeEnd = request.StartValue();
+            ReportBuilder.RangeStart = request.EndValue();
             bool includeDetails = IncludeDetails;
             // IncludeDetails is read again on line 86, so the footer and the branch filter both
             // follow the same setting, provided it does not change in between.
-            if (includeDetails) { ReportBuilder.Footer(GetPanelBranchList()); }
-            ReportBuilder.ReportType(request.Category());
-            ReportBuilder.HasPriorPeriod(true);
-            ReportBuilder.IncludeClosing(true);
-            ReportBuilder.IncludeRange(true);
-            ReportBuilder.ProcessSubLedger(true);
+            if (includeDetails) { ReportBuilder.Footer = GetPanelBranchList(); }
+            ReportBuilder.ReportType = request.Category();
+            ReportBuilder.HasPriorPeriod = true;
+            ReportBuilder.IncludeClosing = true;
+            ReportBuilder.IncludeRange = true;
+            ReportBuilder.ProcessSubLedger = true;
             ReportBuilder.Generate();
             accountColumn.Reset();
-            accountColumn.Name(StartupChecks.DataSource);
-            accountColumn.Type(StartupChecks.SessionToken);
-            accountColumn.Length(StringTable.KH());
-            accountColumn.Decimals(StringTable.CachedString999());
-            accountColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()));
+            accountColumn.Name = StartupChecks.DataSource;
+            accountColumn.Type = StartupChecks.SessionToken;
+            accountColumn.Length = StringTable.KH();
+            accountColumn.Decimals = StringTable.CachedString999();
+            accountColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             amountColumn.Reset();
-            amountColumn.Name(StartupChecks.DataSource);
-            amountColumn.Type(StartupChecks.SessionToken);
-            amountColumn.Length(StringTable.KH());
-            amountColumn.Decimals(StringTable.VE());
+            amountColumn.Name = StartupChecks.DataSource;
+            amountColumn.Type = StartupChecks.SessionToken;
+            amountColumn.Length = StringTable.KH();
+            amountColumn.Decimals = StringTable.VE();
             string amountKey = GetAmountColumnKey(request.Amount());
             // When the key is null, amountColumn keeps only the settings made after Reset, with no
             // format.
-            if (amountKey != null) { amountColumn.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), amountKey)); }
+            if (amountKey != null) { amountColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), amountKey); }
 
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.SessionToken);
-            node.Note(StringTable.lT());
-            node.Label(StringTable.CachedString846());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.SessionToken;
+            node.Note = StringTable.lT();
+            node.Label = StringTable.CachedString846();
             fields = StringTable.GetText4();
             amountKey = GetAmountColumnKey(request.Amount());
             // This replaces the GetText4 default rather than appending to it, so exactly one
@@ -84,7 +84,7 @@ namespace Reports2
                 // suffix so each target matches its sub-query.
                 fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(query, StringTable.xm() + checked(1000 + slot).ToString().Substring(1));
             }
-            node.Name(fields);
+            node.Name = fields;
             node.SetColumnAt(0, accountColumn);
             node.SetColumnAt(1, amountColumn);
             // The filter begins with the file link for CachedString846. Each later condition is
@@ -152,8 +152,8 @@ namespace Reports2
                     filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
                 }
             }
-            node.Alias(filter);
-            node.Source(StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849()));
+            node.Alias = filter;
+            node.Source = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
             string targets = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
             // Same bound as line 68, so targets gets one entry per slot sub-query added to fields.
             lastSlot = checked(request.Count() - 1);
@@ -164,8 +164,8 @@ namespace Reports2
                 // with the sub-query emitted for the same slot.
                 targets = targets + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xm() + checked(1000 + slot).ToString().Substring(1)) + StringTable.Kq();
             }
-            node.Target(targets);
-            node.Destination(StringTable.xN());
+            node.Target = targets;
+            node.Destination = StringTable.xN();
             // QueryTable runs on the finished node, so the alias, source, target and destination must
             // all be set before this point. The renderer mappings are added only afterwards.
             Renderer = new RowCursor(StartupChecks.ActiveStore.QueryTable(node, request.Mode()));

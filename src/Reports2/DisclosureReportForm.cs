@@ -259,14 +259,14 @@ namespace Reports2
 				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BranchReportCode(), StringTable.ReportModule(), presenter.Title, true, true))
 				{
 					base.ResetMenus();
-					MyServices.AppShell.GetMainForm().GetTabManager().CloseTab(MyServices.AppShell.GetMainForm().GetTabManager().GetTabControl().SelectedTab);
+					MyServices.AppShell.MainForm.GetTabManager().CloseTab(MyServices.AppShell.MainForm.GetTabManager().GetTabControl().SelectedTab);
 					return;
 				}
 			}
 			else if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ReportCode(), StringTable.ReportModule(), presenter.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.GetMainForm().GetTabManager().CloseTab(MyServices.AppShell.GetMainForm().GetTabManager().GetTabControl().SelectedTab);
+				MyServices.AppShell.MainForm.GetTabManager().CloseTab(MyServices.AppShell.MainForm.GetTabManager().GetTabControl().SelectedTab);
 				return;
 			}
 

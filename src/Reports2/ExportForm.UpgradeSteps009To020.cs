@@ -38,7 +38,7 @@ namespace Reports2
             // From here on, every path that returns must call db.Disconnect(). Both the empty-table
             // exit and the normal end do so.
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
             ImportSettings[] fields = new ImportSettings[12];
@@ -46,12 +46,12 @@ namespace Reports2
             // Reset comes first so the query starts from an empty SchemaNode. Every step builds
             // the same query and reads the same kZ column from its result.
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             // With no data sets listed, there is nothing to change. Disconnect is still called
@@ -70,88 +70,88 @@ namespace Reports2
             
             // フィールド定義
             fields[0] = new ImportSettings();
-            fields[0].Directory(StringTable.aKD());
-            fields[0].FilePath(StringTable.aJJ());
-            fields[0].Mode(ImportBase.Level.Level1);
-            fields[0].RowStep(25);
-            fields[0].StartRow(0);
+            fields[0].Directory = StringTable.aKD();
+            fields[0].FilePath = StringTable.aJJ();
+            fields[0].Mode = ImportBase.Level.Level1;
+            fields[0].RowStep = 25;
+            fields[0].StartRow = 0;
             
             fields[1] = new ImportSettings();
-            fields[1].Directory(StringTable.aKd());
-            fields[1].FilePath(StringTable.aKD());
-            fields[1].Mode(ImportBase.Level.Level1);
-            fields[1].RowStep(25);
-            fields[1].StartRow(0);
+            fields[1].Directory = StringTable.aKd();
+            fields[1].FilePath = StringTable.aKD();
+            fields[1].Mode = ImportBase.Level.Level1;
+            fields[1].RowStep = 25;
+            fields[1].StartRow = 0;
             
             fields[2] = new ImportSettings();
-            fields[2].Directory(StringTable.aKE());
-            fields[2].FilePath(StringTable.aKd());
-            fields[2].Mode(ImportBase.Level.Level1);
-            fields[2].RowStep(25);
-            fields[2].StartRow(0);
+            fields[2].Directory = StringTable.aKE();
+            fields[2].FilePath = StringTable.aKd();
+            fields[2].Mode = ImportBase.Level.Level1;
+            fields[2].RowStep = 25;
+            fields[2].StartRow = 0;
             
             fields[3] = new ImportSettings();
-            fields[3].Directory(StringTable.aKe());
-            fields[3].FilePath(StringTable.aKE());
-            fields[3].Mode(ImportBase.Level.Level1);
-            fields[3].RowStep(25);
-            fields[3].StartRow(0);
+            fields[3].Directory = StringTable.aKe();
+            fields[3].FilePath = StringTable.aKE();
+            fields[3].Mode = ImportBase.Level.Level1;
+            fields[3].RowStep = 25;
+            fields[3].StartRow = 0;
             
             fields[4] = new ImportSettings();
-            fields[4].Directory(StringTable.aKF());
-            fields[4].FilePath(StringTable.aKe());
-            fields[4].Mode(ImportBase.Level.Level1);
-            fields[4].RowStep(25);
-            fields[4].StartRow(0);
+            fields[4].Directory = StringTable.aKF();
+            fields[4].FilePath = StringTable.aKe();
+            fields[4].Mode = ImportBase.Level.Level1;
+            fields[4].RowStep = 25;
+            fields[4].StartRow = 0;
             
             fields[5] = new ImportSettings();
-            fields[5].Directory(StringTable.aKf());
-            fields[5].FilePath(StringTable.aKF());
-            fields[5].Mode(ImportBase.Level.Level1);
-            fields[5].RowStep(25);
-            fields[5].StartRow(0);
+            fields[5].Directory = StringTable.aKf();
+            fields[5].FilePath = StringTable.aKF();
+            fields[5].Mode = ImportBase.Level.Level1;
+            fields[5].RowStep = 25;
+            fields[5].StartRow = 0;
             
             fields[6] = new ImportSettings();
-            fields[6].Directory(StringTable.aKG());
-            fields[6].FilePath(StringTable.aKf());
-            fields[6].Mode(ImportBase.Level.Level1);
-            fields[6].RowStep(25);
-            fields[6].StartRow(0);
+            fields[6].Directory = StringTable.aKG();
+            fields[6].FilePath = StringTable.aKf();
+            fields[6].Mode = ImportBase.Level.Level1;
+            fields[6].RowStep = 25;
+            fields[6].StartRow = 0;
             
             fields[7] = new ImportSettings();
-            fields[7].Directory(StringTable.aKg());
-            fields[7].FilePath(StringTable.aKG());
-            fields[7].Mode(ImportBase.Level.Level1);
-            fields[7].RowStep(25);
-            fields[7].StartRow(0);
+            fields[7].Directory = StringTable.aKg();
+            fields[7].FilePath = StringTable.aKG();
+            fields[7].Mode = ImportBase.Level.Level1;
+            fields[7].RowStep = 25;
+            fields[7].StartRow = 0;
             
             fields[8] = new ImportSettings();
-            fields[8].Directory(StringTable.aKH());
-            fields[8].FilePath(StringTable.aKg());
-            fields[8].Mode(ImportBase.Level.Level1);
-            fields[8].RowStep(25);
-            fields[8].StartRow(0);
+            fields[8].Directory = StringTable.aKH();
+            fields[8].FilePath = StringTable.aKg();
+            fields[8].Mode = ImportBase.Level.Level1;
+            fields[8].RowStep = 25;
+            fields[8].StartRow = 0;
             
             fields[9] = new ImportSettings();
-            fields[9].Directory(StringTable.aKh());
-            fields[9].FilePath(StringTable.aKH());
-            fields[9].Mode(ImportBase.Level.Level1);
-            fields[9].RowStep(25);
-            fields[9].StartRow(0);
+            fields[9].Directory = StringTable.aKh();
+            fields[9].FilePath = StringTable.aKH();
+            fields[9].Mode = ImportBase.Level.Level1;
+            fields[9].RowStep = 25;
+            fields[9].StartRow = 0;
             
             fields[10] = new ImportSettings();
-            fields[10].Directory(StringTable.aKI());
-            fields[10].FilePath(StringTable.aKh());
-            fields[10].Mode(ImportBase.Level.Level1);
-            fields[10].RowStep(25);
-            fields[10].StartRow(0);
+            fields[10].Directory = StringTable.aKI();
+            fields[10].FilePath = StringTable.aKh();
+            fields[10].Mode = ImportBase.Level.Level1;
+            fields[10].RowStep = 25;
+            fields[10].StartRow = 0;
             
             fields[11] = new ImportSettings();
-            fields[11].Directory(StringTable.aKi());
-            fields[11].FilePath(StringTable.aKI());
-            fields[11].Mode(ImportBase.Level.Level1);
-            fields[11].RowStep(25);
-            fields[11].StartRow(0);
+            fields[11].Directory = StringTable.aKi();
+            fields[11].FilePath = StringTable.aKI();
+            fields[11].Mode = ImportBase.Level.Level1;
+            fields[11].RowStep = 25;
+            fields[11].StartRow = 0;
 
             db.BeginBatch();
             // rowCount is the last index, so the loop with <= visits every row exactly once. For 3
@@ -195,18 +195,18 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
             ImportSettings[] fields = new ImportSettings[2];
 
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
@@ -220,20 +220,20 @@ namespace Reports2
             
             // フィールド定義
             fields[0] = new ImportSettings();
-            fields[0].Directory(StringTable.aKJ());
-            fields[0].FilePath(StringTable.aKj());
-            fields[0].Mode(ImportBase.Level.Level1);
-            fields[0].RowStep(2);
-            fields[0].StartRow(0);
+            fields[0].Directory = StringTable.aKJ();
+            fields[0].FilePath = StringTable.aKj();
+            fields[0].Mode = ImportBase.Level.Level1;
+            fields[0].RowStep = 2;
+            fields[0].StartRow = 0;
             
             // This entry takes the first entry's Directory as its FilePath, so it depends on the
             // entry above being processed first.
             fields[1] = new ImportSettings();
-            fields[1].Directory(StringTable.aKK());
-            fields[1].FilePath(StringTable.aKJ());
-            fields[1].Mode(ImportBase.Level.Level4);
-            fields[1].RowStep(1);
-            fields[1].StartRow(0);
+            fields[1].Directory = StringTable.aKK();
+            fields[1].FilePath = StringTable.aKJ();
+            fields[1].Mode = ImportBase.Level.Level4;
+            fields[1].RowStep = 1;
+            fields[1].StartRow = 0;
 
             db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
@@ -271,18 +271,18 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             SectionDef section = new SectionDef();
             string tableName = StringTable.GetText4();
 
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
@@ -301,16 +301,16 @@ namespace Reports2
                 // Reset is needed because the same SectionDef is reused across rows. Without it,
                 // values from the previous row would carry into this one.
                 section.Reset();
-                section.Key(StartupChecks.DataSource);
-                section.Group(FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString()));
-                section.Header(StringTable.aKk());
-                section.Footer(StringTable.CachedString846());
+                section.Key = StartupChecks.DataSource;
+                section.Group = FormatPath(dataTable.Rows[i][StringTable.kZ()].ToString());
+                section.Header = StringTable.aKk();
+                section.Footer = StringTable.CachedString846();
                 
                 // The code is fetched from db on every pass, before Code is set, so each row's
                 // section gets its own value rather than the initial GetText4 text.
                 tableName = db.TrueValue();
                 
-                section.Code(tableName);
+                section.Code = tableName;
                 // The pieces are joined in this exact order: the generated name, CachedString215,
                 // the value looked up for aKL, then CachedString216. Moving any piece changes the
                 // text passed in.
@@ -346,7 +346,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             ImportSettings[] fields = new ImportSettings[4];
 
             bw.ReportProgress(2);
@@ -355,32 +355,32 @@ namespace Reports2
             // Directory as its FilePath. Here the second entry points at aKl, set just above, so
             // the array order is significant.
             fields[0] = new ImportSettings();
-            fields[0].Directory(StringTable.aKl());
-            fields[0].FilePath(StringTable.aia());
-            fields[0].Mode(ImportBase.Level.Level1);
-            fields[0].RowStep(128);
-            fields[0].StartRow(0);
+            fields[0].Directory = StringTable.aKl();
+            fields[0].FilePath = StringTable.aia();
+            fields[0].Mode = ImportBase.Level.Level1;
+            fields[0].RowStep = 128;
+            fields[0].StartRow = 0;
             
             fields[1] = new ImportSettings();
-            fields[1].Directory(StringTable.aKM());
-            fields[1].FilePath(StringTable.aKl());
-            fields[1].Mode(ImportBase.Level.Level5);
-            fields[1].RowStep(4);
-            fields[1].StartRow(0);
+            fields[1].Directory = StringTable.aKM();
+            fields[1].FilePath = StringTable.aKl();
+            fields[1].Mode = ImportBase.Level.Level5;
+            fields[1].RowStep = 4;
+            fields[1].StartRow = 0;
             
             fields[2] = new ImportSettings();
-            fields[2].Directory(StringTable.aKm());
-            fields[2].FilePath(StringTable.aKM());
-            fields[2].Mode(ImportBase.Level.Level1);
-            fields[2].RowStep(32);
-            fields[2].StartRow(0);
+            fields[2].Directory = StringTable.aKm();
+            fields[2].FilePath = StringTable.aKM();
+            fields[2].Mode = ImportBase.Level.Level1;
+            fields[2].RowStep = 32;
+            fields[2].StartRow = 0;
             
             fields[3] = new ImportSettings();
-            fields[3].Directory(StringTable.aKN());
-            fields[3].FilePath(StringTable.aKm());
-            fields[3].Mode(ImportBase.Level.Level5);
-            fields[3].RowStep(4);
-            fields[3].StartRow(0);
+            fields[3].Directory = StringTable.aKN();
+            fields[3].FilePath = StringTable.aKm();
+            fields[3].Mode = ImportBase.Level.Level5;
+            fields[3].RowStep = 4;
+            fields[3].StartRow = 0;
 
             db.BeginBatch();
             // This runs once, with Scope in the position where the per-row steps pass a formatted
@@ -413,17 +413,17 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
 
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
@@ -472,17 +472,17 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
 
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
@@ -538,17 +538,17 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[6];
 
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
@@ -561,48 +561,48 @@ namespace Reports2
             bw.ReportProgress(2);
             
             fields[0] = new ImportSettings();
-            fields[0].Directory(StringTable.aKn());
-            fields[0].FilePath(StringTable.aKi());
-            fields[0].Mode(ImportBase.Level.Level1);
-            fields[0].RowStep(25);
-            fields[0].StartRow(0);
+            fields[0].Directory = StringTable.aKn();
+            fields[0].FilePath = StringTable.aKi();
+            fields[0].Mode = ImportBase.Level.Level1;
+            fields[0].RowStep = 25;
+            fields[0].StartRow = 0;
             
             fields[1] = new ImportSettings();
-            fields[1].Directory(StringTable.aKO());
-            fields[1].FilePath(StringTable.aKn());
-            fields[1].Mode(ImportBase.Level.Level1);
-            fields[1].RowStep(25);
-            fields[1].StartRow(0);
+            fields[1].Directory = StringTable.aKO();
+            fields[1].FilePath = StringTable.aKn();
+            fields[1].Mode = ImportBase.Level.Level1;
+            fields[1].RowStep = 25;
+            fields[1].StartRow = 0;
             
             fields[2] = new ImportSettings();
-            fields[2].Directory(StringTable.aKo());
-            fields[2].FilePath(StringTable.aKh());
-            fields[2].Mode(ImportBase.Level.Level1);
-            fields[2].RowStep(25);
-            fields[2].StartRow(0);
+            fields[2].Directory = StringTable.aKo();
+            fields[2].FilePath = StringTable.aKh();
+            fields[2].Mode = ImportBase.Level.Level1;
+            fields[2].RowStep = 25;
+            fields[2].StartRow = 0;
             
             fields[3] = new ImportSettings();
-            fields[3].Directory(StringTable.aKP());
-            fields[3].FilePath(StringTable.aKo());
-            fields[3].Mode(ImportBase.Level.Level1);
-            fields[3].RowStep(25);
-            fields[3].StartRow(0);
+            fields[3].Directory = StringTable.aKP();
+            fields[3].FilePath = StringTable.aKo();
+            fields[3].Mode = ImportBase.Level.Level1;
+            fields[3].RowStep = 25;
+            fields[3].StartRow = 0;
             
             fields[4] = new ImportSettings();
-            fields[4].Directory(StringTable.aKp());
-            fields[4].FilePath(StringTable.aKP());
-            fields[4].Mode(ImportBase.Level.Level1);
-            fields[4].RowStep(25);
-            fields[4].StartRow(0);
+            fields[4].Directory = StringTable.aKp();
+            fields[4].FilePath = StringTable.aKP();
+            fields[4].Mode = ImportBase.Level.Level1;
+            fields[4].RowStep = 25;
+            fields[4].StartRow = 0;
             
             fields[5] = new ImportSettings();
-            fields[5].Directory(StringTable.aKQ());
+            fields[5].Directory = StringTable.aKQ();
             // The last entry points at aGZ rather than the previous entry's Directory. It breaks
             // the chain and pairs Level5 with step 4, the same pairing used in ExportStaticTable.
-            fields[5].FilePath(StringTable.aGZ());
-            fields[5].Mode(ImportBase.Level.Level5);
-            fields[5].RowStep(4);
-            fields[5].StartRow(0);
+            fields[5].FilePath = StringTable.aGZ();
+            fields[5].Mode = ImportBase.Level.Level5;
+            fields[5].RowStep = 4;
+            fields[5].StartRow = 0;
 
             db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
@@ -640,17 +640,17 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[9];
 
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
@@ -666,67 +666,67 @@ namespace Reports2
             // step 8, then Level1 with step 50. Each entry names the previous entry's Directory as
             // its FilePath.
             fields[0] = new ImportSettings();
-            fields[0].Directory(StringTable.aKq());
-            fields[0].FilePath(StringTable.aKQ());
-            fields[0].Mode(ImportBase.Level.Level4);
-            fields[0].RowStep(1);
-            fields[0].StartRow(0);
+            fields[0].Directory = StringTable.aKq();
+            fields[0].FilePath = StringTable.aKQ();
+            fields[0].Mode = ImportBase.Level.Level4;
+            fields[0].RowStep = 1;
+            fields[0].StartRow = 0;
             
             fields[1] = new ImportSettings();
-            fields[1].Directory(StringTable.aKR());
-            fields[1].FilePath(StringTable.aKq());
-            fields[1].Mode(ImportBase.Level.Level1);
-            fields[1].RowStep(8);
-            fields[1].StartRow(0);
+            fields[1].Directory = StringTable.aKR();
+            fields[1].FilePath = StringTable.aKq();
+            fields[1].Mode = ImportBase.Level.Level1;
+            fields[1].RowStep = 8;
+            fields[1].StartRow = 0;
             
             fields[2] = new ImportSettings();
-            fields[2].Directory(StringTable.aKr());
-            fields[2].FilePath(StringTable.aKR());
-            fields[2].Mode(ImportBase.Level.Level1);
-            fields[2].RowStep(50);
-            fields[2].StartRow(0);
+            fields[2].Directory = StringTable.aKr();
+            fields[2].FilePath = StringTable.aKR();
+            fields[2].Mode = ImportBase.Level.Level1;
+            fields[2].RowStep = 50;
+            fields[2].StartRow = 0;
             
             fields[3] = new ImportSettings();
-            fields[3].Directory(StringTable.aKS());
-            fields[3].FilePath(StringTable.aKr());
-            fields[3].Mode(ImportBase.Level.Level4);
-            fields[3].RowStep(1);
-            fields[3].StartRow(0);
+            fields[3].Directory = StringTable.aKS();
+            fields[3].FilePath = StringTable.aKr();
+            fields[3].Mode = ImportBase.Level.Level4;
+            fields[3].RowStep = 1;
+            fields[3].StartRow = 0;
             
             fields[4] = new ImportSettings();
-            fields[4].Directory(StringTable.aKs());
-            fields[4].FilePath(StringTable.aKS());
-            fields[4].Mode(ImportBase.Level.Level1);
-            fields[4].RowStep(8);
-            fields[4].StartRow(0);
+            fields[4].Directory = StringTable.aKs();
+            fields[4].FilePath = StringTable.aKS();
+            fields[4].Mode = ImportBase.Level.Level1;
+            fields[4].RowStep = 8;
+            fields[4].StartRow = 0;
             
             fields[5] = new ImportSettings();
-            fields[5].Directory(StringTable.aKT());
-            fields[5].FilePath(StringTable.aKs());
-            fields[5].Mode(ImportBase.Level.Level1);
-            fields[5].RowStep(50);
-            fields[5].StartRow(0);
+            fields[5].Directory = StringTable.aKT();
+            fields[5].FilePath = StringTable.aKs();
+            fields[5].Mode = ImportBase.Level.Level1;
+            fields[5].RowStep = 50;
+            fields[5].StartRow = 0;
             
             fields[6] = new ImportSettings();
-            fields[6].Directory(StringTable.aKt());
-            fields[6].FilePath(StringTable.aKT());
-            fields[6].Mode(ImportBase.Level.Level4);
-            fields[6].RowStep(1);
-            fields[6].StartRow(0);
+            fields[6].Directory = StringTable.aKt();
+            fields[6].FilePath = StringTable.aKT();
+            fields[6].Mode = ImportBase.Level.Level4;
+            fields[6].RowStep = 1;
+            fields[6].StartRow = 0;
             
             fields[7] = new ImportSettings();
-            fields[7].Directory(StringTable.aKU());
-            fields[7].FilePath(StringTable.aKt());
-            fields[7].Mode(ImportBase.Level.Level1);
-            fields[7].RowStep(8);
-            fields[7].StartRow(0);
+            fields[7].Directory = StringTable.aKU();
+            fields[7].FilePath = StringTable.aKt();
+            fields[7].Mode = ImportBase.Level.Level1;
+            fields[7].RowStep = 8;
+            fields[7].StartRow = 0;
             
             fields[8] = new ImportSettings();
-            fields[8].Directory(StringTable.aKu());
-            fields[8].FilePath(StringTable.aKU());
-            fields[8].Mode(ImportBase.Level.Level1);
-            fields[8].RowStep(50);
-            fields[8].StartRow(0);
+            fields[8].Directory = StringTable.aKu();
+            fields[8].FilePath = StringTable.aKU();
+            fields[8].Mode = ImportBase.Level.Level1;
+            fields[8].RowStep = 50;
+            fields[8].StartRow = 0;
 
             db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
@@ -766,17 +766,17 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
 
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
@@ -823,17 +823,17 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
 
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
@@ -891,17 +891,17 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[3];
 
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
@@ -914,25 +914,25 @@ namespace Reports2
             bw.ReportProgress(2);
             
             fields[0] = new ImportSettings();
-            fields[0].Directory(StringTable.aKX());
-            fields[0].FilePath(StringTable.aKv());
-            fields[0].Mode(ImportBase.Level.Level1);
-            fields[0].RowStep(12);
-            fields[0].StartRow(0);
+            fields[0].Directory = StringTable.aKX();
+            fields[0].FilePath = StringTable.aKv();
+            fields[0].Mode = ImportBase.Level.Level1;
+            fields[0].RowStep = 12;
+            fields[0].StartRow = 0;
             
             fields[1] = new ImportSettings();
-            fields[1].Directory(StringTable.aKx());
-            fields[1].FilePath(StringTable.aKW());
-            fields[1].Mode(ImportBase.Level.Level1);
-            fields[1].RowStep(12);
-            fields[1].StartRow(0);
+            fields[1].Directory = StringTable.aKx();
+            fields[1].FilePath = StringTable.aKW();
+            fields[1].Mode = ImportBase.Level.Level1;
+            fields[1].RowStep = 12;
+            fields[1].StartRow = 0;
             
             fields[2] = new ImportSettings();
-            fields[2].Directory(StringTable.aKY());
-            fields[2].FilePath(StringTable.aKw());
-            fields[2].Mode(ImportBase.Level.Level1);
-            fields[2].RowStep(12);
-            fields[2].StartRow(0);
+            fields[2].Directory = StringTable.aKY();
+            fields[2].FilePath = StringTable.aKw();
+            fields[2].Mode = ImportBase.Level.Level1;
+            fields[2].RowStep = 12;
+            fields[2].StartRow = 0;
 
             db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;
@@ -971,17 +971,17 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize(1500);
+            db.BufferSize = 1500;
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[3];
 
             schema.Reset();
-            schema.Title(StartupChecks.DataSource);
-            schema.Description(StartupChecks.Scope);
-            schema.Note(StringTable.ky());
-            schema.Label(StringTable.CachedString846());
-            schema.Name(db.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            schema.Destination(StringTable.kz());
+            schema.Title = StartupChecks.DataSource;
+            schema.Description = StartupChecks.Scope;
+            schema.Note = StringTable.ky();
+            schema.Label = StringTable.CachedString846();
+            schema.Name = db.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            schema.Destination = StringTable.kz();
             DataTable dataTable = db.QueryTable(schema);
 
             if (dataTable.Rows.Count == 0)
@@ -994,25 +994,25 @@ namespace Reports2
             bw.ReportProgress(2);
             
             fields[0] = new ImportSettings();
-            fields[0].Directory(StringTable.aKy());
-            fields[0].FilePath(StringTable.aKr());
-            fields[0].Mode(ImportBase.Level.Level4);
-            fields[0].RowStep(1);
-            fields[0].StartRow(0);
+            fields[0].Directory = StringTable.aKy();
+            fields[0].FilePath = StringTable.aKr();
+            fields[0].Mode = ImportBase.Level.Level4;
+            fields[0].RowStep = 1;
+            fields[0].StartRow = 0;
             
             fields[1] = new ImportSettings();
-            fields[1].Directory(StringTable.aKZ());
-            fields[1].FilePath(StringTable.aKT());
-            fields[1].Mode(ImportBase.Level.Level4);
-            fields[1].RowStep(1);
-            fields[1].StartRow(0);
+            fields[1].Directory = StringTable.aKZ();
+            fields[1].FilePath = StringTable.aKT();
+            fields[1].Mode = ImportBase.Level.Level4;
+            fields[1].RowStep = 1;
+            fields[1].StartRow = 0;
             
             fields[2] = new ImportSettings();
-            fields[2].Directory(StringTable.aKz());
-            fields[2].FilePath(StringTable.aKu());
-            fields[2].Mode(ImportBase.Level.Level4);
-            fields[2].RowStep(1);
-            fields[2].StartRow(0);
+            fields[2].Directory = StringTable.aKz();
+            fields[2].FilePath = StringTable.aKu();
+            fields[2].Mode = ImportBase.Level.Level4;
+            fields[2].RowStep = 1;
+            fields[2].StartRow = 0;
 
             db.BeginBatch();
             int rowCount = dataTable.Rows.Count - 1;

@@ -40,18 +40,18 @@ namespace Reports2
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     // Every step sets the same buffer size of 1500 before it builds the query.
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     ImportSettings[] array = new ImportSettings[5];
                     // Reset clears anything left on the query before the list of company databases
                     // is described.
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     // If the list is empty, only the parameterless Disconnect runs before the path is
                     // recorded. WriteValue and RunBatch are skipped, so nothing is emitted for this run.
@@ -67,37 +67,37 @@ namespace Reports2
                         // akB, akb). The entries therefore form a chain in array order, and
                         // reordering them changes which value each one is built from.
                         array[0] = new ImportSettings();
-                        array[0].Directory(StringTable.akA());
-                        array[0].FilePath(StringTable.aKy());
+                        array[0].Directory = StringTable.akA();
+                        array[0].FilePath = StringTable.aKy();
                         // The first and last entries use Level4 with step 1. The middle three use
                         // Level1 with steps 8, 12 and 50. All five start at row 0.
-                        array[0].Mode(ImportBase.Level.Level4);
-                        array[0].RowStep(1);
-                        array[0].StartRow(0);
+                        array[0].Mode = ImportBase.Level.Level4;
+                        array[0].RowStep = 1;
+                        array[0].StartRow = 0;
                         array[1] = new ImportSettings();
-                        array[1].Directory(StringTable.aka());
-                        array[1].FilePath(StringTable.akA());
-                        array[1].Mode(ImportBase.Level.Level1);
-                        array[1].RowStep(8);
-                        array[1].StartRow(0);
+                        array[1].Directory = StringTable.aka();
+                        array[1].FilePath = StringTable.akA();
+                        array[1].Mode = ImportBase.Level.Level1;
+                        array[1].RowStep = 8;
+                        array[1].StartRow = 0;
                         array[2] = new ImportSettings();
-                        array[2].Directory(StringTable.akB());
-                        array[2].FilePath(StringTable.aka());
-                        array[2].Mode(ImportBase.Level.Level1);
-                        array[2].RowStep(12);
-                        array[2].StartRow(0);
+                        array[2].Directory = StringTable.akB();
+                        array[2].FilePath = StringTable.aka();
+                        array[2].Mode = ImportBase.Level.Level1;
+                        array[2].RowStep = 12;
+                        array[2].StartRow = 0;
                         array[3] = new ImportSettings();
-                        array[3].Directory(StringTable.akb());
-                        array[3].FilePath(StringTable.akB());
-                        array[3].Mode(ImportBase.Level.Level1);
-                        array[3].RowStep(50);
-                        array[3].StartRow(0);
+                        array[3].Directory = StringTable.akb();
+                        array[3].FilePath = StringTable.akB();
+                        array[3].Mode = ImportBase.Level.Level1;
+                        array[3].RowStep = 50;
+                        array[3].StartRow = 0;
                         array[4] = new ImportSettings();
-                        array[4].Directory(StringTable.akC());
-                        array[4].FilePath(StringTable.akb());
-                        array[4].Mode(ImportBase.Level.Level4);
-                        array[4].RowStep(1);
-                        array[4].StartRow(0);
+                        array[4].Directory = StringTable.akC();
+                        array[4].FilePath = StringTable.akb();
+                        array[4].Mode = ImportBase.Level.Level4;
+                        array[4].RowStep = 1;
+                        array[4].StartRow = 0;
                         // BeginBatch runs once, after the settings are built and before the first
                         // database is processed. The checked loop below runs from 0 to Count - 1
                         // inclusive. The empty case is handled above, so the upper bound is never
@@ -149,17 +149,17 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     // text is assigned here but is not read again in this method.
                     string text = StringTable.GetText4();
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
@@ -214,19 +214,19 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     // Six slots hold two groups of three. Each group uses the pattern Level1 12/0,
                     // then Level6 6/3, then Level6 14/2.
                     ImportSettings[] array = new ImportSettings[6];
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
@@ -239,43 +239,43 @@ namespace Reports2
                         array[0] = new ImportSettings();
                         // As in the five-column step, each FilePath is the previous Directory:
                         // ajY, akc, akd, ake, akf, akG. The order of entries must stay as it is.
-                        array[0].Directory(StringTable.akc());
-                        array[0].FilePath(StringTable.ajY());
-                        array[0].Mode(ImportBase.Level.Level1);
-                        array[0].RowStep(12);
-                        array[0].StartRow(0);
+                        array[0].Directory = StringTable.akc();
+                        array[0].FilePath = StringTable.ajY();
+                        array[0].Mode = ImportBase.Level.Level1;
+                        array[0].RowStep = 12;
+                        array[0].StartRow = 0;
                         array[1] = new ImportSettings();
-                        array[1].Directory(StringTable.akd());
+                        array[1].Directory = StringTable.akd();
                         // The second and third entries of each group start at rows 3 and 2 rather
                         // than 0.
-                        array[1].FilePath(StringTable.akc());
-                        array[1].Mode(ImportBase.Level.Level6);
-                        array[1].RowStep(6);
-                        array[1].StartRow(3);
+                        array[1].FilePath = StringTable.akc();
+                        array[1].Mode = ImportBase.Level.Level6;
+                        array[1].RowStep = 6;
+                        array[1].StartRow = 3;
                         array[2] = new ImportSettings();
-                        array[2].Directory(StringTable.ake());
-                        array[2].FilePath(StringTable.akd());
-                        array[2].Mode(ImportBase.Level.Level6);
-                        array[2].RowStep(14);
-                        array[2].StartRow(2);
+                        array[2].Directory = StringTable.ake();
+                        array[2].FilePath = StringTable.akd();
+                        array[2].Mode = ImportBase.Level.Level6;
+                        array[2].RowStep = 14;
+                        array[2].StartRow = 2;
                         array[3] = new ImportSettings();
-                        array[3].Directory(StringTable.akf());
-                        array[3].FilePath(StringTable.ake());
-                        array[3].Mode(ImportBase.Level.Level1);
-                        array[3].RowStep(12);
-                        array[3].StartRow(0);
+                        array[3].Directory = StringTable.akf();
+                        array[3].FilePath = StringTable.ake();
+                        array[3].Mode = ImportBase.Level.Level1;
+                        array[3].RowStep = 12;
+                        array[3].StartRow = 0;
                         array[4] = new ImportSettings();
-                        array[4].Directory(StringTable.akG());
-                        array[4].FilePath(StringTable.akf());
-                        array[4].Mode(ImportBase.Level.Level6);
-                        array[4].RowStep(6);
-                        array[4].StartRow(3);
+                        array[4].Directory = StringTable.akG();
+                        array[4].FilePath = StringTable.akf();
+                        array[4].Mode = ImportBase.Level.Level6;
+                        array[4].RowStep = 6;
+                        array[4].StartRow = 3;
                         array[5] = new ImportSettings();
-                        array[5].Directory(StringTable.akg());
-                        array[5].FilePath(StringTable.akG());
-                        array[5].Mode(ImportBase.Level.Level6);
-                        array[5].RowStep(14);
-                        array[5].StartRow(2);
+                        array[5].Directory = StringTable.akg();
+                        array[5].FilePath = StringTable.akG();
+                        array[5].Mode = ImportBase.Level.Level6;
+                        array[5].RowStep = 14;
+                        array[5].StartRow = 2;
                         importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
@@ -315,16 +315,16 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
@@ -371,7 +371,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     // Unlike the linked steps, these entries do not reference each other. Each
@@ -379,12 +379,12 @@ namespace Reports2
                     // order does not chain.
                     ImportSettings[] array = new ImportSettings[5];
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
@@ -395,35 +395,35 @@ namespace Reports2
                     {
                         ca.ReportProgress(2);
                         array[0] = new ImportSettings();
-                        array[0].Directory(StringTable.akh());
-                        array[0].FilePath(StringTable.aHx());
-                        array[0].Mode(ImportBase.Level.Level4);
-                        array[0].RowStep(1);
-                        array[0].StartRow(0);
+                        array[0].Directory = StringTable.akh();
+                        array[0].FilePath = StringTable.aHx();
+                        array[0].Mode = ImportBase.Level.Level4;
+                        array[0].RowStep = 1;
+                        array[0].StartRow = 0;
                         array[1] = new ImportSettings();
-                        array[1].Directory(StringTable.akI());
-                        array[1].FilePath(StringTable.ahg());
-                        array[1].Mode(ImportBase.Level.Level4);
-                        array[1].RowStep(1);
-                        array[1].StartRow(0);
+                        array[1].Directory = StringTable.akI();
+                        array[1].FilePath = StringTable.ahg();
+                        array[1].Mode = ImportBase.Level.Level4;
+                        array[1].RowStep = 1;
+                        array[1].StartRow = 0;
                         array[2] = new ImportSettings();
-                        array[2].Directory(StringTable.aki());
-                        array[2].FilePath(StringTable.ahp());
-                        array[2].Mode(ImportBase.Level.Level4);
-                        array[2].RowStep(1);
-                        array[2].StartRow(0);
+                        array[2].Directory = StringTable.aki();
+                        array[2].FilePath = StringTable.ahp();
+                        array[2].Mode = ImportBase.Level.Level4;
+                        array[2].RowStep = 1;
+                        array[2].StartRow = 0;
                         array[3] = new ImportSettings();
-                        array[3].Directory(StringTable.akJ());
-                        array[3].FilePath(StringTable.ahy());
-                        array[3].Mode(ImportBase.Level.Level4);
-                        array[3].RowStep(1);
-                        array[3].StartRow(0);
+                        array[3].Directory = StringTable.akJ();
+                        array[3].FilePath = StringTable.ahy();
+                        array[3].Mode = ImportBase.Level.Level4;
+                        array[3].RowStep = 1;
+                        array[3].StartRow = 0;
                         array[4] = new ImportSettings();
-                        array[4].Directory(StringTable.akj());
-                        array[4].FilePath(StringTable.aIh());
-                        array[4].Mode(ImportBase.Level.Level4);
-                        array[4].RowStep(1);
-                        array[4].StartRow(0);
+                        array[4].Directory = StringTable.akj();
+                        array[4].FilePath = StringTable.aIh();
+                        array[4].Mode = ImportBase.Level.Level4;
+                        array[4].RowStep = 1;
+                        array[4].StartRow = 0;
                         importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
@@ -459,17 +459,17 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     // Four independent entries. No FilePath repeats a Directory from this array.
                     ImportSettings[] array = new ImportSettings[4];
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
@@ -480,32 +480,32 @@ namespace Reports2
                     {
                         ca.ReportProgress(2);
                         array[0] = new ImportSettings();
-                        array[0].Directory(StringTable.akK());
-                        array[0].FilePath(StringTable.aKy());
-                        array[0].Mode(ImportBase.Level.Level1);
-                        array[0].RowStep(12);
-                        array[0].StartRow(0);
+                        array[0].Directory = StringTable.akK();
+                        array[0].FilePath = StringTable.aKy();
+                        array[0].Mode = ImportBase.Level.Level1;
+                        array[0].RowStep = 12;
+                        array[0].StartRow = 0;
                         array[1] = new ImportSettings();
-                        array[1].Directory(StringTable.akk());
+                        array[1].Directory = StringTable.akk();
                         // akC here is the Directory of the last entry in
                         // RebuildTableWithFiveColumns. This entry reads a column that step
                         // creates.
-                        array[1].FilePath(StringTable.akC());
-                        array[1].Mode(ImportBase.Level.Level1);
-                        array[1].RowStep(12);
-                        array[1].StartRow(0);
+                        array[1].FilePath = StringTable.akC();
+                        array[1].Mode = ImportBase.Level.Level1;
+                        array[1].RowStep = 12;
+                        array[1].StartRow = 0;
                         array[2] = new ImportSettings();
-                        array[2].Directory(StringTable.akL());
-                        array[2].FilePath(StringTable.aKZ());
-                        array[2].Mode(ImportBase.Level.Level1);
-                        array[2].RowStep(12);
-                        array[2].StartRow(0);
+                        array[2].Directory = StringTable.akL();
+                        array[2].FilePath = StringTable.aKZ();
+                        array[2].Mode = ImportBase.Level.Level1;
+                        array[2].RowStep = 12;
+                        array[2].StartRow = 0;
                         array[3] = new ImportSettings();
-                        array[3].Directory(StringTable.akl());
-                        array[3].FilePath(StringTable.aKz());
-                        array[3].Mode(ImportBase.Level.Level1);
-                        array[3].RowStep(12);
-                        array[3].StartRow(0);
+                        array[3].Directory = StringTable.akl();
+                        array[3].FilePath = StringTable.aKz();
+                        array[3].Mode = ImportBase.Level.Level1;
+                        array[3].RowStep = 12;
+                        array[3].StartRow = 0;
                         importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
@@ -540,15 +540,15 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
@@ -634,16 +634,16 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     ImportSettings[] array = new ImportSettings[1];
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
@@ -654,11 +654,11 @@ namespace Reports2
                     {
                         ca.ReportProgress(2);
                         array[0] = new ImportSettings();
-                        array[0].Directory(StringTable.akN());
-                        array[0].FilePath(StringTable.aGF());
-                        array[0].Mode(ImportBase.Level.Level1);
-                        array[0].RowStep(12);
-                        array[0].StartRow(0);
+                        array[0].Directory = StringTable.akN();
+                        array[0].FilePath = StringTable.aGF();
+                        array[0].Mode = ImportBase.Level.Level1;
+                        array[0].RowStep = 12;
+                        array[0].StartRow = 0;
                         importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
@@ -695,16 +695,16 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     ImportSettings[] array = new ImportSettings[1];
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
@@ -715,11 +715,11 @@ namespace Reports2
                     {
                         ca.ReportProgress(2);
                         array[0] = new ImportSettings();
-                        array[0].Directory(StringTable.akn());
-                        array[0].FilePath(StringTable.aGJ());
-                        array[0].Mode(ImportBase.Level.Level1);
-                        array[0].RowStep(12);
-                        array[0].StartRow(0);
+                        array[0].Directory = StringTable.akn();
+                        array[0].FilePath = StringTable.aGJ();
+                        array[0].Mode = ImportBase.Level.Level1;
+                        array[0].RowStep = 12;
+                        array[0].StartRow = 0;
                         importer.BeginBatch();
                         int num = checked(dataTable.Rows.Count - 1);
                         for (int index = 0; index <= num; index = checked(index + 1))
@@ -755,16 +755,16 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
@@ -782,12 +782,12 @@ namespace Reports2
                             // so that the company-list settings above and the previous database's
                             // alias are cleared.
                             query.Reset();
-                            query.Title(StartupChecks.DataSource);
+                            query.Title = StartupChecks.DataSource;
                             // Description is set to the current database's formatted path, so this
                             // query reads from that database rather than from Scope.
-                            query.Description(this.FormatPath(dataTable.Rows[index1][StringTable.kZ()].ToString()));
-                            query.Note(StringTable.aEU());
-                            query.Label(StringTable.CachedString846());
+                            query.Description = this.FormatPath(dataTable.Rows[index1][StringTable.kZ()].ToString());
+                            query.Note = StringTable.aEU();
+                            query.Label = StringTable.CachedString846();
                             // The four selected columns are joined with the GetText37 separator:
                             // ajF, LU, aJR and akN. aJR and akN must be among them because the
                             // loop below reads one and writes the other.
@@ -795,14 +795,14 @@ namespace Reports2
                             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.LU());
                             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.aJR());
                             columns = columns + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.akN());
-                            query.Name(columns);
+                            query.Name = columns;
                             // The filter is built from three EscapeValue arguments (aGI, akO, ako)
                             // joined with importer.AndKeyword() between the parts. It is recomputed
                             // for each database, even though nothing in it depends on the
                             // database.
                             text = importer.TableColumn(StringTable.CachedString846(), StringTable.afx()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.aGI()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.AndKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.sB()) + StringTable.CachedString857() + importer.EscapeValue(StringTable.akO()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.AndKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.sB()) + StringTable.CachedString859() + importer.EscapeValue(StringTable.ako()) + StringTable.CachedString216();
-                            query.Alias(text);
-                            query.Destination(StringTable.akP());
+                            query.Alias = text;
+                            query.Destination = StringTable.akP();
                             DataTable dataTable1 = importer.QueryTable(query);
                             // If no row matches, the count is 0, the upper bound is -1, and the
                             // loop body never runs. Compose still writes the unchanged empty
@@ -865,16 +865,16 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {
@@ -922,16 +922,16 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(StartupChecks.Scope);
-                    query.Note(StringTable.ky());
-                    query.Label(StringTable.CachedString846());
-                    query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-                    query.Destination(StringTable.kz());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.Scope;
+                    query.Note = StringTable.ky();
+                    query.Label = StringTable.CachedString846();
+                    query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+                    query.Destination = StringTable.kz();
                     DataTable dataTable = importer.QueryTable(query);
                     if (dataTable.Rows.Count == 0)
                     {

@@ -27,17 +27,17 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             string condition = StringTable.GetText4();
             SectionDef section = new SectionDef();
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.ky());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            node.Destination(StringTable.kz());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.ky();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            node.Destination = StringTable.kz();
             DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
@@ -53,16 +53,16 @@ namespace Reports2
             for (; num2 <= num; num2 = checked(num2 + 1))
             {
                 section.Reset();
-                section.Key(StartupChecks.DataSource);
-                section.Group(FormatPath(table.Rows[num2][StringTable.kZ()].ToString()));
-                section.Header(StringTable.aeI());
-                section.Footer(StringTable.CachedString846());
-                section.Lines(new string[] { StringTable.aEU() });
-                section.Tokens(new string[] { StringTable.CachedString999() });
+                section.Key = StartupChecks.DataSource;
+                section.Group = FormatPath(table.Rows[num2][StringTable.kZ()].ToString());
+                section.Header = StringTable.aeI();
+                section.Footer = StringTable.CachedString846();
+                section.Lines = new string[] { StringTable.aEU() };
+                section.Tokens = new string[] { StringTable.CachedString999() };
                 condition = importer.TableColumn(StringTable.CachedString846(), StringTable.ajO()) + StringTable.LI();
                 condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 condition = condition + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.akr()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.sB());
-                section.Code(condition);
+                section.Code = condition;
                 section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.akn()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.akN()));
                 importer.Update(section);
             }
@@ -87,16 +87,16 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.ky());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            node.Destination(StringTable.kz());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.ky();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            node.Destination = StringTable.kz();
             DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
@@ -107,11 +107,11 @@ namespace Reports2
 
             worker.ReportProgress(2);
             columns[0] = new ImportSettings();
-            columns[0].Directory(StringTable.akS());
-            columns[0].FilePath(StringTable.aeJ());
-            columns[0].Mode(ImportBase.Level.Level6);
-            columns[0].RowStep(14);
-            columns[0].StartRow(2);
+            columns[0].Directory = StringTable.akS();
+            columns[0].FilePath = StringTable.aeJ();
+            columns[0].Mode = ImportBase.Level.Level6;
+            columns[0].RowStep = 14;
+            columns[0].StartRow = 2;
             importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
             int num2 = 0;
@@ -141,16 +141,16 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[4];
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.ky());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            node.Destination(StringTable.kz());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.ky();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            node.Destination = StringTable.kz();
             DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
@@ -161,32 +161,32 @@ namespace Reports2
             worker.ReportProgress(2);
 
             columns[0] = new ImportSettings();
-            columns[0].Directory(StringTable.aks());
-            columns[0].FilePath(StringTable.aKJ());
-            columns[0].Mode(ImportBase.Level.Level4);
-            columns[0].RowStep(1);
-            columns[0].StartRow(0);
+            columns[0].Directory = StringTable.aks();
+            columns[0].FilePath = StringTable.aKJ();
+            columns[0].Mode = ImportBase.Level.Level4;
+            columns[0].RowStep = 1;
+            columns[0].StartRow = 0;
 
             columns[1] = new ImportSettings();
-            columns[1].Directory(StringTable.akT());
-            columns[1].FilePath(StringTable.aks());
-            columns[1].Mode(ImportBase.Level.Level1);
-            columns[1].RowStep(8);
-            columns[1].StartRow(0);
+            columns[1].Directory = StringTable.akT();
+            columns[1].FilePath = StringTable.aks();
+            columns[1].Mode = ImportBase.Level.Level1;
+            columns[1].RowStep = 8;
+            columns[1].StartRow = 0;
 
             columns[2] = new ImportSettings();
-            columns[2].Directory(StringTable.akt());
-            columns[2].FilePath(StringTable.akT());
-            columns[2].Mode(ImportBase.Level.Level1);
-            columns[2].RowStep(12);
-            columns[2].StartRow(0);
+            columns[2].Directory = StringTable.akt();
+            columns[2].FilePath = StringTable.akT();
+            columns[2].Mode = ImportBase.Level.Level1;
+            columns[2].RowStep = 12;
+            columns[2].StartRow = 0;
 
             columns[3] = new ImportSettings();
-            columns[3].Directory(StringTable.akU());
-            columns[3].FilePath(StringTable.akt());
-            columns[3].Mode(ImportBase.Level.Level1);
-            columns[3].RowStep(50);
-            columns[3].StartRow(0);
+            columns[3].Directory = StringTable.akU();
+            columns[3].FilePath = StringTable.akt();
+            columns[3].Mode = ImportBase.Level.Level1;
+            columns[3].RowStep = 50;
+            columns[3].StartRow = 0;
 
             importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
@@ -219,16 +219,16 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.ky());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            node.Destination(StringTable.kz());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.ky();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            node.Destination = StringTable.kz();
             DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
@@ -239,11 +239,11 @@ namespace Reports2
             worker.ReportProgress(2);
 
             columns[0] = new ImportSettings();
-            columns[0].Directory(StringTable.aGM());
-            columns[0].FilePath(StringTable.sB());
-            columns[0].Mode(ImportBase.Level.Level1);
-            columns[0].RowStep(2);
-            columns[0].StartRow(0);
+            columns[0].Directory = StringTable.aGM();
+            columns[0].FilePath = StringTable.sB();
+            columns[0].Mode = ImportBase.Level.Level1;
+            columns[0].RowStep = 2;
+            columns[0].StartRow = 0;
 
             importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
@@ -273,16 +273,16 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.ky());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            node.Destination(StringTable.kz());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.ky();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            node.Destination = StringTable.kz();
             DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
@@ -293,11 +293,11 @@ namespace Reports2
             worker.ReportProgress(2);
 
             columns[0] = new ImportSettings();
-            columns[0].Directory(StringTable.aGM());
-            columns[0].FilePath(StringTable.sB());
-            columns[0].Mode(ImportBase.Level.Level1);
-            columns[0].RowStep(2);
-            columns[0].StartRow(0);
+            columns[0].Directory = StringTable.aGM();
+            columns[0].FilePath = StringTable.sB();
+            columns[0].Mode = ImportBase.Level.Level1;
+            columns[0].RowStep = 2;
+            columns[0].StartRow = 0;
 
             importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
@@ -327,17 +327,17 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             SectionDef section = new SectionDef();
             string condition = StringTable.GetText4();
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.ky());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            node.Destination(StringTable.kz());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.ky();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            node.Destination = StringTable.kz();
             DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
@@ -352,14 +352,14 @@ namespace Reports2
             for (; num2 <= num; num2 = checked(num2 + 1))
             {
                 section.Reset();
-                section.Key(StartupChecks.DataSource);
-                section.Group(FormatPath(table.Rows[num2][StringTable.kZ()].ToString()));
-                section.Header(StringTable.aKk());
-                section.Footer(StringTable.CachedString846());
-                section.Lines(new string[] { StringTable.aeI() });
-                section.Tokens(new string[] { StringTable.CachedString999() });
+                section.Key = StartupChecks.DataSource;
+                section.Group = FormatPath(table.Rows[num2][StringTable.kZ()].ToString());
+                section.Header = StringTable.aKk();
+                section.Footer = StringTable.CachedString846();
+                section.Lines = new string[] { StringTable.aeI() };
+                section.Tokens = new string[] { StringTable.CachedString999() };
                 condition = importer.TableColumn(StringTable.CachedString846(), StringTable.aeN()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aeN());
-                section.Code(condition);
+                section.Code = condition;
                 section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.aGM()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aGM()));
                 importer.Update(section);
             }
@@ -383,17 +383,17 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             SectionDef section = new SectionDef();
             string condition = StringTable.GetText4();
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.ky());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            node.Destination(StringTable.kz());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.ky();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            node.Destination = StringTable.kz();
             DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
@@ -408,14 +408,14 @@ namespace Reports2
             for (; num2 <= num; num2 = checked(num2 + 1))
             {
                 section.Reset();
-                section.Key(StartupChecks.DataSource);
-                section.Group(FormatPath(table.Rows[num2][StringTable.kZ()].ToString()));
-                section.Header(StringTable.aku());
-                section.Footer(StringTable.CachedString846());
-                section.Lines(new string[] { StringTable.aeI() });
-                section.Tokens(new string[] { StringTable.CachedString999() });
+                section.Key = StartupChecks.DataSource;
+                section.Group = FormatPath(table.Rows[num2][StringTable.kZ()].ToString());
+                section.Header = StringTable.aku();
+                section.Footer = StringTable.CachedString846();
+                section.Lines = new string[] { StringTable.aeI() };
+                section.Tokens = new string[] { StringTable.CachedString999() };
                 condition = importer.TableColumn(StringTable.CachedString846(), StringTable.aeN()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aeN());
-                section.Code(condition);
+                section.Code = condition;
                 section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.aGM()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aGM()));
                 importer.Update(section);
             }
@@ -440,16 +440,16 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.ky());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            node.Destination(StringTable.kz());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.ky();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            node.Destination = StringTable.kz();
             DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
@@ -460,11 +460,11 @@ namespace Reports2
             worker.ReportProgress(2);
 
             columns[0] = new ImportSettings();
-            columns[0].Directory(StringTable.akV());
-            columns[0].FilePath(StringTable.akU());
-            columns[0].Mode(ImportBase.Level.Level4);
-            columns[0].RowStep(1);
-            columns[0].StartRow(0);
+            columns[0].Directory = StringTable.akV();
+            columns[0].FilePath = StringTable.akU();
+            columns[0].Mode = ImportBase.Level.Level4;
+            columns[0].RowStep = 1;
+            columns[0].StartRow = 0;
 
             importer.BeginBatch();
             int num = checked(table.Rows.Count - 1);
@@ -490,36 +490,36 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             ImportSettings[] columns = new ImportSettings[4];
             worker.ReportProgress(2);
             columns[0] = new ImportSettings();
-            columns[0].Directory(StringTable.akv());
-            columns[0].FilePath(StringTable.akW());
-            columns[0].Mode(ImportBase.Level.Level4);
-            columns[0].RowStep(1);
-            columns[0].StartRow(0);
+            columns[0].Directory = StringTable.akv();
+            columns[0].FilePath = StringTable.akW();
+            columns[0].Mode = ImportBase.Level.Level4;
+            columns[0].RowStep = 1;
+            columns[0].StartRow = 0;
 
             columns[1] = new ImportSettings();
-            columns[1].Directory(StringTable.akw());
-            columns[1].FilePath(StringTable.akv());
-            columns[1].Mode(ImportBase.Level.Level4);
-            columns[1].RowStep(1);
-            columns[1].StartRow(0);
+            columns[1].Directory = StringTable.akw();
+            columns[1].FilePath = StringTable.akv();
+            columns[1].Mode = ImportBase.Level.Level4;
+            columns[1].RowStep = 1;
+            columns[1].StartRow = 0;
 
             columns[2] = new ImportSettings();
-            columns[2].Directory(StringTable.akX());
-            columns[2].FilePath(StringTable.akw());
-            columns[2].Mode(ImportBase.Level.Level1);
-            columns[2].RowStep(50);
-            columns[2].StartRow(0);
+            columns[2].Directory = StringTable.akX();
+            columns[2].FilePath = StringTable.akw();
+            columns[2].Mode = ImportBase.Level.Level1;
+            columns[2].RowStep = 50;
+            columns[2].StartRow = 0;
 
             columns[3] = new ImportSettings();
-            columns[3].Directory(StringTable.akx());
-            columns[3].FilePath(StringTable.akX());
-            columns[3].Mode(ImportBase.Level.Level1);
-            columns[3].RowStep(50);
-            columns[3].StartRow(0);
+            columns[3].Directory = StringTable.akx();
+            columns[3].FilePath = StringTable.akX();
+            columns[3].Mode = ImportBase.Level.Level1;
+            columns[3].RowStep = 50;
+            columns[3].StartRow = 0;
 
             importer.BeginBatch();
             importer.AddColumns(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), columns);
@@ -544,18 +544,18 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SectionDef section = new SectionDef();
             string condition = StringTable.GetText4();
             worker.ReportProgress(2);
             importer.BeginBatch();
             section.Reset();
-            section.Key(StartupChecks.DataSource);
-            section.Group(StartupChecks.Scope);
-            section.Header(StringTable.kv());
-            section.Footer(StringTable.CachedString846());
+            section.Key = StartupChecks.DataSource;
+            section.Group = StartupChecks.Scope;
+            section.Header = StringTable.kv();
+            section.Footer = StringTable.CachedString846();
             condition = importer.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.aky()) + StringTable.CachedString216();
-            section.Code(condition);
+            section.Code = condition;
             section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.akZ()) + StringTable.CachedString216());
             importer.Update(section);
             importer.WriteValue(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ON(), outputPath);
@@ -578,7 +578,7 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             string str = StringTable.GetText4();
             worker.ReportProgress(2);
             importer.BeginBatch();
@@ -604,7 +604,7 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             string str = StringTable.GetText4();
             worker.ReportProgress(2);
             importer.BeginBatch();
@@ -631,16 +631,16 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             string condition = StringTable.GetText4();
             worker.ReportProgress(2);
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.kv());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.AllColumns());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.kv();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.AllColumns();
             condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.aLB()) + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + importer.OrKeyword();
             condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.aLb()) + StringTable.CachedString216();
@@ -648,8 +648,8 @@ namespace Reports2
             condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.aLC()) + StringTable.CachedString216();
             condition = condition + StringTable.CachedString217() + importer.OrKeyword();
             condition = condition + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.akY()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StringTable.aLc()) + StringTable.CachedString216();
-            node.Alias(condition);
-            node.Destination(StringTable.aLD());
+            node.Alias = condition;
+            node.Destination = StringTable.aLD();
             DataTable table = importer.QueryTable(node);
             DateTime dateTime = importer.ReadTimestamp();
             string text = Utilities.CreateToken();
@@ -680,15 +680,15 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.ky());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            node.Destination(StringTable.kz());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.ky();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            node.Destination = StringTable.kz();
             DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
@@ -717,16 +717,16 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[2];
             node.Reset();
-            node.Title(StartupChecks.DataSource);
-            node.Description(StartupChecks.Scope);
-            node.Note(StringTable.ky());
-            node.Label(StringTable.CachedString846());
-            node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-            node.Destination(StringTable.kz());
+            node.Title = StartupChecks.DataSource;
+            node.Description = StartupChecks.Scope;
+            node.Note = StringTable.ky();
+            node.Label = StringTable.CachedString846();
+            node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+            node.Destination = StringTable.kz();
             DataTable table = importer.QueryTable(node);
             if (table.Rows.Count == 0)
             {
@@ -736,17 +736,17 @@ namespace Reports2
             }
             worker.ReportProgress(2);
             columns[0] = new ImportSettings();
-            columns[0].Directory(StringTable.aLe());
-            columns[0].FilePath(StringTable.aLF());
-            columns[0].Mode(ImportBase.Level.Level7);
-            columns[0].RowStep(8);
-            columns[0].StartRow(0);
+            columns[0].Directory = StringTable.aLe();
+            columns[0].FilePath = StringTable.aLF();
+            columns[0].Mode = ImportBase.Level.Level7;
+            columns[0].RowStep = 8;
+            columns[0].StartRow = 0;
             columns[1] = new ImportSettings();
-            columns[1].Directory(StringTable.aLf());
-            columns[1].FilePath(StringTable.aLe());
-            columns[1].Mode(ImportBase.Level.Level1);
-            columns[1].RowStep(12);
-            columns[1].StartRow(0);
+            columns[1].Directory = StringTable.aLf();
+            columns[1].FilePath = StringTable.aLe();
+            columns[1].Mode = ImportBase.Level.Level1;
+            columns[1].RowStep = 12;
+            columns[1].StartRow = 0;
             importer.BeginBatch();
             int index = checked(table.Rows.Count - 1);
             int i = 0;

@@ -20,15 +20,15 @@ namespace Reports2
                 else
                 {
                     global::App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     var schema = new global::App.Controls.SchemaNode();
 
                     schema.Reset();
-                    schema.Title(global::Branches.StartupChecks.DataSource);
-                    schema.Description(global::Branches.StartupChecks.Scope);
-                    schema.Note(global::Localization.StringTable.SourceTableName());
-                    schema.Name(importer.AllColumns());
-                    schema.Destination(global::Localization.StringTable.SourceFilter());
+                    schema.Title = global::Branches.StartupChecks.DataSource;
+                    schema.Description = global::Branches.StartupChecks.Scope;
+                    schema.Note = global::Localization.StringTable.SourceTableName();
+                    schema.Name = importer.AllColumns();
+                    schema.Destination = global::Localization.StringTable.SourceFilter();
 
                     System.Data.DataTable dataTable;
                     dataTable = importer.QueryTable(schema);
@@ -260,7 +260,7 @@ namespace Reports2
             else
             {
                 global::App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
                 worker.ReportProgress(2);
                 importer.BeginBatch();
                 importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.ExportTableName(), this.outputPath);

@@ -25,7 +25,7 @@ namespace Reports2
             // Disconnect() on it.
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             // Every step uses the same buffer size of 1500. Change it in all of them together.
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             // One table per source row, indexed by the same i as sources.Rows. The second loop
             // pairs tables[i] with the source at the same index.
@@ -33,13 +33,13 @@ namespace Reports2
             DataTable sources;
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
             // Builds the column list for the list of sources. Each returned row's kZ column is
             // later passed through FormatPath to name one company's store.
-            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
-            query.Destination(StringTable.kz());
+            query.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             tables = new DataTable[sources.Rows.Count];
             // With no source rows, the importer is released and the step ends before BeginBatch,
@@ -60,15 +60,15 @@ namespace Reports2
                     // The one SchemaNode is reset and refilled on every pass, so nothing from the
                     // previous source carries over.
                     withBlock.Reset();
-                    withBlock.Title(StartupChecks.DataSource);
-                    withBlock.Description(FormatPath(sources.Rows[i][StringTable.kZ()].ToString()));
-                    withBlock.Note(StringTable.KM());
-                    withBlock.Name(importer.AllColumns());
+                    withBlock.Title = StartupChecks.DataSource;
+                    withBlock.Description = FormatPath(sources.Rows[i][StringTable.kZ()].ToString());
+                    withBlock.Note = StringTable.KM();
+                    withBlock.Name = importer.AllColumns();
                     // The filter is the fetched column, the formatted amg value, and the
                     // CachedString215/216 text around it. This limits the rows read to those
                     // matching that value.
-                    withBlock.Alias(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.KM(), StringTable.Km()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.amg()) + StringTable.CachedString216());
-                    withBlock.Destination(StringTable.amH());
+                    withBlock.Alias = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.KM(), StringTable.Km()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.amg()) + StringTable.CachedString216();
+                    withBlock.Destination = StringTable.amH();
                     tables[i] = StartupChecks.ActiveStore.QueryTable(query);
 
                     table = tables[i];
@@ -117,16 +117,16 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
-            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
-            query.Destination(StringTable.kz());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
+            query.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
@@ -155,16 +155,16 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
-            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
-            query.Destination(StringTable.kz());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
+            query.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
@@ -193,16 +193,16 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
-            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
-            query.Destination(StringTable.kz());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
+            query.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
@@ -231,7 +231,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             // The one SectionDef is reset at the top of every pass, so its Lines and Code describe
             // only the current source.
@@ -239,11 +239,11 @@ namespace Reports2
             DataTable sources;
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
-            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
-            query.Destination(StringTable.kz());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
+            query.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
@@ -255,13 +255,13 @@ namespace Reports2
                 for (int i = 0; i <= last; i++)
                 {
                     section.Reset();
-                    section.Key(StartupChecks.DataSource);
-                    section.Group(FormatPath(sources.Rows[i][StringTable.kZ()].ToString()));
+                    section.Key = StartupChecks.DataSource;
+                    section.Group = FormatPath(sources.Rows[i][StringTable.kZ()].ToString());
 
-                    section.Header(StringTable.lT());
+                    section.Header = StringTable.lT();
                     // Lines has exactly one entry, so SetValueAt(0, ...) below fills the only
                     // slot.
-                    section.Lines(new[] {StringTable.LS()});
+                    section.Lines = new[] {StringTable.LS()};
                     // The value joins the lT field and the LS field of this source with
                     // CachedString1000 between them.
                     section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString227()) + StringTable.CachedString1000() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString227()));
@@ -274,7 +274,7 @@ namespace Reports2
                     code += StringTable.CachedString217() + importer.AndKeyword();
                     code += StringTable.CachedString217() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString848()) + StringTable.CachedString1000() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.LS(), StringTable.CachedString848());
 
-                    section.Code(code);
+                    section.Code = code;
                     // One Update call per source, after Code has been set. Setting Code after
                     // this call would have no effect on that source.
                     importer.Update(section);
@@ -292,16 +292,16 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
-            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
-            query.Destination(StringTable.kz());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
+            query.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
@@ -322,7 +322,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             DataTable[] results = new DataTable[1 + 1];
             DataTable[] tables = new DataTable[1 + 1];
@@ -336,14 +336,14 @@ namespace Reports2
             stamp = importer.ReadTimestamp();
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
-            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
+            query.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
             // For this step the source query also carries an alias: the fetched kZ column with amj
             // appended.
-            query.Alias(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()) + StringTable.amj());
-            query.Destination(StringTable.kz());
+            query.Alias = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()) + StringTable.amj();
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             results = new DataTable[sources.Rows.Count];
             tables = new DataTable[sources.Rows.Count];
@@ -358,10 +358,10 @@ namespace Reports2
                     // below.
                     tables[i] = importer.BuildSchemaTable(DataTableLoader.BuildSchema(StringTable.yP()));
                     query.Reset();
-                    query.Title(StartupChecks.DataSource);
-                    query.Description(FormatPath(sources.Rows[i][StringTable.kZ()].ToString()));
-                    query.Note(StringTable.lT());
-                    query.Label(StringTable.CachedString846());
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = FormatPath(sources.Rows[i][StringTable.kZ()].ToString());
+                    query.Note = StringTable.lT();
+                    query.Label = StringTable.CachedString846();
 
                     var columns = importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
                     // The select list is three generated CachedString846 columns joined by
@@ -369,7 +369,7 @@ namespace Reports2
                     // order.
                     columns = columns + StringTable.GetText37() + importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString227());
                     columns = columns + StringTable.GetText37() + importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
-                    query.Name(columns);
+                    query.Name = columns;
 
                     // The filter has three parts joined by CachedString217: the CachedString849
                     // column against the formatted amK value, importer.AndKeyword(), and the
@@ -377,13 +377,13 @@ namespace Reports2
                     var filter = importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.amK()) + StringTable.CachedString216();
                     filter = filter + StringTable.CachedString217() + importer.AndKeyword();
                     filter = filter + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString854()) + StringTable.amk();
-                    query.Alias(filter);
+                    query.Alias = filter;
 
                     var grouping = importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
                     grouping = columns + StringTable.GetText37() + importer.TableColumn(StringTable.CachedString846(), StringTable.CachedString227());
-                    query.Mapping(grouping);
+                    query.Mapping = grouping;
 
-                    query.Destination(StringTable.CachedString865());
+                    query.Destination = StringTable.CachedString865();
                     // One result row becomes one new row in tables[i]. With no results, tables[i]
                     // stays empty and Compose later writes an empty table.
                     results[i] = StartupChecks.ActiveStore.QueryTable(query);
@@ -424,7 +424,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             // Both arrays hold ten entries, matching the do-while below, where k runs from 0 to 9.
             // Every replacement array must also keep exactly ten items.
@@ -437,11 +437,11 @@ namespace Reports2
             stamp = importer.ReadTimestamp();
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
-            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
-            query.Destination(StringTable.kz());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
+            query.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
@@ -512,16 +512,16 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
-            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
-            query.Destination(StringTable.kz());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
+            query.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
@@ -566,17 +566,17 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             DataTable[] tables = new DataTable[1 + 1];
             DataTable sources;
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
-            query.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ()));
-            query.Destination(StringTable.kz());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
+            query.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ky(), StringTable.kZ());
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);
@@ -593,14 +593,14 @@ namespace Reports2
                     int lastRow;
                     int j;
                     withBlock.Reset();
-                    withBlock.Title(StartupChecks.DataSource);
-                    withBlock.Description(FormatPath(sources.Rows[i][StringTable.kZ()].ToString()));
-                    withBlock.Note(StringTable.lT());
-                    withBlock.Name(importer.AllColumns());
+                    withBlock.Title = StartupChecks.DataSource;
+                    withBlock.Description = FormatPath(sources.Rows[i][StringTable.kZ()].ToString());
+                    withBlock.Note = StringTable.lT();
+                    withBlock.Name = importer.AllColumns();
                     // Only rows whose CachedString849 matches the formatted amK value are loaded.
                     // Those rows are the only ones reset.
-                    withBlock.Alias(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString849()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.amK()) + StringTable.CachedString216());
-                    withBlock.Destination(StringTable.CachedString865());
+                    withBlock.Alias = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(sources.Rows[i][StringTable.kZ()].ToString()), StringTable.lT(), StringTable.CachedString849()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.amK()) + StringTable.CachedString216();
+                    withBlock.Destination = StringTable.CachedString865();
                     tables[i] = StartupChecks.ActiveStore.QueryTable(query);
 
                     table = tables[i];
@@ -626,7 +626,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             // This step has no source query; it acts once on Scope, not per company. Progress
             // jumps straight to 2.
             worker.ReportProgress(2);
@@ -649,7 +649,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             worker.ReportProgress(2);
 
             importer.BeginBatch();
@@ -667,19 +667,19 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize(1500);
+            importer.BufferSize = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
             query.Reset();
-            query.Title(StartupChecks.DataSource);
-            query.Description(StartupChecks.Scope);
-            query.Note(StringTable.ky());
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.Scope;
+            query.Note = StringTable.ky();
             // This selects with importer.AllColumns() instead of a fetched column list. The rows must
             // still contain kZ, NF, Nf, NG, Ng, CachedString369 and NI, because the loop reads and
             // writes them.
-            query.Name(importer.AllColumns());
-            query.Destination(StringTable.kz());
+            query.Name = importer.AllColumns();
+            query.Destination = StringTable.kz();
             sources = StartupChecks.ActiveStore.QueryTable(query);
             if (sources.Rows.Count == 0) { importer.Disconnect(); AppConfig.UserRole = outputPath; return ; }
             worker.ReportProgress(2);

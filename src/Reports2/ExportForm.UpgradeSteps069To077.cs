@@ -24,14 +24,14 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
-                    node.Title(StartupChecks.DataSource);
-                    node.Description(StartupChecks.Scope);
-                    node.Note(StringTable.LoadString1141());
-                    node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()));
-                    node.Destination(StringTable.LoadString1143());
+                    node.Title = StartupChecks.DataSource;
+                    node.Description = StartupChecks.Scope;
+                    node.Note = StringTable.LoadString1141();
+                    node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                    node.Destination = StringTable.LoadString1143();
                     System.Data.DataTable tables = StartupChecks.ActiveStore.QueryTable(node);
                     bool noRows = tables.Rows.Count == 0;
                     if (noRows)
@@ -77,14 +77,14 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
-                    node.Title(StartupChecks.DataSource);
-                    node.Description(StartupChecks.Scope);
-                    node.Note(StringTable.LoadString1141());
-                    node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()));
-                    node.Destination(StringTable.LoadString1143());
+                    node.Title = StartupChecks.DataSource;
+                    node.Description = StartupChecks.Scope;
+                    node.Note = StringTable.LoadString1141();
+                    node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                    node.Destination = StringTable.LoadString1143();
                     System.Data.DataTable tables = StartupChecks.ActiveStore.QueryTable(node);
                     bool noRows = tables.Rows.Count == 0;
                     if (noRows)
@@ -128,14 +128,14 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
-                    node.Title(StartupChecks.DataSource);
-                    node.Description(StartupChecks.Scope);
-                    node.Note(StringTable.LoadString1141());
-                    node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()));
-                    node.Destination(StringTable.LoadString1143());
+                    node.Title = StartupChecks.DataSource;
+                    node.Description = StartupChecks.Scope;
+                    node.Note = StringTable.LoadString1141();
+                    node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                    node.Destination = StringTable.LoadString1143();
                     System.Data.DataTable tables = StartupChecks.ActiveStore.QueryTable(node);
                     bool noRows = tables.Rows.Count == 0;
                     if (noRows)
@@ -182,14 +182,14 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
-                    node.Title(StartupChecks.DataSource);
-                    node.Description(StartupChecks.Scope);
-                    node.Note(StringTable.LoadString1141());
-                    node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()));
-                    node.Destination(StringTable.LoadString1143());
+                    node.Title = StartupChecks.DataSource;
+                    node.Description = StartupChecks.Scope;
+                    node.Note = StringTable.LoadString1141();
+                    node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                    node.Destination = StringTable.LoadString1143();
                     System.Data.DataTable tables = StartupChecks.ActiveStore.QueryTable(node);
                     bool noRows = tables.Rows.Count == 0;
                     if (noRows)
@@ -234,14 +234,14 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
-                    node.Title(StartupChecks.DataSource);
-                    node.Description(StartupChecks.Scope);
-                    node.Note(StringTable.LoadString1141());
-                    node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()));
-                    node.Destination(StringTable.LoadString1143());
+                    node.Title = StartupChecks.DataSource;
+                    node.Description = StartupChecks.Scope;
+                    node.Note = StringTable.LoadString1141();
+                    node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                    node.Destination = StringTable.LoadString1143();
                     System.Data.DataTable tables = StartupChecks.ActiveStore.QueryTable(node);
                     bool noRows = tables.Rows.Count == 0;
                     if (noRows)
@@ -291,15 +291,15 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode node = new SchemaNode();
                     SectionDef section = new SectionDef();
                     node.Reset();
-                    node.Title(StartupChecks.DataSource);
-                    node.Description(StartupChecks.Scope);
-                    node.Note(StringTable.LoadString1141());
-                    node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()));
-                    node.Destination(StringTable.LoadString1143());
+                    node.Title = StartupChecks.DataSource;
+                    node.Description = StartupChecks.Scope;
+                    node.Note = StringTable.LoadString1141();
+                    node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                    node.Destination = StringTable.LoadString1143();
                     System.Data.DataTable tables = StartupChecks.ActiveStore.QueryTable(node);
                     bool noRows = tables.Rows.Count == 0;
                     if (noRows)
@@ -320,10 +320,10 @@ namespace Reports2
                             importer.CreateIndex(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3188(), StringTable.CachedString4055());
                             importer.CreateIndex(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3188(), StringTable.CachedString4053());
                             section.Reset();
-                            section.Key(StartupChecks.DataSource);
-                            section.Group(FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()));
-                            section.Header(StringTable.CachedString3188());
-                            section.Code(importer.TrueValue());
+                            section.Key = StartupChecks.DataSource;
+                            section.Group = FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString());
+                            section.Header = StringTable.CachedString3188();
+                            section.Code = importer.TrueValue();
                             section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3188(), StringTable.CachedString4052()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString4056()) + StringTable.CachedString216());
                             importer.Update(section);
                             importer.AddColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3329(), StringTable.CachedString4052(), StringTable.CachedString4053(), ImportBase.Level.Level1, 12, 0);
@@ -331,10 +331,10 @@ namespace Reports2
                             importer.CreateIndex(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3329(), StringTable.CachedString4055());
                             importer.CreateIndex(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3329(), StringTable.CachedString4053());
                             section.Reset();
-                            section.Key(StartupChecks.DataSource);
-                            section.Group(FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()));
-                            section.Header(StringTable.CachedString3329());
-                            section.Code(importer.TrueValue());
+                            section.Key = StartupChecks.DataSource;
+                            section.Group = FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString());
+                            section.Header = StringTable.CachedString3329();
+                            section.Code = importer.TrueValue();
                             section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3329(), StringTable.CachedString4052()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString4056()) + StringTable.CachedString216());
                             importer.Update(section);
                         }
@@ -364,15 +364,15 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode node = new SchemaNode();
                     SectionDef section = new SectionDef();
                     node.Reset();
-                    node.Title(StartupChecks.DataSource);
-                    node.Description(StartupChecks.Scope);
-                    node.Note(StringTable.LoadString1141());
-                    node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()));
-                    node.Destination(StringTable.LoadString1143());
+                    node.Title = StartupChecks.DataSource;
+                    node.Description = StartupChecks.Scope;
+                    node.Note = StringTable.LoadString1141();
+                    node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                    node.Destination = StringTable.LoadString1143();
                     System.Data.DataTable tables = StartupChecks.ActiveStore.QueryTable(node);
                     bool noRows = tables.Rows.Count == 0;
                     if (noRows)
@@ -391,10 +391,10 @@ namespace Reports2
                             importer.AddColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3188(), StringTable.CachedString4057(), StringTable.LoadString1184(), ImportBase.Level.Level4, 1, 0);
                             importer.Convert(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3188(), StringTable.CachedString4057());
                             section.Reset();
-                            section.Key(StartupChecks.DataSource);
-                            section.Group(FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()));
-                            section.Header(StringTable.CachedString3188());
-                            section.Code(importer.TrueValue());
+                            section.Key = StartupChecks.DataSource;
+                            section.Group = FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString());
+                            section.Header = StringTable.CachedString3188();
+                            section.Code = importer.TrueValue();
                             section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3188(), StringTable.CachedString4057()) + StringTable.LoadString1160());
                             importer.Update(section);
                         }
@@ -424,15 +424,15 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode node = new SchemaNode();
                     SectionDef section = new SectionDef();
                     node.Reset();
-                    node.Title(StartupChecks.DataSource);
-                    node.Description(StartupChecks.Scope);
-                    node.Note(StringTable.LoadString1141());
-                    node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()));
-                    node.Destination(StringTable.LoadString1143());
+                    node.Title = StartupChecks.DataSource;
+                    node.Description = StartupChecks.Scope;
+                    node.Note = StringTable.LoadString1141();
+                    node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                    node.Destination = StringTable.LoadString1143();
                     System.Data.DataTable tables = StartupChecks.ActiveStore.QueryTable(node);
                     bool noRows = tables.Rows.Count == 0;
                     if (noRows)
@@ -470,10 +470,10 @@ namespace Reports2
                             importer.AddColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3160(), StringTable.ResolveString4076(), StringTable.CachedString3339(), ImportBase.Level.Level1, 8, 0);
                             importer.Convert(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3160(), StringTable.ResolveString4076());
                             section.Reset();
-                            section.Key(StartupChecks.DataSource);
-                            section.Group(FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()));
-                            section.Header(StringTable.CachedString3160());
-                            section.Code(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3160(), StringTable.ResolveString4077()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString3661()) + StringTable.CachedString216());
+                            section.Key = StartupChecks.DataSource;
+                            section.Group = FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString());
+                            section.Header = StringTable.CachedString3160();
+                            section.Code = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3160(), StringTable.ResolveString4077()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString3661()) + StringTable.CachedString216();
                             section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3160(), StringTable.ResolveString4076()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.ResolveString4078()) + StringTable.CachedString216());
                             section.SetValueAt(1, importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3160(), StringTable.CachedString3871()) + StringTable.ResolveString4079());
                             section.SetValueAt(2, importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(tables.Rows[index][StringTable.LoadString1142()].ToString()), StringTable.CachedString3160(), StringTable.ResolveString4075()) + StringTable.LazyText3585());
@@ -522,14 +522,14 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize(1500);
+                    importer.BufferSize = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
-                    node.Title(StartupChecks.DataSource);
-                    node.Description(StartupChecks.Scope);
-                    node.Note(StringTable.LoadString1141());
-                    node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142()));
-                    node.Destination(StringTable.LoadString1143());
+                    node.Title = StartupChecks.DataSource;
+                    node.Description = StartupChecks.Scope;
+                    node.Note = StringTable.LoadString1141();
+                    node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
+                    node.Destination = StringTable.LoadString1143();
                     System.Data.DataTable tables = StartupChecks.ActiveStore.QueryTable(node);
                     bool noRows = tables.Rows.Count == 0;
                     if (noRows)

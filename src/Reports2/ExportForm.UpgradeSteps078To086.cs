@@ -40,14 +40,14 @@ namespace Reports2
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			// One importer, with a buffer size of 1500, serves every branch, and its final WriteValue,
 			// RunBatch and Disconnect steps run only once, after the loop.
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.MasterTable());
-			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
-			node.Destination(StringTable.MasterFilter());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.MasterTable();
+			node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn());
+			node.Destination = StringTable.MasterFilter();
 			// Each row of the master table names one branch. Its path is read from
 			// BranchPathColumn and passed through FormatPath each time it is used.
 			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
@@ -74,12 +74,12 @@ namespace Reports2
 					// The same node is reused for each branch, so Reset must run first to clear
 					// the previous branch's query.
 					node.Reset();
-					node.Title(StartupChecks.DataSource);
-					node.Description(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					node.Note(StringTable.ContractTable());
-					node.Name(importer.AllColumns());
-					node.Alias(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractTypeColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.ContractTypeValue()) + StringTable.CachedString216());
-					node.Destination(StringTable.ContractFilter());
+					node.Title = StartupChecks.DataSource;
+					node.Description = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					node.Note = StringTable.ContractTable();
+					node.Name = importer.AllColumns();
+					node.Alias = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractTypeColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.ContractTypeValue()) + StringTable.CachedString216();
+					node.Destination = StringTable.ContractFilter();
 					DataTable records = StartupChecks.ActiveStore.QueryTable(node);
 					int lastRecord = records.Rows.Count - 1;
 					for (int recordIndex = 0; recordIndex <= lastRecord; recordIndex++)
@@ -131,7 +131,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			// Four separate section objects are created once and reset for every branch. Reset
 			// must come before Key, Group and Header so no earlier branch's values remain.
@@ -140,11 +140,11 @@ namespace Reports2
 			SectionDef thirdSection = new SectionDef();
 			SectionDef fourthSection = new SectionDef();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.MasterTable());
-			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
-			node.Destination(StringTable.MasterFilter());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.MasterTable();
+			node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn());
+			node.Destination = StringTable.MasterFilter();
 			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
@@ -163,33 +163,33 @@ namespace Reports2
 				while (branchIndex <= lastBranch)
 				{
 					firstSection.Reset();
-					firstSection.Key(StartupChecks.DataSource);
-					firstSection.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					firstSection.Header(StringTable.SettingsTable());
-					firstSection.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString272()) + StringTable.CachedString216());
+					firstSection.Key = StartupChecks.DataSource;
+					firstSection.Group = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					firstSection.Header = StringTable.SettingsTable();
+					firstSection.Code = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString272()) + StringTable.CachedString216();
 					firstSection.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SettingsDefaultValue()) + StringTable.CachedString216());
 					// Each section is processed as soon as it is filled, so the four updates run
 					// in a fixed order within each branch.
 					importer.Update(firstSection);
 					secondSection.Reset();
-					secondSection.Key(StartupChecks.DataSource);
-					secondSection.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					secondSection.Header(StringTable.SettingsTable());
-					secondSection.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LoadString496()) + StringTable.CachedString216());
+					secondSection.Key = StartupChecks.DataSource;
+					secondSection.Group = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					secondSection.Header = StringTable.SettingsTable();
+					secondSection.Code = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LoadString496()) + StringTable.CachedString216();
 					secondSection.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString309()) + StringTable.CachedString216());
 					importer.Update(secondSection);
 					thirdSection.Reset();
-					thirdSection.Key(StartupChecks.DataSource);
-					thirdSection.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					thirdSection.Header(StringTable.SettingsTable());
-					thirdSection.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LoadString498()) + StringTable.CachedString216());
+					thirdSection.Key = StartupChecks.DataSource;
+					thirdSection.Group = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					thirdSection.Header = StringTable.SettingsTable();
+					thirdSection.Code = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LoadString498()) + StringTable.CachedString216();
 					thirdSection.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SettingsAlternateValue()) + StringTable.CachedString216());
 					importer.Update(thirdSection);
 					fourthSection.Reset();
-					fourthSection.Key(StartupChecks.DataSource);
-					fourthSection.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					fourthSection.Header(StringTable.SettingsTable());
-					fourthSection.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString217()) + StringTable.CachedString216());
+					fourthSection.Key = StartupChecks.DataSource;
+					fourthSection.Group = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					fourthSection.Header = StringTable.SettingsTable();
+					fourthSection.Code = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString217()) + StringTable.CachedString216();
 					fourthSection.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingsKeyColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SettingsDefaultValue()) + StringTable.CachedString216());
 					importer.Update(fourthSection);
 					branchIndex++;
@@ -220,14 +220,14 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.MasterTable());
-			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
-			node.Destination(StringTable.MasterFilter());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.MasterTable();
+			node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn());
+			node.Destination = StringTable.MasterFilter();
 			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
@@ -287,15 +287,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.MasterTable());
-			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
-			node.Destination(StringTable.MasterFilter());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.MasterTable();
+			node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn());
+			node.Destination = StringTable.MasterFilter();
 			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
@@ -325,12 +325,12 @@ namespace Reports2
 					// calls have to stay ahead of Update(section).
 					importer.AddColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.AmountColumn(), StringTable.AmountColumnType(), ImportBase.Level.Level6, 2, 0);
 					section.Reset();
-					section.Key(StartupChecks.DataSource);
-					section.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					section.Header(StringTable.ContractTable());
+					section.Key = StartupChecks.DataSource;
+					section.Group = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					section.Header = StringTable.ContractTable();
 					// The update condition filters on ContractKindColumn, while the date methods
 					// filter on ContractTypeColumn.
-					section.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractKindColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.ContractTypeValue()) + StringTable.CachedString216());
+					section.Code = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractKindColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.ContractTypeValue()) + StringTable.CachedString216();
 					section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.AmountColumn()) + StringTable.AmountDefaultAssignment());
 					importer.Update(section);
 					branchIndex++;
@@ -361,14 +361,14 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.MasterTable());
-			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
-			node.Destination(StringTable.MasterFilter());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.MasterTable();
+			node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn());
+			node.Destination = StringTable.MasterFilter();
 			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
@@ -387,12 +387,12 @@ namespace Reports2
 				while (branchIndex <= lastBranch)
 				{
 					node.Reset();
-					node.Title(StartupChecks.DataSource);
-					node.Description(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					node.Note(StringTable.ContractTable());
-					node.Name(importer.AllColumns());
-					node.Alias(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractTypeColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.ContractTypeValue()) + StringTable.CachedString216());
-					node.Destination(StringTable.ContractFilter());
+					node.Title = StartupChecks.DataSource;
+					node.Description = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					node.Note = StringTable.ContractTable();
+					node.Name = importer.AllColumns();
+					node.Alias = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.ContractTable(), StringTable.ContractTypeColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.ContractTypeValue()) + StringTable.CachedString216();
+					node.Destination = StringTable.ContractFilter();
 					DataTable records = StartupChecks.ActiveStore.QueryTable(node);
 					int lastRecord = records.Rows.Count - 1;
 					for (int recordIndex = 0; recordIndex <= lastRecord; recordIndex++)
@@ -439,15 +439,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.MasterTable());
-			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
-			node.Destination(StringTable.MasterFilter());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.MasterTable();
+			node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn());
+			node.Destination = StringTable.MasterFilter();
 			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
@@ -469,10 +469,10 @@ namespace Reports2
 					// it.
 					importer.AddColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingValueColumn(), StringTable.SettingCodeColumn(), ImportBase.Level.Level1, 3, 0);
 					section.Reset();
-					section.Key(StartupChecks.DataSource);
-					section.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					section.Header(StringTable.SettingsTable());
-					section.Code(importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingCodeColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SettingCodeValue()) + StringTable.CachedString216());
+					section.Key = StartupChecks.DataSource;
+					section.Group = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					section.Header = StringTable.SettingsTable();
+					section.Code = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingCodeColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SettingCodeValue()) + StringTable.CachedString216();
 					section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.SettingsTable(), StringTable.SettingValueColumn()) + StringTable.SettingValueAssignment());
 					importer.Update(section);
 					branchIndex++;
@@ -502,15 +502,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.MasterTable());
-			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
-			node.Destination(StringTable.MasterFilter());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.MasterTable();
+			node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn());
+			node.Destination = StringTable.MasterFilter();
 			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
@@ -529,16 +529,16 @@ namespace Reports2
 				while (branchIndex <= lastBranch)
 				{
 					section.Reset();
-					section.Key(StartupChecks.DataSource);
-					section.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					section.Header(StringTable.LedgerTable());
+					section.Key = StartupChecks.DataSource;
+					section.Group = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					section.Header = StringTable.LedgerTable();
 					// The condition is built from a record-type test, a part composed by the
 					// importer, and a second record-type test, joined by the same separator.
 					// Changing the order changes the filter.
 					string condition = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.LedgerTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString857() + importer.EscapeValue(StringTable.FirstRecordType()) + StringTable.CachedString216();
 					condition = condition + StringTable.CachedString217() + importer.AndKeyword();
 					condition = condition + StringTable.CachedString217() + importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.LedgerTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString859() + importer.EscapeValue(StringTable.SecondRecordType()) + StringTable.CachedString216();
-					section.Code(condition);
+					section.Code = condition;
 					section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.LedgerTable(), StringTable.LedgerTextColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LedgerTextValue()) + StringTable.CachedString216());
 					importer.Update(section);
 					branchIndex++;
@@ -569,15 +569,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.MasterTable());
-			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
-			node.Destination(StringTable.MasterFilter());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.MasterTable();
+			node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn());
+			node.Destination = StringTable.MasterFilter();
 			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
@@ -596,13 +596,13 @@ namespace Reports2
 				while (branchIndex <= lastBranch)
 				{
 					section.Reset();
-					section.Key(StartupChecks.DataSource);
-					section.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					section.Header(StringTable.CachedString212());
+					section.Key = StartupChecks.DataSource;
+					section.Group = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					section.Header = StringTable.CachedString212();
 					string condition = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CachedString212(), StringTable.RecordTypeColumn()) + StringTable.CachedString857() + importer.EscapeValue(StringTable.FirstRecordType()) + StringTable.CachedString216();
 					condition = condition + StringTable.CachedString217() + importer.AndKeyword();
 					condition = condition + StringTable.CachedString217() + importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CachedString212(), StringTable.RecordTypeColumn()) + StringTable.CachedString859() + importer.EscapeValue(StringTable.SecondRecordType()) + StringTable.CachedString216();
-					section.Code(condition);
+					section.Code = condition;
 					section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CachedString212(), StringTable.CombinedTextColumn()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CachedString236()) + StringTable.CachedString216());
 					importer.Update(section);
 					branchIndex++;
@@ -633,15 +633,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.MasterTable());
-			node.Name(importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn()));
-			node.Destination(StringTable.MasterFilter());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.MasterTable();
+			node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn());
+			node.Destination = StringTable.MasterFilter();
 			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
 			bool isEmpty = branches.Rows.Count == 0;
 			if (isEmpty)
@@ -660,13 +660,13 @@ namespace Reports2
 				while (branchIndex <= lastBranch)
 				{
 					section.Reset();
-					section.Key(StartupChecks.DataSource);
-					section.Group(this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()));
-					section.Header(StringTable.CompositeTable());
+					section.Key = StartupChecks.DataSource;
+					section.Group = this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString());
+					section.Header = StringTable.CompositeTable();
 					string condition = importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString857() + importer.EscapeValue(StringTable.FirstRecordType()) + StringTable.CachedString216();
 					condition = condition + StringTable.CachedString217() + importer.AndKeyword();
 					condition = condition + StringTable.CachedString217() + importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.RecordTypeColumn()) + StringTable.CachedString859() + importer.EscapeValue(StringTable.SecondRecordType()) + StringTable.CachedString216();
-					section.Code(condition);
+					section.Code = condition;
 					// Value slots 0 to 7 are filled in order, one per column. Columns 3 to 7 all
 					// take CompositeDefaultValue.
 					section.SetValueAt(0, importer.QualifiedColumn(StartupChecks.DataSource, this.FormatPath(branches.Rows[branchIndex][StringTable.BranchPathColumn()].ToString()), StringTable.CompositeTable(), StringTable.CompositeColumn1()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.CompositeValue1()) + StringTable.CachedString216());

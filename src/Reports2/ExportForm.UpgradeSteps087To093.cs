@@ -41,18 +41,18 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize(1500);
+	                   importer.BufferSize = 1500;
 	                   // One node serves both the branch-list query and every per-branch detail
 	                   // query. Reset() comes before each use so settings from the previous query
 	                   // do not carry over.
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   object[] values = null;
 	                   node.Reset();
-	                   node.Title(global::Branches.StartupChecks.DataSource);
-	                   node.Description(global::Branches.StartupChecks.Scope);
-	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
-	                   node.Destination(Localization.StringTable.ListOrder());
+	                   node.Title = global::Branches.StartupChecks.DataSource;
+	                   node.Description = global::Branches.StartupChecks.Scope;
+	                   node.Note = Localization.StringTable.ListTable();
+	                   node.Name = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn());
+	                   node.Destination = Localization.StringTable.ListOrder();
 	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   // With no branches the importer is prepared and the role set, but
 	                   // BeginBatch and WriteValue are skipped, so no output is written.
@@ -73,21 +73,21 @@ namespace Reports2
 	                       for (int i = 0; i <= lastBranch; i++)
 	                       {
 	                           node.Reset();
-	                           node.Title(global::Branches.StartupChecks.DataSource);
+	                           node.Title = global::Branches.StartupChecks.DataSource;
 	                           // The branch key from the list row goes through FormatPath. The
 	                           // same formatted key is rebuilt wherever this branch is addressed,
 	                           // so all calls for one branch name the same path.
-	                           node.Description(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
-	                           node.Note(Localization.StringTable.DetailTable());
-	                           node.Name(importer.AllColumns());
+	                           node.Description = this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString());
+	                           node.Note = Localization.StringTable.DetailTable();
+	                           node.Name = importer.AllColumns();
 	                           // The filter joins two kind comparisons, one for FirstKind and one
 	                           // for SecondKind. Only rows of those two kinds come back, and those
 	                           // are the only kinds the split loop below acts on.
 	                           string filter = Localization.StringTable.LoadString485() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.FirstKind()) + Localization.StringTable.CachedString216();
 	                           filter = filter + Localization.StringTable.CachedString217() + importer.OrKeyword();
 	                           filter = filter + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.SecondKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.LoadString444();
-	                           node.Alias(filter);
-	                           node.Destination(Localization.StringTable.DetailOrder());
+	                           node.Alias = filter;
+	                           node.Destination = Localization.StringTable.DetailOrder();
 	                           DataTable details = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                           // The upper bound is fixed before any rows are added. Rows appended
 	                           // inside the loop are never visited again, so a copy is not split a
@@ -193,17 +193,17 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize(1500);
+	                   importer.BufferSize = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   // A single section object is reused for every branch. Reset() at the top of
 	                   // each pass clears the previous branch's settings.
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
 	                   node.Reset();
-	                   node.Title(global::Branches.StartupChecks.DataSource);
-	                   node.Description(global::Branches.StartupChecks.Scope);
-	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
-	                   node.Destination(Localization.StringTable.ListOrder());
+	                   node.Title = global::Branches.StartupChecks.DataSource;
+	                   node.Description = global::Branches.StartupChecks.Scope;
+	                   node.Note = Localization.StringTable.ListTable();
+	                   node.Name = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn());
+	                   node.Destination = Localization.StringTable.ListOrder();
 	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
@@ -218,13 +218,13 @@ namespace Reports2
 	                       for (int i = 0; i <= lastBranch; i++)
 	                       {
 	                           section.Reset();
-	                           section.Key(global::Branches.StartupChecks.DataSource);
-	                           section.Group(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
-	                           section.Header(Localization.StringTable.DetailTable());
+	                           section.Key = global::Branches.StartupChecks.DataSource;
+	                           section.Group = this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString());
+	                           section.Header = Localization.StringTable.DetailTable();
 	                           // The code expression combines a kind condition (FirstRuleKind),
 	                           // the importer's composed part and a source condition
 	                           // (FirstRuleSource), linked by the same joiners.
-	                           section.Code(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.FirstRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.AndKeyword() + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.FirstRuleSource()) + Localization.StringTable.CachedString216());
+	                           section.Code = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.FirstRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.AndKeyword() + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.FirstRuleSource()) + Localization.StringTable.CachedString216();
 	                           // Slot 0 is set to FirstSplitKind, the kind that ExportLineItems
 	                           // gives its first companion rows.
 	                           section.SetValueAt(0, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn0()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.FirstSplitKind()) + Localization.StringTable.CachedString216());
@@ -268,15 +268,15 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize(1500);
+	                   importer.BufferSize = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
 	                   node.Reset();
-	                   node.Title(global::Branches.StartupChecks.DataSource);
-	                   node.Description(global::Branches.StartupChecks.Scope);
-	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
-	                   node.Destination(Localization.StringTable.ListOrder());
+	                   node.Title = global::Branches.StartupChecks.DataSource;
+	                   node.Description = global::Branches.StartupChecks.Scope;
+	                   node.Note = Localization.StringTable.ListTable();
+	                   node.Name = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn());
+	                   node.Destination = Localization.StringTable.ListOrder();
 	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
@@ -291,10 +291,10 @@ namespace Reports2
 	                       for (int i = 0; i <= lastBranch; i++)
 	                       {
 	                           section.Reset();
-	                           section.Key(global::Branches.StartupChecks.DataSource);
-	                           section.Group(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
-	                           section.Header(Localization.StringTable.DetailTable());
-	                           section.Code(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.SecondRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.AndKeyword() + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.SecondRuleSource()) + Localization.StringTable.CachedString216());
+	                           section.Key = global::Branches.StartupChecks.DataSource;
+	                           section.Group = this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString());
+	                           section.Header = Localization.StringTable.DetailTable();
+	                           section.Code = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.SecondRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.AndKeyword() + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.SecondRuleSource()) + Localization.StringTable.CachedString216();
 	                           // ThirdSplitKind is the kind that ExportLineItems gives the
 	                           // companion of a second-kind row.
 	                           section.SetValueAt(0, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn0()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.ThirdSplitKind()) + Localization.StringTable.CachedString216());
@@ -335,15 +335,15 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize(1500);
+	                   importer.BufferSize = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
 	                   node.Reset();
-	                   node.Title(global::Branches.StartupChecks.DataSource);
-	                   node.Description(global::Branches.StartupChecks.Scope);
-	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
-	                   node.Destination(Localization.StringTable.ListOrder());
+	                   node.Title = global::Branches.StartupChecks.DataSource;
+	                   node.Description = global::Branches.StartupChecks.Scope;
+	                   node.Note = Localization.StringTable.ListTable();
+	                   node.Name = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn());
+	                   node.Destination = Localization.StringTable.ListOrder();
 	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
@@ -358,10 +358,10 @@ namespace Reports2
 	                       for (int i = 0; i <= lastBranch; i++)
 	                       {
 	                           section.Reset();
-	                           section.Key(global::Branches.StartupChecks.DataSource);
-	                           section.Group(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
-	                           section.Header(Localization.StringTable.DetailTable());
-	                           section.Code(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.ThirdRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.AndKeyword() + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.ThirdRuleSource()) + Localization.StringTable.CachedString216());
+	                           section.Key = global::Branches.StartupChecks.DataSource;
+	                           section.Group = this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString());
+	                           section.Header = Localization.StringTable.DetailTable();
+	                           section.Code = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString857() + importer.EscapeValue(Localization.StringTable.ThirdRuleKind()) + Localization.StringTable.CachedString216() + Localization.StringTable.CachedString217() + importer.AndKeyword() + Localization.StringTable.CachedString217() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.KindColumn()) + Localization.StringTable.CachedString859() + importer.EscapeValue(Localization.StringTable.ThirdRuleSource()) + Localization.StringTable.CachedString216();
 	                           // SecondSplitKind is the kind of the second companion row that
 	                           // ExportLineItems adds for a first-kind row.
 	                           section.SetValueAt(0, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.DetailTable(), Localization.StringTable.SlotColumn0()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.SecondSplitKind()) + Localization.StringTable.CachedString216());
@@ -402,15 +402,15 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize(1500);
+	                   importer.BufferSize = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
 	                   node.Reset();
-	                   node.Title(global::Branches.StartupChecks.DataSource);
-	                   node.Description(global::Branches.StartupChecks.Scope);
-	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
-	                   node.Destination(Localization.StringTable.ListOrder());
+	                   node.Title = global::Branches.StartupChecks.DataSource;
+	                   node.Description = global::Branches.StartupChecks.Scope;
+	                   node.Note = Localization.StringTable.ListTable();
+	                   node.Name = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn());
+	                   node.Destination = Localization.StringTable.ListOrder();
 	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
@@ -429,12 +429,12 @@ namespace Reports2
 	                           importer.AddColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldA(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
 	                           importer.AddColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldB(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
 	                           section.Reset();
-	                           section.Key(global::Branches.StartupChecks.DataSource);
-	                           section.Group(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
-	                           section.Header(Localization.StringTable.PairTable());
+	                           section.Key = global::Branches.StartupChecks.DataSource;
+	                           section.Group = this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString());
+	                           section.Header = Localization.StringTable.PairTable();
 	                           // The section applies only where PairFilterColumn equals
 	                           // PairFilterValue.
-	                           section.Code(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFilterColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.PairFilterValue()) + Localization.StringTable.CachedString216());
+	                           section.Code = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFilterColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.PairFilterValue()) + Localization.StringTable.CachedString216();
 	                           // The slots cross over: slot 0 pairs field B with the source field,
 	                           // and slot 1 pairs field A with it.
 	                           section.SetValueAt(0, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairFieldB()) + Localization.StringTable.CachedString1000() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTable(), Localization.StringTable.PairSourceField()));
@@ -472,15 +472,15 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize(1500);
+	                   importer.BufferSize = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
 	                   node.Reset();
-	                   node.Title(global::Branches.StartupChecks.DataSource);
-	                   node.Description(global::Branches.StartupChecks.Scope);
-	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
-	                   node.Destination(Localization.StringTable.ListOrder());
+	                   node.Title = global::Branches.StartupChecks.DataSource;
+	                   node.Description = global::Branches.StartupChecks.Scope;
+	                   node.Note = Localization.StringTable.ListTable();
+	                   node.Name = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn());
+	                   node.Destination = Localization.StringTable.ListOrder();
 	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {
@@ -497,10 +497,10 @@ namespace Reports2
 	                           importer.AddColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldA(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
 	                           importer.AddColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldB(), Localization.StringTable.PairSourceField(), global::App.Controls.ImportBase.Level.Level4, 1, 0);
 	                           section.Reset();
-	                           section.Key(global::Branches.StartupChecks.DataSource);
-	                           section.Group(this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()));
-	                           section.Header(Localization.StringTable.PairTypeTable());
-	                           section.Code(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairTypeFilterColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.PairTypeFilterValue()) + Localization.StringTable.CachedString216());
+	                           section.Key = global::Branches.StartupChecks.DataSource;
+	                           section.Group = this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString());
+	                           section.Header = Localization.StringTable.PairTypeTable();
+	                           section.Code = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairTypeFilterColumn()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.PairTypeFilterValue()) + Localization.StringTable.CachedString216();
 	                           // As in the untyped export, slot 0 takes field B and slot 1 takes
 	                           // field A.
 	                           section.SetValueAt(0, importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairFieldB()) + Localization.StringTable.CachedString1000() + importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, this.FormatPath(branches.Rows[i][Localization.StringTable.ListKeyColumn()].ToString()), Localization.StringTable.PairTypeTable(), Localization.StringTable.PairSourceField()));
@@ -538,14 +538,14 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize(1500);
+	                   importer.BufferSize = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   node.Reset();
-	                   node.Title(global::Branches.StartupChecks.DataSource);
-	                   node.Description(global::Branches.StartupChecks.Scope);
-	                   node.Note(Localization.StringTable.ListTable());
-	                   node.Name(importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn()));
-	                   node.Destination(Localization.StringTable.ListOrder());
+	                   node.Title = global::Branches.StartupChecks.DataSource;
+	                   node.Description = global::Branches.StartupChecks.Scope;
+	                   node.Note = Localization.StringTable.ListTable();
+	                   node.Name = importer.QualifiedColumn(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, Localization.StringTable.ListTable(), Localization.StringTable.ListKeyColumn());
+	                   node.Destination = Localization.StringTable.ListOrder();
 	                   DataTable branches = global::Branches.StartupChecks.ActiveStore.QueryTable(node);
 	                   if (branches.Rows.Count == 0)
 	                   {

@@ -18,14 +18,14 @@ namespace Reports2
                     this.currentState = ExportForm.ExportState.Active;
                 } else {
                     App.Controls.ImportBase mH = Branches.StartupChecks.ActiveStore.OpenCopy();
-                    mH.BufferSize(1500);
+                    mH.BufferSize = 1500;
                     App.Controls.SchemaNode mQ = new App.Controls.SchemaNode();
                     mQ.Reset();
-                    mQ.Title(Branches.StartupChecks.DataSource);
-                    mQ.Description(Branches.StartupChecks.Scope);
-                    mQ.Note(Localization.StringTable.ky());
-                    mQ.Name(mH.QualifiedColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.ky(), Localization.StringTable.kZ()));
-                    mQ.Destination(Localization.StringTable.kz());
+                    mQ.Title = Branches.StartupChecks.DataSource;
+                    mQ.Description = Branches.StartupChecks.Scope;
+                    mQ.Note = Localization.StringTable.ky();
+                    mQ.Name = mH.QualifiedColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.ky(), Localization.StringTable.kZ());
+                    mQ.Destination = Localization.StringTable.kz();
                     System.Data.DataTable mU = Branches.StartupChecks.ActiveStore.QueryTable(mQ);
                     if (mU.Rows.Count == 0) {
                         mH.Disconnect();
@@ -78,14 +78,14 @@ namespace Reports2
                     this.currentState = ExportForm.ExportState.Active;
                 } else {
                     App.Controls.ImportBase mr = Branches.StartupChecks.ActiveStore.OpenCopy();
-                    mr.BufferSize(1500);
+                    mr.BufferSize = 1500;
                     App.Controls.SchemaNode mA = new App.Controls.SchemaNode();
                     mA.Reset();
-                    mA.Title(Branches.StartupChecks.DataSource);
-                    mA.Description(Branches.StartupChecks.Scope);
-                    mA.Note(Localization.StringTable.ky());
-                    mA.Name(mr.QualifiedColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.ky(), Localization.StringTable.kZ()));
-                    mA.Destination(Localization.StringTable.kz());
+                    mA.Title = Branches.StartupChecks.DataSource;
+                    mA.Description = Branches.StartupChecks.Scope;
+                    mA.Note = Localization.StringTable.ky();
+                    mA.Name = mr.QualifiedColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.ky(), Localization.StringTable.kZ());
+                    mA.Destination = Localization.StringTable.kz();
                     System.Data.DataTable mC = Branches.StartupChecks.ActiveStore.QueryTable(mA);
                     if (mC.Rows.Count == 0) {
                         mr.Disconnect();
@@ -116,7 +116,7 @@ namespace Reports2
                     this.currentState = ExportForm.ExportState.Active;
                 } else {
                     App.Controls.ImportBase mR = Branches.StartupChecks.ActiveStore.OpenCopy();
-                    mR.BufferSize(1500);
+                    mR.BufferSize = 1500;
                     ca.ReportProgress(2);
                     mR.BeginBatch();
                     string mS = mR.Substring(mR.QualifiedColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.kv(), Localization.StringTable.OQ()), 0, 1) + Localization.StringTable.aOc();

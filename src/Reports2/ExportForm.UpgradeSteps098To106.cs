@@ -45,18 +45,18 @@ namespace Reports2
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			// The buffer size is set before any query so that it applies to the master-list read
 			// and to every per-company call.
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.ky());
-			node.Label(StringTable.CachedString846());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.ky();
+			node.Label = StringTable.CachedString846();
 			// The name given to the master-list query is built from the same column key, kZ, that
 			// is used to read each company's identifier from the returned rows.
-			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-			node.Destination(StringTable.kz());
+			node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+			node.Destination = StringTable.kz();
 			var dataTable = importer.QueryTable(node);
 			// With no companies there is nothing to change. Disconnect is still called and UserRole
 			// is set, but BeginBatch, WriteValue and RunBatch are skipped.
@@ -172,15 +172,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.ky());
-			node.Label(StringTable.CachedString846());
-			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-			node.Destination(StringTable.kz());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.ky();
+			node.Label = StringTable.CachedString846();
+			node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+			node.Destination = StringTable.kz();
 			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
@@ -231,15 +231,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.ky());
-			node.Label(StringTable.CachedString846());
-			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-			node.Destination(StringTable.kz());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.ky();
+			node.Label = StringTable.CachedString846();
+			node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+			node.Destination = StringTable.kz();
 			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
@@ -293,15 +293,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.ky());
-			node.Label(StringTable.CachedString846());
-			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-			node.Destination(StringTable.kz());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.ky();
+			node.Label = StringTable.CachedString846();
+			node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+			node.Destination = StringTable.kz();
 			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
@@ -361,15 +361,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.ky());
-			node.Label(StringTable.CachedString846());
-			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-			node.Destination(StringTable.kz());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.ky();
+			node.Label = StringTable.CachedString846();
+			node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+			node.Destination = StringTable.kz();
 			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
@@ -424,7 +424,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			// The position of each name in this array matters, because the branch below is chosen
@@ -452,12 +452,12 @@ namespace Reports2
 				StringTable.lr()
 			};
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.ky());
-			node.Label(StringTable.CachedString846());
-			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-			node.Destination(StringTable.kz());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.ky();
+			node.Label = StringTable.CachedString846();
+			node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+			node.Destination = StringTable.kz();
 			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
@@ -492,10 +492,10 @@ namespace Reports2
 					// The section is reused across iterations, so Reset must come first. Without
 					// it, values set for the previous entry or company would carry into this one.
 					section.Reset();
-					section.Key(StartupChecks.DataSource);
-					section.Group(FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()));
-					section.Header(StringTable.KH());
-					section.Code(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.KH(), StringTable.Md()) + StringTable.CachedString215() + importer.EscapeValue(array[(int)num4]) + StringTable.CachedString216());
+					section.Key = StartupChecks.DataSource;
+					section.Group = FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString());
+					section.Header = StringTable.KH();
+					section.Code = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.KH(), StringTable.Md()) + StringTable.CachedString215() + importer.EscapeValue(array[(int)num4]) + StringTable.CachedString216();
 					// The first seven entries of the array (indexes 0 through 6) get a value built
 					// with TrueValue(). All later entries get one built with FalseValue(). Reordering
 					// or inserting entries in the array shifts which branch each entry takes.
@@ -542,16 +542,16 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.ky());
-			node.Label(StringTable.CachedString846());
-			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-			node.Destination(StringTable.kz());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.ky();
+			node.Label = StringTable.CachedString846();
+			node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+			node.Destination = StringTable.kz();
 			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
@@ -573,13 +573,13 @@ namespace Reports2
 					break;
 				}
 				section.Reset();
-				section.Key(StartupChecks.DataSource);
-				section.Group(FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()));
-				section.Header(StringTable.aeI());
-				section.Footer(StringTable.CachedString846());
-				section.Lines(new string[]{ StringTable.aeI() });
-				section.Tokens(new string[]{ StringTable.CachedString999() });
-				section.Code(importer.TableColumn(StringTable.CachedString846(), StringTable.aem()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aeN()));
+				section.Key = StartupChecks.DataSource;
+				section.Group = FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString());
+				section.Header = StringTable.aeI();
+				section.Footer = StringTable.CachedString846();
+				section.Lines = new string[]{ StringTable.aeI() };
+				section.Tokens = new string[]{ StringTable.CachedString999() };
+				section.Code = importer.TableColumn(StringTable.CachedString846(), StringTable.aem()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aeN());
 				section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.aen()) + StringTable.CachedString1000() + importer.TableColumn(StringTable.CachedString999(), StringTable.aeO()));
 				importer.Update(section);
 				checked
@@ -612,15 +612,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.ky());
-			node.Label(StringTable.CachedString846());
-			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-			node.Destination(StringTable.kz());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.ky();
+			node.Label = StringTable.CachedString846();
+			node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+			node.Destination = StringTable.kz();
 			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
@@ -681,15 +681,15 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize(1500);
+			importer.BufferSize = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
-			node.Title(StartupChecks.DataSource);
-			node.Description(StartupChecks.Scope);
-			node.Note(StringTable.ky());
-			node.Label(StringTable.CachedString846());
-			node.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.kZ()));
-			node.Destination(StringTable.kz());
+			node.Title = StartupChecks.DataSource;
+			node.Description = StartupChecks.Scope;
+			node.Note = StringTable.ky();
+			node.Label = StringTable.CachedString846();
+			node.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.kZ());
+			node.Destination = StringTable.kz();
 			var dataTable = importer.QueryTable(node);
 			if (dataTable.Rows.Count == 0)
 			{
@@ -713,9 +713,9 @@ namespace Reports2
 				// The shared node is reset and refilled for each company. This keeps the
 				// master-list query settings from leaking into the per-company query built here.
 				node.Reset();
-				node.Title(StartupChecks.DataSource);
-				node.Description(FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()));
-				node.Note(StringTable.aeI());
+				node.Title = StartupChecks.DataSource;
+				node.Description = FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString());
+				node.Note = StringTable.aeI();
 				string text = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.sI());
 				// The field list is built by joining six fetched names with the same separator.
 				// The order of these names is the order of the columns that dataTable2 will hold.
@@ -724,13 +724,13 @@ namespace Reports2
 				text = text + StringTable.GetText37() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeO());
 				text = text + StringTable.GetText37() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeq());
 				text = text + StringTable.GetText37() + importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aen());
-				node.Name(text);
+				node.Name = text;
 				// The filter is assembled as fetched text, then CachedString215, then the
 				// formatted value, then CachedString216. The two cached strings wrap the formatted
 				// value in the same way as the filter in ExportMonthlyColumns.
-				node.Alias(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aes()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.aeT()) + StringTable.CachedString216());
-				node.Mapping(importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeN()));
-				node.Destination(StringTable.aet());
+				node.Alias = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aes()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.aeT()) + StringTable.CachedString216();
+				node.Mapping = importer.QualifiedColumn(StartupChecks.DataSource, FormatPath(dataTable.Rows[(int)num2][StringTable.kZ()].ToString()), StringTable.aeI(), StringTable.aeN());
+				node.Destination = StringTable.aet();
 				var dataTable2 = importer.QueryTable(node);
 				checked
 				{

@@ -45,18 +45,18 @@ namespace Reports2
 			{
 				ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 				// Set before the schema query below, so that query already runs with it.
-				importer.BufferSize(1500);
+				importer.BufferSize = 1500;
 				SchemaNode schema = new SchemaNode();
 				schema.Reset();
-				schema.Title(StartupChecks.DataSource);
-				schema.Description(StartupChecks.Scope);
-				schema.Note(StringTable.LoadString1141());
-				schema.Label(StringTable.CachedString846());
+				schema.Title = StartupChecks.DataSource;
+				schema.Description = StartupChecks.Scope;
+				schema.Note = StringTable.LoadString1141();
+				schema.Label = StringTable.CachedString846();
 				// The column key LoadString1142 given to TableColumn here is the same key the loop
 				// reads from each row; change both together. The label key CachedString846 is
 				// shared with the line above.
-				schema.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.LoadString1142()));
-				schema.Destination(StringTable.LoadString1143());
+				schema.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.LoadString1142());
+				schema.Destination = StringTable.LoadString1143();
 				DataTable dataTable = importer.QueryTable(schema);
 				// When no stores are listed, the importer still gets Disconnect and UserRole is still
 				// set, but BeginBatch, WriteValue and RunBatch are skipped.
@@ -140,15 +140,15 @@ namespace Reports2
 			else
 			{
 				ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-				importer.BufferSize(1500);
+				importer.BufferSize = 1500;
 				SchemaNode schema = new SchemaNode();
 				schema.Reset();
-				schema.Title(StartupChecks.DataSource);
-				schema.Description(StartupChecks.Scope);
-				schema.Note(StringTable.LoadString1141());
-				schema.Label(StringTable.CachedString846());
-				schema.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.LoadString1142()));
-				schema.Destination(StringTable.LoadString1143());
+				schema.Title = StartupChecks.DataSource;
+				schema.Description = StartupChecks.Scope;
+				schema.Note = StringTable.LoadString1141();
+				schema.Label = StringTable.CachedString846();
+				schema.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.LoadString1142());
+				schema.Destination = StringTable.LoadString1143();
 				DataTable dataTable = importer.QueryTable(schema);
 				// As in ExportBasicRows, an empty store list skips BeginBatch, WriteValue and RunBatch.
 				if (dataTable.Rows.Count == 0)
@@ -234,15 +234,15 @@ namespace Reports2
 			else
 			{
 				ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-				importer.BufferSize(1500);
+				importer.BufferSize = 1500;
 				SchemaNode schema = new SchemaNode();
 				schema.Reset();
-				schema.Title(StartupChecks.DataSource);
-				schema.Description(StartupChecks.Scope);
-				schema.Note(StringTable.LoadString1141());
-				schema.Label(StringTable.CachedString846());
-				schema.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.LoadString1142()));
-				schema.Destination(StringTable.LoadString1143());
+				schema.Title = StartupChecks.DataSource;
+				schema.Description = StartupChecks.Scope;
+				schema.Note = StringTable.LoadString1141();
+				schema.Label = StringTable.CachedString846();
+				schema.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.LoadString1142());
+				schema.Destination = StringTable.LoadString1143();
 				DataTable dataTable = importer.QueryTable(schema);
 				// As in the other two methods, an empty store list skips BeginBatch, WriteValue and
 				// RunBatch.

@@ -44,20 +44,20 @@ namespace Reports2
 					// below go through that one instance. WriteValue, RunBatch and Prepare must run on
 					// the same importer that ran BeginBatch.
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
 					// The selected column is built through importer.TableColumn, so the branch code
 					// column name is produced in the importer's own form. The same call shape is
 					// reused for every field name built later.
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					// With no branches, Prepare and the setting restore still run, but WriteValue is
 					// never called, so the step is not recorded in this case.
@@ -192,15 +192,15 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
@@ -257,17 +257,17 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
@@ -287,14 +287,14 @@ namespace Reports2
 								// The same section object is reused for every branch. Reset clears
 								// the previous branch's settings before the new ones are applied.
 								section.Reset();
-								section.Key(StartupChecks.DataSource);
-								section.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
-								section.Header(StringTable.ItemTable());
-								section.Footer(StringTable.CachedString846());
+								section.Key = StartupChecks.DataSource;
+								section.Group = this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString());
+								section.Header = StringTable.ItemTable();
+								section.Footer = StringTable.CachedString846();
 								// The code text is the generated tier field, then CachedString215,
 								// then the formatted tier table name, then CachedString216. Other
 								// steps build their link text with this same pattern.
-								section.Code(importer.TableColumn(StringTable.CachedString846(), StringTable.TierField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TierTableName()) + StringTable.CachedString216());
+								section.Code = importer.TableColumn(StringTable.CachedString846(), StringTable.TierField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TierTableName()) + StringTable.CachedString216();
 								// Value slots 0 and 1 are filled in that order before Update is
 								// called.
 								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.CodeField()) + StringTable.CodeKeySuffix());
@@ -332,17 +332,17 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					string text;
 					text = StringTable.GetText4();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
@@ -396,7 +396,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
@@ -407,12 +407,12 @@ namespace Reports2
 					string text;
 					text = StringTable.GetText4();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
@@ -430,68 +430,68 @@ namespace Reports2
 							while (row <= lastRow)
 							{
 								section.Reset();
-								section.Key(StartupChecks.DataSource);
-								section.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
-								section.Header(StringTable.LedgerTable());
-								section.Footer(StringTable.CachedString846());
+								section.Key = StartupChecks.DataSource;
+								section.Group = this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString());
+								section.Header = StringTable.LedgerTable();
+								section.Footer = StringTable.CachedString846();
 								// Format is called with no arguments here, unlike the link and
 								// account sections, which format a named table.
 								text = importer.TrueValue();
-								section.Code(text);
+								section.Code = text;
 								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LineTypeKeySuffix());
 								importer.Update(section);
 								linkSection.Reset();
-								linkSection.Key(StartupChecks.DataSource);
-								linkSection.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
-								linkSection.Header(StringTable.LedgerTable());
-								linkSection.Footer(StringTable.CachedString846());
+								linkSection.Key = StartupChecks.DataSource;
+								linkSection.Group = this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString());
+								linkSection.Header = StringTable.LedgerTable();
+								linkSection.Footer = StringTable.CachedString846();
 								// The link text follows the field, CachedString215, table,
 								// CachedString216 pattern, using the link table.
 								text = importer.TableColumn(StringTable.CachedString846(), StringTable.LineLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LinkTableName()) + StringTable.CachedString216();
-								linkSection.Code(text);
+								linkSection.Code = text;
 								linkSection.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LinkKeySuffix());
 								importer.Update(linkSection);
 								linkSection.Reset();
-								accountSection.Key(StartupChecks.DataSource);
-								accountSection.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
-								accountSection.Header(StringTable.LedgerTable());
-								accountSection.Footer(StringTable.CachedString846());
+								accountSection.Key = StartupChecks.DataSource;
+								accountSection.Group = this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString());
+								accountSection.Header = StringTable.LedgerTable();
+								accountSection.Footer = StringTable.CachedString846();
 								// The account text joins two field-table pairs, first with the
 								// account table and then with the sub-account table. The two pairs
 								// are separated by CachedString217, the result of
 								// importer.OrKeyword(), and CachedString217 again.
 								text = importer.TableColumn(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.AccountTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.OrKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SubAccountTableName()) + StringTable.CachedString216();
-								accountSection.Code(text);
+								accountSection.Code = text;
 								accountSection.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.AccountKeySuffix());
 								importer.Update(accountSection);
 								// The journal half repeats the ledger half with only the header
 								// table changed. Any edit to one half needs the same edit to the
 								// other half.
 								section.Reset();
-								section.Key(StartupChecks.DataSource);
-								section.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
-								section.Header(StringTable.JournalTable());
-								section.Footer(StringTable.CachedString846());
+								section.Key = StartupChecks.DataSource;
+								section.Group = this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString());
+								section.Header = StringTable.JournalTable();
+								section.Footer = StringTable.CachedString846();
 								text = importer.TrueValue();
-								section.Code(text);
+								section.Code = text;
 								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LineTypeKeySuffix());
 								importer.Update(section);
 								linkSection.Reset();
-								linkSection.Key(StartupChecks.DataSource);
-								linkSection.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
-								linkSection.Header(StringTable.JournalTable());
-								linkSection.Footer(StringTable.CachedString846());
+								linkSection.Key = StartupChecks.DataSource;
+								linkSection.Group = this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString());
+								linkSection.Header = StringTable.JournalTable();
+								linkSection.Footer = StringTable.CachedString846();
 								text = importer.TableColumn(StringTable.CachedString846(), StringTable.LineLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.LinkTableName()) + StringTable.CachedString216();
-								linkSection.Code(text);
+								linkSection.Code = text;
 								linkSection.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.LinkKeySuffix());
 								importer.Update(linkSection);
 								linkSection.Reset();
-								accountSection.Key(StartupChecks.DataSource);
-								accountSection.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
-								accountSection.Header(StringTable.JournalTable());
-								accountSection.Footer(StringTable.CachedString846());
+								accountSection.Key = StartupChecks.DataSource;
+								accountSection.Group = this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString());
+								accountSection.Header = StringTable.JournalTable();
+								accountSection.Footer = StringTable.CachedString846();
 								text = importer.TableColumn(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.AccountTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.OrKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.AccountField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.SubAccountTableName()) + StringTable.CachedString216();
-								accountSection.Code(text);
+								accountSection.Code = text;
 								accountSection.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.LineTypeField()) + StringTable.AccountKeySuffix());
 								importer.Update(accountSection);
 								row++;
@@ -527,17 +527,17 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					string text;
 					text = StringTable.GetText4();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
@@ -593,17 +593,17 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
@@ -621,13 +621,13 @@ namespace Reports2
 							while (row <= lastRow)
 							{
 								section.Reset();
-								section.Key(StartupChecks.DataSource);
-								section.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
-								section.Header(StringTable.ItemTable());
-								section.Footer(StringTable.CachedString846());
+								section.Key = StartupChecks.DataSource;
+								section.Group = this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString());
+								section.Header = StringTable.ItemTable();
+								section.Footer = StringTable.CachedString846();
 								// This uses the same tier field as ExportTierLinks but the markup
 								// table instead of the tier table.
-								section.Code(importer.TableColumn(StringTable.CachedString846(), StringTable.TierField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.MarkupTableName()) + StringTable.CachedString216());
+								section.Code = importer.TableColumn(StringTable.CachedString846(), StringTable.TierField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.MarkupTableName()) + StringTable.CachedString216();
 								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.MarkupCodeField()) + StringTable.CodeIndexSuffix());
 								importer.Update(section);
 								row++;
@@ -662,17 +662,17 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					string text;
 					text = StringTable.GetText4();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
@@ -726,17 +726,17 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
@@ -754,15 +754,15 @@ namespace Reports2
 							while (row <= lastRow)
 							{
 								section.Reset();
-								section.Key(StartupChecks.DataSource);
-								section.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
-								section.Header(StringTable.LedgerTable());
-								section.Footer(StringTable.CachedString846());
+								section.Key = StartupChecks.DataSource;
+								section.Group = this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString());
+								section.Header = StringTable.LedgerTable();
+								section.Footer = StringTable.CachedString846();
 								// This is the two-pair pattern again: the tax table, then the
 								// OrKeyword result framed by CachedString217, then the alternate tax
 								// table, all built from the tax link field.
 								string text = importer.TableColumn(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TaxTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.OrKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TaxAltTableName()) + StringTable.CachedString216();
-								section.Code(text);
+								section.Code = text;
 								// The key uses the surcharge code field that ExportSurcharges
 								// adds, so ExportSurcharges must run before this step.
 								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.SurchargeCodeField()) + StringTable.CodeIndexSuffix());
@@ -800,17 +800,17 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					string text;
 					text = StringTable.GetText4();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
@@ -873,17 +873,17 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize(1500);
+					importer.BufferSize = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
 					query.Reset();
-					query.Title(StartupChecks.DataSource);
-					query.Description(StartupChecks.Scope);
-					query.Note(StringTable.BranchTable());
-					query.Label(StringTable.CachedString846());
-					query.Name(importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField()));
-					query.Destination(StringTable.BranchSortField());
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.BranchTable();
+					query.Label = StringTable.CachedString846();
+					query.Name = importer.TableColumn(StringTable.CachedString846(), StringTable.BranchCodeField());
+					query.Destination = StringTable.BranchSortField();
 					DataTable dataTable = importer.QueryTable(query);
 					if (dataTable.Rows.Count == 0)
 					{
@@ -901,14 +901,14 @@ namespace Reports2
 							while (row <= lastRow)
 							{
 								section.Reset();
-								section.Key(StartupChecks.DataSource);
-								section.Group(this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString()));
-								section.Header(StringTable.LedgerTable());
-								section.Footer(StringTable.CachedString846());
+								section.Key = StartupChecks.DataSource;
+								section.Group = this.FormatPath(dataTable.Rows[row][StringTable.BranchCodeField()].ToString());
+								section.Header = StringTable.LedgerTable();
+								section.Footer = StringTable.CachedString846();
 								// This text must match the one in ExportTaxLines character for
 								// character for both sections to point at the same tables.
 								string text = importer.TableColumn(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TaxTableName()) + StringTable.CachedString216() + StringTable.CachedString217() + importer.OrKeyword() + StringTable.CachedString217() + importer.TableColumn(StringTable.CachedString846(), StringTable.TaxLinkField()) + StringTable.CachedString215() + importer.EscapeValue(StringTable.TaxAltTableName()) + StringTable.CachedString216();
-								section.Code(text);
+								section.Code = text;
 								section.SetValueAt(0, importer.TableColumn(StringTable.CachedString846(), StringTable.FeeTypeField()) + StringTable.FeeTypeKeySuffix());
 								importer.Update(section);
 								row++;

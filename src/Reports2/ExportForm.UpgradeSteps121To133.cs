@@ -43,17 +43,17 @@ namespace Reports2
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             // The same buffer size of 1500 is used by every step in this form.
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             // xCusts lists the client codes chosen by the customer filter. Each row drives one
             // pass over that client's store.
             DataTable xCusts = _Xls.QueryTable(_w);
@@ -111,17 +111,17 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -172,17 +172,17 @@ namespace Reports2
             SectionDef _Fndr = new SectionDef();
             SectionDef _Fndr1 = new SectionDef();
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -202,20 +202,20 @@ namespace Reports2
             for (i = 0; i <= stp; i++)
             {
                 _Fndr.Reset();
-                _Fndr.Key(global::Branches.StartupChecks.DataSource);
-                _Fndr.Group(FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()));
-                _Fndr.Header(StringTable.PrimaryTable());
-                _Fndr.Footer(StringTable.CachedString846());
-                _Fndr.Code(_Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.ColumnSuffixA());
+                _Fndr.Key = global::Branches.StartupChecks.DataSource;
+                _Fndr.Group = FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString());
+                _Fndr.Header = StringTable.PrimaryTable();
+                _Fndr.Footer = StringTable.CachedString846();
+                _Fndr.Code = _Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.ColumnSuffixA();
                 _Fndr.SetValueAt(0, _Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.ColumnSuffixB());
                 _Xls.Update(_Fndr);
 
                 _Fndr1.Reset();
-                _Fndr1.Key(global::Branches.StartupChecks.DataSource);
-                _Fndr1.Group(FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()));
-                _Fndr1.Header(StringTable.PrimaryTable());
-                _Fndr1.Footer(StringTable.CachedString846());
-                _Fndr1.Code(_Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.CachedString218());
+                _Fndr1.Key = global::Branches.StartupChecks.DataSource;
+                _Fndr1.Group = FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString());
+                _Fndr1.Header = StringTable.PrimaryTable();
+                _Fndr1.Footer = StringTable.CachedString846();
+                _Fndr1.Code = _Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.CachedString218();
                 // The value combines the column expression, a separator, and the column processed
                 // with the length argument, so the column name is repeated in the value.
                 _Fndr1.SetValueAt(0, _Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()) + StringTable.CachedString1000() + _Xls.Process(_Xls.TableColumn(StringTable.CachedString846(), StringTable.PrimaryColumn()), _Xls.AliasExpression(StringTable.LengthArgument())));
@@ -248,17 +248,17 @@ namespace Reports2
             SectionDef _Fndr = new SectionDef();
             SectionDef _Fndr1 = new SectionDef();
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -278,20 +278,20 @@ namespace Reports2
             for (i = 0; i <= stp; i++)
             {
                 _Fndr.Reset();
-                _Fndr.Key(global::Branches.StartupChecks.DataSource);
-                _Fndr.Group(FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()));
-                _Fndr.Header(StringTable.SecondaryTable());
-                _Fndr.Footer(StringTable.CachedString846());
-                _Fndr.Code(_Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.ColumnSuffixA());
+                _Fndr.Key = global::Branches.StartupChecks.DataSource;
+                _Fndr.Group = FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString());
+                _Fndr.Header = StringTable.SecondaryTable();
+                _Fndr.Footer = StringTable.CachedString846();
+                _Fndr.Code = _Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.ColumnSuffixA();
                 _Fndr.SetValueAt(0, _Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.ColumnSuffixB());
                 _Xls.Update(_Fndr);
 
                 _Fndr1.Reset();
-                _Fndr1.Key(global::Branches.StartupChecks.DataSource);
-                _Fndr1.Group(FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()));
-                _Fndr1.Header(StringTable.SecondaryTable());
-                _Fndr1.Footer(StringTable.CachedString846());
-                _Fndr1.Code(_Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.CachedString218());
+                _Fndr1.Key = global::Branches.StartupChecks.DataSource;
+                _Fndr1.Group = FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString());
+                _Fndr1.Header = StringTable.SecondaryTable();
+                _Fndr1.Footer = StringTable.CachedString846();
+                _Fndr1.Code = _Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.CachedString218();
                 _Fndr1.SetValueAt(0, _Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()) + StringTable.CachedString1000() + _Xls.Process(_Xls.TableColumn(StringTable.CachedString846(), StringTable.SecondaryColumn()), _Xls.AliasExpression(StringTable.LengthArgument())));
                 _Xls.Update(_Fndr1);
             }
@@ -322,17 +322,17 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -382,17 +382,17 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -440,17 +440,17 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -496,17 +496,17 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -555,7 +555,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
             // The array length of 4 must match the number of entries filled in below. An unset
@@ -563,12 +563,12 @@ namespace Reports2
             ImportSettings[] XlsHdrInfo = new ImportSettings[4];
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -580,29 +580,29 @@ namespace Reports2
 
             ca.ReportProgress(2);
             XlsHdrInfo[0] = new ImportSettings();
-            XlsHdrInfo[0].Directory(StringTable.LayoutColumn1());
-            XlsHdrInfo[0].FilePath(StringTable.SingleAfter());
-            XlsHdrInfo[0].Mode(ImportBase.Level.Level4);
-            XlsHdrInfo[0].RowStep(1);
-            XlsHdrInfo[0].StartRow(0);
+            XlsHdrInfo[0].Directory = StringTable.LayoutColumn1();
+            XlsHdrInfo[0].FilePath = StringTable.SingleAfter();
+            XlsHdrInfo[0].Mode = ImportBase.Level.Level4;
+            XlsHdrInfo[0].RowStep = 1;
+            XlsHdrInfo[0].StartRow = 0;
             XlsHdrInfo[1] = new ImportSettings();
-            XlsHdrInfo[1].Directory(StringTable.LayoutColumn2());
-            XlsHdrInfo[1].FilePath(StringTable.LayoutColumn1());
-            XlsHdrInfo[1].Mode(ImportBase.Level.Level1);
-            XlsHdrInfo[1].RowStep(50);
-            XlsHdrInfo[1].StartRow(0);
+            XlsHdrInfo[1].Directory = StringTable.LayoutColumn2();
+            XlsHdrInfo[1].FilePath = StringTable.LayoutColumn1();
+            XlsHdrInfo[1].Mode = ImportBase.Level.Level1;
+            XlsHdrInfo[1].RowStep = 50;
+            XlsHdrInfo[1].StartRow = 0;
             XlsHdrInfo[2] = new ImportSettings();
-            XlsHdrInfo[2].Directory(StringTable.LayoutColumn3());
-            XlsHdrInfo[2].FilePath(StringTable.LayoutColumn2());
-            XlsHdrInfo[2].Mode(ImportBase.Level.Level1);
-            XlsHdrInfo[2].RowStep(8);
-            XlsHdrInfo[2].StartRow(0);
+            XlsHdrInfo[2].Directory = StringTable.LayoutColumn3();
+            XlsHdrInfo[2].FilePath = StringTable.LayoutColumn2();
+            XlsHdrInfo[2].Mode = ImportBase.Level.Level1;
+            XlsHdrInfo[2].RowStep = 8;
+            XlsHdrInfo[2].StartRow = 0;
             XlsHdrInfo[3] = new ImportSettings();
-            XlsHdrInfo[3].Directory(StringTable.LayoutColumn4());
-            XlsHdrInfo[3].FilePath(StringTable.LayoutColumn3());
-            XlsHdrInfo[3].Mode(ImportBase.Level.Level1);
-            XlsHdrInfo[3].RowStep(8);
-            XlsHdrInfo[3].StartRow(0);
+            XlsHdrInfo[3].Directory = StringTable.LayoutColumn4();
+            XlsHdrInfo[3].FilePath = StringTable.LayoutColumn3();
+            XlsHdrInfo[3].Mode = ImportBase.Level.Level1;
+            XlsHdrInfo[3].RowStep = 8;
+            XlsHdrInfo[3].StartRow = 0;
             _Xls.BeginBatch();
 
             int i;
@@ -642,18 +642,18 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
             ImportSettings[] XlsHdrInfo = new ImportSettings[2];
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -665,17 +665,17 @@ namespace Reports2
 
             ca.ReportProgress(2);
             XlsHdrInfo[0] = new ImportSettings();
-            XlsHdrInfo[0].Directory(StringTable.TwoColumnFirst());
-            XlsHdrInfo[0].FilePath(StringTable.TwoColumnAfter());
-            XlsHdrInfo[0].Mode(ImportBase.Level.Level1);
-            XlsHdrInfo[0].RowStep(50);
-            XlsHdrInfo[0].StartRow(0);
+            XlsHdrInfo[0].Directory = StringTable.TwoColumnFirst();
+            XlsHdrInfo[0].FilePath = StringTable.TwoColumnAfter();
+            XlsHdrInfo[0].Mode = ImportBase.Level.Level1;
+            XlsHdrInfo[0].RowStep = 50;
+            XlsHdrInfo[0].StartRow = 0;
             XlsHdrInfo[1] = new ImportSettings();
-            XlsHdrInfo[1].Directory(StringTable.TwoColumnSecond());
-            XlsHdrInfo[1].FilePath(StringTable.TwoColumnFirst());
-            XlsHdrInfo[1].Mode(ImportBase.Level.Level1);
-            XlsHdrInfo[1].RowStep(12);
-            XlsHdrInfo[1].StartRow(0);
+            XlsHdrInfo[1].Directory = StringTable.TwoColumnSecond();
+            XlsHdrInfo[1].FilePath = StringTable.TwoColumnFirst();
+            XlsHdrInfo[1].Mode = ImportBase.Level.Level1;
+            XlsHdrInfo[1].RowStep = 12;
+            XlsHdrInfo[1].StartRow = 0;
             _Xls.BeginBatch();
 
             int i;
@@ -710,19 +710,19 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
             // The array length of 36 has to match the loop bound of 35 below.
             ImportSettings[] XlsHdrInfo = new ImportSettings[36];
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -746,11 +746,11 @@ namespace Reports2
                 // "36", and i = 35 gives the prefix followed by "1". Every entry uses the same
                 // anchor column, so keep this reverse order if the order in which columns are
                 // placed matters.
-                XlsHdrInfo[i].Directory(StringTable.NumberedColumnPrefix() + Convert.ToString(36 - i));
-                XlsHdrInfo[i].FilePath(StringTable.NumberedColumnAfter());
-                XlsHdrInfo[i].Mode(ImportBase.Level.Level4);
-                XlsHdrInfo[i].RowStep(1);
-                XlsHdrInfo[i].StartRow(0);
+                XlsHdrInfo[i].Directory = StringTable.NumberedColumnPrefix() + Convert.ToString(36 - i);
+                XlsHdrInfo[i].FilePath = StringTable.NumberedColumnAfter();
+                XlsHdrInfo[i].Mode = ImportBase.Level.Level4;
+                XlsHdrInfo[i].RowStep = 1;
+                XlsHdrInfo[i].StartRow = 0;
             }
 
             _Xls.BeginBatch();
@@ -780,7 +780,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             // The array length of 2 has to match the two entries filled in below.
             ImportSettings[] XlsHdrInfo = new ImportSettings[2];
@@ -788,19 +788,19 @@ namespace Reports2
             ca.ReportProgress(2);
 
             XlsHdrInfo[0] = new ImportSettings();
-            XlsHdrInfo[0].Directory(StringTable.HeaderColumnA());
-            XlsHdrInfo[0].FilePath(StringTable.HeaderAfterA());
+            XlsHdrInfo[0].Directory = StringTable.HeaderColumnA();
+            XlsHdrInfo[0].FilePath = StringTable.HeaderAfterA();
             // The first header entry uses Level5 with a row step of 0, which differs from the
             // second entry.
-            XlsHdrInfo[0].Mode(ImportBase.Level.Level5);
-            XlsHdrInfo[0].RowStep(0);
-            XlsHdrInfo[0].StartRow(0);
+            XlsHdrInfo[0].Mode = ImportBase.Level.Level5;
+            XlsHdrInfo[0].RowStep = 0;
+            XlsHdrInfo[0].StartRow = 0;
             XlsHdrInfo[1] = new ImportSettings();
-            XlsHdrInfo[1].Directory(StringTable.HeaderColumnB());
-            XlsHdrInfo[1].FilePath(StringTable.HeaderAfterB());
-            XlsHdrInfo[1].Mode(ImportBase.Level.Level1);
-            XlsHdrInfo[1].RowStep(5);
-            XlsHdrInfo[1].StartRow(0);
+            XlsHdrInfo[1].Directory = StringTable.HeaderColumnB();
+            XlsHdrInfo[1].FilePath = StringTable.HeaderAfterB();
+            XlsHdrInfo[1].Mode = ImportBase.Level.Level1;
+            XlsHdrInfo[1].RowStep = 5;
+            XlsHdrInfo[1].StartRow = 0;
 
             _Xls.BeginBatch();
             // The header layout is applied to the shared scope before the header key is written.
@@ -836,7 +836,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
             String sqlWhere;
@@ -844,12 +844,12 @@ namespace Reports2
             String[, ] _voucherTypes = new String[10, 2];
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -908,19 +908,19 @@ namespace Reports2
                 System.Data.DataTable vouchs = _Xls.BuildSchemaTable(global::App.DataTableLoader.BuildSchema(StringTable.VoucherTypeTable()));
 
                 _w.Reset();
-                _w.Title(global::Branches.StartupChecks.DataSource);
-                _w.Description(FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString()));
-                _w.Note(StringTable.VoucherTypeTable());
-                _w.Label(StringTable.CachedString846());
-                _w.Name(_Xls.AllColumns());
+                _w.Title = global::Branches.StartupChecks.DataSource;
+                _w.Description = FormatPath(xCusts.Rows[i][StringTable.CustomerCodeColumn()].ToString());
+                _w.Note = StringTable.VoucherTypeTable();
+                _w.Label = StringTable.CachedString846();
+                _w.Name = _Xls.AllColumns();
                 // The filter selects rows in the default voucher group, adds the clause returned
                 // by OrKeyword, and also selects the type that belongs to the other group. This lets
                 // one lookup cover all ten entries before the missing ones are added.
                 sqlWhere = _Xls.TableColumn(StringTable.CachedString846(), StringTable.VoucherGroupColumn()) + StringTable.CachedString215() + _Xls.EscapeValue(StringTable.VoucherGroupDefault()) + StringTable.CachedString216();
                 sqlWhere = sqlWhere + StringTable.CachedString217() + _Xls.OrKeyword();
                 sqlWhere = sqlWhere + StringTable.CachedString217() + _Xls.TableColumn(StringTable.CachedString846(), StringTable.VoucherTypeColumn()) + StringTable.CachedString215() + _Xls.EscapeValue(StringTable.VoucherType10()) + StringTable.CachedString216();
-                _w.Alias(sqlWhere);
-                _w.Destination(StringTable.VoucherTypeOrder());
+                _w.Alias = sqlWhere;
+                _w.Destination = StringTable.VoucherTypeOrder();
                 App.RowCursor ts = new App.RowCursor(_Xls.QueryTable(_w));
                 // The cursor is indexed on the voucher-type column, so Find below matches on the
                 // type value alone and not on the group.
@@ -977,19 +977,19 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize(1500);
+            _Xls.BufferSize = 1500;
 
             SchemaNode _w = new SchemaNode();
             // The array holds exactly one entry, and index 0 is filled in below.
             ImportSettings[] XlsHdrInfo = new ImportSettings[1];
 
             _w.Reset();
-            _w.Title(global::Branches.StartupChecks.DataSource);
-            _w.Description(global::Branches.StartupChecks.Scope);
-            _w.Note(StringTable.CustomerTable());
-            _w.Label(StringTable.CachedString846());
-            _w.Name(_Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn()));
-            _w.Destination(StringTable.CustomerFilter());
+            _w.Title = global::Branches.StartupChecks.DataSource;
+            _w.Description = global::Branches.StartupChecks.Scope;
+            _w.Note = StringTable.CustomerTable();
+            _w.Label = StringTable.CachedString846();
+            _w.Name = _Xls.TableColumn(StringTable.CachedString846(), StringTable.CustomerCodeColumn());
+            _w.Destination = StringTable.CustomerFilter();
             DataTable xCusts = _Xls.QueryTable(_w);
 
             if ((xCusts.Rows.Count == 0))
@@ -1001,11 +1001,11 @@ namespace Reports2
 
             ca.ReportProgress(2);
             XlsHdrInfo[0] = new ImportSettings();
-            XlsHdrInfo[0].Directory(StringTable.SingleColumnName());
-            XlsHdrInfo[0].FilePath(StringTable.SingleColumnAfter());
-            XlsHdrInfo[0].Mode(ImportBase.Level.Level1);
-            XlsHdrInfo[0].RowStep(30);
-            XlsHdrInfo[0].StartRow(0);
+            XlsHdrInfo[0].Directory = StringTable.SingleColumnName();
+            XlsHdrInfo[0].FilePath = StringTable.SingleColumnAfter();
+            XlsHdrInfo[0].Mode = ImportBase.Level.Level1;
+            XlsHdrInfo[0].RowStep = 30;
+            XlsHdrInfo[0].StartRow = 0;
 
             _Xls.BeginBatch();
 

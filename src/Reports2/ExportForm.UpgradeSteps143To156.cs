@@ -43,22 +43,22 @@ namespace Reports2
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 // The buffer size is fixed at 1500 in every step of this form.
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 // The schema query built below lists the company databases. Its kZ column holds
                 // the per-database value that each loop passes through FormatPath.
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
                 // TableColumn combines CachedString846 with kZ. The same pair is used in Label, so
                 // the name and label refer to the same source.
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 // Each row of this table is one company database. The loops below index rows from
                 // 0 to Count - 1, in the order returned.
@@ -129,7 +129,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -151,13 +151,13 @@ namespace Reports2
                 App.Controls.ImportSettings[] settings = new App.Controls.ImportSettings[1];
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
@@ -172,11 +172,11 @@ namespace Reports2
                 // This setting is built once, outside the loop, so every database receives the
                 // same Directory, FilePath, Mode, RowStep and StartRow values.
                 settings[0] = new App.Controls.ImportSettings();
-                settings[0].Directory(Localization.StringTable.aGz());
-                settings[0].FilePath(Localization.StringTable.CachedString224());
-                settings[0].Mode(App.Controls.ImportBase.Level.Level6);
-                settings[0].RowStep(1);
-                settings[0].StartRow(0);
+                settings[0].Directory = Localization.StringTable.aGz();
+                settings[0].FilePath = Localization.StringTable.CachedString224();
+                settings[0].Mode = App.Controls.ImportBase.Level.Level6;
+                settings[0].RowStep = 1;
+                settings[0].StartRow = 0;
 
                 importer.BeginBatch();
 
@@ -191,14 +191,14 @@ namespace Reports2
                     importer.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aEU(), settings);
 
                     section1.Reset();
-                    section1.Key(global::Branches.StartupChecks.DataSource);
-                    section1.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
-                    section1.Header(Localization.StringTable.aEU());
-                    section1.Footer(Localization.StringTable.CachedString846());
+                    section1.Key = global::Branches.StartupChecks.DataSource;
+                    section1.Group = FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString());
+                    section1.Header = Localization.StringTable.aEU();
+                    section1.Footer = Localization.StringTable.CachedString846();
                     // Code is built as TableColumn(aIP) + CachedString215 + EscapeValue(value) +
                     // CachedString216. Only the EscapeValue argument differs between the six sections
                     // (aIp, aIq, aIr, aIs, aIt, aIU).
-                    section1.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIp()) + Localization.StringTable.CachedString216());
+                    section1.Code = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIp()) + Localization.StringTable.CachedString216();
                     // Value 0 is TableColumn(aGz) followed by a per-section suffix. Sections 3 and 6
                     // use the same suffix, aIS.
                     section1.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIQ());
@@ -209,51 +209,51 @@ namespace Reports2
                     importer.Update(section1);
 
                     section2.Reset();
-                    section2.Key(global::Branches.StartupChecks.DataSource);
-                    section2.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
-                    section2.Header(Localization.StringTable.aEU());
-                    section2.Footer(Localization.StringTable.CachedString846());
-                    section2.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIq()) + Localization.StringTable.CachedString216());
+                    section2.Key = global::Branches.StartupChecks.DataSource;
+                    section2.Group = FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString());
+                    section2.Header = Localization.StringTable.aEU();
+                    section2.Footer = Localization.StringTable.CachedString846();
+                    section2.Code = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIq()) + Localization.StringTable.CachedString216();
                     section2.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIR());
 
                     importer.Update(section2);
 
                     section3.Reset();
-                    section3.Key(global::Branches.StartupChecks.DataSource);
-                    section3.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
-                    section3.Header(Localization.StringTable.aEU());
-                    section3.Footer(Localization.StringTable.CachedString846());
-                    section3.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIr()) + Localization.StringTable.CachedString216());
+                    section3.Key = global::Branches.StartupChecks.DataSource;
+                    section3.Group = FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString());
+                    section3.Header = Localization.StringTable.aEU();
+                    section3.Footer = Localization.StringTable.CachedString846();
+                    section3.Code = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIr()) + Localization.StringTable.CachedString216();
                     section3.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIS());
 
                     importer.Update(section3);
 
                     section4.Reset();
-                    section4.Key(global::Branches.StartupChecks.DataSource);
-                    section4.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
-                    section4.Header(Localization.StringTable.aEU());
-                    section4.Footer(Localization.StringTable.CachedString846());
-                    section4.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIs()) + Localization.StringTable.CachedString216());
+                    section4.Key = global::Branches.StartupChecks.DataSource;
+                    section4.Group = FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString());
+                    section4.Header = Localization.StringTable.aEU();
+                    section4.Footer = Localization.StringTable.CachedString846();
+                    section4.Code = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIs()) + Localization.StringTable.CachedString216();
                     section4.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIT());
 
                     importer.Update(section4);
 
                     section5.Reset();
-                    section5.Key(global::Branches.StartupChecks.DataSource);
-                    section5.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
-                    section5.Header(Localization.StringTable.aEU());
-                    section5.Footer(Localization.StringTable.CachedString846());
-                    section5.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIt()) + Localization.StringTable.CachedString216());
+                    section5.Key = global::Branches.StartupChecks.DataSource;
+                    section5.Group = FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString());
+                    section5.Header = Localization.StringTable.aEU();
+                    section5.Footer = Localization.StringTable.CachedString846();
+                    section5.Code = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIt()) + Localization.StringTable.CachedString216();
                     section5.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.LI());
 
                     importer.Update(section5);
 
                     section6.Reset();
-                    section6.Key(global::Branches.StartupChecks.DataSource);
-                    section6.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
-                    section6.Header(Localization.StringTable.aEU());
-                    section6.Footer(Localization.StringTable.CachedString846());
-                    section6.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIU()) + Localization.StringTable.CachedString216());
+                    section6.Key = global::Branches.StartupChecks.DataSource;
+                    section6.Group = FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString());
+                    section6.Header = Localization.StringTable.aEU();
+                    section6.Footer = Localization.StringTable.CachedString846();
+                    section6.Code = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aIP()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aIU()) + Localization.StringTable.CachedString216();
                     section6.SetValueAt(0, importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGz()) + Localization.StringTable.aIS());
 
                     importer.Update(section6);
@@ -296,18 +296,18 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
@@ -361,20 +361,20 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
                 App.Controls.ImportSettings[] settings = new App.Controls.ImportSettings[1];
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
@@ -388,11 +388,11 @@ namespace Reports2
 
 
                 settings[0] = new App.Controls.ImportSettings();
-                settings[0].Directory(Localization.StringTable.aIV());
-                settings[0].FilePath(Localization.StringTable.aIv());
-                settings[0].Mode(App.Controls.ImportBase.Level.Level1);
-                settings[0].RowStep(25);
-                settings[0].StartRow(0);
+                settings[0].Directory = Localization.StringTable.aIV();
+                settings[0].FilePath = Localization.StringTable.aIv();
+                settings[0].Mode = App.Controls.ImportBase.Level.Level1;
+                settings[0].RowStep = 25;
+                settings[0].StartRow = 0;
 
                 importer.BeginBatch();
 
@@ -438,20 +438,20 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
                 App.Controls.ImportSettings[] settings = new App.Controls.ImportSettings[1];
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
@@ -465,12 +465,12 @@ namespace Reports2
 
 
                 settings[0] = new App.Controls.ImportSettings();
-                settings[0].Directory(Localization.StringTable.aIW());
-                settings[0].FilePath(Localization.StringTable.aGv());
-                settings[0].Mode(App.Controls.ImportBase.Level.Level1);
+                settings[0].Directory = Localization.StringTable.aIW();
+                settings[0].FilePath = Localization.StringTable.aGv();
+                settings[0].Mode = App.Controls.ImportBase.Level.Level1;
                 // This step uses a step of 12 with start 0.
-                settings[0].RowStep(12);
-                settings[0].StartRow(0);
+                settings[0].RowStep = 12;
+                settings[0].StartRow = 0;
 
                 importer.BeginBatch();
 
@@ -511,18 +511,18 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
@@ -577,20 +577,20 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
                 var settings = new App.Controls.ImportSettings[1];
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
@@ -604,11 +604,11 @@ namespace Reports2
 
 
                 settings[0] = new App.Controls.ImportSettings();
-                settings[0].Directory(Localization.StringTable.aIw());
-                settings[0].FilePath(Localization.StringTable.aeH());
-                settings[0].Mode(App.Controls.ImportBase.Level.Level6);
-                settings[0].RowStep(2);
-                settings[0].StartRow(0);
+                settings[0].Directory = Localization.StringTable.aIw();
+                settings[0].FilePath = Localization.StringTable.aeH();
+                settings[0].Mode = App.Controls.ImportBase.Level.Level6;
+                settings[0].RowStep = 2;
+                settings[0].StartRow = 0;
 
                 importer.BeginBatch();
 
@@ -652,7 +652,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -662,13 +662,13 @@ namespace Reports2
 
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
 
@@ -682,20 +682,20 @@ namespace Reports2
                 worker.ReportProgress(2);
 
                 settings[0] = new App.Controls.ImportSettings();
-                settings[0].Directory(Localization.StringTable.aIX());
-                settings[0].FilePath(Localization.StringTable.aIx());
-                settings[0].Mode(App.Controls.ImportBase.Level.Level6);
-                settings[0].RowStep(2);
-                settings[0].StartRow(0);
+                settings[0].Directory = Localization.StringTable.aIX();
+                settings[0].FilePath = Localization.StringTable.aIx();
+                settings[0].Mode = App.Controls.ImportBase.Level.Level6;
+                settings[0].RowStep = 2;
+                settings[0].StartRow = 0;
 
                 // The second setting starts at 2 with step 14. Its FilePath is aIX, which is the
                 // first setting's Directory.
                 settings[1] = new App.Controls.ImportSettings();
-                settings[1].Directory(Localization.StringTable.aIY());
-                settings[1].FilePath(Localization.StringTable.aIX());
-                settings[1].Mode(App.Controls.ImportBase.Level.Level6);
-                settings[1].RowStep(14);
-                settings[1].StartRow(2);
+                settings[1].Directory = Localization.StringTable.aIY();
+                settings[1].FilePath = Localization.StringTable.aIX();
+                settings[1].Mode = App.Controls.ImportBase.Level.Level6;
+                settings[1].RowStep = 14;
+                settings[1].StartRow = 2;
 
                 importer.BeginBatch();
 
@@ -705,11 +705,11 @@ namespace Reports2
                     importer.AddColumns(global::Branches.StartupChecks.DataSource, FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()), Localization.StringTable.aeI(), settings);
 
                     section.Reset();
-                    section.Key(global::Branches.StartupChecks.DataSource);
-                    section.Group(FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString()));
-                    section.Header(Localization.StringTable.aeI());
-                    section.Footer(Localization.StringTable.CachedString846());
-                    section.Code(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGM()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aeT()) + Localization.StringTable.CachedString216());
+                    section.Key = global::Branches.StartupChecks.DataSource;
+                    section.Group = FormatPath(table.Rows[i][Localization.StringTable.kZ()].ToString());
+                    section.Header = Localization.StringTable.aeI();
+                    section.Footer = Localization.StringTable.CachedString846();
+                    section.Code = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.aGM()) + Localization.StringTable.CachedString215() + importer.EscapeValue(Localization.StringTable.aeT()) + Localization.StringTable.CachedString216();
 
                     // Value 0 is TableColumn(aIX) + aIy. This is the column the first setting
                     // targets.
@@ -761,18 +761,18 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
@@ -823,7 +823,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 var settings = new App.Controls.ImportSettings[1];
 
@@ -832,12 +832,12 @@ namespace Reports2
 
 
                 settings[0] = new App.Controls.ImportSettings();
-                settings[0].Directory(Localization.StringTable.aia());
-                settings[0].FilePath(Localization.StringTable.aiB());
-                settings[0].Mode(App.Controls.ImportBase.Level.Level1);
+                settings[0].Directory = Localization.StringTable.aia();
+                settings[0].FilePath = Localization.StringTable.aiB();
+                settings[0].Mode = App.Controls.ImportBase.Level.Level1;
                 // A step of 50 with start 0 is used for the single AddColumns call below.
-                settings[0].RowStep(50);
-                settings[0].StartRow(0);
+                settings[0].RowStep = 50;
+                settings[0].StartRow = 0;
 
                 importer.BeginBatch();
 
@@ -879,20 +879,20 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
                 App.Controls.ImportSettings[] settings = new App.Controls.ImportSettings[1];
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
@@ -905,11 +905,11 @@ namespace Reports2
                 worker.ReportProgress(2);
 
                 settings[0] = new App.Controls.ImportSettings();
-                settings[0].Directory(Localization.StringTable.aib());
-                settings[0].FilePath(Localization.StringTable.aiC());
-                settings[0].Mode(App.Controls.ImportBase.Level.Level6);
-                settings[0].RowStep(6);
-                settings[0].StartRow(2);
+                settings[0].Directory = Localization.StringTable.aib();
+                settings[0].FilePath = Localization.StringTable.aiC();
+                settings[0].Mode = App.Controls.ImportBase.Level.Level6;
+                settings[0].RowStep = 6;
+                settings[0].StartRow = 2;
 
                 importer.BeginBatch();
 
@@ -952,19 +952,19 @@ namespace Reports2
             else
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
 
@@ -1023,20 +1023,20 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
                 App.Controls.ImportSettings[] settings = new App.Controls.ImportSettings[1];
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
@@ -1050,11 +1050,11 @@ namespace Reports2
 
 
                 settings[0] = new App.Controls.ImportSettings();
-                settings[0].Directory(Localization.StringTable.aIz());
-                settings[0].FilePath(Localization.StringTable.aGh());
-                settings[0].Mode(App.Controls.ImportBase.Level.Level1);
-                settings[0].RowStep(25);
-                settings[0].StartRow(0);
+                settings[0].Directory = Localization.StringTable.aIz();
+                settings[0].FilePath = Localization.StringTable.aGh();
+                settings[0].Mode = App.Controls.ImportBase.Level.Level1;
+                settings[0].RowStep = 25;
+                settings[0].StartRow = 0;
 
                 importer.BeginBatch();
 
@@ -1098,20 +1098,20 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize(1500);
+                importer.BufferSize = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
                 App.Controls.ImportSettings[] settings = new App.Controls.ImportSettings[1];
 
                 schema.Reset();
-                schema.Title(global::Branches.StartupChecks.DataSource);
-                schema.Description(global::Branches.StartupChecks.Scope);
+                schema.Title = global::Branches.StartupChecks.DataSource;
+                schema.Description = global::Branches.StartupChecks.Scope;
 
-                schema.Note(Localization.StringTable.ky());
-                schema.Label(Localization.StringTable.CachedString846());
-                schema.Name(importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ()));
-                schema.Destination(Localization.StringTable.kz());
+                schema.Note = Localization.StringTable.ky();
+                schema.Label = Localization.StringTable.CachedString846();
+                schema.Name = importer.TableColumn(Localization.StringTable.CachedString846(), Localization.StringTable.kZ());
+                schema.Destination = Localization.StringTable.kz();
 
                 var table = importer.QueryTable(schema);
                 if (table.Rows.Count == 0)
@@ -1125,11 +1125,11 @@ namespace Reports2
 
 
                 settings[0] = new App.Controls.ImportSettings();
-                settings[0].Directory(Localization.StringTable.aiD());
-                settings[0].FilePath(Localization.StringTable.aGl());
-                settings[0].Mode(App.Controls.ImportBase.Level.Level1);
-                settings[0].RowStep(25);
-                settings[0].StartRow(0);
+                settings[0].Directory = Localization.StringTable.aiD();
+                settings[0].FilePath = Localization.StringTable.aGl();
+                settings[0].Mode = App.Controls.ImportBase.Level.Level1;
+                settings[0].RowStep = 25;
+                settings[0].StartRow = 0;
 
                 importer.BeginBatch();
 

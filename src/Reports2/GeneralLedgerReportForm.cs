@@ -35,7 +35,7 @@ namespace Reports2
             _tabPage = tabPage;
             _showBranches = showBranches;
             // The tab page must be set before Session is called, because Session is called on it.
-            _tabPage.Session(this);
+            _tabPage.Session = this;
             if (_showBranches)
             {
                 Label_BranchList.Visible = true;
@@ -1055,17 +1055,17 @@ namespace Reports2
             {
                 // If the save dialog returns false, the tab's menus are reset and control goes
                 // back to the shell's selected tab. The form is then left unpopulated.
-                if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avJ(), StringTable.st(), _tabPage.Title(), true, true))
+                if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avJ(), StringTable.st(), _tabPage.Title, true, true))
                 {
                     ResetMenus();
-                    MyServices.AppShell.I().c().A(MyServices.AppShell.I().c().B().SelectedTab);
+                    MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
                     return;
                 }
             }
-            else if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avj(), StringTable.st(), _tabPage.Title(), true, true))
+            else if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avj(), StringTable.st(), _tabPage.Title, true, true))
             {
                 ResetMenus();
-                MyServices.AppShell.I().c().A(MyServices.AppShell.I().c().B().SelectedTab);
+                MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
                 return;
             }
 
@@ -1082,28 +1082,28 @@ namespace Reports2
             DateBox_StartDate.PresetText = DateHelper.FormatCompactDate(DateHelper.ParseDate(_fiscalStartDate).AddDays(1d));
 
             ayAsOfDate_BS.Reset();
-            ayAsOfDate_BS.Title(StartupChecks.DataSource);
-            ayAsOfDate_BS.Description(StartupChecks.SessionToken);
-            ayAsOfDate_BS.Note(StringTable.qN());
-            ayAsOfDate_BS.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn()));
+            ayAsOfDate_BS.Title = StartupChecks.DataSource;
+            ayAsOfDate_BS.Description = StartupChecks.SessionToken;
+            ayAsOfDate_BS.Note = StringTable.qN();
+            ayAsOfDate_BS.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
             string txtSyne = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.qN(), StringTable.qn());
             txtSyne = txtSyne + StringTable.CachedString217() + StartupChecks.ActiveStore.DescendingKeyword();
-            ayAsOfDate_BS.Mapping(txtSyne);
-            ayAsOfDate_BS.Destination(StringTable.xk());
+            ayAsOfDate_BS.Mapping = txtSyne;
+            ayAsOfDate_BS.Destination = StringTable.xk();
 
             if (_showBranches)
             {
                 ayAsOfDate_PAL.Reset();
-                ayAsOfDate_PAL.Title(StartupChecks.DataSource);
-                ayAsOfDate_PAL.Description(StartupChecks.SessionToken);
-                ayAsOfDate_PAL.Note(StringTable.CachedString226());
+                ayAsOfDate_PAL.Title = StartupChecks.DataSource;
+                ayAsOfDate_PAL.Description = StartupChecks.SessionToken;
+                ayAsOfDate_PAL.Note = StringTable.CachedString226();
                 txtSyne = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.CachedString227());
                 txtSyne = txtSyne + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.VI());
                 txtSyne = txtSyne + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vi());
                 txtSyne = txtSyne + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
-                ayAsOfDate_PAL.Name(txtSyne);
-                ayAsOfDate_PAL.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw()));
-                ayAsOfDate_PAL.Destination(StringTable.VX());
+                ayAsOfDate_PAL.Name = txtSyne;
+                ayAsOfDate_PAL.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.Vw());
+                ayAsOfDate_PAL.Destination = StringTable.VX();
             }
 
             ayAsOfDates[BalanceSheetIndex] = ayAsOfDate_BS;
@@ -1224,7 +1224,7 @@ namespace Reports2
             else
             {
                 executeArguments.SetReportAction(enuOutputType);
-                var executeQuery = new ProgressDialog(_tabPage.Title(), enuOutputType, executeArguments);
+                var executeQuery = new ProgressDialog(_tabPage.Title, enuOutputType, executeArguments);
                 executeQuery.SetPredicate(new ProgressDialog.WorkerPredicate(ExportToExcelPackage));
                 // A printer name is passed only when printing. Preview ignores the printer
                 // selection.
@@ -1358,59 +1358,59 @@ namespace Reports2
             int intKind = 0;
 
             _ledgerBuilder = new LedgerBuilder();
-            _ledgerBuilder.CurrentAccount(typExecuteArguments.GetFiscalPeriod());
-            _ledgerBuilder.RangeEnd(typExecuteArguments.GetStartDate());
-            _ledgerBuilder.RangeStart(typExecuteArguments.GetEndDate());
-            if (_showBranches) { _ledgerBuilder.Footer(Panel_BranchList); }
-            _ledgerBuilder.ReportType(typExecuteArguments.GetReportKind());
-            _ledgerBuilder.HasPriorPeriod(true);
-            _ledgerBuilder.IncludeClosing(true);
-            _ledgerBuilder.IncludeRange(false);
-            _ledgerBuilder.ProcessSubLedger(true);
+            _ledgerBuilder.CurrentAccount = typExecuteArguments.GetFiscalPeriod();
+            _ledgerBuilder.RangeEnd = typExecuteArguments.GetStartDate();
+            _ledgerBuilder.RangeStart = typExecuteArguments.GetEndDate();
+            if (_showBranches) { _ledgerBuilder.Footer = Panel_BranchList; }
+            _ledgerBuilder.ReportType = typExecuteArguments.GetReportKind();
+            _ledgerBuilder.HasPriorPeriod = true;
+            _ledgerBuilder.IncludeClosing = true;
+            _ledgerBuilder.IncludeRange = false;
+            _ledgerBuilder.ProcessSubLedger = true;
             _ledgerBuilder.Generate();
 
 
             ayFilterCriteria_1.Reset();
-            ayFilterCriteria_1.Name(StartupChecks.DataSource);
-            ayFilterCriteria_1.Type(StartupChecks.SessionToken);
-            ayFilterCriteria_1.Length(StringTable.KH());
-            ayFilterCriteria_1.Decimals(StringTable.CachedString999());
-            ayFilterCriteria_1.Format(StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849()));
+            ayFilterCriteria_1.Name = StartupChecks.DataSource;
+            ayFilterCriteria_1.Type = StartupChecks.SessionToken;
+            ayFilterCriteria_1.Length = StringTable.KH();
+            ayFilterCriteria_1.Decimals = StringTable.CachedString999();
+            ayFilterCriteria_1.Format = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
             ayFilterCriteria_2.Reset();
-            ayFilterCriteria_2.Name(StartupChecks.DataSource);
-            ayFilterCriteria_2.Type(StartupChecks.SessionToken);
-            ayFilterCriteria_2.Length(StringTable.KH());
-            ayFilterCriteria_2.Decimals(StringTable.VE());
+            ayFilterCriteria_2.Name = StartupChecks.DataSource;
+            ayFilterCriteria_2.Type = StartupChecks.SessionToken;
+            ayFilterCriteria_2.Length = StringTable.KH();
+            ayFilterCriteria_2.Decimals = StringTable.VE();
 
             // The disclosure level selects one of five columns. The spin box allows only 1 to 5,
             // so any other value leaves Format unset.
             if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), decimal.One) == 0)
             {
-                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mm()));
+                ayFilterCriteria_2.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mm());
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(2)) == 0)
             {
-                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MN()));
+                ayFilterCriteria_2.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MN());
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(3)) == 0)
             {
-                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mn()));
+                ayFilterCriteria_2.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mn());
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(4)) == 0)
             {
-                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MO()));
+                ayFilterCriteria_2.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.MO());
             }
             else if (decimal.Compare(typExecuteArguments.GetDisclosureLevel(), new decimal(5)) == 0)
             {
-                ayFilterCriteria_2.Format(StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mo()));
+                ayFilterCriteria_2.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), StringTable.Mo());
             }
 
             ayParameterCriteria.Reset();
-            ayParameterCriteria.Title(StartupChecks.DataSource);
-            ayParameterCriteria.Description(StartupChecks.SessionToken);
-            ayParameterCriteria.Note(StringTable.lT());
-            ayParameterCriteria.Label(StringTable.CachedString846());
+            ayParameterCriteria.Title = StartupChecks.DataSource;
+            ayParameterCriteria.Description = StartupChecks.SessionToken;
+            ayParameterCriteria.Note = StringTable.lT();
+            ayParameterCriteria.Label = StringTable.CachedString846();
 
             // This starts empty and stays empty for a level outside 1 to 5, before the fixed
             // columns are appended.
@@ -1452,7 +1452,7 @@ namespace Reports2
             txtOrder = StartupChecks.ActiveStore.IfExpression(txtField, txtCondition, txtParameter);
             strWhereAmount += StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(txtOrder, StringTable.xm());
 
-            ayParameterCriteria.Name(strWhereAmount);
+            ayParameterCriteria.Name = strWhereAmount;
             ayParameterCriteria.SetColumnAt(0, ayFilterCriteria_1);
             ayParameterCriteria.SetColumnAt(1, ayFilterCriteria_2);
 
@@ -1613,14 +1613,14 @@ namespace Reports2
                 txtGroupBy = txtGroupBy + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
             }
 
-            ayParameterCriteria.Alias(txtGroupBy);
-            ayParameterCriteria.Source(StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849()));
+            ayParameterCriteria.Alias = txtGroupBy;
+            ayParameterCriteria.Source = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
 
             string txtOrderBy = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
             txtOrderBy = txtOrderBy + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
             txtOrderBy = txtOrderBy + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xm()) + StringTable.Kq();
-            ayParameterCriteria.Target(txtOrderBy);
-            ayParameterCriteria.Destination(StringTable.xN());
+            ayParameterCriteria.Target = txtOrderBy;
+            ayParameterCriteria.Destination = StringTable.xN();
             // Rows are fetched in the chosen language. The cursor is then ordered and indexed on
             // the named columns used by the export loops.
             _rows = new RowCursor(StartupChecks.ActiveStore.QueryTable(ayParameterCriteria, typExecuteArguments.GetLanguage()));

@@ -549,39 +549,39 @@ namespace Reports2 {
 			string targetSelector = ComboInvoiceType().Text;
 			// CompareString with false compares binary and case-sensitive, so the label must match
 			// exactly.
-			if (Operators.CompareString(targetSelector, settlement.PrimaryTypeLabel(), false) == 0) {
+			if (Operators.CompareString(targetSelector, settlement.PrimaryTypeLabel, false) == 0) {
 				// The setters here are the same ones the Validating handlers call (B start date, a
 				// end date, C first number, b last number), so a later edit overwrites what was
 				// loaded here. Only c, the type itself, is set nowhere else.
-				settlement.c(settlement.PrimaryType());
-				settlement.B(settlement.PrimaryDueTotal());
-				settlement.a(settlement.PrimarySettledTotal());
-				settlement.C(settlement.PrimaryInterestTotal());
-				settlement.b(settlement.PrimaryBalanceTotal());
-				CaptureFormImage().CompactDate = settlement.PrimaryDueTotal();
-				GetExitCode().CompactDate = settlement.PrimarySettledTotal();
-				TextInvoiceStart().Text = settlement.PrimaryInterestTotal();
-				TextInvoiceEnd().Text = settlement.PrimaryBalanceTotal();
-			} else if (Operators.CompareString(targetSelector, settlement.SecondaryTypeLabel(), false) == 0) {
-				settlement.c(settlement.SecondaryType());
-				settlement.B(settlement.SecondaryDueTotal());
-				settlement.a(settlement.SecondarySettledTotal());
-				settlement.C(settlement.SecondaryInterestTotal());
-				settlement.b(settlement.SecondaryBalanceTotal());
-				CaptureFormImage().CompactDate = settlement.SecondaryDueTotal();
-				GetExitCode().CompactDate = settlement.SecondarySettledTotal();
-				TextInvoiceStart().Text = settlement.SecondaryInterestTotal();
-				TextInvoiceEnd().Text = settlement.SecondaryBalanceTotal();
-			} else if (Operators.CompareString(targetSelector, settlement.ProjectCode(), false) == 0) {
-				settlement.c(settlement.CurrencyCode());
-				settlement.B(settlement.ProjectName());
-				settlement.a(settlement.CurrencyName());
-				settlement.C(settlement.Memo());
-				settlement.b(settlement.BankCode());
-				CaptureFormImage().CompactDate = settlement.ProjectName();
-				GetExitCode().CompactDate = settlement.CurrencyName();
-				TextInvoiceStart().Text = settlement.Memo();
-				TextInvoiceEnd().Text = settlement.BankCode();
+				settlement.c(settlement.PrimaryType);
+				settlement.B(settlement.PrimaryDueTotal);
+				settlement.a(settlement.PrimarySettledTotal);
+				settlement.C(settlement.PrimaryInterestTotal);
+				settlement.b(settlement.PrimaryBalanceTotal);
+				CaptureFormImage().CompactDate = settlement.PrimaryDueTotal;
+				GetExitCode().CompactDate = settlement.PrimarySettledTotal;
+				TextInvoiceStart().Text = settlement.PrimaryInterestTotal;
+				TextInvoiceEnd().Text = settlement.PrimaryBalanceTotal;
+			} else if (Operators.CompareString(targetSelector, settlement.SecondaryTypeLabel, false) == 0) {
+				settlement.c(settlement.SecondaryType);
+				settlement.B(settlement.SecondaryDueTotal);
+				settlement.a(settlement.SecondarySettledTotal);
+				settlement.C(settlement.SecondaryInterestTotal);
+				settlement.b(settlement.SecondaryBalanceTotal);
+				CaptureFormImage().CompactDate = settlement.SecondaryDueTotal;
+				GetExitCode().CompactDate = settlement.SecondarySettledTotal;
+				TextInvoiceStart().Text = settlement.SecondaryInterestTotal;
+				TextInvoiceEnd().Text = settlement.SecondaryBalanceTotal;
+			} else if (Operators.CompareString(targetSelector, settlement.ProjectCode, false) == 0) {
+				settlement.c(settlement.CurrencyCode);
+				settlement.B(settlement.ProjectName);
+				settlement.a(settlement.CurrencyName);
+				settlement.C(settlement.Memo);
+				settlement.b(settlement.BankCode);
+				CaptureFormImage().CompactDate = settlement.ProjectName;
+				GetExitCode().CompactDate = settlement.CurrencyName;
+				TextInvoiceStart().Text = settlement.Memo;
+				TextInvoiceEnd().Text = settlement.BankCode;
 			}
 		}
 
@@ -596,29 +596,29 @@ namespace Reports2 {
 
 		private void InvoiceSearchDialog_Load(object RuntimeObject, System.EventArgs e) {
 			// Appends a separator and the record's title to the designer caption, once per Load.
-			Text = Text + StringTable.Xj() + settlement.FormTitle();
+			Text = Text + StringTable.Xj() + settlement.FormTitle;
 			// The amount is reset to zero on every load and is never read back from the record, so
 			// the record gets a value only when this box is validated.
 			GetClientHeight().SetValue(decimal.Zero);
 			// A type with an empty code gets no combo entry.
-			if (settlement.PrimaryType().Length != 0)
-				ComboInvoiceType().Items.Add(settlement.PrimaryTypeLabel());
-			if (settlement.SecondaryType().Length != 0)
-				ComboInvoiceType().Items.Add(settlement.SecondaryTypeLabel());
-			if (settlement.CurrencyCode().Length != 0)
-				ComboInvoiceType().Items.Add(settlement.ProjectCode());
-			string targetLabel = settlement.PrimaryTypeCode();
+			if (settlement.PrimaryType.Length != 0)
+				ComboInvoiceType().Items.Add(settlement.PrimaryTypeLabel);
+			if (settlement.SecondaryType.Length != 0)
+				ComboInvoiceType().Items.Add(settlement.SecondaryTypeLabel);
+			if (settlement.CurrencyCode.Length != 0)
+				ComboInvoiceType().Items.Add(settlement.ProjectCode);
+			string targetLabel = settlement.PrimaryTypeCode;
 			// The index is looked up from the label added above, so it lines up even when an
 			// earlier type was empty and skipped. When the record's code matches none of
 			// the three, nothing is selected and the fields keep their designer defaults.
-			if (Operators.CompareString(targetLabel, settlement.PrimaryType(), false) == 0) {
+			if (Operators.CompareString(targetLabel, settlement.PrimaryType, false) == 0) {
 				// Setting SelectedIndex raises SelectedIndexChanged, which copies that type's
 				// saved values into the record and the date and number fields.
 				ComboInvoiceType().SelectedIndex = 0;
-			} else if (Operators.CompareString(targetLabel, settlement.SecondaryType(), false) == 0) {
-				ComboInvoiceType().SelectedIndex = ComboInvoiceType().Items.IndexOf(settlement.SecondaryTypeLabel());
-			} else if (Operators.CompareString(targetLabel, settlement.CurrencyCode(), false) == 0) {
-				ComboInvoiceType().SelectedIndex = ComboInvoiceType().Items.IndexOf(settlement.ProjectCode());
+			} else if (Operators.CompareString(targetLabel, settlement.SecondaryType, false) == 0) {
+				ComboInvoiceType().SelectedIndex = ComboInvoiceType().Items.IndexOf(settlement.SecondaryTypeLabel);
+			} else if (Operators.CompareString(targetLabel, settlement.CurrencyCode, false) == 0) {
+				ComboInvoiceType().SelectedIndex = ComboInvoiceType().Items.IndexOf(settlement.ProjectCode);
 			}
 			// Focus starts on the amount, ahead of the type combo.
 			GetClientHeight().Focus();

@@ -2553,7 +2553,7 @@ namespace Reports2
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, screenKey, StringTable.ViewPermission(), this._tabPage.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.AppShell.GetInstance().GetMainWindow().CloseTab(MyServices.AppShell.GetInstance().GetMainWindow().GetTabs().SelectedTab);
+                MyServices.AppShell.MainForm.GetMainWindow().CloseTab(MyServices.AppShell.MainForm.GetMainWindow().GetTabs().SelectedTab);
                 return;
             }
             this.EnableCommandFlags();

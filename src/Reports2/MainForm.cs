@@ -597,7 +597,7 @@ namespace Reports2
 		{
 			// The Graphics object is disposed by the using block, because it holds a native device
 			// context.
-			using (Graphics graphics = MyServices.Forms.I().CreateGraphics()) {
+			using (Graphics graphics = MyServices.Forms.MainForm.CreateGraphics()) {
 				if (graphics.DpiX >= 48 && graphics.DpiX <= 288) {
 					AppConfig.ScreenDpi = (int)System.Math.Round(graphics.DpiX);
 				}
@@ -1519,7 +1519,7 @@ namespace Reports2
 			TabTextInfo entry = null;
 			// This handler does nothing while Open Company is enabled, so the panel is added only
 			// when that item is disabled.
-			if (MyServices.Forms.I().ToolStripMenuItem_OpenCompany.Enabled)
+			if (MyServices.Forms.MainForm.ToolStripMenuItem_OpenCompany.Enabled)
 				return;
 			entry = MainActions.FindRowEntry(StringTable.aux());
 			MainActions.AddPanel(entry);

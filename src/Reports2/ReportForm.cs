@@ -976,7 +976,7 @@ namespace Reports2
             if (CheckPrint)
             {
                 base.ResetMenus();
-                MyServices.AppShell.GetMainForm().GetTabHost().CloseTab(MyServices.AppShell.GetMainForm().GetTabHost().GetTabControl().SelectedTab);
+                MyServices.AppShell.MainForm.GetTabHost().CloseTab(MyServices.AppShell.MainForm.GetTabHost().GetTabControl().SelectedTab);
                 return;
             }
             EnableTabActions();

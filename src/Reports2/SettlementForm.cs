@@ -1349,7 +1349,7 @@ namespace Reports2
         /// chosen amount and ranges back. The string fields all start as GetText4 values, and the
         /// amount starts at zero.
         /// </summary>
-        public class SettlementRecord : SettlementRecordAccessors
+        public class SettlementRecord
         {
             public SettlementRecord()
             {
@@ -1438,32 +1438,6 @@ namespace Reports2
             {
                 SettlementAmount = value;
             }
-        }
-
-        // InvoiceSearchDialog reads the record's values in method form (settlement.Memo()); these
-        // methods pass straight on to the properties, so both forms reach the one implementation.
-        public class SettlementRecordAccessors
-        {
-            public string FormTitle() { return ((SettlementRecord)this).FormTitle; }
-            public string PrimaryTypeCode() { return ((SettlementRecord)this).PrimaryTypeCode; }
-            public string PrimaryType() { return ((SettlementRecord)this).PrimaryType; }
-            public string PrimaryTypeLabel() { return ((SettlementRecord)this).PrimaryTypeLabel; }
-            public string PrimarySettledTotal() { return ((SettlementRecord)this).PrimarySettledTotal; }
-            public string PrimaryDueTotal() { return ((SettlementRecord)this).PrimaryDueTotal; }
-            public string PrimaryBalanceTotal() { return ((SettlementRecord)this).PrimaryBalanceTotal; }
-            public string PrimaryInterestTotal() { return ((SettlementRecord)this).PrimaryInterestTotal; }
-            public string SecondaryType() { return ((SettlementRecord)this).SecondaryType; }
-            public string SecondaryTypeLabel() { return ((SettlementRecord)this).SecondaryTypeLabel; }
-            public string SecondarySettledTotal() { return ((SettlementRecord)this).SecondarySettledTotal; }
-            public string SecondaryDueTotal() { return ((SettlementRecord)this).SecondaryDueTotal; }
-            public string SecondaryBalanceTotal() { return ((SettlementRecord)this).SecondaryBalanceTotal; }
-            public string SecondaryInterestTotal() { return ((SettlementRecord)this).SecondaryInterestTotal; }
-            public string CurrencyCode() { return ((SettlementRecord)this).CurrencyCode; }
-            public string ProjectCode() { return ((SettlementRecord)this).ProjectCode; }
-            public string CurrencyName() { return ((SettlementRecord)this).CurrencyName; }
-            public string ProjectName() { return ((SettlementRecord)this).ProjectName; }
-            public string BankCode() { return ((SettlementRecord)this).BankCode; }
-            public string Memo() { return ((SettlementRecord)this).Memo; }
         }
 
         /// <summary>

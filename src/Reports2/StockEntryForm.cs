@@ -992,7 +992,7 @@ namespace Reports2
 			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ModuleKey(), StringTable.OpenAction(), Ifrm.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.GetMainForm().GetTabHost().RemoveTab(MyServices.AppShell.GetMainForm().GetTabHost().GetTabControl().SelectedTab);
+				MyServices.AppShell.MainForm.GetTabHost().RemoveTab(MyServices.AppShell.MainForm.GetTabHost().GetTabControl().SelectedTab);
 				return;
 			}
 			SetToolButtons();

@@ -110,23 +110,23 @@ namespace Reports2
 			this.VoucherGrid().SetWidthOffset(0);
 			this.VoucherGrid().Size = new Size(337, 189);
 			this.VoucherGrid().TabIndex = 8;
-			this.VoucherNoColumn().CellAlignment(DataGridViewContentAlignment.MiddleLeft);
-			this.VoucherNoColumn().UseSystemColors(true);
-			this.VoucherNoColumn().AllowEditing(true);
-			this.VoucherNoColumn().NormalBackColor(Color.FromArgb(255, 255, 255));
-			this.VoucherNoColumn().HighlightBackColor(Color.FromArgb(255, 255, 208));
-			this.VoucherNoColumn().InputCasing(CharacterCasing.Upper);
+			this.VoucherNoColumn().CellAlignment = DataGridViewContentAlignment.MiddleLeft;
+			this.VoucherNoColumn().UseSystemColors = true;
+			this.VoucherNoColumn().AllowEditing = true;
+			this.VoucherNoColumn().NormalBackColor = Color.FromArgb(255, 255, 255);
+			this.VoucherNoColumn().HighlightBackColor = Color.FromArgb(255, 255, 208);
+			this.VoucherNoColumn().InputCasing = CharacterCasing.Upper;
 			dataGridViewCellStyle.BackColor = Color.FromArgb(255, 255, 255);
 			dataGridViewCellStyle.ForeColor = SystemColors.WindowText;
 			this.VoucherNoColumn().DefaultCellStyle = dataGridViewCellStyle;
-			this.VoucherNoColumn().FormatName(StringTable.CachedString320());
-			this.VoucherNoColumn().NormalForeColor(SystemColors.WindowText);
-			this.VoucherNoColumn().HighlightForeColor(SystemColors.WindowText);
+			this.VoucherNoColumn().FormatName = StringTable.CachedString320();
+			this.VoucherNoColumn().NormalForeColor = SystemColors.WindowText;
+			this.VoucherNoColumn().HighlightForeColor = SystemColors.WindowText;
 			this.VoucherNoColumn().HeaderText = StringTable.vB();
-			this.VoucherNoColumn().IsReadOnly(false);
+			this.VoucherNoColumn().IsReadOnly = false;
 			this.VoucherNoColumn().Name = StringTable.vb();
 			this.VoucherNoColumn().ReadOnly = true;
-			this.VoucherNoColumn().MaxInputLength(0);
+			this.VoucherNoColumn().MaxInputLength = 0;
 			this.VoucherNoColumn().SortMode = DataGridViewColumnSortMode.NotSortable;
 			this.VoucherNoColumn().Width = 140;
 			this.TranDateColumn().ShowHint = false;
@@ -721,13 +721,13 @@ namespace Reports2
 			bool flag = false;
 			string text2 = StringTable.GetText4();
 			result.Reset();
-			result.Title(StartupChecks.DataSource);
-			result.Description(StartupChecks.SessionToken);
-			result.Note(StringTable.CachedString869());
-			result.Label(StringTable.CachedString846());
+			result.Title = StartupChecks.DataSource;
+			result.Description = StartupChecks.SessionToken;
+			result.Note = StringTable.CachedString869();
+			result.Label = StringTable.CachedString846();
 			string st = StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
 			st = string.Concat(st, StringTable.GetText37(), StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()));
-			result.Name(st);
+			result.Name = st;
 			text = string.Concat(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.DataAccess.EscapeValue(this.primaryFilter), StringTable.CachedString216());
 			text = string.Concat(text, StringTable.CachedString217(), StartupChecks.DataAccess.AndKeyword());
 			text = string.Concat(new string[]
@@ -785,7 +785,7 @@ namespace Reports2
 					text = string.Concat(text, StringTable.LoadString444());
 				}
 			}
-			result.Alias(text);
+			result.Alias = text;
 			// The sort column and direction here drive the server-side ordering. The grid columns
 			// are NotSortable, so header clicks change order only by running a new query.
 			bool flag2 = this.sortAscending;
@@ -794,10 +794,10 @@ namespace Reports2
 				switch (this.sortColumn)
 				{
 				case 0:
-					result.Mapping(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()));
+					result.Mapping = StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
 					break;
 				case 1:
-					result.Mapping(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()));
+					result.Mapping = StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString856());
 					break;
 				}
 			}
@@ -806,21 +806,21 @@ namespace Reports2
 				switch (this.sortColumn)
 				{
 				case 0:
-					result.Mapping(string.Concat(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString217(), StartupChecks.DataAccess.DescendingKeyword()));
+					result.Mapping = string.Concat(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848()), StringTable.CachedString217(), StartupChecks.DataAccess.DescendingKeyword());
 					break;
 				case 1:
-					result.Mapping(string.Concat(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString217(), StartupChecks.DataAccess.DescendingKeyword()));
+					result.Mapping = string.Concat(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()), StringTable.CachedString217(), StartupChecks.DataAccess.DescendingKeyword());
 					break;
 				}
 			}
-			result.Width(0);
+			result.Width = 0;
 			checked
 			{
 				// One row more than the limit is requested so ShowResults can tell whether more
 				// data exists. Example: with a limit of 100, up to 101 rows come back, 100 are
 				// shown, and the 101st enables the "more" button.
-				result.Precision(this.rowLimit + 1);
-				result.Destination(StringTable.vi());
+				result.Precision = this.rowLimit + 1;
+				result.Destination = StringTable.vi();
 				return result;
 			}
 		}

@@ -7,7 +7,7 @@ namespace App.Controls;
 /// Holds a column description. Length and decimals are kept as text, not numbers, so callers parse
 /// them when needed.
 /// </summary>
-public class ColumnDef : ColumnDefAccessors {
+public class ColumnDef {
 
 public enum ColumnKind {
 Unset, Alternate, Marked

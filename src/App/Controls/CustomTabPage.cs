@@ -10,7 +10,7 @@ namespace App.Controls
     /// Tab page that holds its title, accent brush, text info, an optional session, and eighteen
     /// boolean flags indexed by TabPageFlag.
     /// </summary>
-    public class CustomTabPage : CustomTabPageAccessors
+    public class CustomTabPage : TabPage
     {
         private object contextObject;
         private object dataSource;

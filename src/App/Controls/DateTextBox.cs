@@ -724,9 +724,9 @@ namespace App.Controls
 			CustomTabPage tabPage = Utilities.FindParentOfType(this);
 			if (tabPage != null)
 			{
-				tabPage.ContextObject(this);
-				tabPage.Rank(base.SelectionStart);
-				tabPage.Level(base.SelectionLength);
+				tabPage.ContextObject = this;
+				tabPage.Rank = base.SelectionStart;
+				tabPage.Level = base.SelectionLength;
 			}
 		}
 

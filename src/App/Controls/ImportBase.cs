@@ -13,7 +13,7 @@ namespace App.Controls;
 /// Base for import steps. It keeps the text-import settings, builds a typed schema table from a
 /// FieldTable, and makes unique timestamped names.
 /// </summary>
-public abstract class ImportBase : ImportBaseAccessors {
+public abstract class ImportBase {
 
 public enum Phase {
 Primary=0,

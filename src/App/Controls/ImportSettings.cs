@@ -10,7 +10,7 @@ namespace App.Controls;
 /// Holds the path, directory, filter, level and row stepping used for one import. Reset runs at
 /// construction, so a new instance always holds the defaults.
 /// </summary>
-public class ImportSettings : ImportSettingsAccessors {
+public class ImportSettings {
 
 protected string directory;
 protected string filePath;

@@ -22,7 +22,7 @@ namespace App.Controls
         [System.Diagnostics.DebuggerStepThrough()]
         protected override void OnCreateMainForm()
         {
-            this.MainForm = MyServices.Forms.MainForm();
+            this.MainForm = MyServices.Forms.MainForm;
         }
     }
 
@@ -52,7 +52,7 @@ namespace App.Controls
             }
         }
 
-        internal sealed partial class MyForms : MyFormsAccess
+        internal sealed partial class MyForms
         {
             /// <summary>
             /// Returns the held form, creating it when there is none or it was disposed. A form
@@ -90,55 +90,6 @@ namespace App.Controls
                     }
                 }
                 return Instance;
-            }
-
-            protected override global::Reports2.MainForm CurrentMainForm()
-            {
-                return this.MainForm;
-            }
-        }
-
-        /// <summary>
-        /// The main window reached as a method, under each name the callers use. It sits in a
-        /// base of MyForms so that MyForms can keep the MainForm property beside it.
-        /// </summary>
-        internal abstract class MyFormsAccess
-        {
-            protected abstract global::Reports2.MainForm CurrentMainForm();
-
-            public global::Reports2.MainForm MainForm()
-            {
-                return CurrentMainForm();
-            }
-
-            public global::Reports2.MainForm I()
-            {
-                return MainForm();
-            }
-
-            public global::Reports2.MainForm Instance()
-            {
-                return MainForm();
-            }
-
-            public global::Reports2.MainForm GetInstance()
-            {
-                return MainForm();
-            }
-
-            public global::Reports2.MainForm MainWindow()
-            {
-                return MainForm();
-            }
-
-            public global::Reports2.MainForm GetMainWindow()
-            {
-                return MainForm();
-            }
-
-            public global::Reports2.MainForm GetMainForm()
-            {
-                return MainForm();
             }
         }
     }

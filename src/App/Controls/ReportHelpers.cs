@@ -305,20 +305,20 @@ namespace App.Controls
             // Clears any earlier settings before this query's fields are filled in.
             tbCreator.Reset();
 
-            tbCreator.Title(StartupChecks.DataSource);
-            tbCreator.Description(StartupChecks.SessionToken);
-            tbCreator.Note(StringTable.CachedString212());
-            tbCreator.Flagged(true);
-            tbCreator.Name(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213()));
+            tbCreator.Title = StartupChecks.DataSource;
+            tbCreator.Description = StartupChecks.SessionToken;
+            tbCreator.Note = StringTable.CachedString212();
+            tbCreator.Flagged = true;
+            tbCreator.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213());
 
             string tbCreatorWhere = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216();
             tbCreatorWhere += StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             tbCreatorWhere += StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213()) + StringTable.CachedString218();
-            tbCreator.Alias(tbCreatorWhere);
+            tbCreator.Alias = tbCreatorWhere;
 
-            tbCreator.Mapping(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213()));
+            tbCreator.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString213());
 
-            tbCreator.Destination(StringTable.CachedString219());
+            tbCreator.Destination = StringTable.CachedString219();
 
             DataTable dt = StartupChecks.ActiveStore.QueryTable(tbCreator);
 
@@ -386,18 +386,18 @@ namespace App.Controls
 
             tbCreator.Reset();
 
-            tbCreator.Title(StartupChecks.DataSource);
-            tbCreator.Description(StartupChecks.SessionToken);
-            tbCreator.Note(StringTable.CachedString212());
+            tbCreator.Title = StartupChecks.DataSource;
+            tbCreator.Description = StartupChecks.SessionToken;
+            tbCreator.Note = StringTable.CachedString212();
 
             string tbCreatorText = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString222());
             tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString223());
             tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString224());
-            tbCreator.Name(tbCreatorText);
+            tbCreator.Name = tbCreatorText;
 
-            tbCreator.Alias(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216());
+            tbCreator.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(value) + StringTable.CachedString216();
 
-            tbCreator.Destination(StringTable.CachedString225());
+            tbCreator.Destination = StringTable.CachedString225();
 
             DataTable result = StartupChecks.ActiveStore.QueryTable(tbCreator);
 
@@ -459,13 +459,13 @@ namespace App.Controls
 
             tbCreator.Reset();
 
-            tbCreator.Title(StartupChecks.DataSource);
-            tbCreator.Description(StartupChecks.SessionToken);
-            tbCreator.Note(StringTable.CachedString212());
+            tbCreator.Title = StartupChecks.DataSource;
+            tbCreator.Description = StartupChecks.SessionToken;
+            tbCreator.Note = StringTable.CachedString212();
             string tbCreatorText = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString222());
             tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString223());
             tbCreatorText += StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString224());
-            tbCreator.Name(tbCreatorText);
+            tbCreator.Name = tbCreatorText;
 
 
             string tbCreatorWhere = StringTable.GetText4();
@@ -483,8 +483,8 @@ namespace App.Controls
                 tbCreatorWhere = tbCreatorWhere + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString212(), StringTable.CachedString214()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(values[i]) + StringTable.CachedString216();
             }
 
-            tbCreator.Alias(tbCreatorWhere);
-            tbCreator.Destination(StringTable.CachedString225());
+            tbCreator.Alias = tbCreatorWhere;
+            tbCreator.Destination = StringTable.CachedString225();
 
             data = StartupChecks.ActiveStore.QueryTable(tbCreator);
 

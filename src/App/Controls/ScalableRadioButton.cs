@@ -9,93 +9,50 @@ namespace App.Controls
 	/// <summary>
 	/// Radio button with the same one-time scaling and caption translation as ScalingCheckBox,
 	/// and separate background colours for the enabled and disabled states. Designer code sets
-	/// its settings as properties; other callers use the Set* methods or the one-argument setter
-	/// methods of ScalableRadioButtonSetters.
+	/// its settings as properties; other callers use the properties or the Set* methods.
 	/// </summary>
-	public class ScalableRadioButton : ScalableRadioButtonSetters
+	public class ScalableRadioButton : ScalableRadioButtonBase
 	{
-		public new bool ControlEnabled
+		public bool ControlEnabled
 		{
 			get { return Enabled; }
 			set { SetControlEnabled(value); }
 		}
 
-		public new bool ScaleText
+		public bool ScaleText
 		{
 			get { return GetScaleText(); }
 			set { SetScaleText(value); }
 		}
 
-		public new Color EnabledBackColor
+		public Color EnabledBackColor
 		{
 			get { return GetEnabledBackColor(); }
 			set { SetEnabledBackColor(value); }
 		}
 
-		public new Color DisabledBackColor
+		public Color DisabledBackColor
 		{
 			get { return GetDisabledBackColor(); }
 			set { SetDisabledBackColor(value); }
 		}
 
-		public new int LeftInset
+		public int LeftInset
 		{
 			get { return GetLeftInset(); }
 			set { SetLeftInset(value); }
 		}
 
-		public new int WidthInset
+		public int WidthInset
 		{
 			get { return GetWidthInset(); }
 			set { SetWidthInset(value); }
 		}
 
-		public new string StateKey
+		public string StateKey
 		{
 			get { return GetStateKey(); }
 			set { SetStateKey(value); }
-		}
-	}
-
-	/// <summary>
-	/// The one-argument setter methods (ControlEnabled(true) and so on) sit in this base so that
-	/// ScalableRadioButton can also offer the same names as properties.
-	/// </summary>
-	public class ScalableRadioButtonSetters : ScalableRadioButtonBase
-	{
-		public void ControlEnabled(bool value)
-		{
-			SetControlEnabled(value);
-		}
-
-		public void ScaleText(bool value)
-		{
-			SetScaleText(value);
-		}
-
-		public void EnabledBackColor(Color value)
-		{
-			SetEnabledBackColor(value);
-		}
-
-		public void DisabledBackColor(Color value)
-		{
-			SetDisabledBackColor(value);
-		}
-
-		public void LeftInset(int value)
-		{
-			SetLeftInset(value);
-		}
-
-		public void WidthInset(int value)
-		{
-			SetWidthInset(value);
-		}
-
-		public void StateKey(string value)
-		{
-			SetStateKey(value);
 		}
 	}
 

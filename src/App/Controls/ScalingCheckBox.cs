@@ -369,7 +369,7 @@ namespace App.Controls
 			CustomTabPage tabPage = global::App.Utilities.FindParentOfType(this);
 			if (tabPage != null)
 			{
-				tabPage.ContextObject(this);
+				tabPage.ContextObject = this;
 			}
 		}
 

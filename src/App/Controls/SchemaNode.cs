@@ -8,7 +8,7 @@ namespace App.Controls;
 /// A tree node of fixed capacity, with 256 column slots, 256 child slots and 256 flags indexed 0 to
 /// 255. An index outside that range throws IndexOutOfRangeException.
 /// </summary>
-public class SchemaNode : SchemaNodeAccessors {
+public class SchemaNode {
 
 protected bool flagged;
 protected string name;

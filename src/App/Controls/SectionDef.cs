@@ -10,7 +10,7 @@ namespace App.Controls;
 /// A section with text fields, optional line and token arrays, and 256 value slots indexed 0 to
 /// 255.
 /// </summary>
-public class SectionDef : SectionDefAccessors {
+public class SectionDef {
 
 protected string key;
 protected string group;

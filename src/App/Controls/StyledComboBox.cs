@@ -406,9 +406,9 @@ namespace App.Controls
 			CustomTabPage tabPage = global::App.Utilities.FindParentOfType(this);
 			if (tabPage != null)
 			{
-				tabPage.ContextObject(this);
-				tabPage.Rank(SelectionStart);
-				tabPage.Level(SelectionLength);
+				tabPage.ContextObject = this;
+				tabPage.Rank = SelectionStart;
+				tabPage.Level = SelectionLength;
 			}
 		}
 

@@ -10,7 +10,7 @@ namespace App.Controls
     /// Caption data for a tab. The setters are ignored once ComputeLayout has run, which fixes
     /// FirstLine and SecondLine.
     /// </summary>
-    public class TabTextInfo : TabTextInfoAccessors
+    public class TabTextInfo
     {
         private string primaryText;
         private bool showBadge;

@@ -254,7 +254,7 @@ namespace App.Controls
             base.OnLostFocus(e);
             CustomTabPage y = Utilities.FindParentOfType(this);
             if ((y != null))
-                y.ContextObject(this);
+                y.ContextObject = this;
         }
         /// <summary>
         /// While AppConfig.IsLoaded, validation is skipped entirely and no Validating handlers run.
