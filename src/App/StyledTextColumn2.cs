@@ -191,13 +191,5 @@ namespace App
             get { return this.maxInputLength; }
             set { this.maxInputLength = value; }
         }
-
-        /// <summary>
-        /// Switches the column between its normal and highlight colours, as UseSystemColors.
-        /// </summary>
-        public void A(bool value)
-        {
-            this.UseSystemColors = value;
-        }
     }
 }

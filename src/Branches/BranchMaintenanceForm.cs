@@ -94,7 +94,7 @@ namespace Branches
             if (flag)
             {
                 base.ResetMenus();
-                MyServices.Forms.MainForm.PageHost().ClosePage(MyServices.Forms.MainForm.PageHost().GetTabControl().SelectedTab);
+                MyServices.Forms.MainForm.CompanyDesktop.ClosePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
             }
             else
             {
@@ -1101,7 +1101,7 @@ namespace Branches
             {
                 // Other rows accept only codes that the branch lookup finds.
                 StartupChecks.ErrorReporter.Find(code);
-                if (StartupChecks.ErrorReporter.Count() == 0)
+                if (StartupChecks.ErrorReporter.RowCount == 0)
                 {
                     caption = this.Localize(StringTable.BranchCodeMessageKey(), StringTable.ErrorCaption());
                     text = this.Localize(StringTable.BranchCodeMessageKey(), StringTable.BranchCodeUnknownText());

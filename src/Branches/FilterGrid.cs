@@ -247,16 +247,6 @@ namespace Branches
                 keyword = value;
             }
         }
-        // Accessor names InvoiceEditForm uses: A(form) sets Table; a()/A(v) read and write
-        // SearchText (account column), B()/a(v) Category (cost centre column) and b()/B(v)
-        // Keyword (particular column).
-        public void A(InvoiceEditForm value) { Table = value; }
-        public string a() { return SearchText; }
-        public void A(string value) { SearchText = value; }
-        public string B() { return Category; }
-        public void a(string value) { Category = value; }
-        public string b() { return Keyword; }
-        public void B(string value) { Keyword = value; }
         public enum ColumnKind
         {
             Zero = 0,

@@ -257,7 +257,7 @@ namespace Branches
 			if (TagTextBox().Text.Trim().Length == 0)
 			{
 				ExtraTextBox().A(false);
-				CheckField().a(false);
+				CheckField().ControlEnabled = false;
 				GetCurrencyBox().SetEnabled(false);
 				GetExchRateBox().SetActive(false);
 				GetInChargeBox().SetEditable(false);
@@ -269,7 +269,7 @@ namespace Branches
 
 				if (ExtraTextBox().Text.Trim().Length == 0)
 				{
-					CheckField().a(false);
+					CheckField().ControlEnabled = false;
 					GetCurrencyBox().SetEnabled(false);
 					GetExchRateBox().SetActive(false);
 					GetInChargeBox().SetEditable(false);
@@ -278,7 +278,7 @@ namespace Branches
 				else
 				{
 					ExtraTextBox().A(true);
-					CheckField().a(true);
+					CheckField().ControlEnabled = true;
 					// categoryEnabled-driven currencyEnabled decides whether the currency can be
 					// chosen at all. Voucher types that leave it false keep the currency box
 					// disabled even after the extra field is filled.
@@ -332,7 +332,7 @@ namespace Branches
 			if (flag)
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
+				MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
 				return;
 			}
 			EnableActionButtons();
@@ -393,11 +393,11 @@ namespace Branches
 			UnitLabel().Text = UnitLabel().Text.Replace(StringTable.ty(), currentCode);
 			BadgeLabel().Text = BadgeLabel().Text.Replace(StringTable.tZ(), companyName);
 
-			ResultsGrid().A(this);
+			ResultsGrid().Table = this;
 
 			ReferenceTextBox().SetEditable(false);
 			GetInChargeNameBox().SetEditable(false);
-			FilterBinding().A(false);
+			FilterBinding().UseSystemColors = false;
 			CodeTextBox().SetEditable(false);
 			NotesTextBox().SetEditable(false);
 			ExportButton().Armed = false;
@@ -455,7 +455,7 @@ namespace Branches
 			// The voucher date must lie between DefaultFont and DefaultFolder inclusive. These are
 			// compared as strings, so both bounds and ZoneField().L() must use the same sortable
 			// format, such as year first, or the check accepts wrong dates.
-			if (Operators.CompareString(ZoneField().L(), AppConfig.DefaultFont, false) < 0 || Operators.CompareString(ZoneField().L(), AppConfig.DefaultFolder, false) > 0)
+			if (Operators.CompareString(ZoneField().IsoDate, AppConfig.DefaultFont, false) < 0 || Operators.CompareString(ZoneField().IsoDate, AppConfig.DefaultFolder, false) > 0)
 			{
 				caption = Translate(BuildObjectPath(this) + StringTable.Ua(), StringTable.OM(), AppConfig.LastFileName);
 				message = Translate(BuildObjectPath(this) + StringTable.Ua(), StringTable.UB(), AppConfig.LastFileName);
@@ -614,7 +614,7 @@ namespace Branches
 				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.ss(), commandStates.Title, true, true)) return;
 			}
 
-			if (Operators.CompareString(ZoneField().L(), AppConfig.DefaultFont, false) < 0 || Operators.CompareString(ZoneField().L(), AppConfig.DefaultFolder, false) > 0)
+			if (Operators.CompareString(ZoneField().IsoDate, AppConfig.DefaultFont, false) < 0 || Operators.CompareString(ZoneField().IsoDate, AppConfig.DefaultFolder, false) > 0)
 			{
 				caption = Translate(BuildObjectPath(this) + StringTable.Uf(), StringTable.OM(), AppConfig.LastFileName);
 				message = Translate(BuildObjectPath(this) + StringTable.Uf(), StringTable.UB(), AppConfig.LastFileName);
@@ -686,7 +686,7 @@ namespace Branches
 					HideFileMenu().A(false);
 					HideAlternateMenu().A(false);
 					RefreshButton().Armed = false;
-					ZoneField().a(true);
+					ZoneField().ControlEnabled = true;
 					var flag4 = allowEmptyLines;
 					if (flag4)
 					{
@@ -700,7 +700,7 @@ namespace Branches
 						ResetButton().Armed = true;
 						ExtraTextBox().A(true);
 					}
-					CheckField().a(true);
+					CheckField().ControlEnabled = true;
 					var flag5 = allowEmptyLines;
 					if (flag5)
 					{
@@ -736,9 +736,9 @@ namespace Branches
 					isEditing = true;
 					HelpButton().Armed = false;
 					CancelButton().Armed = false;
-					ScaleControlLayout().A(false);
-					InvokeLayoutHooks().A(false);
-					ClearMenus().A(false);
+					ScaleControlLayout().Armed = false;
+					InvokeLayoutHooks().Armed = false;
+					ClearMenus().Armed = false;
 					ConfirmButton().Armed = true;
 					ZoneField().Focus();
 				}

@@ -28,22 +28,22 @@ namespace Branches
             // disabled and read-only. The later validators re-enable them once an edit passes.
             this.NameTextBox().SetEditable(true);
             this.AmountTextBox().SetEditable(true);
-            this.RefreshButton().A(true);
-            this.ZoneField().a(false);
+            this.RefreshButton().Armed = true;
+            this.ZoneField().ControlEnabled = false;
             this.TagTextBox().SetEditable(false);
-            this.ResetButton().A(false);
+            this.ResetButton().Armed = false;
             this.ExtraTextBox().SetEditable(false);
-            this.CheckField().a(false);
+            this.CheckField().ControlEnabled = false;
             this.GetCurrencyBox().A(false);
             this.GetExchRateBox().a(false);
             this.GetInChargeBox().SetEditable(false);
-            this.GetSearchStaffButton().A(false);
+            this.GetSearchStaffButton().Armed = false;
             ((App.Controls.ExtendedDataGrid)this.ResultsGrid()).SetStylingEnabled(false);
             this.ResultsGrid().ReadOnly = true;
             this.ResultsGrid().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.ExportButton().A(false);
-            this.PrintButton().A(false);
-            this.SubmitButton().A(false);
+            this.ExportButton().Armed = false;
+            this.PrintButton().Armed = false;
+            this.SubmitButton().Armed = false;
             // The same SchemaNode is reused for every query in this method, so Reset must run
             // before each new set of Title, Description, Note, Name, Alias and Destination, or
             // settings from the previous query would carry over.
@@ -102,7 +102,7 @@ namespace Branches
                 // Only the first header row is copied, so a key that matches several headers shows
                 // the first one returned.
                 this.headerTable.Rows.Add(ar.Rows[0].ItemArray);
-                this.ZoneField().a(this.headerTable.Rows[0][Localization.StringTable.CachedString856()].ToString());
+                this.ZoneField().CompactDate = this.headerTable.Rows[0][Localization.StringTable.CachedString856()].ToString();
                 ap.Reset();
                 ap.Title = StartupChecks.DataSource;
                 ap.Description = StartupChecks.SessionToken;
@@ -142,7 +142,7 @@ namespace Branches
                 }
 
                 this.ExtraTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
-                this.CheckField().a(this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString());
+                this.CheckField().CompactDate = this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString();
                 // The currency box gets only the voucher's own currency on load; ValidateCode
                 // rebuilds the list when the account changes.
                 this.GetCurrencyBox().Items.Add(this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString());
@@ -517,7 +517,7 @@ namespace Branches
                             // The Ly date is worked out from the ZoneField value and two integers
                             // from the account's lP and ln columns, so it changes whenever the
                             // account does.
-                            this.acctDetailTable.Rows[0][Localization.StringTable.Ly()] = global::App.Controls.ReportHelpers.FormatAdjustedDate(this.ZoneField().e(), Conversions.ToInteger(ax.Rows[0][Localization.StringTable.lP()]), Conversions.ToInteger(ax.Rows[0][Localization.StringTable.ln()]));
+                            this.acctDetailTable.Rows[0][Localization.StringTable.Ly()] = global::App.Controls.ReportHelpers.FormatAdjustedDate(this.ZoneField().DateValue, Conversions.ToInteger(ax.Rows[0][Localization.StringTable.lP()]), Conversions.ToInteger(ax.Rows[0][Localization.StringTable.ln()]));
                             this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()] = StartupChecks.ClientInfo.b(Localization.StringTable.CachedString369());
                             // A new account resets the stored exchange rate to 1, and the rate box
                             // is set to 1 further down to match.
@@ -540,7 +540,7 @@ namespace Branches
                                 this.ReferenceTextBox().Text = StartupChecks.ClientInfo.b(Localization.StringTable.lZ());
                             }
 
-                            this.CheckField().a(this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString());
+                            this.CheckField().CompactDate = this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString();
                             this.GetCurrencyBox().Items.Clear();
                             // When currency choice is off, the box holds only the account's
                             // currency and is disabled. Otherwise it lists every distinct Lc value
@@ -612,9 +612,9 @@ namespace Branches
                     ((App.Controls.ExtendedDataGrid) this.ResultsGrid()).SetStylingEnabled(true);
                     this.ResultsGrid().ReadOnly = false;
                     this.ResultsGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
-                    this.ExportButton().A(true);
-                    this.PrintButton().A(true);
-                    this.SubmitButton().A(true);
+                    this.ExportButton().Armed = true;
+                    this.PrintButton().Armed = true;
+                    this.SubmitButton().Armed = true;
                 }
             }
             else
@@ -766,12 +766,12 @@ namespace Branches
 
             if (ao)
             {
-                this.HelpButton().A(false);
-                this.CancelButton().A(false);
-                this.BrowseButton().A(false);
-                this.ClearButton().A(false);
-                this.SearchButton().A(false);
-                this.ConfirmButton().A(false);
+                this.HelpButton().Armed = false;
+                this.CancelButton().Armed = false;
+                this.BrowseButton().Armed = false;
+                this.ClearButton().Armed = false;
+                this.SearchButton().Armed = false;
+                this.ConfirmButton().Armed = false;
             }
             else
             {
@@ -787,12 +787,12 @@ namespace Branches
                     aq = au;
                     if (aq)
                     {
-                        this.HelpButton().A(false);
-                        this.CancelButton().A(false);
-                        this.BrowseButton().A(false);
-                        this.ClearButton().A(false);
-                        this.SearchButton().A(true);
-                        this.ConfirmButton().A(false);
+                        this.HelpButton().Armed = false;
+                        this.CancelButton().Armed = false;
+                        this.BrowseButton().Armed = false;
+                        this.ClearButton().Armed = false;
+                        this.SearchButton().Armed = true;
+                        this.ConfirmButton().Armed = false;
                     }
                     else
                     {
@@ -808,21 +808,21 @@ namespace Branches
                         ar = av;
                         if (ar)
                         {
-                            this.HelpButton().A(false);
-                            this.CancelButton().A(false);
-                            this.BrowseButton().A(false);
-                            this.ClearButton().A(false);
-                            this.SearchButton().A(false);
-                            this.ConfirmButton().A(false);
+                            this.HelpButton().Armed = false;
+                            this.CancelButton().Armed = false;
+                            this.BrowseButton().Armed = false;
+                            this.ClearButton().Armed = false;
+                            this.SearchButton().Armed = false;
+                            this.ConfirmButton().Armed = false;
                         }
                         else
                         {
-                            this.HelpButton().A(true);
-                            this.CancelButton().A(true);
-                            this.BrowseButton().A(true);
-                            this.ClearButton().A(true);
-                            this.SearchButton().A(true);
-                            this.ConfirmButton().A(false);
+                            this.HelpButton().Armed = true;
+                            this.CancelButton().Armed = true;
+                            this.BrowseButton().Armed = true;
+                            this.ClearButton().Armed = true;
+                            this.SearchButton().Armed = true;
+                            this.ConfirmButton().Armed = false;
                         }
                     }
                 }
@@ -832,9 +832,9 @@ namespace Branches
             bool @as = global::App.AppConfig.IsPrinting;
             if (@as)
             {
-                this.SearchButton().A(false);
-                this.ClearButton().A(false);
-                this.BrowseButton().A(false);
+                this.SearchButton().Armed = false;
+                this.ClearButton().Armed = false;
+                this.BrowseButton().Armed = false;
             }
         }
 

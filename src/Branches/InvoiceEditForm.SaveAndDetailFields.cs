@@ -147,9 +147,9 @@ namespace Branches
 
                     string Obt_USU = global::App.Utilities.CreateToken();
 
-                    headerTable.Rows[0][Localization.StringTable.MQ()] = ZoneField().p();
-                    headerTable.Rows[0][Localization.StringTable.Mq()] = ZoneField().K();
-                    headerTable.Rows[0][Localization.StringTable.MR()] = ZoneField().c();
+                    headerTable.Rows[0][Localization.StringTable.MQ()] = ZoneField().YearPart;
+                    headerTable.Rows[0][Localization.StringTable.Mq()] = ZoneField().MonthPart;
+                    headerTable.Rows[0][Localization.StringTable.MR()] = ZoneField().DayPart;
 
                     headerTable.Rows[0][Localization.StringTable.CachedString214()] = currencyCodeLabel;
                     headerTable.Rows[0][Localization.StringTable.KL()] = Obt_FEC;
@@ -466,7 +466,7 @@ namespace Branches
         {
 
             // If the entered date equals the stored one, the check is skipped.
-            if (Operators.CompareString(CheckField().L(), acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString(), false) == 0)
+            if (Operators.CompareString(CheckField().IsoDate, acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString(), false) == 0)
             {
                 return;
             }
@@ -479,12 +479,12 @@ namespace Branches
                 message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Up(), Localization.StringTable.UQ(), global::App.AppConfig.LastFileName);
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 
-                CheckField().a(acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString());
+                CheckField().CompactDate = acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString();
                 e.Cancel = true;
             }
             else
             {
-                acctDetailTable.Rows[0][Localization.StringTable.Ly()] = CheckField().L();
+                acctDetailTable.Rows[0][Localization.StringTable.Ly()] = CheckField().IsoDate;
                 UpdateFieldStates();
             }
         }
@@ -498,12 +498,12 @@ namespace Branches
 
             // An unchanged value needs no check. This also stops the restored value from being
             // checked again.
-            if (Operators.CompareString(ZoneField().L(), Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]), false) == 0)
+            if (Operators.CompareString(ZoneField().IsoDate, Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]), false) == 0)
             {
                 return;
             }
 
-            if (Operators.CompareString(ZoneField().L(), global::App.AppConfig.DefaultFont, false) < 0)
+            if (Operators.CompareString(ZoneField().IsoDate, global::App.AppConfig.DefaultFont, false) < 0)
             {
 
                 string caption;
@@ -513,12 +513,12 @@ namespace Branches
 
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 
-                ZoneField().a(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]));
+                ZoneField().CompactDate = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]);
                 e.Cancel = true;
                 return;
             }
 
-            if (Operators.CompareString(ZoneField().L(), global::App.AppConfig.DefaultFolder, false) > 0)
+            if (Operators.CompareString(ZoneField().IsoDate, global::App.AppConfig.DefaultFolder, false) > 0)
             {
                 string caption;
                 string message;
@@ -529,14 +529,14 @@ namespace Branches
 
 
 
-                ZoneField().a(Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]));
+                ZoneField().CompactDate = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]);
                 e.Cancel = true;
                 return;
 
             }
 
             // The header row is updated only after both bounds have passed.
-            headerTable.Rows[0][Localization.StringTable.CachedString856()] = ZoneField().L();
+            headerTable.Rows[0][Localization.StringTable.CachedString856()] = ZoneField().IsoDate;
         }
 
         /// <summary>
@@ -618,12 +618,12 @@ namespace Branches
             HideFileMenu().Text = code;
             HideAlternateMenu().Text = Localization.StringTable.GetText4();
 
-            ZoneField().a(Localization.StringTable.GetText4());
+            ZoneField().CompactDate = Localization.StringTable.GetText4();
             TagTextBox().Text = Localization.StringTable.GetText4();
             ReferenceTextBox().Text = Localization.StringTable.GetText4();
 
             ExtraTextBox().Text = Localization.StringTable.GetText4();
-            CheckField().a(Localization.StringTable.GetText4());
+            CheckField().CompactDate = Localization.StringTable.GetText4();
             GetCurrencyBox().Items.Clear();
             GetExchRateBox().A(0m);
 
@@ -652,31 +652,31 @@ namespace Branches
             {
 
                 HideAlternateMenu().A(false);
-                RefreshButton().A(false);
+                RefreshButton().Armed = false;
 
             } else {
                 HideAlternateMenu().A(true);
-                RefreshButton().A(true);
+                RefreshButton().Armed = true;
             }
 
-            ZoneField().a(false);
+            ZoneField().ControlEnabled = false;
             TagTextBox().A(false);
-            ResetButton().A(false);
+            ResetButton().Armed = false;
 
             ExtraTextBox().A(false);
-            CheckField().a(false);
+            CheckField().ControlEnabled = false;
             GetCurrencyBox().A(false);
             GetExchRateBox().a(false);
 
             GetInChargeBox().A(false);
-            GetSearchStaffButton().A(false);
+            GetSearchStaffButton().Armed = false;
 
             ((App.Controls.ExtendedDataGrid)ResultsGrid()).SetStylingEnabled(false);
             ResultsGrid().ReadOnly = true;
             ResultsGrid().SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            ExportButton().A(false);
-            PrintButton().A(false);
-            SubmitButton().A(false);
+            ExportButton().Armed = false;
+            PrintButton().Armed = false;
+            SubmitButton().Armed = false;
 
             // isDirty stays true while the tables and grid are cleared and is set back to false
             // once the form is empty.

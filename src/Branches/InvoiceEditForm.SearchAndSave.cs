@@ -107,22 +107,22 @@ namespace Branches
                 isEditing = false;
                 HideFileMenu().A(true);
                 HideAlternateMenu().A(true);
-                RefreshButton().A(true);
-                ZoneField().a(false);
+                RefreshButton().Armed = true;
+                ZoneField().ControlEnabled = false;
                 TagTextBox().A(false);
-                ResetButton().A(false);
+                ResetButton().Armed = false;
                 ExtraTextBox().A(false);
-                CheckField().a(false);
+                CheckField().ControlEnabled = false;
                 GetCurrencyBox().A(false);
                 GetExchRateBox().a(false);
                 GetInChargeBox().A(false);
-                GetSearchStaffButton().A(false);
+                GetSearchStaffButton().Armed = false;
                 ((ExtendedDataGrid)ResultsGrid()).SetStylingEnabled(false);
                 ResultsGrid().ReadOnly = true;
                 ResultsGrid().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                ExportButton().A(false);
-                PrintButton().A(false);
-                SubmitButton().A(false);
+                ExportButton().Armed = false;
+                PrintButton().Armed = false;
+                SubmitButton().Armed = false;
                 // When the reload finds nothing, the form is reset for the current key and the
                 // number box is set to GetText4.
                 if (!LoadRecord(false))
@@ -208,9 +208,9 @@ namespace Branches
             // table then carries the same KK value for the next concurrency comparison.
             string token = Utilities.CreateToken();
             DataRow detail = acctDetailTable.Rows[0];
-            header[StringTable.MQ()] = ZoneField().p();
-            header[StringTable.Mq()] = ZoneField().K();
-            header[StringTable.MR()] = ZoneField().c();
+            header[StringTable.MQ()] = ZoneField().YearPart;
+            header[StringTable.Mq()] = ZoneField().MonthPart;
+            header[StringTable.MR()] = ZoneField().DayPart;
             header[StringTable.CachedString214()] = currencyCodeLabel;
             header[StringTable.KL()] = now;
             header[StringTable.Kl()] = AppConfig.AuthToken;

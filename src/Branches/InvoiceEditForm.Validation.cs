@@ -47,11 +47,11 @@ namespace Branches
                 }
                 HideFileMenu().A(false);
                 HideAlternateMenu().A(false);
-                RefreshButton().A(false);
-                ZoneField().a(true);
+                RefreshButton().Armed = false;
+                ZoneField().ControlEnabled = true;
                 TagTextBox().A(true);
-                ResetButton().A(true);
-                ConfirmButton().A(true);
+                ResetButton().Armed = true;
+                ConfirmButton().Armed = true;
                 isEditing = true;
                 headerTable.Rows.Add();
                 acctDetailTable.Rows.Add();
@@ -62,8 +62,8 @@ namespace Branches
                 headerTable.Rows[0][StringTable.CachedString848()] = HideAlternateMenu().Text;
                 headerTable.Rows[0][StringTable.CachedString856()] = DateHelper.GetTodayCompact();
                 acctDetailTable.Rows[0][StringTable.Ly()] = RuntimeHelpers.GetObjectValue(headerTable.Rows[0][StringTable.CachedString856()]);
-                ZoneField().a(DateHelper.ParseDate(headerTable.Rows[0][StringTable.CachedString856()].ToString()));
-                CheckField().a(DateHelper.ParseDate(acctDetailTable.Rows[0][StringTable.Ly()].ToString()));
+                ZoneField().DateValue = DateHelper.ParseDate(headerTable.Rows[0][StringTable.CachedString856()].ToString());
+                CheckField().DateValue = DateHelper.ParseDate(acctDetailTable.Rows[0][StringTable.Ly()].ToString());
                 ZoneField().Focus();
             }
         }
@@ -241,8 +241,8 @@ namespace Branches
             {
                 if (lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString().Trim().Length == 0)
                 {
-                    PrintButton().A(false);
-                    SubmitButton().A(false);
+                    PrintButton().Armed = false;
+                    SubmitButton().Armed = false;
                     CodeTextBox().Text = StringTable.GetText4();
                     NotesTextBox().Text = StringTable.GetText4();
                     RegionTextBox().Text = StringTable.GetText4();
@@ -251,8 +251,8 @@ namespace Branches
                 }
                 else
                 {
-                    PrintButton().A(true);
-                    SubmitButton().A(true);
+                    PrintButton().Armed = true;
+                    SubmitButton().Armed = true;
                     CodeTextBox().Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                     NotesTextBox().Text = custTable.Rows[e.RowIndex][StringTable.sb()].ToString();
                     RegionTextBox().Text = lineTable.Rows[e.RowIndex][StringTable.lu()].ToString();
@@ -265,10 +265,10 @@ namespace Branches
         private void ValidateItemCell(object sender, DataGridViewCellValidatingEventArgs e)
         {
             
-            string code = ResultsGrid().a();
+            string code = ResultsGrid().SearchText;
             if (code.Trim().Length != 0)
             {
-                ResultsGrid().A(StringTable.GetText4());
+                ResultsGrid().SearchText = StringTable.GetText4();
             }
             else
             {
@@ -343,10 +343,10 @@ namespace Branches
             
             SchemaNode query = new SchemaNode();
             string caption;
-            string code = ResultsGrid().B();
+            string code = ResultsGrid().Category;
             if (code.Trim().Length != 0)
             {
-                ResultsGrid().a(StringTable.GetText4());
+                ResultsGrid().Category = StringTable.GetText4();
             }
             else
             {
@@ -405,10 +405,10 @@ namespace Branches
         private void ValidateNoteCell(object sender, DataGridViewCellValidatingEventArgs e)
         {
            
-            string note = ResultsGrid().b();
+            string note = ResultsGrid().Keyword;
             if (note.Trim().Length != 0)
             {
-                ResultsGrid().B(StringTable.GetText4());
+                ResultsGrid().Keyword = StringTable.GetText4();
             }
             else
             {

@@ -176,26 +176,26 @@ namespace Branches
         private void ShowTransactionListPanel(int panelIndex)
         {
             VoucherReportForm.VoucherCriteria criteria = new VoucherReportForm.VoucherCriteria();
-            bool useCurrent = ScaleControlLayout().a();
+            bool useCurrent = ScaleControlLayout().Armed;
             if (useCurrent)
             {
                 criteria.SetVoucherType(HideFileMenu().Text);
                 criteria.SetStartVoucherNo(HideAlternateMenu().Text);
                 criteria.SetEndVoucherNo(HideAlternateMenu().Text);
             }
-            ((VoucherReportForm)MyServices.Forms.MainForm.c().A(panelIndex).Controls[0]).LoadCriteria(criteria);
+            ((VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.A(panelIndex).Controls[0]).LoadCriteria(criteria);
         }
         private void ShowVoucherPanel(int panelIndex)
         {
             Reports2.VoucherReportForm.VoucherPrintRequest request = new Reports2.VoucherReportForm.VoucherPrintRequest();
-            bool useCurrent = ScaleControlLayout().a();
+            bool useCurrent = ScaleControlLayout().Armed;
             if (useCurrent)
             {
                 request.VoucherType = HideFileMenu().Text;
                 request.StartVoucherNo = HideAlternateMenu().Text;
                 request.EndVoucherNo = HideAlternateMenu().Text;
             }
-            ((Reports2.VoucherReportForm)MyServices.Forms.MainForm.c().A(panelIndex).Controls[0]).SetFieldsFromRequest(request);
+            ((Reports2.VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.A(panelIndex).Controls[0]).SetFieldsFromRequest(request);
         }
         /// <summary>
         /// The check mark flips only when backupPath is non-empty. Turning it off, from checked,

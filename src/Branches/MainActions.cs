@@ -28,7 +28,7 @@ namespace Branches
 				// format have to keep that layout.
 				string text = global::Localization.StringTable.CachedString1144() + cf.BuildFullName();
 				cf.Close();
-				global::App.Controls.MyServices.AppShell.MainForm.StartPanel().ClearSelection();
+				global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.ClearSelection();
 				global::Branches.MainActions.LoadRecord(text);
 			}
 		}
@@ -47,14 +47,14 @@ namespace Branches
 				// The page count is read once. Each pass removes page 0, so the loop empties the
 				// host however many pages there are. With no pages the bound is -1 and the loop
 				// body never runs.
-				int num = global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageCount() - 1;
+				int num = global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageCount() - 1;
 				int num2 = 0;
 				while (num2 <= num)
 				{
 					// Menus are reset before the page is removed, while its content is still
 					// reachable through the host.
-					global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(0).Content().ResetMenus();
-					global::App.Controls.MyServices.AppShell.MainForm.TabHost().RemovePage(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(0));
+					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(0).Session.ResetMenus();
+					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(0));
 					num2++;
 				}
 				StartupChecks.ClientInfo = null;
@@ -65,24 +65,24 @@ namespace Branches
 				global::App.AppConfig.ReportFormat = global::Localization.StringTable.LoadString460();
 				global::App.AppConfig.DefaultFont = global::App.DateHelper.GetConfiguredStamp();
 				global::App.AppConfig.DefaultFolder = global::App.DateHelper.GetCurrentCode();
-				global::App.Controls.MyServices.AppShell.MainForm.Toolbar().CompanyButton().Enabled = false;
-				global::App.Controls.MyServices.AppShell.MainForm.Toolbar().ResetItems();
-				global::App.Controls.MyServices.AppShell.MainForm.StartPanel().Visible = true;
-				global::App.Controls.MyServices.AppShell.MainForm.Toolbar().Visible = false;
-				global::App.Controls.MyServices.AppShell.MainForm.NavigationPanel().Visible = false;
-				global::App.Controls.MyServices.AppShell.MainForm.TabHost().Visible = false;
-				global::App.Controls.MyServices.AppShell.MainForm.NewCompanyItem().Enabled = true;
-				global::App.Controls.MyServices.AppShell.MainForm.OpenCompanyItem().Enabled = true;
-				global::App.Controls.MyServices.AppShell.MainForm.ImportCompanyItem().Enabled = true;
-				global::App.Controls.MyServices.AppShell.MainForm.CloseCompanyItem().Enabled = false;
-				global::App.Controls.MyServices.AppShell.MainForm.CompanyMenu().DisableItems();
-				global::App.Controls.MyServices.AppShell.MainForm.CompanyMenu().PrintItem().Enabled = false;
-				global::App.Controls.MyServices.AppShell.MainForm.BackupItem().Enabled = false;
-				global::App.Controls.MyServices.AppShell.MainForm.SetupItem().Enabled = false;
-				global::App.Controls.MyServices.AppShell.MainForm.ReportsItem().Enabled = false;
-				global::App.Controls.MyServices.AppShell.MainForm.ToolsItem().Enabled = false;
-				global::App.Controls.MyServices.AppShell.MainForm.ConvertItem().Enabled = true;
-				global::App.Controls.MyServices.AppShell.MainForm.MaintenanceItem().Enabled = true;
+				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.CompanyButton().Enabled = false;
+				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.ResetItems();
+				global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.Visible = true;
+				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.Visible = false;
+				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopSlide.Visible = false;
+				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.Visible = false;
+				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_NewCompany.Enabled = true;
+				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_OpenCompany.Enabled = true;
+				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_UpgradeCompany.Enabled = true;
+				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_CloseCompany.Enabled = false;
+				global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.DisableItems();
+				global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.CloseCompanyButton.Enabled = false;
+				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_Backup.Enabled = false;
+				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ExRate.Enabled = false;
+				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_MonthEnd.Enabled = false;
+				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_FiscalEnd.Enabled = false;
+				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ChangeLanguage.Enabled = true;
+				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ChangeScreenSize.Enabled = true;
 				StartupChecks.Identity.EndClose();
 				return true;
 			}
@@ -105,7 +105,7 @@ namespace Branches
 				string text = ce.SelectedCompany;
 				ce.Close();
 				global::Branches.MainActions.LoadRecord(text);
-				global::App.Controls.MyServices.AppShell.MainForm.CompanyMenu().RefreshItems();
+				global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.RefreshItems();
 			}
 		}
 
@@ -183,24 +183,24 @@ namespace Branches
 					// BeginOpen and EndOpen. This mirrors the BeginClose/EndClose pair in
 					// ResetViewState, and each control set here is set the opposite way there.
 					StartupChecks.Identity.BeginOpen();
-					global::App.Controls.MyServices.AppShell.MainForm.NewCompanyItem().Enabled = false;
-					global::App.Controls.MyServices.AppShell.MainForm.OpenCompanyItem().Enabled = false;
-					global::App.Controls.MyServices.AppShell.MainForm.ImportCompanyItem().Enabled = false;
-					global::App.Controls.MyServices.AppShell.MainForm.CloseCompanyItem().Enabled = true;
-					global::App.Controls.MyServices.AppShell.MainForm.BackupItem().Enabled = true;
-					global::App.Controls.MyServices.AppShell.MainForm.SetupItem().Enabled = true;
-					global::App.Controls.MyServices.AppShell.MainForm.ReportsItem().Enabled = true;
-					global::App.Controls.MyServices.AppShell.MainForm.ToolsItem().Enabled = true;
-					global::App.Controls.MyServices.AppShell.MainForm.ConvertItem().Enabled = false;
-					global::App.Controls.MyServices.AppShell.MainForm.MaintenanceItem().Enabled = false;
-					global::App.Controls.MyServices.AppShell.MainForm.CompanyMenu().EnableItems();
-					global::App.Controls.MyServices.AppShell.MainForm.CompanyMenu().PrintItem().Enabled = true;
-					global::App.Controls.MyServices.AppShell.MainForm.NavigationPanel().LoadItems();
-					global::App.Controls.MyServices.AppShell.MainForm.StartPanel().Visible = false;
-					global::App.Controls.MyServices.AppShell.MainForm.Toolbar().Visible = true;
-					global::App.Controls.MyServices.AppShell.MainForm.NavigationPanel().Visible = true;
-					global::App.Controls.MyServices.AppShell.MainForm.TabHost().Visible = true;
-					global::App.Controls.MyServices.AppShell.MainForm.Toolbar().CompanyButton().Enabled = true;
+					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_NewCompany.Enabled = false;
+					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_OpenCompany.Enabled = false;
+					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_UpgradeCompany.Enabled = false;
+					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_CloseCompany.Enabled = true;
+					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_Backup.Enabled = true;
+					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ExRate.Enabled = true;
+					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_MonthEnd.Enabled = true;
+					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_FiscalEnd.Enabled = true;
+					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ChangeLanguage.Enabled = false;
+					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ChangeScreenSize.Enabled = false;
+					global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.EnableItems();
+					global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.CloseCompanyButton.Enabled = true;
+					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopSlide.LoadItems();
+					global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.Visible = false;
+					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.Visible = true;
+					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopSlide.Visible = true;
+					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.Visible = true;
+					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.CompanyButton().Enabled = true;
 					// The title is chosen in this order: the converted name when the configured
 					// file name matches one value, the name as stored when it matches another, and
 					// otherwise the first column. A candidate that is empty is skipped.
@@ -257,7 +257,7 @@ namespace Branches
 				// in the same way.
 				string text = global::Localization.StringTable.CachedString1144() + bw.ComposeFullName();
 				bw.Close();
-				global::App.Controls.MyServices.AppShell.MainForm.StartPanel().ClearSelection();
+				global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.ClearSelection();
 				global::Branches.MainActions.LoadRecord(text);
 			}
 		}
@@ -271,9 +271,9 @@ namespace Branches
 			global::App.Controls.FileDropControl control = null;
 			// The close-tab button is enabled before the page is added, so it stays enabled even
 			// when AddPage fails.
-			global::App.Controls.MyServices.AppShell.MainForm.Toolbar().CloseTabButton().Enabled = true;
+			global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.CloseTabButton().Enabled = true;
 			c.ComputeLayout();
-			int num = global::App.Controls.MyServices.AppShell.MainForm.TabHost().AddPage(c);
+			int num = global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.AddPage(c);
 			checked
 			{
 				bool flag = num < 0;
@@ -310,349 +310,349 @@ namespace Branches
 							case 69809832u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1396(), false) == 0)
 								{
-									control = new global::Reports2.VoucherPrintForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Branches.FormMode.Print);
+									control = new global::Reports2.VoucherPrintForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Branches.FormMode.Print);
 								}
 								break;
 							case 90355057u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1410(), false) == 0)
 								{
-									control = new global::Reports2.ReportForm2(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), true);
+									control = new global::Reports2.ReportForm2(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), true);
 								}
 								break;
 							case 100993156u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1386(), false) == 0)
 								{
-									control = new global::Branches.InvoiceEditForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1014());
+									control = new global::Branches.InvoiceEditForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1014());
 								}
 								break;
 							case 124685226u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1425(), false) == 0)
 								{
-									control = new global::Reports2.PartMaintenanceForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports2.PartMaintenanceForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 195945029u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString406(), false) == 0)
 								{
-									control = new global::Branches.BranchMaintenanceForm2(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Branches.BranchMaintenanceForm2(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 212050544u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1397(), false) == 0)
 								{
-									control = new global::Reports2.StockEntryForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports2.StockEntryForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 234734336u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1389(), false) == 0)
 								{
-									control = new global::Reports.ModeSelector(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1232());
+									control = new global::Reports.ModeSelector(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1232());
 								}
 								break;
 							case 264652337u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1426(), false) == 0)
 								{
-									control = new global::Reports.StaffForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports.StaffForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 274448417u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString408(), false) == 0)
 								{
-									control = new global::Reports2.CostCenterForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports2.CostCenterForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 303184747u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1408(), false) == 0)
 								{
-									control = new global::Reports.ExportSession(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), true);
+									control = new global::Reports.ExportSession(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), true);
 								}
 								break;
 							case 334196406u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1377(), false) == 0)
 								{
-									control = new global::Branches.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1428());
+									control = new global::Branches.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1428());
 								}
 								break;
 							case 539889814u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1413(), false) == 0)
 								{
-									control = new global::Reports2.ReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), true);
+									control = new global::Reports2.ReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), true);
 								}
 								break;
 							case 631188629u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1415(), false) == 0)
 								{
-									control = new global::Branches.BranchReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Branches.BranchReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 638007428u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1423(), false) == 0)
 								{
-									control = new global::Reports.ReportForm2(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports.ReportForm2(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 729689686u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1378(), false) == 0)
 								{
-									control = new global::Reports.ModeSelector(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1231());
+									control = new global::Reports.ModeSelector(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1231());
 								}
 								break;
 							case 984645004u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1418(), false) == 0)
 								{
-									control = new global::Reports2.LedgerReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), true);
+									control = new global::Reports2.LedgerReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), true);
 								}
 								break;
 							case 1077356379u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1414(), false) == 0)
 								{
-									control = new global::Reports2.AccountReportForm2(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), true);
+									control = new global::Reports2.AccountReportForm2(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), true);
 								}
 								break;
 							case 1135739036u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1371(), false) == 0)
 								{
-									control = new global::Branches.AccountEditForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1231());
+									control = new global::Branches.AccountEditForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1231());
 								}
 								break;
 							case 1202073805u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1416(), false) == 0)
 								{
-									control = new global::Branches.ReportDialog(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Branches.ReportDialog(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 1265016058u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1375(), false) == 0)
 								{
-									control = new global::Branches.InvoiceEditForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1428());
+									control = new global::Branches.InvoiceEditForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1428());
 								}
 								break;
 							case 1276829732u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1411(), false) == 0)
 								{
-									control = new global::Reports2.LedgerReportForm2(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), true);
+									control = new global::Reports2.LedgerReportForm2(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), true);
 								}
 								break;
 							case 1301255426u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1392(), false) == 0)
 								{
-									control = new global::Branches.InvoiceReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1232());
+									control = new global::Branches.InvoiceReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1232());
 								}
 								break;
 							case 1770948754u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1419(), false) == 0)
 								{
-									control = new global::Reports.ContentTab(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports.ContentTab(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 1771097881u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1383(), false) == 0)
 								{
-									control = new global::Branches.InvoiceEditForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1024());
+									control = new global::Branches.InvoiceEditForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1024());
 								}
 								break;
 							case 1794996351u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1372(), false) == 0)
 								{
-									control = new global::Branches.InvoiceEditForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1427());
+									control = new global::Branches.InvoiceEditForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1427());
 								}
 								break;
 							case 1833666068u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1393(), false) == 0)
 								{
-									control = new global::Reports2.AccountEditForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports2.AccountEditForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 1865736311u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1373(), false) == 0)
 								{
-									control = new global::Reports2.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1427());
+									control = new global::Reports2.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1427());
 								}
 								break;
 							case 1984924003u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1401(), false) == 0)
 								{
-									control = new global::Reports2.LedgerReportForm2(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), false);
+									control = new global::Reports2.LedgerReportForm2(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), false);
 								}
 								break;
 							case 2003465612u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1398(), false) == 0)
 								{
-									control = new global::Reports.ExportSession(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), false);
+									control = new global::Reports.ExportSession(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), false);
 								}
 								break;
 							case 2220516973u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1422(), false) == 0)
 								{
-									control = new global::Reports.ReportFormBase(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports.ReportFormBase(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 2347685120u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1417(), false) == 0)
 								{
-									control = new global::Branches.ReportForm2(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Branches.ReportForm2(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 2435843044u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1420(), false) == 0)
 								{
-									control = new global::Reports.ReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports.ReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 2474189619u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1402(), false) == 0)
 								{
-									control = new global::Reports2.DisclosureReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), false);
+									control = new global::Reports2.DisclosureReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), false);
 								}
 								break;
 							case 2511166565u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1385(), false) == 0)
 								{
-									control = new global::Branches.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1024());
+									control = new global::Branches.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1024());
 								}
 								break;
 							case 2521525950u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1400(), false) == 0)
 								{
-									control = new global::Reports2.ReportForm2(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), false);
+									control = new global::Reports2.ReportForm2(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), false);
 								}
 								break;
 							case 2544419920u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1379(), false) == 0)
 								{
-									control = new global::Branches.ReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1231());
+									control = new global::Branches.ReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1231());
 								}
 								break;
 							case 2558272268u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1381(), false) == 0)
 								{
-									control = new global::Branches.InvoiceReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1231());
+									control = new global::Branches.InvoiceReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1231());
 								}
 								break;
 							case 2602854835u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1403(), false) == 0)
 								{
-									control = new global::Reports2.ReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), false);
+									control = new global::Reports2.ReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), false);
 								}
 								break;
 							case 2611747870u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1382(), false) == 0)
 								{
-									control = new global::Branches.AccountEditForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1232());
+									control = new global::Branches.AccountEditForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1232());
 								}
 								break;
 							case 2779282309u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1384(), false) == 0)
 								{
-									control = new global::Reports2.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1024());
+									control = new global::Reports2.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1024());
 								}
 								break;
 							case 2800380209u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1407(), false) == 0)
 								{
-									control = new global::Branches.BranchMaintenanceForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Branches.BranchMaintenanceForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 2827643868u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1424(), false) == 0)
 								{
-									control = new global::Reports.ReportForm3(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports.ReportForm3(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 2912287306u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1399(), false) == 0)
 								{
-									control = new global::Reports2.GeneralLedgerReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), false);
+									control = new global::Reports2.GeneralLedgerReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), false);
 								}
 								break;
 							case 3080523968u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1406(), false) == 0)
 								{
-									control = new global::Reports2.AccountReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), false);
+									control = new global::Reports2.AccountReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), false);
 								}
 								break;
 							case 3090858144u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1394(), false) == 0)
 								{
-									control = new global::Reports2.BranchMaintenanceForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports2.BranchMaintenanceForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 3134379072u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1380(), false) == 0)
 								{
-									control = new global::Branches.ReportForm3(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1231());
+									control = new global::Branches.ReportForm3(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1231());
 								}
 								break;
 							case 3238094674u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1412(), false) == 0)
 								{
-									control = new global::Reports2.DisclosureReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), true);
+									control = new global::Reports2.DisclosureReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), true);
 								}
 								break;
 							case 3402215310u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1391(), false) == 0)
 								{
-									control = new global::Branches.ReportForm3(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1232());
+									control = new global::Branches.ReportForm3(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1232());
 								}
 								break;
 							case 3409091655u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1374(), false) == 0)
 								{
-									control = new global::Branches.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1427());
+									control = new global::Branches.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1427());
 								}
 								break;
 							case 3459813542u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1404(), false) == 0)
 								{
-									control = new global::Reports2.AccountReportForm2(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), false);
+									control = new global::Reports2.AccountReportForm2(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), false);
 								}
 								break;
 							case 3506843465u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1409(), false) == 0)
 								{
-									control = new global::Reports2.GeneralLedgerReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), true);
+									control = new global::Reports2.GeneralLedgerReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), true);
 								}
 								break;
 							case 3580166764u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1388(), false) == 0)
 								{
-									control = new global::Branches.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1014());
+									control = new global::Branches.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1014());
 								}
 								break;
 							case 3826254712u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1421(), false) == 0)
 								{
-									control = new global::Reports.SubsidiaryReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+									control = new global::Reports.SubsidiaryReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 								}
 								break;
 							case 3939638276u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1376(), false) == 0)
 								{
-									control = new global::Reports2.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1428());
+									control = new global::Reports2.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1428());
 								}
 								break;
 							case 4055835054u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1390(), false) == 0)
 								{
-									control = new global::Branches.ReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1232());
+									control = new global::Branches.ReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1232());
 								}
 								break;
 							case 4098664626u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1387(), false) == 0)
 								{
-									control = new global::Reports2.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1014());
+									control = new global::Reports2.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1014());
 								}
 								break;
 							case 4154967655u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1395(), false) == 0)
 								{
-									control = new global::Reports2.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), global::Localization.StringTable.CachedString1278());
+									control = new global::Reports2.VoucherReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), global::Localization.StringTable.CachedString1278());
 								}
 								break;
 							case 4212510663u:
 								if (Operators.CompareString(Left, global::Localization.StringTable.CachedString1405(), false) == 0)
 								{
-									control = new global::Reports2.LedgerReportForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num), false);
+									control = new global::Reports2.LedgerReportForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num), false);
 								}
 								break;
 						}
@@ -661,14 +661,14 @@ namespace Branches
 						bool flag4 = control == null;
 						if (flag4)
 						{
-							control = new global::Reports.DocumentForm(global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num));
+							control = new global::Reports.DocumentForm(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num));
 						}
 					}
 					// The control stays hidden while it is added, pending data work is processed
 					// and layout runs. It is positioned at the page origin and only then shown, so
 					// the user never sees it half set up.
 					control.Visible = false;
-					global::App.Controls.MyServices.AppShell.MainForm.TabHost().PageAt(num).Controls.Add(control);
+					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.PageAt(num).Controls.Add(control);
 					global::App.DataStore.ProcessPending();
 					control.RunLayoutSequence();
 					control.Left = 0;

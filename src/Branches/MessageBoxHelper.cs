@@ -30,59 +30,59 @@ namespace Branches
             int buttonCount = 0;
             int chosen = 0;
             System.Windows.Forms.DialogResult result = System.Windows.Forms.DialogResult.OK;
-            dialog.GetExitCode().Font = new System.Drawing.Font(dialog.Font.Name, dialog.GetExitCode().Font.Size, dialog.GetExitCode().Font.Style, System.Drawing.GraphicsUnit.Pixel);
-            dialog.GetClientHeight().Font = new System.Drawing.Font(dialog.Font.Name, dialog.GetClientHeight().Font.Size, dialog.GetClientHeight().Font.Style, System.Drawing.GraphicsUnit.Pixel);
-            dialog.SecondButton().Font = new System.Drawing.Font(dialog.Font.Name, dialog.SecondButton().Font.Size, dialog.SecondButton().Font.Style, System.Drawing.GraphicsUnit.Pixel);
-            dialog.GetAppendTitleSuffix().Font = new System.Drawing.Font(dialog.Font.Name, dialog.GetAppendTitleSuffix().Font.Size, dialog.GetAppendTitleSuffix().Font.Style, System.Drawing.GraphicsUnit.Pixel);
+            dialog.MessageLabel.Font = new System.Drawing.Font(dialog.Font.Name, dialog.MessageLabel.Font.Size, dialog.MessageLabel.Font.Style, System.Drawing.GraphicsUnit.Pixel);
+            dialog.Button1.Font = new System.Drawing.Font(dialog.Font.Name, dialog.Button1.Font.Size, dialog.Button1.Font.Style, System.Drawing.GraphicsUnit.Pixel);
+            dialog.Button2.Font = new System.Drawing.Font(dialog.Font.Name, dialog.Button2.Font.Size, dialog.Button2.Font.Style, System.Drawing.GraphicsUnit.Pixel);
+            dialog.Button3.Font = new System.Drawing.Font(dialog.Font.Name, dialog.Button3.Font.Size, dialog.Button3.Font.Style, System.Drawing.GraphicsUnit.Pixel);
             dialog.Text = caption;
-            dialog.GetExitCode().Text = text;
+            dialog.MessageLabel.Text = text;
             switch (buttons)
             {
                 case System.Windows.Forms.MessageBoxButtons.OK:
                     {
-                        dialog.GetAppendTitleSuffix().Text = Translator.Translate(StringTable.kJ(), StringTable.kL(), AppConfig.LastFileName);
+                        dialog.Button3.Text = Translator.Translate(StringTable.kJ(), StringTable.kL(), AppConfig.LastFileName);
                         buttonCount = 1;
                         break;
                     }
 
                 case System.Windows.Forms.MessageBoxButtons.OKCancel:
                     {
-                        dialog.SecondButton().Text = Translator.Translate(StringTable.kJ(), StringTable.kL(), AppConfig.LastFileName);
-                        dialog.GetAppendTitleSuffix().Text = Translator.Translate(StringTable.kJ(), StringTable.kl(), AppConfig.LastFileName);
+                        dialog.Button2.Text = Translator.Translate(StringTable.kJ(), StringTable.kL(), AppConfig.LastFileName);
+                        dialog.Button3.Text = Translator.Translate(StringTable.kJ(), StringTable.kl(), AppConfig.LastFileName);
                         buttonCount = 2;
                         break;
                     }
 
                 case System.Windows.Forms.MessageBoxButtons.AbortRetryIgnore:
                     {
-                        dialog.GetClientHeight().Text = Translator.Translate(StringTable.kJ(), StringTable.kj(), AppConfig.LastFileName);
-                        dialog.SecondButton().Text = Translator.Translate(StringTable.kJ(), StringTable.kK(), AppConfig.LastFileName);
-                        dialog.GetAppendTitleSuffix().Text = Translator.Translate(StringTable.kJ(), StringTable.kk(), AppConfig.LastFileName);
+                        dialog.Button1.Text = Translator.Translate(StringTable.kJ(), StringTable.kj(), AppConfig.LastFileName);
+                        dialog.Button2.Text = Translator.Translate(StringTable.kJ(), StringTable.kK(), AppConfig.LastFileName);
+                        dialog.Button3.Text = Translator.Translate(StringTable.kJ(), StringTable.kk(), AppConfig.LastFileName);
                         buttonCount = 3;
                         break;
                     }
 
                 case System.Windows.Forms.MessageBoxButtons.YesNoCancel:
                     {
-                        dialog.GetClientHeight().Text = Translator.Translate(StringTable.kJ(), StringTable.kN(), AppConfig.LastFileName);
-                        dialog.SecondButton().Text = Translator.Translate(StringTable.kJ(), StringTable.kn(), AppConfig.LastFileName);
-                        dialog.GetAppendTitleSuffix().Text = Translator.Translate(StringTable.kJ(), StringTable.kl(), AppConfig.LastFileName);
+                        dialog.Button1.Text = Translator.Translate(StringTable.kJ(), StringTable.kN(), AppConfig.LastFileName);
+                        dialog.Button2.Text = Translator.Translate(StringTable.kJ(), StringTable.kn(), AppConfig.LastFileName);
+                        dialog.Button3.Text = Translator.Translate(StringTable.kJ(), StringTable.kl(), AppConfig.LastFileName);
                         buttonCount = 3;
                         break;
                     }
 
                 case System.Windows.Forms.MessageBoxButtons.YesNo:
                     {
-                        dialog.SecondButton().Text = Translator.Translate(StringTable.kJ(), StringTable.kM(), AppConfig.LastFileName);
-                        dialog.GetAppendTitleSuffix().Text = Translator.Translate(StringTable.kJ(), StringTable.km(), AppConfig.LastFileName);
+                        dialog.Button2.Text = Translator.Translate(StringTable.kJ(), StringTable.kM(), AppConfig.LastFileName);
+                        dialog.Button3.Text = Translator.Translate(StringTable.kJ(), StringTable.km(), AppConfig.LastFileName);
                         buttonCount = 2;
                         break;
                     }
 
                 case System.Windows.Forms.MessageBoxButtons.RetryCancel:
                     {
-                        dialog.SecondButton().Text = Translator.Translate(StringTable.kJ(), StringTable.kK(), AppConfig.LastFileName);
-                        dialog.GetAppendTitleSuffix().Text = Translator.Translate(StringTable.kJ(), StringTable.kl(), AppConfig.LastFileName);
+                        dialog.Button2.Text = Translator.Translate(StringTable.kJ(), StringTable.kK(), AppConfig.LastFileName);
+                        dialog.Button3.Text = Translator.Translate(StringTable.kJ(), StringTable.kl(), AppConfig.LastFileName);
                         buttonCount = 2;
                         break;
                     }
@@ -90,17 +90,17 @@ namespace Branches
 
             if (buttonCount >= 3)
             {
-                dialog.GetClientHeight().Visible = true;
+                dialog.Button1.Visible = true;
             }
 
             if (buttonCount >= 2)
             {
-                dialog.SecondButton().Visible = true;
+                dialog.Button2.Visible = true;
             }
 
             if (buttonCount >= 1)
             {
-                dialog.GetAppendTitleSuffix().Visible = true;
+                dialog.Button3.Visible = true;
             }
 
             dialog.SetClientHeight(buttonCount);

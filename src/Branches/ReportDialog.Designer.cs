@@ -896,7 +896,7 @@ namespace Branches
 			if (! AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ReportSheetName(), StringTable.ReportAccessKey(), tabPage.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainForm.TabHost().CloseTab(MyServices.AppShell.MainForm.TabHost().TabControl().SelectedTab);
+				MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.TabControl().SelectedTab);
 			}
 			else
 			{

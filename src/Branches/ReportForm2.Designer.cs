@@ -1440,7 +1440,7 @@ namespace Branches
 			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.GetText2464(), StringTable.GetText1963(), this.tabPage.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainForm.TabHost().CloseTab(MyServices.AppShell.MainForm.TabHost().TabStrip().SelectedTab);
+				MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.TabStrip().SelectedTab);
 			}
 			else
 			{

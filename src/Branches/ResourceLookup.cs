@@ -36,7 +36,7 @@ namespace Branches
 
             StartupChecks.AccountLookup.A(accountCode);
             // A count of zero after the call returns GetText4 at once, and neither field is read.
-            if (StartupChecks.AccountLookup.A() == 0)
+            if (StartupChecks.AccountLookup.RowCount == 0)
             {
                 functionReturnValue = global::Localization.StringTable.GetText4();
                 return functionReturnValue;

@@ -2626,7 +2626,7 @@ namespace Reports
             // Tile 0 is always the Raised tile, which opens the selection dialog through
             // Slot01_Click, so data rows start at tile 1. It is placed through the form instance
             // returned by MyServices.Forms, not through this.
-            MyServices.Forms.MainForm.C().PlaceTile(0, TileKind.Raised, StringTable.GetText4(), StringTable.GetText4(), Translator.Translate(StringTable.GetLiteral5349(), StringTable.GetLiteral5350(), AppConfig.LastFileName));
+            MyServices.Forms.MainForm.DesktopPanel.PlaceTile(0, TileKind.Raised, StringTable.GetText4(), StringTable.GetText4(), Translator.Translate(StringTable.GetLiteral5349(), StringTable.GetLiteral5350(), AppConfig.LastFileName));
             bool isBusy = AppConfig.IsBusy;
             int tileCount;
             // The busy layout shows 35 tiles, which is seven columns. Otherwise 45 are shown. The

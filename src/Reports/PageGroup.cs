@@ -163,7 +163,7 @@ namespace Reports
 				// Only a collapsed group animates; clicking an expanded header does nothing.
 				if (!expanded)
 				{
-					PageListPanel panel = global::App.Controls.MyServices.Forms.MainForm.PageList();
+					PageListPanel panel = global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide;
 					PageGroup group = this;
 					panel.AnimateGroups(ref group);
 				}

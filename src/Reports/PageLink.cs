@@ -29,7 +29,7 @@ namespace Reports
 		}
 		private void PageLink_Click(object sender, EventArgs e)
 		{
-			global::App.Controls.MyServices.Forms.MainForm.SlideBar().OpenPage(page);
+			global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopTools.OpenPage(page);
 		}
 		private void PageLink_MouseEnter(object sender, EventArgs e)
 		{

@@ -1811,10 +1811,5 @@ namespace Reports
 		{
 			ArrangeItems();
 		}
-
-		public ScalingButton PrintItem()
-		{
-			return CloseCompanyButton;
-		}
 	}
 }

@@ -209,7 +209,7 @@ namespace Reports
 			checked
 			{
 				Stopwatch stopwatch = new Stopwatch();
-				double hiddenLeft = Conversions.ToDouble(Operators.SubtractObject(this.Width, global::App.Controls.MyServices.Forms.MainForm.PageList().Width));
+				double hiddenLeft = Conversions.ToDouble(Operators.SubtractObject(this.Width, global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Width));
 				double shownLeft = this.Width;
 				bool hidden = !this.panelShown;
 				if (!hidden)
@@ -218,14 +218,14 @@ namespace Reports
 					// Busy loop on the UI thread; explicit Refresh calls paint each step.
 					while (stopwatch.ElapsedMilliseconds < 250L)
 					{
-						global::App.Controls.MyServices.Forms.MainForm.PageList().Left = (int)Math.Round(shownLeft - (shownLeft - hiddenLeft) / 250.0 * (double)stopwatch.ElapsedMilliseconds);
-						global::App.Controls.MyServices.Forms.MainForm.PageList().Refresh();
-						global::App.Controls.MyServices.Forms.MainForm.ContentPanel().Refresh();
+						global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Left = (int)Math.Round(shownLeft - (shownLeft - hiddenLeft) / 250.0 * (double)stopwatch.ElapsedMilliseconds);
+						global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Refresh();
+						global::App.Controls.MyServices.Forms.MainForm.CompanyDesktop.Refresh();
 					}
 					stopwatch.Stop();
 					// Final position is set exactly, since the last frame stops short of 250 ms.
-					global::App.Controls.MyServices.Forms.MainForm.PageList().Left = Convert.ToInt32(Math.Round(hiddenLeft));
-					global::App.Controls.MyServices.Forms.MainForm.PageList().Refresh();
+					global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Left = Convert.ToInt32(Math.Round(hiddenLeft));
+					global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Refresh();
 					this.panelShown = false;
 				}
 			}
@@ -247,18 +247,18 @@ namespace Reports
 			checked
 			{
 				Stopwatch stopwatch = new Stopwatch();
-				double hiddenLeft = Conversions.ToDouble(Operators.SubtractObject(this.Width, global::App.Controls.MyServices.Forms.MainForm.PageList().Width));
+				double hiddenLeft = Conversions.ToDouble(Operators.SubtractObject(this.Width, global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Width));
 				double shownLeft = this.Width;
 				stopwatch.Start();
 				while (stopwatch.ElapsedMilliseconds < 250L)
 				{
-					global::App.Controls.MyServices.Forms.MainForm.PageList().Left = (int)Math.Round(hiddenLeft + (shownLeft - hiddenLeft) / 250.0 * (double)stopwatch.ElapsedMilliseconds);
-					global::App.Controls.MyServices.Forms.MainForm.PageList().Refresh();
-					global::App.Controls.MyServices.Forms.MainForm.ContentPanel().Refresh();
+					global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Left = (int)Math.Round(hiddenLeft + (shownLeft - hiddenLeft) / 250.0 * (double)stopwatch.ElapsedMilliseconds);
+					global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Refresh();
+					global::App.Controls.MyServices.Forms.MainForm.CompanyDesktop.Refresh();
 				}
 				stopwatch.Stop();
-				global::App.Controls.MyServices.Forms.MainForm.PageList().Left = Convert.ToInt32(Math.Round(shownLeft));
-				global::App.Controls.MyServices.Forms.MainForm.ContentPanel().Refresh();
+				global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Left = Convert.ToInt32(Math.Round(shownLeft));
+				global::App.Controls.MyServices.Forms.MainForm.CompanyDesktop.Refresh();
 				this.panelShown = true;
 				this.pageOpening = false;
 			}
@@ -267,7 +267,7 @@ namespace Reports
 		{
 			bool hide = false;
 			// With no active page the timer keeps running and the list stays shown.
-			bool noPage = global::App.Controls.MyServices.Forms.MainForm.ContentPanel().ActivePage() == null;
+			bool noPage = global::App.Controls.MyServices.Forms.MainForm.CompanyDesktop.ActivePage() == null;
 			if (!noPage)
 			{
 				bool notShown = !this.panelShown;
@@ -317,7 +317,7 @@ namespace Reports
 							}
 							else
 							{
-								bool rightOfList = mouseX >= this.Width + global::App.Controls.MyServices.Forms.MainForm.PageList().Width;
+								bool rightOfList = mouseX >= this.Width + global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Width;
 								if (rightOfList)
 								{
 									hide = true;

@@ -1595,7 +1595,7 @@ namespace Reports
             {
                 base.ResetMenus();
 
-                MyServices.Forms.MainForm.Workspace().CloseTab(MyServices.Forms.MainForm.Workspace().Tabs().SelectedTab);
+                MyServices.Forms.MainForm.CompanyDesktop.CloseTab(MyServices.Forms.MainForm.CompanyDesktop.Tabs().SelectedTab);
             }
             else
             {

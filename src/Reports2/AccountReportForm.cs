@@ -1973,7 +1973,7 @@ namespace Reports2
                 if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.MultiBranchReportRight(), StringTable.ViewRightKey(), tabPage.Title, true, true))
                 {
                     base.ResetMenus();
-                    MyServices.AppShell.MainForm.GetTabHost().CloseTab(MyServices.AppShell.MainForm.GetTabHost().GetTabControl().SelectedTab);
+                    MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                     return;
                 }
             }
@@ -1982,7 +1982,7 @@ namespace Reports2
                 if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.SingleBranchReportRight(), StringTable.ViewRightKey(), tabPage.Title, true, true))
                 {
                     base.ResetMenus();
-                    MyServices.AppShell.MainForm.GetTabHost().CloseTab(MyServices.AppShell.MainForm.GetTabHost().GetTabControl().SelectedTab);
+                    MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                     return;
                 }
             }

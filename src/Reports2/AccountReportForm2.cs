@@ -1111,14 +1111,14 @@ public class AccountReportForm2 : FileDropControl
 			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avr(), StringTable.st(), hostPage.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
+				MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
 				return;
 			}
 		}
 		else if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avS(), StringTable.st(), hostPage.Title, true, true))
 		{
 			base.ResetMenus();
-			MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
+			MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
 			return;
 		}
 		EnableToolbarButtons();

@@ -236,7 +236,7 @@ namespace Reports2
             // The name validator value must lie inside the posting period from DefaultFont to
             // DefaultFolder, both ends included, compared as ordinal text (binary,
             // case-sensitive); anything outside it stops before the database is touched.
-            if ((Operators.CompareString(this.GetNameValidator().GetValue(), AppConfig.DefaultFont, false) < 0) || (Operators.CompareString(this.GetNameValidator().GetValue(), AppConfig.DefaultFolder, false) > 0))
+            if ((Operators.CompareString(this.GetNameValidator().IsoDate, AppConfig.DefaultFont, false) < 0) || (Operators.CompareString(this.GetNameValidator().IsoDate, AppConfig.DefaultFolder, false) > 0))
             {
                 title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveSection(), StringTable.WarningTitle(), AppConfig.LastFileName);
                 message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.SaveSection(), StringTable.OutOfPeriodMessage(), AppConfig.LastFileName);
@@ -342,7 +342,7 @@ namespace Reports2
             {
                 return;
             }
-            if ((Operators.CompareString(this.GetNameValidator().GetValue(), AppConfig.DefaultFont, false) < 0) || (Operators.CompareString(this.GetNameValidator().GetValue(), AppConfig.DefaultFolder, false) > 0))
+            if ((Operators.CompareString(this.GetNameValidator().IsoDate, AppConfig.DefaultFont, false) < 0) || (Operators.CompareString(this.GetNameValidator().IsoDate, AppConfig.DefaultFolder, false) > 0))
             {
                 title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.AddSection(), StringTable.WarningTitle(), AppConfig.LastFileName);
                 message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.AddSection(), StringTable.OutOfPeriodMessage(), AppConfig.LastFileName);
@@ -385,7 +385,7 @@ namespace Reports2
             this.GetFirstTextBox().SetEditable(false);
             this.GetSecondTextBox().SetEditable(false);
             this.GetSeventhButton().Armed = false;
-            this.GetNameValidator().SetActive(true);
+            this.GetNameValidator().ControlEnabled = true;
             this.GetBranchCodeBox().SetEditable(true);
             this.GetEleventhButton().Armed = true;
             ((ExtendedDataGrid)this.GetMainGrid()).SetStylingEnabled(true);
@@ -535,7 +535,7 @@ namespace Reports2
                 this.GetFirstTextBox().SetEditable(true);
                 this.GetSecondTextBox().SetEditable(true);
                 this.GetSeventhButton().Armed = true;
-                this.GetNameValidator().SetActive(false);
+                this.GetNameValidator().ControlEnabled = false;
                 this.GetBranchCodeBox().SetEditable(false);
                 this.GetEleventhButton().Armed = false;
                 ((ExtendedDataGrid)this.GetMainGrid()).SetStylingEnabled(false);

@@ -77,29 +77,29 @@ namespace Reports2
     {
       // An unchanged value is accepted at once, so leaving the field without editing never raises
       // the range message.
-      if (Operators.CompareString(this.GetNameValidator().L(), this.HeaderTable.Rows[0][StringTable.CachedString856()].ToString(), false) == 0)
+      if (Operators.CompareString(this.GetNameValidator().IsoDate, this.HeaderTable.Rows[0][StringTable.CachedString856()].ToString(), false) == 0)
         return;
       // The comparison is ordinal and on text, not numbers, so a value whose length differs from
       // the bounds can sort outside the range in an unexpected way. On failure the stored value is
       // written back to the field and focus stays put through e.Cancel.
-      if (Operators.CompareString(this.GetNameValidator().L(), AppConfig.DefaultFont, false) < 0)
+      if (Operators.CompareString(this.GetNameValidator().IsoDate, AppConfig.DefaultFont, false) < 0)
       {
         string caption = Translator.Translate(Utilities.BuildObjectPath((object) this) + StringTable.Uq(), StringTable.OM(), AppConfig.LastFileName);
         string text = Translator.Translate(Utilities.BuildObjectPath((object) this) + StringTable.Uq(), StringTable.UR(), AppConfig.LastFileName);
         MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-        this.GetNameValidator().a(this.HeaderTable.Rows[0][StringTable.CachedString856()].ToString());
+        this.GetNameValidator().CompactDate = this.HeaderTable.Rows[0][StringTable.CachedString856()].ToString();
         e.Cancel = true;
       }
-      else if (Operators.CompareString(this.GetNameValidator().L(), AppConfig.DefaultFolder, false) > 0)
+      else if (Operators.CompareString(this.GetNameValidator().IsoDate, AppConfig.DefaultFolder, false) > 0)
       {
         string caption = Translator.Translate(Utilities.BuildObjectPath((object) this) + StringTable.Uq(), StringTable.OM(), AppConfig.LastFileName);
         string text = Translator.Translate(Utilities.BuildObjectPath((object) this) + StringTable.Uq(), StringTable.Ur(), AppConfig.LastFileName);
         MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-        this.GetNameValidator().a(this.HeaderTable.Rows[0][StringTable.CachedString856()].ToString());
+        this.GetNameValidator().CompactDate = this.HeaderTable.Rows[0][StringTable.CachedString856()].ToString();
         e.Cancel = true;
       }
       else
-        this.HeaderTable.Rows[0][StringTable.CachedString856()] = (object) this.GetNameValidator().L();
+        this.HeaderTable.Rows[0][StringTable.CachedString856()] = (object) this.GetNameValidator().IsoDate;
     }
 
     private void HandleEscapeKey(object sender, KeyPressEventArgs e)
@@ -175,7 +175,7 @@ namespace Reports2
       if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.sR(), StringTable.tU(), this.accessGuard.Title, true, true))
       {
         base.ResetMenus();
-        MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
+        MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
       }
       else
       {
@@ -186,13 +186,13 @@ namespace Reports2
         this.GetBranchNameBox().A(false);
         this.GetFourthTextBox().A(false);
         this.GetThirdTextBox().A(false);
-        this.GetEighthButton().A(false);
+        this.GetEighthButton().Armed = false;
         this.GetTwelfthTextBox().A(false);
         this.GetEleventhTextBox().A(false);
-        this.GetNinthButton().A(false);
+        this.GetNinthButton().Armed = false;
         this.GetThirteenthTextBox().A(false);
         this.GetSixthTextBox().A(false);
-        this.GetTenthButton().A(false);
+        this.GetTenthButton().Armed = false;
         this.GetFifthTextBox().A(false);
         this.GetFirstSelector().a(false);
         this.GetSecondSelector().a(false);
@@ -391,7 +391,7 @@ namespace Reports2
     {
       this.GetFirstTextBox().Text = code;
       this.GetSecondTextBox().Text = StringTable.GetText4();
-      this.GetNameValidator().a(StringTable.GetText4());
+      this.GetNameValidator().CompactDate = StringTable.GetText4();
       this.GetBranchCodeBox().Text = StringTable.GetText4();
       this.GetBranchNameBox().Text = StringTable.GetText4();
       this.GetFourthTextBox().Text = StringTable.GetText4();
@@ -413,18 +413,18 @@ namespace Reports2
       this.GetFirstTextBox().A(true);
       // The seventh button is enabled only when a code was passed in.
       if (this.GetFirstTextBox().Text.Length == 0)
-        this.GetSeventhButton().A(false);
+        this.GetSeventhButton().Armed = false;
       else
-        this.GetSeventhButton().A(true);
-      this.GetNameValidator().a(false);
+        this.GetSeventhButton().Armed = true;
+      this.GetNameValidator().ControlEnabled = false;
       this.GetBranchCodeBox().A(false);
-      this.GetEleventhButton().A(false);
+      this.GetEleventhButton().Armed = false;
       ((ExtendedDataGrid) this.GetMainGrid()).SetStylingEnabled(false);
       this.GetMainGrid().ReadOnly = true;
       this.GetMainGrid().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-      this.GetEighthButton().A(false);
-      this.GetNinthButton().A(false);
-      this.GetTenthButton().A(false);
+      this.GetEighthButton().Armed = false;
+      this.GetNinthButton().Armed = false;
+      this.GetTenthButton().Armed = false;
       // The tables are cleared before the totals are recalculated so the selectors end at zero.
       this.HeaderTable.Clear();
       this.DetailTable.Clear();

@@ -158,8 +158,8 @@ namespace Reports2
             // disabled.
             if (DetailTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString().Trim().Length == 0)
             {
-                GetNinthButton().SetEnabled(false);
-                GetTenthButton().SetEnabled(false);
+                GetNinthButton().Armed = false;
+                GetTenthButton().Armed = false;
                 GetFourthTextBox().Text = StringTable.GetText4();
                 GetThirdTextBox().Text = StringTable.GetText4();
                 GetTwelfthTextBox().Text = StringTable.GetText4();
@@ -170,8 +170,8 @@ namespace Reports2
             }
             else
             {
-                GetNinthButton().SetEnabled(true);
-                GetTenthButton().SetEnabled(true);
+                GetNinthButton().Armed = true;
+                GetTenthButton().Armed = true;
                 GetFourthTextBox().Text = DetailTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                 GetThirdTextBox().Text = BranchHistoryTable.Rows[e.RowIndex][StringTable.AccountNameColumn()].ToString();
                 GetTwelfthTextBox().Text = DetailTable.Rows[e.RowIndex][StringTable.SubCodeColumn()].ToString();
@@ -208,10 +208,10 @@ namespace Reports2
         {
             // A value set through PendingCodeText takes precedence over the typed text. It is
             // consumed (reset) here so it applies to one validation only.
-            string code = GetMainGrid().PendingCodeText();
+            string code = GetMainGrid().FilterText;
             if (code.Trim().Length != 0)
             {
-                GetMainGrid().SetPendingCodeText(StringTable.GetText4());
+                GetMainGrid().FilterText = StringTable.GetText4();
             }
             else if (e.FormattedValue == null)
             {
@@ -365,10 +365,10 @@ namespace Reports2
         private void ValidateName(object sender, DataGridViewCellValidatingEventArgs e)
         {
             SchemaNode query = new SchemaNode();
-            string subCode = GetMainGrid().PendingNameText();
+            string subCode = GetMainGrid().SortText;
             if (subCode.Trim().Length != 0)
             {
-                GetMainGrid().SetPendingNameText(StringTable.GetText4());
+                GetMainGrid().SortText = StringTable.GetText4();
             }
             else if (e.FormattedValue == null)
             {
@@ -457,10 +457,10 @@ namespace Reports2
         /// </summary>
         private void ValidateGroup(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            string group = GetMainGrid().PendingGroupText();
+            string group = GetMainGrid().GroupText;
             if (group.Trim().Length != 0)
             {
-                GetMainGrid().SetPendingGroupText(StringTable.GetText4());
+                GetMainGrid().GroupText = StringTable.GetText4();
             }
             else if (e.FormattedValue == null)
             {

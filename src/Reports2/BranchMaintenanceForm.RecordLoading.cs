@@ -19,16 +19,16 @@ public partial class BranchMaintenanceForm : FileDropControl {
         // locked until SaveRecord turns on edit mode.
         GetFirstTextBox().SetEditable(true);
         GetSecondTextBox().SetEditable(true);
-        GetSeventhButton().A(true);
-        GetNameValidator().a(false);
+        GetSeventhButton().Armed = true;
+        GetNameValidator().ControlEnabled = false;
         GetBranchCodeBox().SetEditable(false);
-        GetEleventhButton().A(false);
+        GetEleventhButton().Armed = false;
         ((ExtendedDataGrid)GetMainGrid()).SetStylingEnabled(false);
         GetMainGrid().ReadOnly = true;
         GetMainGrid().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-        GetEighthButton().A(false);
-        GetNinthButton().A(false);
-        GetTenthButton().A(false);
+        GetEighthButton().Armed = false;
+        GetNinthButton().Armed = false;
+        GetTenthButton().Armed = false;
         query.Reset();
         query.Title = StartupChecks.DataSource;
         query.Description = StartupChecks.SessionToken;
@@ -61,7 +61,7 @@ public partial class BranchMaintenanceForm : FileDropControl {
         BranchDetailTable.Clear();
         GetMainGrid().Rows.Clear();
         HeaderTable.Rows.Add(header.Rows[0].ItemArray);
-        GetNameValidator().a(HeaderTable.Rows[0][StringTable.CachedString856()].ToString());
+        GetNameValidator().CompactDate = HeaderTable.Rows[0][StringTable.CachedString856()].ToString();
         GetBranchCodeBox().Text = HeaderTable.Rows[0][StringTable.CachedString227()].ToString();
         var hasBranchCode = AppConfig.IsVerbose && HeaderTable.Rows[0][StringTable.CachedString227()].ToString().Trim() != StringTable.GetText4();
         if (hasBranchCode) {
@@ -274,12 +274,12 @@ public partial class BranchMaintenanceForm : FileDropControl {
     private void RefreshButtonStates() {
         var addingNew = isAdding && !isEditing;
         if (addingNew) {
-            GetThirdButton().A(false);
-            GetSecondButton().A(false);
-            GetFourthButton().A(false);
-            GetFifthButton().A(false);
-            GetSixthButton().A(false);
-            GetFirstButton().A(false);
+            GetThirdButton().Armed = false;
+            GetSecondButton().Armed = false;
+            GetFourthButton().Armed = false;
+            GetFifthButton().Armed = false;
+            GetSixthButton().Armed = false;
+            GetFirstButton().Armed = false;
             ChangeVoucherNoItem.A(false);
             CopyVoucherItem.A(false);
             PasteVoucherItem.A(false);
@@ -293,12 +293,12 @@ public partial class BranchMaintenanceForm : FileDropControl {
             }
             var noKey = keyMissing;
             if (noKey) {
-                GetThirdButton().A(false);
-                GetSecondButton().A(false);
-                GetFourthButton().A(false);
-                GetFifthButton().A(false);
-                GetSixthButton().A(true);
-                GetFirstButton().A(false);
+                GetThirdButton().Armed = false;
+                GetSecondButton().Armed = false;
+                GetFourthButton().Armed = false;
+                GetFifthButton().Armed = false;
+                GetSixthButton().Armed = true;
+                GetFirstButton().Armed = false;
                 ChangeVoucherNoItem.A(false);
                 CopyVoucherItem.A(false);
                 PasteVoucherItem.A(false);
@@ -313,22 +313,22 @@ public partial class BranchMaintenanceForm : FileDropControl {
                 }
                 var keyChanged = typedByUser;
                 if (keyChanged) {
-                    GetThirdButton().A(false);
-                    GetSecondButton().A(false);
-                    GetFourthButton().A(false);
-                    GetFifthButton().A(false);
-                    GetSixthButton().A(false);
-                    GetFirstButton().A(false);
+                    GetThirdButton().Armed = false;
+                    GetSecondButton().Armed = false;
+                    GetFourthButton().Armed = false;
+                    GetFifthButton().Armed = false;
+                    GetSixthButton().Armed = false;
+                    GetFirstButton().Armed = false;
                     ChangeVoucherNoItem.A(false);
                     CopyVoucherItem.A(false);
                     PasteVoucherItem.A(false);
                 } else {
-                    GetThirdButton().A(true);
-                    GetSecondButton().A(true);
-                    GetFourthButton().A(true);
-                    GetFifthButton().A(true);
-                    GetSixthButton().A(true);
-                    GetFirstButton().A(false);
+                    GetThirdButton().Armed = true;
+                    GetSecondButton().Armed = true;
+                    GetFourthButton().Armed = true;
+                    GetFifthButton().Armed = true;
+                    GetSixthButton().Armed = true;
+                    GetFirstButton().Armed = false;
                     ChangeVoucherNoItem.A(true);
                     CopyVoucherItem.A(true);
                     PasteVoucherItem.A(false);
@@ -339,9 +339,9 @@ public partial class BranchMaintenanceForm : FileDropControl {
         // branch above chose.
         var printing = AppConfig.IsPrinting;
         if (printing) {
-            GetSixthButton().A(false);
-            GetFifthButton().A(false);
-            GetFourthButton().A(false);
+            GetSixthButton().Armed = false;
+            GetFifthButton().Armed = false;
+            GetFourthButton().Armed = false;
         }
     }
     private void OnAddClicked(object sender, EventArgs e) {
@@ -419,17 +419,17 @@ public partial class BranchMaintenanceForm : FileDropControl {
             // fields, grid and row buttons unlocked.
             GetFirstTextBox().SetEditable(false);
             GetSecondTextBox().SetEditable(false);
-            GetSeventhButton().A(false);
-            GetNameValidator().a(true);
+            GetSeventhButton().Armed = false;
+            GetNameValidator().ControlEnabled = true;
             GetBranchCodeBox().SetEditable(true);
-            GetEleventhButton().A(true);
+            GetEleventhButton().Armed = true;
             ((ExtendedDataGrid)GetMainGrid()).SetStylingEnabled(true);
             GetMainGrid().ReadOnly = false;
             GetMainGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
-            GetEighthButton().A(true);
-            GetNinthButton().A(true);
-            GetTenthButton().A(true);
-            GetFirstButton().A(true);
+            GetEighthButton().Armed = true;
+            GetNinthButton().Armed = true;
+            GetTenthButton().Armed = true;
+            GetFirstButton().Armed = true;
             CopyVoucherItem.A(false);
             PasteVoucherItem.A(true);
             isEditing = true;
@@ -444,7 +444,7 @@ public partial class BranchMaintenanceForm : FileDropControl {
             HeaderTable.Rows[0][StringTable.CachedString848()] = GetSecondTextBox().Text;
             HeaderTable.Rows[0][StringTable.CachedString856()] = DateHelper.GetTodayCompact();
             AddNewRow();
-            GetNameValidator().a(DateHelper.ParseDate(HeaderTable.Rows[0][StringTable.CachedString856()].ToString()));
+            GetNameValidator().DateValue = DateHelper.ParseDate(HeaderTable.Rows[0][StringTable.CachedString856()].ToString());
             GetNameValidator().Focus();
         }
     }

@@ -197,11 +197,11 @@ namespace Reports2
 
                                 string token = Utilities.CreateToken();
 
-                                this.HeaderTable.Rows[0][StringTable.FirstSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().GetFirstSetting());
+                                this.HeaderTable.Rows[0][StringTable.FirstSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().YearPart);
 
-                                this.HeaderTable.Rows[0][StringTable.SecondSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().GetSecondSetting());
+                                this.HeaderTable.Rows[0][StringTable.SecondSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().MonthPart);
 
-                                this.HeaderTable.Rows[0][StringTable.ThirdSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().GetThirdSetting());
+                                this.HeaderTable.Rows[0][StringTable.ThirdSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().DayPart);
 
                                 this.HeaderTable.Rows[0][StringTable.CachedString214()] = StringTable.EntryStatusValue();
 
@@ -529,11 +529,11 @@ namespace Reports2
 
                         string token = Utilities.CreateToken();
 
-                        this.HeaderTable.Rows[0][StringTable.FirstSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().GetFirstSetting());
+                        this.HeaderTable.Rows[0][StringTable.FirstSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().YearPart);
 
-                        this.HeaderTable.Rows[0][StringTable.SecondSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().GetSecondSetting());
+                        this.HeaderTable.Rows[0][StringTable.SecondSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().MonthPart);
 
-                        this.HeaderTable.Rows[0][StringTable.ThirdSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().GetThirdSetting());
+                        this.HeaderTable.Rows[0][StringTable.ThirdSettingColumn()] = Conversions.ToInteger(this.GetNameValidator().DayPart);
 
                         this.HeaderTable.Rows[0][StringTable.CachedString214()] = StringTable.EntryStatusValue();
 

@@ -56,9 +56,9 @@ namespace Reports2
                 {
                     branchCode = StringTable.DefaultBranchCode();
                 }
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(branchCode + StringTable.CachedString249() + GetNameValidator().GetDateText().Substring(2, 4)) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(branchCode + StringTable.CachedString249() + GetNameValidator().IsoDate.Substring(2, 4)) + StringTable.CachedString216();
                 filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(branchCode + StringTable.CachedString249() + GetNameValidator().GetDateText().Substring(2, 4) + StringTable.MaxSequenceSuffix()) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(branchCode + StringTable.CachedString249() + GetNameValidator().IsoDate.Substring(2, 4) + StringTable.MaxSequenceSuffix()) + StringTable.CachedString216();
                 // numberStart must match the layout built in the loop below: a three-character
                 // branch code, one separator and four date characters put the sequence at offset
                 // 8. Change it together with that layout.
@@ -67,9 +67,9 @@ namespace Reports2
             }
             else if (Operators.CompareString(originalValue, StringTable.ShortNumberingMode(), false) == 0)
             {
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().GetDateText().Substring(2, 4)) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().IsoDate.Substring(2, 4)) + StringTable.CachedString216();
                 filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().GetDateText().Substring(2, 4) + StringTable.MaxSequenceSuffix()) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().IsoDate.Substring(2, 4) + StringTable.MaxSequenceSuffix()) + StringTable.CachedString216();
                 // With no branch prefix the sequence follows the four date characters directly, so
                 // it starts at offset 4.
                 numberStart = 4;
@@ -77,9 +77,9 @@ namespace Reports2
             }
             else if (Operators.CompareString(originalValue, StringTable.LongNumberingMode(), false) == 0)
             {
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().GetDateText().Substring(2, 4)) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().IsoDate.Substring(2, 4)) + StringTable.CachedString216();
                 filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().GetDateText().Substring(2, 4) + StringTable.MaxLongSequenceSuffix()) + StringTable.CachedString216();
+                filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.DatabaseKind(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(GetNameValidator().IsoDate.Substring(2, 4) + StringTable.MaxLongSequenceSuffix()) + StringTable.CachedString216();
                 numberStart = 4;
                 numberLength = 4;
             }
@@ -124,7 +124,7 @@ namespace Reports2
                 {
                     string codePart = branchCode;
                     string separator = StringTable.CachedString249();
-                    string period = GetNameValidator().GetDateText().Substring(2, 4);
+                    string period = GetNameValidator().IsoDate.Substring(2, 4);
                     // Adding 1000 and dropping the leading digit zero-pads the sequence to three
                     // digits, e.g. lastNumber 7 gives 1007 and then "007". lastNumber stays
                     // below 1000 here, so no digit is dropped.
@@ -133,13 +133,13 @@ namespace Reports2
                 }
                 else if (Operators.CompareString(originalValue, StringTable.ShortNumberingMode(), false) == 0)
                 {
-                    string period = GetNameValidator().GetDateText().Substring(2, 4);
+                    string period = GetNameValidator().IsoDate.Substring(2, 4);
                     int sequence = checked(1000 + lastNumber);
                     voucherNo = period + sequence.ToString().Substring(1, 3);
                 }
                 else if (Operators.CompareString(originalValue, StringTable.LongNumberingMode(), false) == 0)
                 {
-                    string period = GetNameValidator().GetDateText().Substring(2, 4);
+                    string period = GetNameValidator().IsoDate.Substring(2, 4);
                     // The same padding trick for four digits: 10000 + 42 gives "10042", then
                     // Substring(1, 4) gives "0042".
                     int sequence = checked(10000 + lastNumber);
@@ -340,7 +340,7 @@ namespace Reports2
         {
             string fileName = null;
             // No drop is accepted while the first button is active.
-            if (GetFirstButton().IsActive())
+            if (GetFirstButton().Armed)
             {
                 return;
             }
@@ -669,25 +669,25 @@ namespace Reports2
             VoucherPrintForm.PrintRequest request = new VoucherPrintForm.PrintRequest();
             // The print request is filled only while the fourth button is active. It then covers
             // the single current voucher, with the same start and end number.
-            if (GetFourthButton().IsActive())
+            if (GetFourthButton().Armed)
             {
                 request.VoucherType = GetFirstTextBox().Text;
                 request.StartVoucherNo = GetSecondTextBox().Text;
                 request.EndVoucherNo = GetSecondTextBox().Text;
             }
-            ((VoucherPrintForm)MyServices.Forms.MainForm.TabHost().GetPage(pageIndex).Controls[0]).SetFormValues(request);
+            ((VoucherPrintForm)MyServices.Forms.MainForm.CompanyDesktop.GetPage(pageIndex).Controls[0]).SetFormValues(request);
         }
 
         private void ShowVoucherList(int pageIndex)
         {
             VoucherReportForm.VoucherPrintRequest request = new VoucherReportForm.VoucherPrintRequest();
-            if (GetFourthButton().IsActive())
+            if (GetFourthButton().Armed)
             {
                 request.VoucherType = GetFirstTextBox().Text;
                 request.StartVoucherNo = GetSecondTextBox().Text;
                 request.EndVoucherNo = GetSecondTextBox().Text;
             }
-            ((VoucherReportForm)MyServices.Forms.MainForm.TabHost().GetPage(pageIndex).Controls[0]).SetFieldsFromRequest(request);
+            ((VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.GetPage(pageIndex).Controls[0]).SetFieldsFromRequest(request);
         }
 
         private void ToggleAutoNo(object sender, EventArgs e)

@@ -21,10 +21,10 @@ namespace Reports2
 		public ReportRequest BuildRequest()
 		{
 			ReportRequest request = new ReportRequest();
-            request.StartValue(StartDateBox().L());
-            request.EndValue(CanDropFiles().L());
+            request.StartValue(StartDateBox().IsoDate);
+            request.EndValue(CanDropFiles().IsoDate);
 			if (ReadStoredOffsetY().SelectedIndex == 0) {
-				request.Caption(global::Branches.AppHelpers.GetFormattedDate(StartDateBox().L()));
+				request.Caption(global::Branches.AppHelpers.GetFormattedDate(StartDateBox().IsoDate));
 			} else {
 				request.Caption(global::App.DateHelper.ReverseDateParts(ReadStoredOffsetY().Text));
 			}
@@ -46,8 +46,8 @@ namespace Reports2
 			request.Notes = PrinterComboBox().Text;
 			// Month-walk starts at the start date's year and month; StartDateBox().L() is read as
 			// a string whose first four characters are the year and next two the month.
-			int years = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(StartDateBox().L().Substring(0, 4));
-			int months = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(StartDateBox().L().Substring(4, 2));
+			int years = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(StartDateBox().IsoDate.Substring(0, 4));
+			int months = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(StartDateBox().IsoDate.Substring(4, 2));
 			// The loop always runs SlotCount times (120 by default); a range longer than that is
 			// cut at 120 periods.
 			var loopTo = checked(request.SlotCount - 1);
@@ -56,16 +56,16 @@ namespace Reports2
 				// A period is only recorded while its first day is not after the end value;
 				// ordinal comparison works because both sides are fixed-width digit strings in
 				// year-month order.
-				if (string.CompareOrdinal(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396(), CanDropFiles().L()) <= 0)
+				if (string.CompareOrdinal(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396(), CanDropFiles().IsoDate) <= 0)
 				{
 					// Count ends as one more than the index of the last month whose start is not
 					// after the end; months past that keep counting but write no slots.
 					request.Count(i + 1);
 					// The first month is clipped to the start value when the range starts
 					// mid-month.
-					if (string.CompareOrdinal(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396(), StartDateBox().L()) < 0)
+					if (string.CompareOrdinal(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396(), StartDateBox().IsoDate) < 0)
 					{
-						request.SetFirstSlot(i, StartDateBox().L());
+						request.SetFirstSlot(i, StartDateBox().IsoDate);
 					}
 					else
 					{
@@ -73,9 +73,9 @@ namespace Reports2
 					}
 					// The last month is clipped to the end value when the range ends before
 					// month's end.
-					if (string.CompareOrdinal(global::App.DateHelper.GetLastDayOfMonth(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396()), CanDropFiles().L()) > 0)
+					if (string.CompareOrdinal(global::App.DateHelper.GetLastDayOfMonth(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396()), CanDropFiles().IsoDate) > 0)
 					{
-						request.SetSecondSlot(i, CanDropFiles().L());
+						request.SetSecondSlot(i, CanDropFiles().IsoDate);
 					}
 					else
 					{

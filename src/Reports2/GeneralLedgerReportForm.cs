@@ -1058,14 +1058,14 @@ namespace Reports2
                 if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avJ(), StringTable.st(), _tabPage.Title, true, true))
                 {
                     ResetMenus();
-                    MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
+                    MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
                     return;
                 }
             }
             else if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avj(), StringTable.st(), _tabPage.Title, true, true))
             {
                 ResetMenus();
-                MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
                 return;
             }
 

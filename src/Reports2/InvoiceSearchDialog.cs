@@ -553,31 +553,31 @@ namespace Reports2 {
 				// The setters here are the same ones the Validating handlers call (B start date, a
 				// end date, C first number, b last number), so a later edit overwrites what was
 				// loaded here. Only c, the type itself, is set nowhere else.
-				settlement.c(settlement.PrimaryType);
-				settlement.B(settlement.PrimaryDueTotal);
-				settlement.a(settlement.PrimarySettledTotal);
-				settlement.C(settlement.PrimaryInterestTotal);
-				settlement.b(settlement.PrimaryBalanceTotal);
+				settlement.PrimaryTypeCode = settlement.PrimaryType;
+				settlement.ReferenceCode = settlement.PrimaryDueTotal;
+				settlement.SubtitleText = settlement.PrimarySettledTotal;
+				settlement.ReferenceDate = settlement.PrimaryInterestTotal;
+				settlement.ReferenceName = settlement.PrimaryBalanceTotal;
 				CaptureFormImage().CompactDate = settlement.PrimaryDueTotal;
 				GetExitCode().CompactDate = settlement.PrimarySettledTotal;
 				TextInvoiceStart().Text = settlement.PrimaryInterestTotal;
 				TextInvoiceEnd().Text = settlement.PrimaryBalanceTotal;
 			} else if (Operators.CompareString(targetSelector, settlement.SecondaryTypeLabel, false) == 0) {
-				settlement.c(settlement.SecondaryType);
-				settlement.B(settlement.SecondaryDueTotal);
-				settlement.a(settlement.SecondarySettledTotal);
-				settlement.C(settlement.SecondaryInterestTotal);
-				settlement.b(settlement.SecondaryBalanceTotal);
+				settlement.PrimaryTypeCode = settlement.SecondaryType;
+				settlement.ReferenceCode = settlement.SecondaryDueTotal;
+				settlement.SubtitleText = settlement.SecondarySettledTotal;
+				settlement.ReferenceDate = settlement.SecondaryInterestTotal;
+				settlement.ReferenceName = settlement.SecondaryBalanceTotal;
 				CaptureFormImage().CompactDate = settlement.SecondaryDueTotal;
 				GetExitCode().CompactDate = settlement.SecondarySettledTotal;
 				TextInvoiceStart().Text = settlement.SecondaryInterestTotal;
 				TextInvoiceEnd().Text = settlement.SecondaryBalanceTotal;
 			} else if (Operators.CompareString(targetSelector, settlement.ProjectCode, false) == 0) {
-				settlement.c(settlement.CurrencyCode);
-				settlement.B(settlement.ProjectName);
-				settlement.a(settlement.CurrencyName);
-				settlement.C(settlement.Memo);
-				settlement.b(settlement.BankCode);
+				settlement.PrimaryTypeCode = settlement.CurrencyCode;
+				settlement.ReferenceCode = settlement.ProjectName;
+				settlement.SubtitleText = settlement.CurrencyName;
+				settlement.ReferenceDate = settlement.Memo;
+				settlement.ReferenceName = settlement.BankCode;
 				CaptureFormImage().CompactDate = settlement.ProjectName;
 				GetExitCode().CompactDate = settlement.CurrencyName;
 				TextInvoiceStart().Text = settlement.Memo;
@@ -587,11 +587,11 @@ namespace Reports2 {
 
 		private void DateEnd_Validating(object RuntimeObject, System.ComponentModel.CancelEventArgs e) {
 			// Writes the control's IsoDate form, not its displayed text.
-			settlement.a(GetExitCode().IsoDate);
+			settlement.SubtitleText = GetExitCode().IsoDate;
 		}
 
 		private void DateStart_Validating(object RuntimeObject, System.ComponentModel.CancelEventArgs e) {
-			settlement.B(CaptureFormImage().IsoDate);
+			settlement.ReferenceCode = CaptureFormImage().IsoDate;
 		}
 
 		private void InvoiceSearchDialog_Load(object RuntimeObject, System.EventArgs e) {
@@ -627,15 +627,15 @@ namespace Reports2 {
 		private void NumSettlement_Validating(object RuntimeObject, System.ComponentModel.CancelEventArgs e) {
 			// None of the Validating handlers set e.Cancel, so focus always moves on. Whatever the
 			// control holds, even blank, is written to the record.
-			settlement.A(GetClientHeight().GetValue());
+			settlement.SettlementAmount = GetClientHeight().GetValue();
 		}
 
 		private void TextInvoiceEnd_Validating(object RuntimeObject, System.ComponentModel.CancelEventArgs e) {
-			settlement.b(TextInvoiceEnd().Text);
+			settlement.ReferenceName = TextInvoiceEnd().Text;
 		}
 
 		private void TextInvoiceStart_Validating(object RuntimeObject, System.ComponentModel.CancelEventArgs e) {
-			settlement.C(TextInvoiceStart().Text);
+			settlement.ReferenceDate = TextInvoiceStart().Text;
 		}
 	}
 }

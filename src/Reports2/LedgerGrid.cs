@@ -400,36 +400,6 @@ namespace Reports2
             return this.SetWidthOffset(rowIndex);
         }
 
-        public string PendingCodeText()
-        {
-            return this.FilterText;
-        }
-
-        public void SetPendingCodeText(string value)
-        {
-            this.FilterText = value;
-        }
-
-        public string PendingNameText()
-        {
-            return this.SortText;
-        }
-
-        public void SetPendingNameText(string value)
-        {
-            this.SortText = value;
-        }
-
-        public string PendingGroupText()
-        {
-            return this.GroupText;
-        }
-
-        public void SetPendingGroupText(string value)
-        {
-            this.GroupText = value;
-        }
-
         /// <summary>
         /// LastColumn shares the value 7 with Column7 and marks the upper bound that the focus
         /// search in OnCellPositionAdjusting iterates to.

@@ -2553,7 +2553,7 @@ namespace Reports2
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, screenKey, StringTable.ViewPermission(), this._tabPage.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.GetMainWindow().CloseTab(MyServices.AppShell.MainForm.GetMainWindow().GetTabs().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabs().SelectedTab);
                 return;
             }
             this.EnableCommandFlags();

@@ -1278,14 +1278,14 @@ namespace Reports2
                 if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.aVl(), StringTable.st(), _tabPage.Title, true, true) == false)
                 {
                     base.ResetMenus();
-                    MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
+                    MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
                     return;
                 }
             }
             else if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.aVM(), StringTable.st(), _tabPage.Title, true, true) == false)
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.c().A(MyServices.AppShell.MainForm.c().B().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
                 return;
             }
 

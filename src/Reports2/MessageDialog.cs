@@ -134,30 +134,6 @@ namespace Reports2
 			}
 		}
 
-		/// <summary>The message label.</summary>
-		public new ScaledLabel GetExitCode()
-		{
-			return MessageLabel;
-		}
-
-		/// <summary>Button 1, the leftmost, shown only with three buttons.</summary>
-		public new ScalingButton GetClientHeight()
-		{
-			return Button1;
-		}
-
-		/// <summary>Button 2, shown with two or three buttons.</summary>
-		public ScalingButton SecondButton()
-		{
-			return Button2;
-		}
-
-		/// <summary>Button 3, the rightmost, always shown.</summary>
-		public new ScalingButton GetAppendTitleSuffix()
-		{
-			return Button3;
-		}
-
 		/// <summary>Sets how many buttons are shown, counted from the right.</summary>
 		public new void SetClientHeight(int count)
 		{

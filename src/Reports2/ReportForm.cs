@@ -976,7 +976,7 @@ namespace Reports2
             if (CheckPrint)
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.GetTabHost().CloseTab(MyServices.AppShell.MainForm.GetTabHost().GetTabControl().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
             EnableTabActions();

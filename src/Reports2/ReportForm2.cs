@@ -150,7 +150,7 @@ namespace Reports2
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, permissionKey, StringTable.AccessCheckAction(), MyParentSubForm.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.GetTabHost().CloseTab(MyServices.AppShell.MainForm.GetTabHost().GetTabControl().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
 

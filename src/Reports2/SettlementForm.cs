@@ -1405,39 +1405,6 @@ namespace Reports2
             public string BankCode { get; set; }
             public string Memo { get; set; }
             public decimal SettlementAmount { get; set; }
-
-            // The search dialog writes the chosen criteria back through these: the invoice type,
-            // the date range, the invoice number range and the amount that ApplyAdvanceSettlement
-            // reads.
-            public void c(string value)
-            {
-                PrimaryTypeCode = value;
-            }
-
-            public void B(string value)
-            {
-                ReferenceCode = value;
-            }
-
-            public void a(string value)
-            {
-                SubtitleText = value;
-            }
-
-            public void C(string value)
-            {
-                ReferenceDate = value;
-            }
-
-            public void b(string value)
-            {
-                ReferenceName = value;
-            }
-
-            public void A(decimal value)
-            {
-                SettlementAmount = value;
-            }
         }
 
         /// <summary>

@@ -724,7 +724,7 @@ namespace Reports2
             if (this.AutoCloseCheck.Checked == true)
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.TabHost().CloseTab(MyServices.AppShell.MainForm.TabHost().Tabs().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.Tabs().SelectedTab);
             }
         }
 
@@ -1793,7 +1793,7 @@ namespace Reports2
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.PermissionKey1(), StringTable.PermissionKey2(), this.tabPage.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.TabHost().CloseTab(MyServices.AppShell.MainForm.TabHost().Tabs().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.Tabs().SelectedTab);
                 return;
             }
             this.SetEnableObject();

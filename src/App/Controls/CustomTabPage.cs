@@ -138,11 +138,6 @@ namespace App.Controls
             }
         }
 
-        public FileDropControl Content()
-        {
-            return this.Session;
-        }
-
         public void CloseSession()
         {
             if (this.session != null)

@@ -40,16 +40,6 @@ namespace App.Controls
 			}
 		}
 
-		public int Count()
-		{
-			return RowCount;
-		}
-
-		public int A()
-		{
-			return RowCount;
-		}
-
 
 		/// <summary>
 		/// Loads the class with the record matching the given key.

@@ -114,26 +114,6 @@ namespace App.Controls
 			}
 		}
 
-		public void A(bool value)
-		{
-			this.Armed = value;
-		}
-
-		public void SetEnabled(bool value)
-		{
-			this.Armed = value;
-		}
-
-		public bool IsActive()
-		{
-			return this.Armed;
-		}
-
-		public bool a()
-		{
-			return this.IsActive();
-		}
-
 		public bool ScalingEnabled
 		{
 			get
