@@ -263,20 +263,20 @@ namespace App
             miscellaneousCursor = new RowCursor(table7);
             // Each cursor is given its own first column through A, and all share CachedString873.
             // Every cursor is then passed CachedString873 again through B.
-            headerCursor.A(StringTable.CachedString993(), StringTable.CachedString873());
-            basicInfoCursor.A(StringTable.CachedString993(), StringTable.CachedString873());
-            creditsCursor.A(StringTable.CachedString1008(), StringTable.CachedString873());
-            cashAdvanceCursor.A(StringTable.CachedString849(), StringTable.CachedString873());
-            depositsCursor.A(StringTable.CachedString1009(), StringTable.CachedString873());
-            stampingFeesCursor.A(StringTable.CachedString849(), StringTable.CachedString873());
-            miscellaneousCursor.A(StringTable.CachedString848(), StringTable.CachedString873());
-            headerCursor.B(StringTable.CachedString873());
-            basicInfoCursor.B(StringTable.CachedString873());
-            creditsCursor.B(StringTable.CachedString873());
-            cashAdvanceCursor.B(StringTable.CachedString873());
-            depositsCursor.B(StringTable.CachedString873());
-            stampingFeesCursor.B(StringTable.CachedString873());
-            miscellaneousCursor.B(StringTable.CachedString873());
+            headerCursor.AddIndex(StringTable.CachedString993(), StringTable.CachedString873());
+            basicInfoCursor.AddIndex(StringTable.CachedString993(), StringTable.CachedString873());
+            creditsCursor.AddIndex(StringTable.CachedString1008(), StringTable.CachedString873());
+            cashAdvanceCursor.AddIndex(StringTable.CachedString849(), StringTable.CachedString873());
+            depositsCursor.AddIndex(StringTable.CachedString1009(), StringTable.CachedString873());
+            stampingFeesCursor.AddIndex(StringTable.CachedString849(), StringTable.CachedString873());
+            miscellaneousCursor.AddIndex(StringTable.CachedString848(), StringTable.CachedString873());
+            headerCursor.UseIndex(StringTable.CachedString873());
+            basicInfoCursor.UseIndex(StringTable.CachedString873());
+            creditsCursor.UseIndex(StringTable.CachedString873());
+            cashAdvanceCursor.UseIndex(StringTable.CachedString873());
+            depositsCursor.UseIndex(StringTable.CachedString873());
+            stampingFeesCursor.UseIndex(StringTable.CachedString873());
+            miscellaneousCursor.UseIndex(StringTable.CachedString873());
             // Cancellation is checked only after all tables are loaded. A request made during
             // loading takes effect here.
             if (_wkrBackgroundWorker != null)
@@ -310,7 +310,7 @@ namespace App
             }
             // The export stops with false only when all four of these cursors report 0 from C().
             // Detail, cash advance and stamping fee counts are not part of this test.
-            if (headerCursor.C() == 0 && creditsCursor.C() == 0 && depositsCursor.C() == 0 && miscellaneousCursor.C() == 0)
+            if (headerCursor.Count() == 0 && creditsCursor.Count() == 0 && depositsCursor.Count() == 0 && miscellaneousCursor.Count() == 0)
             {
                 return false;
             }
@@ -325,76 +325,76 @@ namespace App
             // SelectedLanguage.
             excelWorksheet.Cells[StringTable.CachedString877()].Value = AppHelpers.GetFirstNonEmptyValueOf(options.OutputPath);
             int num2;
-            headerCursor.e();
-            while (!headerCursor.d())
+            headerCursor.MoveFirst();
+            while (!headerCursor.IsEof())
             {
-                string text = headerCursor.E(StringTable.CachedString993());
-                string value = headerCursor.E(StringTable.CachedString994());
-                decimal num7 = headerCursor.c(StringTable.CachedString995());
+                string text = headerCursor.GetString(StringTable.CachedString993());
+                string value = headerCursor.GetString(StringTable.CachedString994());
+                decimal num7 = headerCursor.GetDecimal(StringTable.CachedString995());
                 int num8 = 0;
                 // Only adjacent rows with the same key are counted and skipped. Duplicates are
                 // therefore found only if equal keys sit next to each other in the order the
                 // cursor yields them. When a key repeats, num7 still holds the first row's value
                 // only.
-                while (!headerCursor.d() && Operators.CompareString(headerCursor.E(StringTable.CachedString993()), text, TextCompare: false) == 0)
+                while (!headerCursor.IsEof() && Operators.CompareString(headerCursor.GetString(StringTable.CachedString993()), text, TextCompare: false) == 0)
                 {
                     // checked arithmetic throws OverflowException instead of wrapping, and num2
                     // and the index loop below behave the same way.
                     num8 = checked(num8 + 1);
-                    headerCursor.g();
+                    headerCursor.MoveNext();
                 }
                 if (num8 > 1)
                 {
                     list.Add(StringTable.CachedString1010() + text + StringTable.LoadString444());
                 }
                 num2 = 0;
-                miscellaneousCursor.A(new object[] { text });
-                if (miscellaneousCursor.d())
+                miscellaneousCursor.Seek(new object[] { text });
+                if (miscellaneousCursor.IsEof())
                 {
                     list.Add(StringTable.CachedString1011() + text + StringTable.LoadString444());
                 }
                 // Rows are consumed only while both the fixed CachedString1007 column value and
                 // this key match. The first row that fails either test ends the run. More than one
                 // matching row is reported as a duplicate.
-                while (!miscellaneousCursor.d() && Operators.CompareString(miscellaneousCursor.E(StringTable.CachedString847()), StringTable.CachedString1007(), TextCompare: false) == 0 && Operators.CompareString(miscellaneousCursor.E(StringTable.CachedString848()), text, TextCompare: false) == 0)
+                while (!miscellaneousCursor.IsEof() && Operators.CompareString(miscellaneousCursor.GetString(StringTable.CachedString847()), StringTable.CachedString1007(), TextCompare: false) == 0 && Operators.CompareString(miscellaneousCursor.GetString(StringTable.CachedString848()), text, TextCompare: false) == 0)
                 {
-                    miscellaneousCursor.A(StringTable.CachedString855(), 1);
+                    miscellaneousCursor.SetInt32(StringTable.CachedString855(), 1);
                     num2 = checked(num2 + 1);
-                    miscellaneousCursor.g();
+                    miscellaneousCursor.MoveNext();
                 }
                 if (num2 > 1)
                 {
                     list.Add(StringTable.CachedString1012() + text + StringTable.LoadString444());
                 }
-                basicInfoCursor.A(new object[] { text });
-                if (basicInfoCursor.d())
+                basicInfoCursor.Seek(new object[] { text });
+                if (basicInfoCursor.IsEof())
                 {
                     list.Add(StringTable.CachedString1013() + text + StringTable.LoadString444());
                 }
                 // The outer loop walks every detail row for this key. The inner loop then groups
                 // the adjacent rows that share the CachedString1002 value into one sub-group, with
                 // one num3 total per sub-group.
-                while (!basicInfoCursor.d() && Operators.CompareString(basicInfoCursor.E(StringTable.CachedString993()), text, TextCompare: false) == 0)
+                while (!basicInfoCursor.IsEof() && Operators.CompareString(basicInfoCursor.GetString(StringTable.CachedString993()), text, TextCompare: false) == 0)
                 {
-                    string text2 = basicInfoCursor.E(StringTable.CachedString1002());
+                    string text2 = basicInfoCursor.GetString(StringTable.CachedString1002());
                     // num3 is reset for every sub-group, but num7 runs on across the whole key.
                     decimal num3 = default(decimal);
-                    while (!basicInfoCursor.d() && Operators.CompareString(basicInfoCursor.E(StringTable.CachedString993()), text, TextCompare: false) == 0 && Operators.CompareString(basicInfoCursor.E(StringTable.CachedString1002()), text2, TextCompare: false) == 0)
+                    while (!basicInfoCursor.IsEof() && Operators.CompareString(basicInfoCursor.GetString(StringTable.CachedString993()), text, TextCompare: false) == 0 && Operators.CompareString(basicInfoCursor.GetString(StringTable.CachedString1002()), text2, TextCompare: false) == 0)
                     {
                         // num7 starts from the header row's own column and then adds one detail
                         // column from every sub-group of this key, so it covers the whole key. For
                         // example, a header value of 50 plus details of 30 and 20 gives 100.
-                        num7 = decimal.Add(num7, basicInfoCursor.c(StringTable.CachedString1005()));
+                        num7 = decimal.Add(num7, basicInfoCursor.GetDecimal(StringTable.CachedString1005()));
                         // num3 builds the negated sum of two detail columns for the current
                         // sub-group. For example, rows with 100 and 20 in those columns leave num3
                         // at -120. The credit and first deposit checks compare against this
                         // negative figure, while their messages print both sides multiplied by -1.
-                        num3 = decimal.Subtract(decimal.Subtract(num3, basicInfoCursor.c(StringTable.CachedString1004())), basicInfoCursor.c(StringTable.CachedString1003()));
+                        num3 = decimal.Subtract(decimal.Subtract(num3, basicInfoCursor.GetDecimal(StringTable.CachedString1004())), basicInfoCursor.GetDecimal(StringTable.CachedString1003()));
                         // Every row passed 1 on the CachedString855 column here, and on the other
                         // cursors below, is left out of the later sweeps. Those sweeps only write
                         // rows whose D value for that column is 0.
-                        basicInfoCursor.A(StringTable.CachedString855(), 1);
-                        basicInfoCursor.g();
+                        basicInfoCursor.SetInt32(StringTable.CachedString855(), 1);
+                        basicInfoCursor.MoveNext();
                     }
 
                     // Sub-groups whose key equals GetText4 skip every per-group lookup below.
@@ -407,8 +407,8 @@ namespace App
 
                     // A lookup that leaves d() true is reported as missing. Processing continues
                     // either way, so one key can add several messages.
-                    cashAdvanceCursor.a(text2);
-                    if (cashAdvanceCursor.d())
+                    cashAdvanceCursor.Seek(text2);
+                    if (cashAdvanceCursor.IsEof())
                     {
                         list.Add(StringTable.CachedString882() + text2 + StringTable.LoadString444());
                     }
@@ -416,14 +416,14 @@ namespace App
                     // Credits are matched on three values, and the third is fixed as
                     // CachedString1014. When no row matches, the stored amount is never read and
                     // the row is not marked.
-                    creditsCursor.A(new object[] { text, text2, StringTable.CachedString1014() });
-                    if (creditsCursor.d())
+                    creditsCursor.Seek(new object[] { text, text2, StringTable.CachedString1014() });
+                    if (creditsCursor.IsEof())
                     {
                         list.Add(StringTable.CachedString1015() + text + StringTable.GetText37() + text2 + StringTable.CachedString1016());
                     }
                     else
                     {
-                        if (decimal.Compare(creditsCursor.c(StringTable.CachedString854()), num3) != 0)
+                        if (decimal.Compare(creditsCursor.GetDecimal(StringTable.CachedString854()), num3) != 0)
                         {
                             List<string> list2 = list;
                             string[] array = new string[9];
@@ -436,7 +436,7 @@ namespace App
                             // with the opposite sign to how they are stored.
                             array[5] = decimal.Multiply(decimal.MinusOne, num3).ToString();
                             array[6] = StringTable.GetText37();
-                            decimal num11 = decimal.Multiply(decimal.MinusOne, creditsCursor.c(StringTable.CachedString854()));
+                            decimal num11 = decimal.Multiply(decimal.MinusOne, creditsCursor.GetDecimal(StringTable.CachedString854()));
                             array[7] = num11.ToString();
                             array[8] = StringTable.LoadString444();
                             list2.Add(string.Concat(array));
@@ -444,23 +444,23 @@ namespace App
 
                         // The credit row is marked even when the amounts differ, so a mismatch is
                         // reported once as a mismatch and not again as unused.
-                        creditsCursor.A(StringTable.CachedString855(), 1);
+                        creditsCursor.SetInt32(StringTable.CachedString855(), 1);
                     }
 
-                    stampingFeesCursor.a(text2);
-                    if (stampingFeesCursor.d())
+                    stampingFeesCursor.Seek(text2);
+                    if (stampingFeesCursor.IsEof())
                     {
                         list.Add(StringTable.CachedString880() + text2 + StringTable.LoadString444());
                     }
 
-                    depositsCursor.A(new object[] { text, text2 });
-                    if (depositsCursor.d())
+                    depositsCursor.Seek(new object[] { text, text2 });
+                    if (depositsCursor.IsEof())
                     {
                         list.Add(StringTable.CachedString1019() + text + StringTable.GetText37() + text2 + StringTable.LoadString444());
                     }
                     else
                     {
-                        if (decimal.Compare(depositsCursor.c(StringTable.CachedString854()), num3) != 0)
+                        if (decimal.Compare(depositsCursor.GetDecimal(StringTable.CachedString854()), num3) != 0)
                         {
                             List<string> list3 = list;
                             string[] array2 = new string[9];
@@ -471,20 +471,20 @@ namespace App
                             array2[4] = StringTable.GetText37();
                             array2[5] = decimal.Multiply(decimal.MinusOne, num3).ToString();
                             array2[6] = StringTable.GetText37();
-                            decimal num11 = decimal.Multiply(decimal.MinusOne, depositsCursor.c(StringTable.CachedString854()));
+                            decimal num11 = decimal.Multiply(decimal.MinusOne, depositsCursor.GetDecimal(StringTable.CachedString854()));
                             array2[7] = num11.ToString();
                             array2[8] = StringTable.LoadString444();
                             list3.Add(string.Concat(array2));
                         }
 
-                        depositsCursor.A(StringTable.CachedString855(), 1);
+                        depositsCursor.SetInt32(StringTable.CachedString855(), 1);
                     }
 
                     // This second deposit lookup uses the key with the fixed CachedString1021
                     // value and is repeated for every sub-group. The same deposit row can
                     // therefore be compared and marked more than once per key.
-                    depositsCursor.A(new object[] { text, StringTable.CachedString1021() });
-                    if (depositsCursor.d())
+                    depositsCursor.Seek(new object[] { text, StringTable.CachedString1021() });
+                    if (depositsCursor.IsEof())
                     {
                         list.Add(StringTable.CachedString1019() + text + StringTable.CachedString1022());
                     }
@@ -493,7 +493,7 @@ namespace App
                         // This lookup holds the opposite sign to the one above, so the stored
                         // amount must equal -num3. With num3 at -120, only 120 passes, and the
                         // message prints num3 as is beside the negated stored amount.
-                        if (decimal.Compare(depositsCursor.c(StringTable.CachedString854()), decimal.Multiply(decimal.MinusOne, num3)) != 0)
+                        if (decimal.Compare(depositsCursor.GetDecimal(StringTable.CachedString854()), decimal.Multiply(decimal.MinusOne, num3)) != 0)
                         {
                             List<string> list4 = list;
                             string[] array3 = new string[7];
@@ -502,33 +502,33 @@ namespace App
                             array3[2] = StringTable.CachedString1023();
                             array3[3] = num3.ToString();
                             array3[4] = StringTable.GetText37();
-                            array3[5] = decimal.Multiply(decimal.MinusOne, depositsCursor.c(StringTable.CachedString854())).ToString();
+                            array3[5] = decimal.Multiply(decimal.MinusOne, depositsCursor.GetDecimal(StringTable.CachedString854())).ToString();
                             array3[6] = StringTable.LoadString444();
                             list4.Add(string.Concat(array3));
                         }
 
-                        depositsCursor.A(StringTable.CachedString855(), 1);
+                        depositsCursor.SetInt32(StringTable.CachedString855(), 1);
                     }
                 }
 
                 // The cash advance and stamping fee lookups are never marked, so those tables are
                 // never swept for unused rows.
-                cashAdvanceCursor.a(value);
-                if (cashAdvanceCursor.d())
+                cashAdvanceCursor.Seek(value);
+                if (cashAdvanceCursor.IsEof())
                 {
                     list.Add(StringTable.CachedString882() + value + StringTable.LoadString444());
                 }
 
                 // Header-level checks run once per key after all its sub-groups, and use the
                 // header's second column together with the accumulated num7.
-                creditsCursor.A(new object[] { text, value, StringTable.CachedString1024() });
-                if (creditsCursor.d())
+                creditsCursor.Seek(new object[] { text, value, StringTable.CachedString1024() });
+                if (creditsCursor.IsEof())
                 {
                     list.Add(StringTable.CachedString1015() + text + StringTable.GetText37() + value + StringTable.CachedString1025());
                 }
                 else
                 {
-                    if (decimal.Compare(creditsCursor.c(StringTable.CachedString854()), num7) != 0)
+                    if (decimal.Compare(creditsCursor.GetDecimal(StringTable.CachedString854()), num7) != 0)
                     {
                         List<string> list5 = list;
                         string[] array4 = new string[9];
@@ -539,29 +539,29 @@ namespace App
                         array4[4] = StringTable.CachedString1026();
                         array4[5] = num7.ToString();
                         array4[6] = StringTable.GetText37();
-                        decimal num10 = creditsCursor.c(StringTable.CachedString854());
+                        decimal num10 = creditsCursor.GetDecimal(StringTable.CachedString854());
                         array4[7] = num10.ToString();
                         array4[8] = StringTable.LoadString444();
                         list5.Add(string.Concat(array4));
                     }
 
-                    creditsCursor.A(StringTable.CachedString855(), 1);
+                    creditsCursor.SetInt32(StringTable.CachedString855(), 1);
                 }
 
-                stampingFeesCursor.a(value);
-                if (stampingFeesCursor.d())
+                stampingFeesCursor.Seek(value);
+                if (stampingFeesCursor.IsEof())
                 {
                     list.Add(StringTable.CachedString880() + value + StringTable.LoadString444());
                 }
 
-                depositsCursor.A(new object[] { text, value });
-                if (depositsCursor.d())
+                depositsCursor.Seek(new object[] { text, value });
+                if (depositsCursor.IsEof())
                 {
                     list.Add(StringTable.CachedString1019() + text + StringTable.GetText37() + value + StringTable.LoadString444());
                 }
                 else
                 {
-                    if (decimal.Compare(depositsCursor.c(StringTable.CachedString854()), num7) != 0)
+                    if (decimal.Compare(depositsCursor.GetDecimal(StringTable.CachedString854()), num7) != 0)
                     {
                         List<string> list6 = list;
                         string[] array5 = new string[9];
@@ -572,17 +572,17 @@ namespace App
                         array5[4] = StringTable.GetText37();
                         array5[5] = num7.ToString();
                         array5[6] = StringTable.GetText37();
-                        decimal num11 = depositsCursor.c(StringTable.CachedString854());
+                        decimal num11 = depositsCursor.GetDecimal(StringTable.CachedString854());
                         array5[7] = num11.ToString();
                         array5[8] = StringTable.LoadString444();
                         list6.Add(string.Concat(array5));
                     }
 
-                    depositsCursor.A(StringTable.CachedString855(), 1);
+                    depositsCursor.SetInt32(StringTable.CachedString855(), 1);
                 }
 
-                depositsCursor.A(new object[] { text, StringTable.CachedString1027() });
-                if (depositsCursor.d())
+                depositsCursor.Seek(new object[] { text, StringTable.CachedString1027() });
+                if (depositsCursor.IsEof())
                 {
                     list.Add(StringTable.CachedString1019() + text + StringTable.CachedString1028());
                 }
@@ -591,7 +591,7 @@ namespace App
                     // As with the sub-group check, this lookup must hold -num7, while the credit
                     // and first deposit checks above compare against num7 itself. For example, a
                     // num7 of 500 needs -500 here.
-                    if (decimal.Compare(depositsCursor.c(StringTable.CachedString854()), decimal.Multiply(decimal.MinusOne, num7)) != 0)
+                    if (decimal.Compare(depositsCursor.GetDecimal(StringTable.CachedString854()), decimal.Multiply(decimal.MinusOne, num7)) != 0)
                     {
                         List<string> list7 = list;
                         string[] array6 = new string[7];
@@ -600,13 +600,13 @@ namespace App
                         array6[2] = StringTable.CachedString1029();
                         array6[3] = num7.ToString();
                         array6[4] = StringTable.GetText37();
-                        decimal decimal2 = decimal.Multiply(decimal.MinusOne, depositsCursor.c(StringTable.CachedString854()));
+                        decimal decimal2 = decimal.Multiply(decimal.MinusOne, depositsCursor.GetDecimal(StringTable.CachedString854()));
                         array6[5] = decimal2.ToString();
                         array6[6] = StringTable.LoadString444();
                         list7.Add(string.Concat(array6));
                     }
 
-                    depositsCursor.A(StringTable.CachedString855(), 1);
+                    depositsCursor.SetInt32(StringTable.CachedString855(), 1);
                 }
 
                 if (_wkrBackgroundWorker != null)
@@ -619,7 +619,7 @@ namespace App
                     // Progress during the key loop runs from 30 to 60. For example, G() at 5 with
                     // C() at 20 gives 30 + 0.25 * 30 = 37.5, and Math.Round uses banker's
                     // rounding, which gives 38.
-                    _wkrBackgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(30.0 + (double)headerCursor.G() / (double)headerCursor.C() * 30.0)));
+                    _wkrBackgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(30.0 + (double)headerCursor.Position() / (double)headerCursor.Count() * 30.0)));
                 }
             }
 
@@ -639,12 +639,12 @@ namespace App
             // Each sweep restarts its cursor with e() and lists only rows still at 0 on the marker
             // column. They are written after all mismatch messages, in the order detail, deposits,
             // credits.
-            basicInfoCursor.e();
-            while (!basicInfoCursor.d())
+            basicInfoCursor.MoveFirst();
+            while (!basicInfoCursor.IsEof())
             {
-                if (basicInfoCursor.D(StringTable.CachedString855()) == 0)
+                if (basicInfoCursor.GetInt32(StringTable.CachedString855()) == 0)
                 {
-                    excelWorksheet.Cells[StringTable.CachedString238() + Conversions.ToString(num2)].Value = StringTable.CachedString1030() + basicInfoCursor.E(StringTable.CachedString993()) + StringTable.GetText37() + basicInfoCursor.E(StringTable.CachedString305()) + StringTable.LoadString444();
+                    excelWorksheet.Cells[StringTable.CachedString238() + Conversions.ToString(num2)].Value = StringTable.CachedString1030() + basicInfoCursor.GetString(StringTable.CachedString993()) + StringTable.GetText37() + basicInfoCursor.GetString(StringTable.CachedString305()) + StringTable.LoadString444();
                     num2 = checked(num2 + 1);
                 }
 
@@ -658,18 +658,18 @@ namespace App
                     // The detail and deposit sweeps both report within 70 to 80, so the bar can
                     // move back when the second sweep starts. The credit sweep then reports 80 to
                     // 90.
-                    _wkrBackgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(70.0 + (double)basicInfoCursor.G() / (double)basicInfoCursor.C() * 10.0)));
+                    _wkrBackgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(70.0 + (double)basicInfoCursor.Position() / (double)basicInfoCursor.Count() * 10.0)));
                 }
 
-                basicInfoCursor.g();
+                basicInfoCursor.MoveNext();
             }
 
-            depositsCursor.e();
-            while (!depositsCursor.d())
+            depositsCursor.MoveFirst();
+            while (!depositsCursor.IsEof())
             {
-                if (depositsCursor.D(StringTable.CachedString855()) == 0)
+                if (depositsCursor.GetInt32(StringTable.CachedString855()) == 0)
                 {
-                    excelWorksheet.Cells[StringTable.CachedString238() + Conversions.ToString(num2)].Value = StringTable.CachedString887() + depositsCursor.E(StringTable.CachedString847()) + StringTable.CachedString249() + depositsCursor.E(StringTable.CachedString848()) + StringTable.GetText37() + depositsCursor.E(StringTable.CachedString305()) + StringTable.LoadString444();
+                    excelWorksheet.Cells[StringTable.CachedString238() + Conversions.ToString(num2)].Value = StringTable.CachedString887() + depositsCursor.GetString(StringTable.CachedString847()) + StringTable.CachedString249() + depositsCursor.GetString(StringTable.CachedString848()) + StringTable.GetText37() + depositsCursor.GetString(StringTable.CachedString305()) + StringTable.LoadString444();
                     num2 = checked(num2 + 1);
                 }
 
@@ -680,18 +680,18 @@ namespace App
                         return false;
                     }
 
-                    _wkrBackgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(70.0 + (double)depositsCursor.G() / (double)depositsCursor.C() * 10.0)));
+                    _wkrBackgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(70.0 + (double)depositsCursor.Position() / (double)depositsCursor.Count() * 10.0)));
                 }
 
-                depositsCursor.g();
+                depositsCursor.MoveNext();
             }
 
-            creditsCursor.e();
-            while (!creditsCursor.d())
+            creditsCursor.MoveFirst();
+            while (!creditsCursor.IsEof())
             {
-                if (creditsCursor.D(StringTable.CachedString855()) == 0)
+                if (creditsCursor.GetInt32(StringTable.CachedString855()) == 0)
                 {
-                    excelWorksheet.Cells[StringTable.CachedString238() + Conversions.ToString(num2)].Value = StringTable.CachedString888() + creditsCursor.E(StringTable.CachedString847()) + StringTable.CachedString249() + creditsCursor.E(StringTable.CachedString848()) + StringTable.GetText37() + creditsCursor.E(StringTable.CachedString849()) + StringTable.GetText37() + creditsCursor.E(StringTable.CachedString305()) + StringTable.LoadString444();
+                    excelWorksheet.Cells[StringTable.CachedString238() + Conversions.ToString(num2)].Value = StringTable.CachedString888() + creditsCursor.GetString(StringTable.CachedString847()) + StringTable.CachedString249() + creditsCursor.GetString(StringTable.CachedString848()) + StringTable.GetText37() + creditsCursor.GetString(StringTable.CachedString849()) + StringTable.GetText37() + creditsCursor.GetString(StringTable.CachedString305()) + StringTable.LoadString444();
                     num2 = checked(num2 + 1);
                 }
 
@@ -702,10 +702,10 @@ namespace App
                         return false;
                     }
 
-                    _wkrBackgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(80.0 + (double)creditsCursor.G() / (double)creditsCursor.C() * 10.0)));
+                    _wkrBackgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(80.0 + (double)creditsCursor.Position() / (double)creditsCursor.Count() * 10.0)));
                 }
 
-                creditsCursor.g();
+                creditsCursor.MoveNext();
             }
 
             // The package must be saved before the file is handed to the shell or to Excel,

@@ -17,20 +17,13 @@ namespace App
             table = global::Branches.StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(Localization.StringTable.CachedString1054()));
         }
 
-        public int RowCount()
+        public int RowCount
         {
-            int count = table.Rows.Count;
-            return count;
-        }
-
-        public int Count()
-        {
-            return RowCount();
-        }
-
-        public int A()
-        {
-            return RowCount();
+            get
+            {
+                int count = table.Rows.Count;
+                return count;
+            }
         }
 
         /// <summary>
@@ -39,16 +32,6 @@ namespace App
         public void Refresh(string key)
         {
             this.Submit(key, Localization.StringTable.GetText4(), RecordSet.WriteMode.Current);
-        }
-
-        public void Find(string key)
-        {
-            Refresh(key);
-        }
-
-        public void A(string key)
-        {
-            Refresh(key);
         }
 
         /// <summary>
@@ -127,16 +110,6 @@ namespace App
             return value;
         }
 
-        public bool GetFlag(string column)
-        {
-            return GetBoolValue(column);
-        }
-
-        public bool a(string column)
-        {
-            return GetBoolValue(column);
-        }
-
         public int GetIntValue(string column)
         {
             bool empty = (table.Rows.Count == 0);
@@ -148,16 +121,6 @@ namespace App
             return value;
         }
 
-        public int GetInt(string column)
-        {
-            return GetIntValue(column);
-        }
-
-        public int B(string column)
-        {
-            return GetIntValue(column);
-        }
-
         public string GetTextValue(string column)
         {
             bool empty = (table.Rows.Count == 0);
@@ -167,21 +130,6 @@ namespace App
             else
                 value = table.Rows[0][column].ToString();
             return value;
-        }
-
-        public string GetString(string column)
-        {
-            return GetTextValue(column);
-        }
-
-        public string GetText(string column)
-        {
-            return GetTextValue(column);
-        }
-
-        public string b(string column)
-        {
-            return GetTextValue(column);
         }
 
         public enum WriteMode

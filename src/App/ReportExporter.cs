@@ -283,19 +283,19 @@ namespace App
 			itemTypeRows = new RowCursor(tables[3]);
 			headerRows = new RowCursor(tables[4]);
 			documentRows = new RowCursor(tables[5]);
-			detailRows.A(StringTable.CachedString872(), StringTable.CachedString873());
-			detailRows.A(StringTable.CachedString874(), StringTable.CachedString875());
-			itemRows.A(StringTable.CachedString849(), StringTable.CachedString873());
-			lineRows.A(StringTable.CachedString876(), StringTable.CachedString873());
-			itemTypeRows.A(StringTable.CachedString849(), StringTable.CachedString873());
-			headerRows.A(StringTable.CachedString876(), StringTable.CachedString873());
-			documentRows.A(StringTable.CachedString876(), StringTable.CachedString873());
-			detailRows.B(StringTable.CachedString873());
-			itemRows.B(StringTable.CachedString873());
-			lineRows.B(StringTable.CachedString873());
-			itemTypeRows.B(StringTable.CachedString873());
-			headerRows.B(StringTable.CachedString873());
-			documentRows.B(StringTable.CachedString873());
+			detailRows.AddIndex(StringTable.CachedString872(), StringTable.CachedString873());
+			detailRows.AddIndex(StringTable.CachedString874(), StringTable.CachedString875());
+			itemRows.AddIndex(StringTable.CachedString849(), StringTable.CachedString873());
+			lineRows.AddIndex(StringTable.CachedString876(), StringTable.CachedString873());
+			itemTypeRows.AddIndex(StringTable.CachedString849(), StringTable.CachedString873());
+			headerRows.AddIndex(StringTable.CachedString876(), StringTable.CachedString873());
+			documentRows.AddIndex(StringTable.CachedString876(), StringTable.CachedString873());
+			detailRows.UseIndex(StringTable.CachedString873());
+			itemRows.UseIndex(StringTable.CachedString873());
+			lineRows.UseIndex(StringTable.CachedString873());
+			itemTypeRows.UseIndex(StringTable.CachedString873());
+			headerRows.UseIndex(StringTable.CachedString873());
+			documentRows.UseIndex(StringTable.CachedString873());
 			// Returning false on cancel tells WriteWorkbook to stop before it creates a file.
 			// Progress reaches 30 only when the queries complete.
 			if (worker != null)
@@ -327,7 +327,7 @@ namespace App
 			}
 			// When the detail, line and header queries all return no rows, the method returns
 			// false before any file is created, and nothing is opened or printed.
-			if (detailRows.C() == 0 && lineRows.C() == 0 && headerRows.C() == 0)
+			if (detailRows.Count() == 0 && lineRows.Count() == 0 && headerRows.Count() == 0)
 			{
 				return false;
 			}
@@ -338,14 +338,14 @@ namespace App
 			ExcelWorkbook workbook = excelPackage.Workbook;
 			ExcelWorksheet excelWorksheet = workbook.Worksheets[StringTable.GetText106()];
 			excelWorksheet.Cells[StringTable.CachedString877()].Value = AppHelpers.GetFirstNonEmptyValueOf(options.FilePath);
-			documentRows.e();
-			headerRows.e();
-			lineRows.e();
-			detailRows.e();
+			documentRows.MoveFirst();
+			headerRows.MoveFirst();
+			lineRows.MoveFirst();
+			detailRows.MoveFirst();
 			// Output rows start at 4, so the rows above it stay free for the template heading and
 			// the value written just above.
 			int row = 4;
-			while (!documentRows.d())
+			while (!documentRows.IsEof())
 			{
 				int headerCount = 0;
 				decimal lineTotal = default(decimal);
@@ -354,90 +354,90 @@ namespace App
 				// the same way on these keys. Binary comparison is case-sensitive, so "a1" and
 				// "A1" count as different keys. A count of 0 is not reported; only a count above 1
 				// is.
-				while (!headerRows.d() && Strings.StrComp(headerRows.E(StringTable.CachedString847()), documentRows.E(StringTable.CachedString847()), CompareMethod.Binary) == 0 && Strings.StrComp(headerRows.E(StringTable.CachedString848()), documentRows.E(StringTable.CachedString848()), CompareMethod.Binary) == 0)
+				while (!headerRows.IsEof() && Strings.StrComp(headerRows.GetString(StringTable.CachedString847()), documentRows.GetString(StringTable.CachedString847()), CompareMethod.Binary) == 0 && Strings.StrComp(headerRows.GetString(StringTable.CachedString848()), documentRows.GetString(StringTable.CachedString848()), CompareMethod.Binary) == 0)
 				{
 					headerCount = checked(headerCount + 1);
-					headerRows.g();
+					headerRows.MoveNext();
 				}
 				if (headerCount > 1)
 				{
-					messages.Add(StringTable.CachedString878() + documentRows.E(StringTable.CachedString847()) + StringTable.CachedString249() + documentRows.E(StringTable.CachedString848()) + StringTable.LoadString444());
+					messages.Add(StringTable.CachedString878() + documentRows.GetString(StringTable.CachedString847()) + StringTable.CachedString249() + documentRows.GetString(StringTable.CachedString848()) + StringTable.LoadString444());
 				}
 				// Lines are positioned by the document's two key columns, not stepped in lockstep.
 				// A document with no lines therefore produces a message and does not consume
 				// another document's lines.
-				lineRows.A((object[])new string[2]
+				lineRows.Seek((object[])new string[2]
 				{
-					documentRows.E(StringTable.CachedString847()),
-					documentRows.E(StringTable.CachedString848())
+					documentRows.GetString(StringTable.CachedString847()),
+					documentRows.GetString(StringTable.CachedString848())
 				});
-				if (lineRows.d())
+				if (lineRows.IsEof())
 				{
-					messages.Add(StringTable.CachedString879() + documentRows.E(StringTable.CachedString847()) + StringTable.CachedString249() + documentRows.E(StringTable.CachedString848()) + StringTable.LoadString444());
+					messages.Add(StringTable.CachedString879() + documentRows.GetString(StringTable.CachedString847()) + StringTable.CachedString249() + documentRows.GetString(StringTable.CachedString848()) + StringTable.LoadString444());
 				}
-				while (!lineRows.d() && Strings.StrComp(lineRows.E(StringTable.CachedString847()), documentRows.E(StringTable.CachedString847()), CompareMethod.Binary) == 0 && Strings.StrComp(lineRows.E(StringTable.CachedString848()), documentRows.E(StringTable.CachedString848()), CompareMethod.Binary) == 0)
+				while (!lineRows.IsEof() && Strings.StrComp(lineRows.GetString(StringTable.CachedString847()), documentRows.GetString(StringTable.CachedString847()), CompareMethod.Binary) == 0 && Strings.StrComp(lineRows.GetString(StringTable.CachedString848()), documentRows.GetString(StringTable.CachedString848()), CompareMethod.Binary) == 0)
 				{
-					itemTypeRows.a(lineRows.E(StringTable.CachedString849()));
-					if (itemTypeRows.d())
+					itemTypeRows.Seek(lineRows.GetString(StringTable.CachedString849()));
+					if (itemTypeRows.IsEof())
 					{
-						messages.Add(StringTable.CachedString880() + lineRows.E(StringTable.CachedString849()) + StringTable.LoadString444());
+						messages.Add(StringTable.CachedString880() + lineRows.GetString(StringTable.CachedString849()) + StringTable.LoadString444());
 					}
 					// Only lines whose item type is CachedString236 or CachedString881 have their
 					// allocations checked. Lines of every other type are still marked and still
 					// added to the document total below.
-					if (!itemTypeRows.d() && (Strings.StrComp(itemTypeRows.E(StringTable.CachedString867()), StringTable.CachedString236(), CompareMethod.Binary) == 0 || Strings.StrComp(itemTypeRows.E(StringTable.CachedString867()), StringTable.CachedString881(), CompareMethod.Binary) == 0))
+					if (!itemTypeRows.IsEof() && (Strings.StrComp(itemTypeRows.GetString(StringTable.CachedString867()), StringTable.CachedString236(), CompareMethod.Binary) == 0 || Strings.StrComp(itemTypeRows.GetString(StringTable.CachedString867()), StringTable.CachedString881(), CompareMethod.Binary) == 0))
 					{
 						decimal allocatedTotal = default(decimal);
-						itemRows.a(lineRows.E(StringTable.CachedString849()));
-						if (itemRows.d())
+						itemRows.Seek(lineRows.GetString(StringTable.CachedString849()));
+						if (itemRows.IsEof())
 						{
-							messages.Add(StringTable.CachedString882() + lineRows.E(StringTable.CachedString849()) + StringTable.LoadString444());
+							messages.Add(StringTable.CachedString882() + lineRows.GetString(StringTable.CachedString849()) + StringTable.LoadString444());
 						}
 						// The detail lookup uses four keys, the two document keys plus the line's
 						// CachedString849 and CachedString850 values. The loop that follows
 						// re-checks all four so it stops at the first row belonging to another
 						// line.
-						detailRows.A((object[])new string[4]
+						detailRows.Seek((object[])new string[4]
 						{
-							documentRows.E(StringTable.CachedString847()),
-							documentRows.E(StringTable.CachedString848()),
-							lineRows.E(StringTable.CachedString849()),
-							lineRows.E(StringTable.CachedString850())
+							documentRows.GetString(StringTable.CachedString847()),
+							documentRows.GetString(StringTable.CachedString848()),
+							lineRows.GetString(StringTable.CachedString849()),
+							lineRows.GetString(StringTable.CachedString850())
 						});
-						if (detailRows.d())
+						if (detailRows.IsEof())
 						{
-							messages.Add(StringTable.CachedString883() + documentRows.E(StringTable.CachedString847()) + StringTable.CachedString249() + documentRows.E(StringTable.CachedString848()) + StringTable.GetText37() + lineRows.E(StringTable.CachedString849()) + StringTable.GetText37() + lineRows.E(StringTable.CachedString850()) + StringTable.LoadString444());
+							messages.Add(StringTable.CachedString883() + documentRows.GetString(StringTable.CachedString847()) + StringTable.CachedString249() + documentRows.GetString(StringTable.CachedString848()) + StringTable.GetText37() + lineRows.GetString(StringTable.CachedString849()) + StringTable.GetText37() + lineRows.GetString(StringTable.CachedString850()) + StringTable.LoadString444());
 						}
-						while (!detailRows.d() && Strings.StrComp(detailRows.E(StringTable.CachedString847()), documentRows.E(StringTable.CachedString847()), CompareMethod.Binary) == 0 && Strings.StrComp(detailRows.E(StringTable.CachedString848()), documentRows.E(StringTable.CachedString848()), CompareMethod.Binary) == 0 && Strings.StrComp(detailRows.E(StringTable.CachedString849()), lineRows.E(StringTable.CachedString849()), CompareMethod.Binary) == 0 && Strings.StrComp(detailRows.E(StringTable.CachedString850()), lineRows.E(StringTable.CachedString850()), CompareMethod.Binary) == 0)
+						while (!detailRows.IsEof() && Strings.StrComp(detailRows.GetString(StringTable.CachedString847()), documentRows.GetString(StringTable.CachedString847()), CompareMethod.Binary) == 0 && Strings.StrComp(detailRows.GetString(StringTable.CachedString848()), documentRows.GetString(StringTable.CachedString848()), CompareMethod.Binary) == 0 && Strings.StrComp(detailRows.GetString(StringTable.CachedString849()), lineRows.GetString(StringTable.CachedString849()), CompareMethod.Binary) == 0 && Strings.StrComp(detailRows.GetString(StringTable.CachedString850()), lineRows.GetString(StringTable.CachedString850()), CompareMethod.Binary) == 0)
 						{
 							// Detail rows matched to a line are marked the same way, so the later
 							// detail pass reports only allocations that no line reached.
-							detailRows.A(StringTable.CachedString855(), 1);
-							allocatedTotal = decimal.Add(allocatedTotal, detailRows.c(StringTable.CachedString854()));
-							detailRows.g();
+							detailRows.SetInt32(StringTable.CachedString855(), 1);
+							allocatedTotal = decimal.Add(allocatedTotal, detailRows.GetDecimal(StringTable.CachedString854()));
+							detailRows.MoveNext();
 						}
 						// decimal.Compare is exact and ignores scale, so 10.00 and 10 are equal
 						// but 10.00 and 10.01 are not. Any nonzero difference between the summed
 						// allocations and the line amount is reported, and both values are listed.
-						if (decimal.Compare(allocatedTotal, lineRows.c(StringTable.CachedString854())) != 0)
+						if (decimal.Compare(allocatedTotal, lineRows.GetDecimal(StringTable.CachedString854())) != 0)
 						{
-							messages.Add(StringTable.CachedString884() + documentRows.E(StringTable.CachedString847()) + StringTable.CachedString249() + documentRows.E(StringTable.CachedString848()) + StringTable.GetText37() + lineRows.E(StringTable.CachedString849()) + StringTable.GetText37() + lineRows.E(StringTable.CachedString850()) + StringTable.CachedString885() + allocatedTotal.ToString() + StringTable.GetText37() + Conversions.ToString(lineRows.c(StringTable.CachedString854())) + StringTable.LoadString444());
+							messages.Add(StringTable.CachedString884() + documentRows.GetString(StringTable.CachedString847()) + StringTable.CachedString249() + documentRows.GetString(StringTable.CachedString848()) + StringTable.GetText37() + lineRows.GetString(StringTable.CachedString849()) + StringTable.GetText37() + lineRows.GetString(StringTable.CachedString850()) + StringTable.CachedString885() + allocatedTotal.ToString() + StringTable.GetText37() + Conversions.ToString(lineRows.GetDecimal(StringTable.CachedString854())) + StringTable.LoadString444());
 						}
 					}
 					// Every line reached in the document walk gets 1 in the CachedString855
 					// column. BuildTables added that column to the line and detail queries. The
 					// pass at the end of the method lists rows where the value is still 0, meaning
 					// rows that belong to no document.
-					lineRows.A(StringTable.CachedString855(), 1);
-					lineTotal = decimal.Add(lineTotal, lineRows.c(StringTable.CachedString854()));
-					lineRows.g();
+					lineRows.SetInt32(StringTable.CachedString855(), 1);
+					lineTotal = decimal.Add(lineTotal, lineRows.GetDecimal(StringTable.CachedString854()));
+					lineRows.MoveNext();
 				}
 				// The CachedString854 amounts of a document's lines must add up to exactly zero.
 				// For example, lines of 100 and -100 pass, while 100 and -99.99 leave 0.01 and are
 				// reported.
 				if (decimal.Compare(lineTotal, decimal.Zero) != 0)
 				{
-					messages.Add(StringTable.CachedString886() + documentRows.E(StringTable.CachedString847()) + StringTable.CachedString249() + documentRows.E(StringTable.CachedString848()) + StringTable.LoadString444());
+					messages.Add(StringTable.CachedString886() + documentRows.GetString(StringTable.CachedString847()) + StringTable.CachedString249() + documentRows.GetString(StringTable.CachedString848()) + StringTable.LoadString444());
 				}
 				if (worker != null)
 				{
@@ -451,9 +451,9 @@ namespace App
 					// Progress across the document walk runs from 30 to 60. With 50 of 200
 					// documents passed, 30 + 50/200 × 30 = 37.5, and Math.Round rounds halves to
 					// even, giving 38.
-					worker.ReportProgress(checked((int)Math.Round(30.0 + unchecked((double)documentRows.G() / (double)documentRows.C() * 30.0))));
+					worker.ReportProgress(checked((int)Math.Round(30.0 + unchecked((double)documentRows.Position() / (double)documentRows.Count() * 30.0))));
 				}
-				documentRows.g();
+				documentRows.MoveNext();
 			}
 			// Messages collected during the walk are written first, in the order they were found.
 			// The three later passes continue from the next free row, so their lines follow the
@@ -465,12 +465,12 @@ namespace App
 				excelWorksheet.Cells[StringTable.CachedString238() + row.ToString()].Value = messages[i];
 				row = checked(row + 1);
 			}
-			lineRows.e();
-			while (!lineRows.d())
+			lineRows.MoveFirst();
+			while (!lineRows.IsEof())
 			{
-				if (lineRows.D(StringTable.CachedString855()) == 0)
+				if (lineRows.GetInt32(StringTable.CachedString855()) == 0)
 				{
-					excelWorksheet.Cells[StringTable.CachedString238() + row.ToString()].Value = StringTable.CachedString887() + lineRows.E(StringTable.CachedString847()) + StringTable.CachedString249() + lineRows.E(StringTable.CachedString848()) + StringTable.GetText37() + lineRows.E(StringTable.CachedString305()) + StringTable.LoadString444();
+					excelWorksheet.Cells[StringTable.CachedString238() + row.ToString()].Value = StringTable.CachedString887() + lineRows.GetString(StringTable.CachedString847()) + StringTable.CachedString249() + lineRows.GetString(StringTable.CachedString848()) + StringTable.GetText37() + lineRows.GetString(StringTable.CachedString305()) + StringTable.LoadString444();
 					row = checked(row + 1);
 				}
 				if (worker != null)
@@ -483,16 +483,16 @@ namespace App
 					// The unused-line pass takes the band from 60 to 70. The unused-detail pass
 					// takes 70 to 80, and the grouping pass takes 80 to 90. The final step reports
 					// 100.
-					worker.ReportProgress(checked((int)Math.Round(60.0 + unchecked((double)lineRows.G() / (double)lineRows.C() * 10.0))));
+					worker.ReportProgress(checked((int)Math.Round(60.0 + unchecked((double)lineRows.Position() / (double)lineRows.Count() * 10.0))));
 				}
-				lineRows.g();
+				lineRows.MoveNext();
 			}
-			detailRows.e();
-			while (!detailRows.d())
+			detailRows.MoveFirst();
+			while (!detailRows.IsEof())
 			{
-				if (detailRows.D(StringTable.CachedString855()) == 0)
+				if (detailRows.GetInt32(StringTable.CachedString855()) == 0)
 				{
-					excelWorksheet.Cells[StringTable.CachedString238() + row.ToString()].Value = StringTable.CachedString888() + detailRows.E(StringTable.CachedString847()) + StringTable.CachedString249() + detailRows.E(StringTable.CachedString848()) + StringTable.GetText37() + detailRows.E(StringTable.CachedString849()) + StringTable.GetText37() + detailRows.E(StringTable.CachedString305()) + StringTable.LoadString444();
+					excelWorksheet.Cells[StringTable.CachedString238() + row.ToString()].Value = StringTable.CachedString888() + detailRows.GetString(StringTable.CachedString847()) + StringTable.CachedString249() + detailRows.GetString(StringTable.CachedString848()) + StringTable.GetText37() + detailRows.GetString(StringTable.CachedString849()) + StringTable.GetText37() + detailRows.GetString(StringTable.CachedString305()) + StringTable.LoadString444();
 					row = checked(row + 1);
 				}
 				if (worker != null)
@@ -502,30 +502,30 @@ namespace App
 					{
 						return false;
 					}
-					worker.ReportProgress(checked((int)Math.Round(70.0 + unchecked((double)detailRows.G() / (double)detailRows.C() * 10.0))));
+					worker.ReportProgress(checked((int)Math.Round(70.0 + unchecked((double)detailRows.Position() / (double)detailRows.Count() * 10.0))));
 				}
-				detailRows.g();
+				detailRows.MoveNext();
 			}
 			// The grouping pass below compares each row only with the first row of its group, so
 			// rows that share the three key columns must sit next to each other after this call.
 			// Otherwise one group is split and reported more than once.
-			detailRows.B(StringTable.CachedString875());
-			detailRows.e();
-			while (!detailRows.d())
+			detailRows.UseIndex(StringTable.CachedString875());
+			detailRows.MoveFirst();
+			while (!detailRows.IsEof())
 			{
-				string groupKey = detailRows.E(StringTable.CachedString851());
-				string groupNumber = detailRows.E(StringTable.CachedString852());
-				string groupItem = detailRows.E(StringTable.CachedString849());
+				string groupKey = detailRows.GetString(StringTable.CachedString851());
+				string groupNumber = detailRows.GetString(StringTable.CachedString852());
+				string groupItem = detailRows.GetString(StringTable.CachedString849());
 				int matchCount = 0;
 				// The inner loop consumes the whole group, which is why the outer loop does not
 				// step the cursor itself.
-				while (!detailRows.d() && Strings.StrComp(detailRows.E(StringTable.CachedString851()), groupKey, CompareMethod.Binary) == 0 && Strings.StrComp(detailRows.E(StringTable.CachedString852()), groupNumber, CompareMethod.Binary) == 0 && Strings.StrComp(detailRows.E(StringTable.CachedString849()), groupItem, CompareMethod.Binary) == 0)
+				while (!detailRows.IsEof() && Strings.StrComp(detailRows.GetString(StringTable.CachedString851()), groupKey, CompareMethod.Binary) == 0 && Strings.StrComp(detailRows.GetString(StringTable.CachedString852()), groupNumber, CompareMethod.Binary) == 0 && Strings.StrComp(detailRows.GetString(StringTable.CachedString849()), groupItem, CompareMethod.Binary) == 0)
 				{
-					if (Strings.StrComp(detailRows.E(StringTable.CachedString853()), StringTable.CachedString889(), CompareMethod.Binary) == 0)
+					if (Strings.StrComp(detailRows.GetString(StringTable.CachedString853()), StringTable.CachedString889(), CompareMethod.Binary) == 0)
 					{
 						matchCount = checked(matchCount + 1);
 					}
-					detailRows.g();
+					detailRows.MoveNext();
 				}
 				// Each group must contain exactly one row whose CachedString853 column equals
 				// CachedString889. A count of zero and a count of two or more are both reported,
@@ -542,7 +542,7 @@ namespace App
 					{
 						return false;
 					}
-					worker.ReportProgress(checked((int)Math.Round(80.0 + unchecked((double)detailRows.G() / (double)detailRows.C() * 10.0))));
+					worker.ReportProgress(checked((int)Math.Round(80.0 + unchecked((double)detailRows.Position() / (double)detailRows.Count() * 10.0))));
 				}
 			}
 			excelPackage.Save();

@@ -52,16 +52,6 @@ namespace App
             return table;
         }
 
-        public DataTable GetTable()
-        {
-            return Table();
-        }
-
-        public DataTable c()
-        {
-            return Table();
-        }
-
         public DataRow NewRow()
         {
             return table.NewRow();
@@ -80,21 +70,6 @@ namespace App
             return View.Count;
         }
 
-        public int RowCount()
-        {
-            return Count();
-        }
-
-        public int RecordCount()
-        {
-            return Count();
-        }
-
-        public int C()
-        {
-            return Count();
-        }
-
         #endregion
 
         #region Position
@@ -102,16 +77,6 @@ namespace App
         public int Position()
         {
             return position;
-        }
-
-        public int GetPosition()
-        {
-            return Position();
-        }
-
-        public int G()
-        {
-            return Position();
         }
 
         /// <summary>
@@ -123,34 +88,9 @@ namespace App
             position = value;
         }
 
-        public void GoTo(int value)
-        {
-            SetPosition(value);
-        }
-
-        public void MoveTo(int value)
-        {
-            SetPosition(value);
-        }
-
-        public void SelectRow(int value)
-        {
-            SetPosition(value);
-        }
-
-        public void B(int value)
-        {
-            SetPosition(value);
-        }
-
         public void MoveFirst()
         {
             position = 0;
-        }
-
-        public void e()
-        {
-            MoveFirst();
         }
 
         /// <summary>
@@ -164,44 +104,9 @@ namespace App
             }
         }
 
-        public void g()
-        {
-            MoveNext();
-        }
-
         public bool IsEof()
         {
             return position < 0 || position >= View.Count;
-        }
-
-        public bool Eof()
-        {
-            return IsEof();
-        }
-
-        public bool EOF()
-        {
-            return IsEof();
-        }
-
-        public bool AtEnd()
-        {
-            return IsEof();
-        }
-
-        public bool IsEnd()
-        {
-            return IsEof();
-        }
-
-        public bool IsEndOfData()
-        {
-            return IsEof();
-        }
-
-        public bool d()
-        {
-            return IsEof();
         }
 
         #endregion
@@ -223,36 +128,6 @@ namespace App
             indexes[name] = view;
         }
 
-        public void A(string columns, string name)
-        {
-            AddIndex(columns, name);
-        }
-
-        public void CreateIndex(string columns, string name)
-        {
-            AddIndex(columns, name);
-        }
-
-        public void Sort(string columns, string name)
-        {
-            AddIndex(columns, name);
-        }
-
-        public void SortBy(string columns, string name)
-        {
-            AddIndex(columns, name);
-        }
-
-        public void ApplySort(string columns, string name)
-        {
-            AddIndex(columns, name);
-        }
-
-        public void SetIndex(string columns, string name)
-        {
-            AddIndex(columns, name);
-        }
-
         /// <summary>
         /// Makes the named index current. The position is kept, so it now counts rows in the new
         /// order.
@@ -264,36 +139,6 @@ namespace App
                 throw new ArgumentException(name);
             }
             currentIndex = name;
-        }
-
-        public void B(string name)
-        {
-            UseIndex(name);
-        }
-
-        public void SetIndex(string name)
-        {
-            UseIndex(name);
-        }
-
-        public void SetOrder(string name)
-        {
-            UseIndex(name);
-        }
-
-        public void ApplySort(string name)
-        {
-            UseIndex(name);
-        }
-
-        public void SortBy(string name)
-        {
-            UseIndex(name);
-        }
-
-        public void CreateIndex(string name)
-        {
-            UseIndex(name);
         }
 
         /// <summary>
@@ -339,31 +184,6 @@ namespace App
             }
             position = index;
             return true;
-        }
-
-        public bool Find(params object[] keys)
-        {
-            return Seek(keys);
-        }
-
-        public bool FindKeys(params object[] keys)
-        {
-            return Seek(keys);
-        }
-
-        public bool FilterBy(params object[] keys)
-        {
-            return Seek(keys);
-        }
-
-        public bool a(params object[] keys)
-        {
-            return Seek(keys);
-        }
-
-        public bool A(object[] keys)
-        {
-            return Seek(keys);
         }
 
         /// <summary>
@@ -422,45 +242,10 @@ namespace App
             return value == null ? string.Empty : value.ToString();
         }
 
-        public string E(string column)
-        {
-            return GetString(column);
-        }
-
-        public string GetText(string column)
-        {
-            return GetString(column);
-        }
-
-        public string GetValue(string column)
-        {
-            return GetString(column);
-        }
-
-        public string Field(string column)
-        {
-            return GetString(column);
-        }
-
         public decimal GetDecimal(string column)
         {
             object value = GetField(column);
             return value == null ? decimal.Zero : Conversions.ToDecimal(value);
-        }
-
-        public decimal c(string column)
-        {
-            return GetDecimal(column);
-        }
-
-        public decimal GetAmount(string column)
-        {
-            return GetDecimal(column);
-        }
-
-        public decimal GetNumber(string column)
-        {
-            return GetDecimal(column);
         }
 
         public int GetInt32(string column)
@@ -469,40 +254,10 @@ namespace App
             return value == null ? 0 : Conversions.ToInteger(value);
         }
 
-        public int GetInt(string column)
-        {
-            return GetInt32(column);
-        }
-
-        public int GetInteger(string column)
-        {
-            return GetInt32(column);
-        }
-
-        public int D(string column)
-        {
-            return GetInt32(column);
-        }
-
         public bool GetBoolean(string column)
         {
             object value = GetField(column);
             return value != null && Conversions.ToBoolean(value);
-        }
-
-        public bool GetFlag(string column)
-        {
-            return GetBoolean(column);
-        }
-
-        public bool GetBool(string column)
-        {
-            return GetBoolean(column);
-        }
-
-        public bool b(string column)
-        {
-            return GetBoolean(column);
         }
 
         public DateTime GetDate(string column)
@@ -531,12 +286,7 @@ namespace App
             SetField(column, value);
         }
 
-        public void A(string column, decimal value)
-        {
-            SetField(column, value);
-        }
-
-        public void A(string column, int value)
+        public void SetInt32(string column, int value)
         {
             SetField(column, value);
         }

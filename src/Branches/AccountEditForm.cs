@@ -2699,7 +2699,7 @@ namespace Branches
             StartupChecks.ClientInfo.Refresh(_accountTable.Rows[0][StringTable.CachedString849()].ToString());
             string title;
             string message;
-            if (StartupChecks.ClientInfo.RowCount() == 0)
+            if (StartupChecks.ClientInfo.RowCount == 0)
             {
                 title = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2081()), StringTable.CachedString1480(), AppConfig.LastFileName);
                 message = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2081()), StringTable.CachedString2386(), AppConfig.LastFileName);
@@ -2763,7 +2763,7 @@ namespace Branches
             }
 
             StartupChecks.ClientInfo.Refresh(_accountTable.Rows[0][StringTable.CachedString849()].ToString());
-            if (StartupChecks.ClientInfo.RowCount() == 0)
+            if (StartupChecks.ClientInfo.RowCount == 0)
             {
                 string title = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2091()), StringTable.CachedString1480(), AppConfig.LastFileName);
                 string message = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2091()), StringTable.CachedString2386(), AppConfig.LastFileName);
@@ -2871,7 +2871,7 @@ namespace Branches
         private void NextButton_Click(object sender, EventArgs e)
         {
             StartupChecks.ClientInfo.Submit(AcctCodeTextBox.Text, _accountKind, RecordSet.WriteMode.Next);
-            if (StartupChecks.ClientInfo.RowCount() == 0)
+            if (StartupChecks.ClientInfo.RowCount == 0)
             {
                 string title = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2094()), StringTable.CachedString1480(), AppConfig.LastFileName);
                 string message = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2094()), StringTable.CachedString2389(), AppConfig.LastFileName);
@@ -2897,7 +2897,7 @@ namespace Branches
         private void PreviousButton_Click(object sender, EventArgs e)
         {
             StartupChecks.ClientInfo.Submit(AcctCodeTextBox.Text, _accountKind, RecordSet.WriteMode.Prior);
-            if (StartupChecks.ClientInfo.RowCount() == 0)
+            if (StartupChecks.ClientInfo.RowCount == 0)
             {
                 string title = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2096()), StringTable.CachedString1480(), AppConfig.LastFileName);
                 string message = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2096()), StringTable.CachedString2390(), AppConfig.LastFileName);
@@ -2975,7 +2975,7 @@ namespace Branches
             // Re-reads the record from the store instead of trusting the in-memory copy. This is
             // what catches a delete or an edit made by someone else since Edit was pressed.
             StartupChecks.ClientInfo.Refresh(_accountTable.Rows[0][StringTable.CachedString849()].ToString());
-            if (StartupChecks.ClientInfo.RowCount() == 0)
+            if (StartupChecks.ClientInfo.RowCount == 0)
             {
                 title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2098(), StringTable.CachedString1480(), AppConfig.LastFileName);
                 message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2098(), StringTable.CachedString2386(), AppConfig.LastFileName);
@@ -3037,7 +3037,7 @@ namespace Branches
             StartupChecks.ClientInfo.Refresh(_accountTable.Rows[0][StringTable.CachedString849()].ToString());
             // Any row found means the code now exists. The insert is abandoned with Failed and the
             // form reloads whatever record now owns that code.
-            if (StartupChecks.ClientInfo.RowCount() != 0)
+            if (StartupChecks.ClientInfo.RowCount != 0)
             {
                 title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2107(), StringTable.CachedString1480(), AppConfig.LastFileName);
                 message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2107(), StringTable.CachedString2392(), AppConfig.LastFileName).Replace(StringTable.CachedString2077(), _codeCaption);
@@ -3421,7 +3421,7 @@ namespace Branches
             StartupChecks.ClientInfo.Refresh(AcctCodeTextBox.Text);
             string title;
             string message;
-            if (StartupChecks.ClientInfo.RowCount() == 0)
+            if (StartupChecks.ClientInfo.RowCount == 0)
             {
                 if (showMessages)
                 {
@@ -3749,7 +3749,7 @@ namespace Branches
             }
 
             StartupChecks.ClientInfo.Refresh(AcctCodeTextBox.Text);
-            if (StartupChecks.ClientInfo.RowCount() != 0)
+            if (StartupChecks.ClientInfo.RowCount != 0)
             {
                 string title = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2401()), StringTable.CachedString1480(), AppConfig.LastFileName);
                 string message = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2401()), StringTable.CachedString2392(), AppConfig.LastFileName).Replace(StringTable.CachedString2077(), _codeCaption);

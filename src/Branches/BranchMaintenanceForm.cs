@@ -807,7 +807,7 @@ namespace Branches
                     {
                         // Find positions the branch lookup on this code, and the Field reads
                         // further down return that branch's names.
-                        StartupChecks.ErrorReporter.Find(this.BranchData.Rows[rowIndex][StringTable.CachedString227()].ToString());
+                        StartupChecks.ErrorReporter.Load(this.BranchData.Rows[rowIndex][StringTable.CachedString227()].ToString());
                     }
 
                     this._branchNames.Rows.Add(new object[0]);
@@ -829,7 +829,7 @@ namespace Branches
                         // used.
                         if (Translator.IsSupportedLanguage(StringTable.GetText4()))
                         {
-                            useLocalName = StartupChecks.ErrorReporter.Field(StringTable.LocalNameField()).Trim().Length != 0;
+                            useLocalName = StartupChecks.ErrorReporter.GetString(StringTable.LocalNameField()).Trim().Length != 0;
                         }
                         else
                         {
@@ -838,13 +838,13 @@ namespace Branches
 
                         if (useLocalName)
                         {
-                            this.DataGridView_StockList.Rows[rowIndex].Cells[1].Value = StartupChecks.ErrorReporter.Field(StringTable.LocalNameField());
-                            this._branchNames.Rows[rowIndex][StringTable.NameColumn()] = StartupChecks.ErrorReporter.Field(StringTable.LocalNameField());
+                            this.DataGridView_StockList.Rows[rowIndex].Cells[1].Value = StartupChecks.ErrorReporter.GetString(StringTable.LocalNameField());
+                            this._branchNames.Rows[rowIndex][StringTable.NameColumn()] = StartupChecks.ErrorReporter.GetString(StringTable.LocalNameField());
                         }
                         else
                         {
-                            this.DataGridView_StockList.Rows[rowIndex].Cells[1].Value = StartupChecks.ErrorReporter.Field(StringTable.NameField());
-                            this._branchNames.Rows[rowIndex][StringTable.NameColumn()] = StartupChecks.ErrorReporter.Field(StringTable.NameField());
+                            this.DataGridView_StockList.Rows[rowIndex].Cells[1].Value = StartupChecks.ErrorReporter.GetString(StringTable.NameField());
+                            this._branchNames.Rows[rowIndex][StringTable.NameColumn()] = StartupChecks.ErrorReporter.GetString(StringTable.NameField());
                         }
                     }
                 }
@@ -1100,7 +1100,7 @@ namespace Branches
             else
             {
                 // Other rows accept only codes that the branch lookup finds.
-                StartupChecks.ErrorReporter.Find(code);
+                StartupChecks.ErrorReporter.Load(code);
                 if (StartupChecks.ErrorReporter.RowCount == 0)
                 {
                     caption = this.Localize(StringTable.BranchCodeMessageKey(), StringTable.ErrorCaption());
@@ -1127,11 +1127,11 @@ namespace Branches
 
             if (flag5)
             {
-                StartupChecks.ErrorReporter.Find(this.TextBox_BranchCode.Text);
+                StartupChecks.ErrorReporter.Load(this.TextBox_BranchCode.Text);
                 bool useLocalName;
                 if (Translator.IsSupportedLanguage(StringTable.GetText4()))
                 {
-                    useLocalName = StartupChecks.ErrorReporter.Field(StringTable.LocalNameField()).Trim().Length != 0;
+                    useLocalName = StartupChecks.ErrorReporter.GetString(StringTable.LocalNameField()).Trim().Length != 0;
                 }
                 else
                 {
@@ -1140,11 +1140,11 @@ namespace Branches
 
                 if (useLocalName)
                 {
-                    this.TextBox_BranchName.Text = StartupChecks.ErrorReporter.Field(StringTable.LocalNameField());
+                    this.TextBox_BranchName.Text = StartupChecks.ErrorReporter.GetString(StringTable.LocalNameField());
                 }
                 else
                 {
-                    this.TextBox_BranchName.Text = StartupChecks.ErrorReporter.Field(StringTable.NameField());
+                    this.TextBox_BranchName.Text = StartupChecks.ErrorReporter.GetString(StringTable.NameField());
                 }
 
                 // The code and name are written back only after all checks pass, which keeps

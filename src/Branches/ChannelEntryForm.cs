@@ -1376,9 +1376,9 @@ namespace Branches
 				row[str.CachedString851()] = source.GetString(str.CachedString1196());
 				row[str.CachedString852()] = source.GetString(str.CachedString1197());
 				row[str.CachedString1198()] = str.GetText4();
-				row[str.CachedString1199()] = source.GetNumber(str.CachedString1199());
-				row[str.CachedString854()] = source.GetNumber(str.CachedString854());
-				row[str.CachedString1076()] = source.GetFlag(str.CachedString1200());
+				row[str.CachedString1199()] = source.GetDecimal(str.CachedString1199());
+				row[str.CachedString854()] = source.GetDecimal(str.CachedString854());
+				row[str.CachedString1076()] = source.GetBoolean(str.CachedString1200());
 				// Only rows flagged in the source get the second timestamp and user stamp. For
 				// unflagged rows those two columns keep their schema defaults.
 				if (Conversions.ToBoolean(row[str.CachedString1076()]))
@@ -1418,10 +1418,10 @@ namespace Branches
 				row[str.CachedString1219()] = source.GetString(str.CachedString1220());
 				row[str.CachedString1221()] = str.GetText4();
 				row[str.CachedString1222()] = str.GetText4();
-				row[str.CachedString1223()] = source.GetInt(str.CachedString1224());
+				row[str.CachedString1223()] = source.GetInt32(str.CachedString1224());
 				// Any non-zero source value maps to 3 and zero maps to 0. No other value is
 				// written.
-				if (source.GetInt(str.CachedString1225()) != 0)
+				if (source.GetInt32(str.CachedString1225()) != 0)
 				{
 					row[str.CachedString1226()] = 3;
 				}
@@ -1429,7 +1429,7 @@ namespace Branches
 				{
 					row[str.CachedString1226()] = 0;
 				}
-				row[str.CachedString1227()] = source.GetNumber(str.CachedString1228());
+				row[str.CachedString1227()] = source.GetDecimal(str.CachedString1228());
 				row[str.CachedString1229()] = 0;
 				row[str.CachedString222()] = str.GetText4();
 				row[str.CachedString223()] = str.GetText4();
@@ -1490,10 +1490,10 @@ namespace Branches
 				row[str.CachedString369()] = source.GetString(str.CachedString369());
 				// A non-zero source count copies the code into the second column and keeps the
 				// count. Zero stores GetText4 and 0.
-				if (source.GetInt(str.CachedString1235()) != 0)
+				if (source.GetInt32(str.CachedString1235()) != 0)
 				{
 					row[str.CachedString850()] = source.GetString(str.CachedString849());
-					row[str.CachedString1236()] = source.GetInt(str.CachedString1235());
+					row[str.CachedString1236()] = source.GetInt32(str.CachedString1235());
 				}
 				else
 				{
@@ -1503,9 +1503,9 @@ namespace Branches
 				row[str.CachedString1237()] = str.GetText4();
 				row[str.CachedString1238()] = source.GetString(str.CachedString1238());
 				row[str.CachedString1239()] = source.GetString(str.CachedString1240());
-				row[str.CachedString1199()] = source.GetNumber(str.CachedString1199());
-				row[str.CachedString854()] = source.GetNumber(str.CachedString854());
-				row[str.CachedString1076()] = source.GetFlag(str.CachedString1200());
+				row[str.CachedString1199()] = source.GetDecimal(str.CachedString1199());
+				row[str.CachedString854()] = source.GetDecimal(str.CachedString854());
+				row[str.CachedString1076()] = source.GetBoolean(str.CachedString1200());
 				if (Conversions.ToBoolean(row[str.CachedString1076()]))
 				{
 					row[str.CachedString1201()] = timestamp;
@@ -1534,7 +1534,7 @@ namespace Branches
 			DataTable table = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1054()));
 			// The template must be sorted on the code column before Find is called. Find looks up
 			// the original source code, not the remapped one.
-			template.Sort(str.CachedString849(), str.CachedString1926());
+			template.AddIndex(str.CachedString849(), str.CachedString1926());
 			source.MoveFirst();
 			while (!source.IsEof())
 			{
@@ -1552,7 +1552,7 @@ namespace Branches
 					row[str.CachedString849()] = source.GetString(str.CachedString849());
 				}
 				row[str.CachedString1246()] = source.GetString(str.CachedString1246());
-				template.Find(source.GetString(str.CachedString849()));
+				template.Seek(source.GetString(str.CachedString849()));
 				// The template description is used only when both the code and the
 				// CachedString1246 column match. The separator characters are removed from it.
 				// Otherwise the source description is kept.
@@ -1567,7 +1567,7 @@ namespace Branches
 				// When the source flag is set, the currency is cleared and CachedString1250
 				// becomes 0. When it is not set, the dialog currency is used, and CachedString1250
 				// is 1 if any of the three source fields is non-blank.
-				if (source.GetInt(str.CachedString1248()) != 0)
+				if (source.GetInt32(str.CachedString1248()) != 0)
 				{
 					row[str.CachedString1249()] = str.CachedString306();
 					row[str.CachedString369()] = str.GetText4();
@@ -1636,7 +1636,7 @@ namespace Branches
 				{
 					row[str.CachedString1075()] = 0;
 				}
-				if (source.GetInt(str.CachedString1268()) != 0)
+				if (source.GetInt32(str.CachedString1268()) != 0)
 				{
 					row[str.CachedString1269()] = 1;
 				}
@@ -1726,8 +1726,8 @@ namespace Branches
 				row[str.CachedString848()] = source.GetString(str.CachedString1192());
 				row[str.CachedString849()] = source.GetString(str.CachedString849());
 				row[str.CachedString1239()] = source.GetString(str.CachedString1240());
-				row[str.CachedString1199()] = source.GetNumber(str.CachedString1005());
-				row[str.CachedString1076()] = source.GetFlag(str.CachedString1200());
+				row[str.CachedString1199()] = source.GetDecimal(str.CachedString1005());
+				row[str.CachedString1076()] = source.GetBoolean(str.CachedString1200());
 				if (Conversions.ToBoolean(row[str.CachedString1076()]))
 				{
 					row[str.CachedString1076()] = true;
@@ -1761,8 +1761,8 @@ namespace Branches
 				row[str.CachedString856()] = source.GetString(str.CachedString856());
 				row[str.CachedString1193()] = source.GetString(str.CachedString1193());
 				row[str.CachedString369()] = source.GetString(str.CachedString369());
-				row[str.CachedString1195()] = source.GetNumber(str.CachedString2891());
-				row[str.CachedString1076()] = source.GetFlag(str.CachedString1200());
+				row[str.CachedString1195()] = source.GetDecimal(str.CachedString2891());
+				row[str.CachedString1076()] = source.GetBoolean(str.CachedString1200());
 				if (Conversions.ToBoolean(row[str.CachedString1076()]))
 				{
 					row[str.CachedString1076()] = true;
@@ -1793,8 +1793,8 @@ namespace Branches
 				row[str.CachedString848()] = source.GetString(str.CachedString1197());
 				row[str.CachedString849()] = source.GetString(str.CachedString849());
 				row[str.CachedString1239()] = source.GetString(str.CachedString2893());
-				row[str.CachedString1199()] = source.GetNumber(str.CachedString1005());
-				row[str.CachedString1076()] = source.GetFlag(str.CachedString1200());
+				row[str.CachedString1199()] = source.GetDecimal(str.CachedString1005());
+				row[str.CachedString1076()] = source.GetBoolean(str.CachedString1200());
 				if (Conversions.ToBoolean(row[str.CachedString1076()]))
 				{
 					row[str.CachedString1076()] = true;
@@ -1828,8 +1828,8 @@ namespace Branches
 				row[str.CachedString856()] = source.GetString(str.CachedString856());
 				row[str.CachedString1193()] = source.GetString(str.CachedString1193());
 				row[str.CachedString369()] = source.GetString(str.CachedString369());
-				row[str.CachedString1195()] = source.GetNumber(str.CachedString2891());
-				row[str.CachedString1076()] = source.GetFlag(str.CachedString1200());
+				row[str.CachedString1195()] = source.GetDecimal(str.CachedString2891());
+				row[str.CachedString1076()] = source.GetBoolean(str.CachedString1200());
 				if (Conversions.ToBoolean(row[str.CachedString1076()]))
 				{
 					row[str.CachedString1076()] = true;
@@ -1889,7 +1889,7 @@ namespace Branches
 				row[str.CachedString847()] = source.GetString(str.CachedString1191());
 				row[str.CachedString848()] = source.GetString(str.CachedString1192());
 				row[str.CachedString856()] = source.GetString(str.CachedString856());
-				row[str.CachedString1076()] = source.GetFlag(str.CachedString1200());
+				row[str.CachedString1076()] = source.GetBoolean(str.CachedString1200());
 				if (Conversions.ToBoolean(row[str.CachedString1076()]))
 				{
 					row[str.CachedString1201()] = timestamp;

@@ -53,8 +53,8 @@ namespace Branches
                 row[Localization.StringTable.CachedString852()] = cursor.GetString(Localization.StringTable.CachedString1197());
                 // Filled with the shared default text, not copied from the source.
                 row[Localization.StringTable.CachedString1198()] = Localization.StringTable.GetText4();
-                row[Localization.StringTable.CachedString1199()] = cursor.GetValue(Localization.StringTable.CachedString1199());
-                row[Localization.StringTable.CachedString854()] = cursor.GetValue(Localization.StringTable.CachedString854());
+                row[Localization.StringTable.CachedString1199()] = cursor.GetString(Localization.StringTable.CachedString1199());
+                row[Localization.StringTable.CachedString854()] = cursor.GetString(Localization.StringTable.CachedString854());
                 row[Localization.StringTable.CachedString1076()] = cursor.GetBoolean(Localization.StringTable.CachedString1200());
                 // The flag is read back from the row after the assignment, so the test sees the
                 // value as the column stored it, not the raw cursor value.
@@ -108,10 +108,10 @@ namespace Branches
                 row[Localization.StringTable.CachedString1219()] = cursor.GetString(Localization.StringTable.CachedString1220());
                 row[Localization.StringTable.CachedString1221()] = Localization.StringTable.GetText4();
                 row[Localization.StringTable.CachedString1222()] = Localization.StringTable.GetText4();
-                row[Localization.StringTable.CachedString1223()] = cursor.GetInteger(Localization.StringTable.CachedString1224());
+                row[Localization.StringTable.CachedString1223()] = cursor.GetInt32(Localization.StringTable.CachedString1224());
                 // Any nonzero source value maps to 3 and zero maps to 0. No other values are
                 // written.
-                bool hasOption = cursor.GetInteger(Localization.StringTable.CachedString1225()) != 0;
+                bool hasOption = cursor.GetInt32(Localization.StringTable.CachedString1225()) != 0;
                 if (hasOption)
                 {
                     row[Localization.StringTable.CachedString1226()] = 3;
@@ -120,7 +120,7 @@ namespace Branches
                 {
                     row[Localization.StringTable.CachedString1226()] = 0;
                 }
-                row[Localization.StringTable.CachedString1227()] = cursor.GetValue(Localization.StringTable.CachedString1228());
+                row[Localization.StringTable.CachedString1227()] = cursor.GetString(Localization.StringTable.CachedString1228());
                 // A constant 0 for every record, not read from the source.
                 row[Localization.StringTable.CachedString1229()] = 0;
                 row[Localization.StringTable.CachedString222()] = Localization.StringTable.GetText4();
@@ -186,11 +186,11 @@ namespace Branches
                 row[Localization.StringTable.CachedString369()] = cursor.GetString(Localization.StringTable.CachedString369());
                 // Only zero counts as "no count". The same field is read again below to store its
                 // value, so a negative count is copied as is.
-                bool hasCount = cursor.GetInteger(Localization.StringTable.CachedString1235()) != 0;
+                bool hasCount = cursor.GetInt32(Localization.StringTable.CachedString1235()) != 0;
                 if (hasCount)
                 {
                     row[Localization.StringTable.CachedString850()] = cursor.GetString(Localization.StringTable.CachedString849());
-                    row[Localization.StringTable.CachedString1236()] = cursor.GetInteger(Localization.StringTable.CachedString1235());
+                    row[Localization.StringTable.CachedString1236()] = cursor.GetInt32(Localization.StringTable.CachedString1235());
                 }
                 else
                 {
@@ -202,8 +202,8 @@ namespace Branches
                 row[Localization.StringTable.CachedString1237()] = Localization.StringTable.GetText4();
                 row[Localization.StringTable.CachedString1238()] = cursor.GetString(Localization.StringTable.CachedString1238());
                 row[Localization.StringTable.CachedString1239()] = cursor.GetString(Localization.StringTable.CachedString1240());
-                row[Localization.StringTable.CachedString1199()] = cursor.GetValue(Localization.StringTable.CachedString1199());
-                row[Localization.StringTable.CachedString854()] = cursor.GetValue(Localization.StringTable.CachedString854());
+                row[Localization.StringTable.CachedString1199()] = cursor.GetString(Localization.StringTable.CachedString1199());
+                row[Localization.StringTable.CachedString854()] = cursor.GetString(Localization.StringTable.CachedString854());
                 row[Localization.StringTable.CachedString1076()] = cursor.GetBoolean(Localization.StringTable.CachedString1200());
                 bool flagged = Conversions.ToBoolean(row[Localization.StringTable.CachedString1076()]);
                 if (flagged)
@@ -259,7 +259,7 @@ namespace Branches
                 row[Localization.StringTable.CachedString1247()] = cursor.GetString(Localization.StringTable.CachedString1247());
                 // A nonzero marker gives fixed values and forces the last column to 0, without
                 // looking at the three detail fields.
-                bool hasMarker = cursor.GetInteger(Localization.StringTable.CachedString1248()) != 0;
+                bool hasMarker = cursor.GetInt32(Localization.StringTable.CachedString1248()) != 0;
                 if (hasMarker)
                 {
                     row[Localization.StringTable.CachedString1249()] = Localization.StringTable.CachedString306();
@@ -409,7 +409,7 @@ namespace Branches
                     row[Localization.StringTable.CachedString1075()] = 0;
                 }
                 // Only zero gives 0, and any other value gives 1.
-                bool hasSetting = (cursor.GetInteger(Localization.StringTable.CachedString1268()) != 0);
+                bool hasSetting = (cursor.GetInt32(Localization.StringTable.CachedString1268()) != 0);
                 if (hasSetting)
                 {
                     row[Localization.StringTable.CachedString1269()] = 1;

@@ -121,24 +121,24 @@ namespace Branches
                 // ClientInfo is loaded with the account code so the AndKeyword() and a() reads just after
                 // it return that account's fields; the line loop reloads it per line, so
                 // ClientInfo ends up holding the last line's account.
-                StartupChecks.ClientInfo.A(this.TagTextBox().Text);
+                StartupChecks.ClientInfo.Refresh(this.TagTextBox().Text);
 
                 bool bk;
                 // When the language check fails, bk is false and the reference falls back to the
                 // lZ field; otherwise the lz field is used whenever it is not the GetText4 value.
                 if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
-                    bk = (Operators.CompareString(StartupChecks.ClientInfo.b(Localization.StringTable.lz()), Localization.StringTable.GetText4(), false) != 0);
+                    bk = (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz()), Localization.StringTable.GetText4(), false) != 0);
                 } else {
                     bk = false;
                 }
                 bool ax = bk;
                 if (ax)
                 {
-                    this.ReferenceTextBox().Text = StartupChecks.ClientInfo.b(Localization.StringTable.lz());
+                    this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
                 }
                 else
                 {
-                    this.ReferenceTextBox().Text = StartupChecks.ClientInfo.b(Localization.StringTable.lZ());
+                    this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lZ());
                 }
 
                 this.ExtraTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
@@ -217,7 +217,7 @@ namespace Branches
                 bool be;
                 while (bd <= bc)
                 {
-                    StartupChecks.ClientInfo.A(this.lineTable.Rows[bd][Localization.StringTable.CachedString849()].ToString());
+                    StartupChecks.ClientInfo.Refresh(this.lineTable.Rows[bd][Localization.StringTable.CachedString849()].ToString());
                     // custTable, the grid and lineTable are kept in step by index: each pass adds
                     // one custTable row and one grid row, then writes to row bd of each. Adding
                     // rows anywhere else would shift the indexes.
@@ -232,23 +232,23 @@ namespace Branches
 
                     bool bm;
                     if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
-                        bm = StartupChecks.ClientInfo.b(Localization.StringTable.lz()).Trim().Length != 0;
+                        bm = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz()).Trim().Length != 0;
                     } else {
                         bm = false;
                     }
                     bool bq = bm;
                     if (bq)
                     {
-                        this.custTable.Rows[bd][Localization.StringTable.sb()] = StartupChecks.ClientInfo.b(Localization.StringTable.lz());
+                        this.custTable.Rows[bd][Localization.StringTable.sb()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
                     }
                     else
                     {
-                        this.custTable.Rows[bd][Localization.StringTable.sb()] = StartupChecks.ClientInfo.b(Localization.StringTable.lZ());
+                        this.custTable.Rows[bd][Localization.StringTable.sb()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lZ());
                     }
 
-                    this.custTable.Rows[bd][Localization.StringTable.Uo()] = StartupChecks.ClientInfo.a(Localization.StringTable.Kr());
-                    this.custTable.Rows[bd][Localization.StringTable.Lc()] = StartupChecks.ClientInfo.b(Localization.StringTable.CachedString369());
-                    this.custTable.Rows[bd][Localization.StringTable.UM()] = StartupChecks.ClientInfo.a(Localization.StringTable.MB());
+                    this.custTable.Rows[bd][Localization.StringTable.Uo()] = StartupChecks.ClientInfo.GetBoolValue(Localization.StringTable.Kr());
+                    this.custTable.Rows[bd][Localization.StringTable.Lc()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString369());
+                    this.custTable.Rows[bd][Localization.StringTable.UM()] = StartupChecks.ClientInfo.GetBoolValue(Localization.StringTable.MB());
                     // The per-line lookup runs only when the trimmed lu value differs from
                     // GetText4. That makes the empty-value check inside unreachable unless
                     // GetText4 itself is a non-empty value.
@@ -477,9 +477,9 @@ namespace Branches
                 }
                 else
                 {
-                    StartupChecks.ClientInfo.A(this.TagTextBox().Text);
+                    StartupChecks.ClientInfo.Refresh(this.TagTextBox().Text);
                     // A() returning 0 after loading the code is treated as account not found.
-                    bool av = StartupChecks.ClientInfo.A() == 0;
+                    bool av = StartupChecks.ClientInfo.RowCount == 0;
                     if (av)
                     {
                         at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
@@ -493,7 +493,7 @@ namespace Branches
                     {
                         // An account whose currency differs from this.currencyName is rejected, so
                         // one voucher can never mix accounts of different currencies.
-                        bool aw = Operators.CompareString(StartupChecks.ClientInfo.b(Localization.StringTable.CachedString214()), this.currencyName, false) != 0;
+                        bool aw = Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString214()), this.currencyName, false) != 0;
                         if (aw)
                         {
                             at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
@@ -518,26 +518,26 @@ namespace Branches
                             // from the account's lP and ln columns, so it changes whenever the
                             // account does.
                             this.acctDetailTable.Rows[0][Localization.StringTable.Ly()] = global::App.Controls.ReportHelpers.FormatAdjustedDate(this.ZoneField().DateValue, Conversions.ToInteger(ax.Rows[0][Localization.StringTable.lP()]), Conversions.ToInteger(ax.Rows[0][Localization.StringTable.ln()]));
-                            this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()] = StartupChecks.ClientInfo.b(Localization.StringTable.CachedString369());
+                            this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString369());
                             // A new account resets the stored exchange rate to 1, and the rate box
                             // is set to 1 further down to match.
                             this.acctDetailTable.Rows[0][Localization.StringTable.Lz()] = 1;
-                            this.currencyEnabled = StartupChecks.ClientInfo.a(Localization.StringTable.MB());
+                            this.currencyEnabled = StartupChecks.ClientInfo.GetBoolValue(Localization.StringTable.MB());
 
                             bool be;
                             if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
-                                be = Operators.CompareString(StartupChecks.ClientInfo.b(Localization.StringTable.lz()), Localization.StringTable.GetText4(), false) != 0;
+                                be = Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz()), Localization.StringTable.GetText4(), false) != 0;
                             } else {
                                 be = false;
                             }
                             bool ay = be;
                             if (ay)
                             {
-                                this.ReferenceTextBox().Text = StartupChecks.ClientInfo.b(Localization.StringTable.lz());
+                                this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
                             }
                             else
                             {
-                                this.ReferenceTextBox().Text = StartupChecks.ClientInfo.b(Localization.StringTable.lZ());
+                                this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lZ());
                             }
 
                             this.CheckField().CompactDate = this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString();

@@ -288,8 +288,8 @@ namespace Branches
             }
             else
             {
-                StartupChecks.ClientInfo.A(code);
-                if (StartupChecks.ClientInfo.A() == 0)
+                StartupChecks.ClientInfo.Refresh(code);
+                if (StartupChecks.ClientInfo.RowCount == 0)
                 {
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.uI(), AppConfig.LastFileName);
@@ -297,7 +297,7 @@ namespace Branches
                     ((TextBox)ResultsGrid().g()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                     e.Cancel = true;
                 }
-                else if (Operators.CompareString(StartupChecks.ClientInfo.b(StringTable.Ma()), StringTable.CachedString311(), false) != 0)
+                else if (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(StringTable.Ma()), StringTable.CachedString311(), false) != 0)
                 {
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.ui(), AppConfig.LastFileName);
@@ -305,7 +305,7 @@ namespace Branches
                     ((TextBox)ResultsGrid().g()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                     e.Cancel = true;
                 }
-                else if (Operators.CompareString(StartupChecks.ClientInfo.b(StringTable.CachedString214()), StringTable.MP(), false) != 0)
+                else if (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString214()), StringTable.MP(), false) != 0)
                 {
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.uJ(), AppConfig.LastFileName);
@@ -318,20 +318,20 @@ namespace Branches
                     CodeTextBox().Text = code;
                     if (CodeTextBox().Text.Trim().Length != 0)
                     {
-                        StartupChecks.ClientInfo.A(CodeTextBox().Text);
-                        if (Translator.IsSupportedLanguage(StringTable.GetText4()) && (StartupChecks.ClientInfo.b(StringTable.lz()).Trim().Length != 0))
+                        StartupChecks.ClientInfo.Refresh(CodeTextBox().Text);
+                        if (Translator.IsSupportedLanguage(StringTable.GetText4()) && (StartupChecks.ClientInfo.GetTextValue(StringTable.lz()).Trim().Length != 0))
                         {
-                            NotesTextBox().Text = StartupChecks.ClientInfo.b(StringTable.lz());
+                            NotesTextBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.lz());
                         }
                         else
                         {
-                            NotesTextBox().Text = StartupChecks.ClientInfo.b(StringTable.lZ());
+                            NotesTextBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.lZ());
                         }
                         lineTable.Rows[e.RowIndex][StringTable.CachedString849()] = code;
                         custTable.Rows[e.RowIndex][StringTable.sb()] = NotesTextBox().Text;
-                        custTable.Rows[e.RowIndex][StringTable.Uo()] = StartupChecks.ClientInfo.a(StringTable.Kr());
-                        custTable.Rows[e.RowIndex][StringTable.UM()] = StartupChecks.ClientInfo.a(StringTable.MB());
-                        custTable.Rows[e.RowIndex][StringTable.Lc()] = StartupChecks.ClientInfo.b(StringTable.CachedString369());
+                        custTable.Rows[e.RowIndex][StringTable.Uo()] = StartupChecks.ClientInfo.GetBoolValue(StringTable.Kr());
+                        custTable.Rows[e.RowIndex][StringTable.UM()] = StartupChecks.ClientInfo.GetBoolValue(StringTable.MB());
+                        custTable.Rows[e.RowIndex][StringTable.Lc()] = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString369());
                     }
                     this.ApplyRowState(e.RowIndex);
                 }

@@ -978,7 +978,7 @@ namespace Branches
 
             // An empty result returns true before a template is written or opened, so Preview and
             // Print then produce nothing and show no message.
-            if (cursor.C() == 0)
+            if (cursor.Count() == 0)
             {
                 return true;
             }
@@ -1021,25 +1021,25 @@ namespace Branches
 
             // Moves the cursor to the first row. Both loops test cursor.d() before reading, so the
             // inner loop can consume the last row without the outer loop reading past it.
-            cursor.e();
-            while (!cursor.d())
+            cursor.MoveFirst();
+            while (!cursor.IsEof())
             {
                 //store current customer and currency (to detect future "breaks")
-                string customer = cursor.E(StringTable.CachedString849());
-                string currency = cursor.E(StringTable.CachedString369()).Trim();
+                string customer = cursor.GetString(StringTable.CachedString849());
+                string currency = cursor.GetString(StringTable.CachedString369()).Trim();
 
                 //add customer info
-                text = cursor.E(StringTable.CachedString849()).Trim() + StringTable.Xj();
-                if (parameters.Language == StringTable.CachedString290() && cursor.E(StringTable.lz()).Trim().Length != 0)
+                text = cursor.GetString(StringTable.CachedString849()).Trim() + StringTable.Xj();
+                if (parameters.Language == StringTable.CachedString290() && cursor.GetString(StringTable.lz()).Trim().Length != 0)
                 {
-                    text += cursor.E(StringTable.lz()).Trim();
+                    text += cursor.GetString(StringTable.lz()).Trim();
                 }
-                else if (cursor.E(StringTable.lZ()).Trim().Length != 0)
+                else if (cursor.GetString(StringTable.lZ()).Trim().Length != 0)
                 {
-                    text += cursor.E(StringTable.lZ()).Trim();
+                    text += cursor.GetString(StringTable.lZ()).Trim();
                 }
 
-                text += StringTable.LoadString443() + cursor.E(StringTable.CachedString369()).Trim() + StringTable.LoadString444();
+                text += StringTable.LoadString443() + cursor.GetString(StringTable.CachedString369()).Trim() + StringTable.LoadString444();
                 // Only the first section writes its heading into the fixed header cell of the
                 // template. Every later section writes its own heading row, then copies the
                 // template cell under it, so a later section starts two rows below the previous
@@ -1068,11 +1068,11 @@ namespace Branches
                 // outer loop's break detection therefore relies on the query sorting by customer
                 // first and currency second. If that sort order changes, the same customer and
                 // currency can be split across several sections, each with its own subtotal.
-                while (!cursor.d() && cursor.E(StringTable.CachedString849()) == customer && cursor.E(StringTable.CachedString369()).Trim() == currency)
+                while (!cursor.IsEof() && cursor.GetString(StringTable.CachedString849()) == customer && cursor.GetString(StringTable.CachedString369()).Trim() == currency)
                 {
-                    sheet.Cells[StringTable.CachedString238() + row].Value = DateHelper.FormatDate(cursor.E(StringTable.CachedString856()).Trim(), StringTable.CachedString254());
-                    sheet.Cells[StringTable.Vp() + row].Value = cursor.E(StringTable.CachedString852()).Trim();
-                    sheet.Cells[StringTable.CachedString306() + row].Value = DateHelper.FormatDate(cursor.E(StringTable.Ly()).Trim(), StringTable.CachedString254());
+                    sheet.Cells[StringTable.CachedString238() + row].Value = DateHelper.FormatDate(cursor.GetString(StringTable.CachedString856()).Trim(), StringTable.CachedString254());
+                    sheet.Cells[StringTable.Vp() + row].Value = cursor.GetString(StringTable.CachedString852()).Trim();
+                    sheet.Cells[StringTable.CachedString306() + row].Value = DateHelper.FormatDate(cursor.GetString(StringTable.Ly()).Trim(), StringTable.CachedString254());
                     // The original-currency cells and their per-row formula are filled only when
                     // the row's currency differs from AppConfig.ReportFormat. For rows already in
                     // that currency, only the ReportFormat columns are filled.
@@ -1083,18 +1083,18 @@ namespace Branches
                         // so every exported amount is flipped or kept as is. For any other
                         // reportKind it keeps its default of 0, and every amount comes out as
                         // zero.
-                        sheet.Cells[StringTable.VQ() + row].Value = amountSign * cursor.c(StringTable.Xf());
-                        sheet.Cells[StringTable.Vq() + row].Value = amountSign * cursor.c(StringTable.XG());
+                        sheet.Cells[StringTable.VQ() + row].Value = amountSign * cursor.GetDecimal(StringTable.Xf());
+                        sheet.Cells[StringTable.Vq() + row].Value = amountSign * cursor.GetDecimal(StringTable.XG());
                         sheet.Cells[StringTable.Wk() + row].Formula = StringTable.VR() + row + StringTable.Vs() + row + StringTable.LoadString444();
                     }
 
                     sheet.Cells[StringTable.WL() + row].Value = AppConfig.ReportFormat;
-                    sheet.Cells[StringTable.CachedString307() + row].Value = amountSign * cursor.c(StringTable.Xg());
-                    sheet.Cells[StringTable.XL() + row].Value = amountSign * cursor.c(StringTable.XH());
+                    sheet.Cells[StringTable.CachedString307() + row].Value = amountSign * cursor.GetDecimal(StringTable.Xg());
+                    sheet.Cells[StringTable.XL() + row].Value = amountSign * cursor.GetDecimal(StringTable.XH());
                     sheet.Cells[StringTable.Xl() + row].Formula = StringTable.XM() + row + StringTable.Xm() + row + StringTable.LoadString444();
 
                     ++row;
-                    cursor.g();
+                    cursor.MoveNext();
 
                     if ((t != null))
                     {
@@ -1106,7 +1106,7 @@ namespace Branches
                         // Progress runs from 40 to 90 as rows are consumed. Example: after 25 of
                         // 100 rows, 40 + 25/100 * 50 = 52.5, which rounds to 52. The checked cast
                         // throws if the value ever falls outside the int range.
-                        t.ReportProgress(checked((int)Math.Round(40d + (double)cursor.G() / (double)cursor.C() * 50d)));
+                        t.ReportProgress(checked((int)Math.Round(40d + (double)cursor.Position() / (double)cursor.Count() * 50d)));
                     }
                 }
 
@@ -1165,7 +1165,7 @@ namespace Branches
                         return false;
                     }
 
-                    t.ReportProgress(checked((int)Math.Round(40d + (double)cursor.G() / (double)cursor.C() * 50d)));
+                    t.ReportProgress(checked((int)Math.Round(40d + (double)cursor.Position() / (double)cursor.Count() * 50d)));
                 }
 
                 // The current row holds the subtotal. Adding 3 leaves two blank rows before the

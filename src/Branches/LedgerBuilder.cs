@@ -155,13 +155,13 @@ namespace Branches
         private void PostSubLedgerBalances()
         {
             subLedgerCursor.MoveFirst();
-            while (!subLedgerCursor.IsEnd())
+            while (!subLedgerCursor.IsEof())
             {
                 string groupKey = subLedgerCursor.GetString(Localization.StringTable.CachedString227());
                 decimal total = default(decimal);
                 // Both sides of & are always evaluated, so GetString still runs on the row after
                 // the last; the cursor must tolerate a read at the end.
-                while ((!subLedgerCursor.IsEnd() & (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(subLedgerCursor.GetString(Localization.StringTable.CachedString227()), groupKey, false) == 0)))
+                while ((!subLedgerCursor.IsEof() & (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(subLedgerCursor.GetString(Localization.StringTable.CachedString227()), groupKey, false) == 0)))
                 {
                     // Reverses each account's summed amount on the current date so that its
                     // balance goes to zero.
@@ -199,7 +199,7 @@ namespace Branches
         private void PostClosingEntries()
         {
             balanceCursor.MoveFirst();
-            while (!balanceCursor.IsEnd())
+            while (!balanceCursor.IsEof())
             {
                 // Rows dated on the current date offset against the closing account; rows on other
                 // dates use the matching prior account.
@@ -466,7 +466,7 @@ namespace Branches
                 subLedgerCursor = new global::App.RowCursor(results[2]);
             settingsCursor.MoveFirst();
             // Unrecognised setting keys are ignored; when a key repeats, the last row wins.
-            while (!settingsCursor.IsEnd())
+            while (!settingsCursor.IsEof())
             {
                 string settingKey = settingsCursor.GetString(Localization.StringTable.CachedString1067());
                 if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(settingKey, Localization.StringTable.CachedString1068(), false) == 0)

@@ -771,7 +771,7 @@ namespace Branches
 			node.Precision = 11;
 			App.RowCursor cursor = new App.RowCursor(query.QueryTable(node));
 			cursor.MoveFirst();
-			int lastIndex = cursor.RowCount() - 1;
+			int lastIndex = cursor.Count() - 1;
 			for (num = 0; num <= lastIndex; num++)
 			{
 				// recentHits counts appearances, so a number drawn in three of rows 1 to 5 reaches

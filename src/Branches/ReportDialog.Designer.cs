@@ -948,7 +948,7 @@ namespace Branches
 				periodRows.MoveFirst();
 				while (!periodRows.IsEof())
 				{
-					ReadStoredOffsetY().Items.Add(DateHelper.FormatDateDefault(periodRows.GetText(StringTable.FiscalDateColumn())));
+					ReadStoredOffsetY().Items.Add(DateHelper.FormatDateDefault(periodRows.GetString(StringTable.FiscalDateColumn())));
 					periodRows.MoveNext();
 				}
 
@@ -960,7 +960,7 @@ namespace Branches
 				branchRows.MoveFirst();
 				while (!branchRows.IsEof())
 				{
-					BranchListPanel().AddCheckBox(StringTable.LoadString485() + branchRows.GetText(StringTable.BranchSortColumn()) + StringTable.BranchLabelSeparator() + branchRows.GetText(StringTable.BranchNameColumn()).Trim(), branchRows.GetText(StringTable.CachedString227()), branchRows.GetText(StringTable.BranchSortColumn()));
+					BranchListPanel().AddCheckBox(StringTable.LoadString485() + branchRows.GetString(StringTable.BranchSortColumn()) + StringTable.BranchLabelSeparator() + branchRows.GetString(StringTable.BranchNameColumn()).Trim(), branchRows.GetString(StringTable.CachedString227()), branchRows.GetString(StringTable.BranchSortColumn()));
 					branchRows.MoveNext();
 				}
 
@@ -1497,11 +1497,11 @@ namespace Branches
 					{
 						position = reportRows.Position();
 						reportRows.UseIndex(StringTable.GroupAccountIndexName());
-						reportRows.GoTo(position);
+						reportRows.SetPosition(position);
 
 						hasGroupHeader = false;
 
-						while (!reportRows.IsEof() && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(reportRows.GetText(StringTable.AccountGroupColumn()), groups[groupIndex, 1].ToString(), false) == 0)
+						while (!reportRows.IsEof() && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(reportRows.GetString(StringTable.AccountGroupColumn()), groups[groupIndex, 1].ToString(), false) == 0)
 						{
 							allZero = true;
 
@@ -1537,12 +1537,12 @@ namespace Branches
 									hasGroupHeader = true;
 								}
 
-								if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(reportRows.GetText(StringTable.CachedString849()).Substring(0, 1), StringTable.ExcludedCodePrefix(), false) != 0)
+								if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(reportRows.GetString(StringTable.CachedString849()).Substring(0, 1), StringTable.ExcludedCodePrefix(), false) != 0)
 								{
-									sheet.Range[StringTable.CachedString238() + row.ToString(), Type.Missing].Formula = reportRows.GetText(StringTable.CachedString849());
+									sheet.Range[StringTable.CachedString238() + row.ToString(), Type.Missing].Formula = reportRows.GetString(StringTable.CachedString849());
 								}
 
-								sheet.Range[StringTable.AccountNameColumnLetter() + row.ToString(), Type.Missing].Formula = Utilities.SelectTextOrFallback(reportRows.GetText(StringTable.AccountNameColumn()), reportRows.GetText(StringTable.AccountAltNameColumn()), options.Language());
+								sheet.Range[StringTable.AccountNameColumnLetter() + row.ToString(), Type.Missing].Formula = Utilities.SelectTextOrFallback(reportRows.GetString(StringTable.AccountNameColumn()), reportRows.GetString(StringTable.AccountAltNameColumn()), options.Language());
 								sheet.Range[StringTable.CachedString306() + row.ToString(), Type.Missing].Formula = reportRows.GetDecimal(StringTable.OpeningBalanceColumn());
 
 								for (index = 0; index <= lastBranch; index = checked(index + 1))

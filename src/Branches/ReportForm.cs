@@ -1160,7 +1160,7 @@ namespace Branches
             }
             // When no rows come back, this returns true without building, opening or printing a
             // workbook, so the progress dialog ends as a success with nothing shown.
-            if (rowCursor.RowCount() == 0)
+            if (rowCursor.Count() == 0)
             {
                 return true;
             }
@@ -1327,7 +1327,7 @@ namespace Branches
                     // Row writing fills the 40–90 part of the progress bar. Example: with 10 rows,
                     // after the 5th row the value is 40 + 5/10 × 50 = 65. RowCount is above zero
                     // here because empty results have already returned.
-                    worker.ReportProgress((int)Math.Round(40d + (double)rowCursor.Position() / (double)rowCursor.RowCount() * 50d));
+                    worker.ReportProgress((int)Math.Round(40d + (double)rowCursor.Position() / (double)rowCursor.Count() * 50d));
                 }
             }
 

@@ -1481,7 +1481,7 @@ namespace Branches
 
 				var recordFiscalPeriod = new RowCursor(recordSet[0]);
 				accountTypes = new RowCursor(recordSet[1]);
-				accountTypes.SortBy(StringTable.GetText2229(), StringTable.GetText4());
+				accountTypes.AddIndex(StringTable.GetText2229(), StringTable.GetText4());
 				this.ReadStoredOffsetY().Items.Clear();
 				this.ReadStoredOffsetY().Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2466(), StringTable.GetText1738(), AppConfig.LastFileName));
 
@@ -1732,8 +1732,8 @@ namespace Branches
 			query.Destination = StringTable.GetText2470();
 
 			this.reportRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(query));
-			this.reportRows.SortBy(StringTable.CachedString849(), StringTable.GetText1926());
-			this.reportRows.ApplySort(StringTable.GetText1926());
+			this.reportRows.AddIndex(StringTable.CachedString849(), StringTable.GetText1926());
+			this.reportRows.UseIndex(StringTable.GetText1926());
 		}
 		
 		public bool ExportReport(object data, Reports2.ProgressDialog dialog = null, BackgroundWorker worker = null)
@@ -2111,9 +2111,9 @@ namespace Branches
 			}
 			else
 			{
-				StartupChecks.ClientInfo.Find(this.GetAcctCodeBox().Text);
+				StartupChecks.ClientInfo.Refresh(this.GetAcctCodeBox().Text);
 
-				if (StartupChecks.ClientInfo.Count() == 0)
+				if (StartupChecks.ClientInfo.RowCount == 0)
 				{
 					var caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2487(), StringTable.GetText1480(), AppConfig.LastFileName);
 					loc = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2487(), StringTable.GetText2148(), AppConfig.LastFileName);
@@ -2124,7 +2124,7 @@ namespace Branches
 				}
 				else
 				{
-					if ((Operators.CompareString(StartupChecks.ClientInfo.GetString(StringTable.GetText1249()), StringTable.CachedString306(), false) != 0))
+					if ((Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(StringTable.GetText1249()), StringTable.CachedString306(), false) != 0))
 					{
 						var caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2487(), StringTable.GetText1480(), AppConfig.LastFileName);
 						loc = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2487(), StringTable.GetText2488(), AppConfig.LastFileName);
@@ -2135,17 +2135,17 @@ namespace Branches
 					}
 					else
 					{
-						if (Translator.IsSupportedLanguage(StringTable.GetText4()) && StartupChecks.ClientInfo.GetString(StringTable.GetText1247()).Trim().Length != 0)
+						if (Translator.IsSupportedLanguage(StringTable.GetText4()) && StartupChecks.ClientInfo.GetTextValue(StringTable.GetText1247()).Trim().Length != 0)
 						{
-							this.GetAcctNameBox().Text = StartupChecks.ClientInfo.GetString(StringTable.GetText1247());
+							this.GetAcctNameBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.GetText1247());
 						}
 						else
 						{
-							this.GetAcctNameBox().Text = StartupChecks.ClientInfo.GetString(StringTable.GetText1246());
+							this.GetAcctNameBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.GetText1246());
 						}
 
-						this.accountLevel = StartupChecks.ClientInfo.GetInt(StringTable.GetText1272());
-						this.accountFilter = StartupChecks.ClientInfo.GetString(StringTable.GetText1255());
+						this.accountLevel = StartupChecks.ClientInfo.GetIntValue(StringTable.GetText1272());
+						this.accountFilter = StartupChecks.ClientInfo.GetTextValue(StringTable.GetText1255());
 					}
 				}
 			}

@@ -1168,7 +1168,7 @@ namespace Branches
             {
                 return false;
             }
-            if (reportRows.RowCount() == 0)
+            if (reportRows.Count() == 0)
             {
                 return true;
             }
@@ -1339,7 +1339,7 @@ namespace Branches
                 worker.ReportProgress(80);
             }
 
-            if (reportRows.RowCount() == 0)
+            if (reportRows.Count() == 0)
             {
                 session.Close2();
             }
@@ -1378,7 +1378,7 @@ namespace Branches
             {
                 return false;
             }
-            if (reportRows.RowCount() == 0)
+            if (reportRows.Count() == 0)
             {
                 return true;
             }
@@ -1549,7 +1549,7 @@ namespace Branches
                 worker.ReportProgress(80);
             }
 
-            if (reportRows.RowCount() == 0)
+            if (reportRows.Count() == 0)
             {
                 session.Close2();
             }

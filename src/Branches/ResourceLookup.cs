@@ -34,7 +34,7 @@ namespace Branches
             string functionReturnValue = default(string);
             string value = null;
 
-            StartupChecks.AccountLookup.A(accountCode);
+            StartupChecks.AccountLookup.Load(accountCode);
             // A count of zero after the call returns GetText4 at once, and neither field is read.
             if (StartupChecks.AccountLookup.RowCount == 0)
             {
@@ -45,13 +45,13 @@ namespace Branches
             // characters matter. The lz field is used only when the mode matches one of the two
             // strings and the lz value is not the GetText4 value. In every other case lZ is
             // returned.
-            if (((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(mode, global::Localization.StringTable.CachedString290(), false) == 0 || Microsoft.VisualBasic.CompilerServices.Operators.CompareString(mode, global::Localization.StringTable.CachedString291(), false) == 0)) && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(StartupChecks.AccountLookup.b(global::Localization.StringTable.lz()), global::Localization.StringTable.GetText4(), false) != 0)
+            if (((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(mode, global::Localization.StringTable.CachedString290(), false) == 0 || Microsoft.VisualBasic.CompilerServices.Operators.CompareString(mode, global::Localization.StringTable.CachedString291(), false) == 0)) && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(StartupChecks.AccountLookup.GetString(global::Localization.StringTable.lz()), global::Localization.StringTable.GetText4(), false) != 0)
             {
-                value = StartupChecks.AccountLookup.b(global::Localization.StringTable.lz());
+                value = StartupChecks.AccountLookup.GetString(global::Localization.StringTable.lz());
             }
             else
             {
-                value = StartupChecks.AccountLookup.b(global::Localization.StringTable.lZ());
+                value = StartupChecks.AccountLookup.GetString(global::Localization.StringTable.lZ());
             }
 
             functionReturnValue = value;

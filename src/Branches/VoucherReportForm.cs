@@ -1152,8 +1152,8 @@ namespace Branches
                 // The link-title cursor is indexed and sorted on the link column so that
                 // ExportToExcel can Seek by each voucher row's link value.
                 linkTitleArrayLtr = new RowCursor(tables[1]);
-                linkTitleArrayLtr.CreateIndex(StringTable.CachedString227(), StringTable.CachedString227());
-                linkTitleArrayLtr.SortBy(StringTable.CachedString227());
+                linkTitleArrayLtr.AddIndex(StringTable.CachedString227(), StringTable.CachedString227());
+                linkTitleArrayLtr.UseIndex(StringTable.CachedString227());
             }
         }
 
@@ -1477,7 +1477,7 @@ namespace Branches
 
                         // Progress runs from 10 to 100. Example: at cursor position 50 of 200
                         // rows, it reports 10 + round(0.25 × 90) = 33.
-                        s.ReportProgress(10 + (int)Math.Round((double)vouchersArrayLtr.Position() / (double)vouchersArrayLtr.RowCount() * 90.0));
+                        s.ReportProgress(10 + (int)Math.Round((double)vouchersArrayLtr.Position() / (double)vouchersArrayLtr.Count() * 90.0));
                     }
                 }
 
@@ -1510,7 +1510,7 @@ namespace Branches
 
             // When no rows come back, Excel is closed, and the template file is neither opened nor
             // deleted.
-            if (vouchersArrayLtr.RowCount() == 0)
+            if (vouchersArrayLtr.Count() == 0)
             {
                 mieExcelCreate.Close2();
             }
@@ -1646,7 +1646,7 @@ namespace Branches
                 withBlock.Mapping = store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
                 withBlock.Destination = StringTable.BranchQueryDestination();
                 st = new RowCursor(store.QueryTable(dataTable));
-                st.CreateIndex(StringTable.BranchCodeColumn(), "");
+                st.AddIndex(StringTable.BranchCodeColumn(), "");
                 ComboBox_FirstLinkType.Items.Add(StringTable.FirstLinkTypeOption1());
                 ComboBox_FirstLinkType.Items.Add(StringTable.FirstLinkTypeOption2());
                 ComboBox_FirstLinkType.Items.Add(StringTable.FirstLinkTypeOption3());

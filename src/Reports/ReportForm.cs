@@ -318,7 +318,7 @@ namespace Reports
 
                 // Selected rows are ordered (or keyed) by the subsidiary column so that the
                 // lookups in the subsidiary loops below can find them.
-                selected.A(StringTable.Bai(), StringTable.GetText4());
+                selected.AddIndex(StringTable.Bai(), StringTable.GetText4());
 
                 FromFiscalDateComboBox.Items.Clear();
 
@@ -327,15 +327,15 @@ namespace Reports
                 FromFiscalDateComboBox.Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BBA(), StringTable.LookupString1738(), AppConfig.LastFileName));
                 // A separator entry is added only when at least one period exists;
                 // CollectParameters reads any index other than 0 as a date.
-                if (periods.C() > 0)
+                if (periods.Count() > 0)
                 {
                     FromFiscalDateComboBox.Items.Add(StringTable.CachedString249());
                 }
-                periods.e();
-                while (!periods.d())
+                periods.MoveFirst();
+                while (!periods.IsEof())
                 {
-                    FromFiscalDateComboBox.Items.Add(DateHelper.FormatDateDefault(periods.E(StringTable.LookupString1743())));
-                    periods.g();
+                    FromFiscalDateComboBox.Items.Add(DateHelper.FormatDateDefault(periods.GetString(StringTable.LookupString1743())));
+                    periods.MoveNext();
                 }
 
                 AppHelpers.PopulateSortOptions(ConfirmStatusComboBox);
@@ -344,47 +344,47 @@ namespace Reports
 
                 // Saved selections are added first and checked, so they appear at the top of the
                 // panel.
-                selected.e();
-                while (!selected.d())
+                selected.MoveFirst();
+                while (!selected.IsEof())
                 {
-                    SubsidiaryPanel.AddCheckBox(selected.E(StringTable.Bai()));
+                    SubsidiaryPanel.AddCheckBox(selected.GetString(StringTable.Bai()));
                     // G() gives the cursor's current row number. It matches the index of the
                     // checkbox just added only because the panel starts empty and one box is added
                     // per row in the same order.
-                    SubsidiaryPanel.WriteStoredMarginX(selected.G()).CheckState = System.Windows.Forms.CheckState.Checked;
-                    selected.g();
+                    SubsidiaryPanel.WriteStoredMarginX(selected.Position()).CheckState = System.Windows.Forms.CheckState.Checked;
+                    selected.MoveNext();
                 }
 
                 // Two passes over the subsidiaries: first those whose field equals GetText4(),
                 // then all others, so the first group is listed before the second. In each pass a
                 // subsidiary that is already among the selected rows is skipped; when the lookup
                 // runs off the end (d() is true) it is added unchecked.
-                subsidiaries.e();
-                while (!subsidiaries.d())
+                subsidiaries.MoveFirst();
+                while (!subsidiaries.IsEof())
                 {
-                    if (string.CompareOrdinal(subsidiaries.E(StringTable.GetLiteral5351()), StringTable.GetText4()) == 0)
+                    if (string.CompareOrdinal(subsidiaries.GetString(StringTable.GetLiteral5351()), StringTable.GetText4()) == 0)
                     {
-                        selected.a(subsidiaries.E(StringTable.LoadString1142()));
-                        if (selected.d())
+                        selected.Seek(subsidiaries.GetString(StringTable.LoadString1142()));
+                        if (selected.IsEof())
                         {
-                            SubsidiaryPanel.AddCheckBox(subsidiaries.E(StringTable.LoadString1142()));
+                            SubsidiaryPanel.AddCheckBox(subsidiaries.GetString(StringTable.LoadString1142()));
                         }
                     }
-                    subsidiaries.g();
+                    subsidiaries.MoveNext();
                 }
 
-                subsidiaries.e();
-                while (!subsidiaries.d())
+                subsidiaries.MoveFirst();
+                while (!subsidiaries.IsEof())
                 {
-                    if (string.CompareOrdinal(subsidiaries.E(StringTable.GetLiteral5351()), StringTable.GetText4()) != 0)
+                    if (string.CompareOrdinal(subsidiaries.GetString(StringTable.GetLiteral5351()), StringTable.GetText4()) != 0)
                     {
-                        selected.a(subsidiaries.E(StringTable.LoadString1142()));
-                        if (selected.d())
+                        selected.Seek(subsidiaries.GetString(StringTable.LoadString1142()));
+                        if (selected.IsEof())
                         {
-                            SubsidiaryPanel.AddCheckBox(subsidiaries.E(StringTable.LoadString1142()));
+                            SubsidiaryPanel.AddCheckBox(subsidiaries.GetString(StringTable.LoadString1142()));
                         }
                     }
-                    subsidiaries.g();
+                    subsidiaries.MoveNext();
                 }
 
                 // Defaults are applied only after the combo boxes are filled, because ResetInputs
@@ -598,9 +598,9 @@ namespace Reports
 
             // The three sort orders set up here are later chosen by name with B(...): by category,
             // by account, and by GetString2498/2499.
-            balances.A(StringTable.LoadText1255(), StringTable.GetString2497());
-            balances.A(StringTable.CachedString849(), StringTable.GetString1926());
-            balances.A(StringTable.GetString2498(), StringTable.GetString2499());
+            balances.AddIndex(StringTable.LoadText1255(), StringTable.GetString2497());
+            balances.AddIndex(StringTable.CachedString849(), StringTable.GetString1926());
+            balances.AddIndex(StringTable.GetString2498(), StringTable.GetString2499());
 
             if (worker != null)
             {
@@ -1082,25 +1082,25 @@ namespace Reports
 
             // Any invalid account stops the whole report; only the first one is reported back,
             // through FiscalDateText.
-            if (invalidAccounts.C() > 0)
+            if (invalidAccounts.Count() > 0)
             {
-                invalidAccounts.e();
+                invalidAccounts.MoveFirst();
                 options.Scope = ReportOptions.ReportScope.Summary;
-                options.FiscalDateText = invalidAccounts.E(StringTable.CachedString849());
+                options.FiscalDateText = invalidAccounts.GetString(StringTable.CachedString849());
                 return false;
             }
 
-            mismatchedAccounts.e();
+            mismatchedAccounts.MoveFirst();
             // Stops at the first mismatched account; the rest are not checked.
-            while (!mismatchedAccounts.d())
+            while (!mismatchedAccounts.IsEof())
             {
-                if (string.CompareOrdinal(mismatchedAccounts.E(StringTable.BaN()), mismatchedAccounts.E(StringTable.Ban())) != 0)
+                if (string.CompareOrdinal(mismatchedAccounts.GetString(StringTable.BaN()), mismatchedAccounts.GetString(StringTable.Ban())) != 0)
                 {
                     options.Scope = ReportOptions.ReportScope.Detailed;
-                    options.FiscalDateText = mismatchedAccounts.E(StringTable.BaN());
+                    options.FiscalDateText = mismatchedAccounts.GetString(StringTable.BaN());
                     return false;
                 }
-                mismatchedAccounts.g();
+                mismatchedAccounts.MoveNext();
             }
 
             if (worker != null)
@@ -1113,7 +1113,7 @@ namespace Reports
 
             // Nothing to report. This check comes before Excel is started, so an empty period
             // never opens a workbook.
-            if (balances.C() == 0)
+            if (balances.Count() == 0)
             {
                 return false;
             }
@@ -1126,16 +1126,16 @@ namespace Reports
                 app.Visible = true;
             }
 
-            balances.e();
+            balances.MoveFirst();
             // Collects the distinct categories that appear in the GetString2500 list. Each value
             // is appended once, so the length counts how many were found.
-            while (!balances.d())
+            while (!balances.IsEof())
             {
-                if (StringTable.GetString2500().IndexOf(balances.E(StringTable.LoadText1255())) >= 0 && categoriesFound.IndexOf(balances.E(StringTable.LoadText1255())) < 0)
+                if (StringTable.GetString2500().IndexOf(balances.GetString(StringTable.LoadText1255())) >= 0 && categoriesFound.IndexOf(balances.GetString(StringTable.LoadText1255())) < 0)
                 {
-                    categoriesFound += balances.E(StringTable.LoadText1255());
+                    categoriesFound += balances.GetString(StringTable.LoadText1255());
                 }
-                balances.g();
+                balances.MoveNext();
             }
 
             // More than 2 characters found means more than one category if each one is a single
@@ -1146,29 +1146,29 @@ namespace Reports
                 hasExtraCategories = true;
             }
 
-            balances.e();
-            while (!balances.d())
+            balances.MoveFirst();
+            while (!balances.IsEof())
             {
                 // Only rows where the flag column is false count here. openingDifference adds up
                 // their BaM amount. priorResult adds up their 2468 amount minus their BaM amount.
                 // For example, rows (2468 = 100, BaM = 30) and (50, 20) give openingDifference 50
                 // and priorResult 100.
-                if (!balances.b(StringTable.LoadString1075()))
+                if (!balances.GetBoolean(StringTable.LoadString1075()))
                 {
-                    openingDifference = decimal.Add(openingDifference, balances.c(StringTable.BaM()));
-                    priorResult = decimal.Subtract(decimal.Add(priorResult, balances.c(StringTable.GetString2468())), balances.c(StringTable.BaM()));
+                    openingDifference = decimal.Add(openingDifference, balances.GetDecimal(StringTable.BaM()));
+                    priorResult = decimal.Subtract(decimal.Add(priorResult, balances.GetDecimal(StringTable.GetString2468())), balances.GetDecimal(StringTable.BaM()));
                 }
-                balances.g();
+                balances.MoveNext();
             }
 
-            if (earningsAccounts.C() == 0)
+            if (earningsAccounts.Count() == 0)
             {
-                earningsAccounts.c().Rows.Add();
-                earningsAccounts.c().Rows[0][StringTable.CachedString849()] = StringTable.BaO();
-                earningsAccounts.c().Rows[0][StringTable.LoadText1246()] = StringTable.Bao();
-                earningsAccounts.c().Rows[0][StringTable.LoadText1247()] = StringTable.BaV();
-                earningsAccounts.c().Rows[0][StringTable.LoadText1255()] = StringTable.LoadText1259();
-                earningsAccounts.e();
+                earningsAccounts.Table().Rows.Add();
+                earningsAccounts.Table().Rows[0][StringTable.CachedString849()] = StringTable.BaO();
+                earningsAccounts.Table().Rows[0][StringTable.LoadText1246()] = StringTable.Bao();
+                earningsAccounts.Table().Rows[0][StringTable.LoadText1247()] = StringTable.BaV();
+                earningsAccounts.Table().Rows[0][StringTable.LoadText1255()] = StringTable.LoadText1259();
+                earningsAccounts.MoveFirst();
             }
 
             // Moves the opening difference onto the earnings account's 2468 amount, adding a
@@ -1176,21 +1176,21 @@ namespace Reports
             // adds up without the closed-out amounts.
             if (decimal.Compare(openingDifference, decimal.Zero) != 0)
             {
-                balances.B(StringTable.GetString1926());
-                balances.a(earningsAccounts.E(StringTable.CachedString849()));
+                balances.UseIndex(StringTable.GetString1926());
+                balances.Seek(earningsAccounts.GetString(StringTable.CachedString849()));
                 // d() true after the lookup means the account is not present. The new row is
                 // appended and then looked up again, so the A(...) below writes to that row.
-                if (balances.d())
+                if (balances.IsEof())
                 {
-                    balances.c().Rows.Add();
-                    balances.c().Rows[balances.c().Rows.Count - 1][StringTable.CachedString849()] = earningsAccounts.E(StringTable.CachedString849());
-                    balances.c().Rows[balances.c().Rows.Count - 1][StringTable.LoadText1246()] = earningsAccounts.E(StringTable.LoadText1246());
-                    balances.c().Rows[balances.c().Rows.Count - 1][StringTable.LoadText1247()] = earningsAccounts.E(StringTable.LoadText1247());
-                    balances.c().Rows[balances.c().Rows.Count - 1][StringTable.LoadText1255()] = earningsAccounts.E(StringTable.LoadText1255());
-                    balances.c().Rows[balances.c().Rows.Count - 1][StringTable.LoadString1075()] = earningsAccounts.E(StringTable.LoadString1075());
-                    balances.a(earningsAccounts.E(StringTable.CachedString849()));
+                    balances.Table().Rows.Add();
+                    balances.Table().Rows[balances.Table().Rows.Count - 1][StringTable.CachedString849()] = earningsAccounts.GetString(StringTable.CachedString849());
+                    balances.Table().Rows[balances.Table().Rows.Count - 1][StringTable.LoadText1246()] = earningsAccounts.GetString(StringTable.LoadText1246());
+                    balances.Table().Rows[balances.Table().Rows.Count - 1][StringTable.LoadText1247()] = earningsAccounts.GetString(StringTable.LoadText1247());
+                    balances.Table().Rows[balances.Table().Rows.Count - 1][StringTable.LoadText1255()] = earningsAccounts.GetString(StringTable.LoadText1255());
+                    balances.Table().Rows[balances.Table().Rows.Count - 1][StringTable.LoadString1075()] = earningsAccounts.GetString(StringTable.LoadString1075());
+                    balances.Seek(earningsAccounts.GetString(StringTable.CachedString849()));
                 }
-                balances.A(StringTable.GetString2468(), decimal.Add(balances.c(StringTable.GetString2468()), openingDifference));
+                balances.SetDecimal(StringTable.GetString2468(), decimal.Add(balances.GetDecimal(StringTable.GetString2468()), openingDifference));
             }
 
             if (worker != null)
@@ -1358,8 +1358,8 @@ namespace Reports
                 // balances is ordered by category to find the first row of this category. The code
                 // then switches to the GetString2499 order and jumps to the same row with
                 // B(position), so that the rows of the category are read in display order.
-                balances.B(StringTable.GetString2497());
-                balances.a(category);
+                balances.UseIndex(StringTable.GetString2497());
+                balances.Seek(category);
                 int sign = this.GetSign(category);
 
                 // Some categories have a section even without their own rows when a carried total
@@ -1368,31 +1368,31 @@ namespace Reports
                 bool hasOpeningTotal = category == StringTable.LoadText1261() && totals[3].Length != 0;
                 bool hasClosingTotal = category == StringTable.LoadText1259() && totals[10].Length != 0;
 
-                if (!balances.d() || hasOpeningTotal || hasClosingTotal)
+                if (!balances.IsEof() || hasOpeningTotal || hasClosingTotal)
                 {
-                    int position = balances.G();
-                    balances.B(StringTable.GetString2499());
-                    balances.B(position);
+                    int position = balances.Position();
+                    balances.UseIndex(StringTable.GetString2499());
+                    balances.SetPosition(position);
                     bool headerWritten = false;
 
-                    while ((!balances.d() && balances.E(StringTable.LoadText1255()) == category) || (!headerWritten && (hasOpeningTotal || hasClosingTotal)))
+                    while ((!balances.IsEof() && balances.GetString(StringTable.LoadText1255()) == category) || (!headerWritten && (hasOpeningTotal || hasClosingTotal)))
                     {
-                        if (!balances.d() && balances.E(StringTable.LoadText1255()) == category)
+                        if (!balances.IsEof() && balances.GetString(StringTable.LoadText1255()) == category)
                         {
                             // Rows with the flag set are shown when opening plus period is not
                             // zero. Other rows are shown only when their period amount is not
                             // zero. Skipped rows produce no line.
                             bool skip = true;
-                            if (balances.b(StringTable.LoadString1075()))
+                            if (balances.GetBoolean(StringTable.LoadString1075()))
                             {
-                                if (decimal.Compare(decimal.Add(balances.c(StringTable.GetString2468()), balances.c(StringTable.GetString2469())), decimal.Zero) != 0)
+                                if (decimal.Compare(decimal.Add(balances.GetDecimal(StringTable.GetString2468()), balances.GetDecimal(StringTable.GetString2469())), decimal.Zero) != 0)
                                 {
                                     skip = false;
                                 }
                             }
                             else
                             {
-                                if (decimal.Compare(balances.c(StringTable.GetString2469()), decimal.Zero) != 0)
+                                if (decimal.Compare(balances.GetDecimal(StringTable.GetString2469()), decimal.Zero) != 0)
                                 {
                                     skip = false;
                                 }
@@ -1400,7 +1400,7 @@ namespace Reports
 
                             if (skip)
                             {
-                                balances.g();
+                                balances.MoveNext();
                                 continue;
                             }
                         }
@@ -1434,23 +1434,23 @@ namespace Reports
                             }
                         }
 
-                        if (!balances.d() && balances.E(StringTable.LoadText1255()) == category)
+                        if (!balances.IsEof() && balances.GetString(StringTable.LoadText1255()) == category)
                         {
-                            sheet.Range[StringTable.CachedString2215() + rows[sheetIndex].ToString(), Type.Missing].Formula = Utilities.SelectTextOrFallback(balances.E(StringTable.LoadText1246()), balances.E(StringTable.LoadText1247()), options.PrinterName);
+                            sheet.Range[StringTable.CachedString2215() + rows[sheetIndex].ToString(), Type.Missing].Formula = Utilities.SelectTextOrFallback(balances.GetString(StringTable.LoadText1246()), balances.GetString(StringTable.LoadText1247()), options.PrinterName);
 
                             // Balance sheet lines show the cumulative balance (opening + period).
                             // The other sheets show only the period movement. Both are multiplied
                             // by the category sign.
                             if (sheetIndex == 0)
                             {
-                                sheet.Range[StringTable.CachedString306() + rows[sheetIndex].ToString(), Type.Missing].Formula = decimal.Multiply(sign, decimal.Add(balances.c(StringTable.GetString2468()), balances.c(StringTable.GetString2469())));
+                                sheet.Range[StringTable.CachedString306() + rows[sheetIndex].ToString(), Type.Missing].Formula = decimal.Multiply(sign, decimal.Add(balances.GetDecimal(StringTable.GetString2468()), balances.GetDecimal(StringTable.GetString2469())));
                             }
                             else
                             {
-                                sheet.Range[StringTable.CachedString306() + rows[sheetIndex].ToString(), Type.Missing].Formula = decimal.Multiply(sign, balances.c(StringTable.GetString2469()));
+                                sheet.Range[StringTable.CachedString306() + rows[sheetIndex].ToString(), Type.Missing].Formula = decimal.Multiply(sign, balances.GetDecimal(StringTable.GetString2469()));
                             }
 
-                            balances.g();
+                            balances.MoveNext();
 
                             rows[sheetIndex] += 1;
                         }
@@ -1771,7 +1771,7 @@ namespace Reports
 
             // Cannot be true here because of the earlier zero check; kept as a path that closes
             // Excel without output.
-            if (balances.C() == 0)
+            if (balances.Count() == 0)
             {
                 excel.Close2();
             }

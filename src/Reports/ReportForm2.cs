@@ -1075,7 +1075,7 @@ namespace Reports
 			customerRows.MoveFirst();
 			while (!customerRows.IsEof()) {
 				if (Operators.CompareString(customerRows.GetString(StringTable.GetLiteral5351()), StringTable.GetText4(), false) == 0) {
-					accountRows.Find(customerRows.GetString(StringTable.CustomerCodeColumn()));
+					accountRows.Seek(customerRows.GetString(StringTable.CustomerCodeColumn()));
 					if (accountRows.IsEof()) {
 						SubsidiaryListPanel.AddCheckBox(customerRows.GetString(StringTable.CustomerCodeColumn()));
 					}
@@ -1086,7 +1086,7 @@ namespace Reports
 			customerRows.MoveFirst();
 			while (!customerRows.IsEof()) {
 				if (Operators.CompareString(customerRows.GetString(StringTable.GetLiteral5351()), StringTable.GetText4(), false) != 0) {
-					accountRows.Find(customerRows.GetString(StringTable.CustomerCodeColumn()));
+					accountRows.Seek(customerRows.GetString(StringTable.CustomerCodeColumn()));
 					if (accountRows.IsEof()) {
 						SubsidiaryListPanel.AddCheckBox(customerRows.GetString(StringTable.CustomerCodeColumn()));
 					}
@@ -1460,7 +1460,7 @@ namespace Reports
 			
 			_detailRows.MoveFirst();
 			while (!_detailRows.IsEof()) {
-				if (!_detailRows.GetBool(StringTable.IsDebitColumn())) {
+				if (!_detailRows.GetBoolean(StringTable.IsDebitColumn())) {
 					// IndexOf returns Count when the period is not found, so an unmatched period
 					// accumulates into a slot that the per-month loops below never read, because
 					// they stop at Count - 1.
@@ -1493,7 +1493,7 @@ namespace Reports
 				// month with a zero total adds nothing.
 				if (decimal.Compare(totalTemp[hk], decimal.Zero) != 0) {
 					_detailRows.UseIndex(StringTable.SummaryIndexName());
-					_detailRows.FindKeys(new string[] {
+					_detailRows.Seek(new string[] {
 						s_Arguments.Names(hk),
 						_headerRows.GetString(StringTable.CachedString849())
 					});
@@ -1512,7 +1512,7 @@ namespace Reports
 						lastRow[StringTable.ParentCodeColumn()] = _headerRows.GetString(StringTable.ParentCodeColumn());
 						lastRow[StringTable.IsDebitColumn()] = _headerRows.GetString(StringTable.IsDebitColumn());
 						
-						_detailRows.FindKeys(new string[] {
+						_detailRows.Seek(new string[] {
 							s_Arguments.Names(hk),
 							_headerRows.GetString(StringTable.CachedString849())
 						});
@@ -1540,7 +1540,7 @@ namespace Reports
 					lastRow[StringTable.ParentCodeColumn()] = StringTable.DefaultParentCode();
 					// This search repositions the cursor on the row just added, so the carried
 					// amount below lands on that row.
-					_detailRows.FindKeys(new string[] {
+					_detailRows.Seek(new string[] {
 						s_Arguments.Names(qj),
 						StringTable.BlankRowCode()
 					});
@@ -1618,7 +1618,7 @@ namespace Reports
 				// The parent index is used only to find the first row of the group. The cursor
 				// then switches to the detail index at the same position so that rows of one
 				// group, and then of one account, come out next to each other.
-				_detailRows.Find(groupCode);
+				_detailRows.Seek(groupCode);
 				if (!_detailRows.IsEof()) {
 					int position = _detailRows.Position();
 					_detailRows.UseIndex(StringTable.DetailIndexName());
@@ -1633,7 +1633,7 @@ namespace Reports
 						// a non-zero balance the account is printed: debit rows count current plus
 						// carried, and other rows count carried only.
 						while (!_detailRows.IsEof() && Operators.CompareString(_detailRows.GetString(StringTable.ParentCodeColumn()), groupCode, false) == 0 && Operators.CompareString(_detailRows.GetString(StringTable.CachedString849()), balanceLittleTemp, false) == 0) {
-							if (_detailRows.GetBool(StringTable.IsDebitColumn())) {
+							if (_detailRows.GetBoolean(StringTable.IsDebitColumn())) {
 								if (decimal.Compare(decimal.Add(_detailRows.GetDecimal(StringTable.CurrentAmountAlias()), _detailRows.GetDecimal(StringTable.CarriedAmountAlias())), decimal.Zero) != 0) {
 									cycle = false;
 								}
@@ -1682,12 +1682,12 @@ namespace Reports
 						// header names written in row 5. Changing the offset here means changing
 						// it in the header loop and in the total loop as well.
 						for (int k = 0; k <= limit11; k = checked(k + 1)) {
-							_detailRows.FindKeys(new string[] {
+							_detailRows.Seek(new string[] {
 								s_Arguments.Names(k),
 								balanceLittleTemp
 							});
 							if (!_detailRows.IsEof()) {
-								if (_detailRows.GetBool(StringTable.IsDebitColumn())) {
+								if (_detailRows.GetBoolean(StringTable.IsDebitColumn())) {
 									sheetView.Range[RangeHelper.CellReference(Pos_ContentsDate, checked(k + 3))].Formula = decimal.Add(_detailRows.GetDecimal(StringTable.CurrentAmountAlias()), _detailRows.GetDecimal(StringTable.CarriedAmountAlias()));
 								} else {
 									sheetView.Range[RangeHelper.CellReference(Pos_ContentsDate, checked(k + 3))].Formula = _detailRows.GetDecimal(StringTable.CarriedAmountAlias());

@@ -700,45 +700,45 @@ namespace Reports
 					RowCursor subsidiaries = new RowCursor(tables[1]);
 					// Subsidiaries are marked by name (Bai) so the searches below can tell whether
 					// a branch is already listed.
-					subsidiaries.A(StringTable.Bai(), StringTable.GetText4());
+					subsidiaries.AddIndex(StringTable.Bai(), StringTable.GetText4());
 					AppHelpers.FillChoices(this.ReadTextAppendEnabled());
 					AppHelpers.LoadPrinterList(this.CanDropFiles());
 					// Existing subsidiaries are added first and start checked.
-					subsidiaries.e();
-					while (!subsidiaries.d())
+					subsidiaries.MoveFirst();
+					while (!subsidiaries.IsEof())
 					{
-						this.SubsidiaryPanel().AddCheckBox(subsidiaries.E(StringTable.Bai()));
-						this.SubsidiaryPanel().WriteStoredMarginX(subsidiaries.G()).CheckState = CheckState.Checked;
-						subsidiaries.g();
+						this.SubsidiaryPanel().AddCheckBox(subsidiaries.GetString(StringTable.Bai()));
+						this.SubsidiaryPanel().WriteStoredMarginX(subsidiaries.Position()).CheckState = CheckState.Checked;
+						subsidiaries.MoveNext();
 					}
 					// Branches not yet listed are added unchecked. The first pass takes rows whose
 					// GetLiteral5351 value equals GetText4; the second pass takes the rest. This
 					// sets the order of the list and so the order of ReportOptions items.
-					branches.e();
-					while (!branches.d())
+					branches.MoveFirst();
+					while (!branches.IsEof())
 					{
-						if (Operators.CompareString(branches.E(StringTable.GetLiteral5351()), StringTable.GetText4(), false) == 0)
+						if (Operators.CompareString(branches.GetString(StringTable.GetLiteral5351()), StringTable.GetText4(), false) == 0)
 						{
-							subsidiaries.a(branches.E(StringTable.kZ()));
-							if (subsidiaries.d())
+							subsidiaries.Seek(branches.GetString(StringTable.kZ()));
+							if (subsidiaries.IsEof())
 							{
-								this.SubsidiaryPanel().AddCheckBox(branches.E(StringTable.kZ()));
+								this.SubsidiaryPanel().AddCheckBox(branches.GetString(StringTable.kZ()));
 							}
 						}
-						branches.g();
+						branches.MoveNext();
 					}
-					branches.e();
-					while (!branches.d())
+					branches.MoveFirst();
+					while (!branches.IsEof())
 					{
-						if (Operators.CompareString(branches.E(StringTable.GetLiteral5351()), StringTable.GetText4(), false) != 0)
+						if (Operators.CompareString(branches.GetString(StringTable.GetLiteral5351()), StringTable.GetText4(), false) != 0)
 						{
-							subsidiaries.a(branches.E(StringTable.kZ()));
-							if (subsidiaries.d())
+							subsidiaries.Seek(branches.GetString(StringTable.kZ()));
+							if (subsidiaries.IsEof())
 							{
-								this.SubsidiaryPanel().AddCheckBox(branches.E(StringTable.kZ()));
+								this.SubsidiaryPanel().AddCheckBox(branches.GetString(StringTable.kZ()));
 							}
 						}
-						branches.g();
+						branches.MoveNext();
 					}
 					this.ResetInputs();
 				}
@@ -901,16 +901,16 @@ namespace Reports
 			bool headerWritten = false;
 			checked
 			{
-				this._mainCursor.e();
-				while (!this._mainCursor.d())
+				this._mainCursor.MoveFirst();
+				while (!this._mainCursor.IsEof())
 				{
-					query = this.BuildHeaderQuery(StartupChecks.SessionToken, this._mainCursor.E(StringTable.CachedString849()));
+					query = this.BuildHeaderQuery(StartupChecks.SessionToken, this._mainCursor.GetString(StringTable.CachedString849()));
 					int childIndex = 0;
 					int last = options.ItemCount() - 1;
 					for (int i = 0; i <= last; i++)
 					{
 						string table = StringTable.LA() + options.GetItem(i) + StringTable.CachedString314();
-						query.SetChildAt(childIndex, this.BuildHeaderQuery(table, this._mainCursor.E(StringTable.CachedString849())));
+						query.SetChildAt(childIndex, this.BuildHeaderQuery(table, this._mainCursor.GetString(StringTable.CachedString849())));
 						query.SetFlagAt(childIndex, false);
 						childIndex++;
 					}
@@ -929,16 +929,16 @@ namespace Reports
 						row += 2;
 						headerWritten = true;
 					}
-					rows.e();
-					while (!rows.d())
+					rows.MoveFirst();
+					while (!rows.IsEof())
 					{
 						// The text cell takes the value with its first 9 characters and its last
 						// character dropped, so this assumes the value is at least 10 characters
 						// long; a shorter value makes Substring throw.
-						sheet.get_Range(StringTable.CachedString238() + row.ToString(), Missing.Value).Formula = rows.E(StringTable.aTt()).Substring(9, rows.E(StringTable.aTt()).Length - 10);
-						sheet.get_Range(StringTable.Vp() + row.ToString(), Missing.Value).Formula = rows.E(StringTable.CachedString849());
-						sheet.get_Range(StringTable.CachedString306() + row.ToString(), Missing.Value).Formula = ResourceLookup.MapKeyToValue(rows.E(StringTable.Md()), options.Language());
-						if (Operators.CompareString(rows.E(StringTable.Ma()), StringTable.CachedString311(), false) == 0)
+						sheet.get_Range(StringTable.CachedString238() + row.ToString(), Missing.Value).Formula = rows.GetString(StringTable.aTt()).Substring(9, rows.GetString(StringTable.aTt()).Length - 10);
+						sheet.get_Range(StringTable.Vp() + row.ToString(), Missing.Value).Formula = rows.GetString(StringTable.CachedString849());
+						sheet.get_Range(StringTable.CachedString306() + row.ToString(), Missing.Value).Formula = ResourceLookup.MapKeyToValue(rows.GetString(StringTable.Md()), options.Language());
+						if (Operators.CompareString(rows.GetString(StringTable.Ma()), StringTable.CachedString311(), false) == 0)
 						{
 							sheet.get_Range(StringTable.CachedString323() + row.ToString(), Missing.Value).Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BBf(), StringTable.aon(), options.Language());
 						}
@@ -946,9 +946,9 @@ namespace Reports
 						{
 							sheet.get_Range(StringTable.CachedString323() + row.ToString(), Missing.Value).Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BBf(), StringTable.aoN(), options.Language());
 						}
-						sheet.get_Range(StringTable.VQ() + row.ToString(), Missing.Value).Formula = rows.E(StringTable.MD());
+						sheet.get_Range(StringTable.VQ() + row.ToString(), Missing.Value).Formula = rows.GetString(StringTable.MD());
 						row++;
-						rows.g();
+						rows.MoveNext();
 					}
 					// One empty row separates the output of each main-cursor key from the next.
 					row++;
@@ -961,9 +961,9 @@ namespace Reports
 						// Progress runs from 40 to 80 across the main cursor. For example, after
 						// row 5 of 10 it reports 40 + round(40*5/10) = 60. The PrepareData steps
 						// report 10, 30 and 40, and 100 is reported at the end.
-						worker.ReportProgress(40 + (int)Math.Round((double)(40 * (this._mainCursor.G() + 1)) / (double)this._mainCursor.C()));
+						worker.ReportProgress(40 + (int)Math.Round((double)(40 * (this._mainCursor.Position() + 1)) / (double)this._mainCursor.Count()));
 					}
-					this._mainCursor.g();
+					this._mainCursor.MoveNext();
 				}
 				return true;
 			}
@@ -997,21 +997,21 @@ namespace Reports
 			int written = 0;
 			checked
 			{
-				this._summaryCursor.e();
-				while (!this._summaryCursor.d())
+				this._summaryCursor.MoveFirst();
+				while (!this._summaryCursor.IsEof())
 				{
 					// A summary row is written only when its two key columns differ. Rows where
 					// they match are skipped and are not counted in the number passed to
 					// SetCopies.
-					if (Operators.CompareString(this._summaryCursor.E(StringTable.BaN()), this._summaryCursor.E(StringTable.Ban()), false) != 0)
+					if (Operators.CompareString(this._summaryCursor.GetString(StringTable.BaN()), this._summaryCursor.GetString(StringTable.Ban()), false) != 0)
 					{
-						query = this.BuildSummaryQuery(StartupChecks.SessionToken, this._summaryCursor.E(StringTable.BaN()));
+						query = this.BuildSummaryQuery(StartupChecks.SessionToken, this._summaryCursor.GetString(StringTable.BaN()));
 						int childIndex = 0;
 						int last = options.ItemCount() - 1;
 						for (int i = 0; i <= last; i++)
 						{
 							string table = StringTable.LA() + options.GetItem(i) + StringTable.CachedString314();
-							query.SetChildAt(childIndex, this.BuildSummaryQuery(table, this._summaryCursor.E(StringTable.BaN())));
+							query.SetChildAt(childIndex, this.BuildSummaryQuery(table, this._summaryCursor.GetString(StringTable.BaN())));
 							query.SetFlagAt(childIndex, false);
 							childIndex++;
 						}
@@ -1060,9 +1060,9 @@ namespace Reports
 						}
 						// Same 40-to-80 scale as WriteMainSheet, driven by the summary cursor's
 						// position.
-						worker.ReportProgress(40 + (int)Math.Round((double)(40 * (this._summaryCursor.G() + 1)) / (double)this._summaryCursor.C()));
+						worker.ReportProgress(40 + (int)Math.Round((double)(40 * (this._summaryCursor.Position() + 1)) / (double)this._summaryCursor.Count()));
 					}
-					this._summaryCursor.g();
+					this._summaryCursor.MoveNext();
 				}
 				// The count of written summary rows is stored in Copies. ExportReport reads it
 				// back to decide whether the workbook is shown, printed or discarded when the main
@@ -1158,7 +1158,7 @@ namespace Reports
 					sheet.get_Range(StringTable.BBi(), Missing.Value).Formula = dateLine;
 					// The main and summary sections are alternatives: the summary is written only
 					// when the main query returned no rows, and both start at row 6.
-					if (this._mainCursor.C() != 0)
+					if (this._mainCursor.Count() != 0)
 					{
 						if (!this.WriteMainSheet(sheet, RuntimeHelpers.GetObjectValue(state), dialog, worker, startRow))
 						{
@@ -1177,7 +1177,7 @@ namespace Reports
 					// The workbook is closed unused only when there are no main rows and no
 					// summary row was written. If the main cursor has rows, WriteSummarySheet
 					// never runs, so Copies stays 0; that is why the main count is tested first.
-					if (this._mainCursor.C() == 0 && options.Copies() == 0)
+					if (this._mainCursor.Count() == 0 && options.Copies() == 0)
 					{
 						session.Close2();
 					}

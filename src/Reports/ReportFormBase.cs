@@ -1374,7 +1374,7 @@ namespace Reports
 			RowCursor fiscalDates = new RowCursor(tables[0]);
 			RowCursor accounts = new RowCursor(tables[1]);
 			RowCursor subsidiaries = new RowCursor(tables[2]);
-			subsidiaries.Sort(StringTable.GetLiteral5477(), StringTable.GetText4());
+			subsidiaries.AddIndex(StringTable.GetLiteral5477(), StringTable.GetText4());
 			FromFiscalDateComboBox.Items.Clear();
 			FromFiscalDateComboBox.Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetLiteral5480(), StringTable.CachedString1738(), AppConfig.LastFileName));
 			// Entry 0 is the translated default and always present. The extra fixed entry appears
@@ -1409,7 +1409,7 @@ namespace Reports
 			{
 				if (Operators.CompareString(accounts.GetString(StringTable.GetLiteral5351()), StringTable.GetText4(), false) == 0)
 				{
-					subsidiaries.Find(accounts.GetString(StringTable.CachedString1142()));
+					subsidiaries.Seek(accounts.GetString(StringTable.CachedString1142()));
 					if (subsidiaries.IsEof())
 					{
 						SubsidiaryListPanel.AddCheckBox(accounts.GetString(StringTable.CachedString1142()));
@@ -1422,7 +1422,7 @@ namespace Reports
 			{
 				if (Operators.CompareString(accounts.GetString(StringTable.GetLiteral5351()), StringTable.GetText4(), false) != 0)
 				{
-					subsidiaries.Find(accounts.GetString(StringTable.CachedString1142()));
+					subsidiaries.Seek(accounts.GetString(StringTable.CachedString1142()));
 					if (subsidiaries.IsEof())
 					{
 						SubsidiaryListPanel.AddCheckBox(accounts.GetString(StringTable.CachedString1142()));
@@ -1593,8 +1593,8 @@ namespace Reports
 			mismatchRows = new RowCursor(tables[3]);
 			// The rows are sorted by account code so that Find and the output order in
 			// GenerateReport follow the code.
-			reportRows.Sort(StringTable.CachedString849(), StringTable.CachedString1926());
-			reportRows.ApplySort(StringTable.CachedString1926());
+			reportRows.AddIndex(StringTable.CachedString849(), StringTable.CachedString1926());
+			reportRows.UseIndex(StringTable.CachedString1926());
 			if (worker != null)
 			{
 				if (worker.CancellationPending)
@@ -1861,7 +1861,7 @@ namespace Reports
 				}
 				if (decimal.Compare(total, 0m) != 0)
 				{
-					reportRows.Find(specialAccountRows.GetString(StringTable.CachedString849()));
+					reportRows.Seek(specialAccountRows.GetString(StringTable.CachedString849()));
 					if (reportRows.IsEof())
 					{
 						reportRows.Table().Rows.Add();
@@ -1872,7 +1872,7 @@ namespace Reports
 						reportRows.Table().Rows[checked(reportRows.Table().Rows.Count - 1)][StringTable.CachedString1255()] = specialAccountRows.GetString(StringTable.CachedString1255());
 						// The lookup is repeated after the append so the cursor points at the new
 						// row before SetDecimal writes to it.
-						reportRows.Find(specialAccountRows.GetString(StringTable.CachedString849()));
+						reportRows.Seek(specialAccountRows.GetString(StringTable.CachedString849()));
 					}
 					reportRows.SetDecimal(StringTable.CachedString2468(), decimal.Add(reportRows.GetDecimal(StringTable.CachedString2468()), total));
 				}
@@ -2162,15 +2162,15 @@ namespace Reports
 				accountType = StringTable.GetText4();
 				return;
 			}
-			StartupChecks.ClientInfo.Find(AcctCodeTextBox.Text);
-			if (StartupChecks.ClientInfo.Count() == 0)
+			StartupChecks.ClientInfo.Refresh(AcctCodeTextBox.Text);
+			if (StartupChecks.ClientInfo.RowCount == 0)
 			{
 				string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2485(), StringTable.CachedString1480(), AppConfig.LastFileName);
 				string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2485(), StringTable.CachedString2148(), AppConfig.LastFileName);
 				MessageBox.Show(text, title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				e.Cancel = true;
 			}
-			else if (Operators.CompareString(StartupChecks.ClientInfo.GetString(StringTable.CachedString1249()), StringTable.CachedString306(), false) != 0)
+			else if (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString1249()), StringTable.CachedString306(), false) != 0)
 			{
 				string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2485(), StringTable.CachedString1480(), AppConfig.LastFileName);
 				string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2485(), StringTable.CachedString2488(), AppConfig.LastFileName);
@@ -2179,18 +2179,18 @@ namespace Reports
 			}
 			else
 			{
-				if (Translator.IsSupportedLanguage(StringTable.GetText4()) && StartupChecks.ClientInfo.GetString(StringTable.CachedString1247()).Trim().Length != 0)
+				if (Translator.IsSupportedLanguage(StringTable.GetText4()) && StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString1247()).Trim().Length != 0)
 				{
-					AcctNameTextBox.Text = StartupChecks.ClientInfo.GetString(StringTable.CachedString1247());
+					AcctNameTextBox.Text = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString1247());
 				}
 				else
 				{
-					AcctNameTextBox.Text = StartupChecks.ClientInfo.GetString(StringTable.CachedString1246());
+					AcctNameTextBox.Text = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString1246());
 				}
 				// Level and type are cached here and read by CollectOptions. They stay valid only
 				// while the code passes this validation.
-				accountLevel = StartupChecks.ClientInfo.GetInt(StringTable.CachedString1272());
-				accountType = StartupChecks.ClientInfo.GetString(StringTable.CachedString1255());
+				accountLevel = StartupChecks.ClientInfo.GetIntValue(StringTable.CachedString1272());
+				accountType = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString1255());
 			}
 		}
 	}

@@ -1546,17 +1546,17 @@ namespace Reports2
             // All three cursors must share the same sort keys. Seek and the sequential break tests
             // in GenerateExcelReport depend on this.
             if (isMultiBranch && filter.Layout == PrintLayout.Detailed)
-                accountCursor.Sort(StringTable.DetailedSortOrder(), StringTable.GetText4());
+                accountCursor.AddIndex(StringTable.DetailedSortOrder(), StringTable.GetText4());
             else
-                accountCursor.Sort(StringTable.SummarySortOrder(), StringTable.GetText4());
+                accountCursor.AddIndex(StringTable.SummarySortOrder(), StringTable.GetText4());
             if (isMultiBranch && filter.Layout == PrintLayout.Detailed)
-                detailCursor.Sort(StringTable.DetailedSortOrder(), StringTable.GetText4());
+                detailCursor.AddIndex(StringTable.DetailedSortOrder(), StringTable.GetText4());
             else
-                detailCursor.Sort(StringTable.SummarySortOrder(), StringTable.GetText4());
+                detailCursor.AddIndex(StringTable.SummarySortOrder(), StringTable.GetText4());
             if (isMultiBranch && filter.Layout == PrintLayout.Detailed)
-                openingCursor.Sort(StringTable.DetailedSortOrder(), StringTable.GetText4());
+                openingCursor.AddIndex(StringTable.DetailedSortOrder(), StringTable.GetText4());
             else
-                openingCursor.Sort(StringTable.SummarySortOrder(), StringTable.GetText4());
+                openingCursor.AddIndex(StringTable.SummarySortOrder(), StringTable.GetText4());
             if (worker != null)
             {
                 if (worker.CancellationPending)
@@ -1606,7 +1606,7 @@ namespace Reports2
             else
             {
                 accountCursor.MoveFirst();
-                while (!accountCursor.Eof())
+                while (!accountCursor.IsEof())
                 {
                     if (isMultiBranch && filter.Layout == PrintLayout.Detailed)
                     {
@@ -1644,7 +1644,7 @@ namespace Reports2
                     }
                     // An account with neither an opening balance nor any entries gets no section
                     // at all, and it does not advance row.
-                    if (!openingCursor.Eof() || !detailCursor.Eof())
+                    if (!openingCursor.IsEof() || !detailCursor.IsEof())
                     {
                         // The template file, package and sheet are created only when the first
                         // account has an opening balance or entries. If no account qualifies,
@@ -1683,7 +1683,7 @@ namespace Reports2
                         // The opening balance row is dated the day before the start date. Its
                         // amounts seed the running balances, so every entry row below it shows a
                         // balance that includes the opening figure.
-                        if (!openingCursor.Eof())
+                        if (!openingCursor.IsEof())
                         {
                             sheet.Row(line).Height = 17.5;
                             sheet.Cells[StringTable.CachedString238() + line.ToString()].Value = accountCursor.GetString(StringTable.CachedString849());
@@ -1718,7 +1718,7 @@ namespace Reports2
                         // whose account, currency or (in the detailed layout) branch differs from
                         // the current account, so it relies on both cursors using the same sort
                         // order.
-                        while (!detailCursor.Eof())
+                        while (!detailCursor.IsEof())
                         {
                             if (Operators.CompareString(detailCursor.GetString(StringTable.CachedString849()), accountCursor.GetString(StringTable.CachedString849()), false) != 0)
                                 break;
@@ -2021,7 +2021,7 @@ namespace Reports2
             if (isMultiBranch)
                 branches = new RowCursor(tables[1]);
             if (isMultiBranch)
-                branches.Sort(StringTable.BranchSortColumn(), StringTable.GetText4());
+                branches.AddIndex(StringTable.BranchSortColumn(), StringTable.GetText4());
             FromFiscalDateComboBox.Items.Clear();
             FromFiscalDateComboBox.Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.FormTextKey(), StringTable.AllPeriodsKey(), AppConfig.LastFileName));
             // The separator line is added only when at least one fiscal period exists. The period
@@ -2029,7 +2029,7 @@ namespace Reports2
             if (periods.Count() > 0)
                 FromFiscalDateComboBox.Items.Add(StringTable.CachedString249());
             periods.MoveFirst();
-            while (!periods.Eof())
+            while (!periods.IsEof())
             {
                 FromFiscalDateComboBox.Items.Add(DateHelper.FormatDateDefault(periods.GetString(StringTable.FiscalStartColumn())));
                 periods.MoveNext();
@@ -2045,7 +2045,7 @@ namespace Reports2
                 // branch after it is labelled with its sort key and trimmed name.
                 BranchListPanel.AddCheckBox(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.FormTextKey(), StringTable.AllBranchesKey(), AppConfig.LastFileName), StringTable.GetText4(), Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.FormTextKey(), StringTable.AllBranchesKey(), AppConfig.LastFileName));
                 branches.MoveFirst();
-                while (!branches.Eof())
+                while (!branches.IsEof())
                 {
                     BranchListPanel.AddCheckBox(StringTable.LoadString485() + branches.GetString(StringTable.BranchSortColumn()) + StringTable.NameSeparator() + branches.GetString(StringTable.BranchNameColumn()).Trim(), branches.GetString(StringTable.CachedString227()), branches.GetString(StringTable.BranchSortColumn()));
                     branches.MoveNext();

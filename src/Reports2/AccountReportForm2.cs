@@ -1166,21 +1166,21 @@ public class AccountReportForm2 : FileDropControl
 		}
 		if (showBranches)
 		{
-			branchRows.A(StringTable.Vw(), StringTable.GetText4());
+			branchRows.AddIndex(StringTable.Vw(), StringTable.GetText4());
 		}
 		ReadStoredOffsetY().Items.Clear();
 		ReadStoredOffsetY().Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.avs(), StringTable.qL(), AppConfig.LastFileName));
 		// The separator entry is added only when fiscal dates exist, so index 0 stays the default
 		// choice either way.
-		if (fiscalRows.C() > 0)
+		if (fiscalRows.Count() > 0)
 		{
 			ReadStoredOffsetY().Items.Add(StringTable.CachedString249());
 		}
-		fiscalRows.e();
-		while (!fiscalRows.d())
+		fiscalRows.MoveFirst();
+		while (!fiscalRows.IsEof())
 		{
-			ReadStoredOffsetY().Items.Add(DateHelper.FormatDateDefault(fiscalRows.E(StringTable.qn())));
-			fiscalRows.g();
+			ReadStoredOffsetY().Items.Add(DateHelper.FormatDateDefault(fiscalRows.GetString(StringTable.qn())));
+			fiscalRows.MoveNext();
 		}
 		AppHelpers.PopulateSortOptions(HideAlternateMenu());
 		AppHelpers.FillChoicesWithOption(ReadTextAppendEnabled(), true);
@@ -1190,11 +1190,11 @@ public class AccountReportForm2 : FileDropControl
 			// The first check box is a translated entry with an empty key, listed before the
 			// branch rows.
 			BranchListPanel().AddCheckBox(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.avs(), StringTable.Vv(), AppConfig.LastFileName), StringTable.GetText4(), Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.avs(), StringTable.Vv(), AppConfig.LastFileName));
-			branchRows.e();
-			while (!branchRows.d())
+			branchRows.MoveFirst();
+			while (!branchRows.IsEof())
 			{
-				BranchListPanel().AddCheckBox(StringTable.LoadString485() + branchRows.E(StringTable.Vw()) + StringTable.Ko() + branchRows.E(StringTable.VI()).Trim(), branchRows.E(StringTable.CachedString227()), branchRows.E(StringTable.Vw()));
-				branchRows.g();
+				BranchListPanel().AddCheckBox(StringTable.LoadString485() + branchRows.GetString(StringTable.Vw()) + StringTable.Ko() + branchRows.GetString(StringTable.VI()).Trim(), branchRows.GetString(StringTable.CachedString227()), branchRows.GetString(StringTable.Vw()));
+				branchRows.MoveNext();
 			}
 		}
 		ResetInputs();
@@ -1406,8 +1406,8 @@ public class AccountReportForm2 : FileDropControl
 			// The result is read under the name given to the row cursor, and this runs before the
 			// worker is checked, so cancelling takes effect only after the query has finished.
 			reportRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(query, request.OutputFormat()));
-			reportRows.A(StringTable.CachedString849(), StringTable.sB());
-			reportRows.B(StringTable.sB());
+			reportRows.AddIndex(StringTable.CachedString849(), StringTable.sB());
+			reportRows.UseIndex(StringTable.sB());
 			if (worker != null)
 			{
 				if (worker.CancellationPending)
@@ -1431,7 +1431,7 @@ public class AccountReportForm2 : FileDropControl
 		}
 		// An empty result produces no workbook; the builder is still saved before returning, as it
 		// is on every exit path.
-		if (reportRows.C() == 0)
+		if (reportRows.Count() == 0)
 		{
 			ledgerBuilder.SaveReport();
 			return false;
@@ -1515,51 +1515,51 @@ public class AccountReportForm2 : FileDropControl
 				sheet.Range[RangeHelper.CellReference(5, i + 4)].Formula = AppConfig.ReportFormat;
 			}
 			sheet.Range[StringTable.xQ()].Formula = AppConfig.ReportFormat;
-			reportRows.e();
+			reportRows.MoveFirst();
 			// Data rows start at row 7 and take every second row, leaving a spacer row between
 			// entries. Rows 4-6 hold the month headings, the format row and the opening figures.
 			int row = 7;
-			while (!reportRows.d())
+			while (!reportRows.IsEof())
 			{
 				// A row is skipped only when it is not the selected account itself and its opening
 				// balance and every monthly amount are zero.
 				bool isEmpty = true;
-				if (Operators.CompareString(reportRows.E(StringTable.xl()), request.AcctCode(), false) == 0)
+				if (Operators.CompareString(reportRows.GetString(StringTable.xl()), request.AcctCode(), false) == 0)
 				{
 					isEmpty = false;
 				}
-				if (decimal.Compare(reportRows.c(StringTable.xM()), decimal.Zero) != 0)
+				if (decimal.Compare(reportRows.GetDecimal(StringTable.xM()), decimal.Zero) != 0)
 				{
 					isEmpty = false;
 				}
 				for (int i = 0; i <= lastMonth; i++)
 				{
-					if (decimal.Compare(reportRows.c(StringTable.xm() + (1000 + i).ToString().Substring(1)), decimal.Zero) != 0)
+					if (decimal.Compare(reportRows.GetDecimal(StringTable.xm() + (1000 + i).ToString().Substring(1)), decimal.Zero) != 0)
 					{
 						isEmpty = false;
 					}
 				}
 				if (isEmpty)
 				{
-					reportRows.g();
+					reportRows.MoveNext();
 					continue;
 				}
 				// The account code cell is left blank when its first character matches the marker
 				// string, so those rows show only their name.
-				if (Operators.CompareString(reportRows.E(StringTable.CachedString849()).Substring(0, 1), StringTable.wp(), false) != 0)
+				if (Operators.CompareString(reportRows.GetString(StringTable.CachedString849()).Substring(0, 1), StringTable.wp(), false) != 0)
 				{
-					sheet.Range[StringTable.CachedString238() + row.ToString()].Formula = reportRows.E(StringTable.CachedString849());
+					sheet.Range[StringTable.CachedString238() + row.ToString()].Formula = reportRows.GetString(StringTable.CachedString849());
 				}
-				sheet.Range[StringTable.Vp() + row.ToString()].Formula = Utilities.SelectTextOrFallback(reportRows.E(StringTable.lZ()), reportRows.E(StringTable.lz()), request.OutputFormat());
-				sheet.Range[StringTable.CachedString306() + row.ToString()].Formula = reportRows.c(StringTable.xM());
+				sheet.Range[StringTable.Vp() + row.ToString()].Formula = Utilities.SelectTextOrFallback(reportRows.GetString(StringTable.lZ()), reportRows.GetString(StringTable.lz()), request.OutputFormat());
+				sheet.Range[StringTable.CachedString306() + row.ToString()].Formula = reportRows.GetDecimal(StringTable.xM());
 				for (int i = 0; i <= lastMonth; i++)
 				{
-					sheet.Range[RangeHelper.CellReference(row, i + 4)].Formula = reportRows.c(StringTable.xm() + (1000 + i).ToString().Substring(1));
+					sheet.Range[RangeHelper.CellReference(row, i + 4)].Formula = reportRows.GetDecimal(StringTable.xm() + (1000 + i).ToString().Substring(1));
 				}
 				// The last column's formula depends on the account category: one form for Primary,
 				// one reading column MonthCount+3 (the last month) for Secondary, and a row-based
 				// form for everything else.
-				switch (ledgerBuilder.ClassifyAccount(reportRows.E(StringTable.CachedString849())))
+				switch (ledgerBuilder.ClassifyAccount(reportRows.GetString(StringTable.CachedString849())))
 				{
 				case LedgerBuilder.AccountCategory.Primary:
 					sheet.Range[StringTable.xq() + row.ToString()].Formula = StringTable.avu() + row.ToString();
@@ -1572,7 +1572,7 @@ public class AccountReportForm2 : FileDropControl
 					break;
 				}
 				row += 2;
-				reportRows.g();
+				reportRows.MoveNext();
 				if (worker != null)
 				{
 					if (worker.CancellationPending)
@@ -1581,7 +1581,7 @@ public class AccountReportForm2 : FileDropControl
 						ledgerBuilder.SaveReport();
 						return false;
 					}
-					worker.ReportProgress(50 + (int)Math.Round((double)reportRows.G() / (double)reportRows.C() * 40.0));
+					worker.ReportProgress(50 + (int)Math.Round((double)reportRows.Position() / (double)reportRows.Count() * 40.0));
 				}
 			}
 			// Each row left `row` two past the last written line, so after stepping back one,
@@ -1610,7 +1610,7 @@ public class AccountReportForm2 : FileDropControl
 			((Excel.Range)excel.Selection).Delete();
 			// reportRows was already checked for zero before the workbook was opened, so this
 			// branch cannot be reached with rows present.
-			if (reportRows.C() == 0)
+			if (reportRows.Count() == 0)
 			{
 				session.Close2();
 			}
@@ -1654,7 +1654,7 @@ public class AccountReportForm2 : FileDropControl
 			ledgerBuilder.SaveReport();
 			return false;
 		}
-		if (reportRows.C() == 0)
+		if (reportRows.Count() == 0)
 		{
 			ledgerBuilder.SaveReport();
 			return false;
@@ -1710,42 +1710,42 @@ public class AccountReportForm2 : FileDropControl
 				sheet.Cells[ExcelCells.ToCellAddress(5, i + 4)].Value = AppConfig.ReportFormat;
 			}
 			sheet.Cells[StringTable.xQ()].Value = AppConfig.ReportFormat;
-			reportRows.e();
+			reportRows.MoveFirst();
 			int row = 7;
-			while (!reportRows.d())
+			while (!reportRows.IsEof())
 			{
 				bool isEmpty = true;
-				if (Operators.CompareString(reportRows.E(StringTable.xl()), request.AcctCode(), false) == 0)
+				if (Operators.CompareString(reportRows.GetString(StringTable.xl()), request.AcctCode(), false) == 0)
 				{
 					isEmpty = false;
 				}
-				if (decimal.Compare(reportRows.c(StringTable.xM()), decimal.Zero) != 0)
+				if (decimal.Compare(reportRows.GetDecimal(StringTable.xM()), decimal.Zero) != 0)
 				{
 					isEmpty = false;
 				}
 				for (int i = 0; i <= lastMonth; i++)
 				{
-					if (decimal.Compare(reportRows.c(StringTable.xm() + (1000 + i).ToString().Substring(1)), decimal.Zero) != 0)
+					if (decimal.Compare(reportRows.GetDecimal(StringTable.xm() + (1000 + i).ToString().Substring(1)), decimal.Zero) != 0)
 					{
 						isEmpty = false;
 					}
 				}
 				if (isEmpty)
 				{
-					reportRows.g();
+					reportRows.MoveNext();
 					continue;
 				}
-				if (Operators.CompareString(reportRows.E(StringTable.CachedString849()).Substring(0, 1), StringTable.wp(), false) != 0)
+				if (Operators.CompareString(reportRows.GetString(StringTable.CachedString849()).Substring(0, 1), StringTable.wp(), false) != 0)
 				{
-					sheet.Cells[StringTable.CachedString238() + row.ToString()].Value = reportRows.E(StringTable.CachedString849());
+					sheet.Cells[StringTable.CachedString238() + row.ToString()].Value = reportRows.GetString(StringTable.CachedString849());
 				}
-				sheet.Cells[StringTable.Vp() + row.ToString()].Value = Utilities.SelectTextOrFallback(reportRows.E(StringTable.lZ()), reportRows.E(StringTable.lz()), request.OutputFormat());
-				sheet.Cells[StringTable.CachedString306() + row.ToString()].Value = reportRows.c(StringTable.xM());
+				sheet.Cells[StringTable.Vp() + row.ToString()].Value = Utilities.SelectTextOrFallback(reportRows.GetString(StringTable.lZ()), reportRows.GetString(StringTable.lz()), request.OutputFormat());
+				sheet.Cells[StringTable.CachedString306() + row.ToString()].Value = reportRows.GetDecimal(StringTable.xM());
 				for (int i = 0; i <= lastMonth; i++)
 				{
-					sheet.Cells[ExcelCells.ToCellAddress(row, i + 4)].Value = reportRows.c(StringTable.xm() + (1000 + i).ToString().Substring(1));
+					sheet.Cells[ExcelCells.ToCellAddress(row, i + 4)].Value = reportRows.GetDecimal(StringTable.xm() + (1000 + i).ToString().Substring(1));
 				}
-				switch (ledgerBuilder.ClassifyAccount(reportRows.E(StringTable.CachedString849())))
+				switch (ledgerBuilder.ClassifyAccount(reportRows.GetString(StringTable.CachedString849())))
 				{
 				case LedgerBuilder.AccountCategory.Primary:
 					sheet.Cells[StringTable.xq() + row.ToString()].Formula = StringTable.avu() + row.ToString();
@@ -1758,7 +1758,7 @@ public class AccountReportForm2 : FileDropControl
 					break;
 				}
 				row += 2;
-				reportRows.g();
+				reportRows.MoveNext();
 				if (worker != null)
 				{
 					if (worker.CancellationPending)
@@ -1768,7 +1768,7 @@ public class AccountReportForm2 : FileDropControl
 					}
 					// Progress runs from 40 to 90 as rows are consumed, measured against the total
 					// row count, skipped rows included.
-					worker.ReportProgress(40 + (int)Math.Round((double)reportRows.G() / (double)reportRows.C() * 50.0));
+					worker.ReportProgress(40 + (int)Math.Round((double)reportRows.Position() / (double)reportRows.Count() * 50.0));
 				}
 			}
 			row--;
@@ -1970,17 +1970,17 @@ public class AccountReportForm2 : FileDropControl
 		}
 		// The code is looked up first. Zero matches, or a status other than the required value,
 		// cancels validation so focus cannot leave with a bad code.
-		StartupChecks.ClientInfo.A(AcctCodeTextBox().Text);
+		StartupChecks.ClientInfo.Refresh(AcctCodeTextBox().Text);
 		string caption;
 		string message;
-		if (StartupChecks.ClientInfo.A() == 0)
+		if (StartupChecks.ClientInfo.RowCount == 0)
 		{
 			caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.xv(), StringTable.OM(), AppConfig.LastFileName);
 			message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.xv(), StringTable.uI(), AppConfig.LastFileName);
 			MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 			e.Cancel = true;
 		}
-		else if (Operators.CompareString(StartupChecks.ClientInfo.b(StringTable.Ma()), StringTable.CachedString306(), false) != 0)
+		else if (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(StringTable.Ma()), StringTable.CachedString306(), false) != 0)
 		{
 			caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.xv(), StringTable.OM(), AppConfig.LastFileName);
 			message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.xv(), StringTable.xW(), AppConfig.LastFileName);
@@ -1991,16 +1991,16 @@ public class AccountReportForm2 : FileDropControl
 		{
 			// The alternate-language name is used only when it is not blank, and otherwise the
 			// primary name.
-			if (Translator.IsSupportedLanguage(StringTable.GetText4()) && StartupChecks.ClientInfo.b(StringTable.lz()).Trim().Length != 0)
+			if (Translator.IsSupportedLanguage(StringTable.GetText4()) && StartupChecks.ClientInfo.GetTextValue(StringTable.lz()).Trim().Length != 0)
 			{
-				AcctNameTextBox().Text = StartupChecks.ClientInfo.b(StringTable.lz());
+				AcctNameTextBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.lz());
 			}
 			else
 			{
-				AcctNameTextBox().Text = StartupChecks.ClientInfo.b(StringTable.lZ());
+				AcctNameTextBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.lZ());
 			}
-			acctLevel = StartupChecks.ClientInfo.B(StringTable.MM());
-			acctGroup = StartupChecks.ClientInfo.b(StringTable.Md());
+			acctLevel = StartupChecks.ClientInfo.GetIntValue(StringTable.MM());
+			acctGroup = StartupChecks.ClientInfo.GetTextValue(StringTable.Md());
 		}
 	}
 

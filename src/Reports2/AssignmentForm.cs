@@ -541,17 +541,17 @@ namespace Reports2
 
             // A transaction opens only when there is something to write. Empty tables are skipped,
             // so an unchanged dialog writes nothing.
-            if (ds.RecordCount() > 0 || dg.RecordCount() > 0 || du.RecordCount() > 0)
+            if (ds.Count() > 0 || dg.Count() > 0 || du.Count() > 0)
             {
                 // The three tables are saved in one transaction, so the changes are committed
                 // together.
                 StartupChecks.ActiveStore.BeginBatch();
-                if (ds.RecordCount() > 0)
-                    StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1132(), ds.GetTable());
-                if (dg.RecordCount() > 0)
-                    StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString4717(), dg.GetTable());
-                if (du.RecordCount() > 0)
-                    StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1134(), du.GetTable());
+                if (ds.Count() > 0)
+                    StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1132(), ds.Table());
+                if (dg.Count() > 0)
+                    StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString4717(), dg.Table());
+                if (du.Count() > 0)
+                    StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1134(), du.Table());
                 StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
             }
 
@@ -626,7 +626,7 @@ namespace Reports2
                     // company change does not affect them.
                     if (feature.GetPreviousCheckState())
                         continue;
-                    if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetFlag(StringTable.CachedString1530()))
+                    if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                         feature.GetCheckedPending();
                 }
             }
@@ -653,7 +653,7 @@ namespace Reports2
                     CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
                     if (feature.GetPreviousCheckState())
                         continue;
-                    if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetFlag(StringTable.CachedString1530()))
+                    if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                         feature.GetScaleTextEnabled();
                 }
             }
@@ -769,11 +769,11 @@ namespace Reports2
             userCursor.MoveFirst();
             while (!userCursor.IsEof())
             {
-                if (userCursor.GetFlag(StringTable.CachedString1137()))
+                if (userCursor.GetBoolean(StringTable.CachedString1137()))
                 {
-                    text = StringTable.LoadString485() + Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString4727(), StringTable.CachedString4604(), AppConfig.LastFileName) + StringTable.CachedString1069() + userCursor.GetText(StringTable.CachedString1346());
-                    UserListPanel.AddCheckedOption(text, userCursor.GetText(StringTable.CachedString1136()), 0);
-                    GroupListPanel.AddOption(userCursor.GetText(StringTable.CachedString1346()), userCursor.GetText(StringTable.CachedString1136()), 0);
+                    text = StringTable.LoadString485() + Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString4727(), StringTable.CachedString4604(), AppConfig.LastFileName) + StringTable.CachedString1069() + userCursor.GetString(StringTable.CachedString1346());
+                    UserListPanel.AddCheckedOption(text, userCursor.GetString(StringTable.CachedString1136()), 0);
+                    GroupListPanel.AddOption(userCursor.GetString(StringTable.CachedString1346()), userCursor.GetString(StringTable.CachedString1136()), 0);
                 }
 
                 userCursor.MoveNext();
@@ -782,10 +782,10 @@ namespace Reports2
             userCursor.MoveFirst();
             while (!userCursor.IsEof())
             {
-                if (!userCursor.GetFlag(StringTable.CachedString1137()) && Operators.CompareString(userCursor.GetText(StringTable.CachedString1136()), StringTable.CachedString1491(), TextCompare: false) != 0 && Operators.CompareString(userCursor.GetText(StringTable.CachedString1136()), StringTable.CachedString1166(), TextCompare: false) != 0)
+                if (!userCursor.GetBoolean(StringTable.CachedString1137()) && Operators.CompareString(userCursor.GetString(StringTable.CachedString1136()), StringTable.CachedString1491(), TextCompare: false) != 0 && Operators.CompareString(userCursor.GetString(StringTable.CachedString1136()), StringTable.CachedString1166(), TextCompare: false) != 0)
                 {
-                    text = StringTable.LoadString485() + Utilities.CapitalizeWord(userCursor.GetText(StringTable.CachedString1136())) + StringTable.CachedString1069() + userCursor.GetText(StringTable.CachedString1346());
-                    UserListPanel.AddOption(text, userCursor.GetText(StringTable.CachedString1136()), 0);
+                    text = StringTable.LoadString485() + Utilities.CapitalizeWord(userCursor.GetString(StringTable.CachedString1136())) + StringTable.CachedString1069() + userCursor.GetString(StringTable.CachedString1346());
+                    UserListPanel.AddOption(text, userCursor.GetString(StringTable.CachedString1136()), 0);
                 }
 
                 userCursor.MoveNext();
@@ -796,17 +796,17 @@ namespace Reports2
             {
                 // The company code is upper-cased for display. The alternate name is used only
                 // when the language check passes and that column is not empty.
-                text = StringTable.LoadString485() + companyCursor.GetText(StringTable.CachedString1142()).ToUpper() + StringTable.CachedString1069();
-                if (Translator.IsSupportedLanguage(StringTable.GetText4()) && Operators.CompareString(companyCursor.GetText(StringTable.CachedString1363()), StringTable.GetText4(), TextCompare: false) != 0)
+                text = StringTable.LoadString485() + companyCursor.GetString(StringTable.CachedString1142()).ToUpper() + StringTable.CachedString1069();
+                if (Translator.IsSupportedLanguage(StringTable.GetText4()) && Operators.CompareString(companyCursor.GetString(StringTable.CachedString1363()), StringTable.GetText4(), TextCompare: false) != 0)
                 {
-                    text = text + companyCursor.GetText(StringTable.CachedString1363());
+                    text = text + companyCursor.GetString(StringTable.CachedString1363());
                 }
                 else
                 {
-                    text = text + companyCursor.GetText(StringTable.CachedString1362());
+                    text = text + companyCursor.GetString(StringTable.CachedString1362());
                 }
 
-                CompanyListPanel.AddOption(text, companyCursor.GetText(StringTable.CachedString1142()), 0);
+                CompanyListPanel.AddOption(text, companyCursor.GetString(StringTable.CachedString1142()), 0);
                 companyCursor.MoveNext();
             }
 
@@ -964,7 +964,7 @@ namespace Reports2
                         newRow[StringTable.CachedString1060()] = changeToken;
                         featureCursor.AddRow(newRow);
                     }
-                    else if (featureCursor.GetFlag(StringTable.CachedString1530()))
+                    else if (featureCursor.GetBoolean(StringTable.CachedString1530()))
                     {
                         featureCursor.SetFlag(StringTable.CachedString1530(), false);
                         featureCursor.SetText(StringTable.CachedString1060(), changeToken);
@@ -996,7 +996,7 @@ namespace Reports2
                     if (user.CheckState == CheckState.Unchecked)
                         continue;
                     featureCursor.UseIndex(StringTable.CachedString4716());
-                    if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetFlag(StringTable.CachedString1530()))
+                    if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                     {
                         featureCursor.SetFlag(StringTable.CachedString1530(), true);
                         featureCursor.SetText(StringTable.CachedString1060(), changeToken);
@@ -1197,7 +1197,7 @@ namespace Reports2
                     newRow[StringTable.CachedString1060()] = changeToken;
                     groupCursor.AddRow(newRow);
                 }
-                else if (groupCursor.GetFlag(StringTable.CachedString1530()))
+                else if (groupCursor.GetBoolean(StringTable.CachedString1530()))
                 {
                     groupCursor.SetFlag(StringTable.CachedString1530(), false);
                     groupCursor.SetText(StringTable.CachedString1060(), changeToken);
@@ -1220,7 +1220,7 @@ namespace Reports2
                 if (user.CheckState == CheckState.Unchecked || user.GetSavedIndex())
                     continue;
                 groupCursor.UseIndex(StringTable.CachedString1134());
-                if (groupCursor.Seek(new object[] { user.GetCheckStatePending(), group.GetCheckStatePending() }) && !groupCursor.GetFlag(StringTable.CachedString1530()))
+                if (groupCursor.Seek(new object[] { user.GetCheckStatePending(), group.GetCheckStatePending() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
                 {
                     groupCursor.SetFlag(StringTable.CachedString1530(), true);
                     groupCursor.SetText(StringTable.CachedString1060(), changeToken);
@@ -1385,7 +1385,7 @@ namespace Reports2
                     newRow[StringTable.CachedString1060()] = changeToken;
                     featureCursor.AddRow(newRow);
                 }
-                else if (featureCursor.GetFlag(StringTable.CachedString1530()))
+                else if (featureCursor.GetBoolean(StringTable.CachedString1530()))
                 {
                     featureCursor.SetFlag(StringTable.CachedString1530(), false);
                     featureCursor.SetText(StringTable.CachedString1060(), changeToken);
@@ -1409,7 +1409,7 @@ namespace Reports2
                 if (user.CheckState == CheckState.Unchecked)
                     continue;
                 var found = featureCursor.Seek(new object[] { user.GetCheckStatePending(), StringTable.GetText4(), feature.GetCheckStatePending() });
-                if (found && featureCursor.GetFlag(StringTable.CachedString1530()) == false)
+                if (found && featureCursor.GetBoolean(StringTable.CachedString1530()) == false)
                 {
                     featureCursor.SetFlag(StringTable.CachedString1530(), true);
                     featureCursor.SetText(StringTable.CachedString1060(), changeToken);
@@ -1547,7 +1547,7 @@ namespace Reports2
                 featureCursor.UseIndex(StringTable.CachedString4723());
                 // The user-and-company index finds any unflagged feature row for this pair, which
                 // shows the user already has access to the company.
-                bool assigned = featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending() }) && !featureCursor.GetFlag(StringTable.CachedString1530());
+                bool assigned = featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530());
                 if (assigned)
                 {
                     company.GetCheckedPending();
@@ -1562,7 +1562,7 @@ namespace Reports2
                         CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
                         if (feature.GetPreviousCheckState())
                             continue;
-                        if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetFlag(StringTable.CachedString1530()))
+                        if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                             feature.GetCheckedPending();
                     }
                 }
@@ -1577,7 +1577,7 @@ namespace Reports2
                 CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
                 if (!feature.GetPreviousCheckState())
                     continue;
-                if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetFlag(StringTable.CachedString1530()))
+                if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                     feature.GetCheckedPending();
             }
 
@@ -1586,7 +1586,7 @@ namespace Reports2
             for (int g = 0; g <= last; g++)
             {
                 CountCheckBox group = GroupListPanel.WriteStoredMarginX(g);
-                if (groupCursor.Seek(new object[] { user.GetCheckStatePending(), group.GetCheckStatePending() }) && !groupCursor.GetFlag(StringTable.CachedString1530()))
+                if (groupCursor.Seek(new object[] { user.GetCheckStatePending(), group.GetCheckStatePending() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
                     group.GetCheckedPending();
             }
         }
@@ -1611,7 +1611,7 @@ namespace Reports2
             {
                 CountCheckBox company = CompanyListPanel.WriteStoredMarginX(c);
                 featureCursor.UseIndex(StringTable.CachedString4723());
-                bool assigned = featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending() }) && !featureCursor.GetFlag(StringTable.CachedString1530());
+                bool assigned = featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530());
                 if (assigned)
                 {
                     company.GetScaleTextEnabled();
@@ -1626,7 +1626,7 @@ namespace Reports2
                         CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
                         if (feature.GetPreviousCheckState())
                             continue;
-                        if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetFlag(StringTable.CachedString1530()))
+                        if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                             feature.GetScaleTextEnabled();
                     }
                 }
@@ -1639,7 +1639,7 @@ namespace Reports2
                 CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
                 if (!feature.GetPreviousCheckState())
                     continue;
-                if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetFlag(StringTable.CachedString1530()))
+                if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                     feature.GetScaleTextEnabled();
             }
 
@@ -1648,7 +1648,7 @@ namespace Reports2
             for (int g = 0; g <= last; g++)
             {
                 CountCheckBox group = GroupListPanel.WriteStoredMarginX(g);
-                if (groupCursor.Seek(new object[] { user.GetCheckStatePending(), group.GetCheckStatePending() }) && !groupCursor.GetFlag(StringTable.CachedString1530()))
+                if (groupCursor.Seek(new object[] { user.GetCheckStatePending(), group.GetCheckStatePending() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
                     group.GetScaleTextEnabled();
             }
         }

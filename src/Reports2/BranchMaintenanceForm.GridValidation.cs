@@ -251,8 +251,8 @@ namespace Reports2
 
             // Find loads the matching account into ClientInfo. RowCount and GetText below read
             // that loaded record.
-            StartupChecks.ClientInfo.Find(code);
-            if (StartupChecks.ClientInfo.RowCount() == 0)
+            StartupChecks.ClientInfo.Refresh(code);
+            if (StartupChecks.ClientInfo.RowCount == 0)
             {
                 title = Translator.Translate(section, StringTable.ErrorTitleKey(), AppConfig.LastFileName);
                 message = Translator.Translate(section, StringTable.CodeNotFoundKey(), AppConfig.LastFileName);
@@ -263,7 +263,7 @@ namespace Reports2
             }
 
             // Only accounts at the expected level are accepted for voucher rows.
-            if (StartupChecks.ClientInfo.GetText(StringTable.AccountLevelField()) != StringTable.CachedString311())
+            if (StartupChecks.ClientInfo.GetTextValue(StringTable.AccountLevelField()) != StringTable.CachedString311())
             {
                 title = Translator.Translate(section, StringTable.ErrorTitleKey(), AppConfig.LastFileName);
                 message = Translator.Translate(section, StringTable.NotDetailAccountKey(), AppConfig.LastFileName);
@@ -289,34 +289,34 @@ namespace Reports2
             {
                 // The account is looked up again by the text box value, which equals code here, so
                 // ClientInfo holds this account for the reads below.
-                StartupChecks.ClientInfo.Find(GetFourthTextBox().Text);
+                StartupChecks.ClientInfo.Refresh(GetFourthTextBox().Text);
 
                 // The foreign name is used only if the language is supported and the account has
                 // one. Otherwise the normal name is used.
                 if (Translator.IsSupportedLanguage(StringTable.GetText4())
-                    && StartupChecks.ClientInfo.GetText(StringTable.ForeignNameField()).Trim().Length != 0)
+                    && StartupChecks.ClientInfo.GetTextValue(StringTable.ForeignNameField()).Trim().Length != 0)
                 {
-                    GetThirdTextBox().Text = StartupChecks.ClientInfo.GetText(StringTable.ForeignNameField());
+                    GetThirdTextBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.ForeignNameField());
                 }
                 else
                 {
-                    GetThirdTextBox().Text = StartupChecks.ClientInfo.GetText(StringTable.NameField());
+                    GetThirdTextBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.NameField());
                 }
 
                 ThemedComboBoxCell currencyCell = (ThemedComboBoxCell)GetMainGrid().Rows[e.RowIndex].Cells[4];
                 // The list is rebuilt for each new code. A single-currency account gets exactly
                 // one item, which UpdateRowStates reads as a locked currency cell.
                 currencyCell.Items.Clear();
-                if (!StartupChecks.ClientInfo.GetFlag(StringTable.MultiCurrencyField()))
+                if (!StartupChecks.ClientInfo.GetBoolValue(StringTable.MultiCurrencyField()))
                 {
-                    currencyCell.Items.Add(StartupChecks.ClientInfo.GetText(StringTable.CachedString369()));
+                    currencyCell.Items.Add(StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString369()));
                 }
                 else
                 {
                     FillComboItems(currencyCell);
                 }
 
-                string accountType = StartupChecks.ClientInfo.GetText(StringTable.CachedString867());
+                string accountType = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString867());
                 // For the two special account types the three amount cells are locked. The rate
                 // and amount validators also skip storing values for these types.
                 bool isSpecialType = accountType == StringTable.CachedString881() || accountType == StringTable.CachedString236();
@@ -327,9 +327,9 @@ namespace Reports2
 
                 // The grid cell, DetailTable and BranchHistoryTable all receive the account's own
                 // currency, so the three agree after a code change.
-                GetMainGrid().Rows[e.RowIndex].Cells[4].Value = StartupChecks.ClientInfo.GetText(StringTable.CachedString369());
+                GetMainGrid().Rows[e.RowIndex].Cells[4].Value = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString369());
                 DetailTable.Rows[e.RowIndex][StringTable.CachedString849()] = code;
-                DetailTable.Rows[e.RowIndex][StringTable.CachedString369()] = StartupChecks.ClientInfo.GetText(StringTable.CachedString369());
+                DetailTable.Rows[e.RowIndex][StringTable.CachedString369()] = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString369());
 
                 // Special-type rows get a freshly created token as their note value. Other rows
                 // get their note reset.
@@ -343,12 +343,12 @@ namespace Reports2
                 }
 
                 BranchHistoryTable.Rows[e.RowIndex][StringTable.AccountNameColumn()] = GetThirdTextBox().Text;
-                BranchHistoryTable.Rows[e.RowIndex][StringTable.NoSubAccountColumn()] = StartupChecks.ClientInfo.GetFlag(StringTable.NoSubAccountField());
-                BranchHistoryTable.Rows[e.RowIndex][StringTable.OptionalNoteColumn()] = StartupChecks.ClientInfo.GetFlag(StringTable.OptionalNoteField());
-                BranchHistoryTable.Rows[e.RowIndex][StringTable.MultiCurrencyColumn()] = StartupChecks.ClientInfo.GetFlag(StringTable.MultiCurrencyField());
-                BranchHistoryTable.Rows[e.RowIndex][StringTable.CurrencyColumn()] = StartupChecks.ClientInfo.GetText(StringTable.CachedString369());
-                BranchHistoryTable.Rows[e.RowIndex][StringTable.AccountTypeColumn()] = StartupChecks.ClientInfo.GetText(StringTable.CachedString867());
-                BranchHistoryTable.Rows[e.RowIndex][StringTable.CategoryColumn()] = StartupChecks.ClientInfo.GetText(StringTable.CachedString214());
+                BranchHistoryTable.Rows[e.RowIndex][StringTable.NoSubAccountColumn()] = StartupChecks.ClientInfo.GetBoolValue(StringTable.NoSubAccountField());
+                BranchHistoryTable.Rows[e.RowIndex][StringTable.OptionalNoteColumn()] = StartupChecks.ClientInfo.GetBoolValue(StringTable.OptionalNoteField());
+                BranchHistoryTable.Rows[e.RowIndex][StringTable.MultiCurrencyColumn()] = StartupChecks.ClientInfo.GetBoolValue(StringTable.MultiCurrencyField());
+                BranchHistoryTable.Rows[e.RowIndex][StringTable.CurrencyColumn()] = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString369());
+                BranchHistoryTable.Rows[e.RowIndex][StringTable.AccountTypeColumn()] = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString867());
+                BranchHistoryTable.Rows[e.RowIndex][StringTable.CategoryColumn()] = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString214());
             }
 
             // Must follow the table updates, because UpdateRowStates reads the values written

@@ -120,16 +120,16 @@ public partial class BranchMaintenanceForm : FileDropControl {
         for (var row = 0; row <= rowCount - 1; row++) {
             // Positions ClientInfo on this row's account before the grid and history columns read
             // from it, so this call must stay ahead of every ClientInfo read in the loop.
-            StartupChecks.ClientInfo.A(DetailTable.Rows[row][StringTable.CachedString849()].ToString());
+            StartupChecks.ClientInfo.Refresh(DetailTable.Rows[row][StringTable.CachedString849()].ToString());
             BranchHistoryTable.Rows.Add();
             GetMainGrid().Rows.Add();
             GetMainGrid().Rows[row].Cells[0].Value = DetailTable.Rows[row][StringTable.CachedString849()];
             GetMainGrid().Rows[row].Cells[1].Value = DetailTable.Rows[row][StringTable.lu()];
             GetMainGrid().Rows[row].Cells[2].Value = DetailTable.Rows[row][StringTable.lV()];
             GetMainGrid().Rows[row].Cells[3].Value = DetailTable.Rows[row][StringTable.lv()];
-            var singleItem = !StartupChecks.ClientInfo.a(StringTable.MB());
+            var singleItem = !StartupChecks.ClientInfo.GetBoolValue(StringTable.MB());
             if (singleItem) {
-                ((ThemedComboBoxCell)(object)GetMainGrid().Rows[row].Cells[4]).Items.Add(StartupChecks.ClientInfo.b(StringTable.CachedString369()));
+                ((ThemedComboBoxCell)(object)GetMainGrid().Rows[row].Cells[4]).Items.Add(StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString369()));
             } else {
                 FillComboItems(GetMainGrid().Rows[row].Cells[4]);
             }
@@ -151,7 +151,7 @@ public partial class BranchMaintenanceForm : FileDropControl {
             }
             // Rows whose ClientInfo value matches either of these two strings get locked amount
             // cells; OnGridCellChanged uses the same pair to put back edited amounts.
-            if (StartupChecks.ClientInfo.b(StringTable.CachedString867()) == StringTable.CachedString881() || StartupChecks.ClientInfo.b(StringTable.CachedString867()) == StringTable.CachedString236()) {
+            if (StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString867()) == StringTable.CachedString881() || StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString867()) == StringTable.CachedString236()) {
                 ((StyledTextCell)(object)GetMainGrid().Rows[row].Cells[5]).IsLocked = true;
                 ((StyledTextCell)(object)GetMainGrid().Rows[row].Cells[6]).IsLocked = true;
                 ((StyledTextCell)(object)GetMainGrid().Rows[row].Cells[7]).IsLocked = true;
@@ -160,18 +160,18 @@ public partial class BranchMaintenanceForm : FileDropControl {
                 ((StyledTextCell)(object)GetMainGrid().Rows[row].Cells[6]).IsLocked = false;
                 ((StyledTextCell)(object)GetMainGrid().Rows[row].Cells[7]).IsLocked = false;
             }
-            var useAlternateName = Translator.IsSupportedLanguage(StringTable.GetText4()) && StartupChecks.ClientInfo.b(StringTable.lz()).Trim().Length != 0;
+            var useAlternateName = Translator.IsSupportedLanguage(StringTable.GetText4()) && StartupChecks.ClientInfo.GetTextValue(StringTable.lz()).Trim().Length != 0;
             if (useAlternateName) {
-                BranchHistoryTable.Rows[row][StringTable.sb()] = StartupChecks.ClientInfo.b(StringTable.lz());
+                BranchHistoryTable.Rows[row][StringTable.sb()] = StartupChecks.ClientInfo.GetTextValue(StringTable.lz());
             } else {
-                BranchHistoryTable.Rows[row][StringTable.sb()] = StartupChecks.ClientInfo.b(StringTable.lZ());
+                BranchHistoryTable.Rows[row][StringTable.sb()] = StartupChecks.ClientInfo.GetTextValue(StringTable.lZ());
             }
-            BranchHistoryTable.Rows[row][StringTable.Uo()] = StartupChecks.ClientInfo.a(StringTable.Kr());
-            BranchHistoryTable.Rows[row][StringTable.aPs()] = StartupChecks.ClientInfo.a(StringTable.Mk());
-            BranchHistoryTable.Rows[row][StringTable.Lc()] = StartupChecks.ClientInfo.b(StringTable.CachedString369());
-            BranchHistoryTable.Rows[row][StringTable.UM()] = StartupChecks.ClientInfo.a(StringTable.MB());
-            BranchHistoryTable.Rows[row][StringTable.anc()] = StartupChecks.ClientInfo.b(StringTable.CachedString867());
-            BranchHistoryTable.Rows[row][StringTable.afx()] = StartupChecks.ClientInfo.b(StringTable.CachedString214());
+            BranchHistoryTable.Rows[row][StringTable.Uo()] = StartupChecks.ClientInfo.GetBoolValue(StringTable.Kr());
+            BranchHistoryTable.Rows[row][StringTable.aPs()] = StartupChecks.ClientInfo.GetBoolValue(StringTable.Mk());
+            BranchHistoryTable.Rows[row][StringTable.Lc()] = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString369());
+            BranchHistoryTable.Rows[row][StringTable.UM()] = StartupChecks.ClientInfo.GetBoolValue(StringTable.MB());
+            BranchHistoryTable.Rows[row][StringTable.anc()] = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString867());
+            BranchHistoryTable.Rows[row][StringTable.afx()] = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString214());
             var hasSubCode = AppConfig.IsQuiet && DetailTable.Rows[row][StringTable.lu()].ToString().Trim() != StringTable.GetText4();
             if (hasSubCode) {
                 query.Reset();

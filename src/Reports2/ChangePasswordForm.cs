@@ -336,9 +336,9 @@ namespace Reports2 {
                 MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             } else {
                 if (GetUserNameComboBox().SelectedIndex == 0) {
-                    this.userCursor.SelectRow(0);
+                    this.userCursor.SetPosition(0);
                 } else {
-                    this.userCursor.SelectRow(GetUserNameComboBox().SelectedIndex - 1);
+                    this.userCursor.SetPosition(GetUserNameComboBox().SelectedIndex - 1);
                 }
                 DateTime now = StartupChecks.ActiveStore.ReadTimestamp();
                 string token = Utilities.CreateToken();
@@ -346,11 +346,11 @@ namespace Reports2 {
                 update.Key = StartupChecks.DataSource;
                 update.Group = StartupChecks.Scope;
                 update.Header = StringTable.UsersTable();
-                update.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.PasswordColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(CryptoHelper.EncryptString(this.userCursor.GetValue(StringTable.UserNameColumn()) + StringTable.PasswordKeySeparator() + GetNewPasswordBox().Text, StartupChecks.CipherKey, StartupChecks.CipherIv)) + StringTable.CachedString216());
+                update.SetValueAt(0, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.PasswordColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(CryptoHelper.EncryptString(this.userCursor.GetString(StringTable.UserNameColumn()) + StringTable.PasswordKeySeparator() + GetNewPasswordBox().Text, StartupChecks.CipherKey, StartupChecks.CipherIv)) + StringTable.CachedString216());
                 update.SetValueAt(1, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.ModifiedDateColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(now.ToString(StartupChecks.ActiveStore.DateTimeFormat())) + StringTable.CachedString216());
                 update.SetValueAt(2, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.ModifiedByColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AppConfig.AuthToken) + StringTable.CachedString216());
                 update.SetValueAt(3, StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.ModifiedTokenColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(token) + StringTable.CachedString216());
-                update.Code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.UserNameColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.userCursor.GetValue(StringTable.UserNameColumn())) + StringTable.CachedString216();
+                update.Code = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.UsersTable(), StringTable.UserNameColumn()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.userCursor.GetString(StringTable.UserNameColumn())) + StringTable.CachedString216();
                 StartupChecks.ActiveStore.CancelBatch();
                 StartupChecks.ActiveStore.Update(update);
                 StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
@@ -424,18 +424,18 @@ namespace Reports2 {
         	this.userCursor.CreateBookmark(StringTable.UserListBookmark(), StringTable.UserListBookmark());
         	this.userCursor.SetPosition(0);
         	this.userCursor.MoveFirst();
-        	GetUserNameComboBox().Items.Add(this.userCursor.GetValue(StringTable.FullNameColumn()).Trim() + StringTable.LoadString443() + this.userCursor.GetValue(StringTable.UserNameColumn()).Trim() + StringTable.LoadString444());
+        	GetUserNameComboBox().Items.Add(this.userCursor.GetString(StringTable.FullNameColumn()).Trim() + StringTable.LoadString443() + this.userCursor.GetString(StringTable.UserNameColumn()).Trim() + StringTable.LoadString444());
 
         	this.userCursor.SetBookmark(StringTable.UserListBookmark(), 0);
         	this.userCursor.MoveNext();
-        	if (!this.userCursor.IsEndOfData())
+        	if (!this.userCursor.IsEof())
         	{
         		GetUserNameComboBox().Items.Add(StringTable.CachedString249());
         	}
 
-        	for (int i = 1; !this.userCursor.IsEndOfData(); i++)
+        	for (int i = 1; !this.userCursor.IsEof(); i++)
         	{
-        		GetUserNameComboBox().Items.Add(this.userCursor.GetValue(StringTable.FullNameColumn()).Trim() + StringTable.LoadString443() + this.userCursor.GetValue(StringTable.UserNameColumn()).Trim() + StringTable.LoadString444());
+        		GetUserNameComboBox().Items.Add(this.userCursor.GetString(StringTable.FullNameColumn()).Trim() + StringTable.LoadString443() + this.userCursor.GetString(StringTable.UserNameColumn()).Trim() + StringTable.LoadString444());
         		this.userCursor.SetBookmark(StringTable.UserListBookmark(), i);
         		this.userCursor.MoveNext();
         	}

@@ -24,18 +24,18 @@ namespace Reports2 {
                     ReportBuilder.SaveReport();
                     return false;
                 }
-                else if (Renderer.RecordCount() == 0)
+                else if (Renderer.Count() == 0)
                 {
                     ReportBuilder.SaveReport();
                     return false;
                 }
 
                 Renderer.MoveFirst();
-                while (!Renderer.AtEnd())
+                while (!Renderer.IsEof())
                 {
-                    if (StringTable.GroupedCategoryCodes().IndexOf(Renderer.GetText(StringTable.CategoryCodeColumn())) >= 0 & x.IndexOf(Renderer.GetText(StringTable.CategoryCodeColumn())) < 0)
+                    if (StringTable.GroupedCategoryCodes().IndexOf(Renderer.GetString(StringTable.CategoryCodeColumn())) >= 0 & x.IndexOf(Renderer.GetString(StringTable.CategoryCodeColumn())) < 0)
                     {
-                        x += Renderer.GetText(StringTable.CategoryCodeColumn());
+                        x += Renderer.GetString(StringTable.CategoryCodeColumn());
                     }
 
                     Renderer.MoveNext();
@@ -215,29 +215,29 @@ namespace Reports2 {
                             }
                     }
 
-                    Renderer.SetIndex(StringTable.CategoryIndexName());
+                    Renderer.UseIndex(StringTable.CategoryIndexName());
                     Renderer.Seek(au[ak, 1]);
                     int aw = ResolveCategoryFlag(au[ak, 1]);
-                    if (!Renderer.AtEnd() || (au[ak, 1] == StringTable.CategoryCode12() && z[3, 0].Length != 0) || (au[ak, 1] == StringTable.CategoryCode07() && z[10, 0].Length != 0))
+                    if (!Renderer.IsEof() || (au[ak, 1] == StringTable.CategoryCode12() && z[3, 0].Length != 0) || (au[ak, 1] == StringTable.CategoryCode07() && z[10, 0].Length != 0))
                     {
-                        ax = Renderer.GetPosition();
-                        Renderer.SetIndex(StringTable.AccountIndexName());
+                        ax = Renderer.Position();
+                        Renderer.UseIndex(StringTable.AccountIndexName());
                         Renderer.SetPosition(ax);
                         bool az = false;
-                        while ((!Renderer.AtEnd() && (Renderer.GetText(StringTable.CategoryCodeColumn()) ?? "") == (au[ak, 1] ?? "")) || (!az && ((au[ak, 1] == StringTable.CategoryCode12() && z[3, 0].Length != 0) || (au[ak, 1] == StringTable.CategoryCode07() && z[10, 0].Length != 0))))
+                        while ((!Renderer.IsEof() && (Renderer.GetString(StringTable.CategoryCodeColumn()) ?? "") == (au[ak, 1] ?? "")) || (!az && ((au[ak, 1] == StringTable.CategoryCode12() && z[3, 0].Length != 0) || (au[ak, 1] == StringTable.CategoryCode07() && z[10, 0].Length != 0))))
                         {
                             ay = 0;
-                            if (!Renderer.AtEnd())
-                                ay = (Renderer.GetText(StringTable.CategoryCodeColumn()) ?? "") == (au[ak, 1] ?? "") ? 1 : 0;
+                            if (!Renderer.IsEof())
+                                ay = (Renderer.GetString(StringTable.CategoryCodeColumn()) ?? "") == (au[ak, 1] ?? "") ? 1 : 0;
                             if (ay == 1)
                             {
                                 bool ca = true;
 
-                                if (Renderer.GetAmount(StringTable.OpeningAmountColumn()) != 0)
+                                if (Renderer.GetDecimal(StringTable.OpeningAmountColumn()) != 0)
                                     ca = false;
                                 for (int j = 0, loopTo4 = r.Count() - 1; j <= loopTo4; j++)
                                 {
-                                    if (Renderer.GetAmount(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1)) != 0)
+                                    if (Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1)) != 0)
                                         ca = false;
                                 }
 
@@ -269,24 +269,24 @@ namespace Reports2 {
 
                             if (ay == 1)
                             {
-                                v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Utilities.SelectTextOrFallback(Renderer.GetText(StringTable.AccountNameColumn()), Renderer.GetText(StringTable.AccountNameAltColumn()), r.Mode());
-                                v.Cells[StringTable.CachedString306() + y[i]].Value = aw * (Renderer.GetAmount(StringTable.OpeningAmountColumn()));
-                                decimal tot = Renderer.GetAmount(StringTable.OpeningAmountColumn());
+                                v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Utilities.SelectTextOrFallback(Renderer.GetString(StringTable.AccountNameColumn()), Renderer.GetString(StringTable.AccountNameAltColumn()), r.Mode());
+                                v.Cells[StringTable.CachedString306() + y[i]].Value = aw * (Renderer.GetDecimal(StringTable.OpeningAmountColumn()));
+                                decimal tot = Renderer.GetDecimal(StringTable.OpeningAmountColumn());
                                 for (int j = 0, loopTo5 = r.Count() - 1; j <= loopTo5; j++)
                                 {
                                     if (i == 0)
                                     {
-                                        v.Cells[ExcelCells.ToCellAddress(y[i], j + 4)].Value = aw * (tot + Renderer.GetAmount(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1)));
+                                        v.Cells[ExcelCells.ToCellAddress(y[i], j + 4)].Value = aw * (tot + Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1)));
                                     }
                                     else
                                     {
-                                        v.Cells[ExcelCells.ToCellAddress(y[i], j + 4)].Value = aw * Renderer.GetAmount(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1));
+                                        v.Cells[ExcelCells.ToCellAddress(y[i], j + 4)].Value = aw * Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1));
                                     }
 
-                                    tot += Renderer.GetAmount(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1));
+                                    tot += Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1));
                                 }
 
-                                switch (ReportBuilder.ClassifyAccount(Renderer.GetText(StringTable.CachedString849())))
+                                switch (ReportBuilder.ClassifyAccount(Renderer.GetString(StringTable.CachedString849())))
                                 {
                                     case LedgerBuilder.AccountCategory.Primary:
                                         {

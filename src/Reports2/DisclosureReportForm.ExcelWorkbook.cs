@@ -55,7 +55,7 @@ namespace Reports2
 
             // A base report with zero rows produces no workbook, so Excel is never started in that
             // case.
-            if (Renderer.C() == 0)
+            if (Renderer.Count() == 0)
             {
                 ReportBuilder.SaveReport();
                 return false;
@@ -71,18 +71,18 @@ namespace Reports2
                 objExcApp.Visible = true;
             }
 
-            Renderer.e();
+            Renderer.MoveFirst();
             // Collects the distinct values of the same field across all rows, appending each value
             // only once. More than two characters collected switches on the site-invoice layout
             // further down.
-            while (!Renderer.d())
+            while (!Renderer.IsEof())
             {
-                if (StringTable.YC().IndexOf(Renderer.E(StringTable.Md())) >= 0 && _strSite.IndexOf(Renderer.E(StringTable.Md())) < 0)
+                if (StringTable.YC().IndexOf(Renderer.GetString(StringTable.Md())) >= 0 && _strSite.IndexOf(Renderer.GetString(StringTable.Md())) < 0)
                 {
-                    _strSite = _strSite + Renderer.E(StringTable.Md());
+                    _strSite = _strSite + Renderer.GetString(StringTable.Md());
                 }
 
-                Renderer.g();
+                Renderer.MoveNext();
             }
 
             if (_strSite.Length > 2)
@@ -305,8 +305,8 @@ namespace Reports2
 
                 ((Microsoft.Office.Interop.Excel._Worksheet)tws).Activate();
 
-                Renderer.B(StringTable.Ya());
-                Renderer.a(category);
+                Renderer.UseIndex(StringTable.Ya());
+                Renderer.Seek(category);
                 int factor = ResolveCategoryFlag(category);
 
                 bool isMg = Operators.CompareString(category, StringTable.Mg(), false) == 0;
@@ -314,25 +314,25 @@ namespace Reports2
 
                 // A category is written when it has rows, or, for the two special categories, when
                 // their carried subtotal slot (3 or 10) already holds data, even if no rows exist.
-                if (!Renderer.d() || (isMg && SiteArr[3, 0].Length != 0) || (isMf && SiteArr[10, 0].Length != 0))
+                if (!Renderer.IsEof() || (isMg && SiteArr[3, 0].Length != 0) || (isMf && SiteArr[10, 0].Length != 0))
                 {
                     int _loc;
 
-                    _loc = Renderer.G();
-                    Renderer.B(StringTable.Yb());
-                    Renderer.B(_loc);
+                    _loc = Renderer.Position();
+                    Renderer.UseIndex(StringTable.Yb());
+                    Renderer.SetPosition(_loc);
                     var first = false;
                     // Loops over the rows of this category. The second condition allows exactly
                     // one pass with no rows, so the carried-only heading is written once.
-                    while ((!Renderer.d() && Operators.CompareString(Renderer.E(StringTable.Md()), category, false) == 0)
+                    while ((!Renderer.IsEof() && Operators.CompareString(Renderer.GetString(StringTable.Md()), category, false) == 0)
                         || (!first && ((isMg && SiteArr[3, 0].Length != 0) || (isMf && SiteArr[10, 0].Length != 0))))
                     {
-                        if (!Renderer.d() && Operators.CompareString(Renderer.E(StringTable.Md()), category, false) == 0)
+                        if (!Renderer.IsEof() && Operators.CompareString(Renderer.GetString(StringTable.Md()), category, false) == 0)
                         {
                             // A row whose opening amount and every period amount are all zero is
                             // skipped without writing anything.
                             bool err = true;
-                            if (decimal.Compare(Renderer.c(StringTable.xM()), decimal.Zero) != 0)
+                            if (decimal.Compare(Renderer.GetDecimal(StringTable.xM()), decimal.Zero) != 0)
                             {
                                 err = false;
                             }
@@ -342,7 +342,7 @@ namespace Reports2
                                 // Builds the period field name with a three-digit suffix: 1000 + 7
                                 // gives "1007", and Substring(1) gives "007". This supports at
                                 // most 1000 periods.
-                                if (decimal.Compare(Renderer.c(StringTable.xm() + checked(1000 + _totalColumn).ToString().Substring(1)), decimal.Zero) != 0)
+                                if (decimal.Compare(Renderer.GetDecimal(StringTable.xm() + checked(1000 + _totalColumn).ToString().Substring(1)), decimal.Zero) != 0)
                                 {
                                     err = false;
                                 }
@@ -350,7 +350,7 @@ namespace Reports2
 
                             if (err)
                             {
-                                Renderer.g();
+                                Renderer.MoveNext();
                                 continue;
                             }
                         }
@@ -379,13 +379,13 @@ namespace Reports2
                             }
                         }
 
-                        if (!Renderer.d() && Operators.CompareString(Renderer.E(StringTable.Md()), category, false) == 0)
+                        if (!Renderer.IsEof() && Operators.CompareString(Renderer.GetString(StringTable.Md()), category, false) == 0)
                         {
-                            tws.Range[StringTable.Vp() + nextRow[tsht].ToString(), Missing.Value].Formula = Utilities.SelectTextOrFallback(Renderer.E(StringTable.lZ()), Renderer.E(StringTable.lz()), que.Mode());
+                            tws.Range[StringTable.Vp() + nextRow[tsht].ToString(), Missing.Value].Formula = Utilities.SelectTextOrFallback(Renderer.GetString(StringTable.lZ()), Renderer.GetString(StringTable.lz()), que.Mode());
                             // The factor, taken from the category, sets the sign applied to every
                             // amount written for this account.
-                            tws.Range[StringTable.CachedString306() + nextRow[tsht].ToString(), Missing.Value].Formula = decimal.Multiply(factor, Renderer.c(StringTable.xM()));
-                            decimal num28 = Renderer.c(StringTable.xM());
+                            tws.Range[StringTable.CachedString306() + nextRow[tsht].ToString(), Missing.Value].Formula = decimal.Multiply(factor, Renderer.GetDecimal(StringTable.xM()));
+                            decimal num28 = Renderer.GetDecimal(StringTable.xM());
                             int num29 = checked(que.Count() - 1);
                             // On the first sheet each period cell shows the cumulative balance,
                             // which is the opening amount plus the periods so far. For example, an
@@ -394,7 +394,7 @@ namespace Reports2
                             // opening amount plus all periods.
                             for (_totalColumn = 0; _totalColumn <= num29; _totalColumn++)
                             {
-                                decimal periodAmount = Renderer.c(StringTable.xm() + checked(1000 + _totalColumn).ToString().Substring(1));
+                                decimal periodAmount = Renderer.GetDecimal(StringTable.xm() + checked(1000 + _totalColumn).ToString().Substring(1));
                                 if (tsht == 0)
                                 {
                                     tws.Range[RangeHelper.CellReference(nextRow[tsht], checked(_totalColumn + 4)), Missing.Value].Formula = decimal.Multiply(factor, decimal.Add(num28, periodAmount));
@@ -403,10 +403,10 @@ namespace Reports2
                                 {
                                     tws.Range[RangeHelper.CellReference(nextRow[tsht], checked(_totalColumn + 4)), Missing.Value].Formula = decimal.Multiply(factor, periodAmount);
                                 }
-                                num28 = decimal.Add(num28, Renderer.c(StringTable.xm() + checked(1000 + _totalColumn).ToString().Substring(1)));
+                                num28 = decimal.Add(num28, Renderer.GetDecimal(StringTable.xm() + checked(1000 + _totalColumn).ToString().Substring(1)));
                             }
 
-                            switch (ReportBuilder.ClassifyAccount(Renderer.E(StringTable.Ii())))
+                            switch (ReportBuilder.ClassifyAccount(Renderer.GetString(StringTable.Ii())))
                             {
                                 case LedgerBuilder.AccountCategory.Primary:
                                     {
@@ -450,7 +450,7 @@ namespace Reports2
 
                             // Moves to the next row of the base report; the while condition relies
                             // on this to reach the next category or the end.
-                            Renderer.g();
+                            Renderer.MoveNext();
                             nextRow[tsht] = checked(nextRow[tsht] + 1);
                         }
                     }
@@ -756,7 +756,7 @@ namespace Reports2
                 tsht = checked(tsht + 1);
             } while (tsht <= 2);
 
-            if (Renderer.C() == 0)
+            if (Renderer.Count() == 0)
             {
                 obj_bff.Close2();
             }

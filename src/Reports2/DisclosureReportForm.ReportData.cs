@@ -169,9 +169,9 @@ namespace Reports2
             // QueryTable runs on the finished node, so the alias, source, target and destination must
             // all be set before this point. The renderer mappings are added only afterwards.
             Renderer = new RowCursor(StartupChecks.ActiveStore.QueryTable(node, request.Mode()));
-            Renderer.A(StringTable.Md(), StringTable.Ya());
-            Renderer.A(StringTable.CachedString849(), StringTable.sB());
-            Renderer.A(StringTable.YB(), StringTable.Yb());
+            Renderer.AddIndex(StringTable.Md(), StringTable.Ya());
+            Renderer.AddIndex(StringTable.CachedString849(), StringTable.sB());
+            Renderer.AddIndex(StringTable.YB(), StringTable.Yb());
             // Without a worker there is nothing to cancel, and the method always reports success.
             bool hasWorker = worker != null;
             if (hasWorker)

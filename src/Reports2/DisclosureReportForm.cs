@@ -311,20 +311,20 @@ namespace Reports2
 
 			if (bool.Parse(IncludeDetails.ToString()) == true)
 			{
-				branchCursor.Sort(StringTable.BranchCodeColumn(), StringTable.GetText4());
+				branchCursor.AddIndex(StringTable.BranchCodeColumn(), StringTable.GetText4());
 			}
 
 			ReadStoredOffsetY().Items.Clear();
 			ReadStoredOffsetY().Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.FormKey(), StringTable.AllText(), AppConfig.LastFileName));
-			if (fiscalCursor.RowCount() > 0)
+			if (fiscalCursor.Count() > 0)
 			{
 				ReadStoredOffsetY().Items.Add(StringTable.CachedString249());
 			}
 
 			fiscalCursor.MoveFirst();
-			while (!fiscalCursor.IsEnd())
+			while (!fiscalCursor.IsEof())
 			{
-				ReadStoredOffsetY().Items.Add(DateHelper.FormatDateDefault(fiscalCursor.Field(StringTable.FiscalDateColumn())));
+				ReadStoredOffsetY().Items.Add(DateHelper.FormatDateDefault(fiscalCursor.GetString(StringTable.FiscalDateColumn())));
 				fiscalCursor.MoveNext();
 			}
 
@@ -335,9 +335,9 @@ namespace Reports2
 			{
 				GetPanelBranchList().AddCheckBox(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.FormKey(), StringTable.AllBranchesText(), AppConfig.LastFileName), StringTable.GetText4(), Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.FormKey(), StringTable.AllBranchesText(), AppConfig.LastFileName));
 				branchCursor.MoveFirst();
-				while (!branchCursor.IsEnd())
+				while (!branchCursor.IsEof())
 				{
-					GetPanelBranchList().AddCheckBox(StringTable.LoadString485() + branchCursor.Field(StringTable.BranchCodeColumn()) + StringTable.CodeNameSeparator() + branchCursor.Field(StringTable.BranchNameColumn()).Trim(), branchCursor.Field(StringTable.CachedString227()), branchCursor.Field(StringTable.BranchCodeColumn()));
+					GetPanelBranchList().AddCheckBox(StringTable.LoadString485() + branchCursor.GetString(StringTable.BranchCodeColumn()) + StringTable.CodeNameSeparator() + branchCursor.GetString(StringTable.BranchNameColumn()).Trim(), branchCursor.GetString(StringTable.CachedString227()), branchCursor.GetString(StringTable.BranchCodeColumn()));
 					branchCursor.MoveNext();
 				}
 			}

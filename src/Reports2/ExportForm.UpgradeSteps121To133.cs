@@ -924,8 +924,8 @@ namespace Reports2
                 App.RowCursor ts = new App.RowCursor(_Xls.QueryTable(_w));
                 // The cursor is indexed on the voucher-type column, so Find below matches on the
                 // type value alone and not on the group.
-                ts.SetIndex(StringTable.VoucherTypeColumn(), StringTable.CachedString873());
-                ts.SetOrder(StringTable.CachedString873());
+                ts.AddIndex(StringTable.VoucherTypeColumn(), StringTable.CachedString873());
+                ts.UseIndex(StringTable.CachedString873());
 
                 int m = 0;
                 // This walks all ten voucher-type slots, indexes 0 to 9. The do/while and the m <=
@@ -934,7 +934,7 @@ namespace Reports2
                 // store that already has all ten adds no rows.
                 do
                 {
-                    if (ts.Find(_voucherTypes[m, 1]) == false)
+                    if (ts.Seek(_voucherTypes[m, 1]) == false)
                     {
                         System.Data.DataRow newRow = vouchs.NewRow();
                         newRow[StringTable.VoucherGroupColumn()] = _voucherTypes[m, 0];

@@ -1118,7 +1118,7 @@ namespace Reports2
             }
             if (_showBranches)
             {
-                akAsOfDate_PAL.A(StringTable.Vw(), StringTable.GetText4());
+                akAsOfDate_PAL.AddIndex(StringTable.Vw(), StringTable.GetText4());
             }
 
             ComboBox_FromFiscalDate.Items.Clear();
@@ -1126,17 +1126,17 @@ namespace Reports2
 
             // The extra entry is added only when dated rows exist, so index 0 stays the
             // derived-period choice.
-            if (akAsOfDate_BS.C() > 0)
+            if (akAsOfDate_BS.Count() > 0)
             {
                 ComboBox_FromFiscalDate.Items.Add(StringTable.CachedString249());
             }
-            akAsOfDate_BS.e();
-            while (!akAsOfDate_BS.d())
+            akAsOfDate_BS.MoveFirst();
+            while (!akAsOfDate_BS.IsEof())
             {
                 // Each date shown here is turned back into a period by ReverseDateParts in
                 // CollectOptions.
-                ComboBox_FromFiscalDate.Items.Add(DateHelper.FormatDateDefault(akAsOfDate_BS.E(StringTable.qn())));
-                akAsOfDate_BS.g();
+                ComboBox_FromFiscalDate.Items.Add(DateHelper.FormatDateDefault(akAsOfDate_BS.GetString(StringTable.qn())));
+                akAsOfDate_BS.MoveNext();
             }
 
             AppHelpers.PopulateSortOptions(ComboBox_ConfirmStatus);
@@ -1147,12 +1147,12 @@ namespace Reports2
             {
                 // The first checkbox is added before the per-branch ones.
                 Panel_BranchList.AddCheckBox(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.avK(), StringTable.Vv(), AppConfig.LastFileName), StringTable.GetText4(), Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.avK(), StringTable.Vv(), AppConfig.LastFileName));
-                akAsOfDate_PAL.e();
-                while (!akAsOfDate_PAL.d())
+                akAsOfDate_PAL.MoveFirst();
+                while (!akAsOfDate_PAL.IsEof())
                 {
                     // Each branch gets a label, a key and a value taken from the same row.
-                    Panel_BranchList.AddCheckBox(StringTable.LoadString485() + akAsOfDate_PAL.E(StringTable.Vw()) + StringTable.Ko() + akAsOfDate_PAL.E(StringTable.VI()).Trim(), akAsOfDate_PAL.E(StringTable.CachedString227()), akAsOfDate_PAL.E(StringTable.Vw()));
-                    akAsOfDate_PAL.g();
+                    Panel_BranchList.AddCheckBox(StringTable.LoadString485() + akAsOfDate_PAL.GetString(StringTable.Vw()) + StringTable.Ko() + akAsOfDate_PAL.GetString(StringTable.VI()).Trim(), akAsOfDate_PAL.GetString(StringTable.CachedString227()), akAsOfDate_PAL.GetString(StringTable.Vw()));
+                    akAsOfDate_PAL.MoveNext();
                 }
             }
 
@@ -1624,9 +1624,9 @@ namespace Reports2
             // Rows are fetched in the chosen language. The cursor is then ordered and indexed on
             // the named columns used by the export loops.
             _rows = new RowCursor(StartupChecks.ActiveStore.QueryTable(ayParameterCriteria, typExecuteArguments.GetLanguage()));
-            _rows.A(StringTable.Md(), StringTable.Ya());
-            _rows.A(StringTable.CachedString849(), StringTable.sB());
-            _rows.A(StringTable.YB(), StringTable.Yb());
+            _rows.AddIndex(StringTable.Md(), StringTable.Ya());
+            _rows.AddIndex(StringTable.CachedString849(), StringTable.sB());
+            _rows.AddIndex(StringTable.YB(), StringTable.Yb());
 
             // Without a worker there is no cancellation check and no progress report. The build
             // always returns true in that case.
@@ -1730,7 +1730,7 @@ namespace Reports2
                 _ledgerBuilder.SaveReport();
                 return false;
             }
-            else if (_rows.C() == 0)
+            else if (_rows.Count() == 0)
             {
                 _ledgerBuilder.SaveReport();
                 return false;
@@ -1743,17 +1743,17 @@ namespace Reports2
             // can be watched.
             if (bwReport == null) { xlaExcel.Visible = true; }
 
-            _rows.e(); // 先頭行へ移動
-            while (!_rows.d())
+            _rows.MoveFirst(); // 先頭行へ移動
+            while (!_rows.IsEof())
             {
                 // This collects each distinct Md value that also occurs in YC. It is a substring
                 // test, so an empty Md value always matches.
-                if (StringTable.YC().IndexOf(_rows.E(StringTable.Md())) >= 0 && strGroupByFilter.IndexOf(_rows.E(StringTable.Md())) < 0)
+                if (StringTable.YC().IndexOf(_rows.GetString(StringTable.Md())) >= 0 && strGroupByFilter.IndexOf(_rows.GetString(StringTable.Md())) < 0)
                 {
-                    strGroupByFilter += _rows.E(StringTable.Md());
+                    strGroupByFilter += _rows.GetString(StringTable.Md());
                 }
 
-                _rows.g();
+                _rows.MoveNext();
             }
 
             // Closing entries are assumed once the collected values exceed two characters. This
@@ -1763,17 +1763,17 @@ namespace Reports2
                 fflagClosingEntries = true;
             }
 
-            _rows.e(); // 先頭行へ移動
-            while (!_rows.d())
+            _rows.MoveFirst(); // 先頭行へ移動
+            while (!_rows.IsEof())
             {
                 // This adds up xM over every row not flagged by Kr, across all account types. The
                 // result is printed only under the Mf section, with its sign reversed.
-                if (!_rows.b(StringTable.Kr()))
+                if (!_rows.GetBoolean(StringTable.Kr()))
                 {
-                    lngCompensationAmount += _rows.c(StringTable.xM());
+                    lngCompensationAmount += _rows.GetDecimal(StringTable.xM());
                 }
 
-                _rows.g();
+                _rows.MoveNext();
             }
 
             if (bwReport != null)
@@ -1921,8 +1921,8 @@ namespace Reports2
 
                 ((Excel._Worksheet)xlsReport).Activate();
 
-                _rows.B(StringTable.Ya());
-                _rows.a(strAccountType);
+                _rows.UseIndex(StringTable.Ya());
+                _rows.Seek(strAccountType);
                 int AMOUNT_SIGN = GetAmountSign(strAccountType);
 
                 // A Mg section still gets printed when composition slot 3 already holds text. So
@@ -1931,34 +1931,34 @@ namespace Reports2
                 // true.
                 bool fflagExtraRows = (Matches(strAccountType, StringTable.Mg()) && strCompositions[3].Length != 0) || (Matches(strAccountType, StringTable.Mf()) && strCompositions[10].Length != 0);
 
-                if (!_rows.d() || fflagExtraRows)
+                if (!_rows.IsEof() || fflagExtraRows)
                 {
-                    int intOrgRecordPosition = _rows.G();
-                    _rows.B(StringTable.Yb());
-                    _rows.B(intOrgRecordPosition);
+                    int intOrgRecordPosition = _rows.Position();
+                    _rows.UseIndex(StringTable.Yb());
+                    _rows.SetPosition(intOrgRecordPosition);
 
                     bool flagTr2Printed = false;
 
                     // The loop runs while the cursor is on a row of the current account type. It
                     // also runs one extra time when fflagExtraRows is set and the section header
                     // is not yet printed, so a section can appear with no data rows at all.
-                    while ((!_rows.d() && Matches(_rows.E(StringTable.Md()), strAccountType)) || (!flagTr2Printed && fflagExtraRows))
+                    while ((!_rows.IsEof() && Matches(_rows.GetString(StringTable.Md()), strAccountType)) || (!flagTr2Printed && fflagExtraRows))
                     {
-                        if (!_rows.d() && Matches(_rows.E(StringTable.Md()), strAccountType))
+                        if (!_rows.IsEof() && Matches(_rows.GetString(StringTable.Md()), strAccountType))
                         {
                             bool FilterFlag = true;
-                            if (_rows.b(StringTable.Kr()))
+                            if (_rows.GetBoolean(StringTable.Kr()))
                             {
                                 // Rows flagged by Kr are skipped only when the xM and xm amounts
                                 // sum to zero. Other rows are skipped when xm alone is zero.
                                 // Skipped rows never start a section, so an all-zero type prints
                                 // nothing.
-                                if (decimal.Compare(decimal.Add(_rows.c(StringTable.xM()), _rows.c(StringTable.xm())), decimal.Zero) != 0)
+                                if (decimal.Compare(decimal.Add(_rows.GetDecimal(StringTable.xM()), _rows.GetDecimal(StringTable.xm())), decimal.Zero) != 0)
                                 {
                                     FilterFlag = false;
                                 }
                             }
-                            else if (decimal.Compare(_rows.c(StringTable.xm()), decimal.Zero) != 0)
+                            else if (decimal.Compare(_rows.GetDecimal(StringTable.xm()), decimal.Zero) != 0)
                             {
                                 FilterFlag = false;
                             }
@@ -1967,7 +1967,7 @@ namespace Reports2
                             // the same row forever.
                             if (FilterFlag)
                             {
-                                _rows.g();
+                                _rows.MoveNext();
                                 continue;
                             }
                         }
@@ -1999,24 +1999,24 @@ namespace Reports2
                             }
                         }
 
-                        if (!_rows.d() && Matches(_rows.E(StringTable.Md()), strAccountType))
+                        if (!_rows.IsEof() && Matches(_rows.GetString(StringTable.Md()), strAccountType))
                         {
                             // TR2 Item
-                            xlsReport.Range[StringTable.Vp() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Formula = Utilities.SelectTextOrFallback(_rows.E(StringTable.lZ()), _rows.E(StringTable.lz()), typExecuteArguments.GetLanguage());
+                            xlsReport.Range[StringTable.Vp() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Formula = Utilities.SelectTextOrFallback(_rows.GetString(StringTable.lZ()), _rows.GetString(StringTable.lz()), typExecuteArguments.GetLanguage());
                             // TR2 Amount
                             if (intSheetIndex == BalanceSheetIndex)
                             {
                                 // On the balance sheet the amount is xM plus xm, times the sign.
                                 // The other sheets use xm alone. For example, with a sign of -1,
                                 // xM 100 and xm 50, the balance sheet shows -150.
-                                xlsReport.Range[StringTable.CachedString306() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Formula = decimal.Multiply(new decimal(AMOUNT_SIGN), decimal.Add(_rows.c(StringTable.xM()), _rows.c(StringTable.xm())));
+                                xlsReport.Range[StringTable.CachedString306() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Formula = decimal.Multiply(new decimal(AMOUNT_SIGN), decimal.Add(_rows.GetDecimal(StringTable.xM()), _rows.GetDecimal(StringTable.xm())));
                             }
                             else
                             {
-                                xlsReport.Range[StringTable.CachedString306() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Formula = decimal.Multiply(new decimal(AMOUNT_SIGN), _rows.c(StringTable.xm()));
+                                xlsReport.Range[StringTable.CachedString306() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Formula = decimal.Multiply(new decimal(AMOUNT_SIGN), _rows.GetDecimal(StringTable.xm()));
                             }
 
-                            _rows.g();
+                            _rows.MoveNext();
                             lngCopyFromExcelStartPoint[intSheetIndex] += 1;
                         }
                     }
@@ -2290,7 +2290,7 @@ namespace Reports2
                 }
             }
 
-            if (_rows.C() == 0)
+            if (_rows.Count() == 0)
             {
                 excelSession.Close2();
             }
@@ -2372,21 +2372,21 @@ namespace Reports2
                 _ledgerBuilder.SaveReport();
                 return false;
             }
-            else if (_rows.C() == 0)
+            else if (_rows.Count() == 0)
             {
                 _ledgerBuilder.SaveReport();
                 return false;
             }
 
-            _rows.e();          // 先頭行へ移動
-            while (!_rows.d())
+            _rows.MoveFirst();          // 先頭行へ移動
+            while (!_rows.IsEof())
             {
-                if (StringTable.YC().IndexOf(_rows.E(StringTable.Md())) >= 0 && strGroupByFilter.IndexOf(_rows.E(StringTable.Md())) < 0)
+                if (StringTable.YC().IndexOf(_rows.GetString(StringTable.Md())) >= 0 && strGroupByFilter.IndexOf(_rows.GetString(StringTable.Md())) < 0)
                 {
-                    strGroupByFilter += _rows.E(StringTable.Md());
+                    strGroupByFilter += _rows.GetString(StringTable.Md());
                 }
 
-                _rows.g();
+                _rows.MoveNext();
             }
 
             if (strGroupByFilter.Length > 2)
@@ -2394,15 +2394,15 @@ namespace Reports2
                 fflagClosingEntries = true;
             }
 
-            _rows.e();          // 先頭行へ移動
-            while (!_rows.d())
+            _rows.MoveFirst();          // 先頭行へ移動
+            while (!_rows.IsEof())
             {
-                if (!_rows.b(StringTable.Kr()))
+                if (!_rows.GetBoolean(StringTable.Kr()))
                 {
-                    lngCompensationAmount += _rows.c(StringTable.xM());
+                    lngCompensationAmount += _rows.GetDecimal(StringTable.xM());
                 }
 
-                _rows.g();
+                _rows.MoveNext();
             }
 
             if (bwReport != null)
@@ -2535,39 +2535,39 @@ namespace Reports2
                         break;
                 }
 
-                _rows.B(StringTable.Ya());
-                _rows.a(strAccountType);
+                _rows.UseIndex(StringTable.Ya());
+                _rows.Seek(strAccountType);
                 int AMOUNT_SIGN = GetAmountSign(strAccountType);
 
                 bool fflagExtraRows = (Matches(strAccountType, StringTable.Mg()) && strCompositions[3].Length != 0) || (Matches(strAccountType, StringTable.Mf()) && strCompositions[10].Length != 0);
 
-                if (!_rows.d() || fflagExtraRows)
+                if (!_rows.IsEof() || fflagExtraRows)
                 {
-                    int intOrgRecordPosition = _rows.G();
-                    _rows.B(StringTable.Yb());
-                    _rows.B(intOrgRecordPosition);
+                    int intOrgRecordPosition = _rows.Position();
+                    _rows.UseIndex(StringTable.Yb());
+                    _rows.SetPosition(intOrgRecordPosition);
                     bool flagTr2Printed = false;
 
-                    while ((!_rows.d() && Matches(_rows.E(StringTable.Md()), strAccountType)) || (!flagTr2Printed && fflagExtraRows))
+                    while ((!_rows.IsEof() && Matches(_rows.GetString(StringTable.Md()), strAccountType)) || (!flagTr2Printed && fflagExtraRows))
                     {
-                        if (!_rows.d() && Matches(_rows.E(StringTable.Md()), strAccountType))
+                        if (!_rows.IsEof() && Matches(_rows.GetString(StringTable.Md()), strAccountType))
                         {
                             bool FilterFlag = true;
-                            if (_rows.b(StringTable.Kr()))
+                            if (_rows.GetBoolean(StringTable.Kr()))
                             {
-                                if (decimal.Compare(decimal.Add(_rows.c(StringTable.xM()), _rows.c(StringTable.xm())), decimal.Zero) != 0)
+                                if (decimal.Compare(decimal.Add(_rows.GetDecimal(StringTable.xM()), _rows.GetDecimal(StringTable.xm())), decimal.Zero) != 0)
                                 {
                                     FilterFlag = false;
                                 }
                             }
-                            else if (decimal.Compare(_rows.c(StringTable.xm()), decimal.Zero) != 0)
+                            else if (decimal.Compare(_rows.GetDecimal(StringTable.xm()), decimal.Zero) != 0)
                             {
                                 FilterFlag = false;
                             }
 
                             if (FilterFlag)
                             {
-                                _rows.g();
+                                _rows.MoveNext();
                                 continue;
                             }
                         }
@@ -2591,21 +2591,21 @@ namespace Reports2
                             }
                         }
 
-                        if (!_rows.d() && Matches(_rows.E(StringTable.Md()), strAccountType))
+                        if (!_rows.IsEof() && Matches(_rows.GetString(StringTable.Md()), strAccountType))
                         {
                             // TR2 Item
-                            pksReport.Cells[StringTable.Vp() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Value = Utilities.SelectTextOrFallback(_rows.E(StringTable.lZ()), _rows.E(StringTable.lz()), typExecuteArguments.GetLanguage());
+                            pksReport.Cells[StringTable.Vp() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Value = Utilities.SelectTextOrFallback(_rows.GetString(StringTable.lZ()), _rows.GetString(StringTable.lz()), typExecuteArguments.GetLanguage());
                             // TR2 Amount
                             if (intSheetIndex == BalanceSheetIndex)
                             {
-                                pksReport.Cells[StringTable.CachedString306() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Value = decimal.Multiply(new decimal(AMOUNT_SIGN), decimal.Add(_rows.c(StringTable.xM()), _rows.c(StringTable.xm())));
+                                pksReport.Cells[StringTable.CachedString306() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Value = decimal.Multiply(new decimal(AMOUNT_SIGN), decimal.Add(_rows.GetDecimal(StringTable.xM()), _rows.GetDecimal(StringTable.xm())));
                             }
                             else
                             {
-                                pksReport.Cells[StringTable.CachedString306() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Value = decimal.Multiply(new decimal(AMOUNT_SIGN), _rows.c(StringTable.xm()));
+                                pksReport.Cells[StringTable.CachedString306() + lngCopyFromExcelStartPoint[intSheetIndex].ToString()].Value = decimal.Multiply(new decimal(AMOUNT_SIGN), _rows.GetDecimal(StringTable.xm()));
                             }
 
-                            _rows.g();
+                            _rows.MoveNext();
                             lngCopyFromExcelStartPoint[intSheetIndex] += 1;
                         }
                     }

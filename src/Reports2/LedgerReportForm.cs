@@ -1487,9 +1487,9 @@ namespace Reports2
             // The sort key includes the branch only in detailed branch mode. It must match
             // GroupKeys and IsSameGroup.
             string sortKey = this.IsBranchDetail(settings) ? StringTable.DetailedSortKey() : StringTable.SummarySortKey();
-            this._groupCursor.ApplySort(sortKey, StringTable.GetText4());
-            this._detailCursor.ApplySort(sortKey, StringTable.GetText4());
-            this._openingCursor.ApplySort(sortKey, StringTable.GetText4());
+            this._groupCursor.AddIndex(sortKey, StringTable.GetText4());
+            this._detailCursor.AddIndex(sortKey, StringTable.GetText4());
+            this._openingCursor.AddIndex(sortKey, StringTable.GetText4());
             if (worker != null)
             {
                 if (worker.CancellationPending)
@@ -1720,8 +1720,8 @@ namespace Reports2
             this._groupCursor.MoveFirst();
             while (!this._groupCursor.IsEof())
             {
-                this._openingCursor.FilterBy(this.GroupKeys(settings));
-                this._detailCursor.FilterBy(this.GroupKeys(settings));
+                this._openingCursor.Seek(this.GroupKeys(settings));
+                this._detailCursor.Seek(this.GroupKeys(settings));
                 if (!this._openingCursor.IsEof() || !this._detailCursor.IsEof())
                 {
                     // A new workbook is opened from the language template when none exists yet or
@@ -2129,8 +2129,8 @@ namespace Reports2
             this._groupCursor.MoveFirst();
             while (!this._groupCursor.IsEof())
             {
-                this._openingCursor.FilterBy(this.GroupKeys(settings));
-                this._detailCursor.FilterBy(this.GroupKeys(settings));
+                this._openingCursor.Seek(this.GroupKeys(settings));
+                this._detailCursor.Seek(this.GroupKeys(settings));
                 if (!this._openingCursor.IsEof() || !this._detailCursor.IsEof())
                 {
                     // The workbook is created lazily on the first group that has rows. If no group
@@ -2599,7 +2599,7 @@ namespace Reports2
             if (this._showBranches)
             {
                 branches = new RowCursor(tables[1]);
-                branches.ApplySort(StringTable.BranchCodeColumn(), StringTable.GetText4());
+                branches.AddIndex(StringTable.BranchCodeColumn(), StringTable.GetText4());
             }
             string optionContext = Utilities.BuildObjectPath(this) + StringTable.OptionContext();
             this.FromFiscalDateComboBox().Items.Clear();

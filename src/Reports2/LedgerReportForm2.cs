@@ -1342,7 +1342,7 @@ namespace Reports2
             if (_multiBranch)
             {
                 // The branch rows are sorted by code before check boxes are added.
-                branchRows.A(StringTable.Vw(), StringTable.GetText4());
+                branchRows.AddIndex(StringTable.Vw(), StringTable.GetText4());
             }
 
 
@@ -1350,7 +1350,7 @@ namespace Reports2
             FromFiscalDateComboBox.Items.Clear();
             // Item 0 means "use the start date". BuildSettings depends on this index.
             FromFiscalDateComboBox.Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.aVm(), StringTable.qL(), AppConfig.LastFileName));
-            if (fiscalRows.C() > 0)
+            if (fiscalRows.Count() > 0)
             {
                 // This extra item appears only when fiscal-year rows exist. The real fiscal dates
                 // follow it.
@@ -1358,11 +1358,11 @@ namespace Reports2
 
             }
 
-            fiscalRows.e();
-            while (!fiscalRows.d())
+            fiscalRows.MoveFirst();
+            while (!fiscalRows.IsEof())
             {
-                FromFiscalDateComboBox.Items.Add(DateHelper.FormatDateDefault(fiscalRows.E(StringTable.qn())));
-                fiscalRows.g();
+                FromFiscalDateComboBox.Items.Add(DateHelper.FormatDateDefault(fiscalRows.GetString(StringTable.qn())));
+                fiscalRows.MoveNext();
 
             }
 
@@ -1386,13 +1386,13 @@ namespace Reports2
                 // The first check box is a combined entry with an empty key, placed before each
                 // real branch.
                 BranchListPanel.AddCheckBox(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.aVm(), StringTable.Vv(), AppConfig.LastFileName), StringTable.GetText4(), Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.aVm(), StringTable.Vv(), AppConfig.LastFileName));
-                branchRows.e();
+                branchRows.MoveFirst();
 
-                while (!branchRows.d())
+                while (!branchRows.IsEof())
                 {
 
-                    BranchListPanel.AddCheckBox(StringTable.LoadString485() + branchRows.E(StringTable.Vw()) + StringTable.Ko() + branchRows.E(StringTable.VI()).Trim(), branchRows.E(StringTable.CachedString227()), branchRows.E(StringTable.Vw()));
-                    branchRows.g();
+                    BranchListPanel.AddCheckBox(StringTable.LoadString485() + branchRows.GetString(StringTable.Vw()) + StringTable.Ko() + branchRows.GetString(StringTable.VI()).Trim(), branchRows.GetString(StringTable.CachedString227()), branchRows.GetString(StringTable.Vw()));
+                    branchRows.MoveNext();
 
                 }
 
@@ -1706,8 +1706,8 @@ namespace Reports2
             _rows = (new RowCursor(StartupChecks.ActiveStore.QueryTable(je, PR.LanguageCode)));
 
 
-            _rows.A(StringTable.CachedString849(), StringTable.sB());
-            _rows.B(StringTable.sB());
+            _rows.AddIndex(StringTable.CachedString849(), StringTable.sB());
+            _rows.UseIndex(StringTable.sB());
 
             if (Expr3 != null)
             {
@@ -1819,7 +1819,7 @@ namespace Reports2
             _ledger.IncludeRange = false;
             // Sub-ledger processing is turned on only when the lookup above returns at least one
             // row.
-            _ledger.ProcessSubLedger = Conversions.ToBoolean(Interaction.IIf(priorRows.C() > 0, true, false));
+            _ledger.ProcessSubLedger = Conversions.ToBoolean(Interaction.IIf(priorRows.Count() > 0, true, false));
 
             _ledger.Generate();
 
@@ -2048,8 +2048,8 @@ namespace Reports2
             _rows = (new RowCursor(StartupChecks.ActiveStore.QueryTable(je, PR.LanguageCode)));
 
 
-            _rows.A(StringTable.CachedString849(), StringTable.sB());
-            _rows.B(StringTable.sB());
+            _rows.AddIndex(StringTable.CachedString849(), StringTable.sB());
+            _rows.UseIndex(StringTable.sB());
 
             if (Expr3 != null)
             {
@@ -2077,7 +2077,7 @@ namespace Reports2
                 _ledger.SaveReport();
                 return false;
             }
-            else if (_rows.C() == 0)
+            else if (_rows.Count() == 0)
             {
 
                 _ledger.SaveReport();
@@ -2186,48 +2186,48 @@ namespace Reports2
             Vwsh.get_Range(StringTable.aVX()).Formula = AppConfig.ReportFormat;
 
 
-            _rows.e();
+            _rows.MoveFirst();
 
             int seqNOL = 8;
 
-            while (!_rows.d())
+            while (!_rows.IsEof())
             {
 
                 bool ifSkipRow = true;
 
                 // The selected account's own row is always kept, even when all of its balances are
                 // zero. Every other row needs at least one nonzero balance to appear.
-                if (Operators.CompareString(_rows.E(StringTable.xl()), PR.AcctCode, false) == 0)
+                if (Operators.CompareString(_rows.GetString(StringTable.xl()), PR.AcctCode, false) == 0)
                 {
                     ifSkipRow = false;
                 }
 
-                if ((double)(_rows.c(StringTable.xM())) != 0)
+                if ((double)(_rows.GetDecimal(StringTable.xM())) != 0)
                 {
                     ifSkipRow = false;
                 }
 
-                if ((double)(_rows.c(StringTable.aVo())) != 0)
+                if ((double)(_rows.GetDecimal(StringTable.aVo())) != 0)
                 {
                     ifSkipRow = false;
                 }
 
-                if ((double)(_rows.c(StringTable.aVp())) != 0)
+                if ((double)(_rows.GetDecimal(StringTable.aVp())) != 0)
                 {
                     ifSkipRow = false;
                 }
 
-                if ((double)(_rows.c(StringTable.aVq())) != 0)
+                if ((double)(_rows.GetDecimal(StringTable.aVq())) != 0)
                 {
                     ifSkipRow = false;
                 }
 
-                if ((double)(_rows.c(StringTable.aVR())) != 0)
+                if ((double)(_rows.GetDecimal(StringTable.aVR())) != 0)
                 {
                     ifSkipRow = false;
                 }
 
-                if ((double)(_rows.c(StringTable.aVr())) != 0)
+                if ((double)(_rows.GetDecimal(StringTable.aVr())) != 0)
                 {
                     ifSkipRow = false;
                 }
@@ -2235,22 +2235,22 @@ namespace Reports2
 
                 if (ifSkipRow)
                 {
-                    _rows.g();   // Skip to next row, and resume the loop
+                    _rows.MoveNext();   // Skip to next row, and resume the loop
 
 
                 }
                 else
                 {
-                    string ABClevelExpr1 = _rows.E(StringTable.CachedString849());
+                    string ABClevelExpr1 = _rows.GetString(StringTable.CachedString849());
                     // The code column is left blank when the code starts with the wp prefix. This
                     // also means a code must have at least one character, or Substring throws.
                     if (Operators.CompareString(ABClevelExpr1.Substring(0, 1), StringTable.wp(), false) != 0)
                     {
 
-                        Vwsh.get_Range(StringTable.CachedString238() + seqNOL).Formula = _rows.E(StringTable.CachedString849());
+                        Vwsh.get_Range(StringTable.CachedString238() + seqNOL).Formula = _rows.GetString(StringTable.CachedString849());
                     }
 
-                    Vwsh.get_Range(StringTable.Vp() + seqNOL).Formula = Utilities.SelectTextOrFallback(_rows.E(StringTable.lZ()), _rows.E(StringTable.lz()), PR.LanguageCode);
+                    Vwsh.get_Range(StringTable.Vp() + seqNOL).Formula = Utilities.SelectTextOrFallback(_rows.GetString(StringTable.lZ()), _rows.GetString(StringTable.lz()), PR.LanguageCode);
 
 
                     Vwsh.get_Range(StringTable.CachedString306() + seqNOL).Formula = AppConfig.ReportFormat;
@@ -2259,22 +2259,22 @@ namespace Reports2
                     // The opening balance is split by sign. Zero and positive values go to the
                     // first column. Negative values are written as a positive amount in the second
                     // column.
-                    if ((double)(_rows.c(StringTable.xM())) >= 0.0)
+                    if ((double)(_rows.GetDecimal(StringTable.xM())) >= 0.0)
                     {
-                        Vwsh.get_Range(StringTable.CachedString323() + seqNOL).Formula = _rows.c(StringTable.xM());
+                        Vwsh.get_Range(StringTable.CachedString323() + seqNOL).Formula = _rows.GetDecimal(StringTable.xM());
                         Vwsh.get_Range(StringTable.VQ() + seqNOL).Formula = 0;
                     }
                     else
                     {
                         Vwsh.get_Range(StringTable.CachedString323() + seqNOL).Formula = 0;
-                        Vwsh.get_Range(StringTable.VQ() + seqNOL).Formula = -(_rows.c(StringTable.xM()));
+                        Vwsh.get_Range(StringTable.VQ() + seqNOL).Formula = -(_rows.GetDecimal(StringTable.xM()));
                     }
 
-                    Vwsh.get_Range(StringTable.Vq() + seqNOL).Formula = _rows.c(StringTable.aVo());
+                    Vwsh.get_Range(StringTable.Vq() + seqNOL).Formula = _rows.GetDecimal(StringTable.aVo());
 
                     // The second movement column is written negated. The template expects that
                     // column positive, while the query returns it with the opposite sign.
-                    Vwsh.get_Range(StringTable.Wk() + seqNOL).Formula = -(_rows.c(StringTable.aVp()));
+                    Vwsh.get_Range(StringTable.Wk() + seqNOL).Formula = -(_rows.GetDecimal(StringTable.aVp()));
 
 
 
@@ -2285,7 +2285,7 @@ namespace Reports2
                         // on the account category. Primary and Secondary each use one fixed
                         // expression. Any other category uses a combined expression built from
                         // several columns.
-                        var withBlock = _ledger.ClassifyAccount(_rows.E(StringTable.CachedString849()));
+                        var withBlock = _ledger.ClassifyAccount(_rows.GetString(StringTable.CachedString849()));
                         if (withBlock == LedgerBuilder.AccountCategory.Primary)
                         {
 
@@ -2320,31 +2320,31 @@ namespace Reports2
                     {
                         // A detail line is written only when the detail value differs from the
                         // blank format value. Otherwise only the spacer row is added.
-                        if (Operators.CompareString(_rows.E(StringTable.CachedString369()), AppConfig.ReportFormat, false) != 0)
+                        if (Operators.CompareString(_rows.GetString(StringTable.CachedString369()), AppConfig.ReportFormat, false) != 0)
                         {
-                            Vwsh.get_Range(StringTable.CachedString306() + seqNOL).Formula = _rows.E(StringTable.CachedString369());
+                            Vwsh.get_Range(StringTable.CachedString306() + seqNOL).Formula = _rows.GetString(StringTable.CachedString369());
 
 
 
-                            if ((double)(_rows.c(StringTable.aVq())) >= 0.0)
+                            if ((double)(_rows.GetDecimal(StringTable.aVq())) >= 0.0)
                             {
-                                Vwsh.get_Range(StringTable.CachedString323() + seqNOL).Formula = _rows.c(StringTable.aVq());
+                                Vwsh.get_Range(StringTable.CachedString323() + seqNOL).Formula = _rows.GetDecimal(StringTable.aVq());
                                 Vwsh.get_Range(StringTable.VQ() + seqNOL).Formula = 0;
                             }
                             else
                             {
                                 Vwsh.get_Range(StringTable.CachedString323() + seqNOL).Formula = 0;
-                                Vwsh.get_Range(StringTable.VQ() + seqNOL).Formula = -(_rows.c(StringTable.aVq()));
+                                Vwsh.get_Range(StringTable.VQ() + seqNOL).Formula = -(_rows.GetDecimal(StringTable.aVq()));
                             }
 
-                            Vwsh.get_Range(StringTable.Vq() + seqNOL).Formula = _rows.c(StringTable.aVR());
+                            Vwsh.get_Range(StringTable.Vq() + seqNOL).Formula = _rows.GetDecimal(StringTable.aVR());
 
-                            Vwsh.get_Range(StringTable.Wk() + seqNOL).Formula = -(_rows.c(StringTable.aVr()));
+                            Vwsh.get_Range(StringTable.Wk() + seqNOL).Formula = -(_rows.GetDecimal(StringTable.aVr()));
 
 
                             {
 
-                                var withBlock1 = _ledger.ClassifyAccount(_rows.E(StringTable.CachedString849()));
+                                var withBlock1 = _ledger.ClassifyAccount(_rows.GetString(StringTable.CachedString849()));
                                 if (withBlock1 == LedgerBuilder.AccountCategory.Primary)
                                 {
 
@@ -2375,7 +2375,7 @@ namespace Reports2
 
 
                     seqNOL = seqNOL + 1;
-                    _rows.g();
+                    _rows.MoveNext();
 
 
 
@@ -2391,7 +2391,7 @@ namespace Reports2
                         }
                         // Row writing reports progress from 50 to 90, based on the cursor
                         // position. Example: after 30 of 60 rows, 50 + 20 = 70.
-                        Expr3.ReportProgress(50 + (int)System.Math.Round(_rows.G() / (double)_rows.C() * 40.0));
+                        Expr3.ReportProgress(50 + (int)System.Math.Round(_rows.Position() / (double)_rows.Count() * 40.0));
                     }
                 }
 
@@ -2434,7 +2434,7 @@ namespace Reports2
 
             //'Print or View
 
-            if (_rows.C() == 0)
+            if (_rows.Count() == 0)
             {
                 excelObj.Close2();
 
@@ -2499,7 +2499,7 @@ namespace Reports2
                 _ledger.SaveReport();
                 return false;
             }
-            else if (_rows.C() == 0)
+            else if (_rows.Count() == 0)
             {
 
                 _ledger.SaveReport();
@@ -2579,46 +2579,46 @@ namespace Reports2
                 Vwsh.Cells[StringTable.aVX()].Value = AppConfig.ReportFormat;
 
 
-                _rows.e();
+                _rows.MoveFirst();
 
                 int seqNOL = 8;
 
-                while (!_rows.d())
+                while (!_rows.IsEof())
                 {
 
                     bool ifSkipRow = true;
 
-                    if (Operators.CompareString(_rows.E(StringTable.xl()), PR.AcctCode, false) == 0)
+                    if (Operators.CompareString(_rows.GetString(StringTable.xl()), PR.AcctCode, false) == 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if ((double)(_rows.c(StringTable.xM())) != 0)
+                    if ((double)(_rows.GetDecimal(StringTable.xM())) != 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if ((double)(_rows.c(StringTable.aVo())) != 0)
+                    if ((double)(_rows.GetDecimal(StringTable.aVo())) != 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if ((double)(_rows.c(StringTable.aVp())) != 0)
+                    if ((double)(_rows.GetDecimal(StringTable.aVp())) != 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if ((double)(_rows.c(StringTable.aVq())) != 0)
+                    if ((double)(_rows.GetDecimal(StringTable.aVq())) != 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if ((double)(_rows.c(StringTable.aVR())) != 0)
+                    if ((double)(_rows.GetDecimal(StringTable.aVR())) != 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if ((double)(_rows.c(StringTable.aVr())) != 0)
+                    if ((double)(_rows.GetDecimal(StringTable.aVr())) != 0)
                     {
                         ifSkipRow = false;
                     }
@@ -2626,45 +2626,45 @@ namespace Reports2
 
                     if (ifSkipRow)
                     {
-                        _rows.g();   // Skip to next row, and resume the loop
+                        _rows.MoveNext();   // Skip to next row, and resume the loop
 
 
                     }
                     else
                     {
-                        string ABClevelExpr1 = _rows.E(StringTable.CachedString849());
+                        string ABClevelExpr1 = _rows.GetString(StringTable.CachedString849());
                         if (Operators.CompareString(ABClevelExpr1.Substring(0, 1), StringTable.wp(), false) != 0)
                         {
 
-                            Vwsh.Cells[StringTable.CachedString238() + seqNOL].Value = _rows.E(StringTable.CachedString849());
+                            Vwsh.Cells[StringTable.CachedString238() + seqNOL].Value = _rows.GetString(StringTable.CachedString849());
                         }
 
-                        Vwsh.Cells[StringTable.Vp() + seqNOL].Value = Utilities.SelectTextOrFallback(_rows.E(StringTable.lZ()), _rows.E(StringTable.lz()), PR.LanguageCode);
+                        Vwsh.Cells[StringTable.Vp() + seqNOL].Value = Utilities.SelectTextOrFallback(_rows.GetString(StringTable.lZ()), _rows.GetString(StringTable.lz()), PR.LanguageCode);
 
 
                         Vwsh.Cells[StringTable.CachedString306() + seqNOL].Value = AppConfig.ReportFormat;
 
 
-                        if ((double)(_rows.c(StringTable.xM())) >= 0.0)
+                        if ((double)(_rows.GetDecimal(StringTable.xM())) >= 0.0)
                         {
-                            Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.c(StringTable.xM());
+                            Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.GetDecimal(StringTable.xM());
                             Vwsh.Cells[StringTable.VQ() + seqNOL].Value = 0;
                         }
                         else
                         {
                             Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = 0;
-                            Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.c(StringTable.xM()));
+                            Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.GetDecimal(StringTable.xM()));
                         }
 
-                        Vwsh.Cells[StringTable.Vq() + seqNOL].Value = _rows.c(StringTable.aVo());
+                        Vwsh.Cells[StringTable.Vq() + seqNOL].Value = _rows.GetDecimal(StringTable.aVo());
 
-                        Vwsh.Cells[StringTable.Wk() + seqNOL].Value = -(_rows.c(StringTable.aVp()));
+                        Vwsh.Cells[StringTable.Wk() + seqNOL].Value = -(_rows.GetDecimal(StringTable.aVp()));
 
 
 
                         {
 
-                            var withBlock = _ledger.ClassifyAccount(_rows.E(StringTable.CachedString849()));
+                            var withBlock = _ledger.ClassifyAccount(_rows.GetString(StringTable.CachedString849()));
                             if (withBlock == LedgerBuilder.AccountCategory.Primary)
                             {
                                 Vwsh.Cells[StringTable.WL() + seqNOL].Formula = StringTable.aVx() + seqNOL;
@@ -2689,31 +2689,31 @@ namespace Reports2
 
                         if (PR.IncludeDetail)
                         {
-                            if (Operators.CompareString(_rows.E(StringTable.CachedString369()), AppConfig.ReportFormat, false) != 0)
+                            if (Operators.CompareString(_rows.GetString(StringTable.CachedString369()), AppConfig.ReportFormat, false) != 0)
                             {
-                                Vwsh.Cells[StringTable.CachedString306() + seqNOL].Value = _rows.E(StringTable.CachedString369());
+                                Vwsh.Cells[StringTable.CachedString306() + seqNOL].Value = _rows.GetString(StringTable.CachedString369());
 
 
 
-                                if ((double)(_rows.c(StringTable.aVq())) >= 0.0)
+                                if ((double)(_rows.GetDecimal(StringTable.aVq())) >= 0.0)
                                 {
-                                    Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.c(StringTable.aVq());
+                                    Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.GetDecimal(StringTable.aVq());
                                     Vwsh.Cells[StringTable.VQ() + seqNOL].Value = 0;
                                 }
                                 else
                                 {
                                     Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = 0;
-                                    Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.c(StringTable.aVq()));
+                                    Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.GetDecimal(StringTable.aVq()));
                                 }
 
-                                Vwsh.Cells[StringTable.Vq() + seqNOL].Value = _rows.c(StringTable.aVR());
+                                Vwsh.Cells[StringTable.Vq() + seqNOL].Value = _rows.GetDecimal(StringTable.aVR());
 
-                                Vwsh.Cells[StringTable.Wk() + seqNOL].Value = -(_rows.c(StringTable.aVr()));
+                                Vwsh.Cells[StringTable.Wk() + seqNOL].Value = -(_rows.GetDecimal(StringTable.aVr()));
 
 
                                 {
 
-                                    var withBlock1 = _ledger.ClassifyAccount(_rows.E(StringTable.CachedString849()));
+                                    var withBlock1 = _ledger.ClassifyAccount(_rows.GetString(StringTable.CachedString849()));
 
                                     if (withBlock1 == LedgerBuilder.AccountCategory.Primary)
                                     {
@@ -2741,7 +2741,7 @@ namespace Reports2
 
 
                         seqNOL = seqNOL + 1;
-                        _rows.g();
+                        _rows.MoveNext();
 
 
 
@@ -2755,7 +2755,7 @@ namespace Reports2
                             }
                             // The package exporters report 40 to 90 during row writing, because
                             // data preparation already reported 40.
-                            Expr3.ReportProgress(40 + (int)System.Math.Round(_rows.G() / (double)_rows.C() * 50.0));
+                            Expr3.ReportProgress(40 + (int)System.Math.Round(_rows.Position() / (double)_rows.Count() * 50.0));
                         }
                     }
 
@@ -2868,7 +2868,7 @@ namespace Reports2
                 _ledger.SaveReport();
                 return false;
             }
-            else if (_rows.C() == 0)
+            else if (_rows.Count() == 0)
             {
 
                 _ledger.SaveReport();
@@ -2946,11 +2946,11 @@ namespace Reports2
                 Vwsh.Cells[StringTable.aVX()].Value = AppConfig.ReportFormat;
 
 
-                _rows.e();
+                _rows.MoveFirst();
 
                 int seqNOL = 8;
 
-                while (!_rows.d())
+                while (!_rows.IsEof())
                 {
 
                     bool ifSkipRow = true;
@@ -2959,46 +2959,46 @@ namespace Reports2
                     // a row without the Kr flag, the opening check uses the difference from the
                     // fiscal-start balance, not the raw value. An account with only an old carried
                     // balance and no movement is therefore left out.
-                    if (_rows.b(StringTable.Kr()))
+                    if (_rows.GetBoolean(StringTable.Kr()))
                     {
-                        if ((double)(_rows.c(StringTable.xM())) != 0)
+                        if ((double)(_rows.GetDecimal(StringTable.xM())) != 0)
                         {
                             ifSkipRow = false;
                         }
                     }
-                    else if ((double)(_rows.c(StringTable.xM()) - _rows.c(StringTable.aVO())) != 0)
+                    else if ((double)(_rows.GetDecimal(StringTable.xM()) - _rows.GetDecimal(StringTable.aVO())) != 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if ((double)(_rows.c(StringTable.aVo())) != 0)
+                    if ((double)(_rows.GetDecimal(StringTable.aVo())) != 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if ((double)(_rows.c(StringTable.aVp())) != 0)
+                    if ((double)(_rows.GetDecimal(StringTable.aVp())) != 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if (_rows.b(StringTable.Kr()))
+                    if (_rows.GetBoolean(StringTable.Kr()))
                     {
-                        if ((double)(_rows.c(StringTable.aVq())) != 0)
+                        if ((double)(_rows.GetDecimal(StringTable.aVq())) != 0)
                         {
                             ifSkipRow = false;
                         }
                     }
-                    else if ((double)(_rows.c(StringTable.aVq()) - _rows.c(StringTable.aVQ())) != 0)
+                    else if ((double)(_rows.GetDecimal(StringTable.aVq()) - _rows.GetDecimal(StringTable.aVQ())) != 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if ((double)(_rows.c(StringTable.aVR())) != 0)
+                    if ((double)(_rows.GetDecimal(StringTable.aVR())) != 0)
                     {
                         ifSkipRow = false;
                     }
 
-                    if ((double)(_rows.c(StringTable.aVr())) != 0)
+                    if ((double)(_rows.GetDecimal(StringTable.aVr())) != 0)
                     {
                         ifSkipRow = false;
                     }
@@ -3006,59 +3006,59 @@ namespace Reports2
 
                     if (ifSkipRow)
                     {
-                        _rows.g();   // Skip to next row, and resume the loop
+                        _rows.MoveNext();   // Skip to next row, and resume the loop
 
 
                     }
                     else
                     {
-                        string ABClevelExpr1 = _rows.E(StringTable.CachedString849());
+                        string ABClevelExpr1 = _rows.GetString(StringTable.CachedString849());
                         if (Operators.CompareString(ABClevelExpr1.Substring(0, 1), StringTable.wp(), false) != 0)
                         {
 
-                            Vwsh.Cells[StringTable.CachedString238() + seqNOL].Value = _rows.E(StringTable.CachedString849());
+                            Vwsh.Cells[StringTable.CachedString238() + seqNOL].Value = _rows.GetString(StringTable.CachedString849());
                         }
 
-                        Vwsh.Cells[StringTable.Vp() + seqNOL].Value = Utilities.SelectTextOrFallback(_rows.E(StringTable.lZ()), _rows.E(StringTable.lz()), PR.LanguageCode);
+                        Vwsh.Cells[StringTable.Vp() + seqNOL].Value = Utilities.SelectTextOrFallback(_rows.GetString(StringTable.lZ()), _rows.GetString(StringTable.lz()), PR.LanguageCode);
 
 
                         Vwsh.Cells[StringTable.CachedString306() + seqNOL].Value = AppConfig.ReportFormat;
 
 
-                        if (_rows.b(StringTable.Kr()))
+                        if (_rows.GetBoolean(StringTable.Kr()))
                         {
 
-                            if ((double)(_rows.c(StringTable.xM())) >= 0.0)
+                            if ((double)(_rows.GetDecimal(StringTable.xM())) >= 0.0)
                             {
-                                Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.c(StringTable.xM());
+                                Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.GetDecimal(StringTable.xM());
                                 Vwsh.Cells[StringTable.VQ() + seqNOL].Value = 0;
                             }
                             else
                             {
                                 Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = 0;
-                                Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.c(StringTable.xM()));
+                                Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.GetDecimal(StringTable.xM()));
                             }
                         }
-                        else if ((double)(_rows.c(StringTable.xM()) - _rows.c(StringTable.aVO())) >= 0.0)
+                        else if ((double)(_rows.GetDecimal(StringTable.xM()) - _rows.GetDecimal(StringTable.aVO())) >= 0.0)
                         {
-                            Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.c(StringTable.xM()) - _rows.c(StringTable.aVO());
+                            Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.GetDecimal(StringTable.xM()) - _rows.GetDecimal(StringTable.aVO());
                             Vwsh.Cells[StringTable.VQ() + seqNOL].Value = 0;
                         }
                         else
                         {
                             Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = 0;
-                            Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.c(StringTable.xM()) - _rows.c(StringTable.aVO()));
+                            Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.GetDecimal(StringTable.xM()) - _rows.GetDecimal(StringTable.aVO()));
                         }
 
-                        Vwsh.Cells[StringTable.Vq() + seqNOL].Value = _rows.c(StringTable.aVo());
+                        Vwsh.Cells[StringTable.Vq() + seqNOL].Value = _rows.GetDecimal(StringTable.aVo());
 
-                        Vwsh.Cells[StringTable.Wk() + seqNOL].Value = -(_rows.c(StringTable.aVp()));
+                        Vwsh.Cells[StringTable.Wk() + seqNOL].Value = -(_rows.GetDecimal(StringTable.aVp()));
 
 
 
                         {
 
-                            var withBlock = _ledger.ClassifyAccount(_rows.E(StringTable.CachedString849()));
+                            var withBlock = _ledger.ClassifyAccount(_rows.GetString(StringTable.CachedString849()));
                             if (withBlock == LedgerBuilder.AccountCategory.Primary)
                             {
 
@@ -3087,46 +3087,46 @@ namespace Reports2
 
                         if (PR.IncludeDetail)
                         {
-                            if (Operators.CompareString(_rows.E(StringTable.CachedString369()), AppConfig.ReportFormat, false) != 0)
+                            if (Operators.CompareString(_rows.GetString(StringTable.CachedString369()), AppConfig.ReportFormat, false) != 0)
                             {
-                                Vwsh.Cells[StringTable.CachedString306() + seqNOL].Value = _rows.E(StringTable.CachedString369());
+                                Vwsh.Cells[StringTable.CachedString306() + seqNOL].Value = _rows.GetString(StringTable.CachedString369());
 
 
-                                if (_rows.b(StringTable.Kr()))
+                                if (_rows.GetBoolean(StringTable.Kr()))
                                 {
 
-                                    if ((double)(_rows.c(StringTable.aVq())) >= 0.0)
+                                    if ((double)(_rows.GetDecimal(StringTable.aVq())) >= 0.0)
                                     {
-                                        Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.c(StringTable.aVq());
+                                        Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.GetDecimal(StringTable.aVq());
                                         Vwsh.Cells[StringTable.VQ() + seqNOL].Value = 0;
                                     }
                                     else
                                     {
                                         Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = 0;
-                                        Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.c(StringTable.aVq()));
+                                        Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.GetDecimal(StringTable.aVq()));
                                     }
                                 }
 
-                                else if ((double)(_rows.c(StringTable.aVq()) - _rows.c(StringTable.aVQ())) >= 0.0)
+                                else if ((double)(_rows.GetDecimal(StringTable.aVq()) - _rows.GetDecimal(StringTable.aVQ())) >= 0.0)
                                 {
 
-                                    Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.c(StringTable.aVq()) - _rows.c(StringTable.aVQ());
+                                    Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = _rows.GetDecimal(StringTable.aVq()) - _rows.GetDecimal(StringTable.aVQ());
                                     Vwsh.Cells[StringTable.VQ() + seqNOL].Value = 0;
                                 }
                                 else
                                 {
                                     Vwsh.Cells[StringTable.CachedString323() + seqNOL].Value = 0;
-                                    Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.c(StringTable.aVq()) - _rows.c(StringTable.aVQ()));
+                                    Vwsh.Cells[StringTable.VQ() + seqNOL].Value = -(_rows.GetDecimal(StringTable.aVq()) - _rows.GetDecimal(StringTable.aVQ()));
                                 }
 
-                                Vwsh.Cells[StringTable.Vq() + seqNOL].Value = _rows.c(StringTable.aVR());
+                                Vwsh.Cells[StringTable.Vq() + seqNOL].Value = _rows.GetDecimal(StringTable.aVR());
 
-                                Vwsh.Cells[StringTable.Wk() + seqNOL].Value = -(_rows.c(StringTable.aVr()));
+                                Vwsh.Cells[StringTable.Wk() + seqNOL].Value = -(_rows.GetDecimal(StringTable.aVr()));
 
 
                                 {
 
-                                    var withBlock1 = _ledger.ClassifyAccount(_rows.E(StringTable.CachedString849()));
+                                    var withBlock1 = _ledger.ClassifyAccount(_rows.GetString(StringTable.CachedString849()));
 
                                     if (withBlock1 == LedgerBuilder.AccountCategory.Primary)
                                     {
@@ -3155,7 +3155,7 @@ namespace Reports2
 
 
                         seqNOL = seqNOL + 1;
-                        _rows.g();
+                        _rows.MoveNext();
 
 
 
@@ -3167,7 +3167,7 @@ namespace Reports2
                                 _ledger.SaveReport();
                                 return false;
                             }
-                            Expr3.ReportProgress(40 + (int)System.Math.Round(_rows.G() / (double)_rows.C() * 50.0));
+                            Expr3.ReportProgress(40 + (int)System.Math.Round(_rows.Position() / (double)_rows.Count() * 50.0));
                         }
                     }
 
@@ -3417,9 +3417,9 @@ namespace Reports2
 
                 // The account is looked up. If there is no record, or the Ma field is not the
                 // accepted value, focus stays in the box.
-                StartupChecks.ClientInfo.A(AcctCodeTextBox.Text);
+                StartupChecks.ClientInfo.Refresh(AcctCodeTextBox.Text);
 
-                if (StartupChecks.ClientInfo.A() == 0)
+                if (StartupChecks.ClientInfo.RowCount == 0)
                 {
 
                     var tiRec = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.xv(), StringTable.OM(), AppConfig.LastFileName);
@@ -3428,7 +3428,7 @@ namespace Reports2
                     e.Cancel = true;
 
                 }
-                else if (Operators.CompareString(StartupChecks.ClientInfo.b(StringTable.Ma()), StringTable.CachedString306(), false) != 0)
+                else if (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(StringTable.Ma()), StringTable.CachedString306(), false) != 0)
                 {
 
                     var tiRec = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.xv(), StringTable.OM(), AppConfig.LastFileName);
@@ -3442,20 +3442,20 @@ namespace Reports2
 
                     // The alternate name is used only when the language check passes and that name
                     // is not blank. Otherwise the primary name is used.
-                    if (Translator.IsSupportedLanguage(StringTable.GetText4()) && StartupChecks.ClientInfo.b(StringTable.lz()).Trim().Length != 0)
+                    if (Translator.IsSupportedLanguage(StringTable.GetText4()) && StartupChecks.ClientInfo.GetTextValue(StringTable.lz()).Trim().Length != 0)
                     {
-                        AcctNameTextBox.Text = StartupChecks.ClientInfo.b(StringTable.lz());
+                        AcctNameTextBox.Text = StartupChecks.ClientInfo.GetTextValue(StringTable.lz());
                     }
 
                     else
                     {
-                        AcctNameTextBox.Text = StartupChecks.ClientInfo.b(StringTable.lZ());
+                        AcctNameTextBox.Text = StartupChecks.ClientInfo.GetTextValue(StringTable.lZ());
                     }
 
 
                     // The account level is stored here and later selects the code column in the
                     // queries.
-                    _acctLevel = System.Convert.ToInt32(StartupChecks.ClientInfo.B(StringTable.MM()));
+                    _acctLevel = System.Convert.ToInt32(StartupChecks.ClientInfo.GetIntValue(StringTable.MM()));
 
 
                 }

@@ -1027,12 +1027,12 @@ namespace Reports2
             ComboBoxFromFiscalDate.Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetLiteral5006(), StringTable.CachedString1738(), AppConfig.LastFileName));
             // The separator entry is added only when there are fiscal dates. That keeps index 0 as
             // the default choice, which CollectReportParameters depends on.
-            if (FiscalRows.RowCount() > 0)
+            if (FiscalRows.Count() > 0)
             {
                 ComboBoxFromFiscalDate.Items.Add(StringTable.CachedString249());
             }
             FiscalRows.MoveFirst();
-            while (!FiscalRows.EOF())
+            while (!FiscalRows.IsEof())
             {
                 ComboBoxFromFiscalDate.Items.Add(DateHelper.FormatDateDefault(FiscalRows.GetString(StringTable.CachedString1743())));
                 FiscalRows.MoveNext();
@@ -1045,7 +1045,7 @@ namespace Reports2
                 // The first checkbox is a translated extra entry ahead of the real branches.
                 PanelBranchList.AddCheckBox(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetLiteral5006(), StringTable.CachedString2227(), AppConfig.LastFileName), StringTable.GetText4(), Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetLiteral5006(), StringTable.CachedString2227(), AppConfig.LastFileName));
                 BranchRows.MoveFirst();
-                while (!BranchRows.EOF())
+                while (!BranchRows.IsEof())
                 {
                     PanelBranchList.AddCheckBox(StringTable.LoadString485() + BranchRows.GetString(StringTable.CachedString2229()) + StringTable.CachedString1069() + BranchRows.GetString(StringTable.CachedString2200()).Trim(), BranchRows.GetString(StringTable.CachedString227()), BranchRows.GetString(StringTable.CachedString2229()));
                     BranchRows.MoveNext();
@@ -1320,7 +1320,7 @@ namespace Reports2
                 return false;
             }
             // When no rows come back, no workbook is opened and the caller receives false.
-            if (ReportRows.RowCount() == 0)
+            if (ReportRows.Count() == 0)
             {
                 Ledger_Instance.SaveReport();
                 return false;
@@ -1410,9 +1410,9 @@ namespace Reports2
                 ReportRows.UseIndex(StringTable.CachedString2497());
                 ReportRows.Seek(Groups[GroupInt, 1].ToString());
                 // A group code with no matching rows is skipped entirely, and it gets no header.
-                if (!ReportRows.EOF())
+                if (!ReportRows.IsEof())
                 {
-                    int Position = ReportRows.GetPosition();
+                    int Position = ReportRows.Position();
                     ReportRows.UseIndex(StringTable.CachedString2499());
                     // Switches index while keeping the record that Seek found. The walk then
                     // continues in the other order from the group's first row.
@@ -1420,7 +1420,7 @@ namespace Reports2
                     bool HeaderWritten = false;
                     // The walk stops at the first row whose group code differs. This assumes that
                     // the second index keeps all rows of a group next to each other.
-                    while (!ReportRows.EOF() && Operators.CompareString(ReportRows.GetString(StringTable.CachedString1255()), Groups[GroupInt, 1].ToString(), false) == 0)
+                    while (!ReportRows.IsEof() && Operators.CompareString(ReportRows.GetString(StringTable.CachedString1255()), Groups[GroupInt, 1].ToString(), false) == 0)
                     {
                         // A row whose opening balance and every month amount are all zero is
                         // skipped and not printed.
@@ -1507,7 +1507,7 @@ namespace Reports2
             ((Excel.Range)ExcelApp.Selection).Delete();
             // ReportRows can't be empty at this point because of the earlier check. In practice
             // only the Action branches run.
-            if (ReportRows.RowCount() == 0)
+            if (ReportRows.Count() == 0)
             {
                 Session.Close2();
             }
@@ -1554,7 +1554,7 @@ namespace Reports2
                 Ledger_Instance.SaveReport();
                 return false;
             }
-            if (ReportRows.RowCount() == 0)
+            if (ReportRows.Count() == 0)
             {
                 Ledger_Instance.SaveReport();
                 return false;
@@ -1616,13 +1616,13 @@ namespace Reports2
             {
                 ReportRows.UseIndex(StringTable.CachedString2497());
                 ReportRows.Seek(Groups[GroupInt, 1].ToString());
-                if (!ReportRows.EOF())
+                if (!ReportRows.IsEof())
                 {
-                    int Position = ReportRows.GetPosition();
+                    int Position = ReportRows.Position();
                     ReportRows.UseIndex(StringTable.CachedString2499());
                     ReportRows.SetPosition(Position);
                     bool HeaderWritten = false;
-                    while (!ReportRows.EOF() && Operators.CompareString(ReportRows.GetString(StringTable.CachedString1255()), Groups[GroupInt, 1].ToString(), false) == 0)
+                    while (!ReportRows.IsEof() && Operators.CompareString(ReportRows.GetString(StringTable.CachedString1255()), Groups[GroupInt, 1].ToString(), false) == 0)
                     {
                         bool AllZero = true;
                         if (ReportRows.GetDecimal(StringTable.CachedString2468()) != decimal.Zero)

@@ -206,7 +206,7 @@ namespace Reports2
             if (CopiedMode)
             {
                 branchCursor = new RowCursor(tables[1]);
-                branchCursor.CreateIndex(StringTable.BranchIdColumn(), StringTable.GetText4());
+                branchCursor.AddIndex(StringTable.BranchIdColumn(), StringTable.GetText4());
             }
 
             FromFiscalDateComboBox.Items.Clear();
@@ -490,9 +490,9 @@ namespace Reports2
             // The language is passed with the query. The three indexes built next serve different
             // purposes: category for seeking, sort for walking, and account code.
             RecordSet = new RowCursor(StartupChecks.ActiveStore.QueryTable(query, request.Language));
-            RecordSet.CreateIndex(StringTable.AccountCategoryColumn(), StringTable.CategoryIndexName());
-            RecordSet.CreateIndex(StringTable.CachedString849(), StringTable.AccountIndexName());
-            RecordSet.CreateIndex(StringTable.SortColumn(), StringTable.SortIndexName());
+            RecordSet.AddIndex(StringTable.AccountCategoryColumn(), StringTable.CategoryIndexName());
+            RecordSet.AddIndex(StringTable.CachedString849(), StringTable.AccountIndexName());
+            RecordSet.AddIndex(StringTable.SortColumn(), StringTable.SortIndexName());
 
             // Cancellation is checked only once the query has finished, so a long query cannot be
             // stopped midway.
@@ -565,7 +565,7 @@ namespace Reports2
             // only if each category's rows sit together in sort order.
             int position = RecordSet.Position();
             RecordSet.UseIndex(StringTable.SortIndexName());
-            RecordSet.MoveTo(position);
+            RecordSet.SetPosition(position);
             return true;
         }
 

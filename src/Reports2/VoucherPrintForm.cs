@@ -1091,8 +1091,8 @@ namespace Reports2
             {
                 this.accountRows = new RowCursor(dtList[1]);
                 // The index on the account column is what accountRows.Find uses per sheet.
-                this.accountRows.Sort(StringTable.CachedString227(), StringTable.CachedString227());
-                this.accountRows.CreateIndex(StringTable.CachedString227());
+                this.accountRows.AddIndex(StringTable.CachedString227(), StringTable.CachedString227());
+                this.accountRows.UseIndex(StringTable.CachedString227());
             }
         }
 
@@ -1221,7 +1221,7 @@ namespace Reports2
                 // Each new group copies the template to the end of the workbook and renames it to
                 // the group value. Excel rejects duplicate or invalid sheet names, so group values
                 // must be unique per run and usable as names.
-                string sheetName = this.voucherRows.GetText(StringTable.GroupColumn());
+                string sheetName = this.voucherRows.GetString(StringTable.GroupColumn());
                 ((Excel._Worksheet)excelWorkbook.Sheets[StringTable.TemplateSheetName()]).Select(Type.Missing);
                 ((Excel._Worksheet)excelApplication.ActiveSheet).Copy(Type.Missing, excelWorkbook.Worksheets[excelWorkbook.Worksheets.Count]);
                 ((Excel._Worksheet)excelWorkbook.Sheets[excelWorkbook.Worksheets.Count]).Select(Type.Missing);
@@ -1232,9 +1232,9 @@ namespace Reports2
                 string accountText;
                 // The account name in the header is only looked up in verbose mode, where
                 // accountRows was loaded and indexed. Otherwise the suffix is left empty.
-                if (AppConfig.IsVerbose && this.accountRows.Find(this.voucherRows.GetText(StringTable.CachedString227())))
+                if (AppConfig.IsVerbose && this.accountRows.Seek(this.voucherRows.GetString(StringTable.CachedString227())))
                 {
-                    accountText = Utilities.SelectTextOrFallback(this.accountRows.GetText(StringTable.AccountNameColumn()), this.accountRows.GetText(StringTable.AccountAltNameColumn()), sourceVoucher.Language).Trim();
+                    accountText = Utilities.SelectTextOrFallback(this.accountRows.GetString(StringTable.AccountNameColumn()), this.accountRows.GetString(StringTable.AccountAltNameColumn()), sourceVoucher.Language).Trim();
                     if (accountText.Length != 0)
                     {
                         accountText = string.Concat(StringTable.LoadString443(), accountText, StringTable.LoadString444());
@@ -1255,24 +1255,24 @@ namespace Reports2
                 int row = 6;
                 // Outer loop: one voucher (type plus number) per pass while the group stays the
                 // same.
-                while (!this.voucherRows.IsEof() && Operators.CompareString(this.voucherRows.GetText(StringTable.GroupColumn()), sheetName, false) == 0)
+                while (!this.voucherRows.IsEof() && Operators.CompareString(this.voucherRows.GetString(StringTable.GroupColumn()), sheetName, false) == 0)
                 {
-                    string voucherType = this.voucherRows.GetText(StringTable.CachedString847());
-                    string voucherNo = this.voucherRows.GetText(StringTable.CachedString848());
+                    string voucherType = this.voucherRows.GetString(StringTable.CachedString847());
+                    string voucherNo = this.voucherRows.GetString(StringTable.CachedString848());
                     // firstRow is the voucher's caption row. Detail rows start at firstRow + 1,
                     // which is where the sum ranges below begin.
                     int firstRow = row;
                     while (!this.voucherRows.IsEof()
-                        && Operators.CompareString(this.voucherRows.GetText(StringTable.GroupColumn()), sheetName, false) == 0
-                        && Operators.CompareString(this.voucherRows.GetText(StringTable.CachedString847()), voucherType, false) == 0
-                        && Operators.CompareString(this.voucherRows.GetText(StringTable.CachedString848()), voucherNo, false) == 0)
+                        && Operators.CompareString(this.voucherRows.GetString(StringTable.GroupColumn()), sheetName, false) == 0
+                        && Operators.CompareString(this.voucherRows.GetString(StringTable.CachedString847()), voucherType, false) == 0
+                        && Operators.CompareString(this.voucherRows.GetString(StringTable.CachedString848()), voucherNo, false) == 0)
                     {
                         string remarkPrefix = StringTable.GetText4();
-                        if (this.voucherRows.GetText(StringTable.RemarkPrefixColumn()).Trim().Length != 0)
+                        if (this.voucherRows.GetString(StringTable.RemarkPrefixColumn()).Trim().Length != 0)
                         {
-                            remarkPrefix = string.Concat(StringTable.LoadString485(), this.voucherRows.GetText(StringTable.RemarkPrefixColumn()).Trim(), StringTable.CloseBracket());
+                            remarkPrefix = string.Concat(StringTable.LoadString485(), this.voucherRows.GetString(StringTable.RemarkPrefixColumn()).Trim(), StringTable.CloseBracket());
                         }
-                        string[] remarkLines = this.WriteFileFilter(string.Concat(remarkPrefix, this.voucherRows.GetText(StringTable.RemarkColumn())));
+                        string[] remarkLines = this.WriteFileFilter(string.Concat(remarkPrefix, this.voucherRows.GetString(StringTable.RemarkColumn())));
                         // For each line, index -2 writes the voucher caption (only for the
                         // voucher's first line), -1 writes the account and amount row, and 0 and
                         // above write the wrapped remark lines under it.
@@ -1283,10 +1283,10 @@ namespace Reports2
                                 if (row == firstRow)
                                 {
                                     text = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.ReportKeySuffix()), StringTable.VoucherNoKey(), sourceVoucher.Language);
-                                    text = text.Replace(StringTable.VoucherNoPlaceholder(), string.Concat(this.voucherRows.GetText(StringTable.CachedString847()).Trim(), StringTable.CachedString249(), this.voucherRows.GetText(StringTable.CachedString848()).Trim()));
+                                    text = text.Replace(StringTable.VoucherNoPlaceholder(), string.Concat(this.voucherRows.GetString(StringTable.CachedString847()).Trim(), StringTable.CachedString249(), this.voucherRows.GetString(StringTable.CachedString848()).Trim()));
                                     ws.Range[string.Concat(StringTable.CachedString238(), row.ToString()), Type.Missing].Formula = text;
                                     text = Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.ReportKeySuffix()), StringTable.VoucherDateKey(), sourceVoucher.Language);
-                                    text = text.Replace(StringTable.DatePlaceholder(), DateHelper.FormatDate(this.voucherRows.GetText(StringTable.CachedString856()), StringTable.CachedString254()));
+                                    text = text.Replace(StringTable.DatePlaceholder(), DateHelper.FormatDate(this.voucherRows.GetString(StringTable.CachedString856()), StringTable.CachedString254()));
                                     ws.Range[string.Concat(StringTable.CachedString323(), row.ToString()), Type.Missing].Formula = text;
                                     ws.Range[string.Concat(StringTable.CachedString323(), row.ToString()), Type.Missing].Select();
                                     ((Excel.Range)excelApplication.Selection).HorizontalAlignment = Excel.Constants.xlLeft;
@@ -1295,11 +1295,11 @@ namespace Reports2
                             }
                             else if (index == -1)
                             {
-                                ws.Range[string.Concat(StringTable.CachedString238(), row.ToString()), Type.Missing].Formula = this.voucherRows.GetText(StringTable.CachedString849());
-                                ws.Range[string.Concat(StringTable.DescriptionColumn(), row.ToString()), Type.Missing].Formula = Utilities.SelectTextOrFallback(this.voucherRows.GetText(StringTable.AccountTextColumn()), this.voucherRows.GetText(StringTable.AccountAltTextColumn()), sourceVoucher.Language);
+                                ws.Range[string.Concat(StringTable.CachedString238(), row.ToString()), Type.Missing].Formula = this.voucherRows.GetString(StringTable.CachedString849());
+                                ws.Range[string.Concat(StringTable.DescriptionColumn(), row.ToString()), Type.Missing].Formula = Utilities.SelectTextOrFallback(this.voucherRows.GetString(StringTable.AccountTextColumn()), this.voucherRows.GetString(StringTable.AccountAltTextColumn()), sourceVoucher.Language);
                                 if (AppConfig.IsVerbose)
                                 {
-                                    ws.Range[string.Concat(StringTable.CachedString306(), row.ToString()), Type.Missing].Formula = this.voucherRows.GetText(StringTable.CachedString227());
+                                    ws.Range[string.Concat(StringTable.CachedString306(), row.ToString()), Type.Missing].Formula = this.voucherRows.GetString(StringTable.CachedString227());
                                 }
                                 else
                                 {
@@ -1308,19 +1308,19 @@ namespace Reports2
                                 // When the line's currency equals the report format, the foreign
                                 // amount cell stays empty. A negative foreign amount is shown
                                 // unsigned inside the bracket strings.
-                                if (Operators.CompareString(this.voucherRows.GetText(StringTable.CachedString369()), AppConfig.ReportFormat, false) == 0)
+                                if (Operators.CompareString(this.voucherRows.GetString(StringTable.CachedString369()), AppConfig.ReportFormat, false) == 0)
                                 {
                                     ws.Range[string.Concat(StringTable.CachedString323(), row.ToString()), Type.Missing].Formula = StringTable.GetText4();
                                 }
                                 else if (decimal.Compare(this.voucherRows.GetDecimal(StringTable.ForeignAmountColumn()), decimal.Zero) >= 0)
                                 {
                                     decimal amount = this.voucherRows.GetDecimal(StringTable.ForeignAmountColumn());
-                                    ws.Range[string.Concat(StringTable.CachedString323(), row.ToString()), Type.Missing].Formula = string.Concat(this.voucherRows.GetText(StringTable.CachedString369()).Trim(), amount.ToString(StringTable.CachedString310()));
+                                    ws.Range[string.Concat(StringTable.CachedString323(), row.ToString()), Type.Missing].Formula = string.Concat(this.voucherRows.GetString(StringTable.CachedString369()).Trim(), amount.ToString(StringTable.CachedString310()));
                                 }
                                 else
                                 {
                                     decimal amount = decimal.Multiply(decimal.MinusOne, this.voucherRows.GetDecimal(StringTable.ForeignAmountColumn()));
-                                    ws.Range[string.Concat(StringTable.CachedString323(), row.ToString()), Type.Missing].Formula = string.Concat(StringTable.LoadString485(), this.voucherRows.GetText(StringTable.CachedString369()).Trim(), amount.ToString(StringTable.CachedString310()), StringTable.LoadString444());
+                                    ws.Range[string.Concat(StringTable.CachedString323(), row.ToString()), Type.Missing].Formula = string.Concat(StringTable.LoadString485(), this.voucherRows.GetString(StringTable.CachedString369()).Trim(), amount.ToString(StringTable.CachedString310()), StringTable.LoadString444());
                                 }
                                 // A positive or zero amount is a debit. A negative amount is
                                 // written as a positive credit, so both columns can be summed
@@ -1519,7 +1519,7 @@ namespace Reports2
                 branchQuery.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
                 branchQuery.Destination = StringTable.BranchQueryTarget();
                 branchRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(branchQuery));
-                branchRows.Sort(StringTable.BranchCodeColumn(), StringTable.GetText4());
+                branchRows.AddIndex(StringTable.BranchCodeColumn(), StringTable.GetText4());
                 this.FirstLinkTypeComboBox.Items.Add(StringTable.LinkTypeItem1());
                 this.FirstLinkTypeComboBox.Items.Add(StringTable.LinkTypeItem2());
                 this.FirstLinkTypeComboBox.Items.Add(StringTable.LinkTypeItem3());
@@ -1536,7 +1536,7 @@ namespace Reports2
                 branchRows.MoveFirst();
                 while (!branchRows.IsEof())
                 {
-                    this.BranchListPanel.AddCheckBox(StringTable.LoadString485() + branchRows.GetText(StringTable.BranchCodeColumn()) + StringTable.CloseBracket() + branchRows.GetText(StringTable.AccountNameColumn()).Trim(), branchRows.GetText(StringTable.CachedString227()), branchRows.GetText(StringTable.BranchCodeColumn()));
+                    this.BranchListPanel.AddCheckBox(StringTable.LoadString485() + branchRows.GetString(StringTable.BranchCodeColumn()) + StringTable.CloseBracket() + branchRows.GetString(StringTable.AccountNameColumn()).Trim(), branchRows.GetString(StringTable.CachedString227()), branchRows.GetString(StringTable.BranchCodeColumn()));
                     branchRows.MoveNext();
                 }
             }

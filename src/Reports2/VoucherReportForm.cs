@@ -1115,10 +1115,10 @@ namespace Reports2
                 {
                     Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationSuffix(), StringTable.NextPageTitleKey(), SalesJournalVocherParameter.Language);
                 }
-                Formula = Formula.Replace(StringTable.VoucherPlaceholder(), this.rowCursor.GetText(StringTable.CachedString847()).Trim() + StringTable.CachedString249() + this.rowCursor.GetText(StringTable.CachedString848()).Trim());
+                Formula = Formula.Replace(StringTable.VoucherPlaceholder(), this.rowCursor.GetString(StringTable.CachedString847()).Trim() + StringTable.CachedString249() + this.rowCursor.GetString(StringTable.CachedString848()).Trim());
                 aXlSheet.Range[StringTable.CachedString238() + LineCount.ToString(), Missing.Value].Formula = Formula;
                 Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationSuffix(), StringTable.DateLineKey(), SalesJournalVocherParameter.Language);
-                Formula = Formula.Replace(StringTable.DatePlaceholder(), DateHelper.FormatDate(this.rowCursor.GetText(StringTable.CachedString856()), StringTable.CachedString254()));
+                Formula = Formula.Replace(StringTable.DatePlaceholder(), DateHelper.FormatDate(this.rowCursor.GetString(StringTable.CachedString856()), StringTable.CachedString254()));
                 aXlSheet.Range[StringTable.CachedString323() + LineCount.ToString(), Missing.Value].Formula = Formula;
                 Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationSuffix(), StringTable.PageLineKey(), SalesJournalVocherParameter.Language);
                 Formula = Formula.Replace(StringTable.PagePlaceholder(), aPageCount.ToString());
@@ -1157,10 +1157,10 @@ namespace Reports2
                 {
                     s = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationSuffix(), StringTable.NextPageTitleKey(), SalesJournalVocherParameter.Language);
                 }
-                s = s.Replace(StringTable.VoucherPlaceholder(), this.rowCursor.GetText(StringTable.CachedString847()).Trim() + StringTable.CachedString249() + this.rowCursor.GetText(StringTable.CachedString848()).Trim());
+                s = s.Replace(StringTable.VoucherPlaceholder(), this.rowCursor.GetString(StringTable.CachedString847()).Trim() + StringTable.CachedString249() + this.rowCursor.GetString(StringTable.CachedString848()).Trim());
                 oWorksheet.Cells[StringTable.CachedString238() + LineCount.ToString()].Value = s;
                 s = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationSuffix(), StringTable.DateLineKey(), SalesJournalVocherParameter.Language);
-                s = s.Replace(StringTable.DatePlaceholder(), DateHelper.FormatDate(this.rowCursor.GetText(StringTable.CachedString856()), StringTable.CachedString254()));
+                s = s.Replace(StringTable.DatePlaceholder(), DateHelper.FormatDate(this.rowCursor.GetString(StringTable.CachedString856()), StringTable.CachedString254()));
                 oWorksheet.Cells[StringTable.CachedString323() + LineCount.ToString()].Value = s;
                 s = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationSuffix(), StringTable.PageLineKey(), SalesJournalVocherParameter.Language);
                 s = s.Replace(StringTable.PagePlaceholder(), aPageCount.ToString());
@@ -1311,22 +1311,22 @@ namespace Reports2
                 int LineCountUp = 4;
                 while (!this.rowCursor.IsEof())
                 {
-                    string VoucherType = this.rowCursor.GetText(StringTable.CachedString847());
-                    string VoucherNo = this.rowCursor.GetText(StringTable.CachedString848());
+                    string VoucherType = this.rowCursor.GetString(StringTable.CachedString847());
+                    string VoucherNo = this.rowCursor.GetString(StringTable.CachedString848());
                     int PageStartLine = LineCountUp;
                     int iRowNumbertanList = 0;
                     int LinesCount = 1;
                     int iPageCnt = 1;
                     // Rows are grouped by voucher type plus number. The query's ordering must keep
                     // each voucher's rows contiguous, or one voucher splits into several.
-                    while (!this.rowCursor.IsEof() && Operators.CompareString(this.rowCursor.GetText(StringTable.CachedString847()), VoucherType, false) == 0 && Operators.CompareString(this.rowCursor.GetText(StringTable.CachedString848()), VoucherNo, false) == 0)
+                    while (!this.rowCursor.IsEof() && Operators.CompareString(this.rowCursor.GetString(StringTable.CachedString847()), VoucherType, false) == 0 && Operators.CompareString(this.rowCursor.GetString(StringTable.CachedString848()), VoucherNo, false) == 0)
                     {
                         string VoucherRemarks = StringTable.GetText4();
-                        if (this.rowCursor.GetText(StringTable.RemarksColumn()).Trim().Length != 0)
+                        if (this.rowCursor.GetString(StringTable.RemarksColumn()).Trim().Length != 0)
                         {
-                            VoucherRemarks = StringTable.LoadString485() + this.rowCursor.GetText(StringTable.RemarksColumn()).Trim() + StringTable.RemarksSuffix();
+                            VoucherRemarks = StringTable.LoadString485() + this.rowCursor.GetString(StringTable.RemarksColumn()).Trim() + StringTable.RemarksSuffix();
                         }
-                        string[] aString = this.SeparationMultiUnicodeString(VoucherRemarks + this.rowCursor.GetText(StringTable.DescriptionColumn()));
+                        string[] aString = this.SeparationMultiUnicodeString(VoucherRemarks + this.rowCursor.GetString(StringTable.DescriptionColumn()));
                         int iLoopMax = aString.Length - 1;
                         // The loop starts at -1. That pass writes the main detail row: account,
                         // name, amounts. Indexes 0 and above write the wrapped remark or
@@ -1341,23 +1341,23 @@ namespace Reports2
                             this.OutputSalesJournalVoucherExcel_A4_LastHead(oXlApp, oWorksheet, bgf2, ref LineCountUp, ref LinesCount, ref iPageCnt, ref iRowNumbertanList);
                             if (i == -1)
                             {
-                                oWorksheet.Range[StringTable.CachedString238() + LineCountUp.ToString(), Missing.Value].Formula = this.rowCursor.GetText(StringTable.CachedString849());
-                                oWorksheet.Range[StringTable.DescriptionCell() + LineCountUp.ToString(), Missing.Value].Formula = Utilities.SelectTextOrFallback(this.rowCursor.GetText(StringTable.NameColumn()), this.rowCursor.GetText(StringTable.AltNameColumn()), bgf2.Language);
+                                oWorksheet.Range[StringTable.CachedString238() + LineCountUp.ToString(), Missing.Value].Formula = this.rowCursor.GetString(StringTable.CachedString849());
+                                oWorksheet.Range[StringTable.DescriptionCell() + LineCountUp.ToString(), Missing.Value].Formula = Utilities.SelectTextOrFallback(this.rowCursor.GetString(StringTable.NameColumn()), this.rowCursor.GetString(StringTable.AltNameColumn()), bgf2.Language);
                                 if (StartupChecks.IsSessionValid)
                                 {
-                                    oWorksheet.Range[StringTable.CachedString306() + LineCountUp.ToString(), Missing.Value].Formula = this.rowCursor.GetText(StringTable.CachedString227());
+                                    oWorksheet.Range[StringTable.CachedString306() + LineCountUp.ToString(), Missing.Value].Formula = this.rowCursor.GetString(StringTable.CachedString227());
                                 }
                                 else
                                 {
                                     oWorksheet.Range[StringTable.CachedString306() + LineCountUp.ToString(), Missing.Value].Formula = StringTable.GetText4();
                                 }
-                                if (Operators.CompareString(this.rowCursor.GetText(StringTable.CachedString369()), AppConfig.ReportFormat, false) == 0)
+                                if (Operators.CompareString(this.rowCursor.GetString(StringTable.CachedString369()), AppConfig.ReportFormat, false) == 0)
                                 {
                                     oWorksheet.Range[StringTable.CachedString323() + LineCountUp.ToString(), Missing.Value].Formula = StringTable.GetText4();
                                 }
                                 else
                                 {
-                                    oWorksheet.Range[StringTable.CachedString323() + LineCountUp.ToString(), Missing.Value].Formula = this.rowCursor.GetText(StringTable.CachedString369()).Trim() + this.rowCursor.GetDecimal(StringTable.NumberColumn()).ToString(StringTable.CachedString310());
+                                    oWorksheet.Range[StringTable.CachedString323() + LineCountUp.ToString(), Missing.Value].Formula = this.rowCursor.GetString(StringTable.CachedString369()).Trim() + this.rowCursor.GetDecimal(StringTable.NumberColumn()).ToString(StringTable.CachedString310());
                                 }
                                 // Zero or positive amounts go to the debit column. Negative
                                 // amounts go to credit with their sign flipped. The other column
@@ -1384,7 +1384,7 @@ namespace Reports2
                         // A blank spacer row goes between details of the same voucher while room
                         // remains. Otherwise the page is closed explicitly, so the next detail
                         // starts under a new header.
-                        if (!this.rowCursor.IsEof() && Operators.CompareString(this.rowCursor.GetText(StringTable.CachedString847()), VoucherType, false) == 0 && Operators.CompareString(this.rowCursor.GetText(StringTable.CachedString848()), VoucherNo, false) == 0)
+                        if (!this.rowCursor.IsEof() && Operators.CompareString(this.rowCursor.GetString(StringTable.CachedString847()), VoucherType, false) == 0 && Operators.CompareString(this.rowCursor.GetString(StringTable.CachedString848()), VoucherNo, false) == 0)
                         {
                             if (LinesCount <= 20)
                             {
@@ -1534,10 +1534,10 @@ namespace Reports2
                 int LineCountUp = 4;
                 while (!this.rowCursor.IsEof())
                 {
-                    string VoucherType = this.rowCursor.GetText(StringTable.CachedString847());
-                    string VoucherNo = this.rowCursor.GetText(StringTable.CachedString848());
-                    string VoucherDate = this.rowCursor.GetText(StringTable.CachedString856());
-                    string HAIKIKBN = this.rowCursor.GetText(StringTable.CategoryColumn());
+                    string VoucherType = this.rowCursor.GetString(StringTable.CachedString847());
+                    string VoucherNo = this.rowCursor.GetString(StringTable.CachedString848());
+                    string VoucherDate = this.rowCursor.GetString(StringTable.CachedString856());
+                    string HAIKIKBN = this.rowCursor.GetString(StringTable.CategoryColumn());
                     // The category date is formatted compactly here because the cutoff comparison
                     // below is a plain string comparison.
                     string nTorihikiCD = DateHelper.FormatCompactDate(this.rowCursor.GetDate(StringTable.CategoryDateColumn()));
@@ -1546,14 +1546,14 @@ namespace Reports2
                     int LinesCount = 1;
                     int iPageCnt = 1;
                     int iRowSumtanList;
-                    while (!this.rowCursor.IsEof() && Operators.CompareString(this.rowCursor.GetText(StringTable.CachedString847()), VoucherType, false) == 0 && Operators.CompareString(this.rowCursor.GetText(StringTable.CachedString848()), VoucherNo, false) == 0)
+                    while (!this.rowCursor.IsEof() && Operators.CompareString(this.rowCursor.GetString(StringTable.CachedString847()), VoucherType, false) == 0 && Operators.CompareString(this.rowCursor.GetString(StringTable.CachedString848()), VoucherNo, false) == 0)
                     {
                         string VoucherRemarks = StringTable.GetText4();
-                        if (this.rowCursor.GetText(StringTable.RemarksColumn()).Trim().Length != 0)
+                        if (this.rowCursor.GetString(StringTable.RemarksColumn()).Trim().Length != 0)
                         {
-                            VoucherRemarks = StringTable.LoadString485() + this.rowCursor.GetText(StringTable.RemarksColumn()).Trim() + StringTable.RemarksSuffix();
+                            VoucherRemarks = StringTable.LoadString485() + this.rowCursor.GetString(StringTable.RemarksColumn()).Trim() + StringTable.RemarksSuffix();
                         }
-                        string[] aString = this.SeparationMultiUnicodeString(VoucherRemarks + this.rowCursor.GetText(StringTable.DescriptionColumn()));
+                        string[] aString = this.SeparationMultiUnicodeString(VoucherRemarks + this.rowCursor.GetString(StringTable.DescriptionColumn()));
                         int iLoopMax = aString.Length - 1;
                         for (int i = -1; i <= iLoopMax; i++)
                         {
@@ -1564,23 +1564,23 @@ namespace Reports2
                             this.OutputSalesJournalVoucherExcel_A4_Last(oWorksheet, bgf2, ref LineCountUp, ref LinesCount, ref iPageCnt, ref iRowNumbertanList, FooterKind.Detail);
                             if (i == -1)
                             {
-                                oWorksheet.Cells[StringTable.CachedString238() + LineCountUp.ToString()].Value = this.rowCursor.GetText(StringTable.CachedString849());
-                                oWorksheet.Cells[StringTable.DescriptionCell() + LineCountUp.ToString()].Value = Utilities.SelectTextOrFallback(this.rowCursor.GetText(StringTable.NameColumn()), this.rowCursor.GetText(StringTable.AltNameColumn()), bgf2.Language);
+                                oWorksheet.Cells[StringTable.CachedString238() + LineCountUp.ToString()].Value = this.rowCursor.GetString(StringTable.CachedString849());
+                                oWorksheet.Cells[StringTable.DescriptionCell() + LineCountUp.ToString()].Value = Utilities.SelectTextOrFallback(this.rowCursor.GetString(StringTable.NameColumn()), this.rowCursor.GetString(StringTable.AltNameColumn()), bgf2.Language);
                                 if (StartupChecks.IsSessionValid)
                                 {
-                                    oWorksheet.Cells[StringTable.CachedString306() + LineCountUp.ToString()].Value = this.rowCursor.GetText(StringTable.CachedString227());
+                                    oWorksheet.Cells[StringTable.CachedString306() + LineCountUp.ToString()].Value = this.rowCursor.GetString(StringTable.CachedString227());
                                 }
                                 else
                                 {
                                     oWorksheet.Cells[StringTable.CachedString306() + LineCountUp.ToString()].Value = StringTable.GetText4();
                                 }
-                                if (Operators.CompareString(this.rowCursor.GetText(StringTable.CachedString369()), AppConfig.ReportFormat, false) == 0)
+                                if (Operators.CompareString(this.rowCursor.GetString(StringTable.CachedString369()), AppConfig.ReportFormat, false) == 0)
                                 {
                                     oWorksheet.Cells[StringTable.CachedString323() + LineCountUp.ToString()].Value = StringTable.GetText4();
                                 }
                                 else
                                 {
-                                    oWorksheet.Cells[StringTable.CachedString323() + LineCountUp.ToString()].Value = this.rowCursor.GetText(StringTable.CachedString369()).Trim() + this.rowCursor.GetDecimal(StringTable.NumberColumn()).ToString(StringTable.CachedString310());
+                                    oWorksheet.Cells[StringTable.CachedString323() + LineCountUp.ToString()].Value = this.rowCursor.GetString(StringTable.CachedString369()).Trim() + this.rowCursor.GetDecimal(StringTable.NumberColumn()).ToString(StringTable.CachedString310());
                                 }
                                 if (decimal.Compare(this.rowCursor.GetDecimal(StringTable.CachedString854()), 0m) >= 0)
                                 {
@@ -1601,7 +1601,7 @@ namespace Reports2
                             LinesCount = LinesCount + 1;
                         }
                         this.rowCursor.MoveNext();
-                        if (!this.rowCursor.IsEof() && Operators.CompareString(this.rowCursor.GetText(StringTable.CachedString847()), VoucherType, false) == 0 && Operators.CompareString(this.rowCursor.GetText(StringTable.CachedString848()), VoucherNo, false) == 0)
+                        if (!this.rowCursor.IsEof() && Operators.CompareString(this.rowCursor.GetString(StringTable.CachedString847()), VoucherType, false) == 0 && Operators.CompareString(this.rowCursor.GetString(StringTable.CachedString848()), VoucherNo, false) == 0)
                         {
                             if (LinesCount <= PageLinesCount)
                             {

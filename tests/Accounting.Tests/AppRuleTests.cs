@@ -288,7 +288,7 @@ namespace Accounting.Tests
         {
             var cursor = new RowCursor(Accounts());
             var codes = new StringBuilder();
-            for (cursor.MoveFirst(); !cursor.Eof(); cursor.MoveNext()) codes.Append(cursor.GetString("code"));
+            for (cursor.MoveFirst(); !cursor.IsEof(); cursor.MoveNext()) codes.Append(cursor.GetString("code"));
             Assert.Equal("CABD", codes.ToString());
             cursor.MoveNext();
             Assert.Equal(4, cursor.Position());
@@ -311,11 +311,11 @@ namespace Accounting.Tests
             cursor.UseIndex("kindOnly");
             Assert.True(cursor.Seek(2));
             cursor.MoveNext();
-            Assert.False(cursor.Eof());
+            Assert.False(cursor.IsEof());
             cursor.MoveNext();
-            Assert.True(cursor.Eof()); // both kind-2 rows were visited from the first of them
+            Assert.True(cursor.IsEof()); // both kind-2 rows were visited from the first of them
             Assert.False(cursor.Seek(9));
-            Assert.True(cursor.Eof());
+            Assert.True(cursor.IsEof());
             cursor.SelectIndex(0);
             cursor.MoveFirst();
             Assert.Equal("C", cursor.GetString("code"));
@@ -327,7 +327,7 @@ namespace Accounting.Tests
         {
             var cursor = new RowCursor(Accounts());
             cursor.CreateBookmark("mark", "marks");
-            for (cursor.MoveFirst(); !cursor.Eof(); cursor.MoveNext()) cursor.SetBookmark("mark", 10 - cursor.Position());
+            for (cursor.MoveFirst(); !cursor.IsEof(); cursor.MoveNext()) cursor.SetBookmark("mark", 10 - cursor.Position());
             Assert.Equal(typeof(int), cursor.Table().Columns["mark"].DataType);
             cursor.UseIndex("marks");
             Assert.True(cursor.Seek(9));

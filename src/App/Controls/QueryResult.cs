@@ -49,16 +49,6 @@ namespace App.Controls
 			LoadWithMode(arel, LoadMode.Current);
 		}
 
-		public void Find(string arel)
-		{
-			Load(arel);
-		}
-
-		public void A(string arel)
-		{
-			Load(arel);
-		}
-
 		/// <summary>
 		/// Loads the class with the record before, at or after the given key,
 		///  depending on the mode passed in
@@ -187,16 +177,6 @@ namespace App.Controls
 				arguments = resultTable.Rows[0][field].ToString();
 			}
 		    return arguments;
-		}
-
-		public string Field(string field)
-		{
-			return GetString(field);
-		}
-
-		public string b(string field)
-		{
-			return GetString(field);
 		}
 
         /// <summary>
