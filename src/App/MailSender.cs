@@ -245,10 +245,6 @@ namespace App
 			this.senderName = value;
 		}
 
-		public void AddRecipient(string address, string name) { this.AddTo(address, name); }
-		public void SetFromAddress(string value) { this.SetSenderAddress(value); }
-		public void SetFromName(string value) { this.SetSenderName(value); }
-
 		public void SetSubject(string value)
 		{
 			this.subject = value;

@@ -2635,7 +2635,7 @@ namespace Branches
             {
                 base.ResetMenus();
                 // Reselects the tab control's current tab after the menus are reset.
-                MyServices.AppShell.MainForm.CompanyDesktop.SelectTab(MyServices.AppShell.MainForm.CompanyDesktop.TabControl().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.SelectTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
 

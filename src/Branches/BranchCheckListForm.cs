@@ -360,7 +360,7 @@ namespace Branches
 		/// <summary>
 		/// Joins the codes of the ticked boxes with the GetText37 separator.
 		/// </summary>
-		public new string ApplyScaling()
+		public string GetSelectionText()
 		{
 			string result = StringTable.GetText4();
 			int j = 0;
@@ -390,10 +390,6 @@ namespace Branches
 			}
 			return result;
 		}
-
-		// The report titles read the same text as GetSelectionText or c.
-		public string GetSelectionText() { return ApplyScaling(); }
-		public string c() { return ApplyScaling(); }
 
 		/// <summary>
 		/// One entry per ticked box: the trimmed description, then a separator, then the trimmed
@@ -464,7 +460,6 @@ namespace Branches
 			}
 			return result;
 		}
-		public string A(string tableName, bool withAnd) { return BuildQuery(tableName, withAnd); }
 		#endregion
 	}
 }

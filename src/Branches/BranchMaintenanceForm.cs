@@ -94,7 +94,7 @@ namespace Branches
             if (flag)
             {
                 base.ResetMenus();
-                MyServices.Forms.MainForm.CompanyDesktop.ClosePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
+                MyServices.Forms.MainForm.CompanyDesktop.RemovePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
             }
             else
             {

@@ -981,7 +981,7 @@ namespace Branches
             if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.ViewAction(), ownerTab.Title, true, true) == false)
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.SetupTabs().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
             EnableShortcuts();

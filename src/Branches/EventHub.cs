@@ -165,13 +165,5 @@ namespace Branches
                 handler();
             }
         }
-
-        // Names the company open/close sequence (MainActions) and the login (LoginForm) raise
-        // these notifications under.
-        public void BeginOpen() { RaiseStarted(); }
-        public void EndOpen() { RaiseCompleted(); }
-        public void BeginClose() { RaiseStopped(); }
-        public void EndClose() { RaiseReset(); }
-        public void D() { RaiseUpdated(); }
     }
 }

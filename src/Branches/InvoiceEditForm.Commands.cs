@@ -256,7 +256,7 @@ namespace Branches
 			// charge. Clearing an earlier field locks every field after it.
 			if (TagTextBox().Text.Trim().Length == 0)
 			{
-				ExtraTextBox().A(false);
+				ExtraTextBox().SetEditable(false);
 				CheckField().ControlEnabled = false;
 				GetCurrencyBox().SetEnabled(false);
 				GetExchRateBox().SetActive(false);
@@ -265,7 +265,7 @@ namespace Branches
 			}
 			else
 			{
-				ExtraTextBox().A(true);
+				ExtraTextBox().SetEditable(true);
 
 				if (ExtraTextBox().Text.Trim().Length == 0)
 				{
@@ -277,7 +277,7 @@ namespace Branches
 				}
 				else
 				{
-					ExtraTextBox().A(true);
+					ExtraTextBox().SetEditable(true);
 					CheckField().ControlEnabled = true;
 					// categoryEnabled-driven currencyEnabled decides whether the currency can be
 					// chosen at all. Voucher types that leave it false keep the currency box
@@ -332,7 +332,7 @@ namespace Branches
 			if (flag)
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
+				MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 				return;
 			}
 			EnableActionButtons();
@@ -414,7 +414,7 @@ namespace Branches
 
 			ResetForm(StringTable.GetText4());
 
-			HideFileMenu().Focus();
+			NameTextBox().Focus();
 		}
 
 		/// <summary>
@@ -469,10 +469,10 @@ namespace Branches
 				node.Note = StringTable.LS();
 				node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
 				var query = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216();
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
-						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.CachedString216();
+						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.CachedString216();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
 						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel) + StringTable.CachedString216();
@@ -486,8 +486,8 @@ namespace Branches
 					message = Translate(BuildObjectPath(this) + StringTable.Ua(), StringTable.Ub(), AppConfig.LastFileName);
 					MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					ResetForm(StringTable.GetText4());
-					HideFileMenu().Text = StringTable.GetText4();
-					HideFileMenu().Focus();
+					NameTextBox().Text = StringTable.GetText4();
+					NameTextBox().Focus();
 				}
 				else
 				{
@@ -520,7 +520,7 @@ namespace Branches
 								.Replace(StringTable.tZ(), companyName)
 								.Replace(StringTable.Ud(), costCenterValue);
 						MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-						HideAlternateMenu().Focus();
+						AmountTextBox().Focus();
 					}
 					else
 					{
@@ -531,7 +531,7 @@ namespace Branches
 						var flag4 = dialogResult == DialogResult.No;
 						if (flag4)
 						{
-							HideAlternateMenu().Focus();
+							AmountTextBox().Focus();
 						}
 						else
 						{
@@ -539,33 +539,33 @@ namespace Branches
 							// check and an explicit Yes; the dialog defaults to No (Button2), so
 							// pressing Enter keeps the voucher.
 							var headerDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
-											   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.LoadString430();
+											   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.LoadString430();
 							headerDelete += StartupChecks.ActiveStore.AndKeyword();
 							headerDelete = headerDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
-										   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.LoadString430();
+										   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.LoadString430();
 							headerDelete += StartupChecks.ActiveStore.AndKeyword();
 							headerDelete = headerDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
 										   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel) + StringTable.LoadString430();
 							var relatedDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), StringTable.CachedString847()) +
-												StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.LoadString430();
+												StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.LoadString430();
 							relatedDelete += StartupChecks.ActiveStore.AndKeyword();
 							relatedDelete = relatedDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), StringTable.CachedString848()) +
-											StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.LoadString430();
+											StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.LoadString430();
 							var lineDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), StringTable.CachedString847()) +
-											 StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.LoadString430();
+											 StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.LoadString430();
 							lineDelete += StartupChecks.ActiveStore.AndKeyword();
 							lineDelete = lineDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), StringTable.CachedString848()) +
-										 StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.LoadString430();
+										 StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.LoadString430();
 							var extraDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.UF(), StringTable.CachedString847()) +
-											  StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.LoadString430();
+											  StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.LoadString430();
 							extraDelete += StartupChecks.ActiveStore.AndKeyword();
 							extraDelete = extraDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.UF(), StringTable.CachedString848()) +
-										  StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.LoadString430();
+										  StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.LoadString430();
 							var summaryDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString847()) +
-												StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.LoadString430();
+												StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.LoadString430();
 							summaryDelete += StartupChecks.ActiveStore.AndKeyword();
 							summaryDelete = summaryDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString848()) +
-											StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.LoadString430();
+											StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.LoadString430();
 							// All five deletes are issued between ActiveStore.BeginBatch() and
 							// ActiveStore.RunBatch(DataSource); keep them inside that bracket so that a
 							// failure partway does not leave a header without its lines or lines
@@ -584,9 +584,9 @@ namespace Branches
 							// The form is reset to the same key that was just deleted, and only
 							// the second key is cleared, so the user can delete another voucher
 							// under the same first key without retyping it.
-							ResetForm(HideFileMenu().Text);
-							HideAlternateMenu().Text = StringTable.GetText4();
-							HideAlternateMenu().Focus();
+							ResetForm(NameTextBox().Text);
+							AmountTextBox().Text = StringTable.GetText4();
+							AmountTextBox().Focus();
 						}
 					}
 				}
@@ -628,10 +628,10 @@ namespace Branches
 				node.Note = StringTable.LS();
 				node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
 				var query = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216();
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
-						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.CachedString216();
+						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.CachedString216();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
 						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel) + StringTable.CachedString216();
@@ -643,8 +643,8 @@ namespace Branches
 					message = Translate(BuildObjectPath(this) + StringTable.Uf(), StringTable.Ub(), AppConfig.LastFileName);
 					MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					ResetForm(StringTable.GetText4());
-					HideFileMenu().Text = StringTable.GetText4();
-					HideFileMenu().Focus();
+					NameTextBox().Text = StringTable.GetText4();
+					NameTextBox().Focus();
 				}
 				else
 				{
@@ -683,8 +683,8 @@ namespace Branches
 					custTable.Rows.Add();
 					historyTable.Rows.Add();
 					ResultsGrid().Rows.Add();
-					HideFileMenu().A(false);
-					HideAlternateMenu().A(false);
+					NameTextBox().SetEditable(false);
+					AmountTextBox().SetEditable(false);
 					RefreshButton().Armed = false;
 					ZoneField().ControlEnabled = true;
 					var flag4 = allowEmptyLines;
@@ -692,13 +692,13 @@ namespace Branches
 					{
 						TagTextBox().SetEditable(false);
 						ResetButton().Armed = false;
-						ExtraTextBox().A(false);
+						ExtraTextBox().SetEditable(false);
 					}
 					else
 					{
 						TagTextBox().SetEditable(true);
 						ResetButton().Armed = true;
-						ExtraTextBox().A(true);
+						ExtraTextBox().SetEditable(true);
 					}
 					CheckField().ControlEnabled = true;
 					var flag5 = allowEmptyLines;
@@ -736,9 +736,9 @@ namespace Branches
 					isEditing = true;
 					HelpButton().Armed = false;
 					CancelButton().Armed = false;
-					ScaleControlLayout().Armed = false;
-					InvokeLayoutHooks().Armed = false;
-					ClearMenus().Armed = false;
+					BrowseButton().Armed = false;
+					ClearButton().Armed = false;
+					SearchButton().Armed = false;
 					ConfirmButton().Armed = true;
 					ZoneField().Focus();
 				}
@@ -757,10 +757,10 @@ namespace Branches
 			}
 			else
 			{
-				ResetForm(HideFileMenu().Text);
+				ResetForm(NameTextBox().Text);
 				headerDirty = true;
 				lookupKey = StringTable.GetText4();
-				HideFileMenu().Focus();
+				NameTextBox().Focus();
 			}
 		}
 	}

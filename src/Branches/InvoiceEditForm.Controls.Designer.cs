@@ -666,29 +666,6 @@ namespace Branches
 			}
 		}
 		/// <summary>
-		/// The voucher type and number boxes are also reached under these two names; they hide
-		/// the menu helpers of FileDropControl, which stay reachable through base.ResetMenus.
-		/// </summary>
-		internal new App.Controls.OverwriteTextBox HideFileMenu() {
-			return NameTextBox();
-		}
-		internal new App.Controls.OverwriteTextBox HideAlternateMenu() {
-			return AmountTextBox();
-		}
-		/// <summary>
-		/// The edit, delete and new buttons (tab flags Slot7, Slot8 and Slot9) under the names the
-		/// edit session and the report hand-over use; they hide FileDropControl's layout helpers.
-		/// </summary>
-		internal new App.Controls.ScalingButton ScaleControlLayout() {
-			return BrowseButton();
-		}
-		internal new App.Controls.ScalingButton InvokeLayoutHooks() {
-			return ClearButton();
-		}
-		internal new App.Controls.ScalingButton ClearMenus() {
-			return SearchButton();
-		}
-		/// <summary>
 		/// Getter only; no setter for dueDateLabel appears in this class.
 		/// </summary>
 		virtual internal App.Controls.ScaledLabel MarkerLabel() {

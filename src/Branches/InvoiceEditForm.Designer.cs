@@ -380,7 +380,7 @@ namespace Branches
 			query.Description = StartupChecks.SessionToken;
 			query.Note = StringTable.VoucherHeaderTableName();
 			query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848());
-			string where = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216();
+			string where = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216();
 			where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			if (Operators.CompareString(backupPath, StringTable.AutoNoModeThreeDigit(), TextCompare: false) == 0)
 			{
@@ -439,7 +439,7 @@ namespace Branches
 				query.Description = StartupChecks.SessionToken;
 				query.Note = StringTable.VoucherHeaderTableName();
 				query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.UserColumn());
-				query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(voucherNo) + StringTable.CachedString216();
+				query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(voucherNo) + StringTable.CachedString216();
 				query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305());
 				query.Width = 0;
 				query.Precision = 1;
@@ -448,7 +448,7 @@ namespace Branches
 				StartupChecks.ActiveStore.BeginIf(StringTable.LockStatementPrefix() + StartupChecks.ActiveStore.EscapeValue(userName) + StringTable.CachedString216());
 				StartupChecks.ActiveStore.ReturnValue(StringTable.VoucherLockName());
 				StartupChecks.ActiveStore.Else();
-				string lookup = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216();
+				string lookup = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216();
 				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(voucherNo) + StringTable.CachedString216();
 				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
@@ -480,7 +480,7 @@ namespace Branches
 			{
 				summaryTable.Rows[i][StringTable.CachedString848()] = voucherNo;
 			}
-			HideAlternateMenu().Text = voucherNo;
+			AmountTextBox().Text = voucherNo;
 		}
 
 		private LocalizedMenuItem ChangeVoucherNoMenu()

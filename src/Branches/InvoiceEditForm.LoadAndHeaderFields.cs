@@ -34,8 +34,8 @@ namespace Branches
             this.ResetButton().Armed = false;
             this.ExtraTextBox().SetEditable(false);
             this.CheckField().ControlEnabled = false;
-            this.GetCurrencyBox().A(false);
-            this.GetExchRateBox().a(false);
+            this.GetCurrencyBox().SetEnabled(false);
+            this.GetExchRateBox().SetActive(false);
             this.GetInChargeBox().SetEditable(false);
             this.GetSearchStaffButton().Armed = false;
             ((App.Controls.ExtendedDataGrid)this.ResultsGrid()).SetStylingEnabled(false);
@@ -148,7 +148,7 @@ namespace Branches
                 this.GetCurrencyBox().Items.Add(this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString());
                 ((System.Windows.Forms.ComboBox)this.GetCurrencyBox()).Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString();
                 decimal ay = Conversions.ToDecimal(this.acctDetailTable.Rows[0][Localization.StringTable.Lz()]);
-                this.GetExchRateBox().A(ay);
+                this.GetExchRateBox().SetValue(ay);
                 this.GetInChargeBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.lm()].ToString();
                 // An in-charge code made only of spaces counts as empty, so no staff lookup runs
                 // and the name box gets the GetText4 value.
@@ -334,7 +334,7 @@ namespace Branches
                 this.RegionTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lu()].ToString();
                 this.SearchTextBox().Text = this.custTable.Rows[0][Localization.StringTable.UP()].ToString();
                 this.EmailTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lv()].ToString();
-                this.PreviewPanel().A(this.runningTotal);
+                this.PreviewPanel().SetValue(this.runningTotal);
                 this.ZipTextBox().Text = this.headerTable.Rows[0][Localization.StringTable.Kl()].ToString();
                 App.Controls.OverwriteTextBox bo = this.PhoneTextBox();
                 System.DateTime bi = Conversions.ToDate(this.headerTable.Rows[0][Localization.StringTable.KL()]);
@@ -549,7 +549,7 @@ namespace Branches
                             if (az)
                             {
                                 this.GetCurrencyBox().Items.Add(this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString());
-                                this.GetCurrencyBox().A(false);
+                                this.GetCurrencyBox().SetEnabled(false);
                             }
                             else
                             {
@@ -575,7 +575,7 @@ namespace Branches
                             }
 
                             ((System.Windows.Forms.ComboBox)(object)this.GetCurrencyBox()).Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString();
-                            this.GetExchRateBox().A(decimal.One);
+                            this.GetExchRateBox().SetValue(decimal.One);
                             this.UpdateFieldStates();
                         }
                     }

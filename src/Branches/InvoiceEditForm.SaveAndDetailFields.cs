@@ -451,7 +451,7 @@ namespace Branches
             // and in the detail row.
             if (Operators.CompareString(GetCurrencyBox().Text.ToString(), global::App.AppConfig.ReportFormat, false) == 0)
             {
-                GetExchRateBox().A(1m);
+                GetExchRateBox().SetValue(1m);
                 acctDetailTable.Rows[0][Localization.StringTable.Lz()] = 1;
             }
 
@@ -548,22 +548,22 @@ namespace Branches
             switch (flag)
             {
             case App.Controls.CustomTabPage.TabPageFlag.Slot7:
-                ScaleControlLayout().d();
+                BrowseButton().TryClick();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot8:
-                InvokeLayoutHooks().d();
+                ClearButton().TryClick();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot9:
-                ClearMenus().d();
+                SearchButton().TryClick();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot10:
-                ConfirmButton().d();
+                ConfirmButton().TryClick();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot16:
-                HelpButton().d();
+                HelpButton().TryClick();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot17:
-                CancelButton().d();
+                CancelButton().TryClick();
                 break;
             }
         }
@@ -590,12 +590,12 @@ namespace Branches
         private void ValidateQuantityField(Object sender, System.ComponentModel.CancelEventArgs e)
         {
 
-            if (GetExchRateBox().l() == Microsoft.VisualBasic.CompilerServices.Conversions.ToDecimal(acctDetailTable.Rows[0][Localization.StringTable.Lz()]))
+            if (GetExchRateBox().GetValue() == Microsoft.VisualBasic.CompilerServices.Conversions.ToDecimal(acctDetailTable.Rows[0][Localization.StringTable.Lz()]))
             {
                 return;
             }
 
-            acctDetailTable.Rows[0][Localization.StringTable.Lz()] = GetExchRateBox().l();
+            acctDetailTable.Rows[0][Localization.StringTable.Lz()] = GetExchRateBox().GetValue();
             UpdateFieldStates();
 
         }
@@ -615,8 +615,8 @@ namespace Branches
         {
           
             runningTotal = 0m;
-            HideFileMenu().Text = code;
-            HideAlternateMenu().Text = Localization.StringTable.GetText4();
+            NameTextBox().Text = code;
+            AmountTextBox().Text = Localization.StringTable.GetText4();
 
             ZoneField().CompactDate = Localization.StringTable.GetText4();
             TagTextBox().Text = Localization.StringTable.GetText4();
@@ -625,7 +625,7 @@ namespace Branches
             ExtraTextBox().Text = Localization.StringTable.GetText4();
             CheckField().CompactDate = Localization.StringTable.GetText4();
             GetCurrencyBox().Items.Clear();
-            GetExchRateBox().A(0m);
+            GetExchRateBox().SetValue(0m);
 
             GetInChargeBox().Text = Localization.StringTable.GetText4();
             GetInChargeNameBox().Text = Localization.StringTable.GetText4();
@@ -637,38 +637,38 @@ namespace Branches
             SearchTextBox().Text = Localization.StringTable.GetText4();
 
             EmailTextBox().Text = Localization.StringTable.GetText4();
-            PreviewPanel().A(0m);
+            PreviewPanel().SetValue(0m);
 
             ZipTextBox().Text = Localization.StringTable.GetText4();
             PhoneTextBox().Text = Localization.StringTable.GetText4();
             StreetTextBox().Text = Localization.StringTable.GetText4();
             CityTextBox().Text = Localization.StringTable.GetText4();
-            HideFileMenu().A(true);
+            NameTextBox().SetEditable(true);
 
 
             // The test reads the code that was just written to the menu text, so an empty or blank
             // code disables both items.
-            if ((HideFileMenu().Text.Trim().Length == 0))
+            if ((NameTextBox().Text.Trim().Length == 0))
             {
 
-                HideAlternateMenu().A(false);
+                AmountTextBox().SetEditable(false);
                 RefreshButton().Armed = false;
 
             } else {
-                HideAlternateMenu().A(true);
+                AmountTextBox().SetEditable(true);
                 RefreshButton().Armed = true;
             }
 
             ZoneField().ControlEnabled = false;
-            TagTextBox().A(false);
+            TagTextBox().SetEditable(false);
             ResetButton().Armed = false;
 
-            ExtraTextBox().A(false);
+            ExtraTextBox().SetEditable(false);
             CheckField().ControlEnabled = false;
-            GetCurrencyBox().A(false);
-            GetExchRateBox().a(false);
+            GetCurrencyBox().SetEnabled(false);
+            GetExchRateBox().SetActive(false);
 
-            GetInChargeBox().A(false);
+            GetInChargeBox().SetEditable(false);
             GetSearchStaffButton().Armed = false;
 
             ((App.Controls.ExtendedDataGrid)ResultsGrid()).SetStylingEnabled(false);

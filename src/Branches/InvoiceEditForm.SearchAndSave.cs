@@ -18,13 +18,13 @@ namespace Branches
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.LS();
             query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848());
-            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text), StringTable.CachedString216());
+            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             // The comparison with the current number, combined with the Mapping order below, picks
             // the adjacent voucher.
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString229(), StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString229(), StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text), StringTable.CachedString216());
             query.Alias = condition;
             query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848());
             // Width 0 and Precision 1 are kept the same in both search handlers.
@@ -38,14 +38,14 @@ namespace Branches
                 var caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.OM(), AppConfig.LastFileName);
                 var message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.Uh(), AppConfig.LastFileName);
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                HideAlternateMenu().Focus();
+                AmountTextBox().Focus();
             }
             else
             {
                 // The found value is written before focus and the key send, so the keystroke acts
                 // on the new number.
-                HideAlternateMenu().Text = found;
-                HideAlternateMenu().Focus();
+                AmountTextBox().Text = found;
+                AmountTextBox().Focus();
                 // Focus must already be on the box, because SendKeys goes to the focused control.
                 SendKeys.Send(StringTable.CachedString245());
             }
@@ -59,13 +59,13 @@ namespace Branches
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.LS();
             query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848());
-            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text), StringTable.CachedString216());
+            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             // This differs from OnSearchClick only in the comparison string here and in the extra
             // ordering term in Mapping, which select the other neighbouring voucher.
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString228(), StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString228(), StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text), StringTable.CachedString216());
             query.Alias = condition;
             query.Mapping = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString217(), StartupChecks.ActiveStore.DescendingKeyword());
             query.Width = 0;
@@ -76,12 +76,12 @@ namespace Branches
                 var caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.OM(), AppConfig.LastFileName);
                 var message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.Ui(), AppConfig.LastFileName);
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                HideAlternateMenu().Focus();
+                AmountTextBox().Focus();
             }
             else
             {
-                HideAlternateMenu().Text = found;
-                HideAlternateMenu().Focus();
+                AmountTextBox().Text = found;
+                AmountTextBox().Focus();
                 SendKeys.Send(StringTable.CachedString245());
             }
         }
@@ -105,17 +105,17 @@ namespace Branches
             {
                 headerDirty = false;
                 isEditing = false;
-                HideFileMenu().A(true);
-                HideAlternateMenu().A(true);
+                NameTextBox().SetEditable(true);
+                AmountTextBox().SetEditable(true);
                 RefreshButton().Armed = true;
                 ZoneField().ControlEnabled = false;
-                TagTextBox().A(false);
+                TagTextBox().SetEditable(false);
                 ResetButton().Armed = false;
-                ExtraTextBox().A(false);
+                ExtraTextBox().SetEditable(false);
                 CheckField().ControlEnabled = false;
-                GetCurrencyBox().A(false);
-                GetExchRateBox().a(false);
-                GetInChargeBox().A(false);
+                GetCurrencyBox().SetEnabled(false);
+                GetExchRateBox().SetActive(false);
+                GetInChargeBox().SetEditable(false);
                 GetSearchStaffButton().Armed = false;
                 ((ExtendedDataGrid)ResultsGrid()).SetStylingEnabled(false);
                 ResultsGrid().ReadOnly = true;
@@ -127,11 +127,11 @@ namespace Branches
                 // number box is set to GetText4.
                 if (!LoadRecord(false))
                 {
-                    ResetForm(HideFileMenu().Text);
-                    HideAlternateMenu().Text = StringTable.GetText4();
+                    ResetForm(NameTextBox().Text);
+                    AmountTextBox().Text = StringTable.GetText4();
                 }
 
-                HideAlternateMenu().Focus();
+                AmountTextBox().Focus();
             }
         }
 

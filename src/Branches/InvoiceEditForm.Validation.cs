@@ -16,11 +16,11 @@ namespace Branches
         {
             SchemaNode query = new SchemaNode();
             
-            if (HideAlternateMenu().Text.Trim().Length == 0)
+            if (AmountTextBox().Text.Trim().Length == 0)
             {
                 ResetForm(StringTable.GetText4());
                 headerDirty = false;
-                HideFileMenu().Focus();
+                NameTextBox().Focus();
             }
             else
             {
@@ -31,25 +31,25 @@ namespace Branches
                     query.Description = StartupChecks.SessionToken;
                     query.Note = StringTable.LS();
                     query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
-                    string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideFileMenu().Text) + StringTable.CachedString216();
+                    string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216();
                     filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(HideAlternateMenu().Text) + StringTable.CachedString216();
+                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.CachedString216();
                     query.Alias = filter;
                     if (new decimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0M)
                     {
                         string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ug(), StringTable.OM(), AppConfig.LastFileName);
                         string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ug(), StringTable.UO(), AppConfig.LastFileName);
                         MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                        HideAlternateMenu().Text = StringTable.GetText4();
+                        AmountTextBox().Text = StringTable.GetText4();
                         e.Cancel = true;
                         return;
                     }
                 }
-                HideFileMenu().A(false);
-                HideAlternateMenu().A(false);
+                NameTextBox().SetEditable(false);
+                AmountTextBox().SetEditable(false);
                 RefreshButton().Armed = false;
                 ZoneField().ControlEnabled = true;
-                TagTextBox().A(true);
+                TagTextBox().SetEditable(true);
                 ResetButton().Armed = true;
                 ConfirmButton().Armed = true;
                 isEditing = true;
@@ -58,8 +58,8 @@ namespace Branches
                 summaryTable.Rows.Add();
                 historyTable.Rows.Add();
                 AddLedgerRows();
-                headerTable.Rows[0][StringTable.CachedString847()] = HideFileMenu().Text;
-                headerTable.Rows[0][StringTable.CachedString848()] = HideAlternateMenu().Text;
+                headerTable.Rows[0][StringTable.CachedString847()] = NameTextBox().Text;
+                headerTable.Rows[0][StringTable.CachedString848()] = AmountTextBox().Text;
                 headerTable.Rows[0][StringTable.CachedString856()] = DateHelper.GetTodayCompact();
                 acctDetailTable.Rows[0][StringTable.Ly()] = RuntimeHelpers.GetObjectValue(headerTable.Rows[0][StringTable.CachedString856()]);
                 ZoneField().DateValue = DateHelper.ParseDate(headerTable.Rows[0][StringTable.CachedString856()].ToString());
@@ -70,20 +70,20 @@ namespace Branches
         
         private void CheckHeaderChanged(object sender, CancelEventArgs e)
         {       
-            if (HideAlternateMenu().Text.Trim().Length == 0)
+            if (AmountTextBox().Text.Trim().Length == 0)
             {
-                ResetForm(HideFileMenu().Text);
+                ResetForm(NameTextBox().Text);
             }
             else
             {
-                if ((headerTable.Rows.Count == 1) && (Operators.CompareString(HideAlternateMenu().Text, headerTable.Rows[0][StringTable.CachedString848()].ToString(), false) == 0))
+                if ((headerTable.Rows.Count == 1) && (Operators.CompareString(AmountTextBox().Text, headerTable.Rows[0][StringTable.CachedString848()].ToString(), false) == 0))
                 {
                     return;
                 }
                 if (!LoadRecord(true))
                 {
-                    HideAlternateMenu().Text = StringTable.GetText4();
-                    ResetForm(HideFileMenu().Text);
+                    AmountTextBox().Text = StringTable.GetText4();
+                    ResetForm(NameTextBox().Text);
                     e.Cancel = true;
                 }
                 else
@@ -122,7 +122,7 @@ namespace Branches
 
         private void ValidateHeaderFields(object sender, CancelEventArgs e)
         {      
-            if (HideFileMenu().Text.Trim().Length == 0)
+            if (NameTextBox().Text.Trim().Length == 0)
             {
                 ResetForm(StringTable.GetText4());
                 headerDirty = false;
@@ -130,23 +130,23 @@ namespace Branches
             }
             else
             {
-                ResetForm(HideFileMenu().Text);
+                ResetForm(NameTextBox().Text);
             }
         }
         
         private void ValidateCodeChange(object sender, CancelEventArgs e)
         {       
-            if (HideFileMenu().Text.Trim().Length == 0)
+            if (NameTextBox().Text.Trim().Length == 0)
             {
                 ResetForm(StringTable.GetText4());
             }
             else
             {
-                if ((headerTable.Rows.Count == 1) && (Operators.CompareString(HideFileMenu().Text, headerTable.Rows[0][StringTable.CachedString847()].ToString(), false) == 0))
+                if ((headerTable.Rows.Count == 1) && (Operators.CompareString(NameTextBox().Text, headerTable.Rows[0][StringTable.CachedString847()].ToString(), false) == 0))
                 {
                     return;
                 }
-                ResetForm(HideFileMenu().Text);
+                ResetForm(NameTextBox().Text);
             }
         }
         
@@ -283,7 +283,7 @@ namespace Branches
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                 string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.uh(), AppConfig.LastFileName);
                 MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                ((TextBox)ResultsGrid().g()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                ((TextBox)ResultsGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                 e.Cancel = true;
             }
             else
@@ -294,7 +294,7 @@ namespace Branches
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.uI(), AppConfig.LastFileName);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    ((TextBox)ResultsGrid().g()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                    ((TextBox)ResultsGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                     e.Cancel = true;
                 }
                 else if (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(StringTable.Ma()), StringTable.CachedString311(), false) != 0)
@@ -302,7 +302,7 @@ namespace Branches
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.ui(), AppConfig.LastFileName);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    ((TextBox)ResultsGrid().g()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                    ((TextBox)ResultsGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                     e.Cancel = true;
                 }
                 else if (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString214()), StringTable.MP(), false) != 0)
@@ -310,7 +310,7 @@ namespace Branches
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.uJ(), AppConfig.LastFileName);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    ((TextBox)ResultsGrid().g()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                    ((TextBox)ResultsGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                     e.Cancel = true;
                 }
                 else
@@ -374,7 +374,7 @@ namespace Branches
                     caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uK(), StringTable.OM(), AppConfig.LastFileName);
                     string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uK(), StringTable.uk(), AppConfig.LastFileName);
                     MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    ((TextBox)ResultsGrid().g()).Text = lineTable.Rows[e.RowIndex][StringTable.lu()].ToString();
+                    ((TextBox)ResultsGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.lu()].ToString();
                     e.Cancel = true;
                 }
                 else
@@ -435,7 +435,7 @@ namespace Branches
                 amount = Conversions.ToDecimal(e.FormattedValue);
             }
             runningTotal = decimal.Add(decimal.Subtract(runningTotal, Conversions.ToDecimal(lineTable.Rows[e.RowIndex][StringTable.lb()])), amount);
-            PreviewPanel().A(runningTotal);
+            PreviewPanel().SetValue(runningTotal);
             lineTable.Rows[e.RowIndex][StringTable.lb()] = amount;
             this.ApplyRowState(e.RowIndex);
         }

@@ -176,26 +176,26 @@ namespace Branches
         private void ShowTransactionListPanel(int panelIndex)
         {
             VoucherReportForm.VoucherCriteria criteria = new VoucherReportForm.VoucherCriteria();
-            bool useCurrent = ScaleControlLayout().Armed;
+            bool useCurrent = BrowseButton().Armed;
             if (useCurrent)
             {
-                criteria.SetVoucherType(HideFileMenu().Text);
-                criteria.SetStartVoucherNo(HideAlternateMenu().Text);
-                criteria.SetEndVoucherNo(HideAlternateMenu().Text);
+                criteria.SetVoucherType(NameTextBox().Text);
+                criteria.SetStartVoucherNo(AmountTextBox().Text);
+                criteria.SetEndVoucherNo(AmountTextBox().Text);
             }
-            ((VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.A(panelIndex).Controls[0]).LoadCriteria(criteria);
+            ((VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.PageAt(panelIndex).Controls[0]).LoadCriteria(criteria);
         }
         private void ShowVoucherPanel(int panelIndex)
         {
             Reports2.VoucherReportForm.VoucherPrintRequest request = new Reports2.VoucherReportForm.VoucherPrintRequest();
-            bool useCurrent = ScaleControlLayout().Armed;
+            bool useCurrent = BrowseButton().Armed;
             if (useCurrent)
             {
-                request.VoucherType = HideFileMenu().Text;
-                request.StartVoucherNo = HideAlternateMenu().Text;
-                request.EndVoucherNo = HideAlternateMenu().Text;
+                request.VoucherType = NameTextBox().Text;
+                request.StartVoucherNo = AmountTextBox().Text;
+                request.EndVoucherNo = AmountTextBox().Text;
             }
-            ((Reports2.VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.A(panelIndex).Controls[0]).SetFieldsFromRequest(request);
+            ((Reports2.VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.PageAt(panelIndex).Controls[0]).SetFieldsFromRequest(request);
         }
         /// <summary>
         /// The check mark flips only when backupPath is non-empty. Turning it off, from checked,
@@ -245,7 +245,7 @@ namespace Branches
                 return;
             }
             // Reads row 0 of headerTable, so the header table must hold at least one row here.
-            Reports2.VoucherEntryForm dialog = new Reports2.VoucherEntryForm(Reports2.VoucherEntryForm.VoucherAction.Modify, this.HideFileMenu().Text, this.HideAlternateMenu().Text, this.headerTable.Rows[0][Localization.StringTable.KK()].ToString());
+            Reports2.VoucherEntryForm dialog = new Reports2.VoucherEntryForm(Reports2.VoucherEntryForm.VoucherAction.Modify, this.NameTextBox().Text, this.AmountTextBox().Text, this.headerTable.Rows[0][Localization.StringTable.KK()].ToString());
             // On Cancel the dialog is closed and nothing is copied or reloaded.
             bool cancelled = dialog.ShowDialog() == DialogResult.Cancel;
             if (cancelled)
@@ -253,8 +253,8 @@ namespace Branches
                 dialog.Close();
                 return;
             }
-            this.HideFileMenu().Text = dialog.GetVoucherType();
-            this.HideAlternateMenu().Text = dialog.GetVoucherNo();
+            this.NameTextBox().Text = dialog.GetVoucherType();
+            this.AmountTextBox().Text = dialog.GetVoucherNo();
             dialog.Close();
             // LoadRecord(false) runs after the type and number fields are updated, so it uses the
             // values the dialog returned.

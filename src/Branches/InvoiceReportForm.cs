@@ -1250,7 +1250,7 @@ namespace Branches
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.Xh(), StringTable.st(), tabPage.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
             else

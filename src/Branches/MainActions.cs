@@ -28,7 +28,7 @@ namespace Branches
 				// format have to keep that layout.
 				string text = global::Localization.StringTable.CachedString1144() + cf.BuildFullName();
 				cf.Close();
-				global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.ClearSelection();
+				global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.RefreshTiles();
 				global::Branches.MainActions.LoadRecord(text);
 			}
 		}
@@ -43,7 +43,7 @@ namespace Branches
 			{
 				// The teardown goes between BeginClose and EndClose. Every control touched here is
 				// set the opposite way in LoadRecord.
-				StartupChecks.Identity.BeginClose();
+				StartupChecks.Identity.RaiseStopped();
 				// The page count is read once. Each pass removes page 0, so the loop empties the
 				// host however many pages there are. With no pages the bound is -1 and the loop
 				// body never runs.
@@ -59,14 +59,14 @@ namespace Branches
 				}
 				StartupChecks.ClientInfo = null;
 				StartupChecks.ErrorReporter = null;
-				global::App.Controls.MyServices.AppShell.MainForm.ClearStatus();
+				global::App.Controls.MyServices.AppShell.MainForm.RestoreTitle();
 				StartupChecks.SessionToken = global::Localization.StringTable.GetText4();
 				StartupChecks.TempPath = global::Localization.StringTable.GetText4();
 				global::App.AppConfig.ReportFormat = global::Localization.StringTable.LoadString460();
 				global::App.AppConfig.DefaultFont = global::App.DateHelper.GetConfiguredStamp();
 				global::App.AppConfig.DefaultFolder = global::App.DateHelper.GetCurrentCode();
-				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.CompanyButton().Enabled = false;
-				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.ResetItems();
+				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.ToolBoxButton().Enabled = false;
+				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.HidePageList();
 				global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.Visible = true;
 				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.Visible = false;
 				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopSlide.Visible = false;
@@ -75,7 +75,7 @@ namespace Branches
 				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_OpenCompany.Enabled = true;
 				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_UpgradeCompany.Enabled = true;
 				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_CloseCompany.Enabled = false;
-				global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.DisableItems();
+				global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.HideAllItems();
 				global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.CloseCompanyButton.Enabled = false;
 				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_Backup.Enabled = false;
 				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ExRate.Enabled = false;
@@ -83,7 +83,7 @@ namespace Branches
 				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_FiscalEnd.Enabled = false;
 				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ChangeLanguage.Enabled = true;
 				global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ChangeScreenSize.Enabled = true;
-				StartupChecks.Identity.EndClose();
+				StartupChecks.Identity.RaiseReset();
 				return true;
 			}
 		}
@@ -105,7 +105,7 @@ namespace Branches
 				string text = ce.SelectedCompany;
 				ce.Close();
 				global::Branches.MainActions.LoadRecord(text);
-				global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.RefreshItems();
+				global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.ArrangeItems();
 			}
 		}
 
@@ -182,7 +182,7 @@ namespace Branches
 					// Everything that switches the window to the "company open" state goes between
 					// BeginOpen and EndOpen. This mirrors the BeginClose/EndClose pair in
 					// ResetViewState, and each control set here is set the opposite way there.
-					StartupChecks.Identity.BeginOpen();
+					StartupChecks.Identity.RaiseStarted();
 					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_NewCompany.Enabled = false;
 					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_OpenCompany.Enabled = false;
 					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_UpgradeCompany.Enabled = false;
@@ -193,32 +193,32 @@ namespace Branches
 					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_FiscalEnd.Enabled = true;
 					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ChangeLanguage.Enabled = false;
 					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_ChangeScreenSize.Enabled = false;
-					global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.EnableItems();
+					global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.LoadItems();
 					global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.CloseCompanyButton.Enabled = true;
 					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopSlide.LoadItems();
 					global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.Visible = false;
 					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.Visible = true;
 					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopSlide.Visible = true;
 					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.Visible = true;
-					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.CompanyButton().Enabled = true;
+					global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.ToolBoxButton().Enabled = true;
 					// The title is chosen in this order: the converted name when the configured
 					// file name matches one value, the name as stored when it matches another, and
 					// otherwise the first column. A candidate that is empty is skipped.
 					bool flag4 = global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(global::App.AppConfig.LastFileName, global::Localization.StringTable.CachedString291(), false) == 0 && text2.Length != 0;
 					if (flag4)
 					{
-						global::App.Controls.MyServices.AppShell.MainForm.SetCompanyTitle(text2);
+						global::App.Controls.MyServices.AppShell.MainForm.SetTitlePrefix(text2);
 					}
 					else
 					{
 						bool flag5 = global::Microsoft.VisualBasic.CompilerServices.Operators.CompareString(global::App.AppConfig.LastFileName, global::Localization.StringTable.CachedString290(), false) == 0 && text.Length != 0;
 						if (flag5)
 						{
-							global::App.Controls.MyServices.AppShell.MainForm.SetCompanyTitle(text);
+							global::App.Controls.MyServices.AppShell.MainForm.SetTitlePrefix(text);
 						}
 						else
 						{
-							global::App.Controls.MyServices.AppShell.MainForm.SetCompanyTitle(a);
+							global::App.Controls.MyServices.AppShell.MainForm.SetTitlePrefix(a);
 						}
 					}
 					// The full key is kept together with its stripped form. ResetViewState later
@@ -238,7 +238,7 @@ namespace Branches
 					// being non-null.
 					StartupChecks.ClientInfo = new global::App.RecordSet();
 					StartupChecks.ErrorReporter = new global::App.Controls.QueryResult();
-					StartupChecks.Identity.EndOpen();
+					StartupChecks.Identity.RaiseCompleted();
 				}
 			}
 		}
@@ -257,7 +257,7 @@ namespace Branches
 				// in the same way.
 				string text = global::Localization.StringTable.CachedString1144() + bw.ComposeFullName();
 				bw.Close();
-				global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.ClearSelection();
+				global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.RefreshTiles();
 				global::Branches.MainActions.LoadRecord(text);
 			}
 		}
@@ -271,7 +271,7 @@ namespace Branches
 			global::App.Controls.FileDropControl control = null;
 			// The close-tab button is enabled before the page is added, so it stays enabled even
 			// when AddPage fails.
-			global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.CloseTabButton().Enabled = true;
+			global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktopTools.ToolBoxButton().Enabled = true;
 			c.ComputeLayout();
 			int num = global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.AddPage(c);
 			checked

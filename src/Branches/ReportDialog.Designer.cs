@@ -896,7 +896,7 @@ namespace Branches
 			if (! AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ReportSheetName(), StringTable.ReportAccessKey(), tabPage.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.TabControl().SelectedTab);
+				MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 			}
 			else
 			{
@@ -1453,7 +1453,7 @@ namespace Branches
 					sheet.Range[StringTable.CachedString877(), Type.Missing].Formula = AppConfig.DetailMessage;
 				}
 
-				sheet.Range[StringTable.TitleCell(), Type.Missing].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ReportTextSection(), StringTable.ReportTitleKey(), options.Language()) + StringTable.LoadString443() + BranchListPanel().ApplyScaling() + StringTable.LoadString444();
+				sheet.Range[StringTable.TitleCell(), Type.Missing].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ReportTextSection(), StringTable.ReportTitleKey(), options.Language()) + StringTable.LoadString443() + BranchListPanel().GetSelectionText() + StringTable.LoadString444();
 				string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ReportTextSection(), StringTable.PrintDateKey(), options.Language());
 				text = text.Replace(StringTable.PrintDatePlaceholder(), DateHelper.FormatDate(Microsoft.VisualBasic.DateAndTime.Today, StringTable.CachedString254(), false));
 				sheet.Range[StringTable.PrintDateCell(), Type.Missing].Formula = text;

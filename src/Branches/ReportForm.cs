@@ -1453,7 +1453,7 @@ namespace Branches
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.WorksheetName(), StringTable.ReportAccessKey(), tabPage.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.Tabs().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
 

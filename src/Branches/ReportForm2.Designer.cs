@@ -1440,7 +1440,7 @@ namespace Branches
 			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.GetText2464(), StringTable.GetText1963(), this.tabPage.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.TabStrip().SelectedTab);
+				MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 			}
 			else
 			{
@@ -1825,7 +1825,7 @@ namespace Branches
 
 				sheet.Range[StringTable.GetText2204()].Formula =
 					Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2205(), StringTable.GetText2471(), criteria.GetOutputMode()) +
-					StringTable.LoadString443() + this.GetBranchPanel().ApplyScaling() + StringTable.LoadString444();
+					StringTable.LoadString443() + this.GetBranchPanel().GetSelectionText() + StringTable.LoadString444();
 
 				var col_1 = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2205(), StringTable.GetText2207(), criteria.GetOutputMode());
 

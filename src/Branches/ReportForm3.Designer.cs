@@ -1617,7 +1617,7 @@ namespace Branches
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ReportKey(), StringTable.AccessRightKey(), tabPage.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.Forms.MainForm.CompanyDesktop.CloseTab(MyServices.Forms.MainForm.CompanyDesktop.Tabs().SelectedTab);
+                MyServices.Forms.MainForm.CompanyDesktop.RemovePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
 

@@ -864,7 +864,7 @@ public class ReportSelectionForm:FileDropControl
 				if (ReadStoredOffsetX().Checked)
 				{
 					base.ResetMenus();
-					MyServices.Forms.MainForm.CompanyDesktop.A(tabPage);
+					MyServices.Forms.MainForm.CompanyDesktop.RemovePage(tabPage);
 				}
 			}
 		}

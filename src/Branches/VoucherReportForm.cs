@@ -886,7 +886,7 @@ namespace Branches
             if (CheckBox_AutoClose.Checked)
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.TabControl().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
             }
         }
 
@@ -1603,7 +1603,7 @@ namespace Branches
                         if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.VoucherPermissionKey(), StringTable.PermissionAction(), FormTabPage.Title, true, true))
                         {
                             base.ResetMenus();
-                            MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.TabControl().SelectedTab);
+                            MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                             return;
                         }
 
@@ -1614,7 +1614,7 @@ namespace Branches
                         if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BranchPermissionKey(), StringTable.PermissionAction(), FormTabPage.Title, true, true))
                         {
                             base.ResetMenus();
-                            MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.TabControl().SelectedTab);
+                            MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                             return;
                         }
 

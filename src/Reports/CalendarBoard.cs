@@ -2836,15 +2836,6 @@ namespace Reports
             }
         }
 
-        /// <summary>
-        /// Called after a company is created from a dialog: the tiles are built again, so the new
-        /// company shows on the start panel.
-        /// </summary>
-        public void ClearSelection()
-        {
-            RefreshTiles();
-        }
-
         private Image GetTileIcon(TileKind kind, string path)
         {
             Image icon;

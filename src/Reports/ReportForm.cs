@@ -255,7 +255,7 @@ namespace Reports
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.Baz(), StringTable.GetString1963(), hostPage.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.Forms.MainForm.CompanyDesktop.A(MyServices.Forms.MainForm.CompanyDesktop.B().SelectedTab);
+                MyServices.Forms.MainForm.CompanyDesktop.RemovePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
             }
             else
             {

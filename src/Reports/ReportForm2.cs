@@ -988,7 +988,7 @@ namespace Reports
 			// 액세스 확인
 			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ProgramCode(), StringTable.AccessRightKey(), _tabPage.Title, true, true)) {
 				ResetMenus();
-				MyServices.Forms.MainForm.CompanyDesktop.CloseTab(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
+				MyServices.Forms.MainForm.CompanyDesktop.RemovePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 				return;
 			}
 			

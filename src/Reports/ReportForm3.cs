@@ -664,7 +664,7 @@ namespace Reports
 			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BBF(), StringTable.aTg(), this._tabPage.Title, true, true))
 			{
 				base.ResetMenus();
-				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.A(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
+				global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(global::App.Controls.MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 			}
 			else
 			{

@@ -1329,7 +1329,7 @@ namespace Reports
 			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.GetLiteral5476(), StringTable.CachedString1963(), tabPage.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.Forms.MainForm.CompanyDesktop.CloseTab(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
+				MyServices.Forms.MainForm.CompanyDesktop.RemovePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 				return;
 			}
 			EnableToolbarFlags();

@@ -941,7 +941,7 @@ namespace Reports
 			this.QuickMenuItem00.SetWidthOffset(0);
 			this.QuickMenuItem00.Size = new Size(100, 20);
 			this.QuickMenuItem00.TabIndex = 100;
-			this.QuickMenuItem00.A((TabTextInfo)null);
+			this.QuickMenuItem00.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem00.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem01).SetAppendTitleSuffix(false);
 			this.QuickMenuItem01.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -954,7 +954,7 @@ namespace Reports
 			this.QuickMenuItem01.SetWidthOffset(0);
 			this.QuickMenuItem01.Size = new Size(100, 20);
 			this.QuickMenuItem01.TabIndex = 101;
-			this.QuickMenuItem01.A((TabTextInfo)null);
+			this.QuickMenuItem01.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem01.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem02).SetAppendTitleSuffix(false);
 			this.QuickMenuItem02.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -967,7 +967,7 @@ namespace Reports
 			this.QuickMenuItem02.SetWidthOffset(0);
 			this.QuickMenuItem02.Size = new Size(100, 20);
 			this.QuickMenuItem02.TabIndex = 102;
-			this.QuickMenuItem02.A((TabTextInfo)null);
+			this.QuickMenuItem02.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem02.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem03).SetAppendTitleSuffix(false);
 			this.QuickMenuItem03.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -980,7 +980,7 @@ namespace Reports
 			this.QuickMenuItem03.SetWidthOffset(0);
 			this.QuickMenuItem03.Size = new Size(100, 20);
 			this.QuickMenuItem03.TabIndex = 103;
-			this.QuickMenuItem03.A((TabTextInfo)null);
+			this.QuickMenuItem03.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem03.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem04).SetAppendTitleSuffix(false);
 			this.QuickMenuItem04.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -993,7 +993,7 @@ namespace Reports
 			this.QuickMenuItem04.SetWidthOffset(0);
 			this.QuickMenuItem04.Size = new Size(100, 20);
 			this.QuickMenuItem04.TabIndex = 104;
-			this.QuickMenuItem04.A((TabTextInfo)null);
+			this.QuickMenuItem04.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem04.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem05).SetAppendTitleSuffix(false);
 			this.QuickMenuItem05.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1006,7 +1006,7 @@ namespace Reports
 			this.QuickMenuItem05.SetWidthOffset(0);
 			this.QuickMenuItem05.Size = new Size(100, 20);
 			this.QuickMenuItem05.TabIndex = 105;
-			this.QuickMenuItem05.A((TabTextInfo)null);
+			this.QuickMenuItem05.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem05.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem06).SetAppendTitleSuffix(false);
 			this.QuickMenuItem06.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1019,7 +1019,7 @@ namespace Reports
 			this.QuickMenuItem06.SetWidthOffset(0);
 			this.QuickMenuItem06.Size = new Size(100, 20);
 			this.QuickMenuItem06.TabIndex = 106;
-			this.QuickMenuItem06.A((TabTextInfo)null);
+			this.QuickMenuItem06.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem06.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem07).SetAppendTitleSuffix(false);
 			this.QuickMenuItem07.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1032,7 +1032,7 @@ namespace Reports
 			this.QuickMenuItem07.SetWidthOffset(0);
 			this.QuickMenuItem07.Size = new Size(100, 20);
 			this.QuickMenuItem07.TabIndex = 107;
-			this.QuickMenuItem07.A((TabTextInfo)null);
+			this.QuickMenuItem07.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem07.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem08).SetAppendTitleSuffix(false);
 			this.QuickMenuItem08.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1045,7 +1045,7 @@ namespace Reports
 			this.QuickMenuItem08.SetWidthOffset(0);
 			this.QuickMenuItem08.Size = new Size(100, 20);
 			this.QuickMenuItem08.TabIndex = 108;
-			this.QuickMenuItem08.A((TabTextInfo)null);
+			this.QuickMenuItem08.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem08.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem09).SetAppendTitleSuffix(false);
 			this.QuickMenuItem09.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1058,7 +1058,7 @@ namespace Reports
 			this.QuickMenuItem09.SetWidthOffset(0);
 			this.QuickMenuItem09.Size = new Size(100, 20);
 			this.QuickMenuItem09.TabIndex = 109;
-			this.QuickMenuItem09.A((TabTextInfo)null);
+			this.QuickMenuItem09.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem09.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem10).SetAppendTitleSuffix(false);
 			this.QuickMenuItem10.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1071,7 +1071,7 @@ namespace Reports
 			this.QuickMenuItem10.SetWidthOffset(0);
 			this.QuickMenuItem10.Size = new Size(100, 20);
 			this.QuickMenuItem10.TabIndex = 110;
-			this.QuickMenuItem10.A((TabTextInfo)null);
+			this.QuickMenuItem10.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem10.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem11).SetAppendTitleSuffix(false);
 			this.QuickMenuItem11.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1084,7 +1084,7 @@ namespace Reports
 			this.QuickMenuItem11.SetWidthOffset(0);
 			this.QuickMenuItem11.Size = new Size(100, 20);
 			this.QuickMenuItem11.TabIndex = 111;
-			this.QuickMenuItem11.A((TabTextInfo)null);
+			this.QuickMenuItem11.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem11.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem12).SetAppendTitleSuffix(false);
 			this.QuickMenuItem12.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1097,7 +1097,7 @@ namespace Reports
 			this.QuickMenuItem12.SetWidthOffset(0);
 			this.QuickMenuItem12.Size = new Size(100, 20);
 			this.QuickMenuItem12.TabIndex = 112;
-			this.QuickMenuItem12.A((TabTextInfo)null);
+			this.QuickMenuItem12.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem12.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem13).SetAppendTitleSuffix(false);
 			this.QuickMenuItem13.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1110,7 +1110,7 @@ namespace Reports
 			this.QuickMenuItem13.SetWidthOffset(0);
 			this.QuickMenuItem13.Size = new Size(100, 20);
 			this.QuickMenuItem13.TabIndex = 113;
-			this.QuickMenuItem13.A((TabTextInfo)null);
+			this.QuickMenuItem13.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem13.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem14).SetAppendTitleSuffix(false);
 			this.QuickMenuItem14.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1123,7 +1123,7 @@ namespace Reports
 			this.QuickMenuItem14.SetWidthOffset(0);
 			this.QuickMenuItem14.Size = new Size(100, 20);
 			this.QuickMenuItem14.TabIndex = 114;
-			this.QuickMenuItem14.A((TabTextInfo)null);
+			this.QuickMenuItem14.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem14.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem15).SetAppendTitleSuffix(false);
 			this.QuickMenuItem15.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -1136,7 +1136,7 @@ namespace Reports
 			this.QuickMenuItem15.SetWidthOffset(0);
 			this.QuickMenuItem15.Size = new Size(100, 20);
 			this.QuickMenuItem15.TabIndex = 115;
-			this.QuickMenuItem15.A((TabTextInfo)null);
+			this.QuickMenuItem15.SetTabInfo((TabTextInfo)null);
 			this.QuickMenuItem15.SetHintText(StringTable.GetText4());
 			this.RecycleBinButton.AllowDrop = true;
 			this.RecycleBinButton.Armed = true;
@@ -1220,7 +1220,7 @@ namespace Reports
 				// "115" and then "15". The same rule is used in ShiftItemsFrom and LoadItems, so
 				// all three must change together.
 				AppHelpers.SetEntryValue(StringTable.GetLiteral5404() + (100 + i).ToString().Substring(1), item.PrimaryText.ToUpper());
-				_quickMenuItems[i].A(item);
+				_quickMenuItems[i].SetTabInfo(item);
 				// The setting is updated and the table is saved before the bar is redrawn. Saving
 				// every time keeps the file in step with the slots after each drop.
 				AppHelpers.SaveTableToFile();
@@ -1761,16 +1761,16 @@ namespace Reports
 					AppHelpers.SetEntryValue(StringTable.GetLiteral5404() + checked(100 + index).ToString().Substring(1), _quickMenuItems[index + 1].GetLeftOffset().PrimaryText.ToUpper());
 					// An empty follower copies the empty marker down instead, so gaps move along
 					// with the items.
-					_quickMenuItems[index].A(_quickMenuItems[index + 1].GetLeftOffset());
+					_quickMenuItems[index].SetTabInfo(_quickMenuItems[index + 1].GetLeftOffset());
 				}
 				else
 				{
 					AppHelpers.SetEntryValue(StringTable.GetLiteral5404() + checked(100 + index).ToString().Substring(1), StringTable.GetText4());
-					_quickMenuItems[index].A((TabTextInfo)null);
+					_quickMenuItems[index].SetTabInfo((TabTextInfo)null);
 				}
 			}
 			AppHelpers.SetEntryValue(StringTable.GetLiteral5404() + checked(100 + _quickMenuItems.GetUpperBound(0)).ToString().Substring(1), StringTable.GetText4());
-			_quickMenuItems[_quickMenuItems.GetUpperBound(0)].A((TabTextInfo)null);
+			_quickMenuItems[_quickMenuItems.GetUpperBound(0)].SetTabInfo((TabTextInfo)null);
 			AppHelpers.SaveTableToFile();
 			ArrangeItems();
 		}
@@ -1788,27 +1788,10 @@ namespace Reports
 				string text = AppHelpers.GetEntryValue(StringTable.GetLiteral5404() + checked(100 + i).ToString().Substring(1));
 				if (Operators.CompareString(text, StringTable.GetText4(), TextCompare: false) != 0)
 				{
-					_quickMenuItems[i].A(MainActions.FindRowEntry(text));
+					_quickMenuItems[i].SetTabInfo(MainActions.FindRowEntry(text));
 				}
 				_quickMenuItems[i].Visible = false;
 			}
-			ArrangeItems();
-		}
-
-		// Called when a company is closed and opened: the quick items are hidden, loaded and
-		// arranged, and the close-company button is switched with the company state.
-		public void DisableItems()
-		{
-			HideAllItems();
-		}
-
-		public void EnableItems()
-		{
-			LoadItems();
-		}
-
-		public void RefreshItems()
-		{
 			ArrangeItems();
 		}
 	}

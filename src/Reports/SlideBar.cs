@@ -72,25 +72,13 @@ namespace Reports
 			}
 		}
 		
-		internal virtual App.Controls.ScalingButton IsLocalized()
+		internal virtual App.Controls.ScalingButton ToolBoxButton()
 		{
 			return toolBoxButton;
 		}
-
-		// The tool box button is the bar's only button; it is switched with the company state and
-		// when a page is added.
-		public App.Controls.ScalingButton CompanyButton()
-		{
-			return IsLocalized();
-		}
-
-		public App.Controls.ScalingButton CloseTabButton()
-		{
-			return IsLocalized();
-		}
 		
 		[MethodImpl(MethodImplOptions.Synchronized)]
-		internal virtual void ToggleButton(App.Controls.ScalingButton value)
+		internal virtual void ToolBoxButton(App.Controls.ScalingButton value)
 		{
 			EventHandler enterHandler = new EventHandler(this.ToolBoxButton_MouseEnter);
 			EventHandler leaveHandler = new EventHandler(this.ToolBoxButton_MouseLeave);
@@ -119,21 +107,21 @@ namespace Reports
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.ToggleButton(new App.Controls.ScalingButton());
+			this.ToolBoxButton(new App.Controls.ScalingButton());
 			this.HideTimer(new System.Windows.Forms.Timer(this.components));
 			this.ShowTimer(new System.Windows.Forms.Timer(this.components));
 			this.SuspendLayout();
-			this.IsLocalized().ScalingEnabled = true;
-			this.IsLocalized().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
-			this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap74();
-			this.IsLocalized().Location = new System.Drawing.Point(-4, 20);
-			this.IsLocalized().Margin = new System.Windows.Forms.Padding(2);
-			this.IsLocalized().Name = Localization.StringTable.ToolBoxButtonName();
-			this.IsLocalized().Size = new System.Drawing.Size(23, 100);
-			this.IsLocalized().TabIndex = 0;
-			this.IsLocalized().ToolTipText = Localization.StringTable.GetText4();
-			this.IsLocalized().UseVisualStyleBackColor = true;
-			this.Controls.Add(this.IsLocalized());
+			this.ToolBoxButton().ScalingEnabled = true;
+			this.ToolBoxButton().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+			this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap74();
+			this.ToolBoxButton().Location = new System.Drawing.Point(-4, 20);
+			this.ToolBoxButton().Margin = new System.Windows.Forms.Padding(2);
+			this.ToolBoxButton().Name = Localization.StringTable.ToolBoxButtonName();
+			this.ToolBoxButton().Size = new System.Drawing.Size(23, 100);
+			this.ToolBoxButton().TabIndex = 0;
+			this.ToolBoxButton().ToolTipText = Localization.StringTable.GetText4();
+			this.ToolBoxButton().UseVisualStyleBackColor = true;
+			this.Controls.Add(this.ToolBoxButton());
 			this.Name = Localization.StringTable.SlideBarName();
 			this.Size = new System.Drawing.Size(20, 656);
 			this.ResumeLayout(false);
@@ -143,15 +131,15 @@ namespace Reports
 			string language = global::App.AppConfig.LastFileName;
 			if (Operators.CompareString(language, Localization.StringTable.CachedString290(), false) == 0)
 			{
-				this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap79();
+				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap79();
 			}
 			else if (Operators.CompareString(language, Localization.StringTable.CachedString291(), false) == 0)
 			{
-				this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap77();
+				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap77();
 			}
 			else
 			{
-				this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap75();
+				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap75();
 			}
 			// Entering cancels any pending hide.
 			this.GetTextLocalizable().Enabled = true;
@@ -162,15 +150,15 @@ namespace Reports
 			string language = global::App.AppConfig.LastFileName;
 			if (Operators.CompareString(language, Localization.StringTable.CachedString290(), false) == 0)
 			{
-				this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap78();
+				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap78();
 			}
 			else if (Operators.CompareString(language, Localization.StringTable.CachedString291(), false) == 0)
 			{
-				this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap76();
+				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap76();
 			}
 			else
 			{
-				this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap74();
+				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap74();
 			}
 			this.GetTextLocalizable().Enabled = false;
 			this.HideTimer().Enabled = true;
@@ -180,15 +168,15 @@ namespace Reports
 			string language = global::App.AppConfig.LastFileName;
 			if (Operators.CompareString(language, Localization.StringTable.CachedString290(), false) == 0)
 			{
-				this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap78();
+				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap78();
 			}
 			else if (Operators.CompareString(language, Localization.StringTable.CachedString291(), false) == 0)
 			{
-				this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap76();
+				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap76();
 			}
 			else
 			{
-				this.IsLocalized().Image = global::App.Controls.AppResources.GetBitmap74();
+				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap74();
 			}
 		}
 		/// <summary>
@@ -204,7 +192,7 @@ namespace Reports
 		/// Slides the page list out over 250 ms, moving Left from the bar's width to width minus
 		/// the list width. Does nothing when the list is already hidden.
 		/// </summary>
-		public void GetHorizontalPadding()
+		public void HidePageList()
 		{
 			checked
 			{
@@ -229,14 +217,6 @@ namespace Reports
 					this.panelShown = false;
 				}
 			}
-		}
-		/// <summary>
-		/// Called when a company is closed, so the page list is hidden before the next company
-		/// opens.
-		/// </summary>
-		public void ResetItems()
-		{
-			this.GetHorizontalPadding();
 		}
 		/// <summary>
 		/// Reverse of the hide slide: Left goes from hidden to the bar's right edge. It also clears
@@ -304,12 +284,12 @@ namespace Reports
 							bool overBar = mouseX < this.Width;
 							if (overBar)
 							{
-								bool aboveButton = mouseY < this.IsLocalized().Top;
+								bool aboveButton = mouseY < this.ToolBoxButton().Top;
 								if (aboveButton)
 								{
 									hide = true;
 								}
-								bool belowButton = mouseY >= this.IsLocalized().Top + this.IsLocalized().Height;
+								bool belowButton = mouseY >= this.ToolBoxButton().Top + this.ToolBoxButton().Height;
 								if (belowButton)
 								{
 									hide = true;
@@ -339,7 +319,7 @@ namespace Reports
 					if (!keep)
 					{
 						this.HideTimer().Enabled = false;
-						this.GetHorizontalPadding();
+						this.HidePageList();
 					}
 				}
 			}

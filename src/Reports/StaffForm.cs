@@ -1595,7 +1595,7 @@ namespace Reports
             {
                 base.ResetMenus();
 
-                MyServices.Forms.MainForm.CompanyDesktop.CloseTab(MyServices.Forms.MainForm.CompanyDesktop.Tabs().SelectedTab);
+                MyServices.Forms.MainForm.CompanyDesktop.RemovePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
             }
             else
             {

@@ -1661,7 +1661,7 @@ namespace Reports2
                             sheet = workbook.Worksheets[StringTable.WorksheetName()];
                             sheet.Cells[StringTable.CachedString877()].Value = AppHelpers.GetFirstNonEmptyValueOf(filter.Language);
                             if (isMultiBranch)
-                                sheet.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ReportTextKey(), StringTable.MultiBranchTitleKey(), filter.Language) + StringTable.LoadString443() + BranchListPanel.ApplyScaling() + StringTable.LoadString444();
+                                sheet.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ReportTextKey(), StringTable.MultiBranchTitleKey(), filter.Language) + StringTable.LoadString443() + BranchListPanel.GetSelectionText() + StringTable.LoadString444();
                             else
                                 sheet.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ReportTextKey(), StringTable.SingleBranchTitleKey(), filter.Language);
                             sheet.Cells[StringTable.FormatCellA()].Value = AppConfig.ReportFormat;
@@ -1973,7 +1973,7 @@ namespace Reports2
                 if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.MultiBranchReportRight(), StringTable.ViewRightKey(), tabPage.Title, true, true))
                 {
                     base.ResetMenus();
-                    MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
+                    MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                     return;
                 }
             }
@@ -1982,7 +1982,7 @@ namespace Reports2
                 if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.SingleBranchReportRight(), StringTable.ViewRightKey(), tabPage.Title, true, true))
                 {
                     base.ResetMenus();
-                    MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
+                    MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                     return;
                 }
             }

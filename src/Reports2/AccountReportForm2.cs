@@ -1111,14 +1111,14 @@ public class AccountReportForm2 : FileDropControl
 			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avr(), StringTable.st(), hostPage.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
+				MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 				return;
 			}
 		}
 		else if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avS(), StringTable.st(), hostPage.Title, true, true))
 		{
 			base.ResetMenus();
-			MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
+			MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 			return;
 		}
 		EnableToolbarButtons();
@@ -1484,7 +1484,7 @@ public class AccountReportForm2 : FileDropControl
 		}
 		if (showBranches)
 		{
-			sheet.Range[StringTable.VK()].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avt(), request.OutputFormat()) + StringTable.LoadString443() + BranchListPanel().ApplyScaling() + StringTable.LoadString444();
+			sheet.Range[StringTable.VK()].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avt(), request.OutputFormat()) + StringTable.LoadString443() + BranchListPanel().GetSelectionText() + StringTable.LoadString444();
 		}
 		else
 		{
@@ -1679,7 +1679,7 @@ public class AccountReportForm2 : FileDropControl
 		sheet.Cells[StringTable.CachedString877()].Value = AppHelpers.GetFirstNonEmptyValueOf(request.OutputFormat());
 		if (showBranches)
 		{
-			sheet.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avt(), request.OutputFormat()) + StringTable.LoadString443() + BranchListPanel().ApplyScaling() + StringTable.LoadString444();
+			sheet.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avt(), request.OutputFormat()) + StringTable.LoadString443() + BranchListPanel().GetSelectionText() + StringTable.LoadString444();
 		}
 		else
 		{

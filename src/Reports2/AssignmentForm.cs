@@ -571,7 +571,7 @@ namespace Reports2
                 CountCheckBox item = FeatureListPanel.WriteStoredMarginX(i);
                 // Header items carry an empty value and hold no assignment of their own, so they
                 // are skipped.
-                if (item.GetCheckStatePending().Trim().Length == 0)
+                if (item.GetStoredText().Trim().Length == 0)
                     continue;
                 if (item.CheckState == CheckState.Unchecked)
                     continue;
@@ -626,7 +626,7 @@ namespace Reports2
                     // company change does not affect them.
                     if (feature.GetPreviousCheckState())
                         continue;
-                    if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
+                    if (featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                         feature.GetCheckedPending();
                 }
             }
@@ -653,7 +653,7 @@ namespace Reports2
                     CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
                     if (feature.GetPreviousCheckState())
                         continue;
-                    if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
+                    if (featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                         feature.GetScaleTextEnabled();
                 }
             }
@@ -951,16 +951,16 @@ namespace Reports2
                     if (user.CheckState == CheckState.Unchecked)
                         continue;
                     featureCursor.UseIndex(StringTable.CachedString4716());
-                    bool found = featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() });
+                    bool found = featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText(), feature.GetStoredText() });
                     if (!found)
                     {
                         var newRow = featureCursor.NewRow();
-                        newRow[StringTable.CachedString1136()] = user.GetCheckStatePending();
-                        newRow[StringTable.CachedString1721()] = company.GetCheckStatePending();
+                        newRow[StringTable.CachedString1136()] = user.GetStoredText();
+                        newRow[StringTable.CachedString1721()] = company.GetStoredText();
                         // The feature value is lower-cased on insert but not in the Seek key.
                         // Lookups therefore find the row only when the value is already lower
                         // case.
-                        newRow[StringTable.CachedString1488()] = feature.GetCheckStatePending().ToLower();
+                        newRow[StringTable.CachedString1488()] = feature.GetStoredText().ToLower();
                         newRow[StringTable.CachedString1060()] = changeToken;
                         featureCursor.AddRow(newRow);
                     }
@@ -996,7 +996,7 @@ namespace Reports2
                     if (user.CheckState == CheckState.Unchecked)
                         continue;
                     featureCursor.UseIndex(StringTable.CachedString4716());
-                    if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
+                    if (featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                     {
                         featureCursor.SetFlag(StringTable.CachedString1530(), true);
                         featureCursor.SetText(StringTable.CachedString1060(), changeToken);
@@ -1188,12 +1188,12 @@ namespace Reports2
                 if (user.CheckState == CheckState.Unchecked || user.GetSavedIndex())
                     continue;
                 groupCursor.UseIndex(StringTable.CachedString1134());
-                bool found = groupCursor.Seek(new object[] { user.GetCheckStatePending(), group.GetCheckStatePending() });
+                bool found = groupCursor.Seek(new object[] { user.GetStoredText(), group.GetStoredText() });
                 if (!found)
                 {
                     var newRow = groupCursor.NewRow();
-                    newRow[StringTable.CachedString1136()] = user.GetCheckStatePending();
-                    newRow[StringTable.CachedString1140()] = group.GetCheckStatePending();
+                    newRow[StringTable.CachedString1136()] = user.GetStoredText();
+                    newRow[StringTable.CachedString1140()] = group.GetStoredText();
                     newRow[StringTable.CachedString1060()] = changeToken;
                     groupCursor.AddRow(newRow);
                 }
@@ -1220,7 +1220,7 @@ namespace Reports2
                 if (user.CheckState == CheckState.Unchecked || user.GetSavedIndex())
                     continue;
                 groupCursor.UseIndex(StringTable.CachedString1134());
-                if (groupCursor.Seek(new object[] { user.GetCheckStatePending(), group.GetCheckStatePending() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
+                if (groupCursor.Seek(new object[] { user.GetStoredText(), group.GetStoredText() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
                 {
                     groupCursor.SetFlag(StringTable.CachedString1530(), true);
                     groupCursor.SetText(StringTable.CachedString1060(), changeToken);
@@ -1262,7 +1262,7 @@ namespace Reports2
         /// </summary>
         private void FeatureListPanel_Chosen(object sender, EventArgs e)
         {
-            if (((CountCheckBox)sender).GetCheckStatePending().Trim().Length == 0)
+            if (((CountCheckBox)sender).GetStoredText().Trim().Length == 0)
             {
                 switch (((CountCheckBox)sender).CheckState)
                 {
@@ -1375,13 +1375,13 @@ namespace Reports2
                     continue;
                 // The key is looked up with the same company value that the insert below writes,
                 // so repeat ticks find the same row.
-                var found = featureCursor.Seek(new object[] { user.GetCheckStatePending(), StringTable.GetText4(), feature.GetCheckStatePending() });
+                var found = featureCursor.Seek(new object[] { user.GetStoredText(), StringTable.GetText4(), feature.GetStoredText() });
                 if (!found)
                 {
                     var newRow = featureCursor.NewRow();
-                    newRow[StringTable.CachedString1136()] = user.GetCheckStatePending();
+                    newRow[StringTable.CachedString1136()] = user.GetStoredText();
                     newRow[StringTable.CachedString1721()] = StringTable.GetText4();
-                    newRow[StringTable.CachedString1488()] = feature.GetCheckStatePending();
+                    newRow[StringTable.CachedString1488()] = feature.GetStoredText();
                     newRow[StringTable.CachedString1060()] = changeToken;
                     featureCursor.AddRow(newRow);
                 }
@@ -1408,7 +1408,7 @@ namespace Reports2
                 CountCheckBox user = UserListPanel.WriteStoredMarginX(u);
                 if (user.CheckState == CheckState.Unchecked)
                     continue;
-                var found = featureCursor.Seek(new object[] { user.GetCheckStatePending(), StringTable.GetText4(), feature.GetCheckStatePending() });
+                var found = featureCursor.Seek(new object[] { user.GetStoredText(), StringTable.GetText4(), feature.GetStoredText() });
                 if (found && featureCursor.GetBoolean(StringTable.CachedString1530()) == false)
                 {
                     featureCursor.SetFlag(StringTable.CachedString1530(), true);
@@ -1547,7 +1547,7 @@ namespace Reports2
                 featureCursor.UseIndex(StringTable.CachedString4723());
                 // The user-and-company index finds any unflagged feature row for this pair, which
                 // shows the user already has access to the company.
-                bool assigned = featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530());
+                bool assigned = featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530());
                 if (assigned)
                 {
                     company.GetCheckedPending();
@@ -1562,7 +1562,7 @@ namespace Reports2
                         CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
                         if (feature.GetPreviousCheckState())
                             continue;
-                        if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
+                        if (featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                             feature.GetCheckedPending();
                     }
                 }
@@ -1577,7 +1577,7 @@ namespace Reports2
                 CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
                 if (!feature.GetPreviousCheckState())
                     continue;
-                if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
+                if (featureCursor.Seek(new object[] { user.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                     feature.GetCheckedPending();
             }
 
@@ -1586,7 +1586,7 @@ namespace Reports2
             for (int g = 0; g <= last; g++)
             {
                 CountCheckBox group = GroupListPanel.WriteStoredMarginX(g);
-                if (groupCursor.Seek(new object[] { user.GetCheckStatePending(), group.GetCheckStatePending() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
+                if (groupCursor.Seek(new object[] { user.GetStoredText(), group.GetStoredText() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
                     group.GetCheckedPending();
             }
         }
@@ -1611,7 +1611,7 @@ namespace Reports2
             {
                 CountCheckBox company = CompanyListPanel.WriteStoredMarginX(c);
                 featureCursor.UseIndex(StringTable.CachedString4723());
-                bool assigned = featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530());
+                bool assigned = featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530());
                 if (assigned)
                 {
                     company.GetScaleTextEnabled();
@@ -1626,7 +1626,7 @@ namespace Reports2
                         CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
                         if (feature.GetPreviousCheckState())
                             continue;
-                        if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), company.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
+                        if (featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                             feature.GetScaleTextEnabled();
                     }
                 }
@@ -1639,7 +1639,7 @@ namespace Reports2
                 CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
                 if (!feature.GetPreviousCheckState())
                     continue;
-                if (featureCursor.Seek(new object[] { user.GetCheckStatePending(), feature.GetCheckStatePending() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
+                if (featureCursor.Seek(new object[] { user.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                     feature.GetScaleTextEnabled();
             }
 
@@ -1648,7 +1648,7 @@ namespace Reports2
             for (int g = 0; g <= last; g++)
             {
                 CountCheckBox group = GroupListPanel.WriteStoredMarginX(g);
-                if (groupCursor.Seek(new object[] { user.GetCheckStatePending(), group.GetCheckStatePending() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
+                if (groupCursor.Seek(new object[] { user.GetStoredText(), group.GetStoredText() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
                     group.GetScaleTextEnabled();
             }
         }

@@ -413,9 +413,9 @@ namespace Reports2
             this.GetFifthButton().Armed = false;
             this.GetSixthButton().Armed = false;
             this.GetFirstButton().Armed = true;
-            this.ChangeVoucherNoItem.SetAvailable(false);
-            this.CopyVoucherItem.SetAvailable(false);
-            this.PasteVoucherItem.SetAvailable(true);
+            this.ChangeVoucherNoItem.SetEnabledState(false);
+            this.CopyVoucherItem.SetEnabledState(false);
+            this.PasteVoucherItem.SetEnabledState(true);
             this.GetNameValidator().Focus();
         }
 

@@ -175,7 +175,7 @@ namespace Reports2
       if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.sR(), StringTable.tU(), this.accessGuard.Title, true, true))
       {
         base.ResetMenus();
-        MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
+        MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
       }
       else
       {
@@ -183,26 +183,26 @@ namespace Reports2
         // six slots to buttons.
         this.LockFieldStates();
         this.GetMainGrid().A((FileDropControl) this);
-        this.GetBranchNameBox().A(false);
-        this.GetFourthTextBox().A(false);
-        this.GetThirdTextBox().A(false);
+        this.GetBranchNameBox().SetEditable(false);
+        this.GetFourthTextBox().SetEditable(false);
+        this.GetThirdTextBox().SetEditable(false);
         this.GetEighthButton().Armed = false;
-        this.GetTwelfthTextBox().A(false);
-        this.GetEleventhTextBox().A(false);
+        this.GetTwelfthTextBox().SetEditable(false);
+        this.GetEleventhTextBox().SetEditable(false);
         this.GetNinthButton().Armed = false;
-        this.GetThirteenthTextBox().A(false);
-        this.GetSixthTextBox().A(false);
+        this.GetThirteenthTextBox().SetEditable(false);
+        this.GetSixthTextBox().SetEditable(false);
         this.GetTenthButton().Armed = false;
-        this.GetFifthTextBox().A(false);
-        this.GetFirstSelector().a(false);
-        this.GetSecondSelector().a(false);
-        this.GetThirdSelector().a(false);
-        this.GetCreateByBox().A(false);
-        this.GetCreateAtBox().A(false);
-        this.GetEighthTextBox().A(false);
-        this.GetSeventhTextBox().A(false);
-        this.GetTenthTextBox().A(false);
-        this.GetNinthTextBox().A(false);
+        this.GetFifthTextBox().SetEditable(false);
+        this.GetFirstSelector().SetActive(false);
+        this.GetSecondSelector().SetActive(false);
+        this.GetThirdSelector().SetActive(false);
+        this.GetCreateByBox().SetEditable(false);
+        this.GetCreateAtBox().SetEditable(false);
+        this.GetEighthTextBox().SetEditable(false);
+        this.GetSeventhTextBox().SetEditable(false);
+        this.GetTenthTextBox().SetEditable(false);
+        this.GetNinthTextBox().SetEditable(false);
         // ResetForm runs after the controls are disabled and itself switches several controls
         // again, so its settings win where both touch a control.
         this.ResetForm(StringTable.GetText4());
@@ -215,22 +215,22 @@ namespace Reports2
       switch (flag)
       {
         case CustomTabPage.TabPageFlag.Slot7:
-          this.GetFourthButton().d();
+          this.GetFourthButton().TryClick();
           break;
         case CustomTabPage.TabPageFlag.Slot8:
-          this.GetFifthButton().d();
+          this.GetFifthButton().TryClick();
           break;
         case CustomTabPage.TabPageFlag.Slot9:
-          this.GetSixthButton().d();
+          this.GetSixthButton().TryClick();
           break;
         case CustomTabPage.TabPageFlag.Slot10:
-          this.GetFirstButton().d();
+          this.GetFirstButton().TryClick();
           break;
         case CustomTabPage.TabPageFlag.Slot16:
-          this.GetThirdButton().d();
+          this.GetThirdButton().TryClick();
           break;
         case CustomTabPage.TabPageFlag.Slot17:
-          this.GetSecondButton().d();
+          this.GetSecondButton().TryClick();
           break;
       }
     }
@@ -365,9 +365,9 @@ namespace Reports2
             this.creditTotal = this.creditTotal - Conversions.ToDecimal(this.DetailTable.Rows[index][StringTable.CachedString854()]);
           ++index;
         }
-        this.GetFirstSelector().A(this.currentAmount);
-        this.GetSecondSelector().A(this.creditTotal);
-        this.GetThirdSelector().A(this.currentAmount - this.creditTotal);
+        this.GetFirstSelector().SetValue(this.currentAmount);
+        this.GetSecondSelector().SetValue(this.creditTotal);
+        this.GetThirdSelector().SetValue(this.currentAmount - this.creditTotal);
       }
     }
 
@@ -401,23 +401,23 @@ namespace Reports2
       this.GetThirteenthTextBox().Text = StringTable.GetText4();
       this.GetSixthTextBox().Text = StringTable.GetText4();
       this.GetFifthTextBox().Text = StringTable.GetText4();
-      this.GetFirstSelector().A(0M);
-      this.GetSecondSelector().A(0M);
-      this.GetThirdSelector().A(0M);
+      this.GetFirstSelector().SetValue(0M);
+      this.GetSecondSelector().SetValue(0M);
+      this.GetThirdSelector().SetValue(0M);
       this.GetCreateByBox().Text = StringTable.GetText4();
       this.GetCreateAtBox().Text = StringTable.GetText4();
       this.GetEighthTextBox().Text = StringTable.GetText4();
       this.GetSeventhTextBox().Text = StringTable.GetText4();
       this.GetTenthTextBox().Text = StringTable.GetText4();
       this.GetNinthTextBox().Text = StringTable.GetText4();
-      this.GetFirstTextBox().A(true);
+      this.GetFirstTextBox().SetEditable(true);
       // The seventh button is enabled only when a code was passed in.
       if (this.GetFirstTextBox().Text.Length == 0)
         this.GetSeventhButton().Armed = false;
       else
         this.GetSeventhButton().Armed = true;
       this.GetNameValidator().ControlEnabled = false;
-      this.GetBranchCodeBox().A(false);
+      this.GetBranchCodeBox().SetEditable(false);
       this.GetEleventhButton().Armed = false;
       ((ExtendedDataGrid) this.GetMainGrid()).SetStylingEnabled(false);
       this.GetMainGrid().ReadOnly = true;

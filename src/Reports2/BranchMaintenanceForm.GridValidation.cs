@@ -244,7 +244,7 @@ namespace Reports2
                 title = Translator.Translate(section, StringTable.ErrorTitleKey(), AppConfig.LastFileName);
                 message = Translator.Translate(section, StringTable.CodeRequiredKey(), AppConfig.LastFileName);
                 MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                ((TextBox)GetMainGrid().GetEditingBox()).Text = DetailTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                ((TextBox)GetMainGrid().EditingTextBox()).Text = DetailTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                 e.Cancel = true;
                 return;
             }
@@ -257,7 +257,7 @@ namespace Reports2
                 title = Translator.Translate(section, StringTable.ErrorTitleKey(), AppConfig.LastFileName);
                 message = Translator.Translate(section, StringTable.CodeNotFoundKey(), AppConfig.LastFileName);
                 MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                ((TextBox)GetMainGrid().GetEditingBox()).Text = DetailTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                ((TextBox)GetMainGrid().EditingTextBox()).Text = DetailTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                 e.Cancel = true;
                 return;
             }
@@ -268,7 +268,7 @@ namespace Reports2
                 title = Translator.Translate(section, StringTable.ErrorTitleKey(), AppConfig.LastFileName);
                 message = Translator.Translate(section, StringTable.NotDetailAccountKey(), AppConfig.LastFileName);
                 MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                ((TextBox)GetMainGrid().GetEditingBox()).Text = DetailTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                ((TextBox)GetMainGrid().EditingTextBox()).Text = DetailTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                 e.Cancel = true;
                 return;
             }
@@ -279,7 +279,7 @@ namespace Reports2
                 title = Translator.Translate(section, StringTable.ErrorTitleKey(), AppConfig.LastFileName);
                 message = Translator.Translate(section, StringTable.CodeInUseKey(), AppConfig.LastFileName);
                 MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                ((TextBox)GetMainGrid().GetEditingBox()).Text = DetailTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                ((TextBox)GetMainGrid().EditingTextBox()).Text = DetailTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                 e.Cancel = true;
                 return;
             }
@@ -355,7 +355,7 @@ namespace Reports2
             // above.
             UpdateRowStates(e.RowIndex);
             // After a code is accepted, pasting a voucher item is turned off.
-            PasteVoucherItem.SetEnabled(false);
+            PasteVoucherItem.SetEnabledState(false);
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace Reports2
                 string title = Translator.Translate(section, StringTable.ErrorTitleKey(), AppConfig.LastFileName);
                 string message = Translator.Translate(section, StringTable.SubCodeNotFoundKey(), AppConfig.LastFileName);
                 MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                ((TextBox)GetMainGrid().GetEditingBox()).Text = DetailTable.Rows[e.RowIndex][StringTable.SubCodeColumn()].ToString();
+                ((TextBox)GetMainGrid().EditingTextBox()).Text = DetailTable.Rows[e.RowIndex][StringTable.SubCodeColumn()].ToString();
                 e.Cancel = true;
                 return;
             }

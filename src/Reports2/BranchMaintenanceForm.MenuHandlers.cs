@@ -103,9 +103,9 @@ namespace Reports2
                     // The mail host and port are fixed here rather than read from configuration.
                     // The sender address and the recipient address are the same string.
                     mail.SetPort(2550);
-                    mail.AddRecipient(Localization.StringTable.GetText32(), App.AppConfig.FooterText + Localization.StringTable.GetText33());
-                    mail.SetFromAddress(Localization.StringTable.GetText32());
-                    mail.SetFromName(App.AppConfig.FooterText + Localization.StringTable.GetText33());
+                    mail.AddTo(Localization.StringTable.GetText32(), App.AppConfig.FooterText + Localization.StringTable.GetText33());
+                    mail.SetSenderAddress(Localization.StringTable.GetText32());
+                    mail.SetSenderName(App.AppConfig.FooterText + Localization.StringTable.GetText33());
                     mail.SetSubject(Localization.StringTable.GetText34() + App.AppConfig.CompanyName.Trim() + Localization.StringTable.aPp());
                     mail.SetBody(body);
                     // The mail is sent synchronously before the warning box is shown, so a slow
@@ -342,7 +342,7 @@ namespace Reports2
             }
 
             GetMainGrid().CurrentCell = GetMainGrid()[0, 0];
-            PasteVoucherItem.A(false);
+            PasteVoucherItem.SetEnabledState(false);
         }
 
         private void OnBrowseBackClick(object sender, System.EventArgs e)

@@ -280,9 +280,9 @@ public partial class BranchMaintenanceForm : FileDropControl {
             GetFifthButton().Armed = false;
             GetSixthButton().Armed = false;
             GetFirstButton().Armed = false;
-            ChangeVoucherNoItem.A(false);
-            CopyVoucherItem.A(false);
-            PasteVoucherItem.A(false);
+            ChangeVoucherNoItem.SetEnabledState(false);
+            CopyVoucherItem.SetEnabledState(false);
+            PasteVoucherItem.SetEnabledState(false);
         } else if (isEditing) {
         } else {
             bool keyMissing;
@@ -299,9 +299,9 @@ public partial class BranchMaintenanceForm : FileDropControl {
                 GetFifthButton().Armed = false;
                 GetSixthButton().Armed = true;
                 GetFirstButton().Armed = false;
-                ChangeVoucherNoItem.A(false);
-                CopyVoucherItem.A(false);
-                PasteVoucherItem.A(false);
+                ChangeVoucherNoItem.SetEnabledState(false);
+                CopyVoucherItem.SetEnabledState(false);
+                PasteVoucherItem.SetEnabledState(false);
             } else {
                 bool typedByUser;
                 // A key counts as user-changed only if it is dirty and its text was not set by
@@ -319,9 +319,9 @@ public partial class BranchMaintenanceForm : FileDropControl {
                     GetFifthButton().Armed = false;
                     GetSixthButton().Armed = false;
                     GetFirstButton().Armed = false;
-                    ChangeVoucherNoItem.A(false);
-                    CopyVoucherItem.A(false);
-                    PasteVoucherItem.A(false);
+                    ChangeVoucherNoItem.SetEnabledState(false);
+                    CopyVoucherItem.SetEnabledState(false);
+                    PasteVoucherItem.SetEnabledState(false);
                 } else {
                     GetThirdButton().Armed = true;
                     GetSecondButton().Armed = true;
@@ -329,9 +329,9 @@ public partial class BranchMaintenanceForm : FileDropControl {
                     GetFifthButton().Armed = true;
                     GetSixthButton().Armed = true;
                     GetFirstButton().Armed = false;
-                    ChangeVoucherNoItem.A(true);
-                    CopyVoucherItem.A(true);
-                    PasteVoucherItem.A(false);
+                    ChangeVoucherNoItem.SetEnabledState(true);
+                    CopyVoucherItem.SetEnabledState(true);
+                    PasteVoucherItem.SetEnabledState(false);
                 }
             }
         }
@@ -430,8 +430,8 @@ public partial class BranchMaintenanceForm : FileDropControl {
             GetNinthButton().Armed = true;
             GetTenthButton().Armed = true;
             GetFirstButton().Armed = true;
-            CopyVoucherItem.A(false);
-            PasteVoucherItem.A(true);
+            CopyVoucherItem.SetEnabledState(false);
+            PasteVoucherItem.SetEnabledState(true);
             isEditing = true;
             HeaderTable.Clear();
             DetailTable.Clear();

@@ -395,18 +395,18 @@ namespace Reports2
                                     // own address is always added as a second recipient.
                                     if (hidden)
                                     {
-                                        mail.AddRecipient(StringTable.PrimaryRecipientAddress(), StringTable.LoadString559());
+                                        mail.AddTo(StringTable.PrimaryRecipientAddress(), StringTable.LoadString559());
                                     }
                                     else
                                     {
-                                        mail.AddRecipient(StringTable.AlternateRecipientAddress(), StringTable.AlternateRecipientName());
+                                        mail.AddTo(StringTable.AlternateRecipientAddress(), StringTable.AlternateRecipientName());
                                     }
 
-                                    mail.AddRecipient(StringTable.GetText32(), AppConfig.FooterText + StringTable.GetText33());
+                                    mail.AddTo(StringTable.GetText32(), AppConfig.FooterText + StringTable.GetText33());
 
-                                    mail.SetFromAddress(StringTable.GetText32());
+                                    mail.SetSenderAddress(StringTable.GetText32());
 
-                                    mail.SetFromName(AppConfig.FooterText + StringTable.GetText33());
+                                    mail.SetSenderName(AppConfig.FooterText + StringTable.GetText33());
 
                                     mail.SetSubject(StringTable.GetText34() + AppConfig.CompanyName.Trim() + StringTable.SubjectSuffix());
 
@@ -705,7 +705,7 @@ namespace Reports2
             // CurrentCell must not be null, or reading RowIndex throws.
             this.GetMainGrid().CurrentCell = this.GetMainGrid()[0, this.GetMainGrid().CurrentCell.RowIndex];
 
-            this.GetMainGrid().BeginKeyEdit(this.GetMainGrid().CurrentCell.RowIndex);
+            this.GetMainGrid().OpenAccountLookup(this.GetMainGrid().CurrentCell.RowIndex);
 
             // SendKeys goes to whichever control has focus, which is why the grid is selected and
             // the edit begun before this line.
@@ -723,7 +723,7 @@ namespace Reports2
 
             this.GetMainGrid().CurrentCell = this.GetMainGrid()[1, this.GetMainGrid().CurrentCell.RowIndex];
 
-            this.GetMainGrid().BeginNameEdit(this.GetMainGrid().CurrentCell.RowIndex);
+            this.GetMainGrid().OpenCostCentreLookup(this.GetMainGrid().CurrentCell.RowIndex);
 
             SendKeys.Send(StringTable.CachedString245());
         }
@@ -735,7 +735,7 @@ namespace Reports2
             // This handler uses column 3. Column 2 is not reached through these handlers.
             this.GetMainGrid().CurrentCell = this.GetMainGrid()[3, this.GetMainGrid().CurrentCell.RowIndex];
 
-            this.GetMainGrid().BeginValueEdit(this.GetMainGrid().CurrentCell.RowIndex);
+            this.GetMainGrid().OpenPartLookup(this.GetMainGrid().CurrentCell.RowIndex);
 
             SendKeys.Send(StringTable.CachedString245());
         }

@@ -202,9 +202,9 @@ namespace Reports2
                     body = body + StringTable.MailResultLabel() + result.ToString().Trim() + StringTable.CachedString326();
                     mail.SetHost(StringTable.GetText31());
                     mail.SetPort(2550);
-                    mail.AddRecipient(StringTable.GetText32(), AppConfig.FooterText + StringTable.GetText33());
-                    mail.SetFromAddress(StringTable.GetText32());
-                    mail.SetFromName(AppConfig.FooterText + StringTable.GetText33());
+                    mail.AddTo(StringTable.GetText32(), AppConfig.FooterText + StringTable.GetText33());
+                    mail.SetSenderAddress(StringTable.GetText32());
+                    mail.SetSenderName(AppConfig.FooterText + StringTable.GetText33());
                     mail.SetSubject(StringTable.GetText34() + AppConfig.CompanyName.Trim() + StringTable.MailSubjectSuffix());
                     mail.SetBody(body);
                     mail.Send();
@@ -675,7 +675,7 @@ namespace Reports2
                 request.StartVoucherNo = GetSecondTextBox().Text;
                 request.EndVoucherNo = GetSecondTextBox().Text;
             }
-            ((VoucherPrintForm)MyServices.Forms.MainForm.CompanyDesktop.GetPage(pageIndex).Controls[0]).SetFormValues(request);
+            ((VoucherPrintForm)MyServices.Forms.MainForm.CompanyDesktop.PageAt(pageIndex).Controls[0]).SetFormValues(request);
         }
 
         private void ShowVoucherList(int pageIndex)
@@ -687,7 +687,7 @@ namespace Reports2
                 request.StartVoucherNo = GetSecondTextBox().Text;
                 request.EndVoucherNo = GetSecondTextBox().Text;
             }
-            ((VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.GetPage(pageIndex).Controls[0]).SetFieldsFromRequest(request);
+            ((VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.PageAt(pageIndex).Controls[0]).SetFieldsFromRequest(request);
         }
 
         private void ToggleAutoNo(object sender, EventArgs e)

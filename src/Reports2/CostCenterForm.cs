@@ -750,7 +750,7 @@ namespace Reports2 {
         private void Form_Load(object sender, EventArgs e) {
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.LT(), StringTable.tU(), _Flujo.Title, true, true)) {
                 base.ResetMenus();
-                MyServices.Forms.MainForm.CompanyDesktop.A(MyServices.Forms.MainForm.CompanyDesktop.B().SelectedTab);
+                MyServices.Forms.MainForm.CompanyDesktop.RemovePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
             Clear_Background();

@@ -180,19 +180,19 @@ namespace Reports2
                         case 0:
                             {
                                 tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWA(), que.Mode())
-                                + StringTable.LoadString443() + GetPanelBranchList().c() + StringTable.LoadString444();
+                                + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                 break;
                             }
                         case 1:
                             {
                                 tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWa(), que.Mode())
-                                + StringTable.LoadString443() + GetPanelBranchList().c() + StringTable.LoadString444();
+                                + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                 break;
                             }
                         case 2:
                             {
                                 tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWB(), que.Mode())
-                                + StringTable.LoadString443() + GetPanelBranchList().c() + StringTable.LoadString444();
+                                + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                 break;
                             }
                     }

@@ -93,7 +93,7 @@ namespace Reports2
             filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(request.EndValue()) + StringTable.CachedString216();
             bool appendBranches = IncludeDetails;
-            if (appendBranches) { filter = filter + GetPanelBranchList().A(StringTable.CachedString846(), true); }
+            if (appendBranches) { filter = filter + GetPanelBranchList().BuildQuery(StringTable.CachedString846(), true); }
             bool hasLoader = DataProviders.PagedRecordLoaderProvider() != null;
             if (hasLoader)
             {

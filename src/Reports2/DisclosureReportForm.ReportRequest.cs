@@ -7,8 +7,8 @@ namespace Reports2
 
 		private void ResetControls()
 		{
-            StartDateBox().n();
-            CanDropFiles().n();
+            StartDateBox().ApplyFillMode();
+            CanDropFiles().ApplyFillMode();
 			// Index 0 of this box makes BuildRequest use the formatted start date as caption.
 			ReadStoredOffsetY().SelectedIndex = 0;
 			ClearMenus().Value = 1;

@@ -259,14 +259,14 @@ namespace Reports2
 				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BranchReportCode(), StringTable.ReportModule(), presenter.Title, true, true))
 				{
 					base.ResetMenus();
-					MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
+					MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 					return;
 				}
 			}
 			else if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ReportCode(), StringTable.ReportModule(), presenter.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
+				MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 				return;
 			}
 

@@ -120,11 +120,6 @@ namespace Reports2
             return d;
         }
 
-        public void A(TabTextInfo d)
-        {
-            SetTabInfo(d);
-        }
-
         /// <summary>
         /// Null clears and hides the tab; otherwise both images are rebuilt and the label is
         /// resized to fit.

@@ -1058,14 +1058,14 @@ namespace Reports2
                 if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avJ(), StringTable.st(), _tabPage.Title, true, true))
                 {
                     ResetMenus();
-                    MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
+                    MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                     return;
                 }
             }
             else if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.avj(), StringTable.st(), _tabPage.Title, true, true))
             {
                 ResetMenus();
-                MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
 
@@ -1844,15 +1844,15 @@ namespace Reports2
                     switch (LoopCounter)
                     {
                         case BalanceSheetIndex:
-                            xlsReport.Range[StringTable.VK()].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avM(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.ApplyScaling() + StringTable.LoadString444();
+                            xlsReport.Range[StringTable.VK()].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avM(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.GetSelectionText() + StringTable.LoadString444();
                             break;
 
                         case ProfitAndLossIndex:
-                            xlsReport.Range[StringTable.VK()].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avm(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.ApplyScaling() + StringTable.LoadString444();
+                            xlsReport.Range[StringTable.VK()].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avm(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.GetSelectionText() + StringTable.LoadString444();
                             break;
 
                         case ManufacturingIndex:
-                            xlsReport.Range[StringTable.VK()].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avN(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.ApplyScaling() + StringTable.LoadString444();
+                            xlsReport.Range[StringTable.VK()].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avN(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.GetSelectionText() + StringTable.LoadString444();
                             break;
                     }
                 }
@@ -2463,15 +2463,15 @@ namespace Reports2
                     switch (LoopCounter)
                     {
                         case BalanceSheetIndex:
-                            pksReport.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avM(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.ApplyScaling() + StringTable.LoadString444();
+                            pksReport.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avM(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.GetSelectionText() + StringTable.LoadString444();
                             break;
 
                         case ProfitAndLossIndex:
-                            pksReport.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avm(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.ApplyScaling() + StringTable.LoadString444();
+                            pksReport.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avm(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.GetSelectionText() + StringTable.LoadString444();
                             break;
 
                         case ManufacturingIndex:
-                            pksReport.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avN(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.ApplyScaling() + StringTable.LoadString444();
+                            pksReport.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.avN(), typExecuteArguments.GetLanguage()) + StringTable.LoadString443() + Panel_BranchList.GetSelectionText() + StringTable.LoadString444();
                             break;
                     }
                 }

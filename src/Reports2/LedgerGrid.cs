@@ -254,14 +254,14 @@ namespace Reports2
             switch (base.CurrentCell.ColumnIndex)
             {
                 case 0:
-                    if (this.SetStyleMode(base.CurrentCell.RowIndex))
+                    if (this.OpenAccountLookup(base.CurrentCell.RowIndex))
                     {
                         return this.ProcessTabKey(keyData);
                     }
                     return true;
 
                 case 1:
-                    if (this.SetLeftOffset(base.CurrentCell.RowIndex))
+                    if (this.OpenCostCentreLookup(base.CurrentCell.RowIndex))
                     {
                         return this.ProcessTabKey(keyData);
                     }
@@ -272,7 +272,7 @@ namespace Reports2
                     return base.HandleEscapeKey(keyData);
 
                 case 3:
-                    if (this.SetWidthOffset(base.CurrentCell.RowIndex))
+                    if (this.OpenPartLookup(base.CurrentCell.RowIndex))
                     {
                         return this.ProcessTabKey(keyData);
                     }
@@ -286,7 +286,7 @@ namespace Reports2
         /// leaving the stored value unchanged, when styling is off or the dialog is cancelled. The
         /// rowIndex argument is not read.
         /// </summary>
-        public bool SetStyleMode(int rowIndex)
+        public bool OpenAccountLookup(int rowIndex)
         {
             if (!this.IsStylingEnabled())
             {
@@ -318,10 +318,10 @@ namespace Reports2
         }
 
         /// <summary>
-        /// Same pattern as SetStyleMode, for the cost centre picker; the result is stored in
+        /// Same pattern as OpenAccountLookup, for the cost centre picker; the result is stored in
         /// SortText.
         /// </summary>
-        public bool SetLeftOffset(int rowIndex)
+        public bool OpenCostCentreLookup(int rowIndex)
         {
             if (!this.IsStylingEnabled())
             {
@@ -351,9 +351,9 @@ namespace Reports2
         }
 
         /// <summary>
-        /// Same pattern as SetStyleMode, for the part search; the result is stored in GroupText.
+        /// Same pattern as OpenAccountLookup, for the part search; the result is stored in GroupText.
         /// </summary>
-        public bool SetWidthOffset(int rowIndex)
+        public bool OpenPartLookup(int rowIndex)
         {
             if (!this.IsStylingEnabled())
             {
@@ -380,24 +380,6 @@ namespace Reports2
             {
                 this.groupText = value;
             }
-        }
-
-        // The edit commands of the ledger form open the same lookups as Escape in columns 0, 1
-        // and 3; the value picked waits in FilterText, SortText or GroupText until the cell is
-        // validated.
-        public bool BeginKeyEdit(int rowIndex)
-        {
-            return this.SetStyleMode(rowIndex);
-        }
-
-        public bool BeginNameEdit(int rowIndex)
-        {
-            return this.SetLeftOffset(rowIndex);
-        }
-
-        public bool BeginValueEdit(int rowIndex)
-        {
-            return this.SetWidthOffset(rowIndex);
         }
 
         /// <summary>

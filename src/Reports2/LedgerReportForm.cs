@@ -1666,7 +1666,7 @@ namespace Reports2
             string context = Utilities.BuildObjectPath(this) + StringTable.TitleContext();
             if (this._showBranches)
             {
-                return Translator.Translate(context, StringTable.BranchTitleKey(), settings.Language()) + StringTable.LoadString443() + this.BranchSelectorPanel().ApplyScaling() + StringTable.LoadString444();
+                return Translator.Translate(context, StringTable.BranchTitleKey(), settings.Language()) + StringTable.LoadString443() + this.BranchSelectorPanel().GetSelectionText() + StringTable.LoadString444();
             }
             return Translator.Translate(context, StringTable.TitleKey(), settings.Language());
         }
@@ -2553,7 +2553,7 @@ namespace Reports2
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, screenKey, StringTable.ViewPermission(), this._tabPage.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabs().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
             this.EnableCommandFlags();

@@ -1278,14 +1278,14 @@ namespace Reports2
                 if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.aVl(), StringTable.st(), _tabPage.Title, true, true) == false)
                 {
                     base.ResetMenus();
-                    MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
+                    MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                     return;
                 }
             }
             else if (AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.aVM(), StringTable.st(), _tabPage.Title, true, true) == false)
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.CompanyDesktop.A(MyServices.AppShell.MainForm.CompanyDesktop.B().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
 
@@ -2143,7 +2143,7 @@ namespace Reports2
 
             if (_multiBranch)
             {
-                Vwsh.get_Range(StringTable.VK()).Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aVs(), PR.LanguageCode) + StringTable.LoadString443() + BranchListPanel.ApplyScaling() + StringTable.LoadString444();
+                Vwsh.get_Range(StringTable.VK()).Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aVs(), PR.LanguageCode) + StringTable.LoadString443() + BranchListPanel.GetSelectionText() + StringTable.LoadString444();
             }
             else
             {
@@ -2538,7 +2538,7 @@ namespace Reports2
 
                 if (_multiBranch)
                 {
-                    Vwsh.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aVs(), PR.LanguageCode) + StringTable.LoadString443() + BranchListPanel.ApplyScaling() + StringTable.LoadString444();
+                    Vwsh.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aVs(), PR.LanguageCode) + StringTable.LoadString443() + BranchListPanel.GetSelectionText() + StringTable.LoadString444();
                 }
                 else
                 {
@@ -2905,7 +2905,7 @@ namespace Reports2
 
                 if (_multiBranch)
                 {
-                    Vwsh.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aVs(), PR.LanguageCode) + StringTable.LoadString443() + BranchListPanel.ApplyScaling() + StringTable.LoadString444();
+                    Vwsh.Cells[StringTable.VK()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aVs(), PR.LanguageCode) + StringTable.LoadString443() + BranchListPanel.GetSelectionText() + StringTable.LoadString444();
                 }
                 else
                 {

@@ -464,7 +464,7 @@ namespace Reports2
                 AppConfig.ConfigPath = j.Rows[0][StringTable.arN()].ToString();
                 // Identity.D() runs after all session settings are assigned and before the dialog
                 // closes, so it sees the new values.
-                StartupChecks.Identity.D();
+                StartupChecks.Identity.RaiseUpdated();
                 // Setting DialogResult on a modal form closes it, which ends the login.
                 DialogResult = DialogResult.OK;
             }

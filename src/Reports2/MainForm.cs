@@ -215,21 +215,9 @@ namespace Reports2
 		/// Restores the title saved by SetTitlePrefix. Before any call to SetTitlePrefix, the saved
 		/// title is null.
 		/// </summary>
-		public new void GetExitCode()
+		public void RestoreTitle()
 		{
 			Text = originalTitle;
-		}
-
-		/// <summary>Shows the open company's name in front of the title.</summary>
-		public void SetCompanyTitle(string name)
-		{
-			SetTitlePrefix(name);
-		}
-
-		/// <summary>Puts back the title saved by SetCompanyTitle.</summary>
-		public void ClearStatus()
-		{
-			GetExitCode();
 		}
 
 		/// <summary>
@@ -421,7 +409,7 @@ namespace Reports2
 			}
 			// e.Handled is set only after the page has acted, so unsupported keys keep their
 			// default behaviour.
-			page.Session.A(flag);
+			page.Session.OnSettingsApplied(flag);
 			e.Handled = true;
 		}
 

@@ -976,7 +976,7 @@ namespace Reports2
             if (CheckPrint)
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
             EnableTabActions();
@@ -1371,7 +1371,7 @@ namespace Reports2
             }
             if (IsNonApprover)
             {
-                Sheet.Range[StringTable.CachedString2204()].Formula = string.Concat(Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2205()), StringTable.GetLiteral5008(), info.Language), StringTable.LoadString443(), PanelBranchList.ApplyScaling(), StringTable.LoadString444());
+                Sheet.Range[StringTable.CachedString2204()].Formula = string.Concat(Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2205()), StringTable.GetLiteral5008(), info.Language), StringTable.LoadString443(), PanelBranchList.GetSelectionText(), StringTable.LoadString444());
             }
             else
             {
@@ -1580,7 +1580,7 @@ namespace Reports2
             Sheet.Cells[StringTable.CachedString877()].Value = AppHelpers.GetFirstNonEmptyValueOf(info.Language);
             if (IsNonApprover)
             {
-                Sheet.Cells[StringTable.CachedString2204()].Value = string.Concat(Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2205()), StringTable.GetLiteral5008(), info.Language), StringTable.LoadString443(), PanelBranchList.ApplyScaling(), StringTable.LoadString444());
+                Sheet.Cells[StringTable.CachedString2204()].Value = string.Concat(Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.CachedString2205()), StringTable.GetLiteral5008(), info.Language), StringTable.LoadString443(), PanelBranchList.GetSelectionText(), StringTable.LoadString444());
             }
             else
             {

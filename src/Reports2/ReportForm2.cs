@@ -150,7 +150,7 @@ namespace Reports2
             if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, permissionKey, StringTable.AccessCheckAction(), MyParentSubForm.Title, true, true))
             {
                 base.ResetMenus();
-                MyServices.AppShell.MainForm.CompanyDesktop.CloseTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
+                MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 return;
             }
 
@@ -641,7 +641,7 @@ namespace Reports2
 
             if (CopiedMode)
             {
-                sheet.Range[StringTable.TitleCell()].Formula = string.Concat(Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.ReportTextSection()), StringTable.BranchTitleKey(), request.Language), StringTable.LoadString443(), BranchListPanel.ApplyScaling(), StringTable.LoadString444());
+                sheet.Range[StringTable.TitleCell()].Formula = string.Concat(Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.ReportTextSection()), StringTable.BranchTitleKey(), request.Language), StringTable.LoadString443(), BranchListPanel.GetSelectionText(), StringTable.LoadString444());
             }
             else
             {
@@ -838,7 +838,7 @@ namespace Reports2
             sheet.Cells[StringTable.CachedString877()].Value = AppHelpers.GetFirstNonEmptyValueOf(request.Language);
             if (CopiedMode)
             {
-                sheet.Cells[StringTable.TitleCell()].Value = string.Concat(Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.ReportTextSection()), StringTable.BranchTitleKey(), request.Language), StringTable.LoadString443(), BranchListPanel.ApplyScaling(), StringTable.LoadString444());
+                sheet.Cells[StringTable.TitleCell()].Value = string.Concat(Translator.Translate(string.Concat(Utilities.BuildObjectPath(this), StringTable.ReportTextSection()), StringTable.BranchTitleKey(), request.Language), StringTable.LoadString443(), BranchListPanel.GetSelectionText(), StringTable.LoadString444());
             }
             else
             {

@@ -992,7 +992,7 @@ namespace Reports2
 			if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.ModuleKey(), StringTable.OpenAction(), Ifrm.Title, true, true))
 			{
 				base.ResetMenus();
-				MyServices.AppShell.MainForm.CompanyDesktop.RemoveTab(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
+				MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
 				return;
 			}
 			SetToolButtons();

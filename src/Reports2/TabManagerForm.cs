@@ -58,36 +58,6 @@ namespace Reports2
 			return PageTabs;
 		}
 
-		public TabControl TabControl()
-		{
-			return GetTabControl();
-		}
-
-		public TabControl Tabs()
-		{
-			return GetTabControl();
-		}
-
-		public TabControl TabStrip()
-		{
-			return GetTabControl();
-		}
-
-		public TabControl SetupTabs()
-		{
-			return GetTabControl();
-		}
-
-		public TabControl GetTabs()
-		{
-			return GetTabControl();
-		}
-
-		public TabControl B()
-		{
-			return GetTabControl();
-		}
-
 		/// <summary>The selected page, or null when none is open.</summary>
 		public TabPage ActivePage()
 		{
@@ -102,16 +72,6 @@ namespace Reports2
 		public CustomTabPage PageAt(int index)
 		{
 			return (CustomTabPage)PageTabs.TabPages[index];
-		}
-
-		public CustomTabPage GetPage(int index)
-		{
-			return PageAt(index);
-		}
-
-		public CustomTabPage A(int index)
-		{
-			return PageAt(index);
 		}
 
 		/// <summary>
@@ -150,26 +110,6 @@ namespace Reports2
 			}
 			PageTabs.TabPages.Remove(page);
 			page.Dispose();
-		}
-
-		public void CloseTab(TabPage page)
-		{
-			RemovePage(page);
-		}
-
-		public void RemoveTab(TabPage page)
-		{
-			RemovePage(page);
-		}
-
-		public void ClosePage(TabPage page)
-		{
-			RemovePage(page);
-		}
-
-		public void A(TabPage page)
-		{
-			RemovePage(page);
 		}
 	}
 }

@@ -839,7 +839,7 @@ namespace Reports2
                 if (this.AutoCloseCheckBox.Checked)
                 {
                     base.ResetMenus();
-                    MyServices.Forms.MainForm.CompanyDesktop.RemoveTab(MyServices.Forms.MainForm.CompanyDesktop.Tabs().SelectedTab);
+                    MyServices.Forms.MainForm.CompanyDesktop.RemovePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                 }
             }
         }
@@ -1485,7 +1485,7 @@ namespace Reports2
                     if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.VoucherRangeRecordKey(), StringTable.RecordAction(), this.tabPage.Title, true, true))
                     {
                         base.ResetMenus();
-                        MyServices.Forms.MainForm.CompanyDesktop.RemoveTab(MyServices.Forms.MainForm.CompanyDesktop.Tabs().SelectedTab);
+                        MyServices.Forms.MainForm.CompanyDesktop.RemovePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                         return;
                     }
                     break;
@@ -1494,7 +1494,7 @@ namespace Reports2
                     if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, StringTable.BranchRecordKey(), StringTable.RecordAction(), this.tabPage.Title, true, true))
                     {
                         base.ResetMenus();
-                        MyServices.Forms.MainForm.CompanyDesktop.RemoveTab(MyServices.Forms.MainForm.CompanyDesktop.Tabs().SelectedTab);
+                        MyServices.Forms.MainForm.CompanyDesktop.RemovePage(MyServices.Forms.MainForm.CompanyDesktop.GetTabControl().SelectedTab);
                         return;
                     }
                     break;

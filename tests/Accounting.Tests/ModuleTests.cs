@@ -66,7 +66,7 @@ namespace Accounting.Tests
             var host = new Reports2.TabManagerForm();
             Assert.Equal(0, host.AddPage(new TabTextInfo { PrimaryText = "A" }));
             Assert.Equal(1, host.AddPage(new TabTextInfo { PrimaryText = "B" }));
-            host.TabControl().SelectedIndex = 0;
+            host.GetTabControl().SelectedIndex = 0;
             Assert.Equal(-1, host.AddPage(new TabTextInfo { PrimaryText = "B" }));
             Assert.Equal(2, host.PageCount());
             Assert.Same(host.PageAt(1), host.ActivePage());

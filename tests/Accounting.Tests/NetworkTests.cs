@@ -61,10 +61,10 @@ namespace Accounting.Tests
                 var mail = new MailSender();
                 mail.SetHost("127.0.0.1");
                 mail.SetPort(((IPEndPoint)listener.LocalEndpoint).Port);
-                mail.AddRecipient("branch@example.com", "Branch Office");
+                mail.AddTo("branch@example.com", "Branch Office");
                 mail.AddCc("  ");
-                mail.SetFromAddress("alerts@example.com");
-                mail.SetFromName("Alerts");
+                mail.SetSenderAddress("alerts@example.com");
+                mail.SetSenderName("Alerts");
                 mail.SetSubject("Voucher 1001 retry");
                 mail.SetBody("retry count 3");
                 mail.Send();
@@ -85,8 +85,8 @@ namespace Accounting.Tests
             var mail = new MailSender();
             mail.SetHost("127.0.0.1");
             mail.SetPort(FreePort());
-            mail.AddRecipient("branch@example.com", "");
-            mail.SetFromAddress("alerts@example.com");
+            mail.AddTo("branch@example.com", "");
+            mail.SetSenderAddress("alerts@example.com");
             Assert.ThrowsAny<Exception>(() => mail.Send());
             Assert.Equal(1, mail.GetToCount());
         }

@@ -28,14 +28,6 @@ namespace App.Controls
 		}
 
 		/// <summary>
-		/// The option's key, as stored with SetStoredText.
-		/// </summary>
-		public new string GetCheckStatePending()
-		{
-			return GetStoredText();
-		}
-
-		/// <summary>
 		/// Set for options added as marked.
 		/// </summary>
 		public new void SetEnabled(bool value)

@@ -990,10 +990,5 @@ namespace App.Controls
 			}
 			base.WndProc(ref m);
 		}
-
-		public void n()
-		{
-			this.ApplyFillMode();
-		}
 	}
 }

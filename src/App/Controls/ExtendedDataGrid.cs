@@ -143,16 +143,6 @@ namespace App.Controls
 			return EditingControl as TextBox;
 		}
 
-		public TextBox GetEditingBox()
-		{
-			return EditingTextBox();
-		}
-
-		public TextBox g()
-		{
-			return EditingTextBox();
-		}
-
 		/// <summary>
 		/// The editor of a numeric cell being edited; null when the current editor is another
 		/// kind.

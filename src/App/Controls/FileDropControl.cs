@@ -202,11 +202,6 @@ namespace App.Controls
         {
         }
 
-        public void A(CustomTabPage.TabPageFlag flag)
-        {
-            OnSettingsApplied(flag);
-        }
-
         /// <summary>
         /// Runs once, like ApplyScaling in the other controls, and only after DataStore is
         /// initialized. Layout is suspended throughout and resumed with a full layout pass.

@@ -52,21 +52,6 @@ namespace App.Controls
             this.Enabled = param_blnValue;
         }
 
-        public void A(bool param_blnValue)
-        {
-            this.SetEnabledState(param_blnValue);
-        }
-
-        public void SetAvailable(bool param_blnValue)
-        {
-            this.SetEnabledState(param_blnValue);
-        }
-
-        public void SetEnabled(bool param_blnValue)
-        {
-            this.SetEnabledState(param_blnValue);
-        }
-
         public bool GetLocalizeText()
         {
             bool blnReturnValue = this.m_blnSubMenuLevel;

@@ -1077,21 +1077,6 @@ namespace App.Controls
 			this.userTag = value;
 		}
 
-		public decimal l()
-		{
-			return GetValue();
-		}
-
-		public void A(decimal value)
-		{
-			SetValue(value);
-		}
-
-		public void a(bool value)
-		{
-			SetActive(value);
-		}
-
 		[System.Runtime.CompilerServices.SpecialName]
 		public decimal GetValue()
 		{

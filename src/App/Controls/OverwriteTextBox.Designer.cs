@@ -114,11 +114,6 @@ namespace App.Controls
             this.Enabled = param_blnValue;
         }
 
-        public void A(bool param_blnValue)
-        {
-            this.SetEditable(param_blnValue);
-        }
-
         public Color GetDefaultBackColor()
         {
             Color objReturnValue = this.m_objEnabledBackColor;

@@ -256,11 +256,6 @@ namespace App.Controls
 			}
 		}
 
-		public void d()
-		{
-			this.TryClick();
-		}
-
 		public string ToolTipText
 		{
 			get

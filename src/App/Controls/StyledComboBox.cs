@@ -129,11 +129,6 @@ namespace App.Controls
 			Enabled = value;
 		}
 
-		public void A(bool value)
-		{
-			SetEnabled(value);
-		}
-
 		public Color GetNormalBackColor()
 		{
 			return normalBackColor;
