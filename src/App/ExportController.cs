@@ -308,7 +308,7 @@ namespace App
             {
                 return false;
             }
-            // The export stops with false only when all four of these cursors report 0 from C().
+            // The export stops with false only when all four of these cursors report 0 from Count().
             // Detail, cash advance and stamping fee counts are not part of this test.
             if (headerCursor.Count() == 0 && creditsCursor.Count() == 0 && depositsCursor.Count() == 0 && miscellaneousCursor.Count() == 0)
             {
@@ -405,7 +405,7 @@ namespace App
                         continue;
                     }
 
-                    // A lookup that leaves d() true is reported as missing. Processing continues
+                    // A lookup that leaves IsEof() true is reported as missing. Processing continues
                     // either way, so one key can add several messages.
                     cashAdvanceCursor.Seek(text2);
                     if (cashAdvanceCursor.IsEof())
@@ -616,8 +616,8 @@ namespace App
                         return false;
                     }
 
-                    // Progress during the key loop runs from 30 to 60. For example, G() at 5 with
-                    // C() at 20 gives 30 + 0.25 * 30 = 37.5, and Math.Round uses banker's
+                    // Progress during the key loop runs from 30 to 60. For example, Position() at 5 with
+                    // Count() at 20 gives 30 + 0.25 * 30 = 37.5, and Math.Round uses banker's
                     // rounding, which gives 38.
                     _wkrBackgroundWorker.ReportProgress(Convert.ToInt32(Math.Round(30.0 + (double)headerCursor.Position() / (double)headerCursor.Count() * 30.0)));
                 }
@@ -636,7 +636,7 @@ namespace App
                 num2 = checked(num2 + 1);
             }
 
-            // Each sweep restarts its cursor with e() and lists only rows still at 0 on the marker
+            // Each sweep restarts its cursor with MoveFirst() and lists only rows still at 0 on the marker
             // column. They are written after all mismatch messages, in the order detail, deposits,
             // credits.
             basicInfoCursor.MoveFirst();

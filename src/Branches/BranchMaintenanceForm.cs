@@ -805,7 +805,7 @@ namespace Branches
                     }
                     else
                     {
-                        // Find positions the branch lookup on this code, and the Field reads
+                        // Load positions the branch lookup on this code, and the GetString reads
                         // further down return that branch's names.
                         StartupChecks.ErrorReporter.Load(this.BranchData.Rows[rowIndex][StringTable.CachedString227()].ToString());
                     }

@@ -431,7 +431,7 @@ namespace Branches
 		}
 
 		/// <summary>
-		/// Deletes the voucher whose keys are in HideFileMenu and HideAlternateMenu, along with its
+		/// Deletes the voucher whose keys are in NameTextBox and AmountTextBox, along with its
 		/// related, line, extra and summary rows. Checks run in this order: rights, open period,
 		/// existence, dependents, confirmation.
 		/// </summary>
@@ -453,7 +453,7 @@ namespace Branches
 			}
 
 			// The voucher date must lie between DefaultFont and DefaultFolder inclusive. These are
-			// compared as strings, so both bounds and ZoneField().L() must use the same sortable
+			// compared as strings, so both bounds and ZoneField().IsoDate must use the same sortable
 			// format, such as year first, or the check accepts wrong dates.
 			if (Operators.CompareString(ZoneField().IsoDate, AppConfig.DefaultFont, false) < 0 || Operators.CompareString(ZoneField().IsoDate, AppConfig.DefaultFolder, false) > 0)
 			{
@@ -572,8 +572,8 @@ namespace Branches
 							// without a header.
 							StartupChecks.ActiveStore.BeginBatch();
 							// Deletion order is header, related rows, lines, extra rows, summary.
-							// Each statement is keyed by the same two values (the HideFileMenu and
-							// HideAlternateMenu text), and only the header delete is also keyed by
+							// Each statement is keyed by the same two values (the NameTextBox and
+							// AmountTextBox text), and only the header delete is also keyed by
 							// currencyCodeLabel.
 							StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), headerDelete);
 							StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), relatedDelete);

@@ -478,7 +478,7 @@ namespace Branches
                 else
                 {
                     StartupChecks.ClientInfo.Refresh(this.TagTextBox().Text);
-                    // A() returning 0 after loading the code is treated as account not found.
+                    // A RowCount of 0 after loading the code is treated as account not found.
                     bool av = StartupChecks.ClientInfo.RowCount == 0;
                     if (av)
                     {

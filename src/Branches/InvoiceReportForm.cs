@@ -1019,7 +1019,7 @@ namespace Branches
             text = text.Replace(StringTable.VM(), DateHelper.FormatDate(DateTime.Today, StringTable.CachedString254(), false));
             sheet.Cells[StringTable.XJ()].Value = text;
 
-            // Moves the cursor to the first row. Both loops test cursor.d() before reading, so the
+            // Moves the cursor to the first row. Both loops test cursor.IsEof() before reading, so the
             // inner loop can consume the last row without the outer loop reading past it.
             cursor.MoveFirst();
             while (!cursor.IsEof())

@@ -41,7 +41,7 @@ namespace Branches
 		{
 			checked
 			{
-				// The teardown goes between BeginClose and EndClose. Every control touched here is
+				// The teardown goes between RaiseStopped and RaiseReset. Every control touched here is
 				// set the opposite way in LoadRecord.
 				StartupChecks.Identity.RaiseStopped();
 				// The page count is read once. Each pass removes page 0, so the loop empties the
@@ -180,7 +180,7 @@ namespace Branches
 						text3 = global::App.Translator.ToSimplifiedChinese(text3);
 					}
 					// Everything that switches the window to the "company open" state goes between
-					// BeginOpen and EndOpen. This mirrors the BeginClose/EndClose pair in
+					// RaiseStarted and RaiseCompleted. This mirrors the RaiseStopped/RaiseReset pair in
 					// ResetViewState, and each control set here is set the opposite way there.
 					StartupChecks.Identity.RaiseStarted();
 					global::App.Controls.MyServices.AppShell.MainForm.ToolStripMenuItem_NewCompany.Enabled = false;

@@ -26,7 +26,7 @@ namespace Branches
 
 
         /// <summary>
-        /// The result depends on the state left by calling StartupChecks.AccountLookup.A with the
+        /// The result depends on the state left by calling StartupChecks.AccountLookup.Load with the
         /// account code. Calls from more than one thread at once could read another call's state.
         /// </summary>
         public static string ResolveValue(string accountCode, string mode)

@@ -348,7 +348,7 @@ namespace Reports
                 while (!selected.IsEof())
                 {
                     SubsidiaryPanel.AddCheckBox(selected.GetString(StringTable.Bai()));
-                    // G() gives the cursor's current row number. It matches the index of the
+                    // Position() gives the cursor's current row number. It matches the index of the
                     // checkbox just added only because the panel starts empty and one box is added
                     // per row in the same order.
                     SubsidiaryPanel.WriteStoredMarginX(selected.Position()).CheckState = System.Windows.Forms.CheckState.Checked;
@@ -358,7 +358,7 @@ namespace Reports
                 // Two passes over the subsidiaries: first those whose field equals GetText4(),
                 // then all others, so the first group is listed before the second. In each pass a
                 // subsidiary that is already among the selected rows is skipped; when the lookup
-                // runs off the end (d() is true) it is added unchecked.
+                // runs off the end (IsEof() is true) it is added unchecked.
                 subsidiaries.MoveFirst();
                 while (!subsidiaries.IsEof())
                 {
@@ -596,7 +596,7 @@ namespace Reports
             invalidAccounts = new RowCursor(tables[2]);
             mismatchedAccounts = new RowCursor(tables[3]);
 
-            // The three sort orders set up here are later chosen by name with B(...): by category,
+            // The three sort orders set up here are later chosen by name with UseIndex(...): by category,
             // by account, and by GetString2498/2499.
             balances.AddIndex(StringTable.LoadText1255(), StringTable.GetString2497());
             balances.AddIndex(StringTable.CachedString849(), StringTable.GetString1926());
@@ -1178,8 +1178,8 @@ namespace Reports
             {
                 balances.UseIndex(StringTable.GetString1926());
                 balances.Seek(earningsAccounts.GetString(StringTable.CachedString849()));
-                // d() true after the lookup means the account is not present. The new row is
-                // appended and then looked up again, so the A(...) below writes to that row.
+                // IsEof() true after the lookup means the account is not present. The new row is
+                // appended and then looked up again, so the SetDecimal(...) below writes to that row.
                 if (balances.IsEof())
                 {
                     balances.Table().Rows.Add();
@@ -1357,7 +1357,7 @@ namespace Reports
 
                 // balances is ordered by category to find the first row of this category. The code
                 // then switches to the GetString2499 order and jumps to the same row with
-                // B(position), so that the rows of the category are read in display order.
+                // SetPosition(position), so that the rows of the category are read in display order.
                 balances.UseIndex(StringTable.GetString2497());
                 balances.Seek(category);
                 int sign = this.GetSign(category);

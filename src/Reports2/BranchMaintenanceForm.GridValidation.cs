@@ -206,7 +206,7 @@ namespace Reports2
         /// </summary>
         private void ValidateCode(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            // A value set through PendingCodeText takes precedence over the typed text. It is
+            // A value set in FilterText takes precedence over the typed text. It is
             // consumed (reset) here so it applies to one validation only.
             string code = GetMainGrid().FilterText;
             if (code.Trim().Length != 0)
@@ -249,7 +249,7 @@ namespace Reports2
                 return;
             }
 
-            // Find loads the matching account into ClientInfo. RowCount and GetText below read
+            // Refresh loads the matching account into ClientInfo. RowCount and GetTextValue below read
             // that loaded record.
             StartupChecks.ClientInfo.Refresh(code);
             if (StartupChecks.ClientInfo.RowCount == 0)

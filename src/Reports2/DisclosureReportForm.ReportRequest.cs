@@ -44,7 +44,7 @@ namespace Reports2
 			}
 			request.Mode(global::Branches.AppHelpers.GetModeLabelFor(ReadTextAppendEnabled().SelectedIndex, true));
 			request.Notes = PrinterComboBox().Text;
-			// Month-walk starts at the start date's year and month; StartDateBox().L() is read as
+			// Month-walk starts at the start date's year and month; StartDateBox().IsoDate is read as
 			// a string whose first four characters are the year and next two the month.
 			int years = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(StartDateBox().IsoDate.Substring(0, 4));
 			int months = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(StartDateBox().IsoDate.Substring(4, 2));

@@ -922,7 +922,7 @@ namespace Reports2
                 _w.Alias = sqlWhere;
                 _w.Destination = StringTable.VoucherTypeOrder();
                 App.RowCursor ts = new App.RowCursor(_Xls.QueryTable(_w));
-                // The cursor is indexed on the voucher-type column, so Find below matches on the
+                // The cursor is indexed on the voucher-type column, so Seek below matches on the
                 // type value alone and not on the group.
                 ts.AddIndex(StringTable.VoucherTypeColumn(), StringTable.CachedString873());
                 ts.UseIndex(StringTable.CachedString873());

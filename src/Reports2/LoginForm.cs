@@ -462,7 +462,7 @@ namespace Reports2
                 AppConfig.IsExpired = Conversions.ToBoolean(j.Rows[0][StringTable.arM()]);
                 AppConfig.StartupPath = j.Rows[0][StringTable.arm()].ToString();
                 AppConfig.ConfigPath = j.Rows[0][StringTable.arN()].ToString();
-                // Identity.D() runs after all session settings are assigned and before the dialog
+                // Identity.RaiseUpdated() runs after all session settings are assigned and before the dialog
                 // closes, so it sees the new values.
                 StartupChecks.Identity.RaiseUpdated();
                 // Setting DialogResult on a modal form closes it, which ends the login.

@@ -200,7 +200,7 @@ namespace Reports2
 		}
 
 		/// <summary>
-		/// Saves the current title and shows the prefix in front of it. GetExitCode restores the
+		/// Saves the current title and shows the prefix in front of it. RestoreTitle restores the
 		/// saved title. Calling this twice saves the already-prefixed title, so a restore then
 		/// keeps the first prefix.
 		/// </summary>

@@ -1090,7 +1090,7 @@ namespace Reports2
             if (AppConfig.IsVerbose)
             {
                 this.accountRows = new RowCursor(dtList[1]);
-                // The index on the account column is what accountRows.Find uses per sheet.
+                // The index on the account column is what accountRows.Seek uses per sheet.
                 this.accountRows.AddIndex(StringTable.CachedString227(), StringTable.CachedString227());
                 this.accountRows.UseIndex(StringTable.CachedString227());
             }
