@@ -726,7 +726,7 @@ namespace App
                     // with default settings, the workbook is closed and the file is deleted. The
                     // session is closed last, after the workbook.
                     ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-                    Application application = session.ExcelApp();
+                    Application application = session.ExcelApp;
                     Workbook workbook2 = application.Workbooks.Open(path, RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing), RuntimeHelpers.GetObjectValue(Type.Missing));
                     ((_Workbook)workbook2).Activate();
                     Worksheet worksheet = (Worksheet)workbook2.Sheets[StringTable.GetText107()];

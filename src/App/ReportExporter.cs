@@ -557,7 +557,7 @@ namespace App
 			else if (options.OutputMode == ProgressDialog.TaskKind.Idle)
 			{
 				ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-				Microsoft.Office.Interop.Excel.Application excelApp = session.ExcelApp();
+				Microsoft.Office.Interop.Excel.Application excelApp = session.ExcelApp;
 				// Excel's Open takes fifteen optional COM parameters; passing Missing.Value for
 				// each keeps Excel's own default for every one of them.
 				Workbook printBook = excelApp.Workbooks.Open(filePath, RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value), RuntimeHelpers.GetObjectValue(Missing.Value));

@@ -70,9 +70,9 @@ namespace Branches
 			}
 			else
 			{
-				int num = displayDialog.SelectedScreenSizeIndex();
-				string text2 = displayDialog.SelectedLanguage();
-				int num2 = displayDialog.SelectedWindowWidthIndex();
+				int num = displayDialog.SelectedScreenSizeIndex;
+				string text2 = displayDialog.SelectedLanguage;
+				int num2 = displayDialog.SelectedWindowWidthIndex;
 				displayDialog.Close();
 				string text3 = Translator.Translate(StringTable.GetString1709(), StringTable.GetString1706(), AppConfig.LastFileName);
 				bool flag2 = num == 0;

@@ -1186,7 +1186,7 @@ namespace Branches
             {
                 // Initialize Excel
                 var excel = new Reports2.ProgressDialog.ExcelSession();
-                var excelWorkbook = excel.ExcelApp().Workbooks.Open(path);
+                var excelWorkbook = excel.ExcelApp.Workbooks.Open(path);
                 ((Microsoft.Office.Interop.Excel._Workbook)excelWorkbook).Activate();
                 var excelWorksheet = (Microsoft.Office.Interop.Excel.Worksheet)excelWorkbook.Sheets[StringTable.Xh()];
                 ((Microsoft.Office.Interop.Excel._Worksheet)excelWorksheet).Activate();

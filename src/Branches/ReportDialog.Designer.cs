@@ -1403,7 +1403,7 @@ namespace Branches
 			else
 			{
 				Reports2.ProgressDialog.ExcelSession session = new Reports2.ProgressDialog.ExcelSession();
-				Microsoft.Office.Interop.Excel.Application excel = session.ExcelApp();
+				Microsoft.Office.Interop.Excel.Application excel = session.ExcelApp;
 
 				if (worker == null)
 				{

@@ -1386,7 +1386,7 @@ namespace Branches
                 Reports2.ProgressDialog.ExcelSession session = new Reports2.ProgressDialog.ExcelSession();
                 // Printing goes through Excel interop, so Excel must be installed. The session
                 // wrapper owns the Excel application and is closed last.
-                Excel.Application excel = session.ExcelApp();
+                Excel.Application excel = session.ExcelApp;
                 Excel.Workbook workbook = excel.Workbooks.Open(templatePath);
                 ((Excel._Workbook)workbook).Activate();
                 Excel.Worksheet printSheet = (Excel.Worksheet)workbook.Sheets[StringTable.WorksheetName()];

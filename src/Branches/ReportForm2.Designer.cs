@@ -1763,7 +1763,7 @@ namespace Branches
 			}
 
 			var session = new Reports2.ProgressDialog.ExcelSession();
-			var excel = session.ExcelApp();
+			var excel = session.ExcelApp;
 			
 			checked
 			{

@@ -1217,7 +1217,7 @@ namespace Branches
             }
 
             Reports2.ProgressDialog.ExcelSession session = new Reports2.ProgressDialog.ExcelSession();
-            Excel.Application excel = session.ExcelApp();
+            Excel.Application excel = session.ExcelApp;
             if (worker == null)
             {
                 excel.Visible = true;
@@ -1427,7 +1427,7 @@ namespace Branches
             }
 
             Reports2.ProgressDialog.ExcelSession session = new Reports2.ProgressDialog.ExcelSession();
-            Excel.Application excel = session.ExcelApp();
+            Excel.Application excel = session.ExcelApp;
             if (worker == null)
             {
                 excel.Visible = true;

@@ -1251,7 +1251,7 @@ namespace Branches
             var criteria = (VoucherCriteria)q;
             string text = null;
             var mieExcelCreate = new Reports2.ProgressDialog.ExcelSession();
-            Excel.Application application = mieExcelCreate.ExcelApp();
+            Excel.Application application = mieExcelCreate.ExcelApp;
             // Query results are loaded into vouchersArrayLtr (and linkTitleArrayLtr in verbose
             // mode) before any sheet work. Everything below reads from these cursors.
             PrepareReportData(RuntimeHelpers.GetObjectValue(q), r, s);

@@ -1120,7 +1120,7 @@ namespace Reports
 
             var excel = new ProgressDialog.ExcelSession();
 
-            Microsoft.Office.Interop.Excel.Application app = excel.ExcelApp();
+            Microsoft.Office.Interop.Excel.Application app = excel.ExcelApp;
             if (worker == null)
             {
                 app.Visible = true;

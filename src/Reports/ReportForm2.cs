@@ -1444,7 +1444,7 @@ namespace Reports
 			}
 			
 			ProgressDialog.ExcelSession excelClass = new ProgressDialog.ExcelSession();
-			Excel.Application appObject = excelClass.ExcelApp();
+			Excel.Application appObject = excelClass.ExcelApp;
 			
 			// 엑셀 프로그램을 보여줌.
 			if (_Loader == null) {

@@ -1109,7 +1109,7 @@ namespace Reports
 				else
 				{
 					ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-					Microsoft.Office.Interop.Excel.Application excel = session.ExcelApp();
+					Microsoft.Office.Interop.Excel.Application excel = session.ExcelApp;
 					// Without a worker the run is on the UI thread (OnTestClick), so Excel is made
 					// visible.
 					if (worker == null)

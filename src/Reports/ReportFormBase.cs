@@ -1831,7 +1831,7 @@ namespace Reports
 				return false;
 			}
 			ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-			Excel.Application app = session.ExcelApp();
+			Excel.Application app = session.ExcelApp;
 			// Excel is made visible only on the direct, workerless path used by the test button.
 			if (worker == null)
 			{

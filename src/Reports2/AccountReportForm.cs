@@ -1918,7 +1918,7 @@ namespace Reports2
                         else if (filter.Task == ProgressDialog.TaskKind.Idle)
                         {
                             ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-                            Microsoft.Office.Interop.Excel.Application excelApp = session.ExcelApp();
+                            Microsoft.Office.Interop.Excel.Application excelApp = session.ExcelApp;
                             Microsoft.Office.Interop.Excel.Workbook printWorkbook = excelApp.Workbooks.Open(fileName, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                             ((Microsoft.Office.Interop.Excel._Workbook)printWorkbook).Activate();
                             ((Microsoft.Office.Interop.Excel._Workbook)printWorkbook).PrintOut(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);

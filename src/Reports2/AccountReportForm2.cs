@@ -1437,7 +1437,7 @@ public class AccountReportForm2 : FileDropControl
 			return false;
 		}
 		ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-		Excel.Application excel = session.ExcelApp();
+		Excel.Application excel = session.ExcelApp;
 		// Without a background worker, the Test path runs in the foreground and shows Excel so the
 		// workbook can be watched as it is filled.
 		if (worker == null)
@@ -1799,7 +1799,7 @@ public class AccountReportForm2 : FileDropControl
 			else if (request.ReportMode() == ProgressDialog.TaskKind.Idle)
 			{
 				ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-				Excel.Application excel = session.ExcelApp();
+				Excel.Application excel = session.ExcelApp;
 				Excel.Workbook printBook = excel.Workbooks.Open(filePath);
 				((Excel._Workbook)printBook).Activate();
 				Excel.Worksheet printSheet = (Excel.Worksheet)printBook.Sheets[StringTable.avW()];

@@ -61,7 +61,7 @@ namespace Reports2 {
                         z[i, j] = StringTable.GetText4();
                 }
 
-                switch (r.Mode() ?? "")
+                switch (r.Mode ?? "")
                 {
                     case var case1 when case1 == StringTable.CachedString291():
                         {
@@ -107,26 +107,26 @@ namespace Reports2 {
                             }
                     }
 
-                    v.Cells[StringTable.CachedString877()].Value = AppHelpers.GetFirstNonEmptyValueOf(r.Mode());
+                    v.Cells[StringTable.CachedString877()].Value = AppHelpers.GetFirstNonEmptyValueOf(r.Mode);
                     if (IncludeDetails)
                     {
                         switch (i)
                         {
                             case 0:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle1(), r.Mode()) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
+                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle1(), r.Mode) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                     break;
                                 }
 
                             case 1:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle2(), r.Mode()) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
+                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle2(), r.Mode) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                     break;
                                 }
 
                             case 2:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle3(), r.Mode()) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
+                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle3(), r.Mode) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                     break;
                                 }
                         }
@@ -137,36 +137,36 @@ namespace Reports2 {
                         {
                             case 0:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle1(), r.Mode());
+                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle1(), r.Mode);
                                     break;
                                 }
 
                             case 1:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle2(), r.Mode());
+                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle2(), r.Mode);
                                     break;
                                 }
 
                             case 2:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle3(), r.Mode());
+                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle3(), r.Mode);
                                     break;
                                 }
                         }
                     }
 
                     string newline;
-                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.PrintDateText(), r.Mode());
+                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.PrintDateText(), r.Mode);
                     newline = newline.Replace(StringTable.PrintDatePlaceholder(), DateHelper.FormatDate(DateAndTime.Today, StringTable.CachedString254(), false));
                     v.Cells[StringTable.PrintDateCell()].Value = newline;
-                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.PeriodText(), r.Mode());
-                    newline = newline.Replace(StringTable.PeriodPlaceholder(), DateHelper.FormatDate(DateHelper.ParseDate(r.StartValue()).AddDays(-1), true));
+                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.PeriodText(), r.Mode);
+                    newline = newline.Replace(StringTable.PeriodPlaceholder(), DateHelper.FormatDate(DateHelper.ParseDate(r.StartValue).AddDays(-1), true));
                     v.Cells[StringTable.PeriodCell()].Value = newline;
-                    for (int j = 0, loopTo2 = r.Count() - 1; j <= loopTo2; j++)
+                    for (int j = 0, loopTo2 = r.Count - 1; j <= loopTo2; j++)
                     {
                         if (i == 0)
                         {
-                            newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.ColumnHeaderText(), r.Mode());
+                            newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.ColumnHeaderText(), r.Mode);
                             newline = newline.Replace(StringTable.ColumnDatePlaceholder(), DateHelper.FormatDate(r.GetSecondSlot(j), true));
                         }
                         else
@@ -179,16 +179,16 @@ namespace Reports2 {
                         v.Cells[ExcelCells.ToCellAddress(4, j + 4)].Value = newline;
                     }
 
-                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.ColumnHeaderText(), r.Mode());
-                    newline = newline.Replace(StringTable.ColumnDatePlaceholder(), DateHelper.FormatDate(r.EndValue(), true));
+                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.ColumnHeaderText(), r.Mode);
+                    newline = newline.Replace(StringTable.ColumnDatePlaceholder(), DateHelper.FormatDate(r.EndValue, true));
                     v.Cells[StringTable.ClosingHeaderCell()].Value = newline;
                     v.Cells[StringTable.OpeningFormatCell()].Value = AppConfig.ReportFormat;
-                    for (int j = 0, loopTo3 = r.Count() - 1; j <= loopTo3; j++)
+                    for (int j = 0, loopTo3 = r.Count - 1; j <= loopTo3; j++)
                         v.Cells[ExcelCells.ToCellAddress(5, j + 4)].Value = AppConfig.ReportFormat;
                     v.Cells[StringTable.ClosingFormatCell()].Value = AppConfig.ReportFormat;
                 }
 
-                var au = ResourceLookup.BuildPairTable(((ReportRequest)o).Mode(), true);
+                var au = ResourceLookup.BuildPairTable(((ReportRequest)o).Mode, true);
                 int av = (int)Math.Round(au.Length / 2.0) - 1;
                 for (int ak = 0; ak <= av; ak++)
                 {
@@ -235,7 +235,7 @@ namespace Reports2 {
 
                                 if (Renderer.GetDecimal(StringTable.OpeningAmountColumn()) != 0)
                                     ca = false;
-                                for (int j = 0, loopTo4 = r.Count() - 1; j <= loopTo4; j++)
+                                for (int j = 0, loopTo4 = r.Count - 1; j <= loopTo4; j++)
                                 {
                                     if (Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1)) != 0)
                                         ca = false;
@@ -261,7 +261,7 @@ namespace Reports2 {
                             {
                                 if (au[ak, 1] == StringTable.CategoryCode12() && z[4, 0].Length != 0)
                                 {
-                                    v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption1(), r.Mode());
+                                    v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption1(), r.Mode);
                                     WriteSheetRow(v, ref r, ref z, 4, y[i], OfficeOpenXml.Style.ExcelBorderStyle.None, OfficeOpenXml.Style.ExcelBorderStyle.None);
                                     y[i] = y[i] + 1;
                                 }
@@ -269,10 +269,10 @@ namespace Reports2 {
 
                             if (ay == 1)
                             {
-                                v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Utilities.SelectTextOrFallback(Renderer.GetString(StringTable.AccountNameColumn()), Renderer.GetString(StringTable.AccountNameAltColumn()), r.Mode());
+                                v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Utilities.SelectTextOrFallback(Renderer.GetString(StringTable.AccountNameColumn()), Renderer.GetString(StringTable.AccountNameAltColumn()), r.Mode);
                                 v.Cells[StringTable.CachedString306() + y[i]].Value = aw * (Renderer.GetDecimal(StringTable.OpeningAmountColumn()));
                                 decimal tot = Renderer.GetDecimal(StringTable.OpeningAmountColumn());
-                                for (int j = 0, loopTo5 = r.Count() - 1; j <= loopTo5; j++)
+                                for (int j = 0, loopTo5 = r.Count - 1; j <= loopTo5; j++)
                                 {
                                     if (i == 0)
                                     {
@@ -290,7 +290,7 @@ namespace Reports2 {
                                 {
                                     case LedgerBuilder.AccountCategory.Primary:
                                         {
-                                            if (r.GetFirstSlot(0) == DateHelper.AddDays(r.Caption(), 1))
+                                            if (r.GetFirstSlot(0) == DateHelper.AddDays(r.Caption, 1))
                                             {
                                                 v.Cells[StringTable.ClosingColumn() + y[i]].Formula = StringTable.ClosingFormulaA() + y[i];
                                             }
@@ -304,7 +304,7 @@ namespace Reports2 {
 
                                     case LedgerBuilder.AccountCategory.Secondary:
                                         {
-                                            v.Cells[StringTable.ClosingColumn() + y[i]].Formula = StringTable.FormulaPrefix() + ExcelCells.ToCellAddress(y[i], r.Count() + 3);
+                                            v.Cells[StringTable.ClosingColumn() + y[i]].Formula = StringTable.FormulaPrefix() + ExcelCells.ToCellAddress(y[i], r.Count + 3);
                                             break;
                                         }
 
@@ -330,13 +330,13 @@ namespace Reports2 {
 
                         if (au[ak, 1] == StringTable.CategoryCode07() && z[10, 0].Length != 0)
                         {
-                            v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption5(), r.Mode());
+                            v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption5(), r.Mode);
                             v.Cells[StringTable.CachedString306() + y[i]].Value = 0;
-                            for (int j = 0, loopTo6 = r.Count() - 1; j <= loopTo6; j++)
+                            for (int j = 0, loopTo6 = r.Count - 1; j <= loopTo6; j++)
                                 v.Cells[ExcelCells.ToCellAddress(y[i], j + 4)].Formula = StringTable.FormulaPrefix() + ExcelCells.ToCellAddress(y[i], j + 3) + StringTable.CachedString275() + ExcelCells.ToCellAddress(y[i] + 1, j + 3);
                             v.Cells[StringTable.ClosingColumn() + y[i]].Value = 0;
                             y[i] = y[i] + 1;
-                            v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption6(), r.Mode());
+                            v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption6(), r.Mode);
                             WriteSheetRow(v, ref r, ref z, 10, y[i], OfficeOpenXml.Style.ExcelBorderStyle.None, OfficeOpenXml.Style.ExcelBorderStyle.None);
                             y[i] = y[i] + 1;
                         }
@@ -344,7 +344,7 @@ namespace Reports2 {
                         if (ab != 0)
                         {
                             v.Cells[StringTable.CachedString306() + y[i]].Formula = StringTable.SumFormulaStart() + ab + StringTable.SumFormulaSeparator() + (y[i] - 1) + StringTable.FormulaEnd();
-                            for (int j = 0, loopTo7 = r.Count() - 1; j <= loopTo7; j++)
+                            for (int j = 0, loopTo7 = r.Count - 1; j <= loopTo7; j++)
                                 v.Cells[ExcelCells.ToCellAddress(y[i], j + 4)].Formula = StringTable.ColumnSumStart() + ExcelCells.ToCellAddress(ab, j + 4) + StringTable.CachedString237() + ExcelCells.ToCellAddress(y[i] - 1, j + 4) + StringTable.FormulaEnd();
                             v.Cells[StringTable.ClosingColumn() + y[i]].Formula = StringTable.ClosingSumStart() + ab + StringTable.RangeSeparator() + (y[i] - 1) + StringTable.FormulaEnd();
                             ExcelCells.ApplyBorders(v, StringTable.CachedString306() + ab + StringTable.RangeSeparator() + (y[i] - 1), OfficeOpenXml.Style.ExcelBorderStyle.Thin, true, true, true, true, true, false);
@@ -508,7 +508,7 @@ namespace Reports2 {
                                 if (aa.IndexOf(StringTable.SectionMarker01()) >= 0 | aa.IndexOf(StringTable.SectionMarker02()) >= 0)
                                 {
                                     aa += StringTable.SectionMarker03();
-                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption2(), r.Mode());
+                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption2(), r.Mode);
                                     v.Cells[StringTable.CachedString238() + y[i].ToString()].Style.Font.Bold = true;
                                     WriteSheetRow(v, ref r, ref z, 1, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
                                     y[i] = y[i] + 1;
@@ -567,7 +567,7 @@ namespace Reports2 {
                                 if (aa.IndexOf(StringTable.SectionMarker11()) >= 0 | aa.IndexOf(StringTable.SectionMarker12()) >= 0 | aa.IndexOf(StringTable.SectionMarker13()) >= 0)
                                 {
                                     aa += StringTable.SectionMarker14();
-                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption1(), r.Mode());
+                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption1(), r.Mode);
                                     v.Cells[StringTable.CachedString238() + y[i].ToString()].Style.Font.Bold = true;
                                     WriteSheetRow(v, ref r, ref z, 3, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.Double);
                                     y[i] = y[i] + 1;
@@ -582,7 +582,7 @@ namespace Reports2 {
                                 if (aa.IndexOf(StringTable.SectionMarker15()) >= 0 | aa.IndexOf(StringTable.SectionMarker16()) >= 0)
                                 {
                                     aa += StringTable.SectionMarker17();
-                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption3(), r.Mode());
+                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption3(), r.Mode);
                                     v.Cells[StringTable.CachedString238() + y[i].ToString()].Style.Font.Bold = true;
                                     WriteSheetRow(v, ref r, ref z, 5, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
                                     y[i] = y[i] + 1;
@@ -629,7 +629,7 @@ namespace Reports2 {
                                     if (aa.IndexOf(StringTable.SectionMarker20()) >= 0 | aa.IndexOf(StringTable.SectionMarker21()) >= 0 | aa.IndexOf(StringTable.SectionMarker22()) >= 0)
                                     {
                                         aa += StringTable.SectionMarker23();
-                                        v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption4(), r.Mode());
+                                        v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption4(), r.Mode);
                                         v.Cells[StringTable.CachedString238() + y[i].ToString()].Style.Font.Bold = true;
                                         WriteSheetRow(v, ref r, ref z, 8, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
                                         y[i] = y[i] + 1;
@@ -705,7 +705,7 @@ namespace Reports2 {
                             }
                     }
 
-                    int loopTo9 = r.Count();
+                    int loopTo9 = r.Count;
                     for (int j = loopTo9; j <= 119; j++)
                         v.Column(j + 4).Hidden = true;
                 }
@@ -739,15 +739,15 @@ namespace Reports2 {
 
                 u.Worksheets[1].Select();
                 t.Save();
-                if (r.Profile() == ProgressDialog.TaskKind.None)
+                if (r.Profile == ProgressDialog.TaskKind.None)
                 {
                     System.Diagnostics.Process.Start(s);
                     AppHelpers.LogEvent(s);
                 }
-                else if (r.Profile() == ProgressDialog.TaskKind.Idle)
+                else if (r.Profile == ProgressDialog.TaskKind.Idle)
                 {
                     var dz = new ProgressDialog.ExcelSession();
-                    Microsoft.Office.Interop.Excel.Application ea = dz.ExcelApp();
+                    Microsoft.Office.Interop.Excel.Application ea = dz.ExcelApp;
                     var eb = ea.Workbooks.Open(s, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
                     eb.Activate();
                     eb.PrintOut(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);

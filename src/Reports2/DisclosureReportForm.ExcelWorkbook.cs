@@ -63,7 +63,7 @@ namespace Reports2
 
             ProgressDialog.ExcelSession obj_bff = new ProgressDialog.ExcelSession();
 
-            Microsoft.Office.Interop.Excel.Application objExcApp = obj_bff.ExcelApp();
+            Microsoft.Office.Interop.Excel.Application objExcApp = obj_bff.ExcelApp;
             // With no background worker the build runs in the foreground, so Excel is made visible
             // for the user to watch.
             if (worker == null)
@@ -126,11 +126,11 @@ namespace Reports2
 
             // The template depends on the mode. When the mode matches neither value, the first
             // template is used.
-            if (Operators.CompareString(que.Mode(), StringTable.CachedString320(), false) == 0)
+            if (Operators.CompareString(que.Mode, StringTable.CachedString320(), false) == 0)
             {
                 _str = Utilities.SaveBytesToFile(AppResources.GetBytes51(), StringTable.LoadString607(), null);
             }
-            else if (Operators.CompareString(que.Mode(), StringTable.CachedString290(), false) == 0)
+            else if (Operators.CompareString(que.Mode, StringTable.CachedString290(), false) == 0)
             {
                 _str = Utilities.SaveBytesToFile(AppResources.GetBytes53(), StringTable.LoadString607(), null);
             }
@@ -163,11 +163,11 @@ namespace Reports2
                     ((Microsoft.Office.Interop.Excel._Worksheet)tws).Activate();
                 }
 
-                if (Operators.CompareString(que.Mode(), StringTable.CachedString320(), false) == 0)
+                if (Operators.CompareString(que.Mode, StringTable.CachedString320(), false) == 0)
                 {
                     tws.Range[StringTable.CachedString877(), Missing.Value].Formula = AppConfig.StatusMessage;
                 }
-                else if (Operators.CompareString(que.Mode(), StringTable.CachedString290(), false) == 0)
+                else if (Operators.CompareString(que.Mode, StringTable.CachedString290(), false) == 0)
                 {
                     tws.Range[StringTable.CachedString877(), Missing.Value].Formula = AppConfig.DetailMessage;
                 }
@@ -179,19 +179,19 @@ namespace Reports2
                     {
                         case 0:
                             {
-                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWA(), que.Mode())
+                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWA(), que.Mode)
                                 + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                 break;
                             }
                         case 1:
                             {
-                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWa(), que.Mode())
+                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWa(), que.Mode)
                                 + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                 break;
                             }
                         case 2:
                             {
-                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWB(), que.Mode())
+                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWB(), que.Mode)
                                 + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                 break;
                             }
@@ -203,38 +203,38 @@ namespace Reports2
                     {
                         case 0:
                             {
-                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWb(), que.Mode());
+                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWb(), que.Mode);
                                 break;
                             }
                         case 1:
                             {
-                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWC(), que.Mode());
+                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWC(), que.Mode);
                                 break;
                             }
                         case 2:
                             {
-                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWc(), que.Mode());
+                                tws.Range[StringTable.VK(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWc(), que.Mode);
                                 break;
                             }
                     }
                 }
 
-                cellText = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.Vl(), que.Mode());
+                cellText = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.Vl(), que.Mode);
                 cellText = cellText.Replace(StringTable.VM(), DateHelper.FormatDate(DateAndTime.Today, StringTable.CachedString254(), false));
                 tws.Range[StringTable.xO(), Missing.Value].Formula = cellText;
-                cellText = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.xo(), que.Mode());
+                cellText = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.xo(), que.Mode);
                 // Uses the day before the report start as the opening-balance date.
-                cellText = cellText.Replace(StringTable.xP(), DateHelper.FormatDate(DateHelper.ParseDate(que.StartValue()).AddDays(-1d), true));
+                cellText = cellText.Replace(StringTable.xP(), DateHelper.FormatDate(DateHelper.ParseDate(que.StartValue).AddDays(-1d), true));
                 tws.Range[StringTable.xp(), Missing.Value].Formula = cellText;
 
                 // Period headers start in column 4, one column per period. The first sheet shows
                 // only the period end date; the others show the first two characters of the start
                 // date, a separator, then the end date.
-                for (_totalColumn = 0; _totalColumn <= checked(que.Count() - 1); _totalColumn++)
+                for (_totalColumn = 0; _totalColumn <= checked(que.Count - 1); _totalColumn++)
                 {
                     if (_s == 0)
                     {
-                        cellText = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.YG(), que.Mode());
+                        cellText = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.YG(), que.Mode);
                         cellText = cellText.Replace(StringTable.Wc(), DateHelper.FormatDate(que.GetSecondSlot(_totalColumn), true));
                     }
                     else
@@ -249,14 +249,14 @@ namespace Reports2
                     tws.Range[RangeHelper.CellReference(4, checked(_totalColumn + 4)), Missing.Value].Formula = cellText;
                 }
 
-                cellText = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.YG(), que.Mode());
-                cellText = cellText.Replace(StringTable.Wc(), DateHelper.FormatDate(que.EndValue(), true));
+                cellText = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.YG(), que.Mode);
+                cellText = cellText.Replace(StringTable.Wc(), DateHelper.FormatDate(que.EndValue, true));
                 tws.Range[StringTable.yC(), Missing.Value].Formula = cellText;
                 tws.Range[StringTable.XU(), Missing.Value].Formula = AppConfig.ReportFormat;
 
                 // Applies the report number format to row 5 across the same period columns used
                 // for the headers.
-                for (_totalColumn = 0; _totalColumn <= checked(que.Count() - 1); _totalColumn++)
+                for (_totalColumn = 0; _totalColumn <= checked(que.Count - 1); _totalColumn++)
                 {
                     tws.Range[RangeHelper.CellReference(5, checked(_totalColumn + 4)), Missing.Value].Formula = AppConfig.ReportFormat;
                 }
@@ -267,7 +267,7 @@ namespace Reports2
             // A two-column table: column 0 is the heading text written on the sheet and column 1
             // is the category key. Length / 2 gives the row count, so for 12 cells the loop runs
             // from 0 to 5.
-            string[,] SiteArr1 = ResourceLookup.BuildPairTable(que.Mode(), true);
+            string[,] SiteArr1 = ResourceLookup.BuildPairTable(que.Mode, true);
 
             // Row 6 is the first body row on each sheet. The sheet-removal step compares against
             // this same value, so both must change together.
@@ -337,7 +337,7 @@ namespace Reports2
                                 err = false;
                             }
 
-                            for (_totalColumn = 0; _totalColumn <= checked(que.Count() - 1); _totalColumn++)
+                            for (_totalColumn = 0; _totalColumn <= checked(que.Count - 1); _totalColumn++)
                             {
                                 // Builds the period field name with a three-digit suffix: 1000 + 7
                                 // gives "1007", and Substring(1) gives "007". This supports at
@@ -373,7 +373,7 @@ namespace Reports2
                         {
                             if (isMg && SiteArr[4, 0].Length != 0)
                             {
-                                tws.Range[StringTable.Vp() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.Yh(), que.Mode());
+                                tws.Range[StringTable.Vp() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.Yh(), que.Mode);
                                 WriteWorksheetRow(objExcApp, tws, ref que, ref SiteArr, 4, nextRow[tsht], Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone, Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone);
                                 nextRow[tsht] = checked(nextRow[tsht] + 1);
                             }
@@ -381,12 +381,12 @@ namespace Reports2
 
                         if (!Renderer.IsEof() && Operators.CompareString(Renderer.GetString(StringTable.Md()), category, false) == 0)
                         {
-                            tws.Range[StringTable.Vp() + nextRow[tsht].ToString(), Missing.Value].Formula = Utilities.SelectTextOrFallback(Renderer.GetString(StringTable.lZ()), Renderer.GetString(StringTable.lz()), que.Mode());
+                            tws.Range[StringTable.Vp() + nextRow[tsht].ToString(), Missing.Value].Formula = Utilities.SelectTextOrFallback(Renderer.GetString(StringTable.lZ()), Renderer.GetString(StringTable.lz()), que.Mode);
                             // The factor, taken from the category, sets the sign applied to every
                             // amount written for this account.
                             tws.Range[StringTable.CachedString306() + nextRow[tsht].ToString(), Missing.Value].Formula = decimal.Multiply(factor, Renderer.GetDecimal(StringTable.xM()));
                             decimal num28 = Renderer.GetDecimal(StringTable.xM());
-                            int num29 = checked(que.Count() - 1);
+                            int num29 = checked(que.Count - 1);
                             // On the first sheet each period cell shows the cumulative balance,
                             // which is the opening amount plus the periods so far. For example, an
                             // opening of 100 and periods of 10 and 20 give 110 and 130. Other
@@ -413,7 +413,7 @@ namespace Reports2
                                         // Which total formula a primary account gets depends on
                                         // whether the first period starts the day after the
                                         // caption date.
-                                        if (Operators.CompareString(que.GetFirstSlot(0), DateHelper.AddDays(que.Caption(), 1), false) == 0)
+                                        if (Operators.CompareString(que.GetFirstSlot(0), DateHelper.AddDays(que.Caption, 1), false) == 0)
                                         {
                                             tws.Range[StringTable.xq() + nextRow[tsht].ToString(), Missing.Value].Formula = StringTable.aVx() + nextRow[tsht].ToString();
                                         }
@@ -428,8 +428,8 @@ namespace Reports2
                                 case LedgerBuilder.AccountCategory.Secondary:
                                     {
                                         // Secondary accounts take their total from the last period
-                                        // column, which is column que.Count() + 3.
-                                        tws.Range[StringTable.xq() + nextRow[tsht].ToString(), Missing.Value].Formula = StringTable.xX() + RangeHelper.CellReference(nextRow[tsht], checked(que.Count() + 3));
+                                        // column, which is column que.Count + 3.
+                                        tws.Range[StringTable.xq() + nextRow[tsht].ToString(), Missing.Value].Formula = StringTable.xX() + RangeHelper.CellReference(nextRow[tsht], checked(que.Count + 3));
                                         break;
                                     }
 
@@ -460,9 +460,9 @@ namespace Reports2
                     // second line is written from subtotal slot 10.
                     if (isMf && SiteArr[10, 0].Length != 0)
                     {
-                        tws.Range[StringTable.Vp() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWD(), que.Mode());
+                        tws.Range[StringTable.Vp() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWD(), que.Mode);
                         tws.Range[StringTable.CachedString306() + nextRow[tsht].ToString(), Missing.Value].Formula = 0;
-                        int w = checked(que.Count() - 1);
+                        int w = checked(que.Count - 1);
                         for (_totalColumn = 0; _totalColumn <= w; _totalColumn++)
                         {
                             checked
@@ -473,7 +473,7 @@ namespace Reports2
 
                         tws.Range[StringTable.xq() + nextRow[tsht].ToString(), Missing.Value].Formula = 0;
                         nextRow[tsht] = checked(nextRow[tsht] + 1);
-                        tws.Range[StringTable.Vp() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWd(), que.Mode());
+                        tws.Range[StringTable.Vp() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.aWd(), que.Mode);
                         WriteWorksheetRow(objExcApp, tws, ref que, ref SiteArr, 10, nextRow[tsht], Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone, Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone);
                         nextRow[tsht] = checked(nextRow[tsht] + 1);
                     }
@@ -483,7 +483,7 @@ namespace Reports2
                     if (defaultColumn != 0)
                     {
                         tws.Range[StringTable.CachedString306() + nextRow[tsht].ToString(), Missing.Value].Formula = StringTable.yc() + defaultColumn.ToString() + StringTable.XY() + checked(nextRow[tsht] - 1).ToString() + StringTable.xs();
-                        int w = checked(que.Count() - 1);
+                        int w = checked(que.Count - 1);
                         for (_totalColumn = 0; _totalColumn <= w; _totalColumn++)
                         {
                             checked
@@ -575,7 +575,7 @@ namespace Reports2
                     if (_strPayment.IndexOf(StringTable.YK()) >= 0 || _strPayment.IndexOf(StringTable.Yk()) >= 0)
                     {
                         _strPayment = _strPayment + StringTable.YL();
-                        tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.Yl(), que.Mode());
+                        tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.Yl(), que.Mode);
                         tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Font.Bold = true;
                         WriteWorksheetRow(objExcApp, tws, ref que, ref SiteArr, 1, nextRow[tsht], Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous, Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone);
                         nextRow[tsht] = checked(nextRow[tsht] + 1);
@@ -605,7 +605,7 @@ namespace Reports2
                     if (_strPayment.IndexOf(StringTable.Yp()) >= 0 || _strPayment.IndexOf(StringTable.YQ()) >= 0 || _strPayment.IndexOf(StringTable.Yq()) >= 0)
                     {
                         _strPayment = _strPayment + StringTable.YR();
-                        tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.Yh(), que.Mode());
+                        tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.Yh(), que.Mode);
                         tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Font.Bold = true;
                         WriteWorksheetRow(objExcApp, tws, ref que, ref SiteArr, 3, nextRow[tsht], Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous, Microsoft.Office.Interop.Excel.XlLineStyle.xlDouble);
                         nextRow[tsht] = checked(nextRow[tsht] + 1);
@@ -617,7 +617,7 @@ namespace Reports2
                     if (_strPayment.IndexOf(StringTable.YS()) >= 0 || _strPayment.IndexOf(StringTable.Ys()) >= 0)
                     {
                         _strPayment = _strPayment + StringTable.YT();
-                        tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.Yt(), que.Mode());
+                        tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.Yt(), que.Mode);
                         tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Font.Bold = true;
                         WriteWorksheetRow(objExcApp, tws, ref que, ref SiteArr, 5, nextRow[tsht], Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous, Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone);
                         nextRow[tsht] = checked(nextRow[tsht] + 1);
@@ -648,7 +648,7 @@ namespace Reports2
                         && (_strPayment.IndexOf(StringTable.YV()) >= 0 || _strPayment.IndexOf(StringTable.Yv()) >= 0 || _strPayment.IndexOf(StringTable.YW()) >= 0))
                     {
                         _strPayment = _strPayment + StringTable.Yw();
-                        tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.YX(), que.Mode());
+                        tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Formula = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Vk(), StringTable.YX(), que.Mode);
                         tws.Range[StringTable.CachedString238() + nextRow[tsht].ToString(), Missing.Value].Font.Bold = true;
                         WriteWorksheetRow(objExcApp, tws, ref que, ref SiteArr, 8, nextRow[tsht], Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous, Microsoft.Office.Interop.Excel.XlLineStyle.xlLineStyleNone);
                         nextRow[tsht] = checked(nextRow[tsht] + 1);
@@ -715,9 +715,9 @@ namespace Reports2
 
                 ((Microsoft.Office.Interop.Excel._Worksheet)tws).Activate();
 
-                // Deletes every column from que.Count() + 4 onward on each sheet, so unused
+                // Deletes every column from que.Count + 4 onward on each sheet, so unused
                 // template period columns disappear.
-                string columns = RangeHelper.CellReference(1, checked(que.Count() + 4), RangeHelper.AddressPart.Column) + StringTable.xr();
+                string columns = RangeHelper.CellReference(1, checked(que.Count + 4), RangeHelper.AddressPart.Column) + StringTable.xr();
                 ((Microsoft.Office.Interop.Excel.Range)tws.Columns[columns, Missing.Value]).Select();
                 ((Microsoft.Office.Interop.Excel.Range)objExcApp.Selection).Delete(Missing.Value);
             }
@@ -760,7 +760,7 @@ namespace Reports2
             {
                 obj_bff.Close2();
             }
-            else if (que.Profile() == ProgressDialog.TaskKind.None)
+            else if (que.Profile == ProgressDialog.TaskKind.None)
             {
                 // Walks the sheets from last to first so the first remaining sheet is the active
                 // one when the file is saved.
@@ -805,7 +805,7 @@ namespace Reports2
                 Process.Start(_str);
                 AppHelpers.LogEvent(_str);
             }
-            else if (que.Profile() == ProgressDialog.TaskKind.Idle)
+            else if (que.Profile == ProgressDialog.TaskKind.Idle)
             {
                 ((Microsoft.Office.Interop.Excel._Workbook)_wb).PrintOut(Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
                 ((Microsoft.Office.Interop.Excel._Workbook)_wb).Close(Missing.Value, Missing.Value, Missing.Value);

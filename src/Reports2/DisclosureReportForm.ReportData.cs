@@ -19,14 +19,14 @@ namespace Reports2
             string fields = null;
             int childIndex = 0;
             ReportBuilder = new LedgerBuilder();
-            ReportBuilder.CurrentAccount = request.Caption();
-            ReportBuilder.RangeEnd = request.StartValue();
-            ReportBuilder.RangeStart = request.EndValue();
+            ReportBuilder.CurrentAccount = request.Caption;
+            ReportBuilder.RangeEnd = request.StartValue;
+            ReportBuilder.RangeStart = request.EndValue;
             bool includeDetails = IncludeDetails;
             // IncludeDetails is read again on line 86, so the footer and the branch filter both
             // follow the same setting, provided it does not change in between.
             if (includeDetails) { ReportBuilder.Footer = GetPanelBranchList(); }
-            ReportBuilder.ReportType = request.Category();
+            ReportBuilder.ReportType = request.Category;
             ReportBuilder.HasPriorPeriod = true;
             ReportBuilder.IncludeClosing = true;
             ReportBuilder.IncludeRange = true;
@@ -44,7 +44,7 @@ namespace Reports2
             amountColumn.Type = StartupChecks.SessionToken;
             amountColumn.Length = StringTable.KH();
             amountColumn.Decimals = StringTable.VE();
-            string amountKey = GetAmountColumnKey(request.Amount());
+            string amountKey = GetAmountColumnKey(request.Amount);
             // When the key is null, amountColumn keeps only the settings made after Reset, with no
             // format.
             if (amountKey != null) { amountColumn.Format = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.CachedString849()) + StringTable.CachedString1000() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString999(), amountKey); }
@@ -55,21 +55,21 @@ namespace Reports2
             node.Note = StringTable.lT();
             node.Label = StringTable.CachedString846();
             fields = StringTable.GetText4();
-            amountKey = GetAmountColumnKey(request.Amount());
+            amountKey = GetAmountColumnKey(request.Amount);
             // This replaces the GetText4 default rather than appending to it, so exactly one
             // amount field opens the list.
             if (amountKey != null) { fields = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), amountKey, StringTable.CachedString849()); }
             fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lZ());
             fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.lz());
             fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Md());
-            string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(request.StartValue()) + StringTable.CachedString216();
+            string condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(request.StartValue) + StringTable.CachedString216();
             string sortOrder = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString854());
             string grouping = StringTable.CachedString272();
             string query = StartupChecks.ActiveStore.IfExpression(condition, sortOrder, grouping);
             fields = fields + StringTable.GetText37() + StartupChecks.ActiveStore.SumOf(query, StringTable.xM());
             // When Count() is 0, lastSlot is -1 and the loop is skipped, leaving only the base
             // sub-query in fields.
-            int lastSlot = checked(request.Count() - 1);
+            int lastSlot = checked(request.Count - 1);
             for (int slot = 0; slot <= lastSlot; slot = checked(slot + 1))
             {
                 condition = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(request.GetFirstSlot(slot)) + StringTable.CachedString216();
@@ -91,14 +91,14 @@ namespace Reports2
             // joined with the CachedString217 separator followed by an AndKeyword piece.
             string filter = ReportBuilder.BuildFileLink(StringTable.CachedString846());
             filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-            filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(request.EndValue()) + StringTable.CachedString216();
+            filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(request.EndValue) + StringTable.CachedString216();
             bool appendBranches = IncludeDetails;
             if (appendBranches) { filter = filter + GetPanelBranchList().BuildQuery(StringTable.CachedString846(), true); }
             bool hasLoader = DataProviders.PagedRecordLoaderProvider() != null;
             if (hasLoader)
             {
-                filter = AppendAmountCondition(filter, request.Amount(), StringTable.ly());
-                SchemaNode[] children = DataProviders.PagedRecordLoaderProvider().Invoke(request.Count(), request.StartValue(), request.EndValue(), request.Category(), request.FirstSlots(), request.SecondSlots());
+                filter = AppendAmountCondition(filter, request.Amount, StringTable.ly());
+                SchemaNode[] children = DataProviders.PagedRecordLoaderProvider().Invoke(request.Count, request.StartValue, request.EndValue, request.Category, request.FirstSlots, request.SecondSlots);
                 // An empty array gives lastChild -1, so no children are added. A null return would
                 // throw on Length.
                 int lastChild = checked(children.Length - 1);
@@ -114,8 +114,8 @@ namespace Reports2
             bool hasQuery = DataProviders.PagedRecordQueryProvider() != null;
             if (hasQuery)
             {
-                filter = AppendAmountCondition(filter, request.Amount(), StringTable.lx());
-                SchemaNode[] children = DataProviders.PagedRecordQueryProvider().Invoke(request.Count(), request.StartValue(), request.EndValue(), request.Category(), request.FirstSlots(), request.SecondSlots());
+                filter = AppendAmountCondition(filter, request.Amount, StringTable.lx());
+                SchemaNode[] children = DataProviders.PagedRecordQueryProvider().Invoke(request.Count, request.StartValue, request.EndValue, request.Category, request.FirstSlots, request.SecondSlots);
                 int lastChild = checked(children.Length - 1);
                 for (int index = 0; index <= lastChild; index = checked(index + 1))
                 {
@@ -127,14 +127,14 @@ namespace Reports2
             bool isUpgradeCandidate = StartupChecks.IsUpgradeCandidate;
             if (isUpgradeCandidate)
             {
-                filter = AppendAmountCondition(filter, request.Amount(), StringTable.anH());
-                filter = AppendAmountCondition(filter, request.Amount(), StringTable.anK());
-                filter = AppendAmountCondition(filter, request.Amount(), StringTable.ani());
+                filter = AppendAmountCondition(filter, request.Amount, StringTable.anH());
+                filter = AppendAmountCondition(filter, request.Amount, StringTable.anK());
+                filter = AppendAmountCondition(filter, request.Amount, StringTable.ani());
             }
             // CompareString with false does a binary, case-sensitive comparison, so category codes
             // must match exactly. Only the first or second category adds the KS clause, and every
             // other category adds nothing here.
-            bool isFirstCategory = Operators.CompareString(request.Category(), StringTable.CachedString306(), false) == 0;
+            bool isFirstCategory = Operators.CompareString(request.Category, StringTable.CachedString306(), false) == 0;
             if (isFirstCategory)
             {
                 filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
@@ -144,7 +144,7 @@ namespace Reports2
             }
             else
             {
-                bool isSecondCategory = Operators.CompareString(request.Category(), StringTable.CachedString310(), false) == 0;
+                bool isSecondCategory = Operators.CompareString(request.Category, StringTable.CachedString310(), false) == 0;
                 if (isSecondCategory)
                 {
                     filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
@@ -156,7 +156,7 @@ namespace Reports2
             node.Source = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
             string targets = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
             // Same bound as line 68, so targets gets one entry per slot sub-query added to fields.
-            lastSlot = checked(request.Count() - 1);
+            lastSlot = checked(request.Count - 1);
             for (int slot = 0; slot <= lastSlot; slot = checked(slot + 1))
             {
                 targets = targets + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
@@ -168,7 +168,7 @@ namespace Reports2
             node.Destination = StringTable.xN();
             // QueryTable runs on the finished node, so the alias, source, target and destination must
             // all be set before this point. The renderer mappings are added only afterwards.
-            Renderer = new RowCursor(StartupChecks.ActiveStore.QueryTable(node, request.Mode()));
+            Renderer = new RowCursor(StartupChecks.ActiveStore.QueryTable(node, request.Mode));
             Renderer.AddIndex(StringTable.Md(), StringTable.Ya());
             Renderer.AddIndex(StringTable.CachedString849(), StringTable.sB());
             Renderer.AddIndex(StringTable.YB(), StringTable.Yb());

@@ -21,28 +21,28 @@ namespace Reports2
 		public ReportRequest BuildRequest()
 		{
 			ReportRequest request = new ReportRequest();
-            request.StartValue(StartDateBox().IsoDate);
-            request.EndValue(CanDropFiles().IsoDate);
+            request.StartValue = StartDateBox().IsoDate;
+            request.EndValue = CanDropFiles().IsoDate;
 			if (ReadStoredOffsetY().SelectedIndex == 0) {
-				request.Caption(global::Branches.AppHelpers.GetFormattedDate(StartDateBox().IsoDate));
+				request.Caption = global::Branches.AppHelpers.GetFormattedDate(StartDateBox().IsoDate);
 			} else {
-				request.Caption(global::App.DateHelper.ReverseDateParts(ReadStoredOffsetY().Text));
+				request.Caption = global::App.DateHelper.ReverseDateParts(ReadStoredOffsetY().Text);
 			}
-			request.Amount(ClearMenus().Value);
+			request.Amount = ClearMenus().Value;
 			// Indices other than 0, 1 or 2 leave the constructor's default category in place.
 			switch (HideAlternateMenu().SelectedIndex)
 			{
 				case 0:
-					request.Category(global::Localization.StringTable.CachedString238());
+					request.Category = global::Localization.StringTable.CachedString238();
 					break;
 				case 1:
-					request.Category(global::Localization.StringTable.CachedString306());
+					request.Category = global::Localization.StringTable.CachedString306();
 					break;
 				case 2:
-					request.Category(global::Localization.StringTable.CachedString310());
+					request.Category = global::Localization.StringTable.CachedString310();
 					break;
 			}
-			request.Mode(global::Branches.AppHelpers.GetModeLabelFor(ReadTextAppendEnabled().SelectedIndex, true));
+			request.Mode = global::Branches.AppHelpers.GetModeLabelFor(ReadTextAppendEnabled().SelectedIndex, true);
 			request.Notes = PrinterComboBox().Text;
 			// Month-walk starts at the start date's year and month; StartDateBox().IsoDate is read as
 			// a string whose first four characters are the year and next two the month.
@@ -60,7 +60,7 @@ namespace Reports2
 				{
 					// Count ends as one more than the index of the last month whose start is not
 					// after the end; months past that keep counting but write no slots.
-					request.Count(i + 1);
+					request.Count = i + 1;
 					// The first month is clipped to the start value when the range starts
 					// mid-month.
 					if (string.CompareOrdinal(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396(), StartDateBox().IsoDate) < 0)
@@ -118,58 +118,40 @@ namespace Reports2
 				get { return slotCount; }
 			}
 			private string startValue;
-			public string StartValue()
+			public string StartValue
 			{
-				return startValue;
-			}
-			public void StartValue(string value)
-			{
-				startValue = value;
+				get { return startValue; }
+				set { startValue = value; }
 			}
 			private string endValue;
-			public string EndValue()
+			public string EndValue
 			{
-				return endValue;
-			}
-			public void EndValue(string value)
-			{
-				endValue = value;
+				get { return endValue; }
+				set { endValue = value; }
 			}
 			private string caption;
-			public string Caption()
+			public string Caption
 			{
-				return caption;
-			}
-			public void Caption(string value)
-			{
-				caption = value;
+				get { return caption; }
+				set { caption = value; }
 			}
 			private decimal amount;
-			public decimal Amount()
+			public decimal Amount
 			{
-				return amount;
-			}
-			public void Amount(decimal value)
-			{
-				amount = value;
+				get { return amount; }
+				set { amount = value; }
 			}
 			private string category;
-			public string Category()
+			public string Category
 			{
-				return category;
-			}
-			public void Category(string value)
-			{
-				category = value;
+				get { return category; }
+				set { category = value; }
 			}
 			private string mode;
-			public string Mode()
+			public string Mode
 			{
-				return mode;
-			}
-			public void Mode(string value)
-			{
-				mode = value;
+				get { return mode; }
+				set { mode = value; }
 			}
 			private string notes;
 			public string Notes
@@ -178,27 +160,21 @@ namespace Reports2
 				set { notes = value; }
 			}
 			private ProgressDialog.TaskKind profile;
-			public ProgressDialog.TaskKind Profile()
+			public ProgressDialog.TaskKind Profile
 			{
-				return profile;
-			}
-			public void Profile(ProgressDialog.TaskKind value)
-			{
-				profile = value;
+				get { return profile; }
+				set { profile = value; }
 			}
 			private int count;
-			public int Count()
+			public int Count
 			{
-				return count;
-			}
-			public void Count(int value)
-			{
-				count = value;
+				get { return count; }
+				set { count = value; }
 			}
 			private string[] firstSlots;
-			public string[] FirstSlots()
+			public string[] FirstSlots
 			{
-				return firstSlots;
+				get { return firstSlots; }
 			}
 			public string GetFirstSlot(int index)
 			{
@@ -210,9 +186,9 @@ namespace Reports2
 				firstSlots[index] = value;
 			}
 			private string[] secondSlots;
-			public string[] SecondSlots()
+			public string[] SecondSlots
 			{
-				return secondSlots;
+				get { return secondSlots; }
 			}
 			public string GetSecondSlot(int index)
 			{

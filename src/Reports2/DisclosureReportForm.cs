@@ -133,7 +133,7 @@ namespace Reports2
 
 			}
 
-			request.Profile(kind);
+			request.Profile = kind;
 			var dialog = new ProgressDialog(presenter.Title, kind, request);
 			dialog.SetPredicate(new ProgressDialog.WorkerPredicate(BuildWorkbook));
 			if (kind == ProgressDialog.TaskKind.Idle)
@@ -170,7 +170,7 @@ namespace Reports2
 
 			}
 
-			request.Profile(ProgressDialog.TaskKind.None);
+			request.Profile = ProgressDialog.TaskKind.None;
 			BuildWorkbook(request, null, null);
 			ResetControls();
 		}
@@ -200,7 +200,7 @@ namespace Reports2
 		{
 			RangeHelper.ApplyBorders(excel, sheet, StringTable.CachedString306() + Conversions.ToString(row) + StringTable.RowRangeSuffix() + Conversions.ToString(row), topStyle, true, false, false, false, false, false);
 			sheet.Range[StringTable.CachedString306() + Conversions.ToString(row), Type.Missing].Formula = StringTable.FormulaPrefix() + formulas[index, 0];
-			int lastColumn = checked(request.Count() - 1);
+			int lastColumn = checked(request.Count - 1);
 			for (int column = 0; column <= lastColumn; column = checked(column + 1))
 			{
 				sheet.Range[RangeHelper.CellReference(row, column + 4), Type.Missing].Formula = StringTable.FormulaPrefix() + formulas[index, column + 1];
@@ -221,7 +221,7 @@ namespace Reports2
 		{
 			ExcelCells.ApplyBorders(sheet, StringTable.CachedString306() + Conversions.ToString(row) + StringTable.RowRangeSuffix() + Conversions.ToString(row), topStyle, true, false, false, false, false, false);
 			sheet.Cells[StringTable.CachedString306() + Conversions.ToString(row)].Formula = StringTable.FormulaPrefix() + formulas[index, 0];
-			int lastColumn = checked(request.Count() - 1);
+			int lastColumn = checked(request.Count - 1);
 			for (int column = 0; column <= lastColumn; column = checked(column + 1))
 			{
 				sheet.Cells[RangeHelper.CellReference(row, column + 4)].Formula = StringTable.FormulaPrefix() + formulas[index, column + 1];
@@ -239,7 +239,7 @@ namespace Reports2
 		private void AppendRowValues(ref ReportRequest request, string separator, string sheetPrefix, ref string[,] formulas, int index, int row)
 		{
 			formulas[index, 0] = formulas[index, 0] + separator + sheetPrefix + StringTable.CachedString306() + Conversions.ToString(row);
-			int lastColumn = checked(request.Count() - 1);
+			int lastColumn = checked(request.Count - 1);
 			for (int column = 0; column <= lastColumn; column = checked(column + 1))
 			{
 				formulas[index, column + 1] = formulas[index, column + 1] + separator + sheetPrefix + RangeHelper.CellReference(row, column + 4);

@@ -399,71 +399,74 @@ namespace Reports2
             this.DialogResult = DialogResult.Cancel;
         }
 
-        public int SelectedScreenSizeIndex()
+        public int SelectedScreenSizeIndex
         {
-            return this.GetComboScreenSize().SelectedIndex;
+            get { return this.GetComboScreenSize().SelectedIndex; }
         }
 
-        public string SelectedLanguage()
+        public string SelectedLanguage
         {
-            string text = StringTable.GetText4();
-            switch (this.GetComboScreenSize().SelectedIndex)
+            get
             {
-                case 0:
-                    text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.aRW(), StringTable.aRB(), AppConfig.LastFileName);
-                    break;
-                case 1:
-                    text = StringTable.aRb();
-                    break;
-                case 2:
-                    text = StringTable.aRC();
-                    break;
-                case 3:
-                    text = StringTable.aRc();
-                    break;
-                case 4:
-                    text = StringTable.aRD();
-                    break;
-                case 5:
-                    text = StringTable.aRw();
-                    break;
-                case 6:
-                    text = StringTable.aRE();
-                    break;
-                case 7:
-                    text = StringTable.aRe();
-                    break;
-                case 8:
-                    text = StringTable.aRF();
-                    break;
-                case 9:
-                    text = StringTable.aRf();
-                    break;
-                case 10:
-                    text = StringTable.aRG();
-                    break;
-                case 11:
-                    text = StringTable.aRg();
-                    break;
-                case 12:
-                    text = StringTable.aRH();
-                    break;
-                case 13:
-                    text = StringTable.aRh();
-                    break;
-                case 14:
-                    text = StringTable.aRI();
-                    break;
-                case 15:
-                    text = StringTable.aRi();
-                    break;
+                string text = StringTable.GetText4();
+                switch (this.GetComboScreenSize().SelectedIndex)
+                {
+                    case 0:
+                        text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.aRW(), StringTable.aRB(), AppConfig.LastFileName);
+                        break;
+                    case 1:
+                        text = StringTable.aRb();
+                        break;
+                    case 2:
+                        text = StringTable.aRC();
+                        break;
+                    case 3:
+                        text = StringTable.aRc();
+                        break;
+                    case 4:
+                        text = StringTable.aRD();
+                        break;
+                    case 5:
+                        text = StringTable.aRw();
+                        break;
+                    case 6:
+                        text = StringTable.aRE();
+                        break;
+                    case 7:
+                        text = StringTable.aRe();
+                        break;
+                    case 8:
+                        text = StringTable.aRF();
+                        break;
+                    case 9:
+                        text = StringTable.aRf();
+                        break;
+                    case 10:
+                        text = StringTable.aRG();
+                        break;
+                    case 11:
+                        text = StringTable.aRg();
+                        break;
+                    case 12:
+                        text = StringTable.aRH();
+                        break;
+                    case 13:
+                        text = StringTable.aRh();
+                        break;
+                    case 14:
+                        text = StringTable.aRI();
+                        break;
+                    case 15:
+                        text = StringTable.aRi();
+                        break;
+                }
+                return text;
             }
-            return text;
         }
 
-        public int SelectedWindowWidthIndex()
+        public int SelectedWindowWidthIndex
         {
-            return this.GetComboWindowWidth().SelectedIndex;
+            get { return this.GetComboWindowWidth().SelectedIndex; }
         }
     }
 }

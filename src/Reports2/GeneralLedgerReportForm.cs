@@ -1737,7 +1737,7 @@ namespace Reports2
             }
 
             ProgressDialog.ExcelSession excelSession = new ProgressDialog.ExcelSession();
-            Excel.Application xlaExcel = excelSession.ExcelApp();
+            Excel.Application xlaExcel = excelSession.ExcelApp;
 
             // Without a worker, as in the Test button path, the Excel window is shown so the fill
             // can be watched.
@@ -2853,7 +2853,7 @@ namespace Reports2
             {
                 // EPPlus cannot print, so printing opens the saved file through Excel interop.
                 ProgressDialog.ExcelSession excelSession = new ProgressDialog.ExcelSession();
-                Excel.Application xlaExcel = excelSession.ExcelApp();
+                Excel.Application xlaExcel = excelSession.ExcelApp;
 
                 Excel.Workbook wbReport = xlaExcel.Workbooks.Open(strReportFilePath);
                 ((Excel._Workbook)wbReport).Activate();

@@ -1694,7 +1694,7 @@ namespace Reports2
             object[] fieldInfo = new object[11];
             string[] files = new string[250];
             ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-            Excel.Application excel = session.ExcelApp();
+            Excel.Application excel = session.ExcelApp;
             Excel.Workbook[] workbooks = new Excel.Workbook[250];
             int workbookCount = 0;
             if (!this.BuildWorkbookDataSimple(config, dialog, worker))
@@ -2510,7 +2510,7 @@ namespace Reports2
                     // EPPlus cannot print, so in print mode the saved file is opened through Excel
                     // interop, printed, closed and then deleted.
                     ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-                    Excel.Application excel = session.ExcelApp();
+                    Excel.Application excel = session.ExcelApp;
                     Excel.Workbook printBook = excel.Workbooks.Open(path);
                     ((Excel._Workbook)printBook).Activate();
                     ((Excel._Workbook)printBook).PrintOut();

@@ -2086,7 +2086,7 @@ namespace Reports2
 
 
             ProgressDialog.ExcelSession excelObj = new ProgressDialog.ExcelSession();
-            var excelApp = excelObj.ExcelApp();
+            var excelApp = excelObj.ExcelApp;
 
 
             // With no worker, the interop Excel window is shown, since there is no progress
@@ -2814,7 +2814,7 @@ namespace Reports2
                     // EPPlus cannot print, so an Excel interop session opens the saved file just
                     // to print it. The file is then deleted.
                     var excelObj = new ProgressDialog.ExcelSession();
-                    var excelApp = excelObj.ExcelApp();
+                    var excelApp = excelObj.ExcelApp;
 
 
                     var cbObj = excelApp.Workbooks.Open(SPT);
@@ -3219,7 +3219,7 @@ namespace Reports2
                 {
 
                     var excelObj = new ProgressDialog.ExcelSession();
-                    var excelApp = excelObj.ExcelApp();
+                    var excelApp = excelObj.ExcelApp;
 
 
                     var cbObj = excelApp.Workbooks.Open(SPT);

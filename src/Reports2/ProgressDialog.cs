@@ -95,14 +95,17 @@ namespace Reports2
                 }
                 // The user's DisplayAlerts setting is saved so Close2 can put it back; alerts are
                 // then turned off so automation is not blocked by dialogs.
-                this.savedDisplayAlerts = this.ExcelApp().DisplayAlerts;
+                this.savedDisplayAlerts = this.ExcelApp.DisplayAlerts;
                 this.excelApp.DisplayAlerts = false;
                 this.excelApp.Visible = false;
             }
 
-            public Microsoft.Office.Interop.Excel.Application ExcelApp()
+            public Microsoft.Office.Interop.Excel.Application ExcelApp
             {
-                return this.excelApp;
+                get
+                {
+                    return this.excelApp;
+                }
             }
 
             /// <summary>

@@ -1326,7 +1326,7 @@ namespace Reports2
                 return false;
             }
             ProgressDialog.ExcelSession Session = new ProgressDialog.ExcelSession();
-            Excel.Application ExcelApp = Session.ExcelApp();
+            Excel.Application ExcelApp = Session.ExcelApp;
             // With no background worker, as on a direct call, the Excel window is made visible.
             if (Worker == null)
             {
@@ -1711,7 +1711,7 @@ namespace Reports2
             else if (info.Action == ProgressDialog.TaskKind.Idle)
             {
                 ProgressDialog.ExcelSession Session = new ProgressDialog.ExcelSession();
-                Excel.Application ExcelApp = Session.ExcelApp();
+                Excel.Application ExcelApp = Session.ExcelApp;
                 Excel.Workbook PrintBook = ExcelApp.Workbooks.Open(FilePath);
                 ((Excel._Workbook)PrintBook).Activate();
                 // The print path looks up the worksheet under a different name than the one used

@@ -592,7 +592,7 @@ namespace Reports2
             }
 
             ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-            Excel.Application excel = session.ExcelApp();
+            Excel.Application excel = session.ExcelApp;
             // With no worker, the method runs on the caller's thread and Excel is shown to the
             // user.
             if (worker == null)
@@ -964,7 +964,7 @@ namespace Reports2
                 // Printing needs Excel because EPPlus cannot print. The saved file is opened, its
                 // sheet is printed, and then the file is deleted and the session closed.
                 ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-                Excel.Application excel = session.ExcelApp();
+                Excel.Application excel = session.ExcelApp;
                 Excel.Workbook printBook = excel.Workbooks.Open(filePath);
                 ((Excel._Workbook)printBook).Activate();
                 Excel.Worksheet printSheet = (Excel.Worksheet)printBook.Sheets[StringTable.ReportKey()];

@@ -1176,7 +1176,7 @@ namespace Reports2
             PrintRequest sourceVoucher = (PrintRequest)voucherparam;
             string FileName = null;
             ProgressDialog.ExcelSession session = new ProgressDialog.ExcelSession();
-            Excel.Application excelApplication = session.ExcelApp();
+            Excel.Application excelApplication = session.ExcelApp;
             // Rows must be loaded before the first cancellation check, because the later loops
             // read voucherRows directly.
             this.PrepareSheets(voucherparam, pgbar, worker);

@@ -1263,7 +1263,7 @@ namespace Reports2
             VoucherPrintRequest bgf2 = (VoucherPrintRequest)SalesJournalVocherParameter;
             string oPrintObjectFileFullSpec = null;
             ProgressDialog.ExcelSession LXlAppCtrl = new ProgressDialog.ExcelSession();
-            Excel.Application oXlApp = LXlAppCtrl.ExcelApp();
+            Excel.Application oXlApp = LXlAppCtrl.ExcelApp;
             this.BuildPrintData(RuntimeHelpers.GetObjectValue(SalesJournalVocherParameter), SLForm, bw);
             if (bw != null)
             {
@@ -1741,7 +1741,7 @@ namespace Reports2
                     // EPPlus cannot print, so the saved file is reopened through Excel interop
                     // just to send it to the printer. The temporary file is then deleted.
                     ProgressDialog.ExcelSession LXlAppCtrl = new ProgressDialog.ExcelSession();
-                    Excel.Application oXlApp = LXlAppCtrl.ExcelApp();
+                    Excel.Application oXlApp = LXlAppCtrl.ExcelApp;
                     Excel.Workbook oWorkbook = oXlApp.Workbooks.Open(oPrintObjectFileFullSpec);
                     ((Excel._Workbook)oWorkbook).Activate();
                     Excel.Worksheet wSheet = (Excel.Worksheet)oWorkbook.Sheets[StringTable.ReportKey()];

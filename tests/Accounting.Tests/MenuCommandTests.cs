@@ -154,7 +154,7 @@ namespace Accounting.Tests
                 Assert.Equal(new Point(147, 111), dialog.GetComboScreenSize().Location);
                 Assert.Equal(new Point(147, 141), dialog.GetComboWindowWidth().Location);
                 Assert.Equal(ComboBoxStyle.DropDownList, dialog.GetComboWindowWidth().DropDownStyle);
-                Assert.Equal(-1, dialog.SelectedScreenSizeIndex());
+                Assert.Equal(-1, dialog.SelectedScreenSizeIndex);
             }
         }
 
