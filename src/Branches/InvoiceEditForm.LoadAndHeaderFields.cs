@@ -118,7 +118,7 @@ namespace Branches
                 // the account-detail query must return at least one row for any voucher whose
                 // header exists.
                 this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
-                // ClientInfo is loaded with the account code so the AndKeyword() and a() reads just after
+                // ClientInfo is loaded with the account code so the GetTextValue reads just after
                 // it return that account's fields; the line loop reloads it per line, so
                 // ClientInfo ends up holding the last line's account.
                 StartupChecks.ClientInfo.Refresh(this.TagTextBox().Text);
