@@ -15,13 +15,13 @@ namespace Branches
     {
         /// <summary>
         /// Loads the voucher named by NameTextBox and AmountTextBox into the form. Returns false
-        /// and leaves every table and grid untouched when the header query finds no row; ao only
+        /// and leaves every table and grid untouched when the header query finds no row; notifyIfMissing only
         /// decides whether the user is told. On success all six tables are cleared and refilled, so
         /// anything held in them beforehand is lost.
         /// </summary>
-        private bool LoadRecord(bool ao)
+        private bool LoadRecord(bool notifyIfMissing)
         {
-            App.Controls.SchemaNode ap = new App.Controls.SchemaNode();
+            App.Controls.SchemaNode query = new App.Controls.SchemaNode();
 
             // Until a voucher is loaded only the two key fields and RefreshButton are usable;
             // every detail field, the staff lookup, the grid and the three action buttons start
@@ -47,40 +47,40 @@ namespace Branches
             // The same SchemaNode is reused for every query in this method, so Reset must run
             // before each new set of Title, Description, Note, Name, Alias and Destination, or
             // settings from the previous query would carry over.
-            ap.Reset();
-            ap.Title = StartupChecks.DataSource;
-            ap.Description = StartupChecks.SessionToken;
-            ap.Note = Localization.StringTable.LS();
-            ap.Name = StartupChecks.ActiveStore.AllColumns();
+            query.Reset();
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = Localization.StringTable.LS();
+            query.Name = StartupChecks.ActiveStore.AllColumns();
             // The filter joins three field-equals-value terms with the same joiner and an AndKeyword() term
             // between each: the name key, the amount key and the currency code. The header,
             // account-detail, line, summary and history queries all select on the same key fields.
-            string aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
-            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
-            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-            aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString214()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.currencyCodeLabel) + Localization.StringTable.CachedString216();
-            ap.Alias = aq;
-            ap.Destination = Localization.StringTable.US();
-            DataTable ar = StartupChecks.ActiveStore.QueryTable(ap);
+            string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+            filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+            filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+            filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString214()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.currencyCodeLabel) + Localization.StringTable.CachedString216();
+            query.Alias = filter;
+            query.Destination = Localization.StringTable.US();
+            DataTable headerRows = StartupChecks.ActiveStore.QueryTable(query);
             // An empty header result is the only failure path; every later step reads Rows[0]
             // without a count check and relies on this branch having been skipped.
-            bool @as = ar.Rows.Count == 0;
-            bool at;
-            string au, av;
-            bool aw;
+            bool notFound = headerRows.Rows.Count == 0;
+            bool showMessage;
+            string caption, message;
+            bool loaded;
 
-            if (@as)
+            if (notFound)
             {
-                at = ao;
-                if (at)
+                showMessage = notifyIfMissing;
+                if (showMessage)
                 {
-                    au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.Us(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
-                    av = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.Us(), Localization.StringTable.UT(), global::App.AppConfig.LastFileName);
-                    MessageBox.Show(av, au, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    caption = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.Us(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                    message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.Us(), Localization.StringTable.UT(), global::App.AppConfig.LastFileName);
+                    MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 }
 
-                aw = false;
+                loaded = false;
             }
             else
             {
@@ -101,19 +101,19 @@ namespace Branches
                 this.ResultsGrid().Rows.Clear();
                 // Only the first header row is copied, so a key that matches several headers shows
                 // the first one returned.
-                this.headerTable.Rows.Add(ar.Rows[0].ItemArray);
+                this.headerTable.Rows.Add(headerRows.Rows[0].ItemArray);
                 this.ZoneField().CompactDate = this.headerTable.Rows[0][Localization.StringTable.CachedString856()].ToString();
-                ap.Reset();
-                ap.Title = StartupChecks.DataSource;
-                ap.Description = StartupChecks.SessionToken;
-                ap.Note = Localization.StringTable.LR();
-                ap.Name = StartupChecks.ActiveStore.AllColumns();
-                aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
-                ap.Alias = aq;
-                ap.Destination = Localization.StringTable.Ut();
-                this.acctDetailTable = StartupChecks.ActiveStore.QueryTable(ap);
+                query.Reset();
+                query.Title = StartupChecks.DataSource;
+                query.Description = StartupChecks.SessionToken;
+                query.Note = Localization.StringTable.LR();
+                query.Name = StartupChecks.ActiveStore.AllColumns();
+                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                query.Alias = filter;
+                query.Destination = Localization.StringTable.Ut();
+                this.acctDetailTable = StartupChecks.ActiveStore.QueryTable(query);
                 // acctDetailTable is replaced, not filled, and Rows[0] is read straight away, so
                 // the account-detail query must return at least one row for any voucher whose
                 // header exists.
@@ -123,16 +123,16 @@ namespace Branches
                 // ClientInfo ends up holding the last line's account.
                 StartupChecks.ClientInfo.Refresh(this.TagTextBox().Text);
 
-                bool bk;
-                // When the language check fails, bk is false and the reference falls back to the
+                bool hasLzValue;
+                // When the language check fails, hasLzValue is false and the reference falls back to the
                 // lZ field; otherwise the lz field is used whenever it is not the GetText4 value.
                 if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
-                    bk = (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz()), Localization.StringTable.GetText4(), false) != 0);
+                    hasLzValue = (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz()), Localization.StringTable.GetText4(), false) != 0);
                 } else {
-                    bk = false;
+                    hasLzValue = false;
                 }
-                bool ax = bk;
-                if (ax)
+                bool useLzValue = hasLzValue;
+                if (useLzValue)
                 {
                     this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
                 }
@@ -147,45 +147,45 @@ namespace Branches
                 // rebuilds the list when the account changes.
                 this.GetCurrencyBox().Items.Add(this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString());
                 ((System.Windows.Forms.ComboBox)this.GetCurrencyBox()).Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString();
-                decimal ay = Conversions.ToDecimal(this.acctDetailTable.Rows[0][Localization.StringTable.Lz()]);
-                this.GetExchRateBox().SetValue(ay);
+                decimal exchangeRate = Conversions.ToDecimal(this.acctDetailTable.Rows[0][Localization.StringTable.Lz()]);
+                this.GetExchRateBox().SetValue(exchangeRate);
                 this.GetInChargeBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.lm()].ToString();
                 // An in-charge code made only of spaces counts as empty, so no staff lookup runs
                 // and the name box gets the GetText4 value.
-                bool az = this.GetInChargeBox().Text.Trim().Length != 0;
-                DataTable ba;
-                bool bb;
+                bool hasInCharge = this.GetInChargeBox().Text.Trim().Length != 0;
+                DataTable staffRows;
+                bool useUvName;
 
-                if (az)
+                if (hasInCharge)
                 {
-                    ap.Reset();
-                    ap.Title = StartupChecks.DataSource;
-                    ap.Description = StartupChecks.SessionToken;
-                    ap.Note = Localization.StringTable.UU();
-                    ap.Name = StartupChecks.ActiveStore.AllColumns();
-                    ap.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216();
-                    ap.Destination = Localization.StringTable.UV();
-                    // ba.Rows[0] is read without a count check, so a stored in-charge code must
+                    query.Reset();
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.SessionToken;
+                    query.Note = Localization.StringTable.UU();
+                    query.Name = StartupChecks.ActiveStore.AllColumns();
+                    query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216();
+                    query.Destination = Localization.StringTable.UV();
+                    // staffRows.Rows[0] is read without a count check, so a stored in-charge code must
                     // still exist in the staff table or this load throws.
-                    ba = StartupChecks.ActiveStore.QueryTable(ap);
+                    staffRows = StartupChecks.ActiveStore.QueryTable(query);
 
-                    bool bl;
+                    bool hasUvName;
                     if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
                         // The Uv column is preferred when it is not blank; otherwise UW is shown.
                         // If the language check fails, UW is always used.
-                        bl = ba.Rows[0][Localization.StringTable.Uv()].ToString().Trim().Length != 0;
+                        hasUvName = staffRows.Rows[0][Localization.StringTable.Uv()].ToString().Trim().Length != 0;
                     } else {
-                        bl = false;
+                        hasUvName = false;
                     }
-                    bb = bl;
+                    useUvName = hasUvName;
 
-                    if (bb)
+                    if (useUvName)
                     {
-                        this.GetInChargeNameBox().Text = ba.Rows[0][Localization.StringTable.Uv()].ToString();
+                        this.GetInChargeNameBox().Text = staffRows.Rows[0][Localization.StringTable.Uv()].ToString();
                     }
                     else
                     {
-                        this.GetInChargeNameBox().Text = ba.Rows[0][Localization.StringTable.UW()].ToString();
+                        this.GetInChargeNameBox().Text = staffRows.Rows[0][Localization.StringTable.UW()].ToString();
                     }
                 }
                 else
@@ -193,142 +193,142 @@ namespace Branches
                     this.GetInChargeNameBox().Text = Localization.StringTable.GetText4();
                 }
 
-                ap.Reset();
-                ap.Title = StartupChecks.DataSource;
-                ap.Description = StartupChecks.SessionToken;
-                ap.Note = Localization.StringTable.tr();
-                ap.Name = StartupChecks.ActiveStore.AllColumns();
-                aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
-                ap.Alias = aq;
-                ap.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString305());
-                ap.Destination = Localization.StringTable.Uw();
+                query.Reset();
+                query.Title = StartupChecks.DataSource;
+                query.Description = StartupChecks.SessionToken;
+                query.Note = Localization.StringTable.tr();
+                query.Name = StartupChecks.ActiveStore.AllColumns();
+                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                query.Alias = filter;
+                query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString305());
+                query.Destination = Localization.StringTable.Uw();
                 // The line query also sets a Mapping; the summary and history queries use the same
                 // pattern.
-                this.lineTable = StartupChecks.ActiveStore.QueryTable(ap);
-                // bc is the last index, so an empty line table gives bc = -1 and the loop body
+                this.lineTable = StartupChecks.ActiveStore.QueryTable(query);
+                // lastIndex is the last index, so an empty line table gives lastIndex = -1 and the loop body
                 // never runs. CodeTextBox and the other fields filled after the loop read
                 // lineTable.Rows[0] and custTable.Rows[0] directly, so a voucher with no lines
                 // throws there.
-                int bc = this.lineTable.Rows.Count - 1;
-                int bd = 0;
+                int lastIndex = this.lineTable.Rows.Count - 1;
+                int index = 0;
 
-                bool be;
-                while (bd <= bc)
+                bool needsLookup;
+                while (index <= lastIndex)
                 {
-                    StartupChecks.ClientInfo.Refresh(this.lineTable.Rows[bd][Localization.StringTable.CachedString849()].ToString());
+                    StartupChecks.ClientInfo.Refresh(this.lineTable.Rows[index][Localization.StringTable.CachedString849()].ToString());
                     // custTable, the grid and lineTable are kept in step by index: each pass adds
-                    // one custTable row and one grid row, then writes to row bd of each. Adding
+                    // one custTable row and one grid row, then writes to row index of each. Adding
                     // rows anywhere else would shift the indexes.
                     this.custTable.Rows.Add(new object[0]);
                     this.ResultsGrid().Rows.Add();
                     // Grid column 1 is never written here; columns 0, 2, 3 and 4 take the account
                     // code, the lu and lv fields and the amount.
-                    this.ResultsGrid().Rows[bd].Cells[0].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[bd][Localization.StringTable.CachedString849()]);
-                    this.ResultsGrid().Rows[bd].Cells[2].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[bd][Localization.StringTable.lu()]);
-                    this.ResultsGrid().Rows[bd].Cells[3].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[bd][Localization.StringTable.lv()]);
-                    ((App.StyledTextCell) this.ResultsGrid().Rows[bd].Cells[4]).NumericValue = Conversions.ToDecimal(this.lineTable.Rows[bd][Localization.StringTable.lb()]);
+                    this.ResultsGrid().Rows[index].Cells[0].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[index][Localization.StringTable.CachedString849()]);
+                    this.ResultsGrid().Rows[index].Cells[2].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[index][Localization.StringTable.lu()]);
+                    this.ResultsGrid().Rows[index].Cells[3].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[index][Localization.StringTable.lv()]);
+                    ((App.StyledTextCell) this.ResultsGrid().Rows[index].Cells[4]).NumericValue = Conversions.ToDecimal(this.lineTable.Rows[index][Localization.StringTable.lb()]);
 
-                    bool bm;
+                    bool lineHasLzValue;
                     if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
-                        bm = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz()).Trim().Length != 0;
+                        lineHasLzValue = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz()).Trim().Length != 0;
                     } else {
-                        bm = false;
+                        lineHasLzValue = false;
                     }
-                    bool bq = bm;
-                    if (bq)
+                    bool lineUsesLzValue = lineHasLzValue;
+                    if (lineUsesLzValue)
                     {
-                        this.custTable.Rows[bd][Localization.StringTable.sb()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
+                        this.custTable.Rows[index][Localization.StringTable.sb()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
                     }
                     else
                     {
-                        this.custTable.Rows[bd][Localization.StringTable.sb()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lZ());
+                        this.custTable.Rows[index][Localization.StringTable.sb()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lZ());
                     }
 
-                    this.custTable.Rows[bd][Localization.StringTable.Uo()] = StartupChecks.ClientInfo.GetBoolValue(Localization.StringTable.Kr());
-                    this.custTable.Rows[bd][Localization.StringTable.Lc()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString369());
-                    this.custTable.Rows[bd][Localization.StringTable.UM()] = StartupChecks.ClientInfo.GetBoolValue(Localization.StringTable.MB());
+                    this.custTable.Rows[index][Localization.StringTable.Uo()] = StartupChecks.ClientInfo.GetBoolValue(Localization.StringTable.Kr());
+                    this.custTable.Rows[index][Localization.StringTable.Lc()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString369());
+                    this.custTable.Rows[index][Localization.StringTable.UM()] = StartupChecks.ClientInfo.GetBoolValue(Localization.StringTable.MB());
                     // The per-line lookup runs only when the trimmed lu value differs from
                     // GetText4. That makes the empty-value check inside unreachable unless
                     // GetText4 itself is a non-empty value.
-                    be = Operators.CompareString(this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString().Trim(), Localization.StringTable.GetText4(), false) != 0;
+                    needsLookup = Operators.CompareString(this.lineTable.Rows[index][Localization.StringTable.lu()].ToString().Trim(), Localization.StringTable.GetText4(), false) != 0;
 
-                    if (be)
+                    if (needsLookup)
                     {
-                        ap.Reset();
-                        ap.Title = StartupChecks.DataSource;
-                        ap.Description = StartupChecks.SessionToken;
-                        ap.Note = Localization.StringTable.LT();
-                        ap.Name = StartupChecks.ActiveStore.AllColumns();
-                        ap.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LT(), Localization.StringTable.lu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString()) + Localization.StringTable.CachedString216();
-                        ap.Destination = Localization.StringTable.UX();
-                        // bf.Rows[0] is read in the else branch without a count check, so a line's
+                        query.Reset();
+                        query.Title = StartupChecks.DataSource;
+                        query.Description = StartupChecks.SessionToken;
+                        query.Note = Localization.StringTable.LT();
+                        query.Name = StartupChecks.ActiveStore.AllColumns();
+                        query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LT(), Localization.StringTable.lu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.lineTable.Rows[index][Localization.StringTable.lu()].ToString()) + Localization.StringTable.CachedString216();
+                        query.Destination = Localization.StringTable.UX();
+                        // lookupRows.Rows[0] is read in the else branch without a count check, so a line's
                         // lu value must match a row.
-                        DataTable bf = StartupChecks.ActiveStore.QueryTable(ap);
+                        DataTable lookupRows = StartupChecks.ActiveStore.QueryTable(query);
 
-                        bool bg = this.lineTable.Rows[bd][Localization.StringTable.lu()].ToString().Trim().Length == 0;
-                        bool bh;
+                        bool luBlank = this.lineTable.Rows[index][Localization.StringTable.lu()].ToString().Trim().Length == 0;
+                        bool useUxValue;
 
-                        if (bg)
+                        if (luBlank)
                         {
-                            this.custTable.Rows[bd][Localization.StringTable.UP()] = Localization.StringTable.GetText4();
+                            this.custTable.Rows[index][Localization.StringTable.UP()] = Localization.StringTable.GetText4();
                         }
                         else
                         {
-                            bool bn;
+                            bool hasUxValue;
                             if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
-                                bn = bf.Rows[0][Localization.StringTable.Ux()].ToString().Trim().Length != 0;
+                                hasUxValue = lookupRows.Rows[0][Localization.StringTable.Ux()].ToString().Trim().Length != 0;
                             } else {
-                                bn = false;
+                                hasUxValue = false;
                             }
-                            bh = bn;
-                            if (bh)
+                            useUxValue = hasUxValue;
+                            if (useUxValue)
                             {
-                                this.custTable.Rows[bd][Localization.StringTable.UP()] = bf.Rows[0][Localization.StringTable.Ux()].ToString();
+                                this.custTable.Rows[index][Localization.StringTable.UP()] = lookupRows.Rows[0][Localization.StringTable.Ux()].ToString();
                             }
                             else
                             {
-                                this.custTable.Rows[bd][Localization.StringTable.UP()] = bf.Rows[0][Localization.StringTable.UY()].ToString();
+                                this.custTable.Rows[index][Localization.StringTable.UP()] = lookupRows.Rows[0][Localization.StringTable.UY()].ToString();
                             }
                         }
                     }
 
                     // Example: line amounts 100.00, 250.50 and -20.00 give runningTotal 330.50,
                     // the value PreviewPanel shows.
-                    this.runningTotal = decimal.Add(this.runningTotal, Conversions.ToDecimal(this.lineTable.Rows[bd][Localization.StringTable.lb()]));
+                    this.runningTotal = decimal.Add(this.runningTotal, Conversions.ToDecimal(this.lineTable.Rows[index][Localization.StringTable.lb()]));
                     // The checked block makes the index increment throw on overflow instead of
                     // wrapping.
                     checked
                     {
-                        ++bd;
+                        ++index;
                     }
                 }
 
-                ap.Reset();
-                ap.Title = StartupChecks.DataSource;
-                ap.Description = StartupChecks.SessionToken;
-                ap.Note = Localization.StringTable.LW();
-                ap.Name = StartupChecks.ActiveStore.AllColumns();
-                aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
-                ap.Alias = aq;
-                ap.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString305());
-                ap.Destination = Localization.StringTable.Uy();
-                this.summaryTable = StartupChecks.ActiveStore.QueryTable(ap);
-                ap.Reset();
-                ap.Title = StartupChecks.DataSource;
-                ap.Description = StartupChecks.SessionToken;
-                ap.Note = Localization.StringTable.lT();
-                ap.Name = StartupChecks.ActiveStore.AllColumns();
-                aq = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                aq = aq + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
-                ap.Alias = aq;
-                ap.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString305());
-                ap.Destination = Localization.StringTable.UZ();
-                this.historyTable = StartupChecks.ActiveStore.QueryTable(ap);
+                query.Reset();
+                query.Title = StartupChecks.DataSource;
+                query.Description = StartupChecks.SessionToken;
+                query.Note = Localization.StringTable.LW();
+                query.Name = StartupChecks.ActiveStore.AllColumns();
+                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                query.Alias = filter;
+                query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString305());
+                query.Destination = Localization.StringTable.Uy();
+                this.summaryTable = StartupChecks.ActiveStore.QueryTable(query);
+                query.Reset();
+                query.Title = StartupChecks.DataSource;
+                query.Description = StartupChecks.SessionToken;
+                query.Note = Localization.StringTable.lT();
+                query.Name = StartupChecks.ActiveStore.AllColumns();
+                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                query.Alias = filter;
+                query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString305());
+                query.Destination = Localization.StringTable.UZ();
+                this.historyTable = StartupChecks.ActiveStore.QueryTable(query);
                 this.CodeTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
                 this.NotesTextBox().Text = this.custTable.Rows[0][Localization.StringTable.sb()].ToString();
                 this.RegionTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lu()].ToString();
@@ -336,18 +336,18 @@ namespace Branches
                 this.EmailTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lv()].ToString();
                 this.PreviewPanel().SetValue(this.runningTotal);
                 this.ZipTextBox().Text = this.headerTable.Rows[0][Localization.StringTable.Kl()].ToString();
-                App.Controls.OverwriteTextBox bo = this.PhoneTextBox();
-                System.DateTime bi = Conversions.ToDate(this.headerTable.Rows[0][Localization.StringTable.KL()]);
-                bo.Text = bi.ToString(Localization.StringTable.Uz());
+                App.Controls.OverwriteTextBox phoneBox = this.PhoneTextBox();
+                System.DateTime date = Conversions.ToDate(this.headerTable.Rows[0][Localization.StringTable.KL()]);
+                phoneBox.Text = date.ToString(Localization.StringTable.Uz());
                 // The KS flag decides whether the lD and lc fields mean anything; when it is
                 // false, both boxes get the GetText4 value and the stored values are not shown.
-                bool bj = Conversions.ToBoolean(this.headerTable.Rows[0][Localization.StringTable.KS()]);
-                if (bj)
+                bool ksFlag = Conversions.ToBoolean(this.headerTable.Rows[0][Localization.StringTable.KS()]);
+                if (ksFlag)
                 {
                     this.StreetTextBox().Text = this.headerTable.Rows[0][Localization.StringTable.lD()].ToString();
-                    App.Controls.OverwriteTextBox bp = this.CityTextBox();
-                    bi = Conversions.ToDate(this.headerTable.Rows[0][Localization.StringTable.lc()]);
-                    bp.Text = bi.ToString(Localization.StringTable.Uz());
+                    App.Controls.OverwriteTextBox cityBox = this.CityTextBox();
+                    date = Conversions.ToDate(this.headerTable.Rows[0][Localization.StringTable.lc()]);
+                    cityBox.Text = date.ToString(Localization.StringTable.Uz());
                 }
                 else
                 {
@@ -358,10 +358,10 @@ namespace Branches
                 // Cleared only after every field is filled, so handlers that check isDirty treat
                 // all of the assignments above as made by code.
                 this.isDirty = false;
-                aw = true;
+                loaded = true;
             }
 
-            return aw;
+            return loaded;
         }
 
         /// <summary>
@@ -371,19 +371,19 @@ namespace Branches
         /// </summary>
         private void OpenLookupDialog()
         {
-            AccountSearchForm ao = new AccountSearchForm(this.dbConnection);
-            bool ap = ao.ShowDialog() == DialogResult.Cancel;
+            AccountSearchForm dialog = new AccountSearchForm(this.dbConnection);
+            bool cancelled = dialog.ShowDialog() == DialogResult.Cancel;
 
-            if (ap)
+            if (cancelled)
             {
-                ao.Close();
+                dialog.Close();
                 this.TagTextBox().Focus();
                 this.TagTextBox().SelectionLength = 0;
             }
             else
             {
-                this.TagTextBox().Text = ao.GetSelectedAccountCode();
-                ao.Close();
+                this.TagTextBox().Text = dialog.GetSelectedAccountCode();
+                dialog.Close();
                 this.TagTextBox().Focus();
                 // SendKeys posts to whichever control has focus when the key is processed, so the
                 // Focus call above must come first.
@@ -393,18 +393,18 @@ namespace Branches
 
         private void OpenCategoryDialog()
         {
-            Reports.StaffSearchForm ao = new Reports.StaffSearchForm();
-            bool ap = ao.ShowDialog() == DialogResult.Cancel;
-            if (ap)
+            Reports.StaffSearchForm dialog = new Reports.StaffSearchForm();
+            bool cancelled = dialog.ShowDialog() == DialogResult.Cancel;
+            if (cancelled)
             {
-                ao.Close();
+                dialog.Close();
                 this.GetInChargeBox().Focus();
                 this.GetInChargeBox().SelectionLength = 0;
             }
             else
             {
-                this.GetInChargeBox().Text = ao.SelectedValue();
-                ao.Close();
+                this.GetInChargeBox().Text = dialog.SelectedValue();
+                dialog.Close();
                 this.GetInChargeBox().Focus();
                 SendKeys.Send(Localization.StringTable.CachedString245());
             }
@@ -415,33 +415,33 @@ namespace Branches
             // The voucher search is pre-filtered with the current name key and currency code, and
             // the chosen voucher number goes into AmountTextBox. On Cancel focus returns to
             // NameTextBox.
-            VoucherSearchDialog ao = new VoucherSearchDialog(this.NameTextBox().Text, this.currencyCodeLabel);
-            bool ap = ao.ShowDialog() == DialogResult.Cancel;
+            VoucherSearchDialog dialog = new VoucherSearchDialog(this.NameTextBox().Text, this.currencyCodeLabel);
+            bool cancelled = dialog.ShowDialog() == DialogResult.Cancel;
 
-            if (ap)
+            if (cancelled)
             {
-                ao.Close();
+                dialog.Close();
                 this.NameTextBox().Focus();
                 this.NameTextBox().SelectionLength = 0;
             }
             else
             {
-                this.AmountTextBox().Text = ao.SelectedVoucherNo();
-                ao.Close();
+                this.AmountTextBox().Text = dialog.SelectedVoucherNo();
+                dialog.Close();
                 this.AmountTextBox().Focus();
                 SendKeys.Send(Localization.StringTable.CachedString245());
             }
         }
 
-        private void OnLookupKeyPress(object ao, KeyPressEventArgs ap)
+        private void OnLookupKeyPress(object sender, KeyPressEventArgs e)
         {
             // Escape, not a function key, opens the account lookup; marking it handled stops the
             // default Escape behaviour, such as closing the form.
-            bool aq = ap.KeyChar == '\u001B';
-            if (aq)
+            bool isEscape = e.KeyChar == '\u001B';
+            if (isEscape)
             {
                 this.OpenLookupDialog();
-                ap.Handled = true;
+                e.Handled = true;
             }
         }
 
@@ -451,87 +451,87 @@ namespace Branches
         /// stored code and cancels the focus change. A valid new code updates the account-detail
         /// row, reference, check field and currency list.
         /// </summary>
-        private void ValidateCode(object ao, CancelEventArgs ap)
+        private void ValidateCode(object sender, CancelEventArgs e)
         {
-            App.Controls.SchemaNode aq = new App.Controls.SchemaNode();
+            App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             // This is an ordinal comparison, so a change only in letter case counts as a new code
             // and goes through the full lookup.
-            bool ar = Operators.CompareString(this.TagTextBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString(), false) == 0;
-            if (ar)
+            bool unchanged = Operators.CompareString(this.TagTextBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString(), false) == 0;
+            if (unchanged)
             {
 
             }
             else
             {
-                bool @as = this.TagTextBox().Text.Trim().Length == 0;
-                string at, au;
+                bool isBlank = this.TagTextBox().Text.Trim().Length == 0;
+                string caption, message;
 
-                if (@as)
+                if (isBlank)
                 {
-                    at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
-                    au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.uA(), Localization.StringTable.ua(), global::App.AppConfig.LastFileName);
-                    au = au.Replace(Localization.StringTable.ty(), this.currentCode);
-                    MessageBox.Show(au, at, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    caption = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                    message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.uA(), Localization.StringTable.ua(), global::App.AppConfig.LastFileName);
+                    message = message.Replace(Localization.StringTable.ty(), this.currentCode);
+                    MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
-                    ap.Cancel = true;
+                    e.Cancel = true;
                 }
                 else
                 {
                     StartupChecks.ClientInfo.Refresh(this.TagTextBox().Text);
                     // A RowCount of 0 after loading the code is treated as account not found.
-                    bool av = StartupChecks.ClientInfo.RowCount == 0;
-                    if (av)
+                    bool notFound = StartupChecks.ClientInfo.RowCount == 0;
+                    if (notFound)
                     {
-                        at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
-                        au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.uB(), global::App.AppConfig.LastFileName);
-                        au = au.Replace(Localization.StringTable.ty(), this.currentCode);
-                        MessageBox.Show(au, at, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        caption = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                        message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.uB(), global::App.AppConfig.LastFileName);
+                        message = message.Replace(Localization.StringTable.ty(), this.currentCode);
+                        MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                         this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
-                        ap.Cancel = true;
+                        e.Cancel = true;
                     }
                     else
                     {
                         // An account whose currency differs from this.currencyName is rejected, so
                         // one voucher can never mix accounts of different currencies.
-                        bool aw = Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString214()), this.currencyName, false) != 0;
-                        if (aw)
+                        bool otherCurrency = Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString214()), this.currencyName, false) != 0;
+                        if (otherCurrency)
                         {
-                            at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
-                            au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.ub(), global::App.AppConfig.LastFileName);
-                            au = au.Replace(Localization.StringTable.ty(), this.currentCode.ToLower());
-                            MessageBox.Show(au, at, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                            caption = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                            message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.ub(), global::App.AppConfig.LastFileName);
+                            message = message.Replace(Localization.StringTable.ty(), this.currentCode.ToLower());
+                            MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                             this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
-                            ap.Cancel = true;
+                            e.Cancel = true;
                         }
                         else
                         {
-                            aq.Reset();
-                            aq.Title = StartupChecks.DataSource;
-                            aq.Description = StartupChecks.SessionToken;
-                            aq.Note = Localization.StringTable.CachedString212();
-                            aq.Name = StartupChecks.ActiveStore.AllColumns();
-                            aq.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.CachedString212(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
-                            aq.Destination = Localization.StringTable.uC();
-                            DataTable ax = StartupChecks.ActiveStore.QueryTable(aq);
+                            query.Reset();
+                            query.Title = StartupChecks.DataSource;
+                            query.Description = StartupChecks.SessionToken;
+                            query.Note = Localization.StringTable.CachedString212();
+                            query.Name = StartupChecks.ActiveStore.AllColumns();
+                            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.CachedString212(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
+                            query.Destination = Localization.StringTable.uC();
+                            DataTable accountRows = StartupChecks.ActiveStore.QueryTable(query);
                             this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()] = this.TagTextBox().Text;
                             // The Ly date is worked out from the ZoneField value and two integers
                             // from the account's lP and ln columns, so it changes whenever the
                             // account does.
-                            this.acctDetailTable.Rows[0][Localization.StringTable.Ly()] = global::App.Controls.ReportHelpers.FormatAdjustedDate(this.ZoneField().DateValue, Conversions.ToInteger(ax.Rows[0][Localization.StringTable.lP()]), Conversions.ToInteger(ax.Rows[0][Localization.StringTable.ln()]));
+                            this.acctDetailTable.Rows[0][Localization.StringTable.Ly()] = global::App.Controls.ReportHelpers.FormatAdjustedDate(this.ZoneField().DateValue, Conversions.ToInteger(accountRows.Rows[0][Localization.StringTable.lP()]), Conversions.ToInteger(accountRows.Rows[0][Localization.StringTable.ln()]));
                             this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString369());
                             // A new account resets the stored exchange rate to 1, and the rate box
                             // is set to 1 further down to match.
                             this.acctDetailTable.Rows[0][Localization.StringTable.Lz()] = 1;
                             this.currencyEnabled = StartupChecks.ClientInfo.GetBoolValue(Localization.StringTable.MB());
 
-                            bool be;
+                            bool hasLzValue;
                             if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
-                                be = Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz()), Localization.StringTable.GetText4(), false) != 0;
+                                hasLzValue = Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz()), Localization.StringTable.GetText4(), false) != 0;
                             } else {
-                                be = false;
+                                hasLzValue = false;
                             }
-                            bool ay = be;
-                            if (ay)
+                            bool useLzValue = hasLzValue;
+                            if (useLzValue)
                             {
                                 this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
                             }
@@ -545,8 +545,8 @@ namespace Branches
                             // When currency choice is off, the box holds only the account's
                             // currency and is disabled. Otherwise it lists every distinct Lc value
                             // from the active view whose uc flag is false.
-                            bool az = !this.currencyEnabled;
-                            if (az)
+                            bool singleCurrency = !this.currencyEnabled;
+                            if (singleCurrency)
                             {
                                 this.GetCurrencyBox().Items.Add(this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString());
                                 this.GetCurrencyBox().SetEnabled(false);
@@ -556,21 +556,21 @@ namespace Branches
                                 // ToTable(true, ...) keeps distinct Lc and uc pairs, so a code
                                 // listed with both flag values is seen twice; only its false-flag
                                 // row is added.
-                                DataTable ba = global::App.DataStore.ActiveView.ToTable(true, new string[]
+                                DataTable currencyRows = global::App.DataStore.ActiveView.ToTable(true, new string[]
                                 {
                                     Localization.StringTable.Lc(),
                                     Localization.StringTable.uc()
                                 });
-                                int bb = checked(ba.Rows.Count - 1);
-                                int bc = 0;
-                                while (bc <= bb)
+                                int lastIndex = checked(currencyRows.Rows.Count - 1);
+                                int index = 0;
+                                while (index <= lastIndex)
                                 {
-                                    bool bd = !Conversions.ToBoolean(ba.Rows[bc][Localization.StringTable.uc()]);
-                                    if (bd)
+                                    bool notFlagged = !Conversions.ToBoolean(currencyRows.Rows[index][Localization.StringTable.uc()]);
+                                    if (notFlagged)
                                     {
-                                        this.GetCurrencyBox().Items.Add(ba.Rows[bc][Localization.StringTable.Lc()].ToString());
+                                        this.GetCurrencyBox().Items.Add(currencyRows.Rows[index][Localization.StringTable.Lc()].ToString());
                                     }
-                                    bc = checked(bc + 1);
+                                    index = checked(index + 1);
                                 }
                             }
 
@@ -583,31 +583,31 @@ namespace Branches
             }
         }
 
-        private void OnCategoryKeyPress(object ao, KeyPressEventArgs ap)
+        private void OnCategoryKeyPress(object sender, KeyPressEventArgs e)
         {
-            bool aq = ap.KeyChar == '\u001B';
-            if (aq)
+            bool isEscape = e.KeyChar == '\u001B';
+            if (isEscape)
             {
                 this.OpenCategoryDialog();
-                ap.Handled = true;
+                e.Handled = true;
             }
         }
 
-        private void ValidateName(object ao, CancelEventArgs ap)
+        private void ValidateName(object sender, CancelEventArgs e)
         {
-            App.Controls.SchemaNode aq = new App.Controls.SchemaNode();
+            App.Controls.SchemaNode query = new App.Controls.SchemaNode();
 
             // Validating handler for the staff in charge. An unchanged code only unlocks the grid
             // and the three action buttons. A changed code that is not blank must exist, or the
             // old code is restored and focus is kept. A blank code is accepted and clears the
             // name.
-            bool ar = Operators.CompareString(this.GetInChargeBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.lm()].ToString(), false) == 0;
-            if (ar)
+            bool unchanged = Operators.CompareString(this.GetInChargeBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.lm()].ToString(), false) == 0;
+            if (unchanged)
             {
                 // The grid and buttons are unlocked only the first time a check passes;
                 // IsStylingEnabled serves as the flag that this has already happened.
-                bool @as = !this.ResultsGrid().IsStylingEnabled();
-                if (@as)
+                bool gridLocked = !this.ResultsGrid().IsStylingEnabled();
+                if (gridLocked)
                 {
                     ((App.Controls.ExtendedDataGrid) this.ResultsGrid()).SetStylingEnabled(true);
                     this.ResultsGrid().ReadOnly = false;
@@ -619,50 +619,50 @@ namespace Branches
             }
             else
             {
-                bool at = this.GetInChargeBox().Text.Trim().Length != 0;
-                DataTable au;
-                bool av;
-                string aw, ax;
-                bool ay;
+                bool hasCode = this.GetInChargeBox().Text.Trim().Length != 0;
+                DataTable staffRows;
+                bool notFound;
+                string caption, message;
+                bool useUvName;
 
-                if (at)
+                if (hasCode)
                 {
-                    aq.Reset();
-                    aq.Title = StartupChecks.DataSource;
-                    aq.Description = StartupChecks.SessionToken;
-                    aq.Note = Localization.StringTable.UU();
-                    aq.Name = StartupChecks.ActiveStore.AllColumns();
-                    aq.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216();
-                    aq.Destination = Localization.StringTable.uD();
-                    au = StartupChecks.ActiveStore.QueryTable(aq);
-                    av = au.Rows.Count == 0;
-                    if (av)
+                    query.Reset();
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.SessionToken;
+                    query.Note = Localization.StringTable.UU();
+                    query.Name = StartupChecks.ActiveStore.AllColumns();
+                    query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.UU(), Localization.StringTable.Uu()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetInChargeBox().Text) + Localization.StringTable.CachedString216();
+                    query.Destination = Localization.StringTable.uD();
+                    staffRows = StartupChecks.ActiveStore.QueryTable(query);
+                    notFound = staffRows.Rows.Count == 0;
+                    if (notFound)
                     {
-                        aw = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ud(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
-                        ax = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ud(), Localization.StringTable.uE(), global::App.AppConfig.LastFileName);
-                        MessageBox.Show(ax, aw, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        caption = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ud(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                        message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ud(), Localization.StringTable.uE(), global::App.AppConfig.LastFileName);
+                        MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                         this.GetInChargeBox().Text = Conversions.ToString(this.acctDetailTable.Rows[0][Localization.StringTable.lm()]);
-                        ap.Cancel = true;
+                        e.Cancel = true;
                         // The early return skips the grid unlock and UpdateFieldStates, so a
                         // rejected code leaves the form as it was.
                         return;
                     }
                     this.acctDetailTable.Rows[0][Localization.StringTable.lm()] = this.GetInChargeBox().Text;
 
-                    bool ba;
+                    bool hasUvName;
                     if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
-                        ba = au.Rows[0][Localization.StringTable.Uv()].ToString().Trim().Length != 0;
+                        hasUvName = staffRows.Rows[0][Localization.StringTable.Uv()].ToString().Trim().Length != 0;
                     } else {
-                        ba = false;
+                        hasUvName = false;
                     }
-                    ay = ba;
-                    if (ay)
+                    useUvName = hasUvName;
+                    if (useUvName)
                     {
-                        this.GetInChargeNameBox().Text = au.Rows[0][Localization.StringTable.Uv()].ToString();
+                        this.GetInChargeNameBox().Text = staffRows.Rows[0][Localization.StringTable.Uv()].ToString();
                     }
                     else
                     {
-                        this.GetInChargeNameBox().Text = au.Rows[0][Localization.StringTable.UW()].ToString();
+                        this.GetInChargeNameBox().Text = staffRows.Rows[0][Localization.StringTable.UW()].ToString();
                     }
                 }
                 else
@@ -672,8 +672,8 @@ namespace Branches
                 }
                 // On this changed-code path the grid is unlocked but the Export, Print and Submit
                 // buttons are left as they were; only the unchanged-code path above turns them on.
-                bool az = !this.ResultsGrid().IsStylingEnabled();
-                if (az)
+                bool gridLocked = !this.ResultsGrid().IsStylingEnabled();
+                if (gridLocked)
                 {
                     ((App.Controls.ExtendedDataGrid) this.ResultsGrid()).SetStylingEnabled(true);
                     this.ResultsGrid().ReadOnly = false;
@@ -683,58 +683,58 @@ namespace Branches
             }
         }
 
-        private void ValidateTitle(object ao, CancelEventArgs ap)
+        private void ValidateTitle(object sender, CancelEventArgs e)
         {
-            App.Controls.SchemaNode aq = new App.Controls.SchemaNode();
+            App.Controls.SchemaNode query = new App.Controls.SchemaNode();
 
             // Validating handler for the ExtraTextBox value. It must not be blank and must not
             // already be in use. When categoryEnabled is set, that check only looks within the
             // current account code.
-            bool ar = Operators.CompareString(this.ExtraTextBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString(), false) == 0;
-            if (ar)
+            bool unchanged = Operators.CompareString(this.ExtraTextBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString(), false) == 0;
+            if (unchanged)
             {
 
             }
             else
             {
-                bool @as = this.ExtraTextBox().Text.Trim().Length == 0;
-                string at, au;
-                if (@as)
+                bool isBlank = this.ExtraTextBox().Text.Trim().Length == 0;
+                string caption, message;
+                if (isBlank)
                 {
-                    at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
-                    au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.uF(), global::App.AppConfig.LastFileName);
-                    au = au.Replace(Localization.StringTable.tZ(), this.companyName);
-                    MessageBox.Show(au, at, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                    caption = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                    message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.uF(), global::App.AppConfig.LastFileName);
+                    message = message.Replace(Localization.StringTable.tZ(), this.companyName);
+                    MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     this.ExtraTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
-                    ap.Cancel = true;
+                    e.Cancel = true;
                 }
                 else
                 {
-                    aq.Reset();
-                    aq.Title = StartupChecks.DataSource;
-                    aq.Description = StartupChecks.SessionToken;
-                    aq.Note = Localization.StringTable.LR();
-                    aq.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852());
-                    string av = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ExtraTextBox().Text) + Localization.StringTable.CachedString216();
-                    bool aw = this.categoryEnabled;
-                    if (aw)
+                    query.Reset();
+                    query.Title = StartupChecks.DataSource;
+                    query.Description = StartupChecks.SessionToken;
+                    query.Note = Localization.StringTable.LR();
+                    query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852());
+                    string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ExtraTextBox().Text) + Localization.StringTable.CachedString216();
+                    bool withinAccount = this.categoryEnabled;
+                    if (withinAccount)
                     {
-                        av = av + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                        av = av + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
+                        filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
+                        filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
                     }
-                    aq.Alias = av;
+                    query.Alias = filter;
                     // c() is taken as a count of matching rows; any result above zero rejects the
                     // value. The current voucher's own stored value never reaches this check,
                     // because unchanged text is accepted earlier.
-                    bool ax = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(aq)), decimal.Zero) > 0;
-                    if (ax)
+                    bool inUse = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(query)), decimal.Zero) > 0;
+                    if (inUse)
                     {
-                        at = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
-                        au = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.uf(), global::App.AppConfig.LastFileName);
-                        au = au.Replace(Localization.StringTable.tZ(), this.companyName);
-                        MessageBox.Show(au, at, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                        caption = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
+                        message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.uf(), global::App.AppConfig.LastFileName);
+                        message = message.Replace(Localization.StringTable.tZ(), this.companyName);
+                        MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                         this.ExtraTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
-                        ap.Cancel = true;
+                        e.Cancel = true;
                     }
                     else
                     {
@@ -754,17 +754,17 @@ namespace Branches
         /// </summary>
         private void UpdateButtonStates()
         {
-            bool at;
+            bool isHeaderPending;
             if (this.headerDirty)
             {
-                at = !this.isEditing;
+                isHeaderPending = !this.isEditing;
             } else {
-                at = false;
+                isHeaderPending = false;
             }
-            bool ao = at;
-            bool ap, aq, ar;
+            bool lockAll = isHeaderPending;
+            bool editing, keyMissing, keyChanged;
 
-            if (ao)
+            if (lockAll)
             {
                 this.HelpButton().Armed = false;
                 this.CancelButton().Armed = false;
@@ -775,17 +775,17 @@ namespace Branches
             }
             else
             {
-                ap = this.isEditing;
-                if (!ap)
+                editing = this.isEditing;
+                if (!editing)
                 {
-                    bool au;
+                    bool isKeyMissing;
                     if (this.NameTextBox().Text.Trim().Length != 0) {
-                        au = this.AmountTextBox().Text.Trim().Length == 0;
+                        isKeyMissing = this.AmountTextBox().Text.Trim().Length == 0;
                     } else {
-                        au = true;
+                        isKeyMissing = true;
                     }
-                    aq = au;
-                    if (aq)
+                    keyMissing = isKeyMissing;
+                    if (keyMissing)
                     {
                         this.HelpButton().Armed = false;
                         this.CancelButton().Armed = false;
@@ -796,17 +796,17 @@ namespace Branches
                     }
                     else
                     {
-                        bool av;
+                        bool isKeyChanged;
                         // A key field counts as changed only when it is dirty and the change was
                         // not made by code, so values filled by LoadRecord or a lookup do not lock
                         // the buttons.
                         if (!(this.NameTextBox().IsDirty() & !this.NameTextBox().IsTextSetByCode())) {
-                            av = this.AmountTextBox().IsDirty() & !this.AmountTextBox().IsTextSetByCode();
+                            isKeyChanged = this.AmountTextBox().IsDirty() & !this.AmountTextBox().IsTextSetByCode();
                         } else {
-                            av = true;
+                            isKeyChanged = true;
                         }
-                        ar = av;
-                        if (ar)
+                        keyChanged = isKeyChanged;
+                        if (keyChanged)
                         {
                             this.HelpButton().Armed = false;
                             this.CancelButton().Armed = false;
@@ -829,8 +829,8 @@ namespace Branches
             }
             // Printing always wins: Search, Clear and Browse are turned off after the state logic,
             // whatever it chose.
-            bool @as = global::App.AppConfig.IsPrinting;
-            if (@as)
+            bool printing = global::App.AppConfig.IsPrinting;
+            if (printing)
             {
                 this.SearchButton().Armed = false;
                 this.ClearButton().Armed = false;
@@ -843,40 +843,40 @@ namespace Branches
         /// is written into AmountTextBox and a CachedString245 keystroke is queued to move on, as a
         /// lookup would.
         /// </summary>
-        private void OnDescriptionChanged(object ao, EventArgs ap)
+        private void OnDescriptionChanged(object sender, EventArgs e)
         {
             this.UpdateButtonStates();
-            bool ar;
+            bool canAutoNumber;
             if (this.headerDirty)
             {
-                ar = this.CanAutoNumber();
+                canAutoNumber = this.CanAutoNumber();
             } else {
-                ar = false;
+                canAutoNumber = false;
             }
-            bool aq = ar;
-            if (aq)
+            bool autoNumber = canAutoNumber;
+            if (autoNumber)
             {
                 this.AmountTextBox().Text = Localization.StringTable.uG();
                 SendKeys.Send(Localization.StringTable.CachedString245());
             }
         }
 
-        private void OnDescriptionKeyPress(object ao, KeyPressEventArgs ap)
+        private void OnDescriptionKeyPress(object sender, KeyPressEventArgs e)
         {
-            bool aq = ap.KeyChar == '\u001B';
-            if (aq)
+            bool isEscape = e.KeyChar == '\u001B';
+            if (isEscape)
             {
                 this.OpenDescriptionDialog();
-                ap.Handled = true;
+                e.Handled = true;
             }
         }
 
-        private void OnFieldChanged(object ao, EventArgs ap)
+        private void OnFieldChanged(object sender, EventArgs e)
         {
             this.UpdateButtonStates();
         }
 
-        private void OnFieldLeave(object ao, EventArgs ap)
+        private void OnFieldLeave(object sender, EventArgs e)
         {
             this.UpdateButtonStates();
         }
@@ -886,26 +886,26 @@ namespace Branches
         /// with no edit in progress otherwise, to CheckHeaderChanged; while isEditing is true,
         /// nothing runs and focus moves freely.
         /// </summary>
-        private void ValidateEntry(object ao, CancelEventArgs ap)
+        private void ValidateEntry(object sender, CancelEventArgs e)
         {
-            bool @as;
+            bool isHeaderPending;
             if (this.headerDirty)
             {
-                @as = !this.isEditing;
+                isHeaderPending = !this.isEditing;
             } else {
-                @as = false;
+                isHeaderPending = false;
             }
-            bool aq = @as;
-            if (aq)
+            bool saveNow = isHeaderPending;
+            if (saveNow)
             {
-                this.SaveHeader(RuntimeHelpers.GetObjectValue(ao), ap);
+                this.SaveHeader(RuntimeHelpers.GetObjectValue(sender), e);
             }
             else
             {
-                bool ar = this.isEditing;
-                if (!ar)
+                bool editing = this.isEditing;
+                if (!editing)
                 {
-                    this.CheckHeaderChanged(RuntimeHelpers.GetObjectValue(ao), ap);
+                    this.CheckHeaderChanged(RuntimeHelpers.GetObjectValue(sender), e);
                 }
             }
         }
