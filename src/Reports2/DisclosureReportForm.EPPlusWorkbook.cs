@@ -8,17 +8,17 @@ using Localization;
 namespace Reports2 {
     public partial class DisclosureReportForm : FileDropControl {
             public bool BuildWorkbook(object o, ProgressDialog p = null, System.ComponentModel.BackgroundWorker q = null) {
-                ReportRequest r = (ReportRequest)o;
-                string s = null;
-                OfficeOpenXml.ExcelPackage t = null;
-                OfficeOpenXml.ExcelWorkbook u = null;
-                OfficeOpenXml.ExcelWorksheet v = null;
-                bool w = false;
-                string x = StringTable.GetText4();
-                int[] y = { 6, 6, 6 };
-                string[,] z = new string[11, 122];
-                string aa = StringTable.GetText4();
-                int ab = 0;
+                ReportRequest request = (ReportRequest)o;
+                string filePath = null;
+                OfficeOpenXml.ExcelPackage package = null;
+                OfficeOpenXml.ExcelWorkbook workbook = null;
+                OfficeOpenXml.ExcelWorksheet sheet = null;
+                bool hasGroupedCodes = false;
+                string groupedCodes = StringTable.GetText4();
+                int[] nextRow = { 6, 6, 6 };
+                string[,] formulas = new string[11, 122];
+                string writtenMarkers = StringTable.GetText4();
+                int firstAccountRow = 0;
                 if (!RunReport(o, p, q))
                 {
                     ReportBuilder.SaveReport();
@@ -33,16 +33,16 @@ namespace Reports2 {
                 Renderer.MoveFirst();
                 while (!Renderer.IsEof())
                 {
-                    if (StringTable.GroupedCategoryCodes().IndexOf(Renderer.GetString(StringTable.CategoryCodeColumn())) >= 0 & x.IndexOf(Renderer.GetString(StringTable.CategoryCodeColumn())) < 0)
+                    if (StringTable.GroupedCategoryCodes().IndexOf(Renderer.GetString(StringTable.CategoryCodeColumn())) >= 0 & groupedCodes.IndexOf(Renderer.GetString(StringTable.CategoryCodeColumn())) < 0)
                     {
-                        x += Renderer.GetString(StringTable.CategoryCodeColumn());
+                        groupedCodes += Renderer.GetString(StringTable.CategoryCodeColumn());
                     }
 
                     Renderer.MoveNext();
                 }
 
-                if (x.Length > 2)
-                    w = true;
+                if (groupedCodes.Length > 2)
+                    hasGroupedCodes = true;
 
                 if (q is object)
                 {
@@ -58,75 +58,75 @@ namespace Reports2 {
                 for (int i = 0, loopTo = 10; i <= loopTo; i++)
                 {
                     for (int j = 0, loopTo1 = 121; j <= loopTo1; j++)
-                        z[i, j] = StringTable.GetText4();
+                        formulas[i, j] = StringTable.GetText4();
                 }
 
-                switch (r.Mode ?? "")
+                switch (request.Mode ?? "")
                 {
                     case var case1 when case1 == StringTable.CachedString291():
                         {
-                            s = Utilities.SaveBytesToFile(AppResources.GetBytes52(), StringTable.LoadString609(), null);
+                            filePath = Utilities.SaveBytesToFile(AppResources.GetBytes52(), StringTable.LoadString609(), null);
                             break;
                         }
 
                     case var case2 when case2 == StringTable.CachedString290():
                         {
-                            s = Utilities.SaveBytesToFile(AppResources.GetBytes53(), StringTable.LoadString609(), null);
+                            filePath = Utilities.SaveBytesToFile(AppResources.GetBytes53(), StringTable.LoadString609(), null);
                             break;
                         }
 
                     default:
                         {
-                            s = Utilities.SaveBytesToFile(AppResources.GetBytes51(), StringTable.LoadString609(), null);
+                            filePath = Utilities.SaveBytesToFile(AppResources.GetBytes51(), StringTable.LoadString609(), null);
                             break;
                         }
                 }
 
-                t = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(s));
-                u = t.Workbook;
+                package = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(filePath));
+                workbook = package.Workbook;
                 for (int i = 0; i <= 2; i++)
                 {
                     switch (i)
                     {
                         case 0:
                             {
-                                v = u.Worksheets[StringTable.FirstSheetName()];
+                                sheet = workbook.Worksheets[StringTable.FirstSheetName()];
                                 break;
                             }
 
                         case 1:
                             {
-                                v = u.Worksheets[StringTable.SecondSheetName()];
+                                sheet = workbook.Worksheets[StringTable.SecondSheetName()];
                                 break;
                             }
 
                         case 2:
                             {
-                                v = u.Worksheets[StringTable.ThirdSheetName()];
+                                sheet = workbook.Worksheets[StringTable.ThirdSheetName()];
                                 break;
                             }
                     }
 
-                    v.Cells[StringTable.CachedString877()].Value = AppHelpers.GetFirstNonEmptyValueOf(r.Mode);
+                    sheet.Cells[StringTable.CachedString877()].Value = AppHelpers.GetFirstNonEmptyValueOf(request.Mode);
                     if (IncludeDetails)
                     {
                         switch (i)
                         {
                             case 0:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle1(), r.Mode) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
+                                    sheet.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle1(), request.Mode) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                     break;
                                 }
 
                             case 1:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle2(), r.Mode) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
+                                    sheet.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle2(), request.Mode) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                     break;
                                 }
 
                             case 2:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle3(), r.Mode) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
+                                    sheet.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.DetailedTitle3(), request.Mode) + StringTable.LoadString443() + GetPanelBranchList().GetSelectionText() + StringTable.LoadString444();
                                     break;
                                 }
                         }
@@ -137,150 +137,150 @@ namespace Reports2 {
                         {
                             case 0:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle1(), r.Mode);
+                                    sheet.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle1(), request.Mode);
                                     break;
                                 }
 
                             case 1:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle2(), r.Mode);
+                                    sheet.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle2(), request.Mode);
                                     break;
                                 }
 
                             case 2:
                                 {
-                                    v.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle3(), r.Mode);
+                                    sheet.Cells[StringTable.TitleCell()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SummaryTitle3(), request.Mode);
                                     break;
                                 }
                         }
                     }
 
                     string newline;
-                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.PrintDateText(), r.Mode);
+                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.PrintDateText(), request.Mode);
                     newline = newline.Replace(StringTable.PrintDatePlaceholder(), DateHelper.FormatDate(DateAndTime.Today, StringTable.CachedString254(), false));
-                    v.Cells[StringTable.PrintDateCell()].Value = newline;
-                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.PeriodText(), r.Mode);
-                    newline = newline.Replace(StringTable.PeriodPlaceholder(), DateHelper.FormatDate(DateHelper.ParseDate(r.StartValue).AddDays(-1), true));
-                    v.Cells[StringTable.PeriodCell()].Value = newline;
-                    for (int j = 0, loopTo2 = r.Count - 1; j <= loopTo2; j++)
+                    sheet.Cells[StringTable.PrintDateCell()].Value = newline;
+                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.PeriodText(), request.Mode);
+                    newline = newline.Replace(StringTable.PeriodPlaceholder(), DateHelper.FormatDate(DateHelper.ParseDate(request.StartValue).AddDays(-1), true));
+                    sheet.Cells[StringTable.PeriodCell()].Value = newline;
+                    for (int j = 0, loopTo2 = request.Count - 1; j <= loopTo2; j++)
                     {
                         if (i == 0)
                         {
-                            newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.ColumnHeaderText(), r.Mode);
-                            newline = newline.Replace(StringTable.ColumnDatePlaceholder(), DateHelper.FormatDate(r.GetSecondSlot(j), true));
+                            newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.ColumnHeaderText(), request.Mode);
+                            newline = newline.Replace(StringTable.ColumnDatePlaceholder(), DateHelper.FormatDate(request.GetSecondSlot(j), true));
                         }
                         else
                         {
-                            newline = DateHelper.FormatDate(r.GetFirstSlot(j), true).Substring(0, 2);
+                            newline = DateHelper.FormatDate(request.GetFirstSlot(j), true).Substring(0, 2);
                             newline += StringTable.CachedString249();
-                            newline += DateHelper.FormatDate(r.GetSecondSlot(j), true);
+                            newline += DateHelper.FormatDate(request.GetSecondSlot(j), true);
                         }
 
-                        v.Cells[ExcelCells.ToCellAddress(4, j + 4)].Value = newline;
+                        sheet.Cells[ExcelCells.ToCellAddress(4, j + 4)].Value = newline;
                     }
 
-                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.ColumnHeaderText(), r.Mode);
-                    newline = newline.Replace(StringTable.ColumnDatePlaceholder(), DateHelper.FormatDate(r.EndValue, true));
-                    v.Cells[StringTable.ClosingHeaderCell()].Value = newline;
-                    v.Cells[StringTable.OpeningFormatCell()].Value = AppConfig.ReportFormat;
-                    for (int j = 0, loopTo3 = r.Count - 1; j <= loopTo3; j++)
-                        v.Cells[ExcelCells.ToCellAddress(5, j + 4)].Value = AppConfig.ReportFormat;
-                    v.Cells[StringTable.ClosingFormatCell()].Value = AppConfig.ReportFormat;
+                    newline = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.ColumnHeaderText(), request.Mode);
+                    newline = newline.Replace(StringTable.ColumnDatePlaceholder(), DateHelper.FormatDate(request.EndValue, true));
+                    sheet.Cells[StringTable.ClosingHeaderCell()].Value = newline;
+                    sheet.Cells[StringTable.OpeningFormatCell()].Value = AppConfig.ReportFormat;
+                    for (int j = 0, loopTo3 = request.Count - 1; j <= loopTo3; j++)
+                        sheet.Cells[ExcelCells.ToCellAddress(5, j + 4)].Value = AppConfig.ReportFormat;
+                    sheet.Cells[StringTable.ClosingFormatCell()].Value = AppConfig.ReportFormat;
                 }
 
-                var au = ResourceLookup.BuildPairTable(((ReportRequest)o).Mode, true);
-                int av = (int)Math.Round(au.Length / 2.0) - 1;
-                for (int ak = 0; ak <= av; ak++)
+                var categories = ResourceLookup.BuildPairTable(((ReportRequest)o).Mode, true);
+                int lastCategory = (int)Math.Round(categories.Length / 2.0) - 1;
+                for (int category = 0; category <= lastCategory; category++)
                 {
-                    int ax, ay;
-                    int i = ResolveCategoryLevel(au[ak, 1]);
+                    int position, inCategory;
+                    int i = ResolveCategoryLevel(categories[category, 1]);
                     switch (i)
                     {
                         case 0:
                             {
-                                v = u.Worksheets[StringTable.FirstSheetName()];
+                                sheet = workbook.Worksheets[StringTable.FirstSheetName()];
                                 break;
                             }
 
                         case 1:
                             {
-                                v = u.Worksheets[StringTable.SecondSheetName()];
+                                sheet = workbook.Worksheets[StringTable.SecondSheetName()];
                                 break;
                             }
 
                         case 2:
                             {
-                                v = u.Worksheets[StringTable.ThirdSheetName()];
+                                sheet = workbook.Worksheets[StringTable.ThirdSheetName()];
                                 break;
                             }
                     }
 
                     Renderer.UseIndex(StringTable.CategoryIndexName());
-                    Renderer.Seek(au[ak, 1]);
-                    int aw = ResolveCategoryFlag(au[ak, 1]);
-                    if (!Renderer.IsEof() || (au[ak, 1] == StringTable.CategoryCode12() && z[3, 0].Length != 0) || (au[ak, 1] == StringTable.CategoryCode07() && z[10, 0].Length != 0))
+                    Renderer.Seek(categories[category, 1]);
+                    int sign = ResolveCategoryFlag(categories[category, 1]);
+                    if (!Renderer.IsEof() || (categories[category, 1] == StringTable.CategoryCode12() && formulas[3, 0].Length != 0) || (categories[category, 1] == StringTable.CategoryCode07() && formulas[10, 0].Length != 0))
                     {
-                        ax = Renderer.Position();
+                        position = Renderer.Position();
                         Renderer.UseIndex(StringTable.AccountIndexName());
-                        Renderer.SetPosition(ax);
-                        bool az = false;
-                        while ((!Renderer.IsEof() && (Renderer.GetString(StringTable.CategoryCodeColumn()) ?? "") == (au[ak, 1] ?? "")) || (!az && ((au[ak, 1] == StringTable.CategoryCode12() && z[3, 0].Length != 0) || (au[ak, 1] == StringTable.CategoryCode07() && z[10, 0].Length != 0))))
+                        Renderer.SetPosition(position);
+                        bool headingWritten = false;
+                        while ((!Renderer.IsEof() && (Renderer.GetString(StringTable.CategoryCodeColumn()) ?? "") == (categories[category, 1] ?? "")) || (!headingWritten && ((categories[category, 1] == StringTable.CategoryCode12() && formulas[3, 0].Length != 0) || (categories[category, 1] == StringTable.CategoryCode07() && formulas[10, 0].Length != 0))))
                         {
-                            ay = 0;
+                            inCategory = 0;
                             if (!Renderer.IsEof())
-                                ay = (Renderer.GetString(StringTable.CategoryCodeColumn()) ?? "") == (au[ak, 1] ?? "") ? 1 : 0;
-                            if (ay == 1)
+                                inCategory = (Renderer.GetString(StringTable.CategoryCodeColumn()) ?? "") == (categories[category, 1] ?? "") ? 1 : 0;
+                            if (inCategory == 1)
                             {
-                                bool ca = true;
+                                bool allZero = true;
 
                                 if (Renderer.GetDecimal(StringTable.OpeningAmountColumn()) != 0)
-                                    ca = false;
-                                for (int j = 0, loopTo4 = r.Count - 1; j <= loopTo4; j++)
+                                    allZero = false;
+                                for (int j = 0, loopTo4 = request.Count - 1; j <= loopTo4; j++)
                                 {
                                     if (Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1)) != 0)
-                                        ca = false;
+                                        allZero = false;
                                 }
 
-                                if (ca)
+                                if (allZero)
                                 {
                                     Renderer.MoveNext();
                                     continue;
                                 }
                             }
 
-                            if (!az)
+                            if (!headingWritten)
                             {
-                                v.Cells[StringTable.CachedString238() + (y[i] + 1).ToString()].Value = au[ak, 0];
-                                v.Cells[StringTable.CachedString238() + (y[i] + 1).ToString()].Style.Font.Bold = true;
-                                y[i] = y[i] + 2;
-                                ab = y[i];
-                                az = true;
+                                sheet.Cells[StringTable.CachedString238() + (nextRow[i] + 1).ToString()].Value = categories[category, 0];
+                                sheet.Cells[StringTable.CachedString238() + (nextRow[i] + 1).ToString()].Style.Font.Bold = true;
+                                nextRow[i] = nextRow[i] + 2;
+                                firstAccountRow = nextRow[i];
+                                headingWritten = true;
                             }
 
-                            if (ab == y[i])
+                            if (firstAccountRow == nextRow[i])
                             {
-                                if (au[ak, 1] == StringTable.CategoryCode12() && z[4, 0].Length != 0)
+                                if (categories[category, 1] == StringTable.CategoryCode12() && formulas[4, 0].Length != 0)
                                 {
-                                    v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption1(), r.Mode);
-                                    WriteSheetRow(v, ref r, ref z, 4, y[i], OfficeOpenXml.Style.ExcelBorderStyle.None, OfficeOpenXml.Style.ExcelBorderStyle.None);
-                                    y[i] = y[i] + 1;
+                                    sheet.Cells[StringTable.DescriptionColumn() + nextRow[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption1(), request.Mode);
+                                    WriteSheetRow(sheet, ref request, ref formulas, 4, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.None, OfficeOpenXml.Style.ExcelBorderStyle.None);
+                                    nextRow[i] = nextRow[i] + 1;
                                 }
                             }
 
-                            if (ay == 1)
+                            if (inCategory == 1)
                             {
-                                v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Utilities.SelectTextOrFallback(Renderer.GetString(StringTable.AccountNameColumn()), Renderer.GetString(StringTable.AccountNameAltColumn()), r.Mode);
-                                v.Cells[StringTable.CachedString306() + y[i]].Value = aw * (Renderer.GetDecimal(StringTable.OpeningAmountColumn()));
+                                sheet.Cells[StringTable.DescriptionColumn() + nextRow[i]].Value = Utilities.SelectTextOrFallback(Renderer.GetString(StringTable.AccountNameColumn()), Renderer.GetString(StringTable.AccountNameAltColumn()), request.Mode);
+                                sheet.Cells[StringTable.CachedString306() + nextRow[i]].Value = sign * (Renderer.GetDecimal(StringTable.OpeningAmountColumn()));
                                 decimal tot = Renderer.GetDecimal(StringTable.OpeningAmountColumn());
-                                for (int j = 0, loopTo5 = r.Count - 1; j <= loopTo5; j++)
+                                for (int j = 0, loopTo5 = request.Count - 1; j <= loopTo5; j++)
                                 {
                                     if (i == 0)
                                     {
-                                        v.Cells[ExcelCells.ToCellAddress(y[i], j + 4)].Value = aw * (tot + Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1)));
+                                        sheet.Cells[ExcelCells.ToCellAddress(nextRow[i], j + 4)].Value = sign * (tot + Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1)));
                                     }
                                     else
                                     {
-                                        v.Cells[ExcelCells.ToCellAddress(y[i], j + 4)].Value = aw * Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1));
+                                        sheet.Cells[ExcelCells.ToCellAddress(nextRow[i], j + 4)].Value = sign * Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1));
                                     }
 
                                     tot += Renderer.GetDecimal(StringTable.PeriodAmountColumnPrefix() + (1000 + j).ToString().Substring(1));
@@ -290,13 +290,13 @@ namespace Reports2 {
                                 {
                                     case LedgerBuilder.AccountCategory.Primary:
                                         {
-                                            if (r.GetFirstSlot(0) == DateHelper.AddDays(r.Caption, 1))
+                                            if (request.GetFirstSlot(0) == DateHelper.AddDays(request.Caption, 1))
                                             {
-                                                v.Cells[StringTable.ClosingColumn() + y[i]].Formula = StringTable.ClosingFormulaA() + y[i];
+                                                sheet.Cells[StringTable.ClosingColumn() + nextRow[i]].Formula = StringTable.ClosingFormulaA() + nextRow[i];
                                             }
                                             else
                                             {
-                                                v.Cells[StringTable.ClosingColumn() + y[i]].Formula = StringTable.ClosingFormulaB() + y[i];
+                                                sheet.Cells[StringTable.ClosingColumn() + nextRow[i]].Formula = StringTable.ClosingFormulaB() + nextRow[i];
                                             }
 
                                             break;
@@ -304,7 +304,7 @@ namespace Reports2 {
 
                                     case LedgerBuilder.AccountCategory.Secondary:
                                         {
-                                            v.Cells[StringTable.ClosingColumn() + y[i]].Formula = StringTable.FormulaPrefix() + ExcelCells.ToCellAddress(y[i], r.Count + 3);
+                                            sheet.Cells[StringTable.ClosingColumn() + nextRow[i]].Formula = StringTable.FormulaPrefix() + ExcelCells.ToCellAddress(nextRow[i], request.Count + 3);
                                             break;
                                         }
 
@@ -312,11 +312,11 @@ namespace Reports2 {
                                         {
                                             if (i == 0)
                                             {
-                                                v.Cells[StringTable.ClosingColumn() + y[i]].Value = aw* tot;
+                                                sheet.Cells[StringTable.ClosingColumn() + nextRow[i]].Value = sign* tot;
                                             }
                                             else
                                             {
-                                                v.Cells[StringTable.ClosingColumn() + y[i]].Formula = StringTable.SumFormulaStart() + y[i] + StringTable.SumFormulaMiddle() + y[i] + StringTable.FormulaEnd();
+                                                sheet.Cells[StringTable.ClosingColumn() + nextRow[i]].Formula = StringTable.SumFormulaStart() + nextRow[i] + StringTable.SumFormulaMiddle() + nextRow[i] + StringTable.FormulaEnd();
                                             }
 
                                             break;
@@ -324,169 +324,169 @@ namespace Reports2 {
                                 }
 
                                 Renderer.MoveNext();
-                                y[i] = y[i] + 1;
+                                nextRow[i] = nextRow[i] + 1;
                             }
                         }
 
-                        if (au[ak, 1] == StringTable.CategoryCode07() && z[10, 0].Length != 0)
+                        if (categories[category, 1] == StringTable.CategoryCode07() && formulas[10, 0].Length != 0)
                         {
-                            v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption5(), r.Mode);
-                            v.Cells[StringTable.CachedString306() + y[i]].Value = 0;
-                            for (int j = 0, loopTo6 = r.Count - 1; j <= loopTo6; j++)
-                                v.Cells[ExcelCells.ToCellAddress(y[i], j + 4)].Formula = StringTable.FormulaPrefix() + ExcelCells.ToCellAddress(y[i], j + 3) + StringTable.CachedString275() + ExcelCells.ToCellAddress(y[i] + 1, j + 3);
-                            v.Cells[StringTable.ClosingColumn() + y[i]].Value = 0;
-                            y[i] = y[i] + 1;
-                            v.Cells[StringTable.DescriptionColumn() + y[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption6(), r.Mode);
-                            WriteSheetRow(v, ref r, ref z, 10, y[i], OfficeOpenXml.Style.ExcelBorderStyle.None, OfficeOpenXml.Style.ExcelBorderStyle.None);
-                            y[i] = y[i] + 1;
+                            sheet.Cells[StringTable.DescriptionColumn() + nextRow[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption5(), request.Mode);
+                            sheet.Cells[StringTable.CachedString306() + nextRow[i]].Value = 0;
+                            for (int j = 0, loopTo6 = request.Count - 1; j <= loopTo6; j++)
+                                sheet.Cells[ExcelCells.ToCellAddress(nextRow[i], j + 4)].Formula = StringTable.FormulaPrefix() + ExcelCells.ToCellAddress(nextRow[i], j + 3) + StringTable.CachedString275() + ExcelCells.ToCellAddress(nextRow[i] + 1, j + 3);
+                            sheet.Cells[StringTable.ClosingColumn() + nextRow[i]].Value = 0;
+                            nextRow[i] = nextRow[i] + 1;
+                            sheet.Cells[StringTable.DescriptionColumn() + nextRow[i]].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption6(), request.Mode);
+                            WriteSheetRow(sheet, ref request, ref formulas, 10, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.None, OfficeOpenXml.Style.ExcelBorderStyle.None);
+                            nextRow[i] = nextRow[i] + 1;
                         }
 
-                        if (ab != 0)
+                        if (firstAccountRow != 0)
                         {
-                            v.Cells[StringTable.CachedString306() + y[i]].Formula = StringTable.SumFormulaStart() + ab + StringTable.SumFormulaSeparator() + (y[i] - 1) + StringTable.FormulaEnd();
-                            for (int j = 0, loopTo7 = r.Count - 1; j <= loopTo7; j++)
-                                v.Cells[ExcelCells.ToCellAddress(y[i], j + 4)].Formula = StringTable.ColumnSumStart() + ExcelCells.ToCellAddress(ab, j + 4) + StringTable.CachedString237() + ExcelCells.ToCellAddress(y[i] - 1, j + 4) + StringTable.FormulaEnd();
-                            v.Cells[StringTable.ClosingColumn() + y[i]].Formula = StringTable.ClosingSumStart() + ab + StringTable.RangeSeparator() + (y[i] - 1) + StringTable.FormulaEnd();
-                            ExcelCells.ApplyBorders(v, StringTable.CachedString306() + ab + StringTable.RangeSeparator() + (y[i] - 1), OfficeOpenXml.Style.ExcelBorderStyle.Thin, true, true, true, true, true, false);
-                            if (IsReservedName(au[ak, 1], w))
+                            sheet.Cells[StringTable.CachedString306() + nextRow[i]].Formula = StringTable.SumFormulaStart() + firstAccountRow + StringTable.SumFormulaSeparator() + (nextRow[i] - 1) + StringTable.FormulaEnd();
+                            for (int j = 0, loopTo7 = request.Count - 1; j <= loopTo7; j++)
+                                sheet.Cells[ExcelCells.ToCellAddress(nextRow[i], j + 4)].Formula = StringTable.ColumnSumStart() + ExcelCells.ToCellAddress(firstAccountRow, j + 4) + StringTable.CachedString237() + ExcelCells.ToCellAddress(nextRow[i] - 1, j + 4) + StringTable.FormulaEnd();
+                            sheet.Cells[StringTable.ClosingColumn() + nextRow[i]].Formula = StringTable.ClosingSumStart() + firstAccountRow + StringTable.RangeSeparator() + (nextRow[i] - 1) + StringTable.FormulaEnd();
+                            ExcelCells.ApplyBorders(sheet, StringTable.CachedString306() + firstAccountRow + StringTable.RangeSeparator() + (nextRow[i] - 1), OfficeOpenXml.Style.ExcelBorderStyle.Thin, true, true, true, true, true, false);
+                            if (IsReservedName(categories[category, 1], hasGroupedCodes))
                             {
-                                ExcelCells.ApplyBorders(v, StringTable.CachedString306() + y[i] + StringTable.RangeSeparator() + y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, true, true, true, true, true, false);
+                                ExcelCells.ApplyBorders(sheet, StringTable.CachedString306() + nextRow[i] + StringTable.RangeSeparator() + nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, true, true, true, true, true, false);
                             }
 
-                            y[i] = y[i] + 1;
-                            aa += StringTable.CachedString280() + au[ak, 1] + StringTable.CachedString280();
-                            switch (au[ak, 1] ?? "")
+                            nextRow[i] = nextRow[i] + 1;
+                            writtenMarkers += StringTable.CachedString280() + categories[category, 1] + StringTable.CachedString280();
+                            switch (categories[category, 1] ?? "")
                             {
                                 case var @case when @case == StringTable.CategoryCode01():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 0, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 0, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case1 when case1 == StringTable.CategoryCode02():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 0, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 0, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case2 when case2 == StringTable.CategoryCode03():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 1, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 1, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case3 when case3 == StringTable.CategoryCode04():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString249(), StringTable.GetText4(), ref z, 1, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString249(), StringTable.GetText4(), ref formulas, 1, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case4 when case4 == StringTable.CategoryCode05():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString249(), StringTable.GetText4(), ref z, 0, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString249(), StringTable.GetText4(), ref formulas, 0, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case5 when case5 == StringTable.CategoryCode06():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 2, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 2, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case6 when case6 == StringTable.CategoryCode07():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 2, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 2, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case7 when case7 == StringTable.CategoryCode08():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 5, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 5, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case8 when case8 == StringTable.CategoryCode09():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 3, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 3, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case9 when case9 == StringTable.CategoryCode10():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 3, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 3, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case10 when case10 == StringTable.CategoryCode11():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 3, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 3, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case11 when case11 == StringTable.CategoryCode12():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString249(), StringTable.GetText4(), ref z, 5, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString249(), StringTable.GetText4(), ref formulas, 5, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case12 when case12 == StringTable.CategoryCode13():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 6, y[i] - 1);
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 8, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 6, nextRow[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 8, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case13 when case13 == StringTable.CategoryCode14():
                                     {
-                                        if (w)
-                                            AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 7, y[i] - 1);
+                                        if (hasGroupedCodes)
+                                            AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 7, nextRow[i] - 1);
                                         else
-                                            AppendRowValues(ref r, StringTable.CachedString249(), StringTable.GetText4(), ref z, 8, y[i] - 1);
+                                            AppendRowValues(ref request, StringTable.CachedString249(), StringTable.GetText4(), ref formulas, 8, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case14 when case14 == StringTable.CategoryCode15():
                                     {
-                                        if (w)
-                                            AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 7, y[i] - 1);
+                                        if (hasGroupedCodes)
+                                            AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 7, nextRow[i] - 1);
                                         else
-                                            AppendRowValues(ref r, StringTable.CachedString249(), StringTable.GetText4(), ref z, 8, y[i] - 1);
+                                            AppendRowValues(ref request, StringTable.CachedString249(), StringTable.GetText4(), ref formulas, 8, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case15 when case15 == StringTable.CategoryCode16():
                                     {
-                                        if (w)
-                                            AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 7, y[i] - 1);
+                                        if (hasGroupedCodes)
+                                            AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 7, nextRow[i] - 1);
                                         else
-                                            AppendRowValues(ref r, StringTable.CachedString249(), StringTable.GetText4(), ref z, 8, y[i] - 1);
+                                            AppendRowValues(ref request, StringTable.CachedString249(), StringTable.GetText4(), ref formulas, 8, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case16 when case16 == StringTable.CategoryCode17():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString249(), StringTable.GetText4(), ref z, 9, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString249(), StringTable.GetText4(), ref formulas, 9, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case17 when case17 == StringTable.CategoryCode18():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString249(), StringTable.GetText4(), ref z, 9, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString249(), StringTable.GetText4(), ref formulas, 9, nextRow[i] - 1);
                                         break;
                                     }
 
                                 case var case18 when case18 == StringTable.CategoryCode19():
                                     {
-                                        AppendRowValues(ref r, StringTable.CachedString249(), StringTable.GetText4(), ref z, 9, y[i] - 1);
+                                        AppendRowValues(ref request, StringTable.CachedString249(), StringTable.GetText4(), ref formulas, 9, nextRow[i] - 1);
                                         break;
                                     }
                             }
 
-                            ab = 0;
+                            firstAccountRow = 0;
                         }
                     }
 
-                    switch (au[ak, 1] ?? "")
+                    switch (categories[category, 1] ?? "")
                     {
                         case var case19 when case19 == StringTable.CategoryCode01():
                             {
@@ -505,14 +505,14 @@ namespace Reports2 {
 
                         case var case22 when case22 == StringTable.CategoryCode04():
                             {
-                                if (aa.IndexOf(StringTable.SectionMarker01()) >= 0 | aa.IndexOf(StringTable.SectionMarker02()) >= 0)
+                                if (writtenMarkers.IndexOf(StringTable.SectionMarker01()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker02()) >= 0)
                                 {
-                                    aa += StringTable.SectionMarker03();
-                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption2(), r.Mode);
-                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Style.Font.Bold = true;
-                                    WriteSheetRow(v, ref r, ref z, 1, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
-                                    y[i] = y[i] + 1;
-                                    AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 0, y[i] - 1);
+                                    writtenMarkers += StringTable.SectionMarker03();
+                                    sheet.Cells[StringTable.CachedString238() + nextRow[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption2(), request.Mode);
+                                    sheet.Cells[StringTable.CachedString238() + nextRow[i].ToString()].Style.Font.Bold = true;
+                                    WriteSheetRow(sheet, ref request, ref formulas, 1, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
+                                    nextRow[i] = nextRow[i] + 1;
+                                    AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 0, nextRow[i] - 1);
                                 }
 
                                 break;
@@ -520,11 +520,11 @@ namespace Reports2 {
 
                         case var case23 when case23 == StringTable.CategoryCode05():
                             {
-                                if (aa.IndexOf(StringTable.SectionMarker04()) >= 0 | aa.IndexOf(StringTable.SectionMarker05()) >= 0 | aa.IndexOf(StringTable.SectionMarker03()) >= 0 | aa.IndexOf(StringTable.SectionMarker06()) >= 0)
+                                if (writtenMarkers.IndexOf(StringTable.SectionMarker04()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker05()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker03()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker06()) >= 0)
                                 {
-                                    aa += StringTable.SectionMarker07();
-                                    WriteSheetRow(v, ref r, ref z, 0, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.Double);
-                                    y[i] = y[i] + 1;
+                                    writtenMarkers += StringTable.SectionMarker07();
+                                    WriteSheetRow(sheet, ref request, ref formulas, 0, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.Double);
+                                    nextRow[i] = nextRow[i] + 1;
                                 }
 
                                 break;
@@ -537,11 +537,11 @@ namespace Reports2 {
 
                         case var case25 when case25 == StringTable.CategoryCode07():
                             {
-                                if (aa.IndexOf(StringTable.SectionMarker08()) >= 0 | aa.IndexOf(StringTable.SectionMarker09()) >= 0)
+                                if (writtenMarkers.IndexOf(StringTable.SectionMarker08()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker09()) >= 0)
                                 {
-                                    aa += StringTable.SectionMarker10();
-                                    WriteSheetRow(v, ref r, ref z, 2, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.Double);
-                                    y[i] = y[i] + 1;
+                                    writtenMarkers += StringTable.SectionMarker10();
+                                    WriteSheetRow(sheet, ref request, ref formulas, 2, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.Double);
+                                    nextRow[i] = nextRow[i] + 1;
                                 }
 
                                 break;
@@ -564,14 +564,14 @@ namespace Reports2 {
 
                         case var case29 when case29 == StringTable.CategoryCode11():
                             {
-                                if (aa.IndexOf(StringTable.SectionMarker11()) >= 0 | aa.IndexOf(StringTable.SectionMarker12()) >= 0 | aa.IndexOf(StringTable.SectionMarker13()) >= 0)
+                                if (writtenMarkers.IndexOf(StringTable.SectionMarker11()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker12()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker13()) >= 0)
                                 {
-                                    aa += StringTable.SectionMarker14();
-                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption1(), r.Mode);
-                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Style.Font.Bold = true;
-                                    WriteSheetRow(v, ref r, ref z, 3, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.Double);
-                                    y[i] = y[i] + 1;
-                                    AppendRowValues(ref r, StringTable.CachedString275(), StringTable.RowNote1(), ref z, 4, y[i] - 1);
+                                    writtenMarkers += StringTable.SectionMarker14();
+                                    sheet.Cells[StringTable.CachedString238() + nextRow[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption1(), request.Mode);
+                                    sheet.Cells[StringTable.CachedString238() + nextRow[i].ToString()].Style.Font.Bold = true;
+                                    WriteSheetRow(sheet, ref request, ref formulas, 3, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.Double);
+                                    nextRow[i] = nextRow[i] + 1;
+                                    AppendRowValues(ref request, StringTable.CachedString275(), StringTable.RowNote1(), ref formulas, 4, nextRow[i] - 1);
                                 }
 
                                 break;
@@ -579,15 +579,15 @@ namespace Reports2 {
 
                         case var case30 when case30 == StringTable.CategoryCode12():
                             {
-                                if (aa.IndexOf(StringTable.SectionMarker15()) >= 0 | aa.IndexOf(StringTable.SectionMarker16()) >= 0)
+                                if (writtenMarkers.IndexOf(StringTable.SectionMarker15()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker16()) >= 0)
                                 {
-                                    aa += StringTable.SectionMarker17();
-                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption3(), r.Mode);
-                                    v.Cells[StringTable.CachedString238() + y[i].ToString()].Style.Font.Bold = true;
-                                    WriteSheetRow(v, ref r, ref z, 5, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
-                                    y[i] = y[i] + 1;
-                                    AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 6, y[i] - 1);
-                                    AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 8, y[i] - 1);
+                                    writtenMarkers += StringTable.SectionMarker17();
+                                    sheet.Cells[StringTable.CachedString238() + nextRow[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption3(), request.Mode);
+                                    sheet.Cells[StringTable.CachedString238() + nextRow[i].ToString()].Style.Font.Bold = true;
+                                    WriteSheetRow(sheet, ref request, ref formulas, 5, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
+                                    nextRow[i] = nextRow[i] + 1;
+                                    AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 6, nextRow[i] - 1);
+                                    AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 8, nextRow[i] - 1);
                                 }
 
                                 break;
@@ -595,11 +595,11 @@ namespace Reports2 {
 
                         case var case31 when case31 == StringTable.CategoryCode13():
                             {
-                                if (aa.IndexOf(StringTable.SectionMarker17()) >= 0 & aa.IndexOf(StringTable.SectionMarker18()) >= 0)
+                                if (writtenMarkers.IndexOf(StringTable.SectionMarker17()) >= 0 & writtenMarkers.IndexOf(StringTable.SectionMarker18()) >= 0)
                                 {
-                                    aa += StringTable.SectionMarker19();
-                                    WriteSheetRow(v, ref r, ref z, 6, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
-                                    y[i] = y[i] + 1;
+                                    writtenMarkers += StringTable.SectionMarker19();
+                                    WriteSheetRow(sheet, ref request, ref formulas, 6, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
+                                    nextRow[i] = nextRow[i] + 1;
                                 }
 
                                 break;
@@ -617,23 +617,23 @@ namespace Reports2 {
 
                         case var case34 when case34 == StringTable.CategoryCode16():
                             {
-                                if (w)
+                                if (hasGroupedCodes)
                                 {
-                                    WriteSheetRow(v, ref r, ref z, 7, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
-                                    y[i] = y[i] + 1;
-                                    AppendRowValues(ref r, StringTable.CachedString249(), StringTable.GetText4(), ref z, 8, y[i] - 1);
+                                    WriteSheetRow(sheet, ref request, ref formulas, 7, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
+                                    nextRow[i] = nextRow[i] + 1;
+                                    AppendRowValues(ref request, StringTable.CachedString249(), StringTable.GetText4(), ref formulas, 8, nextRow[i] - 1);
                                 }
 
-                                if (aa.IndexOf(StringTable.SectionMarker17()) >= 0 | aa.IndexOf(StringTable.SectionMarker19()) >= 0)
+                                if (writtenMarkers.IndexOf(StringTable.SectionMarker17()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker19()) >= 0)
                                 {
-                                    if (aa.IndexOf(StringTable.SectionMarker20()) >= 0 | aa.IndexOf(StringTable.SectionMarker21()) >= 0 | aa.IndexOf(StringTable.SectionMarker22()) >= 0)
+                                    if (writtenMarkers.IndexOf(StringTable.SectionMarker20()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker21()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker22()) >= 0)
                                     {
-                                        aa += StringTable.SectionMarker23();
-                                        v.Cells[StringTable.CachedString238() + y[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption4(), r.Mode);
-                                        v.Cells[StringTable.CachedString238() + y[i].ToString()].Style.Font.Bold = true;
-                                        WriteSheetRow(v, ref r, ref z, 8, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
-                                        y[i] = y[i] + 1;
-                                        AppendRowValues(ref r, StringTable.CachedString275(), StringTable.GetText4(), ref z, 9, y[i] - 1);
+                                        writtenMarkers += StringTable.SectionMarker23();
+                                        sheet.Cells[StringTable.CachedString238() + nextRow[i].ToString()].Value = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.TranslationKeySuffix(), StringTable.SectionCaption4(), request.Mode);
+                                        sheet.Cells[StringTable.CachedString238() + nextRow[i].ToString()].Style.Font.Bold = true;
+                                        WriteSheetRow(sheet, ref request, ref formulas, 8, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
+                                        nextRow[i] = nextRow[i] + 1;
+                                        AppendRowValues(ref request, StringTable.CachedString275(), StringTable.GetText4(), ref formulas, 9, nextRow[i] - 1);
                                     }
                                 }
 
@@ -652,18 +652,18 @@ namespace Reports2 {
 
                         case var case37 when case37 == StringTable.CategoryCode19():
                             {
-                                if ((aa.IndexOf(StringTable.SectionMarker17()) >= 0 | aa.IndexOf(StringTable.SectionMarker19()) >= 0 | aa.IndexOf(StringTable.SectionMarker23()) >= 0) & (aa.IndexOf(StringTable.SectionMarker24()) >= 0 | aa.IndexOf(StringTable.SectionMarker25()) >= 0 | aa.IndexOf(StringTable.SectionMarker26()) >= 0))
+                                if ((writtenMarkers.IndexOf(StringTable.SectionMarker17()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker19()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker23()) >= 0) & (writtenMarkers.IndexOf(StringTable.SectionMarker24()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker25()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker26()) >= 0))
                                 {
-                                    aa += StringTable.SectionMarker27();
-                                    WriteSheetRow(v, ref r, ref z, 9, y[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
-                                    y[i] = y[i] + 1;
+                                    writtenMarkers += StringTable.SectionMarker27();
+                                    WriteSheetRow(sheet, ref request, ref formulas, 9, nextRow[i], OfficeOpenXml.Style.ExcelBorderStyle.Thin, OfficeOpenXml.Style.ExcelBorderStyle.None);
+                                    nextRow[i] = nextRow[i] + 1;
                                 }
 
-                                if (aa.IndexOf(StringTable.SectionMarker17()) >= 0 | aa.IndexOf(StringTable.SectionMarker19()) >= 0 | aa.IndexOf(StringTable.SectionMarker23()) >= 0 | aa.IndexOf(StringTable.SectionMarker27()) >= 0)
+                                if (writtenMarkers.IndexOf(StringTable.SectionMarker17()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker19()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker23()) >= 0 | writtenMarkers.IndexOf(StringTable.SectionMarker27()) >= 0)
                                 {
-                                    ExcelCells.ApplyBorders(v, StringTable.CachedString306() + (y[i] - 1) + StringTable.RangeSeparator() + (y[i] - 1), OfficeOpenXml.Style.ExcelBorderStyle.Double, false, true, false, false, false, false);
-                                    AppendRowValues(ref r, StringTable.CachedString275(), StringTable.RowNote2(), ref z, 10, y[i] - 1);
-                                    v.Row(y[i] - 1).Height = 24.3d;
+                                    ExcelCells.ApplyBorders(sheet, StringTable.CachedString306() + (nextRow[i] - 1) + StringTable.RangeSeparator() + (nextRow[i] - 1), OfficeOpenXml.Style.ExcelBorderStyle.Double, false, true, false, false, false, false);
+                                    AppendRowValues(ref request, StringTable.CachedString275(), StringTable.RowNote2(), ref formulas, 10, nextRow[i] - 1);
+                                    sheet.Row(nextRow[i] - 1).Height = 24.3d;
                                 }
 
                                 break;
@@ -678,7 +678,7 @@ namespace Reports2 {
                             return false;
                         }
 
-                        q.ReportProgress(50 + (int)Math.Round(40.0d * (ak / (double)(int)Math.Round(au.Length / 2.0))));
+                        q.ReportProgress(50 + (int)Math.Round(40.0d * (category / (double)(int)Math.Round(categories.Length / 2.0))));
                     }
                 }
 
@@ -688,72 +688,72 @@ namespace Reports2 {
                     {
                         case 0:
                             {
-                                v = u.Worksheets[StringTable.FirstSheetName()];
+                                sheet = workbook.Worksheets[StringTable.FirstSheetName()];
                                 break;
                             }
 
                         case 1:
                             {
-                                v = u.Worksheets[StringTable.SecondSheetName()];
+                                sheet = workbook.Worksheets[StringTable.SecondSheetName()];
                                 break;
                             }
 
                         case 2:
                             {
-                                v = u.Worksheets[StringTable.ThirdSheetName()];
+                                sheet = workbook.Worksheets[StringTable.ThirdSheetName()];
                                 break;
                             }
                     }
 
-                    int loopTo9 = r.Count;
+                    int loopTo9 = request.Count;
                     for (int j = loopTo9; j <= 119; j++)
-                        v.Column(j + 4).Hidden = true;
+                        sheet.Column(j + 4).Hidden = true;
                 }
 
                 for (int i = 0, loopTo10 = 2; i <= loopTo10; i++)
                 {
-                    if (y[i] == 6)
+                    if (nextRow[i] == 6)
                     {
                         switch (i)
                         {
                             case 0:
                                 {
-                                    u.Worksheets.Delete(StringTable.FirstSheetName());
+                                    workbook.Worksheets.Delete(StringTable.FirstSheetName());
                                     break;
                                 }
 
                             case 1:
                                 {
-                                    u.Worksheets.Delete(StringTable.SecondSheetName());
+                                    workbook.Worksheets.Delete(StringTable.SecondSheetName());
                                     break;
                                 }
 
                             case 2:
                                 {
-                                    u.Worksheets.Delete(StringTable.ThirdSheetName());
+                                    workbook.Worksheets.Delete(StringTable.ThirdSheetName());
                                     break;
                                 }
                         }
                     }
                 }
 
-                u.Worksheets[1].Select();
-                t.Save();
-                if (r.Profile == ProgressDialog.TaskKind.None)
+                workbook.Worksheets[1].Select();
+                package.Save();
+                if (request.Profile == ProgressDialog.TaskKind.None)
                 {
-                    System.Diagnostics.Process.Start(s);
-                    AppHelpers.LogEvent(s);
+                    System.Diagnostics.Process.Start(filePath);
+                    AppHelpers.LogEvent(filePath);
                 }
-                else if (r.Profile == ProgressDialog.TaskKind.Idle)
+                else if (request.Profile == ProgressDialog.TaskKind.Idle)
                 {
-                    var dz = new ProgressDialog.ExcelSession();
-                    Microsoft.Office.Interop.Excel.Application ea = dz.ExcelApp;
-                    var eb = ea.Workbooks.Open(s, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                    eb.Activate();
-                    eb.PrintOut(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                    eb.Close(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                    System.IO.File.Delete(s);
-                    dz.Close2();
+                    var excelSession = new ProgressDialog.ExcelSession();
+                    Microsoft.Office.Interop.Excel.Application excelApp = excelSession.ExcelApp;
+                    var excelWorkbook = excelApp.Workbooks.Open(filePath, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                    excelWorkbook.Activate();
+                    excelWorkbook.PrintOut(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                    excelWorkbook.Close(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
+                    System.IO.File.Delete(filePath);
+                    excelSession.Close2();
                 }
 
                 ReportBuilder.SaveReport();

@@ -385,25 +385,25 @@ namespace Reports2
                             // The factor, taken from the category, sets the sign applied to every
                             // amount written for this account.
                             tws.Range[StringTable.CachedString306() + nextRow[tsht].ToString(), Missing.Value].Formula = decimal.Multiply(factor, Renderer.GetDecimal(StringTable.xM()));
-                            decimal num28 = Renderer.GetDecimal(StringTable.xM());
-                            int num29 = checked(que.Count - 1);
+                            decimal total = Renderer.GetDecimal(StringTable.xM());
+                            int lastColumn = checked(que.Count - 1);
                             // On the first sheet each period cell shows the cumulative balance,
                             // which is the opening amount plus the periods so far. For example, an
                             // opening of 100 and periods of 10 and 20 give 110 and 130. Other
-                            // sheets show only the period movement. num28 always ends as the
+                            // sheets show only the period movement. total always ends as the
                             // opening amount plus all periods.
-                            for (_totalColumn = 0; _totalColumn <= num29; _totalColumn++)
+                            for (_totalColumn = 0; _totalColumn <= lastColumn; _totalColumn++)
                             {
                                 decimal periodAmount = Renderer.GetDecimal(StringTable.xm() + checked(1000 + _totalColumn).ToString().Substring(1));
                                 if (tsht == 0)
                                 {
-                                    tws.Range[RangeHelper.CellReference(nextRow[tsht], checked(_totalColumn + 4)), Missing.Value].Formula = decimal.Multiply(factor, decimal.Add(num28, periodAmount));
+                                    tws.Range[RangeHelper.CellReference(nextRow[tsht], checked(_totalColumn + 4)), Missing.Value].Formula = decimal.Multiply(factor, decimal.Add(total, periodAmount));
                                 }
                                 else
                                 {
                                     tws.Range[RangeHelper.CellReference(nextRow[tsht], checked(_totalColumn + 4)), Missing.Value].Formula = decimal.Multiply(factor, periodAmount);
                                 }
-                                num28 = decimal.Add(num28, Renderer.GetDecimal(StringTable.xm() + checked(1000 + _totalColumn).ToString().Substring(1)));
+                                total = decimal.Add(total, Renderer.GetDecimal(StringTable.xm() + checked(1000 + _totalColumn).ToString().Substring(1)));
                             }
 
                             switch (ReportBuilder.ClassifyAccount(Renderer.GetString(StringTable.Ii())))
@@ -437,7 +437,7 @@ namespace Reports2
                                     {
                                         if (tsht == 0)
                                         {
-                                            tws.Range[StringTable.xq() + nextRow[tsht].ToString(), Missing.Value].Formula = decimal.Multiply(factor, num28);
+                                            tws.Range[StringTable.xq() + nextRow[tsht].ToString(), Missing.Value].Formula = decimal.Multiply(factor, total);
                                         }
                                         else
                                         {
@@ -670,8 +670,8 @@ namespace Reports2
                         RangeHelper.ApplyBorders(objExcApp, tws, StringTable.CachedString306() + checked(nextRow[tsht] - 1).ToString() + StringTable.xu() + checked(nextRow[tsht] - 1).ToString(), Microsoft.Office.Interop.Excel.XlLineStyle.xlDouble, false, true, false, false, false, false);
                         AppendRowValues(ref que, StringTable.CachedString275(), StringTable.aWF(), ref SiteArr, 10, checked(nextRow[tsht] - 1));
                         // The last total row is given a double top border and a taller row height.
-                        string dw = checked(nextRow[tsht] - 1).ToString() + StringTable.CachedString237() + checked(nextRow[tsht] - 1).ToString();
-                        ((Microsoft.Office.Interop.Excel.Range)tws.Rows[dw, Missing.Value]).Select();
+                        string lastRowRange = checked(nextRow[tsht] - 1).ToString() + StringTable.CachedString237() + checked(nextRow[tsht] - 1).ToString();
+                        ((Microsoft.Office.Interop.Excel.Range)tws.Rows[lastRowRange, Missing.Value]).Select();
                         ((Microsoft.Office.Interop.Excel.Range)objExcApp.Selection).RowHeight = 24.3;
                     }
                 }

@@ -235,16 +235,16 @@ namespace Reports2
         /// </summary>
         private int ResolveCategoryFlag(string category)
         {
-            int flag = 0;
+            int sign = 0;
             if (IsAnyOf(category, StringTable.RN(), StringTable.MJ(), StringTable.Mj(), StringTable.Mf(), StringTable.Me(), StringTable.RP()))
             {
-                flag = -1;
+                sign = -1;
             }
             else if (IsAnyOf(category, StringTable.MI(), StringTable.Mi(), StringTable.ME(), StringTable.Rn(), StringTable.RO(), StringTable.Ro(), StringTable.Mg(), StringTable.Rp(), StringTable.RQ(), StringTable.Rq(), StringTable.RR(), StringTable.Mh(), StringTable.lr()))
             {
-                flag = 1;
+                sign = 1;
             }
-            return flag;
+            return sign;
         }
 
         /// <summary>

@@ -12,16 +12,16 @@ namespace Reports2
         /// </summary>
         private bool IsReservedName(string name, bool includeExtended)
         {
-            bool flag;
+            bool isBaseName;
             if (((Operators.CompareString(name, Localization.StringTable.ME(), false) != 0) && (Operators.CompareString(name, Localization.StringTable.Me(), false) != 0)))
             {
-                flag = false;
+                isBaseName = false;
             }
             else
             {
-                flag = true;
+                isBaseName = true;
             }
-            if (flag)
+            if (isBaseName)
             {
                 return true;
             }
