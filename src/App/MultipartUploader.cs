@@ -224,7 +224,7 @@ namespace App
 
 			// The status starts as Success, so it stays Success unless the catch below sets it.
 			// The response body is stored only in that case.
-			UploadResult op = new UploadResult();
+			UploadResult uploadResult = new UploadResult();
 			WebResponse response = null;
 			Stream resStream = null;
 			StreamReader strmReader = null;
@@ -238,8 +238,8 @@ namespace App
 			}
 			catch (Exception ex)
 			{
-				op.Status(ex is WebException webEx ? webEx.Status : WebExceptionStatus.UnknownError);
-				op.Message(ex.Message);
+				uploadResult.Status(ex is WebException webEx ? webEx.Status : WebExceptionStatus.UnknownError);
+				uploadResult.Message(ex.Message);
 			}
 			finally
 			{
@@ -259,13 +259,13 @@ namespace App
 			}
 			// On failure the result carries just the status and message, and ResponseBody keeps
 			// its initial value.
-			if ((op.Status() != WebExceptionStatus.Success))
+			if ((uploadResult.Status() != WebExceptionStatus.Success))
 			{
-				return op;
+				return uploadResult;
 			}
-			op.ResponseBody(result);
+			uploadResult.ResponseBody(result);
 
-			return op;
+			return uploadResult;
 
 		}
 
@@ -321,7 +321,7 @@ namespace App
 				}
 			}
 			str = str + StringTable.LoadString595() + boundary + StringTable.LoadString623();
-			byte[] ba = Encoding.UTF8.GetBytes(str);
+			byte[] bytes = Encoding.UTF8.GetBytes(str);
 
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 			request.ContentType = StringTable.LoadString593() + boundary;
@@ -334,7 +334,7 @@ namespace App
 			request.KeepAlive = true;
 			request.Credentials = CredentialCache.DefaultCredentials;
 			Stream rqs = request.GetRequestStream();
-			rqs.Write(ba, 0, ba.Count());
+			rqs.Write(bytes, 0, bytes.Count());
 			rqs.Close();
 			WebResponse response = request.GetResponse();
 			Stream resStream = response.GetResponseStream();

@@ -232,9 +232,9 @@ namespace App
 
                 // load the bytes into memory
                 MemoryStream msCompress = new MemoryStream();
-                GZipStream gs = new GZipStream(msCompress, CompressionMode.Compress);
-                gs.Write(larrBytesToWrite, 0, larrBytesToWrite.Length);
-                gs.Close();
+                GZipStream gzip = new GZipStream(msCompress, CompressionMode.Compress);
+                gzip.Write(larrBytesToWrite, 0, larrBytesToWrite.Length);
+                gzip.Close();
 
                 // check if we are to encrypt the binary data in transfer
                 byte[] larrFinal;
@@ -248,7 +248,7 @@ namespace App
 
                 // dispose (cleanup) the memory streams
                 msCompress.Close();
-                gs.Dispose();
+                gzip.Dispose();
                 msCompress.Dispose();
             }
             catch (Exception e)
@@ -282,7 +282,7 @@ namespace App
 
                 // attach the original length of the inflated data stream as recorded in the last 4 position of the deflated stream
                 MemoryStream msCompressed = new System.IO.MemoryStream(larrEncData);
-                GZipStream gs = new System.IO.Compression.GZipStream(msCompressed, CompressionMode.Decompress);
+                GZipStream gzip = new System.IO.Compression.GZipStream(msCompressed, CompressionMode.Decompress);
                 byte[] larrLength = new byte[4];
                 msCompressed.Position = msCompressed.Length - 4;
                 msCompressed.Read(larrLength, 0, 4);
@@ -293,11 +293,11 @@ namespace App
                 byte[] larrBytes = new byte[liLength];
                 int liCnt = 0;
                 int liRead;
-                while (liCnt < liLength && (liRead = gs.Read(larrBytes, liCnt, liLength - liCnt)) > 0)
+                while (liCnt < liLength && (liRead = gzip.Read(larrBytes, liCnt, liLength - liCnt)) > 0)
                     liCnt += liRead;
 
                 // dispose (egg) of those memory streams
-                gs.Dispose();
+                gzip.Dispose();
                 msCompressed.Dispose();
 
                 // decode the now binary string and return it

@@ -30,8 +30,8 @@ namespace App
 				socket.Connect(new System.Net.IPEndPoint(System.Net.Dns.GetHostEntry(Localization.StringTable.LoadString555()).AddressList[0], 43));
 				string s;
 				s = query + Localization.StringTable.GetText1();
-				byte[] bs = Encoding.ASCII.GetBytes(s);
-				socket.Send(bs);
+				byte[] bytes = Encoding.ASCII.GetBytes(s);
+				socket.Send(bytes);
 
 				byte[] array = new byte[1024];
 				int num = socket.Receive(array);

@@ -229,8 +229,8 @@ namespace App.Controls
 			{
 				invalid = true;
 			}
-			int mt;
-			if (!invalid && !int.TryParse(this.Text.Substring(3, 2), out mt))
+			int month;
+			if (!invalid && !int.TryParse(this.Text.Substring(3, 2), out month))
 			{
 				invalid = true;
 			}
@@ -242,10 +242,10 @@ namespace App.Controls
 			if (!invalid)
 			{
 				year = Conversions.ToInteger(this.Text.Substring(6, 4));
-				mt = Conversions.ToInteger(this.Text.Substring(3, 2));
+				month = Conversions.ToInteger(this.Text.Substring(3, 2));
 				dayOfMonth = Conversions.ToInteger(this.Text.Substring(0, 2));
 				int num;
-				switch (mt)
+				switch (month)
 				{
 				case 1:
 				case 3:
@@ -272,11 +272,11 @@ namespace App.Controls
 				{
 					// Adding 100 and dropping the first digit pads to two digits: month 3 becomes
 					// "103", then "03".
-					this.Text = StringTable.CachedString253() + checked(mt + 100).ToString().Substring(1) + StringTable.CachedString254() + year.ToString();
+					this.Text = StringTable.CachedString253() + checked(month + 100).ToString().Substring(1) + StringTable.CachedString254() + year.ToString();
 				}
 				if (dayOfMonth > num)
 				{
-					this.Text = checked(num + 100).ToString().Substring(1) + StringTable.CachedString254() + checked(mt + 100).ToString().Substring(1) + StringTable.CachedString254() + year.ToString();
+					this.Text = checked(num + 100).ToString().Substring(1) + StringTable.CachedString254() + checked(month + 100).ToString().Substring(1) + StringTable.CachedString254() + year.ToString();
 				}
 			}
 			else if (this.UseDateMask)
@@ -303,9 +303,9 @@ namespace App.Controls
 					if (this.Text.Trim().Length == 10)
 					{
 						int year = Conversions.ToInteger(this.IsoDate.Substring(0, 4));
-						int mt = Conversions.ToInteger(this.IsoDate.Substring(4, 2));
+						int month = Conversions.ToInteger(this.IsoDate.Substring(4, 2));
 						int day = Conversions.ToInteger(this.IsoDate.Substring(6, 2));
-						result = new DateTime(year, mt, day);
+						result = new DateTime(year, month, day);
 					}
 					else
 					{
@@ -670,18 +670,18 @@ namespace App.Controls
 					{
 						year = 2499;
 					}
-					int mt = Conversions.ToInteger(text.Substring(2, 2));
-					if (mt < 1)
+					int month = Conversions.ToInteger(text.Substring(2, 2));
+					if (month < 1)
 					{
-						mt = 1;
+						month = 1;
 					}
-					if (mt > 12)
+					if (month > 12)
 					{
-						mt = 12;
+						month = 12;
 					}
 					int dayOfMonth = Conversions.ToInteger(text.Substring(0, 2));
 					int num;
-					switch (mt)
+					switch (month)
 					{
 					case 1:
 					case 3:
@@ -710,7 +710,7 @@ namespace App.Controls
 					{
 						dayOfMonth = 1;
 					}
-					this.Text = (100 + dayOfMonth).ToString().Substring(1) + StringTable.CachedString254() + (100 + mt).ToString().Substring(1) + StringTable.CachedString254() + year.ToString();
+					this.Text = (100 + dayOfMonth).ToString().Substring(1) + StringTable.CachedString254() + (100 + month).ToString().Substring(1) + StringTable.CachedString254() + year.ToString();
 					base.OnLeave(e);
 				}
 			}

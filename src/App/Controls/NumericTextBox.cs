@@ -355,15 +355,15 @@ namespace App.Controls
 					originalWidth = Width;
 					// While AppConfig.IsBusy is set, the stored offsets are taken off the width
 					// and left position before scaling.
-					bool rb = AppConfig.IsBusy;
-					if (rb)
+					bool busyForWidth = AppConfig.IsBusy;
+					if (busyForWidth)
 					{
 						originalWidth -= GetWidthOffset();
 					}
 					Width = ScaleHelper.ScaleEdge(originalWidth, ScaleHelper.ScaleMode.Linear);
 					originalLeft = Left;
-					bool jb2 = AppConfig.IsBusy;
-					if (jb2)
+					bool busyForLeft = AppConfig.IsBusy;
+					if (busyForLeft)
 					{
 						originalLeft -= GetLeftOffset();
 					}
@@ -564,11 +564,11 @@ namespace App.Controls
 						{
 							num2++;
 						}
-						int cq = this.decimalPlaces;
-						bool flag14 = cq != 0;
+						int places = this.decimalPlaces;
+						bool flag14 = places != 0;
 						if (flag14)
 						{
-							num2 -= cq + 1;
+							num2 -= places + 1;
 						}
 						bool flag15 = text2.IndexOf(StringTable.CachedString271()) == -1;
 						string text3;
@@ -680,7 +680,7 @@ namespace App.Controls
 							// While the fraction is shorter than decimalPlaces, digits are
 							// inserted. Once it is full, they overwrite, so the fraction never
 							// grows past decimalPlaces.
-							flag26 = (text4.Length < cq);
+							flag26 = (text4.Length < places);
 							if (flag26)
 							{
 								flag19 = (num == 0 && text4.Length == 0);
@@ -691,7 +691,7 @@ namespace App.Controls
 								}
 								else
 								{
-									flag19 = (num == 0 && cq == 1);
+									flag19 = (num == 0 && places == 1);
 									if (flag19)
 									{
 										text4 = Conversions.ToString(e.KeyChar);
@@ -699,7 +699,7 @@ namespace App.Controls
 									}
 									else
 									{
-										flag19 = (num == 0 && cq > 1);
+										flag19 = (num == 0 && places > 1);
 										if (flag19)
 										{
 											text4 = Conversions.ToString(e.KeyChar) + text4;
@@ -724,7 +724,7 @@ namespace App.Controls
 							}
 							else
 							{
-								flag26 = (num == 0 && cq == 1);
+								flag26 = (num == 0 && places == 1);
 								if (flag26)
 								{
 									text4 = Conversions.ToString(e.KeyChar);
@@ -732,7 +732,7 @@ namespace App.Controls
 								}
 								else
 								{
-									flag26 = (num == 0 && cq > 1);
+									flag26 = (num == 0 && places > 1);
 									if (flag26)
 									{
 										// With a full fraction and the caret at its start, the new
@@ -895,8 +895,8 @@ namespace App.Controls
 							// With zero decimal places the separator is refused. If a separator is
 							// already present, the caret just jumps past it instead of adding a
 							// second one.
-							int cq = this.decimalPlaces;
-							bool flag44 = cq == 0;
+							int places = this.decimalPlaces;
+							bool flag44 = places == 0;
 							if (flag44)
 							{
 								e.Handled = true;
@@ -989,8 +989,8 @@ namespace App.Controls
 		/// </summary>
 		protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
 		{
-			bool jq = AppConfig.IsLoaded;
-			if (jq)
+			bool loaded = AppConfig.IsLoaded;
+			if (loaded)
 			{
 			}
 			else

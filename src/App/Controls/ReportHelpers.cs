@@ -578,8 +578,8 @@ namespace App.Controls
 
 
             // The order here must match the column order used in the select text above.
-            object[] rt = { string1, string2, string3 };
-            return rt;
+            object[] result = { string1, string2, string3 };
+            return result;
         }
     }
 }
