@@ -102,9 +102,9 @@ namespace Branches
 		    }
 
 			// Scan the row from the current cell
-			for (int kf = row.GetRowIndex(); kf >= 0 && kf <= (int)ColumnSlot.LastColumn; kf = checked(kf + pret_Index))
+			for (int column = row.GetRowIndex(); column >= 0 && column <= (int)ColumnSlot.LastColumn; column = checked(column + pret_Index))
 			{
-				switch (kf)
+				switch (column)
 				{
 
 				   // Lets look at the keyfield
@@ -112,9 +112,9 @@ namespace Branches
 						// Stops on the first cell whose column and cell both still use default
 						// styling, leaving the cursor there; a cell with its own style is passed
 						// over.
-						if (((StyledTextColumn2)Columns[kf]).UseSystemColors && ((NumericTextCell)Rows[row.GetColumnIndex()].Cells[kf]).UseDefaultStyle)
+						if (((StyledTextColumn2)Columns[column]).UseSystemColors && ((NumericTextCell)Rows[row.GetColumnIndex()].Cells[column]).UseDefaultStyle)
 						{
-							row.SetRowIndex(kf);
+							row.SetRowIndex(column);
 							return;
 						}
 						break;
@@ -124,25 +124,25 @@ namespace Branches
 						break;
 
 					case (int)ColumnSlot.Column2:
-						if (((NumericTextColumn)Columns[kf]).UseSystemColors && ((StyledTextCell)Rows[row.GetColumnIndex()].Cells[kf]).UseDefaultColors)
+						if (((NumericTextColumn)Columns[column]).UseSystemColors && ((StyledTextCell)Rows[row.GetColumnIndex()].Cells[column]).UseDefaultColors)
 						{
-							row.SetRowIndex(kf);
+							row.SetRowIndex(column);
 							return;
 						}
 						break;
 
                     case (int)ColumnSlot.Column3:
-						if (((NumericTextColumn)Columns[kf]).UseSystemColors && ((StyledTextCell)Rows[row.GetColumnIndex()].Cells[kf]).UseDefaultColors)
+						if (((NumericTextColumn)Columns[column]).UseSystemColors && ((StyledTextCell)Rows[row.GetColumnIndex()].Cells[column]).UseDefaultColors)
 						{
-							row.SetRowIndex(kf);
+							row.SetRowIndex(column);
 							return;
 						}
 						break;
 
                     case (int)ColumnSlot.Column4:
-						if (((NumericTextColumn)Columns[kf]).UseSystemColors && ((StyledTextCell)Rows[row.GetColumnIndex()].Cells[kf]).UseDefaultColors)
+						if (((NumericTextColumn)Columns[column]).UseSystemColors && ((StyledTextCell)Rows[row.GetColumnIndex()].Cells[column]).UseDefaultColors)
 						{
-							row.SetRowIndex(kf);
+							row.SetRowIndex(column);
 							return;
 						}
 						break;
@@ -150,9 +150,9 @@ namespace Branches
                     case (int)ColumnSlot.Column5:
 						// Column5 is a check box column, so it is tested through the themed check
 						// box types rather than the text cell types.
-						if (((ThemedCheckBoxColumn)Columns[kf]).UseDefaultColors && ((ThemedCheckBoxCell)Rows[row.GetColumnIndex()].Cells[kf]).UseDefaultColors)
+						if (((ThemedCheckBoxColumn)Columns[column]).UseDefaultColors && ((ThemedCheckBoxCell)Rows[row.GetColumnIndex()].Cells[column]).UseDefaultColors)
 						{
-							row.SetRowIndex(kf);
+							row.SetRowIndex(column);
 							return;
 						}
 						break;

@@ -280,14 +280,14 @@ namespace Branches
                     // The total row's text joins two translated labels with the detail text from
                     // CachedString852 and the reference box. Company and code placeholders are
                     // then replaced with upper-case values.
-                    string rt = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.Um(), global::App.AppConfig.LastFileName) + Localization.StringTable.CachedString217() + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(acctDetailTable.Rows[0][Localization.StringTable.CachedString852()]).Trim();
-                    rt = rt + Localization.StringTable.GetText37() +
+                    string totalText = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.Um(), global::App.AppConfig.LastFileName) + Localization.StringTable.CachedString217() + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(acctDetailTable.Rows[0][Localization.StringTable.CachedString852()]).Trim();
+                    totalText = totalText + Localization.StringTable.GetText37() +
                                                 global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.UN(), global::App.AppConfig.LastFileName) + Localization.StringTable.CachedString217() + ReferenceTextBox().Text.Trim();
 
-                    rt = rt.Replace(Localization.StringTable.tZ(), companyName.ToUpper());
-                    rt = rt.Replace(Localization.StringTable.ty(), currentCode.ToUpper());
+                    totalText = totalText.Replace(Localization.StringTable.tZ(), companyName.ToUpper());
+                    totalText = totalText.Replace(Localization.StringTable.ty(), currentCode.ToUpper());
 
-                    historyTable.Rows[0][Localization.StringTable.lv()] = rt;
+                    historyTable.Rows[0][Localization.StringTable.lv()] = totalText;
 
                     // The total row follows the same rule as the lines: when its currency equals
                     // ReportFormat, its amount is zero.

@@ -15,21 +15,21 @@ namespace Branches
 		/// </summary>
 		public static void ConnectFromDialog()
 		{
-			global::Reports.AccountEntryForm cf = new global::Reports.AccountEntryForm();
-			bool flag = cf.ShowDialog() == global::System.Windows.Forms.DialogResult.Cancel;
-			if (flag)
+			global::Reports.AccountEntryForm dialog = new global::Reports.AccountEntryForm();
+			bool cancelled = dialog.ShowDialog() == global::System.Windows.Forms.DialogResult.Cancel;
+			if (cancelled)
 			{
-				cf.Close();
+				dialog.Close();
 			}
 			else
 			{
 				// The key is a fixed prefix followed by the dialog's full name. LoadRecord later
 				// removes the first 9 characters and the last one, so the prefix and the name
 				// format have to keep that layout.
-				string text = global::Localization.StringTable.CachedString1144() + cf.BuildFullName();
-				cf.Close();
+				string path = global::Localization.StringTable.CachedString1144() + dialog.BuildFullName();
+				dialog.Close();
 				global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.RefreshTiles();
-				global::Branches.MainActions.LoadRecord(text);
+				global::Branches.MainActions.LoadRecord(path);
 			}
 		}
 
@@ -94,17 +94,17 @@ namespace Branches
 		/// </summary>
 		public static void ShowSelectionDialog(global::Reports.CompanySelectDialog.DialogMode c)
 		{
-			global::Reports.CompanySelectDialog ce = new global::Reports.CompanySelectDialog(c);
-			bool flag = ce.ShowDialog() == global::System.Windows.Forms.DialogResult.Cancel;
-			if (flag)
+			global::Reports.CompanySelectDialog dialog = new global::Reports.CompanySelectDialog(c);
+			bool cancelled = dialog.ShowDialog() == global::System.Windows.Forms.DialogResult.Cancel;
+			if (cancelled)
 			{
-				ce.Close();
+				dialog.Close();
 			}
 			else
 			{
-				string text = ce.SelectedCompany;
-				ce.Close();
-				global::Branches.MainActions.LoadRecord(text);
+				string company = dialog.SelectedCompany;
+				dialog.Close();
+				global::Branches.MainActions.LoadRecord(company);
 				global::App.Controls.MyServices.AppShell.MainForm.QuickMenu.ArrangeItems();
 			}
 		}
@@ -245,20 +245,20 @@ namespace Branches
 
 		public static void PromptAndOpen()
 		{
-			global::Branches.ChannelEntryForm bw = new global::Branches.ChannelEntryForm();
-			bool flag = bw.ShowDialog() == global::System.Windows.Forms.DialogResult.Cancel;
-			if (flag)
+			global::Branches.ChannelEntryForm dialog = new global::Branches.ChannelEntryForm();
+			bool cancelled = dialog.ShowDialog() == global::System.Windows.Forms.DialogResult.Cancel;
+			if (cancelled)
 			{
-				bw.Close();
+				dialog.Close();
 			}
 			else
 			{
 				// This is built the same way as in ConnectFromDialog, so LoadRecord can strip it
 				// in the same way.
-				string text = global::Localization.StringTable.CachedString1144() + bw.ComposeFullName();
-				bw.Close();
+				string path = global::Localization.StringTable.CachedString1144() + dialog.ComposeFullName();
+				dialog.Close();
 				global::App.Controls.MyServices.AppShell.MainForm.DesktopPanel.RefreshTiles();
-				global::Branches.MainActions.LoadRecord(text);
+				global::Branches.MainActions.LoadRecord(path);
 			}
 		}
 

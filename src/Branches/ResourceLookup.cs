@@ -358,7 +358,7 @@ namespace Branches
             text = global::Localization.StringTable.GetText4();
             // สร้างรายงาน  
 
-            string cr = global::Localization.StringTable.GetText1();
+            string lineEnd = global::Localization.StringTable.GetText1();
 
 
             // *************************************************
@@ -411,44 +411,44 @@ namespace Branches
             // empty result.
             if (reader.HasRows)
             {
-                text = text + global::Localization.StringTable.qq() + cr;
-                text = text + global::Localization.StringTable.qR() + cr;
+                text = text + global::Localization.StringTable.qq() + lineEnd;
+                text = text + global::Localization.StringTable.qR() + lineEnd;
 
-                // Each record is wrapped by rD and ro, and every field line ends with qs and cr.
+                // Each record is wrapped by rD and ro, and every field line ends with qs and lineEnd.
                 // Any change to this framing must be made in all three exports.
                 while (reader.Read())
                 {
-                    text = text + global::Localization.StringTable.rD() + cr;
+                    text = text + global::Localization.StringTable.rD() + lineEnd;
 
                     // Fields are read by position 0 to 21, 22 in total, so the select list order
                     // in the query must match these lines exactly. A database NULL gives an empty
                     // string through ToString before Trim and EncodeValue.
-                    text = text + global::Localization.StringTable.rd() + EncodeValue(reader.GetValue(0).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rE() + EncodeValue(reader.GetValue(1).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.re() + EncodeValue(reader.GetValue(2).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rF() + EncodeValue(reader.GetValue(3).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rf() + EncodeValue(reader.GetValue(4).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rG() + EncodeValue(reader.GetValue(5).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rg() + EncodeValue(reader.GetValue(6).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rH() + EncodeValue(reader.GetValue(7).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rh() + EncodeValue(reader.GetValue(8).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rI() + EncodeValue(reader.GetValue(9).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.ri() + EncodeValue(reader.GetValue(10).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rJ() + EncodeValue(reader.GetValue(11).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rj() + EncodeValue(reader.GetValue(12).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rK() + EncodeValue(reader.GetValue(13).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rk() + EncodeValue(reader.GetValue(14).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rL() + EncodeValue(reader.GetValue(15).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rl() + EncodeValue(reader.GetValue(16).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rM() + EncodeValue(reader.GetValue(17).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rm() + EncodeValue(reader.GetValue(18).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rN() + EncodeValue(reader.GetValue(19).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rn() + EncodeValue(reader.GetValue(20).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.rO() + EncodeValue(reader.GetValue(21).ToString().Trim(), false) + global::Localization.StringTable.qs() + cr;
-                    text = text + global::Localization.StringTable.ro() + cr;
+                    text = text + global::Localization.StringTable.rd() + EncodeValue(reader.GetValue(0).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rE() + EncodeValue(reader.GetValue(1).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.re() + EncodeValue(reader.GetValue(2).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rF() + EncodeValue(reader.GetValue(3).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rf() + EncodeValue(reader.GetValue(4).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rG() + EncodeValue(reader.GetValue(5).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rg() + EncodeValue(reader.GetValue(6).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rH() + EncodeValue(reader.GetValue(7).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rh() + EncodeValue(reader.GetValue(8).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rI() + EncodeValue(reader.GetValue(9).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.ri() + EncodeValue(reader.GetValue(10).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rJ() + EncodeValue(reader.GetValue(11).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rj() + EncodeValue(reader.GetValue(12).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rK() + EncodeValue(reader.GetValue(13).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rk() + EncodeValue(reader.GetValue(14).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rL() + EncodeValue(reader.GetValue(15).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rl() + EncodeValue(reader.GetValue(16).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rM() + EncodeValue(reader.GetValue(17).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rm() + EncodeValue(reader.GetValue(18).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rN() + EncodeValue(reader.GetValue(19).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rn() + EncodeValue(reader.GetValue(20).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.rO() + EncodeValue(reader.GetValue(21).ToString().Trim(), false) + global::Localization.StringTable.qs() + lineEnd;
+                    text = text + global::Localization.StringTable.ro() + lineEnd;
                 }
                 // The footer qu is appended once, after the last record.
-                text = text + global::Localization.StringTable.qu() + cr;
+                text = text + global::Localization.StringTable.qu() + lineEnd;
 
                 // File.CreateText writes UTF-8 without a byte order mark. The other two exports
                 // use Encoding.UTF8, which writes one. Readers of these files must accept both.

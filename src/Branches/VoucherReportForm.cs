@@ -873,11 +873,11 @@ namespace Branches
             }
 
             argWorkThreadParam.SetAction(q);
-            var bL = new Reports2.ProgressDialog(FormTabPage.Title, q, argWorkThreadParam);
-            bL.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(ExportToExcel));
+            var progress = new Reports2.ProgressDialog(FormTabPage.Title, q, argWorkThreadParam);
+            progress.SetPredicate(new Reports2.ProgressDialog.WorkerPredicate(ExportToExcel));
             // The printer name is passed only for printing.
-            if (q == Reports2.ProgressDialog.TaskKind.Idle) bL.SetPrinterName(ComboBox_Printer.Text);
-            bL.ShowDialog();
+            if (q == Reports2.ProgressDialog.TaskKind.Idle) progress.SetPrinterName(ComboBox_Printer.Text);
+            progress.ShowDialog();
             // The search fields are reset whether the export finished, was cancelled or found no
             // rows.
             ResetSerarchState();
@@ -1595,7 +1595,7 @@ namespace Branches
         private void VoucherReportForm_Load(object sender, EventArgs e)
         {
             var dataTable = new SchemaNode();
-            RowCursor st = null;
+            RowCursor branchRows = null;
             switch (DataShowFormat)
             {
                 case ReportMode.Voucher:
@@ -1645,8 +1645,8 @@ namespace Branches
                 withBlock.Name = text;
                 withBlock.Mapping = store.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString226(), StringTable.BranchCodeColumn());
                 withBlock.Destination = StringTable.BranchQueryDestination();
-                st = new RowCursor(store.QueryTable(dataTable));
-                st.AddIndex(StringTable.BranchCodeColumn(), "");
+                branchRows = new RowCursor(store.QueryTable(dataTable));
+                branchRows.AddIndex(StringTable.BranchCodeColumn(), "");
                 ComboBox_FirstLinkType.Items.Add(StringTable.FirstLinkTypeOption1());
                 ComboBox_FirstLinkType.Items.Add(StringTable.FirstLinkTypeOption2());
                 ComboBox_FirstLinkType.Items.Add(StringTable.FirstLinkTypeOption3());
@@ -1662,11 +1662,11 @@ namespace Branches
                 // The first check box is the "all branches" entry, added before the individual
                 // branches.
                 Panel_BranchList.AddCheckBox(allBranches, "", allBranches);
-                st.MoveFirst();
-                while (!st.IsEof())
+                branchRows.MoveFirst();
+                while (!branchRows.IsEof())
                 {
-                    Panel_BranchList.AddCheckBox(StringTable.LoadString485() + st.GetString(StringTable.BranchCodeColumn()) + StringTable.PrefixCloseMark() + st.GetString(StringTable.LinkTitleColumn()).Trim(), st.GetString(StringTable.CachedString227()), st.GetString(StringTable.BranchCodeColumn()));
-                    st.MoveNext();
+                    Panel_BranchList.AddCheckBox(StringTable.LoadString485() + branchRows.GetString(StringTable.BranchCodeColumn()) + StringTable.PrefixCloseMark() + branchRows.GetString(StringTable.LinkTitleColumn()).Trim(), branchRows.GetString(StringTable.CachedString227()), branchRows.GetString(StringTable.BranchCodeColumn()));
+                    branchRows.MoveNext();
                 }
             }
 

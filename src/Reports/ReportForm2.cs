@@ -1487,14 +1487,14 @@ namespace Reports
 			}
 			
 			int limit6 = checked(s_Arguments.Count - 1);
-			for (int hk = 0; hk <= limit6; hk = checked(hk + 1)) {
+			for (int month = 0; month <= limit6; month = checked(month + 1)) {
 				// Fiscal amounts from non-debit rows are folded into the header account's current
 				// amount for the same month, so that the sheet later shows them on one line; a
 				// month with a zero total adds nothing.
-				if (decimal.Compare(totalTemp[hk], decimal.Zero) != 0) {
+				if (decimal.Compare(totalTemp[month], decimal.Zero) != 0) {
 					_detailRows.UseIndex(StringTable.SummaryIndexName());
 					_detailRows.Seek(new string[] {
-						s_Arguments.Names(hk),
+						s_Arguments.Names(month),
 						_headerRows.GetString(StringTable.CachedString849())
 					});
 					// When no detail row exists yet for this month and header account, one is
@@ -1505,7 +1505,7 @@ namespace Reports
 						DataTable detailTable = _detailRows.Table();
 						detailTable.Rows.Add();
 						DataRow lastRow = detailTable.Rows[detailTable.Rows.Count - 1];
-						lastRow[StringTable.PeriodColumn()] = s_Arguments.Names(hk);
+						lastRow[StringTable.PeriodColumn()] = s_Arguments.Names(month);
 						lastRow[StringTable.CachedString849()] = _headerRows.GetString(StringTable.CachedString849());
 						lastRow[StringTable.CodeLabelColumn()] = _headerRows.GetString(StringTable.CodeLabelColumn());
 						lastRow[StringTable.NameColumn()] = _headerRows.GetString(StringTable.NameColumn());
@@ -1513,27 +1513,27 @@ namespace Reports
 						lastRow[StringTable.IsDebitColumn()] = _headerRows.GetString(StringTable.IsDebitColumn());
 						
 						_detailRows.Seek(new string[] {
-							s_Arguments.Names(hk),
+							s_Arguments.Names(month),
 							_headerRows.GetString(StringTable.CachedString849())
 						});
 					}
 					
-					_detailRows.SetDecimal(StringTable.CurrentAmountAlias(), decimal.Add(_detailRows.GetDecimal(StringTable.CurrentAmountAlias()), totalTemp[hk]));
+					_detailRows.SetDecimal(StringTable.CurrentAmountAlias(), decimal.Add(_detailRows.GetDecimal(StringTable.CurrentAmountAlias()), totalTemp[month]));
 				}
 			}
 			
 			int limit7 = checked(s_Arguments.Count - 1);
-			for (int qj = 0; qj <= limit7; qj = checked(qj + 1)) {
+			for (int month = 0; month <= limit7; month = checked(month + 1)) {
 				// Each month with a non-zero remainder gets its own synthetic row coded
 				// BlankRowCode. Its label carries the day before the start date, so a start of the
 				// 1st of a month shows the last day of the previous month.
-				if (decimal.Compare(totalBlank[qj], decimal.Zero) != 0) {
+				if (decimal.Compare(totalBlank[month], decimal.Zero) != 0) {
 					_detailRows.UseIndex(StringTable.SummaryIndexName());
 					DataTable detailTable = _detailRows.Table();
 					detailTable.Rows.Add();
 					DataRow lastRow = detailTable.Rows[detailTable.Rows.Count - 1];
 					string previousDay = DateHelper.FormatDateDefault(DateHelper.AddDays(s_Arguments.StartDate, -1));
-					lastRow[StringTable.PeriodColumn()] = s_Arguments.Names(qj);
+					lastRow[StringTable.PeriodColumn()] = s_Arguments.Names(month);
 					lastRow[StringTable.CachedString849()] = StringTable.BlankRowCode();
 					lastRow[StringTable.CodeLabelColumn()] = StringTable.BlankRowLabel().Replace(StringTable.DatePlaceholder(), previousDay);
 					lastRow[StringTable.NameColumn()] = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ExcelKeySuffix(), StringTable.BlankRowLabel(), StringTable.CachedString290()).Replace(StringTable.DatePlaceholder(), previousDay);
@@ -1541,10 +1541,10 @@ namespace Reports
 					// This search repositions the cursor on the row just added, so the carried
 					// amount below lands on that row.
 					_detailRows.Seek(new string[] {
-						s_Arguments.Names(qj),
+						s_Arguments.Names(month),
 						StringTable.BlankRowCode()
 					});
-					_detailRows.SetDecimal(StringTable.CarriedAmountAlias(), totalBlank[qj]);
+					_detailRows.SetDecimal(StringTable.CarriedAmountAlias(), totalBlank[month]);
 				}
 			}
 			
@@ -1610,10 +1610,10 @@ namespace Reports
 			
 			// The pair table has two columns per row (label, group code), so half its total
 			// element count gives the number of groups. For example, 10 elements make 5 groups,
-			// and xy runs from 0 to 4.
+			// and groupIndex runs from 0 to 4.
 			int limit10 = checked((int) System.Math.Round(arrNativeVariant.Length / 2.0d) - 1);
-			for (int xy = 0; xy <= limit10; xy = checked(xy + 1)) {
-				string groupCode = arrNativeVariant[xy, 1].ToString();
+			for (int groupIndex = 0; groupIndex <= limit10; groupIndex = checked(groupIndex + 1)) {
+				string groupCode = arrNativeVariant[groupIndex, 1].ToString();
 				_detailRows.UseIndex(StringTable.ParentIndexName());
 				// The parent index is used only to find the first row of the group. The cursor
 				// then switches to the detail index at the same position so that rows of one
@@ -1662,7 +1662,7 @@ namespace Reports
 						// account. It takes the next row, and one further row is skipped, so a
 						// group with no printed account leaves no caption or gap.
 						if (!stretchL) {
-							sheetView.Range[StringTable.NameColumnLetter() + checked(Pos_ContentsDate + 1)].Formula = arrNativeVariant[xy, 0];
+							sheetView.Range[StringTable.NameColumnLetter() + checked(Pos_ContentsDate + 1)].Formula = arrNativeVariant[groupIndex, 0];
 							sheetView.Range[StringTable.NameColumnLetter() + checked(Pos_ContentsDate + 1)].Font.Bold = true;
 							
 							Pos_ContentsDate = checked(Pos_ContentsDate + 2);
@@ -1714,8 +1714,8 @@ namespace Reports
 					}
 					
 					// Progress moves from 50 to 90 across the groups. For example, with 5 groups
-					// and xy = 2 it reports 50 + round(40 × 2/5) = 66.
-					_Loader.ReportProgress(checked(50 + (int) System.Math.Round(40 * (xy / (double)(int) System.Math.Round(arrNativeVariant.Length / 2.0d)))));
+					// and groupIndex = 2 it reports 50 + round(40 × 2/5) = 66.
+					_Loader.ReportProgress(checked(50 + (int) System.Math.Round(40 * (groupIndex / (double)(int) System.Math.Round(arrNativeVariant.Length / 2.0d)))));
 				}
 			}
 			

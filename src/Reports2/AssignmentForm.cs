@@ -504,10 +504,10 @@ namespace Reports2
             var ds = new RowCursor(userCursor.IndexView(StringTable.CachedString4714()).ToTable());
             userCursor.IndexView(StringTable.CachedString4714()).RowFilter = StringTable.GetText4();
             featureCursor.IndexView(StringTable.CachedString4716()).RowFilter = StringTable.CachedString4715() + changeToken + StringTable.CachedString216();
-            var dg = new RowCursor(featureCursor.IndexView(StringTable.CachedString4716()).ToTable());
+            var featureRows = new RowCursor(featureCursor.IndexView(StringTable.CachedString4716()).ToTable());
             featureCursor.IndexView(StringTable.CachedString4716()).RowFilter = StringTable.GetText4();
             groupCursor.IndexView(StringTable.CachedString1134()).RowFilter = StringTable.CachedString4715() + changeToken + StringTable.CachedString216();
-            var du = new RowCursor(groupCursor.IndexView(StringTable.CachedString1134()).ToTable());
+            var groupRows = new RowCursor(groupCursor.IndexView(StringTable.CachedString1134()).ToTable());
             groupCursor.IndexView(StringTable.CachedString1134()).RowFilter = StringTable.GetText4();
             // The time is taken once from the server, so all three tables receive the same stamp
             // and every row shares one value.
@@ -521,37 +521,37 @@ namespace Reports2
                 ds.MoveNext();
             }
 
-            dg.SelectIndex(0);
-            dg.MoveFirst();
-            while (!dg.IsEof())
+            featureRows.SelectIndex(0);
+            featureRows.MoveFirst();
+            while (!featureRows.IsEof())
             {
-                dg.SetDate(StringTable.CachedString1062(), now);
-                dg.SetText(StringTable.CachedString1063(), AppConfig.AuthToken);
-                dg.MoveNext();
+                featureRows.SetDate(StringTable.CachedString1062(), now);
+                featureRows.SetText(StringTable.CachedString1063(), AppConfig.AuthToken);
+                featureRows.MoveNext();
             }
 
-            du.SelectIndex(0);
-            du.MoveFirst();
-            while (!du.IsEof())
+            groupRows.SelectIndex(0);
+            groupRows.MoveFirst();
+            while (!groupRows.IsEof())
             {
-                du.SetDate(StringTable.CachedString1062(), now);
-                du.SetText(StringTable.CachedString1063(), AppConfig.AuthToken);
-                du.MoveNext();
+                groupRows.SetDate(StringTable.CachedString1062(), now);
+                groupRows.SetText(StringTable.CachedString1063(), AppConfig.AuthToken);
+                groupRows.MoveNext();
             }
 
             // A transaction opens only when there is something to write. Empty tables are skipped,
             // so an unchanged dialog writes nothing.
-            if (ds.Count() > 0 || dg.Count() > 0 || du.Count() > 0)
+            if (ds.Count() > 0 || featureRows.Count() > 0 || groupRows.Count() > 0)
             {
                 // The three tables are saved in one transaction, so the changes are committed
                 // together.
                 StartupChecks.ActiveStore.BeginBatch();
                 if (ds.Count() > 0)
                     StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1132(), ds.Table());
-                if (dg.Count() > 0)
-                    StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString4717(), dg.Table());
-                if (du.Count() > 0)
-                    StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1134(), du.Table());
+                if (featureRows.Count() > 0)
+                    StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString4717(), featureRows.Table());
+                if (groupRows.Count() > 0)
+                    StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.Scope, StringTable.CachedString1134(), groupRows.Table());
                 StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
             }
 

@@ -206,14 +206,14 @@ namespace Reports2
                 x.Dispose();
                 RectangleF y = new RectangleF(0f, 0f, (float)checked(t + 9), (float)Height);
                 Image z = new Bitmap((int)global::System.Math.Round(y.Width), (int)global::System.Math.Round(y.Height));
-                Graphics aa = Graphics.FromImage(z);
-                aa.TextRenderingHint = TextRenderingHint.AntiAlias;
-                aa.SmoothingMode = SmoothingMode.AntiAlias;
-                aa.FillRectangle(new LinearGradientBrush(y, Color.FromArgb(255, 255, 255), Color.LightBlue, LinearGradientMode.Vertical), y);
-                aa.FillRectangle(Brushes.DarkGreen, u);
-                aa.FillPath(Brushes.DarkRed, e);
-                aa.DrawPath(new Pen(Color.DarkRed, 1f), e);
-                aa.Dispose();
+                Graphics graphics = Graphics.FromImage(z);
+                graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
+                graphics.SmoothingMode = SmoothingMode.AntiAlias;
+                graphics.FillRectangle(new LinearGradientBrush(y, Color.FromArgb(255, 255, 255), Color.LightBlue, LinearGradientMode.Vertical), y);
+                graphics.FillRectangle(Brushes.DarkGreen, u);
+                graphics.FillPath(Brushes.DarkRed, e);
+                graphics.DrawPath(new Pen(Color.DarkRed, 1f), e);
+                graphics.Dispose();
                 e.Dispose();
                 // Truncation is detected by the suffix having changed; only then does the hint
                 // show the untruncated caption.

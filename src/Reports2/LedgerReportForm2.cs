@@ -638,16 +638,16 @@ namespace Reports2
             {
                 // Each button setter removes the handler from the old control before adding it to
                 // the new one, so reassigning never wires a click twice.
-                EventHandler obj = Button_Reset_Click;
+                EventHandler handler = Button_Reset_Click;
                 if (_resetButton != null)
                 {
-                    _resetButton.Click -= obj;
+                    _resetButton.Click -= handler;
                 }
 
                 _resetButton = value;
                 if (_resetButton != null)
                 {
-                    _resetButton.Click += obj;
+                    _resetButton.Click += handler;
                 }
             }
         }
@@ -663,16 +663,16 @@ namespace Reports2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = Button_Print_Click;
+                EventHandler handler = Button_Print_Click;
                 if (_printButton != null)
                 {
-                    _printButton.Click -= obj;
+                    _printButton.Click -= handler;
                 }
 
                 _printButton = value;
                 if (_printButton != null)
                 {
-                    _printButton.Click += obj;
+                    _printButton.Click += handler;
                 }
             }
         }
@@ -718,16 +718,16 @@ namespace Reports2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                CancelEventHandler obj = DateBox_EndDate_Validating;
+                CancelEventHandler handler = DateBox_EndDate_Validating;
                 if (_endDateBox != null)
                 {
-                    _endDateBox.Validating -= obj;
+                    _endDateBox.Validating -= handler;
                 }
 
                 _endDateBox = value;
                 if (_endDateBox != null)
                 {
-                    _endDateBox.Validating += obj;
+                    _endDateBox.Validating += handler;
                 }
             }
         }
@@ -758,16 +758,16 @@ namespace Reports2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = DateBox_From_Validated;
+                EventHandler handler = DateBox_From_Validated;
                 if (_startDateBox != null)
                 {
-                    _startDateBox.Validated -= obj;
+                    _startDateBox.Validated -= handler;
                 }
 
                 _startDateBox = value;
                 if (_startDateBox != null)
                 {
-                    _startDateBox.Validated += obj;
+                    _startDateBox.Validated += handler;
                 }
             }
         }
@@ -828,16 +828,16 @@ namespace Reports2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = Button_Test_Click;
+                EventHandler handler = Button_Test_Click;
                 if (_testButton != null)
                 {
-                    _testButton.Click -= obj;
+                    _testButton.Click -= handler;
                 }
 
                 _testButton = value;
                 if (_testButton != null)
                 {
-                    _testButton.Click += obj;
+                    _testButton.Click += handler;
                 }
             }
         }
@@ -853,16 +853,16 @@ namespace Reports2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = Button_Preview_Click;
+                EventHandler handler = Button_Preview_Click;
                 if (_previewButton != null)
                 {
-                    _previewButton.Click -= obj;
+                    _previewButton.Click -= handler;
                 }
 
                 _previewButton = value;
                 if (_previewButton != null)
                 {
-                    _previewButton.Click += obj;
+                    _previewButton.Click += handler;
                 }
             }
         }
@@ -968,16 +968,16 @@ namespace Reports2
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                EventHandler obj = Button_Search_Click;
+                EventHandler handler = Button_Search_Click;
                 if (_searchAcctCodeButton != null)
                 {
-                    _searchAcctCodeButton.Click -= obj;
+                    _searchAcctCodeButton.Click -= handler;
                 }
 
                 _searchAcctCodeButton = value;
                 if (_searchAcctCodeButton != null)
                 {
-                    _searchAcctCodeButton.Click += obj;
+                    _searchAcctCodeButton.Click += handler;
                 }
             }
         }
@@ -995,19 +995,19 @@ namespace Reports2
             {
                 // Both handlers move with the control, so lookup on Escape and validation keep
                 // working if the box is replaced.
-                KeyPressEventHandler obj = TextBox_Key;
-                CancelEventHandler obj2 = TextBox_AcctCode_Validating;
+                KeyPressEventHandler keyPressHandler = TextBox_Key;
+                CancelEventHandler validatingHandler = TextBox_AcctCode_Validating;
                 if (_acctCodeTextBox != null)
                 {
-                    _acctCodeTextBox.KeyPress -= obj;
-                    _acctCodeTextBox.Validating -= obj2;
+                    _acctCodeTextBox.KeyPress -= keyPressHandler;
+                    _acctCodeTextBox.Validating -= validatingHandler;
                 }
 
                 _acctCodeTextBox = value;
                 if (_acctCodeTextBox != null)
                 {
-                    _acctCodeTextBox.KeyPress += obj;
-                    _acctCodeTextBox.Validating += obj2;
+                    _acctCodeTextBox.KeyPress += keyPressHandler;
+                    _acctCodeTextBox.Validating += validatingHandler;
                 }
             }
         }
@@ -1446,7 +1446,7 @@ namespace Reports2
 
             ColumnDef BS = new ColumnDef();
 
-            SchemaNode je = new SchemaNode();
+            SchemaNode query = new SchemaNode();
 
             string sqlstr = null;
 
@@ -1521,11 +1521,11 @@ namespace Reports2
 
 
 
-            je.Reset();
-            je.Title = StartupChecks.DataSource;
-            je.Description = StartupChecks.SessionToken;
-            je.Note = StringTable.CachedString864();
-            je.Label = StringTable.CachedString846();
+            query.Reset();
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString864();
+            query.Label = StringTable.CachedString846();
 
             // The account-code column depends on the account's own level, which is set when the
             // code is validated. A level outside 1 to 4 leaves sqlstr null, and the appends below
@@ -1621,9 +1621,9 @@ namespace Reports2
             Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
             sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVr());
 
-            je.Name = sqlstr;
-            je.SetColumnAt(0, ED);
-            je.SetColumnAt(1, BS);
+            query.Name = sqlstr;
+            query.SetColumnAt(0, ED);
+            query.SetColumnAt(1, BS);
 
 
             string whErr = _ledger.BuildFileLink(StringTable.CachedString846());
@@ -1672,7 +1672,7 @@ namespace Reports2
                 whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
             }
 
-            je.Alias = whErr;
+            query.Alias = whErr;
 
             string grpby = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString849());
 
@@ -1683,27 +1683,27 @@ namespace Reports2
                 grpby = grpby + StringTable.GetText37() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.CachedString369());
             }
 
-            je.Source = grpby;
+            query.Source = grpby;
 
-            string od = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVo()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVp()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVq()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVR()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVr()) + StringTable.Kq();
+            string target = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVo()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVp()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVq()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVR()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVr()) + StringTable.Kq();
 
-            je.Target = od;
+            query.Target = target;
 
-            je.Destination = StringTable.xN();
+            query.Destination = StringTable.xN();
 
             // Rows are fetched in the chosen language. The cursor is then sorted by account code,
             // and the exporters depend on that order.
-            _rows = (new RowCursor(StartupChecks.ActiveStore.QueryTable(je, PR.LanguageCode)));
+            _rows = (new RowCursor(StartupChecks.ActiveStore.QueryTable(query, PR.LanguageCode)));
 
 
             _rows.AddIndex(StringTable.CachedString849(), StringTable.sB());
@@ -1731,7 +1731,7 @@ namespace Reports2
 
             ColumnDef BS = new ColumnDef();
 
-            SchemaNode je = new SchemaNode();
+            SchemaNode query = new SchemaNode();
 
             string sqlstr = null;
 
@@ -1774,29 +1774,29 @@ namespace Reports2
                     }
             }
 
-            je.Reset();
-            je.Title = StartupChecks.DataSource;
-            je.Description = StartupChecks.SessionToken;
-            je.Note = StringTable.CachedString864();
-            je.Label = StringTable.CachedString846();
+            query.Reset();
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString864();
+            query.Label = StringTable.CachedString846();
 
-            je.Flagged = true;
+            query.Flagged = true;
             sqlstr = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
-            je.Name = sqlstr;
-            je.SetColumnAt(0, ED);
-            je.SetColumnAt(1, BS);
+            query.Name = sqlstr;
+            query.SetColumnAt(0, ED);
+            query.SetColumnAt(1, BS);
 
 
             string sqlstr1 = StartupChecks.ActiveStore.TableColumn(StringTable.VE(), StringTable.Ml());
 
 
-            je.Alias = sqlstr1;
-            je.Destination = StringTable.aOk();
+            query.Alias = sqlstr1;
+            query.Destination = StringTable.aOk();
 
             // This first query only checks whether earlier rows exist. Its result sets
             // ProcessSubLedger.
-            RowCursor priorRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(je));
+            RowCursor priorRows = new RowCursor(StartupChecks.ActiveStore.QueryTable(query));
 
 
             _ledger = new LedgerBuilder();
@@ -1863,11 +1863,11 @@ namespace Reports2
                     }
             }
 
-            je.Reset();
-            je.Title = StartupChecks.DataSource;
-            je.Description = StartupChecks.SessionToken;
-            je.Note = StringTable.CachedString864();
-            je.Label = StringTable.CachedString846();
+            query.Reset();
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString864();
+            query.Label = StringTable.CachedString846();
 
 
             switch (PR.SelectedBranch)
@@ -1965,9 +1965,9 @@ namespace Reports2
             Scol2 = StartupChecks.ActiveStore.IfExpression(Swh1, Scol, Scol1);
             sqlstr = sqlstr + StringTable.GetText37() + StartupChecks.ActiveStore.AliasExpression(Scol2, StringTable.aVr());
 
-            je.Name = sqlstr;
-            je.SetColumnAt(0, ED);
-            je.SetColumnAt(1, BS);
+            query.Name = sqlstr;
+            query.SetColumnAt(0, ED);
+            query.SetColumnAt(1, BS);
 
 
             string whErr = _ledger.BuildFileLink(StringTable.CachedString846());
@@ -2014,7 +2014,7 @@ namespace Reports2
                 whErr = whErr + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.KS());
             }
 
-            je.Alias = whErr;
+            query.Alias = whErr;
 
             string grpby = StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString849());
 
@@ -2023,29 +2023,29 @@ namespace Reports2
                 grpby = grpby + StringTable.GetText37() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString369());
             }
 
-            je.Source = grpby;
+            query.Source = grpby;
 
-            string od = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVO()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVo()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVp()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVQ()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVq()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVR()) + StringTable.Kq();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
-            od = od + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVr()) + StringTable.Kq();
+            string target = StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVO()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.xM()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVo()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVp()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVQ()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVq()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVR()) + StringTable.Kq();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.OrKeyword();
+            target = target + StringTable.CachedString217() + StartupChecks.ActiveStore.QuoteIdentifier(StringTable.aVr()) + StringTable.Kq();
 
-            je.Target = od;
+            query.Target = target;
 
-            je.Destination = StringTable.xN();
+            query.Destination = StringTable.xN();
 
-            _rows = (new RowCursor(StartupChecks.ActiveStore.QueryTable(je, PR.LanguageCode)));
+            _rows = (new RowCursor(StartupChecks.ActiveStore.QueryTable(query, PR.LanguageCode)));
 
 
             _rows.AddIndex(StringTable.CachedString849(), StringTable.sB());

@@ -729,7 +729,7 @@ namespace Reports2
 					// The timestamp and token are taken once before the loop so every row written
 					// in this save carries the same pair.
 					DateTime d = StartupChecks.ActiveStore.ReadTimestamp();
-					string ls = Utilities.CreateToken();
+					string token = Utilities.CreateToken();
 					int num = checked(this.smtpSettingsTable.Rows.Count - 1);
 					for (int num2 = 0; num2 <= num; num2 = checked(num2 + 1))
 					{
@@ -779,7 +779,7 @@ namespace Reports2
 						// metadata too.
 						this.smtpSettingsTable.Rows[num2][StringTable.KL()] = d;
 						this.smtpSettingsTable.Rows[num2][StringTable.Kl()] = AppConfig.AuthToken;
-						this.smtpSettingsTable.Rows[num2][StringTable.KK()] = ls;
+						this.smtpSettingsTable.Rows[num2][StringTable.KK()] = token;
 					}
 					// The whole table, all rows, is written back in one call after every row is
 					// updated; DialogResult is set only after that call returns.

@@ -725,9 +725,9 @@ namespace Reports2
 			result.Description = StartupChecks.SessionToken;
 			result.Note = StringTable.CachedString869();
 			result.Label = StringTable.CachedString846();
-			string st = StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
-			st = string.Concat(st, StringTable.GetText37(), StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()));
-			result.Name = st;
+			string names = StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString848());
+			names = string.Concat(names, StringTable.GetText37(), StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()));
+			result.Name = names;
 			text = string.Concat(StartupChecks.DataAccess.TableColumn(StringTable.CachedString846(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.DataAccess.EscapeValue(this.primaryFilter), StringTable.CachedString216());
 			text = string.Concat(text, StringTable.CachedString217(), StartupChecks.DataAccess.AndKeyword());
 			text = string.Concat(new string[]
