@@ -1398,7 +1398,7 @@ namespace Reports
 		//<event>
 		private void AccountEntryForm_Load(object Sender, EventArgs e)
 		{
-			SchemaNode oQ = new SchemaNode();
+			SchemaNode query = new SchemaNode();
 			CheckForm();
 
 			// The default date is set after the first CheckForm. Its TextChanged event calls
@@ -1410,23 +1410,23 @@ namespace Reports
 			CopyChartComboBox.Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetLiteral5265(), StringTable.GetLiteral5266(), AppConfig.LastFileName));
 			CopyChartComboBox.Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetLiteral5265(), StringTable.GetLiteral5267(), AppConfig.LastFileName));
 
-			oQ.Reset();
-			oQ.Title = StartupChecks.DataSource;
-			oQ.Description = StartupChecks.Scope;
-			oQ.Note = StringTable.ChartsTableName();
+			query.Reset();
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.Scope;
+			query.Note = StringTable.ChartsTableName();
 
 			string strField = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn());
 			strField = strField + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn());
 
-			oQ.Name = strField;
+			query.Name = strField;
 
-			oQ.Alias = StartupChecks.ActiveStore.TrueValue();
+			query.Alias = StartupChecks.ActiveStore.TrueValue();
 
-			oQ.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn());
+			query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn());
 
-			oQ.Destination = StringTable.ChartsQueryOrder();
+			query.Destination = StringTable.ChartsQueryOrder();
 
-			DataTable dtTemplate = StartupChecks.ActiveStore.QueryTable(oQ);
+			DataTable dtTemplate = StartupChecks.ActiveStore.QueryTable(query);
 
 			int j = dtTemplate.Rows.Count - 1;
 			for (int i = 0; i <= j; i++) {
@@ -1530,21 +1530,21 @@ namespace Reports
 		private void OkButton_Click(object Sender, EventArgs e)
 		{
 			//<checkChart>
-			SchemaNode oQ = new SchemaNode();
+			SchemaNode query = new SchemaNode();
 
-			oQ.Reset();
-			oQ.Title = StartupChecks.DataSource;
-			oQ.Description = StartupChecks.Scope;
-			oQ.Note = StringTable.ChartsTableName();
-			oQ.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartEnNameColumn(), StringTable.CountAlias());
+			query.Reset();
+			query.Title = StartupChecks.DataSource;
+			query.Description = StartupChecks.Scope;
+			query.Note = StringTable.ChartsTableName();
+			query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartEnNameColumn(), StringTable.CountAlias());
 
 			// The duplicate name check uses the raw English name without Trim, while SaveData
 			// stores the trimmed value. Names that differ only in surrounding spaces are not seen
 			// as equal here.
-			oQ.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(EnNameTextBox.Text), StringTable.CachedString216());
-			oQ.Destination = StringTable.ChartsQueryOrder();
+			query.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartEnNameColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(EnNameTextBox.Text), StringTable.CachedString216());
+			query.Destination = StringTable.ChartsQueryOrder();
 
-			DataTable dtChartName = StartupChecks.ActiveStore.QueryTable(oQ);
+			DataTable dtChartName = StartupChecks.ActiveStore.QueryTable(query);
 
 			string msg;
 
@@ -1566,16 +1566,16 @@ namespace Reports
 					msg = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.MessageKeySuffix(), StringTable.GetLiteral5269(), AppConfig.LastFileName);
 					MessageBox.Show(msg, caption, MessageBoxButtons.OK, mbi, MessageBoxDefaultButton.Button1);
 				} else {
-					oQ.Reset();
-					oQ.Title = StartupChecks.DataSource;
-					oQ.Description = StartupChecks.Scope;
-					oQ.Note = StringTable.ChartsTableName();
-					oQ.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartIdColumn(), StringTable.CountAlias());
+					query.Reset();
+					query.Title = StartupChecks.DataSource;
+					query.Description = StartupChecks.Scope;
+					query.Note = StringTable.ChartsTableName();
+					query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsSchemaName(), StringTable.ChartIdColumn(), StringTable.CountAlias());
 					// Checks the id against the trimmed, lower-cased prefix, the same value SaveData
 					// stores.
-					oQ.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(PrefixTextBox.Text.Trim().ToLower()), StringTable.CachedString216());
-					oQ.Destination = StringTable.ChartsQueryOrder();
-					dtChartName = StartupChecks.ActiveStore.QueryTable(oQ);
+					query.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.ChartsTableName(), StringTable.ChartIdColumn()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(PrefixTextBox.Text.Trim().ToLower()), StringTable.CachedString216());
+					query.Destination = StringTable.ChartsQueryOrder();
+					dtChartName = StartupChecks.ActiveStore.QueryTable(query);
 					
 					object having2 = global::Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(dtChartName.Rows[0][0]) != 0;
 					if ((bool)having2) {

@@ -93,24 +93,24 @@ namespace Reports
             return checkBoxCount;
         }
 
-        void OnMouseEnterFocus(object aD, EventArgs aX)
+        void OnMouseEnterFocus(object sender, EventArgs e)
         {
             Focus();
         }
 
         public new void ReadEnabledBackColor()
         {
-            SchemaNode aY = new SchemaNode();
+            SchemaNode query = new SchemaNode();
             string str = StartupChecks.TempPath;
             int num = 0;
-            aY.Reset();
-            aY.Title = StartupChecks.DataSource;
-            aY.Description = StartupChecks.SessionToken;
-            aY.Note = StringTable.CachedString220();
-            aY.Flagged = StartupChecks.ActiveStore.SkipHeader;
-            aY.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.KeyColumnName()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(str) + StringTable.CachedString216();
-            aY.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.CachedString305());
-            DataTable dataTable = StartupChecks.ActiveStore.QueryTable(aY);
+            query.Reset();
+            query.Title = StartupChecks.DataSource;
+            query.Description = StartupChecks.SessionToken;
+            query.Note = StringTable.CachedString220();
+            query.Flagged = StartupChecks.ActiveStore.SkipHeader;
+            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.KeyColumnName()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(str) + StringTable.CachedString216();
+            query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.CachedString305());
+            DataTable dataTable = StartupChecks.ActiveStore.QueryTable(query);
             DateTime dateTime = StartupChecks.ActiveStore.ReadTimestamp();
             string text = Utilities.CreateToken();
             int num2 = checkBoxCount - 1;

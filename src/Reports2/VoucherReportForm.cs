@@ -711,13 +711,13 @@ namespace Reports2
         {
             VoucherPrintRequest bgf2 = this.BuildRequest();
             bgf2.Action = aPrintAction;
-            ProgressDialog bL2 = new ProgressDialog(this.tabPage.Title, aPrintAction, bgf2);
-            bL2.SetPredicate(new ProgressDialog.WorkerPredicate(this.ExportToXlsx));
+            ProgressDialog progress = new ProgressDialog(this.tabPage.Title, aPrintAction, bgf2);
+            progress.SetPredicate(new ProgressDialog.WorkerPredicate(this.ExportToXlsx));
             if (aPrintAction == ProgressDialog.TaskKind.Idle)
             {
-                bL2.SetPrinterName(this.PrinterCombo.Text);
+                progress.SetPrinterName(this.PrinterCombo.Text);
             }
-            bL2.ShowDialog();
+            progress.ShowDialog();
             this.Reset_SalesJournalPrintForm();
             // With auto-close on, the currently selected tab is closed. This assumes this panel's
             // tab is still the selected one.
