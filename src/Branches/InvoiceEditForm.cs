@@ -16,19 +16,19 @@ namespace Branches
         [MethodImpl(MethodImplOptions.Synchronized)]
         private void set_PrintVoucherItem(LocalizedMenuItem value)
         {
-            EventHandler obj = OnPrintVoucherClick;
+            EventHandler handler = OnPrintVoucherClick;
             LocalizedMenuItem val = printVoucherItem;
             if (val != null)
             {
                 // The handler is detached from the outgoing item before the field changes,
                 // otherwise the old item would still open a voucher report.
-                val.Click -= obj;
+                val.Click -= handler;
             }
             printVoucherItem = value;
             val = printVoucherItem;
             if (val != null)
             {
-                val.Click += obj;
+                val.Click += handler;
             }
         }
 
@@ -44,17 +44,17 @@ namespace Branches
         [MethodImpl(MethodImplOptions.Synchronized)]
         private void set_PrintTransactionListItem(LocalizedMenuItem value)
         {
-            EventHandler obj = OnPrintTransactionListClick;
-            LocalizedMenuItem obj2 = printTransactionListItem;
-            if (obj2 != null)
+            EventHandler handler = OnPrintTransactionListClick;
+            LocalizedMenuItem item = printTransactionListItem;
+            if (item != null)
             {
-                obj2.Click -= obj;
+                item.Click -= handler;
             }
             printTransactionListItem = value;
-            obj2 = printTransactionListItem;
-            if (obj2 != null)
+            item = printTransactionListItem;
+            if (item != null)
             {
-                obj2.Click += obj;
+                item.Click += handler;
             }
         }
 

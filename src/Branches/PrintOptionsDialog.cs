@@ -241,15 +241,15 @@ namespace Branches
 			get { return withEventsField_PrintButton; }
 			set
 			{
-				System.EventHandler obj = new System.EventHandler(Print_Click);
+				System.EventHandler handler = new System.EventHandler(Print_Click);
 				if (withEventsField_PrintButton != null)
 				{
-					withEventsField_PrintButton.Click -= obj;
+					withEventsField_PrintButton.Click -= handler;
 				}
 				withEventsField_PrintButton = value;
 				if (withEventsField_PrintButton != null)
 				{
-					withEventsField_PrintButton.Click += obj;
+					withEventsField_PrintButton.Click += handler;
 				}
 			}
 		}
@@ -259,15 +259,15 @@ namespace Branches
 			get { return withEventsField_Button_Cancel; }
 			set
 			{
-				System.EventHandler obj = new System.EventHandler(Cancel_Click);
+				System.EventHandler handler = new System.EventHandler(Cancel_Click);
 				if (withEventsField_Button_Cancel != null)
 				{
-					withEventsField_Button_Cancel.Click -= obj;
+					withEventsField_Button_Cancel.Click -= handler;
 				}
 				withEventsField_Button_Cancel = value;
 				if (withEventsField_Button_Cancel != null)
 				{
-					withEventsField_Button_Cancel.Click += obj;
+					withEventsField_Button_Cancel.Click += handler;
 				}
 			}
 		}
@@ -313,15 +313,15 @@ namespace Branches
 			get { return withEventsField_Button_Preview; }
 			set
 			{
-				System.EventHandler obj = new System.EventHandler(Preview_Click);
+				System.EventHandler handler = new System.EventHandler(Preview_Click);
 				if (withEventsField_Button_Preview != null)
 				{
-					withEventsField_Button_Preview.Click -= obj;
+					withEventsField_Button_Preview.Click -= handler;
 				}
 				withEventsField_Button_Preview = value;
 				if (withEventsField_Button_Preview != null)
 				{
-					withEventsField_Button_Preview.Click += obj;
+					withEventsField_Button_Preview.Click += handler;
 				}
 			}
 		}
@@ -331,15 +331,15 @@ namespace Branches
 			get { return withEventsField_TestButton; }
 			set
 			{
-				System.EventHandler obj = new System.EventHandler(Test_Click);
+				System.EventHandler handler = new System.EventHandler(Test_Click);
 				if (withEventsField_TestButton != null)
 				{
-					withEventsField_TestButton.Click -= obj;
+					withEventsField_TestButton.Click -= handler;
 				}
 				withEventsField_TestButton = value;
 				if (withEventsField_TestButton != null)
 				{
-					withEventsField_TestButton.Click += obj;
+					withEventsField_TestButton.Click += handler;
 				}
 			}
 		}
@@ -349,15 +349,15 @@ namespace Branches
 			get { return withEventsField_RequestButton; }
 			set
 			{
-				System.EventHandler obj = new System.EventHandler(Request_Click);
+				System.EventHandler handler = new System.EventHandler(Request_Click);
 				if (withEventsField_RequestButton != null)
 				{
-					withEventsField_RequestButton.Click -= obj;
+					withEventsField_RequestButton.Click -= handler;
 				}
 				withEventsField_RequestButton = value;
 				if (withEventsField_RequestButton != null)
 				{
-					withEventsField_RequestButton.Click += obj;
+					withEventsField_RequestButton.Click += handler;
 				}
 			}
 		}

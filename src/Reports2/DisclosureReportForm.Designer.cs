@@ -431,17 +431,17 @@ namespace Reports2
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void SetResetButton(ScalingButton WithEventsValue)
         {
-            EventHandler obj = this.OnResetClick;
+            EventHandler handler = this.OnResetClick;
             {
                 if (resetButton != null)
                 {
-                    resetButton.Click -= obj;
+                    resetButton.Click -= handler;
                 }
 
                 resetButton = WithEventsValue;
                 if (resetButton != null)
                 {
-                    resetButton.Click += obj;
+                    resetButton.Click += handler;
                 }
             }
         }
@@ -460,17 +460,17 @@ namespace Reports2
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void SetPrintButton(ScalingButton WithEventsValue)
         {
-            EventHandler obj = this.OnEditClick;
+            EventHandler handler = this.OnEditClick;
             {
                 if (printButton != null)
                 {
-                    printButton.Click -= obj;
+                    printButton.Click -= handler;
                 }
 
                 printButton = WithEventsValue;
                 if (printButton != null)
                 {
-                    printButton.Click += obj;
+                    printButton.Click += handler;
                 }
             }
         }
@@ -528,17 +528,17 @@ namespace Reports2
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void SetEndDateBox(DateTextBox WithEventsValue)
         {
-            CancelEventHandler obj = this.ValidateDateRange;
+            CancelEventHandler handler = this.ValidateDateRange;
             {
                 if (endDateBox != null)
                 {
-                    endDateBox.Validating -= obj;
+                    endDateBox.Validating -= handler;
                 }
 
                 endDateBox = WithEventsValue;
                 if (endDateBox != null)
                 {
-                    endDateBox.Validating += obj;
+                    endDateBox.Validating += handler;
                 }
             }
         }
@@ -578,17 +578,17 @@ namespace Reports2
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void SetStartDateBox(DateTextBox WithEventsValue)
         {
-            EventHandler obj = this.OnFromDateChanged;
+            EventHandler handler = this.OnFromDateChanged;
             {
                 if (startDateBox != null)
                 {
-                    startDateBox.Validated -= obj;
+                    startDateBox.Validated -= handler;
                 }
 
                 startDateBox = WithEventsValue;
                 if (startDateBox != null)
                 {
-                    startDateBox.Validated += obj;
+                    startDateBox.Validated += handler;
                 }
             }
         }
@@ -664,17 +664,17 @@ namespace Reports2
         [MethodImpl(MethodImplOptions.Synchronized)]
         internal virtual void SetTestButton(ScalingButton WithEventsValue)
         {
-            EventHandler obj = this.OnGenerateClick;
+            EventHandler handler = this.OnGenerateClick;
             {
                 if (testButton != null)
                 {
-                    testButton.Click -= obj;
+                    testButton.Click -= handler;
                 }
 
                 testButton = WithEventsValue;
                 if (testButton != null)
                 {
-                    testButton.Click += obj;
+                    testButton.Click += handler;
                 }
             }
         }

@@ -324,13 +324,13 @@ namespace Reports2 {
 		/// </summary>
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetButtonOk(ScalingButton WithEventsValue) {
-			EventHandler obj = this.ButtonOk_Click;
+			EventHandler handler = this.ButtonOk_Click;
 			if (buttonOk != null) {
-				buttonOk.Click -= obj;
+				buttonOk.Click -= handler;
 			}
 			buttonOk = WithEventsValue;
 			if (buttonOk != null) {
-				buttonOk.Click += obj;
+				buttonOk.Click += handler;
 			}
 		}
 
@@ -341,13 +341,13 @@ namespace Reports2 {
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetButtonCancel(ScalingButton WithEventsValue) {
-			EventHandler obj = this.ButtonCancel_Click;
+			EventHandler handler = this.ButtonCancel_Click;
 			if (buttonCancel != null) {
-				buttonCancel.Click -= obj;
+				buttonCancel.Click -= handler;
 			}
 			buttonCancel = WithEventsValue;
 			if (buttonCancel != null) {
-				buttonCancel.Click += obj;
+				buttonCancel.Click += handler;
 			}
 		}
 
@@ -361,13 +361,13 @@ namespace Reports2 {
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetNumSettlement(NumericTextBox WithEventsValue) {
 			// Same swap pattern: only the current amount box writes its value into the record.
-			CancelEventHandler obj = this.NumSettlement_Validating;
+			CancelEventHandler handler = this.NumSettlement_Validating;
 			if (numSettlement != null) {
-				numSettlement.Validating -= obj;
+				numSettlement.Validating -= handler;
 			}
 			numSettlement = WithEventsValue;
 			if (numSettlement != null) {
-				numSettlement.Validating += obj;
+				numSettlement.Validating += handler;
 			}
 		}
 
@@ -391,13 +391,13 @@ namespace Reports2 {
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetDateStart(DateTextBox WithEventsValue) {
-			CancelEventHandler obj = this.DateStart_Validating;
+			CancelEventHandler handler = this.DateStart_Validating;
 			if (dateStart != null) {
-				dateStart.Validating -= obj;
+				dateStart.Validating -= handler;
 			}
 			dateStart = WithEventsValue;
 			if (dateStart != null) {
-				dateStart.Validating += obj;
+				dateStart.Validating += handler;
 			}
 		}
 
@@ -418,13 +418,13 @@ namespace Reports2 {
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetDateEnd(DateTextBox WithEventsValue) {
-			CancelEventHandler obj = this.DateEnd_Validating;
+			CancelEventHandler handler = this.DateEnd_Validating;
 			if (dateEnd != null) {
-				dateEnd.Validating -= obj;
+				dateEnd.Validating -= handler;
 			}
 			dateEnd = WithEventsValue;
 			if (dateEnd != null) {
-				dateEnd.Validating += obj;
+				dateEnd.Validating += handler;
 			}
 		}
 
@@ -445,13 +445,13 @@ namespace Reports2 {
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetTextInvoiceStart(OverwriteTextBox WithEventsValue) {
-			CancelEventHandler obj = this.TextInvoiceStart_Validating;
+			CancelEventHandler handler = this.TextInvoiceStart_Validating;
 			if (textInvoiceStart != null) {
-				textInvoiceStart.Validating -= obj;
+				textInvoiceStart.Validating -= handler;
 			}
 			textInvoiceStart = WithEventsValue;
 			if (textInvoiceStart != null) {
-				textInvoiceStart.Validating += obj;
+				textInvoiceStart.Validating += handler;
 			}
 		}
 
@@ -472,13 +472,13 @@ namespace Reports2 {
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetTextInvoiceEnd(OverwriteTextBox WithEventsValue) {
-			CancelEventHandler obj = this.TextInvoiceEnd_Validating;
+			CancelEventHandler handler = this.TextInvoiceEnd_Validating;
 			if (textInvoiceEnd != null) {
-				textInvoiceEnd.Validating -= obj;
+				textInvoiceEnd.Validating -= handler;
 			}
 			textInvoiceEnd = WithEventsValue;
 			if (textInvoiceEnd != null) {
-				textInvoiceEnd.Validating += obj;
+				textInvoiceEnd.Validating += handler;
 			}
 		}
 
@@ -501,13 +501,13 @@ namespace Reports2 {
 		internal virtual void SetComboInvoiceType(StyledComboBox WithEventsValue) {
 			// A replaced combo stops loading type values into the record as soon as the new one is
 			// set.
-			EventHandler obj = this.ComboInvoiceType_SelectedIndexChanged;
+			EventHandler handler = this.ComboInvoiceType_SelectedIndexChanged;
 			if (comboInvoiceType != null) {
-				comboInvoiceType.SelectedIndexChanged -= obj;
+				comboInvoiceType.SelectedIndexChanged -= handler;
 			}
 			comboInvoiceType = WithEventsValue;
 			if (comboInvoiceType != null) {
-				comboInvoiceType.SelectedIndexChanged += obj;
+				comboInvoiceType.SelectedIndexChanged += handler;
 			}
 		}
 
