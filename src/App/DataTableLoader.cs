@@ -272,8 +272,8 @@ namespace App
 				if (flag2)
 				{
 					result.AddRow();
-					// The serial id is lowercased text, while the catalog stored it as uint.
-					// Callers therefore receive the number as a string.
+					// The serial id is the catalogue's name text, lowercased; callers use it as a
+					// table and file name.
 					result.SetSerialId(result.GetRowCount() - 1, DataTableLoader.clientData.Rows[i][Localization.StringTable.CachedString297()].ToString().ToLower());
 					result.SetIsMaster(result.GetRowCount() - 1, Conversions.ToBoolean(DataTableLoader.clientData.Rows[i][Localization.StringTable.CachedString298()]));
 					result.SetFileName(result.GetRowCount() - 1, DataTableLoader.clientData.Rows[i][Localization.StringTable.CachedString299()].ToString());
