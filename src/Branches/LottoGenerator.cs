@@ -752,11 +752,11 @@ namespace Branches
 				num++;
 			}
 			while (num <= 49);
-			query.Suffix = StringTable.QuerySuffix();
-			query.Prefix = StringTable.QueryPrefix();
-			query.Terminator = StringTable.QueryTerminator();
-			query.Separator = StringTable.QuerySeparator();
-			query.SkipHeader = false;
+			query.ServerHost = StringTable.QuerySuffix();
+			query.ServerPort = StringTable.QueryPrefix();
+			query.UserName = StringTable.QueryTerminator();
+			query.UserPassword = StringTable.QuerySeparator();
+			query.ConvertToSimplifiedChinese = false;
 			query.Connect(false);
 			node.Reset();
 			node.Title = StringTable.DrawsTitle();

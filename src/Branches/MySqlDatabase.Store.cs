@@ -11,6 +11,6 @@ namespace Branches
     {
         // As QueryTable(node), but run through the given command, whose parameters carry the values the
         // node's parameter markers stand for.
-        internal DataTable QueryTable(SchemaNode node, MySql.Data.MySqlClient.MySqlCommand command) { return QueryTables(node.Title, new SchemaNode[1] { node }, Template, false, command)[0]; }
+        internal DataTable QueryTable(SchemaNode node, MySql.Data.MySqlClient.MySqlCommand command) { return QueryTables(node.Title, new SchemaNode[1] { node }, Language, false, command)[0]; }
     }
 }

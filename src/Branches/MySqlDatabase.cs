@@ -52,10 +52,10 @@ namespace Branches
                 }
             }
             builder.Clear();
-            builder.Server = suffix;
-            builder.Port = Conversions.ToUInteger(prefix);
-            builder.UserID = terminator;
-            builder.Password = separator;
+            builder.Server = serverHost;
+            builder.Port = Conversions.ToUInteger(serverPort);
+            builder.UserID = userName;
+            builder.Password = userPassword;
             builder.CharacterSet = StringTable.GetText1732();
             builder.AllowZeroDateTime = true;
             builder.ConnectionProtocol = MySql.Data.MySqlClient.MySqlConnectionProtocol.Sockets;
@@ -91,7 +91,7 @@ namespace Branches
             if (!reconnect)
             {
                 command.CommandText = StringTable.GetText2639();
-                command.CommandTimeout = bufferSize;
+                command.CommandTimeout = commandTimeout;
                 command.Connection = Connection;
                 try
                 {
@@ -343,7 +343,7 @@ namespace Branches
         }
         internal override string EscapeValue(string value, bool escapeWildcards)
         {
-            if ((SkipHeader && Operators.CompareString(Template, StringTable.CachedString291(), false) == 0))
+            if ((ConvertToSimplifiedChinese && Operators.CompareString(Language, StringTable.CachedString291(), false) == 0))
             {
                 value = Translator.ToTraditionalChinese(value);
             }
@@ -379,7 +379,7 @@ namespace Branches
                             try
                             {
                                 command.CommandText = statements[index];
-                                command.CommandTimeout = bufferSize;
+                                command.CommandTimeout = commandTimeout;
                                 command.Connection = Connection;
                                 command.ExecuteNonQuery();
                                 break;
@@ -423,7 +423,7 @@ namespace Branches
                 try
                 {
                     command.CommandText = sql;
-                    command.CommandTimeout = bufferSize;
+                    command.CommandTimeout = commandTimeout;
                     command.Connection = Connection;
                     value = command.ExecuteScalar();
                     break;
@@ -801,7 +801,7 @@ namespace Branches
         internal override string ScalarText(SchemaNode node)
         {
             object value = FetchScalar(node);
-            return value == null ? StringTable.GetText4() : SkipHeader && Operators.CompareString(Template, StringTable.CachedString291(), false) == 0 ? Translator.ToSimplifiedChinese(value.ToString()) : value.ToString();
+            return value == null ? StringTable.GetText4() : ConvertToSimplifiedChinese && Operators.CompareString(Language, StringTable.CachedString291(), false) == 0 ? Translator.ToSimplifiedChinese(value.ToString()) : value.ToString();
         }
         internal override uint ScalarUInteger(SchemaNode node)
         {
@@ -1216,7 +1216,7 @@ namespace Branches
         }
         internal override System.Data.DataTable QueryTable(SchemaNode node)
         {
-            DataTable table = this.QueryTables(node.Title, new SchemaNode[1] { node }, Template, false)[0];
+            DataTable table = this.QueryTables(node.Title, new SchemaNode[1] { node }, Language, false)[0];
             return table;
         }
         internal override System.Data.DataTable QueryTable(SchemaNode node, string language)
@@ -1226,7 +1226,7 @@ namespace Branches
         }
         internal override DataTable[] QueryTables(string database, SchemaNode[] nodes)
         {
-            var tables = this.QueryTables(database, nodes, Template, false);
+            var tables = this.QueryTables(database, nodes, Language, false);
             return tables;
         }
         internal override DataTable[] QueryTables(string database, SchemaNode[] nodes, string language)
@@ -1369,7 +1369,7 @@ namespace Branches
                 try
                 {
                     command.CommandText = sql;
-                    command.CommandTimeout = bufferSize;
+                    command.CommandTimeout = commandTimeout;
                     command.Connection = Connection;
                     var reader = command.ExecuteReader();
                     tables = this.ReadTables(reader, nodes, Enumerable.Count(nodes), language, countOnly);
@@ -1522,7 +1522,7 @@ namespace Branches
                                 }
                                 else if ((Operators.CompareString(typeName, StringTable.GetText2740(), false) == 0))
                                 {
-                                    if ((SkipHeader && Operators.CompareString(language, StringTable.CachedString291(), false) == 0))
+                                    if ((ConvertToSimplifiedChinese && Operators.CompareString(language, StringTable.CachedString291(), false) == 0))
                                     {
                                         if ((countOnly))
                                         {
@@ -1625,7 +1625,7 @@ namespace Branches
         }
         internal override System.Data.DataTable ExportQuery(SchemaNode node)
         {
-            DataTable table = this.QueryTables(node.Title, new SchemaNode[1] { node }, Template, true)[0];
+            DataTable table = this.QueryTables(node.Title, new SchemaNode[1] { node }, Language, true)[0];
             return table;
         }
         internal override bool ExceedsLimit(int value)
@@ -1791,7 +1791,7 @@ namespace Branches
                 try
                 {
                     command.CommandText = sql;
-                    command.CommandTimeout = bufferSize;
+                    command.CommandTimeout = commandTimeout;
                     command.Connection = Connection;
                     var reader = command.ExecuteReader();
                     if ((reader.Read() && Operators.CompareString(reader.GetString(3), StringTable.GetText1114(), false) == 0))
@@ -2001,7 +2001,7 @@ namespace Branches
                 try
                 {
                     command.CommandText = sql;
-                    command.CommandTimeout = bufferSize;
+                    command.CommandTimeout = commandTimeout;
                     command.Connection = Connection;
                     var reader = command.ExecuteReader();
                     while ((reader.Read()))
@@ -2218,7 +2218,7 @@ namespace Branches
                     try
                     {
                         command.CommandText = creates[index].ToString();
-                        command.CommandTimeout = bufferSize;
+                        command.CommandTimeout = commandTimeout;
                         command.Connection = Connection;
                         command.ExecuteNonQuery();
                     }
@@ -2235,7 +2235,7 @@ namespace Branches
                 try
                 {
                     command.CommandText = queries[checked(parts - 1)];
-                    command.CommandTimeout = bufferSize;
+                    command.CommandTimeout = commandTimeout;
                     command.Connection = Connection;
                     switch (result)
                     {
@@ -2276,7 +2276,7 @@ namespace Branches
                     try
                     {
                         command.CommandText = drops[index];
-                        command.CommandTimeout = bufferSize;
+                        command.CommandTimeout = commandTimeout;
                         command.Connection = Connection;
                         command.ExecuteNonQuery();
                     }
@@ -2313,7 +2313,7 @@ namespace Branches
             string sql = StringTable.GetText2816() + column + StringTable.GetText2817() + database.Trim() + StringTable.LoadString424() + table + StringTable.GetText2818();
             object scalar = this.ExecuteScalar(sql);
             string text = scalar == null ? StringTable.GetText4() : scalar.ToString();
-            if ((SkipHeader && Operators.CompareString(Template, StringTable.CachedString291(), false) == 0))
+            if ((ConvertToSimplifiedChinese && Operators.CompareString(Language, StringTable.CachedString291(), false) == 0))
             {
                 text = Translator.ToSimplifiedChinese(text);
             }
@@ -2337,7 +2337,7 @@ namespace Branches
                 try
                 {
                     command.CommandText = sql;
-                    command.CommandTimeout = bufferSize;
+                    command.CommandTimeout = commandTimeout;
                     command.Connection = Connection;
                     var reader = command.ExecuteReader();
                     exists = reader.HasRows;
@@ -2418,7 +2418,7 @@ namespace Branches
                                                 if ((Operators.CompareString(dataType, StringTable.GetText2711(), false) == 0)) { statements[count] = statements[count] + Conversions.ToDecimal(rows.Rows[row][column]).ToString() + StringTable.GetText37(); }
                                                 else
                                                 {
-                                                    if ((SkipHeader && Operators.CompareString(Template, StringTable.CachedString291(), false) == 0)) { statements[count] = statements[count] + StringTable.CachedString216() + this.EscapeValue(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689(); }
+                                                    if ((ConvertToSimplifiedChinese && Operators.CompareString(Language, StringTable.CachedString291(), false) == 0)) { statements[count] = statements[count] + StringTable.CachedString216() + this.EscapeValue(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689(); }
                                                     else { statements[count] = statements[count] + StringTable.CachedString216() + this.EscapeValue(rows.Rows[row][column].ToString().Trim(), false) + StringTable.GetText2689(); }
                                                 }
                                             }

@@ -152,10 +152,10 @@ namespace Branches
         {
             internal OpenDatabase()
             {
-                suffix = Translator.ServerHost;
-                prefix = Translator.ServerPort.ToString();
-                terminator = Translator.UserName;
-                separator = Translator.UserPassword;
+                serverHost = Translator.ServerHost;
+                serverPort = Translator.ServerPort.ToString();
+                userName = Translator.UserName;
+                userPassword = Translator.UserPassword;
             }
 
             internal override ImportBase OpenCopy()

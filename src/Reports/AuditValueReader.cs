@@ -11,18 +11,18 @@ namespace Reports
     {
 
         /// <summary>
-        /// Copies each import setting into a fresh reader so the copy can be changed independently
-        /// of this instance.
+        /// Copies each connection and query setting into a fresh reader so the copy can be changed
+        /// independently of this instance.
         /// </summary>
         override  internal App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase objReturn = new AuditValueReader();
-            objReturn.Suffix = this.Suffix;
-            objReturn.Prefix = this.Prefix;
-            objReturn.Terminator = this.Terminator;
-            objReturn.Separator = this.Separator;
-            objReturn.Template = this.Template;
-            objReturn.SkipHeader = this.SkipHeader;
+            objReturn.ServerHost = this.ServerHost;
+            objReturn.ServerPort = this.ServerPort;
+            objReturn.UserName = this.UserName;
+            objReturn.UserPassword = this.UserPassword;
+            objReturn.Language = this.Language;
+            objReturn.ConvertToSimplifiedChinese = this.ConvertToSimplifiedChinese;
             // Called last, so the copy processes with every setting already copied.
             objReturn.Connect(false);
             return objReturn;
@@ -64,7 +64,7 @@ namespace Reports
                     {
                         var withBlock = comObj;
                         withBlock.CommandText = strScalarSQL;
-                        withBlock.CommandTimeout = this.bufferSize;
+                        withBlock.CommandTimeout = this.commandTimeout;
                         withBlock.Connection = this.Connection;
                         // A null scalar raises an exception here, which is caught and counted as a
                         // failed attempt.

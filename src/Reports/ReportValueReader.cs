@@ -11,20 +11,20 @@ namespace Reports
     {
 
         /// <summary>
-        /// Copies each import setting into a fresh reader so the copy can be changed without
-        /// touching this instance.
+        /// Copies each connection and query setting into a fresh reader so the copy can be changed
+        /// without touching this instance.
         /// </summary>
         override  internal App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase objReturn = new ReportValueReader();
-            objReturn.Suffix = this.Suffix;
-            objReturn.Prefix = this.Prefix;
-            objReturn.Terminator = this.Terminator;
-            objReturn.Separator = this.Separator;
-            objReturn.Template = this.Template;
-            objReturn.SkipHeader = this.SkipHeader;
-            // Runs after all settings are copied, so the copy processes with the same suffix,
-            // prefix, terminator, separator, template and header rule.
+            objReturn.ServerHost = this.ServerHost;
+            objReturn.ServerPort = this.ServerPort;
+            objReturn.UserName = this.UserName;
+            objReturn.UserPassword = this.UserPassword;
+            objReturn.Language = this.Language;
+            objReturn.ConvertToSimplifiedChinese = this.ConvertToSimplifiedChinese;
+            // Runs after all settings are copied, so the copy processes with the same server host,
+            // port, user name, password, language and Simplified Chinese conversion.
             objReturn.Connect(false);
             return objReturn;
         }
@@ -66,7 +66,7 @@ namespace Reports
                     {
                         var withBlock = comObj;
                         withBlock.CommandText = strScalarSQL;
-                        withBlock.CommandTimeout = this.bufferSize;
+                        withBlock.CommandTimeout = this.commandTimeout;
                         withBlock.Connection = this.Connection;
                         // A null scalar throws here and is caught, so it counts as a failed
                         // attempt like any other error.

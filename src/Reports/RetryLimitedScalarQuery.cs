@@ -24,9 +24,9 @@ namespace Reports
         internal override bool ExceedsLimit(int limit)
         {
             string query = Localization.StringTable.LimitQueryStart();
-            // The query text is assembled from fixed parts around this instance's Terminator
-            // value, so a change to Terminator changes the query.
-            query = query + Localization.StringTable.LimitQueryMiddle() + this.Terminator + Localization.StringTable.LoadString428();
+            // The query text is assembled from fixed parts around this instance's UserName
+            // value, so a change to UserName changes the query.
+            query = query + Localization.StringTable.LimitQueryMiddle() + this.UserName + Localization.StringTable.LoadString428();
             // Conversions.ToInteger throws if the returned value cannot be converted to an
             // integer; the exception is not caught here.
             int count = Conversions.ToInteger(this.ExecuteScalar(query));
@@ -44,16 +44,16 @@ namespace Reports
         }
 
         /// <summary>
-        /// Unlike the other reports, Template is not copied; the new instance keeps its own.
+        /// Unlike the other reports, Language is not copied; the new instance keeps its own.
         /// </summary>
         internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryLimitedScalarQuery();
-            copy.Suffix = this.Suffix;
-            copy.Prefix = this.Prefix;
-            copy.Terminator = this.Terminator;
-            copy.Separator = this.Separator;
-            copy.SkipHeader = this.SkipHeader;
+            copy.ServerHost = this.ServerHost;
+            copy.ServerPort = this.ServerPort;
+            copy.UserName = this.UserName;
+            copy.UserPassword = this.UserPassword;
+            copy.ConvertToSimplifiedChinese = this.ConvertToSimplifiedChinese;
             copy.Connect(false);
             return copy;
         }
@@ -92,7 +92,7 @@ namespace Reports
                     try
                     {
                         command.CommandText = query;
-                        command.CommandTimeout = bufferSize;
+                        command.CommandTimeout = commandTimeout;
                         command.Connection = Connection;
                         // A null scalar result throws and counts as a failed attempt.
                         value = command.ExecuteScalar().ToString();

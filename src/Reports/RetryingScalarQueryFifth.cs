@@ -23,12 +23,12 @@ namespace Reports
         internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQueryFifth();
-            copy.Suffix = this.Suffix;
-            copy.Prefix = this.Prefix;
-            copy.Terminator = this.Terminator;
-            copy.Separator = this.Separator;
-            copy.Template = this.Template;
-            copy.SkipHeader = SkipHeader;
+            copy.ServerHost = this.ServerHost;
+            copy.ServerPort = this.ServerPort;
+            copy.UserName = this.UserName;
+            copy.UserPassword = this.UserPassword;
+            copy.Language = this.Language;
+            copy.ConvertToSimplifiedChinese = ConvertToSimplifiedChinese;
             copy.Connect(false);
             return copy;
         }
@@ -67,7 +67,7 @@ namespace Reports
                     try
                     {
                         command.CommandText = query;
-                        command.CommandTimeout = bufferSize;
+                        command.CommandTimeout = commandTimeout;
                         command.Connection = Connection;
                         // A null scalar result throws here and is retried like any other failure.
                         value = command.ExecuteScalar().ToString();

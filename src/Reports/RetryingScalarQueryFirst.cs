@@ -25,12 +25,12 @@ namespace Reports
         internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQueryFirst();
-            copy.Suffix = this.Suffix;
-            copy.Prefix = this.Prefix;
-            copy.Terminator = this.Terminator;
-            copy.Separator = this.Separator;
-            copy.Template = this.Template;
-            copy.SkipHeader = this.SkipHeader;
+            copy.ServerHost = this.ServerHost;
+            copy.ServerPort = this.ServerPort;
+            copy.UserName = this.UserName;
+            copy.UserPassword = this.UserPassword;
+            copy.Language = this.Language;
+            copy.ConvertToSimplifiedChinese = this.ConvertToSimplifiedChinese;
             // Called only after all settings are copied, so the copy is finished before it is
             // returned.
             copy.Connect(false);
@@ -75,7 +75,7 @@ namespace Reports
                     try
                     {
                         command.CommandText = query;
-                        command.CommandTimeout = bufferSize;
+                        command.CommandTimeout = commandTimeout;
                         command.Connection = Connection;
                         // A null scalar result throws here and is handled like any other failed
                         // read, so it also counts as an attempt.

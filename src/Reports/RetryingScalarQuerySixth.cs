@@ -25,12 +25,12 @@ namespace Reports
         internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQuerySixth();
-            copy.Suffix = this.Suffix;
-            copy.Prefix = this.Prefix;
-            copy.Terminator = this.Terminator;
-            copy.Separator = this.Separator;
-            copy.Template = this.Template;
-            copy.SkipHeader = SkipHeader;
+            copy.ServerHost = this.ServerHost;
+            copy.ServerPort = this.ServerPort;
+            copy.UserName = this.UserName;
+            copy.UserPassword = this.UserPassword;
+            copy.Language = this.Language;
+            copy.ConvertToSimplifiedChinese = ConvertToSimplifiedChinese;
             copy.Connect(false);
             return copy;
         }
@@ -69,7 +69,7 @@ namespace Reports
                     try
                     {
                         command.CommandText = query;
-                        command.CommandTimeout = bufferSize;
+                        command.CommandTimeout = commandTimeout;
                         command.Connection = Connection;
                         // Null from ExecuteScalar throws on ToString and counts as a failed
                         // attempt.

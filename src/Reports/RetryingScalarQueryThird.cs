@@ -24,12 +24,12 @@ namespace Reports
         internal override App.Controls.ImportBase OpenCopy()
         {
             App.Controls.ImportBase copy = new Reports.RetryingScalarQueryThird();
-            copy.Suffix = this.Suffix;
-            copy.Prefix = this.Prefix;
-            copy.Terminator = this.Terminator;
-            copy.Separator = this.Separator;
-            copy.Template = this.Template;
-            copy.SkipHeader = this.SkipHeader;
+            copy.ServerHost = this.ServerHost;
+            copy.ServerPort = this.ServerPort;
+            copy.UserName = this.UserName;
+            copy.UserPassword = this.UserPassword;
+            copy.Language = this.Language;
+            copy.ConvertToSimplifiedChinese = this.ConvertToSimplifiedChinese;
             copy.Connect(false);
             return copy;
         }
@@ -69,7 +69,7 @@ namespace Reports
                     try
                     {
                         command.CommandText = query;
-                        command.CommandTimeout = bufferSize;
+                        command.CommandTimeout = commandTimeout;
                         command.Connection = Connection;
                         // A null result throws and is retried like a connection failure.
                         value = command.ExecuteScalar().ToString();

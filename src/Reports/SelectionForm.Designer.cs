@@ -107,7 +107,7 @@ namespace Reports
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.CachedString220();
-            query.Flagged = StartupChecks.ActiveStore.SkipHeader;
+            query.Flagged = StartupChecks.ActiveStore.ConvertToSimplifiedChinese;
             query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.KeyColumnName()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(str) + StringTable.CachedString216();
             query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString220(), StringTable.CachedString305());
             DataTable dataTable = StartupChecks.ActiveStore.QueryTable(query);

@@ -392,7 +392,7 @@ namespace Reports2
             query.Title = StartupChecks.DataSource;
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.SubAccountTable();
-            query.Flagged = StartupChecks.ActiveStore.SkipHeader;
+            query.Flagged = StartupChecks.ActiveStore.ConvertToSimplifiedChinese;
             // The typed value goes through EscapeValue before it is put into the select text.
             query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.SubAccountTable(), StringTable.SubCodeColumn())
                 + StringTable.CachedString215()

@@ -38,7 +38,7 @@ namespace Reports2
             // From here on, every path that returns must call db.Disconnect(). Both the empty-table
             // exit and the normal end do so.
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
             ImportSettings[] fields = new ImportSettings[12];
@@ -195,7 +195,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
             ImportSettings[] fields = new ImportSettings[2];
@@ -271,7 +271,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             SectionDef section = new SectionDef();
             string tableName = StringTable.GetText4();
@@ -346,7 +346,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             ImportSettings[] fields = new ImportSettings[4];
 
             bw.ReportProgress(2);
@@ -413,7 +413,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
 
@@ -472,7 +472,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
 
@@ -538,7 +538,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[6];
 
@@ -640,7 +640,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[9];
 
@@ -766,7 +766,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
 
@@ -823,7 +823,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             string tableName = StringTable.GetText4();
 
@@ -891,7 +891,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[3];
 
@@ -971,7 +971,7 @@ namespace Reports2
             }
 
             ImportBase db = StartupChecks.ActiveStore.OpenCopy();
-            db.BufferSize = 1500;
+            db.CommandTimeout = 1500;
             SchemaNode schema = new SchemaNode();
             ImportSettings[] fields = new ImportSettings[3];
 

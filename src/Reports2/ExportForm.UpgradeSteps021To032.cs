@@ -40,7 +40,7 @@ namespace Reports2
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
                     // Every step sets the same buffer size of 1500 before it builds the query.
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     ImportSettings[] array = new ImportSettings[5];
                     // Reset clears anything left on the query before the list of company databases
@@ -149,7 +149,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     // text is assigned here but is not read again in this method.
                     string text = StringTable.GetText4();
@@ -214,7 +214,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     // Six slots hold two groups of three. Each group uses the pattern Level1 12/0,
@@ -315,7 +315,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     query.Reset();
@@ -371,7 +371,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     // Unlike the linked steps, these entries do not reference each other. Each
@@ -459,7 +459,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     // Four independent entries. No FilePath repeats a Directory from this array.
                     ImportSettings[] array = new ImportSettings[4];
@@ -540,7 +540,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     query.Reset();
                     query.Title = StartupChecks.DataSource;
@@ -634,7 +634,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     ImportSettings[] array = new ImportSettings[1];
                     query.Reset();
@@ -695,7 +695,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     ImportSettings[] array = new ImportSettings[1];
                     query.Reset();
@@ -755,7 +755,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     query.Reset();
@@ -865,7 +865,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     query.Reset();
@@ -922,7 +922,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode query = new SchemaNode();
                     string text = StringTable.GetText4();
                     query.Reset();

@@ -27,7 +27,7 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             string condition = StringTable.GetText4();
             SectionDef section = new SectionDef();
@@ -87,7 +87,7 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
             node.Reset();
@@ -141,7 +141,7 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[4];
             node.Reset();
@@ -219,7 +219,7 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
             node.Reset();
@@ -273,7 +273,7 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
             node.Reset();
@@ -327,7 +327,7 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             SectionDef section = new SectionDef();
             string condition = StringTable.GetText4();
@@ -383,7 +383,7 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             SectionDef section = new SectionDef();
             string condition = StringTable.GetText4();
@@ -440,7 +440,7 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[1];
             node.Reset();
@@ -490,7 +490,7 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             ImportSettings[] columns = new ImportSettings[4];
             worker.ReportProgress(2);
             columns[0] = new ImportSettings();
@@ -544,7 +544,7 @@ namespace Reports2
             }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SectionDef section = new SectionDef();
             string condition = StringTable.GetText4();
             worker.ReportProgress(2);
@@ -578,7 +578,7 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             string str = StringTable.GetText4();
             worker.ReportProgress(2);
             importer.BeginBatch();
@@ -604,7 +604,7 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             string str = StringTable.GetText4();
             worker.ReportProgress(2);
             importer.BeginBatch();
@@ -631,7 +631,7 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             string condition = StringTable.GetText4();
             worker.ReportProgress(2);
@@ -680,7 +680,7 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             node.Reset();
             node.Title = StartupChecks.DataSource;
@@ -717,7 +717,7 @@ namespace Reports2
                 return;
             }
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode node = new SchemaNode();
             ImportSettings[] columns = new ImportSettings[2];
             node.Reset();

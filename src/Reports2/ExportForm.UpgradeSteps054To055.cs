@@ -20,7 +20,7 @@ namespace Reports2
                 else
                 {
                     global::App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     var schema = new global::App.Controls.SchemaNode();
 
                     schema.Reset();
@@ -260,7 +260,7 @@ namespace Reports2
             else
             {
                 global::App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
                 worker.ReportProgress(2);
                 importer.BeginBatch();
                 importer.WriteValue(global::Branches.StartupChecks.DataSource, global::Branches.StartupChecks.Scope, global::Localization.StringTable.ExportTableName(), this.outputPath);

@@ -25,7 +25,7 @@ namespace Reports2
             // Disconnect() on it.
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
             // Every step uses the same buffer size of 1500. Change it in all of them together.
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             // One table per source row, indexed by the same i as sources.Rows. The second loop
             // pairs tables[i] with the source at the same index.
@@ -117,7 +117,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
@@ -155,7 +155,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
@@ -193,7 +193,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
@@ -231,7 +231,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             // The one SectionDef is reset at the top of every pass, so its Lines and Code describe
             // only the current source.
@@ -292,7 +292,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
@@ -322,7 +322,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             DataTable[] results = new DataTable[1 + 1];
             DataTable[] tables = new DataTable[1 + 1];
@@ -424,7 +424,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             // Both arrays hold ten entries, matching the do-while below, where k runs from 0 to 9.
             // Every replacement array must also keep exactly ten items.
@@ -512,7 +512,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 
@@ -566,7 +566,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             DataTable[] tables = new DataTable[1 + 1];
             DataTable sources;
@@ -626,7 +626,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             // This step has no source query; it acts once on Scope, not per company. Progress
             // jumps straight to 2.
             worker.ReportProgress(2);
@@ -649,7 +649,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             worker.ReportProgress(2);
 
             importer.BeginBatch();
@@ -667,7 +667,7 @@ namespace Reports2
             if (cancelRequested == true) { currentState = ExportState.Active; return ; }
 
             ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             SchemaNode query = new SchemaNode();
             DataTable sources;
 

@@ -24,7 +24,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
                     node.Title = StartupChecks.DataSource;
@@ -77,7 +77,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
                     node.Title = StartupChecks.DataSource;
@@ -128,7 +128,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
                     node.Title = StartupChecks.DataSource;
@@ -182,7 +182,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
                     node.Title = StartupChecks.DataSource;
@@ -234,7 +234,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
                     node.Title = StartupChecks.DataSource;
@@ -291,7 +291,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode node = new SchemaNode();
                     SectionDef section = new SectionDef();
                     node.Reset();
@@ -364,7 +364,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode node = new SchemaNode();
                     SectionDef section = new SectionDef();
                     node.Reset();
@@ -424,7 +424,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode node = new SchemaNode();
                     SectionDef section = new SectionDef();
                     node.Reset();
@@ -522,7 +522,7 @@ namespace Reports2
                 else
                 {
                     ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     SchemaNode node = new SchemaNode();
                     node.Reset();
                     node.Title = StartupChecks.DataSource;

@@ -40,7 +40,7 @@ namespace Reports2
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			// One importer, with a buffer size of 1500, serves every branch, and its final WriteValue,
 			// RunBatch and Disconnect steps run only once, after the loop.
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title = StartupChecks.DataSource;
@@ -131,7 +131,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			// Four separate section objects are created once and reset for every branch. Reset
 			// must come before Key, Group and Header so no earlier branch's values remain.
@@ -220,7 +220,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title = StartupChecks.DataSource;
@@ -287,7 +287,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
@@ -361,7 +361,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title = StartupChecks.DataSource;
@@ -439,7 +439,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
@@ -502,7 +502,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
@@ -569,7 +569,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
@@ -633,7 +633,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();

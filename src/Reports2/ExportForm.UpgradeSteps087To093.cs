@@ -41,7 +41,7 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize = 1500;
+	                   importer.CommandTimeout = 1500;
 	                   // One node serves both the branch-list query and every per-branch detail
 	                   // query. Reset() comes before each use so settings from the previous query
 	                   // do not carry over.
@@ -193,7 +193,7 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize = 1500;
+	                   importer.CommandTimeout = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   // A single section object is reused for every branch. Reset() at the top of
 	                   // each pass clears the previous branch's settings.
@@ -268,7 +268,7 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize = 1500;
+	                   importer.CommandTimeout = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
 	                   node.Reset();
@@ -335,7 +335,7 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize = 1500;
+	                   importer.CommandTimeout = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
 	                   node.Reset();
@@ -402,7 +402,7 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize = 1500;
+	                   importer.CommandTimeout = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
 	                   node.Reset();
@@ -472,7 +472,7 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize = 1500;
+	                   importer.CommandTimeout = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   App.Controls.SectionDef section = new App.Controls.SectionDef();
 	                   node.Reset();
@@ -538,7 +538,7 @@ namespace Reports2
 	               else
 	               {
 	                   App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-	                   importer.BufferSize = 1500;
+	                   importer.CommandTimeout = 1500;
 	                   App.Controls.SchemaNode node = new App.Controls.SchemaNode();
 	                   node.Reset();
 	                   node.Title = global::Branches.StartupChecks.DataSource;

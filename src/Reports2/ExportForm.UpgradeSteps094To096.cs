@@ -18,7 +18,7 @@ namespace Reports2
                     this.currentState = ExportForm.ExportState.Active;
                 } else {
                     App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     App.Controls.SchemaNode query = new App.Controls.SchemaNode();
                     query.Reset();
                     query.Title = Branches.StartupChecks.DataSource;
@@ -78,7 +78,7 @@ namespace Reports2
                     this.currentState = ExportForm.ExportState.Active;
                 } else {
                     App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     App.Controls.SchemaNode query = new App.Controls.SchemaNode();
                     query.Reset();
                     query.Title = Branches.StartupChecks.DataSource;
@@ -116,7 +116,7 @@ namespace Reports2
                     this.currentState = ExportForm.ExportState.Active;
                 } else {
                     App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-                    importer.BufferSize = 1500;
+                    importer.CommandTimeout = 1500;
                     ca.ReportProgress(2);
                     importer.BeginBatch();
                     string statement = importer.Substring(importer.QualifiedColumn(Branches.StartupChecks.DataSource, Branches.StartupChecks.Scope, Localization.StringTable.kv(), Localization.StringTable.OQ()), 0, 1) + Localization.StringTable.aOc();

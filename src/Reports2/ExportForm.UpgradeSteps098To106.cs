@@ -45,7 +45,7 @@ namespace Reports2
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 			// The buffer size is set before any query so that it applies to the master-list read
 			// and to every per-company call.
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 
 			SchemaNode node = new SchemaNode();
 			node.Reset();
@@ -172,7 +172,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title = StartupChecks.DataSource;
@@ -231,7 +231,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title = StartupChecks.DataSource;
@@ -293,7 +293,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title = StartupChecks.DataSource;
@@ -361,7 +361,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title = StartupChecks.DataSource;
@@ -424,7 +424,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			// The position of each name in this array matters, because the branch below is chosen
@@ -542,7 +542,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			SectionDef section = new SectionDef();
 			node.Reset();
@@ -612,7 +612,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title = StartupChecks.DataSource;
@@ -681,7 +681,7 @@ namespace Reports2
 				return;
 			}
 			ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-			importer.BufferSize = 1500;
+			importer.CommandTimeout = 1500;
 			SchemaNode node = new SchemaNode();
 			node.Reset();
 			node.Title = StartupChecks.DataSource;

@@ -45,7 +45,7 @@ namespace Reports2
 			{
 				ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
 				// Set before the schema query below, so that query already runs with it.
-				importer.BufferSize = 1500;
+				importer.CommandTimeout = 1500;
 				SchemaNode schema = new SchemaNode();
 				schema.Reset();
 				schema.Title = StartupChecks.DataSource;
@@ -140,7 +140,7 @@ namespace Reports2
 			else
 			{
 				ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-				importer.BufferSize = 1500;
+				importer.CommandTimeout = 1500;
 				SchemaNode schema = new SchemaNode();
 				schema.Reset();
 				schema.Title = StartupChecks.DataSource;
@@ -234,7 +234,7 @@ namespace Reports2
 			else
 			{
 				ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-				importer.BufferSize = 1500;
+				importer.CommandTimeout = 1500;
 				SchemaNode schema = new SchemaNode();
 				schema.Reset();
 				schema.Title = StartupChecks.DataSource;

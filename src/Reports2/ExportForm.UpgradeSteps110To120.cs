@@ -44,7 +44,7 @@ namespace Reports2
 					// below go through that one instance. WriteValue, RunBatch and Prepare must run on
 					// the same importer that ran BeginBatch.
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
@@ -192,7 +192,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					query.Reset();
 					query.Title = StartupChecks.DataSource;
@@ -257,7 +257,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
@@ -332,7 +332,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					string text;
 					text = StringTable.GetText4();
@@ -396,7 +396,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
@@ -527,7 +527,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					string text;
 					text = StringTable.GetText4();
@@ -593,7 +593,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
@@ -662,7 +662,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					string text;
 					text = StringTable.GetText4();
@@ -726,7 +726,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();
@@ -800,7 +800,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					string text;
 					text = StringTable.GetText4();
@@ -873,7 +873,7 @@ namespace Reports2
 				else
 				{
 					ImportBase importer = StartupChecks.ActiveStore.OpenCopy();
-					importer.BufferSize = 1500;
+					importer.CommandTimeout = 1500;
 					SchemaNode query = new SchemaNode();
 					SectionDef section;
 					section = new SectionDef();

@@ -43,7 +43,7 @@ namespace Reports2
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
             // The same buffer size of 1500 is used by every step in this form.
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
 
@@ -111,7 +111,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
 
@@ -172,7 +172,7 @@ namespace Reports2
             SectionDef _Fndr = new SectionDef();
             SectionDef _Fndr1 = new SectionDef();
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
 
@@ -248,7 +248,7 @@ namespace Reports2
             SectionDef _Fndr = new SectionDef();
             SectionDef _Fndr1 = new SectionDef();
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
 
@@ -322,7 +322,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
 
@@ -382,7 +382,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
 
@@ -440,7 +440,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
 
@@ -496,7 +496,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
 
@@ -555,7 +555,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
             // The array length of 4 must match the number of entries filled in below. An unset
@@ -642,7 +642,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
             ImportSettings[] XlsHdrInfo = new ImportSettings[2];
@@ -710,7 +710,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
             // The array length of 36 has to match the loop bound of 35 below.
@@ -780,7 +780,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             // The array length of 2 has to match the two entries filled in below.
             ImportSettings[] XlsHdrInfo = new ImportSettings[2];
@@ -836,7 +836,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
             String sqlWhere;
@@ -977,7 +977,7 @@ namespace Reports2
 
             ImportBase _Xls = null;
             _Xls = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-            _Xls.BufferSize = 1500;
+            _Xls.CommandTimeout = 1500;
 
             SchemaNode _w = new SchemaNode();
             // The array holds exactly one entry, and index 0 is filled in below.

@@ -43,7 +43,7 @@ namespace Reports2
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
                 // The buffer size is fixed at 1500 in every step of this form.
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 // The schema query built below lists the company databases. Its kZ column holds
                 // the per-database value that each loop passes through FormatPath.
@@ -129,7 +129,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -296,7 +296,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -361,7 +361,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -438,7 +438,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -511,7 +511,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -577,7 +577,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -652,7 +652,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -761,7 +761,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -823,7 +823,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 var settings = new App.Controls.ImportSettings[1];
 
@@ -879,7 +879,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -952,7 +952,7 @@ namespace Reports2
             else
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -1023,7 +1023,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 
@@ -1098,7 +1098,7 @@ namespace Reports2
             {
                 App.Controls.ImportBase importer = global::Branches.StartupChecks.ActiveStore.OpenCopy();
 
-                importer.BufferSize = 1500;
+                importer.CommandTimeout = 1500;
 
                 App.Controls.SchemaNode schema = new App.Controls.SchemaNode();
 

@@ -47,7 +47,7 @@ namespace Reports2
                     // is shared between the export methods except StartupChecks state and
                     // outputPath.
                     ImportBase import = StartupChecks.ActiveStore.OpenCopy();
-                    import.BufferSize = 1500;
+                    import.CommandTimeout = 1500;
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
                     string statement = StringTable.GetText4();
@@ -395,7 +395,7 @@ namespace Reports2
                 else
                 {
                     ImportBase import = StartupChecks.ActiveStore.OpenCopy();
-                    import.BufferSize = 1500;
+                    import.CommandTimeout = 1500;
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
                     // statement starts from StringTable.GetText4() and is only ever appended to
@@ -503,7 +503,7 @@ namespace Reports2
                 else
                 {
                     ImportBase import = StartupChecks.ActiveStore.OpenCopy();
-                    import.BufferSize = 1500;
+                    import.CommandTimeout = 1500;
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
                     string statement = StringTable.GetText4();
@@ -579,7 +579,7 @@ namespace Reports2
                 else
                 {
                     ImportBase import = StartupChecks.ActiveStore.OpenCopy();
-                    import.BufferSize = 1500;
+                    import.CommandTimeout = 1500;
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
                     string statement = StringTable.GetText4();
@@ -654,7 +654,7 @@ namespace Reports2
                 else
                 {
                     ImportBase import = StartupChecks.ActiveStore.OpenCopy();
-                    import.BufferSize = 1500;
+                    import.CommandTimeout = 1500;
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
                     string statement = StringTable.GetText4();
@@ -738,7 +738,7 @@ namespace Reports2
                 else
                 {
                     ImportBase import = StartupChecks.ActiveStore.OpenCopy();
-                    import.BufferSize = 1500;
+                    import.CommandTimeout = 1500;
                     SchemaNode schema = new SchemaNode();
                     string statement = StringTable.GetText4();
                     schema.Reset();
@@ -804,7 +804,7 @@ namespace Reports2
                 else
                 {
                     ImportBase import = StartupChecks.ActiveStore.OpenCopy();
-                    import.BufferSize = 1500;
+                    import.CommandTimeout = 1500;
                     SchemaNode schema = new SchemaNode();
                     SectionDef section = new SectionDef();
                     string statement = StringTable.GetText4();

@@ -26,7 +26,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             string condition = Localization.StringTable.GetText4();
             query.Reset();
@@ -107,7 +107,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             query.Reset();
             query.Title = Branches.StartupChecks.DataSource;
@@ -154,7 +154,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             query.Reset();
             query.Title = Branches.StartupChecks.DataSource;
@@ -201,7 +201,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             query.Reset();
             query.Title = Branches.StartupChecks.DataSource;
@@ -248,7 +248,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             query.Reset();
             query.Title = Branches.StartupChecks.DataSource;
@@ -295,7 +295,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.ImportSettings[] columns = new App.Controls.ImportSettings[7];
             query.Reset();
@@ -385,7 +385,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             string condition = Localization.StringTable.GetText4();
             query.Reset();
@@ -459,7 +459,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.ImportSettings[] columns = new App.Controls.ImportSettings[1];
             query.Reset();
@@ -513,7 +513,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.SectionDef section = new App.Controls.SectionDef();
             query.Reset();
@@ -567,7 +567,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.ImportSettings[] columns = new App.Controls.ImportSettings[1];
             query.Reset();
@@ -621,7 +621,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.SectionDef section = new App.Controls.SectionDef();
             string condition = Localization.StringTable.GetText4();
@@ -682,7 +682,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.SectionDef section = new App.Controls.SectionDef();
             query.Reset();
@@ -736,7 +736,7 @@ namespace Reports2
             }
 
             App.Controls.ImportBase importer = Branches.StartupChecks.ActiveStore.OpenCopy();
-            importer.BufferSize = 1500;
+            importer.CommandTimeout = 1500;
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             App.Controls.SectionDef section = new App.Controls.SectionDef();
             string condition = Localization.StringTable.GetText4();

@@ -10,8 +10,8 @@ using Localization;
 namespace App.Controls;
 
 /// <summary>
-/// Base for import steps. It keeps the text-import settings, builds a typed schema table from a
-/// FieldTable, and makes unique timestamped names.
+/// Base for import steps. It keeps the connection and query settings, builds a typed schema table
+/// from a FieldTable, and makes unique timestamped names.
 /// </summary>
 public abstract class ImportBase {
 
@@ -52,15 +52,15 @@ public enum Option {
 Choice0=0, Choice1, Choice2, Choice3
 }
 
-protected int bufferSize;
-protected string template;
-protected bool skipHeader;
-protected string separator;
-protected string prefix;
+protected int commandTimeout;
+protected string language;
+protected bool convertToSimplifiedChinese;
+protected string userPassword;
+protected string serverPort;
 protected int step;
 protected int retryCount;
-protected string suffix;
-protected string terminator;
+protected string serverHost;
+protected string userName;
 
 private string lastStamp;
 private int stampSequence;
@@ -200,34 +200,34 @@ internal abstract string DateTimeFormat();
 internal abstract bool ExceedsLimit(int value);
 
 /// <summary>
-/// Defaults: a buffer of 300, a step of 1, five retries, no header skip, and empty text for every
-/// string setting. The stamp state starts empty, so the first MakeUniqueName call always starts a
-/// new stamp.
+/// Defaults: a command timeout of 300, a step of 1, five retries, no Simplified Chinese conversion,
+/// and empty text for every string setting. The stamp state starts empty, so the first
+/// MakeUniqueName call always starts a new stamp.
 /// </summary>
 protected ImportBase() {
-   bufferSize = 300;
-   template = StringTable.GetText4();
-   skipHeader = false;
-   separator = StringTable.GetText4();
-   prefix = StringTable.GetText4();
+   commandTimeout = 300;
+   language = StringTable.GetText4();
+   convertToSimplifiedChinese = false;
+   userPassword = StringTable.GetText4();
+   serverPort = StringTable.GetText4();
    step = 1;
    retryCount = 5;
-   suffix = StringTable.GetText4();
-   terminator = StringTable.GetText4();
+   serverHost = StringTable.GetText4();
+   userName = StringTable.GetText4();
    lastStamp = StringTable.GetText4();
    stampSequence = 0;
 }
 
-public int BufferSize {
+public int CommandTimeout {
    get {
       int Copy;
-      Copy = bufferSize;
+      Copy = commandTimeout;
       return Copy;
    }
    set {
-      bufferSize = value;
+      commandTimeout = value;
    }
-} /* property BufferSize */
+} /* property CommandTimeout */
 
 /// <summary>
 /// Builds one column per FieldTable row, in row order, named and captioned by the field name. A
@@ -308,27 +308,27 @@ public DataTable BuildSchemaTable(FieldTable MemVars) {
    return Copy;
 } /* function BuildSchemaTable */
 
-public string Template {
+public string Language {
    get {
       string Copy;
-      Copy = template;
+      Copy = language;
       return Copy;
    }
    set {
-      template = value;
+      language = value;
    }
-} /* property Template */
+} /* property Language */
 
-public bool SkipHeader {
+public bool ConvertToSimplifiedChinese {
    get {
       bool Copy;
-      Copy = skipHeader;
+      Copy = convertToSimplifiedChinese;
       return Copy;
    }
    set {
-      skipHeader = value;
+      convertToSimplifiedChinese = value;
    }
-} /* property SkipHeader */
+} /* property ConvertToSimplifiedChinese */
 
 public int Step {
    get {
@@ -352,49 +352,49 @@ public int RetryCount {
    }
 } /* property RetryCount */
 
-public string Separator {
+public string UserPassword {
    get {
       string Copy;
-      Copy = separator;
+      Copy = userPassword;
       return Copy;
    }
    set {
-      separator = value;
+      userPassword = value;
    }
-} /* property Separator */
+} /* property UserPassword */
 
-public string Prefix {
+public string ServerPort {
    get {
       string Copy;
-      Copy = prefix;
+      Copy = serverPort;
       return Copy;
    }
    set {
-      prefix = value;
+      serverPort = value;
    }
-} /* property Prefix */
+} /* property ServerPort */
 
-public string Suffix {
+public string ServerHost {
    get {
       string Copy;
-      Copy = suffix;
+      Copy = serverHost;
       return Copy;
    }
    set {
-      suffix = value;
+      serverHost = value;
    }
-} /* property Suffix */
+} /* property ServerHost */
 
-public string Terminator {
+public string UserName {
    get {
       string Copy;
-      Copy = terminator;
+      Copy = userName;
       return Copy;
    }
    set {
-      terminator = value;
+      userName = value;
    }
-} /* property Terminator */
+} /* property UserName */
 
 /// <summary>
 /// Builds a name from the footer text in lower case, a separator, the formatted timestamp, a
