@@ -268,8 +268,7 @@ namespace App
 				{
 					flag = false;
 				}
-				bool flag2 = flag;
-				if (flag2)
+				if (flag)
 				{
 					result.AddRow();
 					// The serial id is the catalogue's name text, lowercased; callers use it as a

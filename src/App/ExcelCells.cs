@@ -170,8 +170,7 @@ namespace App
 					{
 						worksheet.Cells[ExcelCells.ToCellReference(row, array[0], ExcelCells.ReferenceStyle.Both) + Localization.StringTable.CachedString237() + ExcelCells.ToCellReference(row, array[2], ExcelCells.ReferenceStyle.Both)].Style.Border.Top.Style = style;
 					}
-					bool flag4 = row != array[3];
-					if (flag4)
+					if (row != array[3])
 					{
 						worksheet.Cells[ExcelCells.ToCellReference(row, array[0], ExcelCells.ReferenceStyle.Both) + Localization.StringTable.CachedString237() + ExcelCells.ToCellReference(row, array[2], ExcelCells.ReferenceStyle.Both)].Style.Border.Bottom.Style = style;
 					}
@@ -192,19 +191,16 @@ namespace App
 		public static string ToCellReference(int row, int column, ExcelCells.ReferenceStyle style)
 		{
 			string text = Localization.StringTable.GetText4();
-			bool flag = style == ExcelCells.ReferenceStyle.Both || style == ExcelCells.ReferenceStyle.Letters;
-			if (flag)
+			if (style == ExcelCells.ReferenceStyle.Both || style == ExcelCells.ReferenceStyle.Letters)
 			{
-				bool flag2 = column > 26;
-				if (flag2)
+				if (column > 26)
 				{
 					text += Conversions.ToString(Strings.Chr(checked(64 + (int)Conversion.Int((column - 1) / 26.0))));
 					column = checked(column - 26 * (int)Conversion.Int((column - 1) / 26.0));
 				}
 				text += Conversions.ToString(Strings.Chr(checked(64 + column)));
 			}
-			bool flag3 = style == ExcelCells.ReferenceStyle.Both || style == ExcelCells.ReferenceStyle.Digits;
-			if (flag3)
+			if (style == ExcelCells.ReferenceStyle.Both || style == ExcelCells.ReferenceStyle.Digits)
 			{
 				text += row.ToString();
 			}

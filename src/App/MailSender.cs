@@ -259,8 +259,7 @@ namespace App
 			int num = 0;
 			ComponentInfo.SetLicense(Localization.StringTable.LoadString556());
 			MailMessage mailMessage = new MailMessage();
-			bool flag = this.senderName.Trim().Length == 0;
-			if (flag)
+			if (this.senderName.Trim().Length == 0)
 			{
 				mailMessage.Sender = new MailAddress(this.senderAddress);
 			}
@@ -274,8 +273,7 @@ namespace App
 			num = 0;
 			while (num <= num2)
 			{
-				bool flag2 = mailMessage.MimeEntity.Headers[num].Id == HeaderId.ReplyTo;
-				if (flag2)
+				if (mailMessage.MimeEntity.Headers[num].Id == HeaderId.ReplyTo)
 				{
 					mailMessage.MimeEntity.Headers.Add(new Header(HeaderId.DispositionNotificationTo, mailMessage.MimeEntity.Headers[num].Body));
 				}
@@ -285,8 +283,7 @@ namespace App
 			num = 0;
 			while (num <= num3)
 			{
-				bool flag3 = this.toNames[num].Trim().Length == 0;
-				if (flag3)
+				if (this.toNames[num].Trim().Length == 0)
 				{
 					mailMessage.To.Add(new MailAddress(this.toAddresses[num]));
 				}
@@ -300,8 +297,7 @@ namespace App
 			num = 0;
 			while (num <= num4)
 			{
-				bool flag4 = this.bccNames[num].Trim().Length == 0;
-				if (flag4)
+				if (this.bccNames[num].Trim().Length == 0)
 				{
 					mailMessage.Bcc.Add(new MailAddress(this.bccAddresses[num]));
 				}
@@ -315,8 +311,7 @@ namespace App
 			num = 0;
 			while (num <= num5)
 			{
-				bool flag5 = this.ccNames[num].Trim().Length == 0;
-				if (flag5)
+				if (this.ccNames[num].Trim().Length == 0)
 				{
 					mailMessage.Cc.Add(new MailAddress(this.ccAddresses[num]));
 				}
@@ -330,8 +325,7 @@ namespace App
 			// The date is local time at the moment of sending, not when the message was prepared.
 			mailMessage.Date = DateAndTime.Now;
 			mailMessage.BodyTextCharset = Encoding.UTF8;
-			bool flag6 = this.isHtml;
-			if (flag6)
+			if (this.isHtml)
 			{
 				mailMessage.BodyHtml = this.body;
 			}
@@ -343,14 +337,12 @@ namespace App
 			num = 0;
 			while (num <= num6)
 			{
-				bool flag7 = this.attachmentInline[num];
-				if (flag7)
+				if (this.attachmentInline[num])
 				{
 					// When a display name is given, the file is read through a stream so the
 					// attachment carries that name. Without a name, the attachment is built from
 					// the path.
-					bool flag8 = Operators.CompareString(this.attachmentNames[num], Localization.StringTable.GetText4(), false) != 0;
-					if (flag8)
+					if (Operators.CompareString(this.attachmentNames[num], Localization.StringTable.GetText4(), false) != 0)
 					{
 						FileStream fileStream = new FileStream(this.attachmentPaths[num], FileMode.Open, FileAccess.Read);
 						mailMessage.Attachments.AddInline(new Attachment(fileStream, this.attachmentNames[num]));
@@ -365,8 +357,7 @@ namespace App
 				}
 				else
 				{
-					bool flag9 = Operators.CompareString(this.attachmentNames[num], Localization.StringTable.GetText4(), false) != 0;
-					if (flag9)
+					if (Operators.CompareString(this.attachmentNames[num], Localization.StringTable.GetText4(), false) != 0)
 					{
 						FileStream fileStream2 = new FileStream(this.attachmentPaths[num], FileMode.Open, FileAccess.Read);
 						mailMessage.Attachments.Add(new Attachment(fileStream2, this.attachmentNames[num]));

@@ -452,8 +452,7 @@ namespace App
 			{
 				// If the counter that counts 76 blocks of characters has
 				// reached 76, reset it and write CRLF to the output array
-				bool insertLineBreak = (Conversion.Int(charCounter / (double)76) * 76 == charCounter) && charCounter > 0;
-				if (insertLineBreak)
+				if ((Conversion.Int(charCounter / (double)76) * 76 == charCounter) && charCounter > 0)
 				{
 					processedByteArray[outputPointer] = 13;
 					outputPointer++;
@@ -482,8 +481,7 @@ namespace App
 			{
 				// If fewer than 76 characters remain, the rest of the string is taken, so the
 				// final line can be shorter.
-				bool fullBlock = preString.Length >= i + 76;
-				if (fullBlock)
+				if (preString.Length >= i + 76)
 				{
 					postString = postString + preString.Substring(i, 76) + StringTable.GetText1();
 				}

@@ -80,8 +80,7 @@ namespace App
 		{
 			ExportOptions options = new ExportOptions();
 			PrintOptionsDialog dialog = new PrintOptionsDialog(true, false);
-			bool cancelled = dialog.ShowDialog() == DialogResult.Cancel;
-			if (cancelled)
+			if (dialog.ShowDialog() == DialogResult.Cancel)
 			{
 				dialog.Close();
 				return;
@@ -110,8 +109,7 @@ namespace App
 			dialog.Close();
 			// The Test choice runs the export on the calling thread with no worker. Every progress
 			// and cancel check below is skipped when worker is null.
-			bool runInBackground = dialog.Result != PrintOptionsDialog.PrintChoice.Test;
-			if (runInBackground)
+			if (dialog.Result != PrintOptionsDialog.PrintChoice.Test)
 			{
 				// The progress dialog runs WriteWorkbook as its worker predicate and passes
 				// options as the state object. WriteWorkbook casts that state back to
@@ -441,8 +439,7 @@ namespace App
 				}
 				if (worker != null)
 				{
-					bool cancellationPending = worker.CancellationPending;
-					if (cancellationPending)
+					if (worker.CancellationPending)
 					{
 						// A cancel returns false before Save runs, so the partly filled template
 						// is never saved, opened or printed.
@@ -475,8 +472,7 @@ namespace App
 				}
 				if (worker != null)
 				{
-					bool cancellationPending2 = worker.CancellationPending;
-					if (cancellationPending2)
+					if (worker.CancellationPending)
 					{
 						return false;
 					}
@@ -497,8 +493,7 @@ namespace App
 				}
 				if (worker != null)
 				{
-					bool cancellationPending3 = worker.CancellationPending;
-					if (cancellationPending3)
+					if (worker.CancellationPending)
 					{
 						return false;
 					}
@@ -537,8 +532,7 @@ namespace App
 				}
 				if (worker != null)
 				{
-					bool cancellationPending4 = worker.CancellationPending;
-					if (cancellationPending4)
+					if (worker.CancellationPending)
 					{
 						return false;
 					}

@@ -809,8 +809,7 @@ namespace Branches
 			string result;
 			if (flag2)
 			{
-				bool flag3 = text.IndexOf(StringTable.CachedString217()) >= 0;
-				if (flag3)
+				if (text.IndexOf(StringTable.CachedString217()) >= 0)
 				{
 					result = text.Substring(0, text.IndexOf(StringTable.CachedString217()));
 				}
@@ -823,8 +822,7 @@ namespace Branches
 			}
 			else
 			{
-				bool flag4 = text.Trim().Length <= maxLength;
-				if (flag4)
+				if (text.Trim().Length <= maxLength)
 				{
 					result = text;
 				}
@@ -835,8 +833,7 @@ namespace Branches
 					int num2 = num;
 					while (num2 >= 0)
 					{
-						bool flag5 = Operators.CompareString(text.Substring(num2, 1), StringTable.CachedString217(), false) == 0;
-						if (flag5)
+						if (Operators.CompareString(text.Substring(num2, 1), StringTable.CachedString217(), false) == 0)
 						{
 							result = text.Substring(0, num2);
 							return result;

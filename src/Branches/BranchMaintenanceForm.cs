@@ -1071,8 +1071,7 @@ namespace Branches
             }
 
             string caption, text;
-            bool flag3 = code.Trim().Length == 0;
-            if (flag3)
+            if (code.Trim().Length == 0)
             {
                 caption = this.Localize(StringTable.BranchCodeMessageKey(), StringTable.ErrorCaption());
                 text = this.Localize(StringTable.BranchCodeMessageKey(), StringTable.BranchCodeRequiredText());
@@ -1082,8 +1081,7 @@ namespace Branches
                 return;
             }
 
-            bool flag4 = e.RowIndex == 0;
-            if (flag4)
+            if (e.RowIndex == 0)
             {
                 // Row 0 must keep the head-office name as its code, and the comparison is
                 // case-sensitive.

@@ -650,8 +650,7 @@ namespace Branches
         public override bool CanAcceptDrop()
         {
             SaveButton().TryClick();
-            bool saveStillArmed = SaveButton().Armed;
-            if (saveStillArmed)
+            if (SaveButton().Armed)
                 return false;
             else
                 return base.CanAcceptDrop();

@@ -111,8 +111,7 @@ namespace Branches
                 row[Localization.StringTable.CachedString1223()] = cursor.GetInt32(Localization.StringTable.CachedString1224());
                 // Any nonzero source value maps to 3 and zero maps to 0. No other values are
                 // written.
-                bool hasOption = cursor.GetInt32(Localization.StringTable.CachedString1225()) != 0;
-                if (hasOption)
+                if (cursor.GetInt32(Localization.StringTable.CachedString1225()) != 0)
                 {
                     row[Localization.StringTable.CachedString1226()] = 3;
                 }
@@ -186,8 +185,7 @@ namespace Branches
                 row[Localization.StringTable.CachedString369()] = cursor.GetString(Localization.StringTable.CachedString369());
                 // Only zero counts as "no count". The same field is read again below to store its
                 // value, so a negative count is copied as is.
-                bool hasCount = cursor.GetInt32(Localization.StringTable.CachedString1235()) != 0;
-                if (hasCount)
+                if (cursor.GetInt32(Localization.StringTable.CachedString1235()) != 0)
                 {
                     row[Localization.StringTable.CachedString850()] = cursor.GetString(Localization.StringTable.CachedString849());
                     row[Localization.StringTable.CachedString1236()] = cursor.GetInt32(Localization.StringTable.CachedString1235());
@@ -238,15 +236,13 @@ namespace Branches
                 System.Data.DataRow row = table.NewRow();
                 // The first code is tested before the second, and any other code is copied
                 // unchanged. The comparison is exact and case-sensitive.
-                bool isFirstCode = (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString849()), Localization.StringTable.CachedString1242(), false) == 0);
-                if (isFirstCode)
+                if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString849()), Localization.StringTable.CachedString1242(), false) == 0))
                 {
                     row[Localization.StringTable.CachedString849()] = Localization.StringTable.CachedString1243();
                 }
                 else
                 {
-                    bool isSecondCode = (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString849()), Localization.StringTable.CachedString1244(), false) == 0);
-                    if (isSecondCode)
+                    if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString849()), Localization.StringTable.CachedString1244(), false) == 0))
                     {
                         row[Localization.StringTable.CachedString849()] = Localization.StringTable.CachedString1245();
                     }
@@ -259,8 +255,7 @@ namespace Branches
                 row[Localization.StringTable.CachedString1247()] = cursor.GetString(Localization.StringTable.CachedString1247());
                 // A nonzero marker gives fixed values and forces the last column to 0, without
                 // looking at the three detail fields.
-                bool hasMarker = cursor.GetInt32(Localization.StringTable.CachedString1248()) != 0;
-                if (hasMarker)
+                if (cursor.GetInt32(Localization.StringTable.CachedString1248()) != 0)
                 {
                     row[Localization.StringTable.CachedString1249()] = Localization.StringTable.CachedString306();
                     row[Localization.StringTable.CachedString369()] = Localization.StringTable.GetText4();
@@ -289,8 +284,7 @@ namespace Branches
                     {
                         allBlank = false;
                     }
-                    bool noDetails = allBlank;
-                    if (noDetails)
+                    if (allBlank)
                     {
                         // No details gives 0, and any non-blank detail gives 1.
                         row[Localization.StringTable.CachedString1250()] = 0;
@@ -302,8 +296,7 @@ namespace Branches
                 }
                 // A blank or whitespace-only alternate is replaced by the default text. Otherwise
                 // the untrimmed source value is kept.
-                bool noAlternate = (cursor.GetString(Localization.StringTable.CachedString1254()).Trim().Length == 0);
-                if (noAlternate)
+                if ((cursor.GetString(Localization.StringTable.CachedString1254()).Trim().Length == 0))
                 {
                     row[Localization.StringTable.CachedString1254()] = Localization.StringTable.GetText4();
                 }
@@ -323,8 +316,7 @@ namespace Branches
                 {
                     firstMatch = true;
                 }
-                bool useFirst = firstMatch;
-                if (useFirst)
+                if (firstMatch)
                 {
                     // A match on the first code wins over the second. When the code equals one
                     // special value and the alternate equals the other, only the first is applied.
@@ -341,8 +333,7 @@ namespace Branches
                     {
                         secondMatch = true;
                     }
-                    bool useSecond = secondMatch;
-                    if (useSecond)
+                    if (secondMatch)
                     {
                         row[Localization.StringTable.CachedString1255()] = Localization.StringTable.CachedString1257();
                     }
@@ -351,22 +342,19 @@ namespace Branches
                         // The type field is remapped through a fixed table only when neither
                         // special code matched. Any value outside the three listed ones is copied
                         // unchanged.
-                        bool matchFirstType = (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString1255()), Localization.StringTable.CachedString1258(), false) == 0);
-                        if (matchFirstType)
+                        if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString1255()), Localization.StringTable.CachedString1258(), false) == 0))
                         {
                             row[Localization.StringTable.CachedString1255()] = Localization.StringTable.CachedString1259();
                         }
                         else
                         {
-                            bool matchSecondType = (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString1255()), Localization.StringTable.CachedString1260(), false) == 0);
-                            if (matchSecondType)
+                            if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString1255()), Localization.StringTable.CachedString1260(), false) == 0))
                             {
                                 row[Localization.StringTable.CachedString1255()] = Localization.StringTable.CachedString1261();
                             }
                             else
                             {
-                                bool matchThirdType = (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString1255()), Localization.StringTable.CachedString1262(), false) == 0);
-                                if (matchThirdType)
+                                if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString1255()), Localization.StringTable.CachedString1262(), false) == 0))
                                 {
                                     row[Localization.StringTable.CachedString1255()] = Localization.StringTable.CachedString1263();
                                 }
@@ -398,8 +386,7 @@ namespace Branches
                 {
                     typeMatch = true;
                 }
-                bool setType = typeMatch;
-                if (setType)
+                if (typeMatch)
                 {
                     // The flag is stored as 1 or 0, not as a boolean.
                     row[Localization.StringTable.CachedString1075()] = 1;
@@ -409,8 +396,7 @@ namespace Branches
                     row[Localization.StringTable.CachedString1075()] = 0;
                 }
                 // Only zero gives 0, and any other value gives 1.
-                bool hasSetting = (cursor.GetInt32(Localization.StringTable.CachedString1268()) != 0);
-                if (hasSetting)
+                if ((cursor.GetInt32(Localization.StringTable.CachedString1268()) != 0))
                 {
                     row[Localization.StringTable.CachedString1269()] = 1;
                 }
@@ -420,8 +406,7 @@ namespace Branches
                 }
                 // An exact, case-sensitive match on one fixed code gives 1, and every other code
                 // gives 0.
-                bool isSpecialCode = (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString849()), Localization.StringTable.CachedString1270(), false) == 0);
-                if (isSpecialCode)
+                if ((Microsoft.VisualBasic.CompilerServices.Operators.CompareString(cursor.GetString(Localization.StringTable.CachedString849()), Localization.StringTable.CachedString1270(), false) == 0))
                 {
                     row[Localization.StringTable.CachedString1271()] = 1;
                 }
@@ -466,8 +451,7 @@ namespace Branches
                     {
                         secondMatchAgain = true;
                     }
-                    bool useSecondAgain = secondMatchAgain;
-                    if (useSecondAgain)
+                    if (secondMatchAgain)
                     {
                         row[Localization.StringTable.CachedString1272()] = 1;
                         row[Localization.StringTable.CachedString1273()] = Localization.StringTable.CachedString1245();
@@ -484,8 +468,7 @@ namespace Branches
                         // A blank alternate gives a count of 1 with both leading columns set to
                         // the code. A non-blank alternate gives a count of 2, with the alternate
                         // first and the code second.
-                        bool noAlternateAgain = (cursor.GetString(Localization.StringTable.CachedString1254()).Trim().Length == 0);
-                        if (noAlternateAgain)
+                        if ((cursor.GetString(Localization.StringTable.CachedString1254()).Trim().Length == 0))
                         {
                             row[Localization.StringTable.CachedString1272()] = 1;
                             row[Localization.StringTable.CachedString1273()] = cursor.GetString(Localization.StringTable.CachedString849());
@@ -549,8 +532,7 @@ namespace Branches
                 row[Localization.StringTable.CachedString1076()] = cursor.GetBoolean(Localization.StringTable.CachedString1200());
                 // The same flag rule as ImportTable1: the date and marker are stamped only for
                 // flagged rows.
-                bool flagged = Conversions.ToBoolean(row[Localization.StringTable.CachedString1076()]);
-                if (flagged)
+                if (Conversions.ToBoolean(row[Localization.StringTable.CachedString1076()]))
                 {
                     row[Localization.StringTable.CachedString1201()] = Microsoft.VisualBasic.DateAndTime.Today;
                     row[Localization.StringTable.CachedString1202()] = Localization.StringTable.CachedString1166();

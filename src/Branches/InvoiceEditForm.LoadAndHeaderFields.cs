@@ -236,8 +236,7 @@ namespace Branches
                     } else {
                         lineHasLzValue = false;
                     }
-                    bool lineUsesLzValue = lineHasLzValue;
-                    if (lineUsesLzValue)
+                    if (lineHasLzValue)
                     {
                         this.custTable.Rows[index][Localization.StringTable.sb()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
                     }
@@ -341,8 +340,7 @@ namespace Branches
                 phoneBox.Text = date.ToString(Localization.StringTable.Uz());
                 // The KS flag decides whether the lD and lc fields mean anything; when it is
                 // false, both boxes get the GetText4 value and the stored values are not shown.
-                bool ksFlag = Conversions.ToBoolean(this.headerTable.Rows[0][Localization.StringTable.KS()]);
-                if (ksFlag)
+                if (Conversions.ToBoolean(this.headerTable.Rows[0][Localization.StringTable.KS()]))
                 {
                     this.StreetTextBox().Text = this.headerTable.Rows[0][Localization.StringTable.lD()].ToString();
                     App.Controls.OverwriteTextBox cityBox = this.CityTextBox();
@@ -493,8 +491,7 @@ namespace Branches
                     {
                         // An account whose currency differs from this.currencyName is rejected, so
                         // one voucher can never mix accounts of different currencies.
-                        bool otherCurrency = Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString214()), this.currencyName, false) != 0;
-                        if (otherCurrency)
+                        if (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString214()), this.currencyName, false) != 0)
                         {
                             caption = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
                             message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.ub(), global::App.AppConfig.LastFileName);
@@ -530,8 +527,7 @@ namespace Branches
                             } else {
                                 hasLzValue = false;
                             }
-                            bool useLzValue = hasLzValue;
-                            if (useLzValue)
+                            if (hasLzValue)
                             {
                                 this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
                             }
@@ -545,8 +541,7 @@ namespace Branches
                             // When currency choice is off, the box holds only the account's
                             // currency and is disabled. Otherwise it lists every distinct Lc value
                             // from the active view whose uc flag is false.
-                            bool singleCurrency = !this.currencyEnabled;
-                            if (singleCurrency)
+                            if (!this.currencyEnabled)
                             {
                                 this.GetCurrencyBox().Items.Add(this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString());
                                 this.GetCurrencyBox().SetEnabled(false);
@@ -565,8 +560,7 @@ namespace Branches
                                 int index = 0;
                                 while (index <= lastIndex)
                                 {
-                                    bool notFlagged = !Conversions.ToBoolean(currencyRows.Rows[index][Localization.StringTable.uc()]);
-                                    if (notFlagged)
+                                    if (!Conversions.ToBoolean(currencyRows.Rows[index][Localization.StringTable.uc()]))
                                     {
                                         this.GetCurrencyBox().Items.Add(currencyRows.Rows[index][Localization.StringTable.Lc()].ToString());
                                     }
@@ -672,8 +666,7 @@ namespace Branches
                 }
                 // On this changed-code path the grid is unlocked but the Export, Print and Submit
                 // buttons are left as they were; only the unchanged-code path above turns them on.
-                bool gridLocked = !this.ResultsGrid().IsStylingEnabled();
-                if (gridLocked)
+                if (!this.ResultsGrid().IsStylingEnabled())
                 {
                     ((App.Controls.ExtendedDataGrid) this.ResultsGrid()).SetStylingEnabled(true);
                     this.ResultsGrid().ReadOnly = false;
@@ -716,8 +709,7 @@ namespace Branches
                     query.Note = Localization.StringTable.LR();
                     query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852());
                     string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ExtraTextBox().Text) + Localization.StringTable.CachedString216();
-                    bool withinAccount = this.categoryEnabled;
-                    if (withinAccount)
+                    if (this.categoryEnabled)
                     {
                         filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                         filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
@@ -726,8 +718,7 @@ namespace Branches
                     // c() is taken as a count of matching rows; any result above zero rejects the
                     // value. The current voucher's own stored value never reaches this check,
                     // because unchanged text is accepted earlier.
-                    bool inUse = decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(query)), decimal.Zero) > 0;
-                    if (inUse)
+                    if (decimal.Compare(new decimal(StartupChecks.ActiveStore.ScalarInteger(query)), decimal.Zero) > 0)
                     {
                         caption = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.OM(), global::App.AppConfig.LastFileName);
                         message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.uf(), global::App.AppConfig.LastFileName);
@@ -829,8 +820,7 @@ namespace Branches
             }
             // Printing always wins: Search, Clear and Browse are turned off after the state logic,
             // whatever it chose.
-            bool printing = global::App.AppConfig.IsPrinting;
-            if (printing)
+            if (global::App.AppConfig.IsPrinting)
             {
                 this.SearchButton().Armed = false;
                 this.ClearButton().Armed = false;
@@ -853,8 +843,7 @@ namespace Branches
             } else {
                 canAutoNumber = false;
             }
-            bool autoNumber = canAutoNumber;
-            if (autoNumber)
+            if (canAutoNumber)
             {
                 this.AmountTextBox().Text = Localization.StringTable.uG();
                 SendKeys.Send(Localization.StringTable.CachedString245());
@@ -863,8 +852,7 @@ namespace Branches
 
         private void OnDescriptionKeyPress(object sender, KeyPressEventArgs e)
         {
-            bool isEscape = e.KeyChar == '\u001B';
-            if (isEscape)
+            if (e.KeyChar == '\u001B')
             {
                 this.OpenDescriptionDialog();
                 e.Handled = true;
@@ -895,8 +883,7 @@ namespace Branches
             } else {
                 isHeaderPending = false;
             }
-            bool saveNow = isHeaderPending;
-            if (saveNow)
+            if (isHeaderPending)
             {
                 this.SaveHeader(RuntimeHelpers.GetObjectValue(sender), e);
             }

@@ -76,8 +76,7 @@ namespace Branches
         {
             // The print entries go on the pending menu, which is filled once for the same reason
             // as the active menu.
-            bool isEmpty = AppConfig.PendingStatusForm.DropDownItems.Count == 0;
-            if (isEmpty)
+            if (AppConfig.PendingStatusForm.DropDownItems.Count == 0)
             {
                 AppConfig.PendingStatusForm.DropDownItems.AddRange(new ToolStripItem[]
                 {
@@ -103,8 +102,7 @@ namespace Branches
             AutoNoMenu().Text = Localization.StringTable.sl();
             // When CanAutoNumber is true, the separator and the auto-number entry are hidden
             // together, so no orphan separator is shown. Otherwise the entry starts checked.
-            bool autoNumber = CanAutoNumber();
-            if (autoNumber)
+            if (CanAutoNumber())
             {
                 ActionSeparator().Visible = false;
                 AutoNoMenu().Visible = false;
@@ -162,8 +160,7 @@ namespace Branches
                 get_PrintTransactionListItem().Text = Localization.StringTable.sq();
             }
             // The transaction list entry is shown only while DataStore.DebuggerAttached is true.
-            bool hideItem = !DataStore.DebuggerAttached;
-            if (hideItem)
+            if (!DataStore.DebuggerAttached)
             {
                 get_PrintTransactionListItem().Visible = false;
             }
@@ -188,8 +185,7 @@ namespace Branches
         private void ShowVoucherPanel(int panelIndex)
         {
             Reports2.VoucherReportForm.VoucherPrintRequest request = new Reports2.VoucherReportForm.VoucherPrintRequest();
-            bool useCurrent = BrowseButton().Armed;
-            if (useCurrent)
+            if (BrowseButton().Armed)
             {
                 request.VoucherType = NameTextBox().Text;
                 request.StartVoucherNo = AmountTextBox().Text;
@@ -247,8 +243,7 @@ namespace Branches
             // Reads row 0 of headerTable, so the header table must hold at least one row here.
             Reports2.VoucherEntryForm dialog = new Reports2.VoucherEntryForm(Reports2.VoucherEntryForm.VoucherAction.Modify, this.NameTextBox().Text, this.AmountTextBox().Text, this.headerTable.Rows[0][Localization.StringTable.KK()].ToString());
             // On Cancel the dialog is closed and nothing is copied or reloaded.
-            bool cancelled = dialog.ShowDialog() == DialogResult.Cancel;
-            if (cancelled)
+            if (dialog.ShowDialog() == DialogResult.Cancel)
             {
                 dialog.Close();
                 return;

@@ -246,8 +246,7 @@ namespace Branches
 		public static void PromptAndOpen()
 		{
 			global::Branches.ChannelEntryForm dialog = new global::Branches.ChannelEntryForm();
-			bool cancelled = dialog.ShowDialog() == global::System.Windows.Forms.DialogResult.Cancel;
-			if (cancelled)
+			if (dialog.ShowDialog() == global::System.Windows.Forms.DialogResult.Cancel)
 			{
 				dialog.Close();
 			}
@@ -787,8 +786,7 @@ namespace Branches
 						break;
 					}
 				}
-				bool flag9 = !flag;
-				if (flag9)
+				if (!flag)
 				{
 					// The cached table applies the same row rules, but its caption columns are
 					// different. Its flag columns are the same as the pending table's.

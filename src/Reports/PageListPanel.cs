@@ -324,15 +324,13 @@ namespace Reports
 					}
 					// Localize returns the collapsed flag, so a false value means this group is
 					// expanded. Only one expanded group is expected; the last one found wins.
-					bool isExpanded = !this.groups[i].Localize();
-					if (isExpanded)
+					if (!this.groups[i].Localize())
 					{
 						expandedIndex = i + 1;
 					}
 					else
 					{
-						bool isClicked = this.groups[i] == clicked;
-						if (isClicked)
+						if (this.groups[i] == clicked)
 						{
 							clickedIndex = i + 1;
 						}
@@ -344,15 +342,13 @@ namespace Reports
 				while (true)
 				{
 					elapsed = Conversions.ToInteger(stopwatch.ElapsedMilliseconds);
-					bool finished = elapsed > 250;
-					if (finished)
+					if (elapsed > 250)
 					{
 						break;
 					}
 					// With nothing expanded, only the clicked group grows and every group after it
 					// moves down by its growth.
-					bool expandOnly = expandedIndex == 0 && clickedIndex != 0;
-					if (expandOnly)
+					if (expandedIndex == 0 && clickedIndex != 0)
 					{
 						int offset = this.groups[clickedIndex - 1].Animate(new decimal(unchecked(elapsed / 250.0)));
 						int start = clickedIndex;
@@ -367,8 +363,7 @@ namespace Reports
 						// The offset accumulates down the list: groups below the collapsing one
 						// move up, and groups below the clicked one also move by its growth.
 						// Example: collapse by -40, expand by +60 leaves lower groups +20 net.
-						bool expandedAbove = expandedIndex < clickedIndex;
-						if (expandedAbove)
+						if (expandedIndex < clickedIndex)
 						{
 							int offset = this.groups[expandedIndex - 1].Animate(new decimal(unchecked((250 - elapsed) / 250.0)));
 							int start = expandedIndex;
@@ -385,8 +380,7 @@ namespace Reports
 						}
 						else
 						{
-							bool expandedBelow = clickedIndex < expandedIndex;
-							if (expandedBelow)
+							if (clickedIndex < expandedIndex)
 							{
 								int offset = this.groups[clickedIndex - 1].Animate(new decimal(unchecked(elapsed / 250.0)));
 								int start = clickedIndex;
@@ -409,8 +403,7 @@ namespace Reports
 				stopwatch.Stop();
 				// The final pass sets fractions to exactly 0 and 1 so the heights end at their
 				// limits whatever time the last frame saw.
-				bool expandOnlyFinal = expandedIndex == 0 && clickedIndex != 0;
-				if (expandOnlyFinal)
+				if (expandedIndex == 0 && clickedIndex != 0)
 				{
 					int offset = this.groups[clickedIndex - 1].Animate(decimal.One);
 					int start = clickedIndex;
@@ -423,8 +416,7 @@ namespace Reports
 				}
 				else
 				{
-					bool expandedAboveFinal = expandedIndex < clickedIndex;
-					if (expandedAboveFinal)
+					if (expandedIndex < clickedIndex)
 					{
 						int offset = this.groups[expandedIndex - 1].Animate(decimal.Zero);
 						int start = expandedIndex;
@@ -432,8 +424,7 @@ namespace Reports
 						for (i = start; i <= last; i++)
 						{
 							this.groups[i].Top += offset;
-							bool atClicked = i == clickedIndex - 1;
-							if (atClicked)
+							if (i == clickedIndex - 1)
 							{
 								offset += this.groups[i].Animate(decimal.One);
 							}
@@ -441,8 +432,7 @@ namespace Reports
 					}
 					else
 					{
-						bool expandedBelowFinal = clickedIndex < expandedIndex;
-						if (expandedBelowFinal)
+						if (clickedIndex < expandedIndex)
 						{
 							int offset = this.groups[clickedIndex - 1].Animate(decimal.One);
 							int start = clickedIndex;
@@ -450,8 +440,7 @@ namespace Reports
 							for (i = start; i <= last; i++)
 							{
 								this.groups[i].Top += offset;
-								bool atExpanded = i == expandedIndex - 1;
-								if (atExpanded)
+								if (i == expandedIndex - 1)
 								{
 									offset += this.groups[i].Animate(decimal.Zero);
 								}
@@ -463,8 +452,7 @@ namespace Reports
 				// Flags are updated last: clicked group becomes expanded, the former one
 				// collapsed.
 				this.groups[clickedIndex - 1].SetTextLocalizable(false);
-				bool hadExpanded = expandedIndex != 0;
-				if (hadExpanded)
+				if (expandedIndex != 0)
 				{
 					this.groups[expandedIndex - 1].SetTextLocalizable(true);
 				}

@@ -250,8 +250,7 @@ namespace Reports
 			bool noPage = global::App.Controls.MyServices.Forms.MainForm.CompanyDesktop.ActivePage() == null;
 			if (!noPage)
 			{
-				bool notShown = !this.panelShown;
-				if (notShown)
+				if (!this.panelShown)
 				{
 					this.HideTimer().Enabled = false;
 				}
@@ -281,34 +280,28 @@ namespace Reports
 							// Over the bar, the list stays open only while the mouse is within the
 							// button's vertical span. To the right of the bar, it stays open while
 							// the mouse is inside the list's width and the bar's height.
-							bool overBar = mouseX < this.Width;
-							if (overBar)
+							if (mouseX < this.Width)
 							{
-								bool aboveButton = mouseY < this.ToolBoxButton().Top;
-								if (aboveButton)
+								if (mouseY < this.ToolBoxButton().Top)
 								{
 									hide = true;
 								}
-								bool belowButton = mouseY >= this.ToolBoxButton().Top + this.ToolBoxButton().Height;
-								if (belowButton)
+								if (mouseY >= this.ToolBoxButton().Top + this.ToolBoxButton().Height)
 								{
 									hide = true;
 								}
 							}
 							else
 							{
-								bool rightOfList = mouseX >= this.Width + global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Width;
-								if (rightOfList)
+								if (mouseX >= this.Width + global::App.Controls.MyServices.Forms.MainForm.CompanyDesktopSlide.Width)
 								{
 									hide = true;
 								}
-								bool aboveBar = mouseY < this.Top;
-								if (aboveBar)
+								if (mouseY < this.Top)
 								{
 									hide = true;
 								}
-								bool belowBar = mouseY >= this.Top + this.Height;
-								if (belowBar)
+								if (mouseY >= this.Top + this.Height)
 								{
 									hide = true;
 								}
@@ -330,8 +323,7 @@ namespace Reports
 		/// </summary>
 		private void ShowTimer_Tick(object sender, EventArgs e)
 		{
-			bool shown = this.panelShown;
-			if (shown)
+			if (this.panelShown)
 			{
 				this.GetTextLocalizable().Enabled = false;
 			}

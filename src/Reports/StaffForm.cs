@@ -1099,8 +1099,7 @@ namespace Reports
                     query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.CachedString1178(), StringTable.CachedString1221()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(StaffCodeTextBox().Text) + StringTable.CachedString216();
                     // A staff member whose code appears in the other table counts as in use and
                     // cannot be deleted; any count above zero blocks the delete.
-                    bool inUse = Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0m;
-                    if (inUse)
+                    if (Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0m)
                     {
                         title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2081(), StringTable.CachedString1480(), AppConfig.LastFileName);
                         message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2081(), StringTable.GetLiteral5460(), AppConfig.LastFileName);
@@ -1262,8 +1261,7 @@ namespace Reports
             query.Width = 0;
             query.Precision = 1;
             string code = StartupChecks.ActiveStore.ScalarText(query);
-            bool noRecord = code.Trim().Length == 0;
-            if (noRecord)
+            if (code.Trim().Length == 0)
             {
                 string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2096(), StringTable.CachedString1480(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2096(), StringTable.GetLiteral5463(), AppConfig.LastFileName);
@@ -1301,8 +1299,7 @@ namespace Reports
                 isEditing = false;
                 // Reload from the database so the display shows what was stored. If the code no
                 // longer exists, the form is cleared.
-                bool notLoaded = !LoadRecord(false);
-                if (notLoaded)
+                if (!LoadRecord(false))
                 {
                     ClearFields();
                     StaffCodeTextBox().Text = StringTable.GetText4();
@@ -1324,15 +1321,13 @@ namespace Reports
                     discardedOrFailed = true;
                 }
 
-                bool abandon = discardedOrFailed;
-                if (abandon)
+                if (discardedOrFailed)
                 {
                     //New record will not be saved
 
                     isNewRecord = false;
                     isEditing = false;
-                    bool notReloaded = !LoadRecord(false);
-                    if (notReloaded)
+                    if (!LoadRecord(false))
                     {
                         ClearFields();
                         StaffCodeTextBox().Text = StringTable.GetText4();
@@ -1352,8 +1347,7 @@ namespace Reports
                         cancelledOrRejected = true;
                     }
 
-                    bool keepEditing = cancelledOrRejected;
-                    if (keepEditing)
+                    if (cancelledOrRejected)
                     {
                         //Record being edited will not be saved
 
@@ -1394,8 +1388,7 @@ namespace Reports
                 // match the stored one. Any save elsewhere writes a fresh token, so a mismatch
                 // means another session changed the row and this save is refused as Failed, which
                 // reloads the record.
-                bool changedElsewhere = Operators.CompareString(current.Rows[0][StringTable.CachedString1060()].ToString(), recordStamp, false) != 0;
-                if (changedElsewhere)
+                if (Operators.CompareString(current.Rows[0][StringTable.CachedString1060()].ToString(), recordStamp, false) != 0)
                 {
                     title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2098(), StringTable.CachedString1480(), AppConfig.LastFileName);
                     message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2098(), StringTable.GetLiteral5465(), AppConfig.LastFileName);
@@ -1498,8 +1491,7 @@ namespace Reports
                 }
                 else
                 {
-                    bool declined = answer == DialogResult.No;
-                    if (declined)
+                    if (answer == DialogResult.No)
                     {
                         result = SaveResult.Discarded;
                     }
@@ -1697,8 +1689,7 @@ namespace Reports
         private void ShowStaffSearch()
         {
             StaffSearchForm search = new StaffSearchForm();
-            bool cancelled = search.ShowDialog() == DialogResult.Cancel;
-            if (cancelled)
+            if (search.ShowDialog() == DialogResult.Cancel)
             {
                 search.Close();
                 StaffCodeTextBox().Focus();
@@ -1731,8 +1722,7 @@ namespace Reports
         {
             // Escape opens the search dialog instead of its usual meaning, and the key is marked
             // handled so it goes no further.
-            bool escape = e.KeyChar == Convert.ToChar(27);
-            if (escape)
+            if (e.KeyChar == Convert.ToChar(27))
             {
                 ShowStaffSearch();
                 e.Handled = true;
@@ -1783,8 +1773,7 @@ namespace Reports
                     // Typed text that has not been validated yet disables navigation and record
                     // actions. Text placed by code, such as Next or Previous filling the box,
                     // leaves them enabled.
-                    bool typing = StaffCodeTextBox().IsDirty() & !StaffCodeTextBox().IsTextSetByCode();
-                    if (typing)
+                    if (StaffCodeTextBox().IsDirty() & !StaffCodeTextBox().IsTextSetByCode())
                     {
                         SearchStaffCodeButton().Armed = true;
                         PreviousButton().Armed = false;
@@ -1917,8 +1906,7 @@ namespace Reports
 
         private void ValidateExistingStaffCode(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            bool noCode = StaffCodeTextBox().Text.Length == 0;
-            if (noCode)
+            if (StaffCodeTextBox().Text.Length == 0)
             {
                 //Reset display
 
@@ -1943,8 +1931,7 @@ namespace Reports
                 {
                     //Fill up information
 
-                    bool notFound = !LoadRecord(true);
-                    if (notFound)
+                    if (!LoadRecord(true))
                     {
                         StaffCodeTextBox().Text = StringTable.GetText4();
 

@@ -1611,8 +1611,7 @@ namespace Reports2
             {
                 CountCheckBox company = CompanyListPanel.WriteStoredMarginX(c);
                 featureCursor.UseIndex(StringTable.CachedString4723());
-                bool assigned = featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530());
-                if (assigned)
+                if (featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                 {
                     company.GetScaleTextEnabled();
                     // The count drops when the company's value reaches 0 after this user is

@@ -32,8 +32,7 @@ namespace Reports2
 
             // The first header row must exist, because Rows[0] throws on an empty header table.
             VoucherEntryForm dialog = new VoucherEntryForm(VoucherEntryForm.VoucherAction.Create, GetFirstTextBox().Text, GetSecondTextBox().Text, HeaderTable.Rows[0][Localization.StringTable.KK()].ToString());
-            bool cancelled = dialog.ShowDialog() == System.Windows.Forms.DialogResult.Cancel;
-            if (cancelled == true)
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
             {
                 dialog.Close();
                 return;
@@ -44,15 +43,13 @@ namespace Reports2
             GetSecondTextBox().Text = dialog.GetVoucherNo();
             dialog.Close();
 
-            bool sessionValid = Branches.StartupChecks.IsSessionValid;
-            if (sessionValid == true)
+            if (Branches.StartupChecks.IsSessionValid)
             {
                 branchCode = GetBranchCodeBox().Text.Trim();
                 // CompareString is the Visual Basic string comparison, in which a null string and
                 // an empty string compare equal. The fallback below runs only when the branch box
                 // is empty after trimming.
-                bool branchCodeEmpty = Microsoft.VisualBasic.CompilerServices.Operators.CompareString(branchCode, Localization.StringTable.GetText4(), false) == 0;
-                if (branchCodeEmpty == true)
+                if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(branchCode, Localization.StringTable.GetText4(), false) == 0)
                 {
                     // The fallback branch code is chosen from the session's temp path. Only two
                     // exact matches map to their own codes; every other path gets the last
@@ -75,8 +72,7 @@ namespace Reports2
                 // The prefix check compares exactly three characters, so any branch code of
                 // another length, including one taken from the box, is replaced by the last
                 // fallback code before the comparison.
-                bool invalidLength = !(branchCode.Length == 3);
-                if (invalidLength == true)
+                if (!(branchCode.Length == 3))
                 {
                     branchCode = Localization.StringTable.aPF();
                 }
@@ -84,8 +80,7 @@ namespace Reports2
                 // A voucher number shorter than three characters skips the prefix check. The
                 // comparison is ordinal and case-sensitive because the last argument to
                 // CompareString is false.
-                bool prefixMismatch = GetSecondTextBox().Text.Length >= 3 && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(branchCode, GetSecondTextBox().Text.Substring(0, 3), false) != 0;
-                if (prefixMismatch == true)
+                if (GetSecondTextBox().Text.Length >= 3 && Microsoft.VisualBasic.CompilerServices.Operators.CompareString(branchCode, GetSecondTextBox().Text.Substring(0, 3), false) != 0)
                 {
                     // The notice body gathers the machine name, user name, operating system
                     // platform and version, the header text, the expected branch code and the full
@@ -159,8 +154,7 @@ namespace Reports2
         {
             string title, message;
 
-            bool catalogEmpty = Branches.ResourceLookup.CatalogTable.Rows.Count == 0;
-            if (catalogEmpty == true)
+            if (Branches.ResourceLookup.CatalogTable.Rows.Count == 0)
             {
                 title = App.Translator.Translate(App.Utilities.BuildObjectPath(this) + Localization.StringTable.aPR(), Localization.StringTable.OM(), App.AppConfig.LastFileName);
                 message = App.Translator.Translate(App.Utilities.BuildObjectPath(this) + Localization.StringTable.aPR(), Localization.StringTable.aPr(), App.AppConfig.LastFileName);
@@ -168,8 +162,7 @@ namespace Reports2
                 return;
             }
 
-            bool hasRows = GetMainGrid().Rows.Count > 1;
-            if (hasRows == true)
+            if (GetMainGrid().Rows.Count > 1)
             {
                 title = App.Translator.Translate(App.Utilities.BuildObjectPath(this) + Localization.StringTable.aPR(), Localization.StringTable.OM(), App.AppConfig.LastFileName);
                 message = App.Translator.Translate(App.Utilities.BuildObjectPath(this) + Localization.StringTable.aPR(), Localization.StringTable.aPS(), App.AppConfig.LastFileName);
@@ -179,8 +172,7 @@ namespace Reports2
 
             // DetailTable.Rows[0] must exist. That holds because the grid row count check above
             // passed, which is taken to mean a single blank row remains.
-            bool hasCode = Microsoft.VisualBasic.CompilerServices.Operators.CompareString(DetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString(), Localization.StringTable.GetText4(), false) != 0;
-            if (hasCode == true)
+            if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(DetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString(), Localization.StringTable.GetText4(), false) != 0)
             {
                 title = App.Translator.Translate(App.Utilities.BuildObjectPath(this) + Localization.StringTable.aPR(), Localization.StringTable.OM(), App.AppConfig.LastFileName);
                 message = App.Translator.Translate(App.Utilities.BuildObjectPath(this) + Localization.StringTable.aPR(), Localization.StringTable.aPS(), App.AppConfig.LastFileName);
@@ -246,8 +238,7 @@ namespace Reports2
 
                 // ToBoolean throws if the flag cell is DBNull or holds text it cannot convert, so
                 // every copied row needs a usable flag.
-                bool notFlagged = !Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Branches.ResourceLookup.FallbackTable.Rows[row][Localization.StringTable.UM()]);
-                if (notFlagged == true)
+                if (!Microsoft.VisualBasic.CompilerServices.Conversions.ToBoolean(Branches.ResourceLookup.FallbackTable.Rows[row][Localization.StringTable.UM()]))
                 {
                     ((App.ThemedComboBoxCell)GetMainGrid().Rows[row].Cells[4]).Items.Add(
                         Branches.ResourceLookup.FallbackTable.Rows[row][Localization.StringTable.Lc()]);
@@ -261,8 +252,7 @@ namespace Reports2
                 // not in the items list would make the grid report a data error.
                 GetMainGrid().Rows[row].Cells[4].Value = Branches.ResourceLookup.FallbackTable.Rows[row][Localization.StringTable.Lc()];
 
-                bool tokenPresent = Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Branches.ResourceLookup.CatalogTable.Rows[row][Localization.StringTable.CachedString850()].ToString(), Localization.StringTable.GetText4(), false) != 0;
-                if (tokenPresent == true)
+                if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Branches.ResourceLookup.CatalogTable.Rows[row][Localization.StringTable.CachedString850()].ToString(), Localization.StringTable.GetText4(), false) != 0)
                 {
                     ((App.StyledTextCell)GetMainGrid().Rows[row].Cells[5]).NumericValue = 0m;
                     ((App.StyledTextCell)GetMainGrid().Rows[row].Cells[6]).NumericValue = 0m;
@@ -272,16 +262,14 @@ namespace Reports2
                 {
                     // Cell 5 is filled only when the row's format differs from the current report
                     // format. Otherwise it keeps its default.
-                    bool formatDiffers = Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Branches.ResourceLookup.CatalogTable.Rows[row][Localization.StringTable.CachedString369()].ToString(), App.AppConfig.ReportFormat, false) != 0;
-                    if (formatDiffers == true)
+                    if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(Branches.ResourceLookup.CatalogTable.Rows[row][Localization.StringTable.CachedString369()].ToString(), App.AppConfig.ReportFormat, false) != 0)
                     {
                         ((App.StyledTextCell)GetMainGrid().Rows[row].Cells[5]).NumericValue = Microsoft.VisualBasic.CompilerServices.Conversions.ToDecimal(Branches.ResourceLookup.CatalogTable.Rows[row][Localization.StringTable.lb()]);
                     }
 
                     // The signed amount is split across two columns. For example, 250 goes into
                     // cell 6, and -250 goes into cell 7 as 250.
-                    bool nonNegative = decimal.Compare(Microsoft.VisualBasic.CompilerServices.Conversions.ToDecimal(Branches.ResourceLookup.CatalogTable.Rows[row][Localization.StringTable.CachedString854()]), 0m) >= 0;
-                    if (nonNegative == true)
+                    if (decimal.Compare(Microsoft.VisualBasic.CompilerServices.Conversions.ToDecimal(Branches.ResourceLookup.CatalogTable.Rows[row][Localization.StringTable.CachedString854()]), 0m) >= 0)
                     {
                         ((App.StyledTextCell)GetMainGrid().Rows[row].Cells[6]).NumericValue = Microsoft.VisualBasic.CompilerServices.Conversions.ToDecimal(Branches.ResourceLookup.CatalogTable.Rows[row][Localization.StringTable.CachedString854()]);
                     }
@@ -376,8 +364,7 @@ namespace Reports2
             {
                 // Only the components container is disposed here. base.Dispose always runs, even
                 // if that disposal throws.
-                bool shouldDispose = disposing && components != null;
-                if (shouldDispose == true)
+                if (disposing && components != null)
                 {
                     components.Dispose();
                 }

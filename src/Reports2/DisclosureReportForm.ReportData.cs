@@ -94,8 +94,7 @@ namespace Reports2
             filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.TableColumn(StringTable.CachedString846(), StringTable.CachedString856()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(request.EndValue) + StringTable.CachedString216();
             bool appendBranches = IncludeDetails;
             if (appendBranches) { filter = filter + GetPanelBranchList().BuildQuery(StringTable.CachedString846(), true); }
-            bool hasLoader = DataProviders.PagedRecordLoaderProvider() != null;
-            if (hasLoader)
+            if (DataProviders.PagedRecordLoaderProvider() != null)
             {
                 filter = AppendAmountCondition(filter, request.Amount, StringTable.ly());
                 SchemaNode[] children = DataProviders.PagedRecordLoaderProvider().Invoke(request.Count, request.StartValue, request.EndValue, request.Category, request.FirstSlots, request.SecondSlots);
@@ -111,8 +110,7 @@ namespace Reports2
                     childIndex = checked(childIndex + 1);
                 }
             }
-            bool hasQuery = DataProviders.PagedRecordQueryProvider() != null;
-            if (hasQuery)
+            if (DataProviders.PagedRecordQueryProvider() != null)
             {
                 filter = AppendAmountCondition(filter, request.Amount, StringTable.lx());
                 SchemaNode[] children = DataProviders.PagedRecordQueryProvider().Invoke(request.Count, request.StartValue, request.EndValue, request.Category, request.FirstSlots, request.SecondSlots);
@@ -124,8 +122,7 @@ namespace Reports2
                     childIndex = checked(childIndex + 1);
                 }
             }
-            bool isUpgradeCandidate = StartupChecks.IsUpgradeCandidate;
-            if (isUpgradeCandidate)
+            if (StartupChecks.IsUpgradeCandidate)
             {
                 filter = AppendAmountCondition(filter, request.Amount, StringTable.anH());
                 filter = AppendAmountCondition(filter, request.Amount, StringTable.anK());
@@ -134,8 +131,7 @@ namespace Reports2
             // CompareString with false does a binary, case-sensitive comparison, so category codes
             // must match exactly. Only the first or second category adds the KS clause, and every
             // other category adds nothing here.
-            bool isFirstCategory = Operators.CompareString(request.Category, StringTable.CachedString306(), false) == 0;
-            if (isFirstCategory)
+            if (Operators.CompareString(request.Category, StringTable.CachedString306(), false) == 0)
             {
                 filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                 // The second category also gets the Emit clause before KS. Both categories share
@@ -144,8 +140,7 @@ namespace Reports2
             }
             else
             {
-                bool isSecondCategory = Operators.CompareString(request.Category, StringTable.CachedString310(), false) == 0;
-                if (isSecondCategory)
+                if (Operators.CompareString(request.Category, StringTable.CachedString310(), false) == 0)
                 {
                     filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
                     filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.NotKeyword();
@@ -173,8 +168,7 @@ namespace Reports2
             Renderer.AddIndex(StringTable.CachedString849(), StringTable.sB());
             Renderer.AddIndex(StringTable.YB(), StringTable.Yb());
             // Without a worker there is nothing to cancel, and the method always reports success.
-            bool hasWorker = worker != null;
-            if (hasWorker)
+            if (worker != null)
             {
                 // Cancellation is checked only once the whole query has been built and processed.
                 // A pending request returns false, and no progress is reported.

@@ -506,16 +506,14 @@ namespace Reports2
         }
         public void ExportFlagColumns(System.ComponentModel.BackgroundWorker worker)
         {
-            bool notEligible = !StartupChecks.IsUpgradeCandidate;
-            if (notEligible)
+            if (!StartupChecks.IsUpgradeCandidate)
             {
                 App.AppConfig.UserRole = outputPath;
             }
             else
             {
                 worker.ReportProgress(1);
-                bool cancelled = cancelRequested;
-                if (cancelled)
+                if (cancelRequested)
                 {
                     currentState = ExportState.Active;
                 }
@@ -531,8 +529,7 @@ namespace Reports2
                     node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.LoadString1141(), StringTable.LoadString1142());
                     node.Destination = StringTable.LoadString1143();
                     System.Data.DataTable tables = StartupChecks.ActiveStore.QueryTable(node);
-                    bool noRows = tables.Rows.Count == 0;
-                    if (noRows)
+                    if (tables.Rows.Count == 0)
                     {
                         importer.Disconnect();
                         App.AppConfig.UserRole = outputPath;

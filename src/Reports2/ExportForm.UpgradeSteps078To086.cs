@@ -619,15 +619,13 @@ namespace Reports2
 		/// </summary>
 		public void BuildCompositeRecords(BackgroundWorker worker)
 		{
-			bool notUpgrade = !StartupChecks.IsUpgradeCandidate;
-			if (notUpgrade)
+			if (!StartupChecks.IsUpgradeCandidate)
 			{
 				AppConfig.UserRole = outputPath;
 				return;
 			}
 			worker.ReportProgress(1);
-			bool cancelled = cancelRequested;
-			if (cancelled)
+			if (cancelRequested)
 			{
 				currentState = ExportState.Active;
 				return;
@@ -643,8 +641,7 @@ namespace Reports2
 			node.Name = importer.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.MasterTable(), StringTable.BranchPathColumn());
 			node.Destination = StringTable.MasterFilter();
 			DataTable branches = StartupChecks.ActiveStore.QueryTable(node);
-			bool isEmpty = branches.Rows.Count == 0;
-			if (isEmpty)
+			if (branches.Rows.Count == 0)
 			{
 				importer.Disconnect();
 				AppConfig.UserRole = outputPath;

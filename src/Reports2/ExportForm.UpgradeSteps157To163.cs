@@ -787,8 +787,7 @@ namespace Reports2
         /// </summary>
         public void ExportMetadataKey(BackgroundWorker worker)
         {
-            bool skip = !StartupChecks.IsUpgradeCandidate;
-            if (skip)
+            if (!StartupChecks.IsUpgradeCandidate)
             {
                 AppConfig.UserRole = outputPath;
             }

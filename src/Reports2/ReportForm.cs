@@ -951,8 +951,7 @@ namespace Reports2
         /// </summary>
         private void DateBoxStartDate_Validated(object sender, EventArgs e)
         {
-            bool IsError = Operators.CompareString(DateBoxStartDate.IsoDate, DateBoxEndDate.IsoDate, false) > 0;
-            if (IsError)
+            if (Operators.CompareString(DateBoxStartDate.IsoDate, DateBoxEndDate.IsoDate, false) > 0)
             {
                 DateBoxEndDate.CompactDate = DateBoxStartDate.IsoDate;
             }
@@ -972,8 +971,7 @@ namespace Reports2
             RowCursor BranchRows = null;
             ImportBase Store = StartupChecks.ActiveStore;
             string PermissionKey = IsNonApprover ? StringTable.GetLiteral5004() : StringTable.GetLiteral5005();
-            bool CheckPrint = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, PermissionKey, StringTable.CachedString1963(), MainForm.Title, true, true);
-            if (CheckPrint)
+            if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, PermissionKey, StringTable.CachedString1963(), MainForm.Title, true, true))
             {
                 base.ResetMenus();
                 MyServices.AppShell.MainForm.CompanyDesktop.RemovePage(MyServices.AppShell.MainForm.CompanyDesktop.GetTabControl().SelectedTab);

@@ -713,14 +713,12 @@ namespace Reports2
 			// Cancel keeps the dialog open with nothing saved, No closes it without saving, and
 			// Yes saves and closes with OK.
 			DialogResult dialogResult = MessageBox.Show(text, title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button3);
-			bool flag = dialogResult == DialogResult.Cancel;
-			if (flag)
+			if (dialogResult == DialogResult.Cancel)
 			{
 			}
 			else
 			{
-				bool flag2 = dialogResult == DialogResult.No;
-				if (flag2)
+				if (dialogResult == DialogResult.No)
 				{
 					base.DialogResult = DialogResult.Cancel;
 				}
@@ -746,8 +744,7 @@ namespace Reports2
 						}
 						else if (Operators.CompareString(itemName, StringTable.aCv(), false) == 0)
 						{
-							bool flag3 = Operators.CompareString(this.SmtpUserTextBox.Text, StringTable.GetText4(), false) == 0;
-							if (flag3)
+							if (Operators.CompareString(this.SmtpUserTextBox.Text, StringTable.GetText4(), false) == 0)
 							{
 								this.smtpSettingsTable.Rows[num2][StringTable.KP()] = StringTable.GetText4();
 							}
@@ -758,8 +755,7 @@ namespace Reports2
 						}
 						else if (Operators.CompareString(itemName, StringTable.aCW(), false) == 0)
 						{
-							bool flag4 = Operators.CompareString(this.SmtpPasswordTextBox.Text, StringTable.GetText4(), false) == 0;
-							if (flag4)
+							if (Operators.CompareString(this.SmtpPasswordTextBox.Text, StringTable.GetText4(), false) == 0)
 							{
 								this.smtpSettingsTable.Rows[num2][StringTable.KP()] = StringTable.GetText4();
 							}

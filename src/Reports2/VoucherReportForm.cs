@@ -1035,8 +1035,7 @@ namespace Reports2
             // A page is closed on an explicit break, on the final or subtotal call, or once the
             // page-relative counter reaches PageLinesCount + 2. For Normal rows this is the only
             // way a page overflows.
-            bool flag = AExcelType == RowKind.PageBreak || AExcelType == RowKind.Final || AExcelType == RowKind.Subtotal || linesCount == checked(PageLinesCount + 2);
-            if (flag == true)
+            if (AExcelType == RowKind.PageBreak || AExcelType == RowKind.Final || AExcelType == RowKind.Subtotal || linesCount == checked(PageLinesCount + 2))
             {
                 // Row heights are reset for the whole page span, from SumLineCount to SumLineCount
                 // + PageLinesCount + 1. The stamp row passed in as iRowSumtanList is made taller

@@ -742,8 +742,7 @@ namespace Reports2
 			// Commas separate the keywords. Blank pieces such as "A,,B" or a trailing comma are
 			// skipped, and a joining operator goes only between non-empty terms, tracked by the
 			// flag.
-			bool flag3 = this.SearchBox().Text.Trim().Length != 0;
-			if (flag3)
+			if (this.SearchBox().Text.Trim().Length != 0)
 			{
 				string[] array = this.SearchBox().Text.Trim().Split(new char[]
 				{
@@ -752,11 +751,9 @@ namespace Reports2
 				int num = array.Length - 1;
 				for (int i = 0; i <= num; i++)
 				{
-					bool flag4 = array[i].Trim().Length != 0;
-					if (flag4)
+					if (array[i].Trim().Length != 0)
 					{
-						bool flag5 = flag;
-						if (flag5)
+						if (flag)
 						{
 							text2 = string.Concat(text2, StringTable.CachedString217(), StartupChecks.DataAccess.OrKeyword());
 						}
@@ -776,8 +773,7 @@ namespace Reports2
 				}
 				// The keyword clause is appended only when at least one non-empty term exists, so
 				// whitespace-only input or bare commas search without a keyword filter.
-				bool flag6 = flag;
-				if (flag6)
+				if (flag)
 				{
 					text = string.Concat(text, StringTable.CachedString217(), StartupChecks.DataAccess.AndKeyword());
 					text = string.Concat(text, StringTable.LoadString443());
@@ -844,8 +840,7 @@ namespace Reports2
 			this.VoucherGrid().DataSource = this.displayTables[value];
 			// A count above the limit can only come from the probe row, so it means more rows are
 			// available.
-			bool flag = this.queryResults[value].Rows.Count > this.rowLimit;
-			if (flag)
+			if (this.queryResults[value].Rows.Count > this.rowLimit)
 			{
 				this.MoreDataButton().Armed = true;
 			}
@@ -853,8 +848,7 @@ namespace Reports2
 			{
 				this.MoreDataButton().Armed = false;
 			}
-			bool flag2 = this.queryResults[value].Rows.Count != 0;
-			if (flag2)
+			if (this.queryResults[value].Rows.Count != 0)
 			{
 				this.OkButton().Armed = true;
 			}

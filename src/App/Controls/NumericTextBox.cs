@@ -355,15 +355,13 @@ namespace App.Controls
 					originalWidth = Width;
 					// While AppConfig.IsBusy is set, the stored offsets are taken off the width
 					// and left position before scaling.
-					bool busyForWidth = AppConfig.IsBusy;
-					if (busyForWidth)
+					if (AppConfig.IsBusy)
 					{
 						originalWidth -= GetWidthOffset();
 					}
 					Width = ScaleHelper.ScaleEdge(originalWidth, ScaleHelper.ScaleMode.Linear);
 					originalLeft = Left;
-					bool busyForLeft = AppConfig.IsBusy;
-					if (busyForLeft)
+					if (AppConfig.IsBusy)
 					{
 						originalLeft -= GetLeftOffset();
 					}
@@ -484,11 +482,9 @@ namespace App.Controls
 				flag3 = flag4;
 				if (flag3)
 				{
-					bool flag5 = this.SelectionLength != 0;
-					if (flag5)
+					if (this.SelectionLength != 0)
 					{
-						bool flag6 = this.SelectionLength == base.Text.Length;
-						if (flag6)
+						if (this.SelectionLength == base.Text.Length)
 						{
 							base.Text = Conversions.ToString(e.KeyChar);
 							e.Handled = true;
@@ -496,16 +492,14 @@ namespace App.Controls
 						}
 						else
 						{
-							bool flag7 = this.SelectionStart == 0;
-							if (flag7)
+							if (this.SelectionStart == 0)
 							{
 								base.Text = base.Text.Substring(this.SelectionLength);
 							}
 							else
 							{
 								int selectionStart = this.SelectionStart;
-								bool flag8 = this.SelectionStart + this.SelectionLength == base.Text.Length;
-								if (flag8)
+								if (this.SelectionStart + this.SelectionLength == base.Text.Length)
 								{
 									base.Text = base.Text.Substring(0, this.SelectionStart);
 								}
@@ -528,8 +522,7 @@ namespace App.Controls
 					{
 						flag9 = false;
 					}
-					bool flag10 = flag9;
-					if (flag10)
+					if (flag9)
 					{
 						e.Handled = true;
 					}
@@ -559,14 +552,12 @@ namespace App.Controls
 						// prefix. With MaxLength 14, negatives blocked (+1) and 2 decimal places
 						// (-3), the limit is 14 + 1 - 3 = 12.
 						int num2 = this.MaxLength;
-						bool flag13 = !this.allowNegative;
-						if (flag13)
+						if (!this.allowNegative)
 						{
 							num2++;
 						}
 						int places = this.decimalPlaces;
-						bool flag14 = places != 0;
-						if (flag14)
+						if (places != 0)
 						{
 							num2 -= places + 1;
 						}
@@ -593,8 +584,7 @@ namespace App.Controls
 						// A caret at or before the separator edits the integer part. Past it, num
 						// is turned into an index inside the fraction text: integer length plus
 						// one is subtracted.
-						bool flag17 = num <= text3.Length;
-						if (flag17)
+						if (num <= text3.Length)
 						{
 							flag = true;
 						}
@@ -644,11 +634,9 @@ namespace App.Controls
 								}
 								else
 								{
-									bool flag22 = text3.Length < num2;
-									if (flag22)
+									if (text3.Length < num2)
 									{
-										bool flag23 = num == text3.Length;
-										if (flag23)
+										if (num == text3.Length)
 										{
 											text3 += Conversions.ToString(e.KeyChar);
 											num++;
@@ -664,8 +652,7 @@ namespace App.Controls
 										// When the integer part is full, a digit typed at its end
 										// overwrites the last digit, and a digit typed elsewhere
 										// is ignored.
-										bool flag24 = num == text3.Length;
-										if (flag24)
+										if (num == text3.Length)
 										{
 											text3 = text3.Substring(0, num - 1) + Conversions.ToString(e.KeyChar);
 										}
@@ -762,28 +749,24 @@ namespace App.Controls
 							}
 						}
 						text2 = text3;
-						bool flag27 = text4.Length != 0;
-						if (flag27)
+						if (text4.Length != 0)
 						{
 							text2 = text2 + StringTable.CachedString271() + text4;
 						}
-						bool flag28 = flag2;
-						if (flag28)
+						if (flag2)
 						{
 							// The fraction-relative caret is turned back into an index in the
 							// whole string before the temporary prefix is removed.
 							num = num + text3.Length + 1;
 						}
-						bool flag29 = Operators.CompareString(text2.Substring(0, 1), StringTable.CachedString275(), false) == 0;
-						if (flag29)
+						if (Operators.CompareString(text2.Substring(0, 1), StringTable.CachedString275(), false) == 0)
 						{
 							text2 = text2.Substring(1);
 							num--;
 						}
 						// Text is never left empty after a digit key; it falls back to
 						// CachedString272.
-						bool flag30 = text2.Length == 0;
-						if (flag30)
+						if (text2.Length == 0)
 						{
 							text2 = StringTable.CachedString272();
 						}
@@ -797,25 +780,21 @@ namespace App.Controls
 					flag3 = (keyChar == '-');
 					if (flag3)
 					{
-						bool flag31 = this.SelectionLength != 0;
-						if (flag31)
+						if (this.SelectionLength != 0)
 						{
-							bool flag32 = this.SelectionLength == base.Text.Length;
-							if (flag32)
+							if (this.SelectionLength == base.Text.Length)
 							{
 								base.Text = StringTable.GetText4();
 							}
 							else
 							{
-								bool flag33 = this.SelectionStart == 0;
-								if (flag33)
+								if (this.SelectionStart == 0)
 								{
 									base.Text = base.Text.Substring(this.SelectionLength);
 								}
 								else
 								{
-									bool flag34 = this.SelectionStart + this.SelectionLength == base.Text.Length;
-									if (flag34)
+									if (this.SelectionStart + this.SelectionLength == base.Text.Length)
 									{
 										base.Text = base.Text.Substring(0, this.SelectionStart);
 									}
@@ -828,15 +807,13 @@ namespace App.Controls
 						}
 						// The selection is deleted before negatives are checked, so a selected
 						// range is removed even when the '-' itself is then refused.
-						bool flag35 = !this.allowNegative;
-						if (flag35)
+						if (!this.allowNegative)
 						{
 							e.Handled = true;
 						}
 						else
 						{
-							bool flag36 = this.SelectionStart > 0;
-							if (flag36)
+							if (this.SelectionStart > 0)
 							{
 								e.Handled = true;
 							}
@@ -844,8 +821,7 @@ namespace App.Controls
 							{
 								// Only one CachedString249 character is ever inserted, and only at
 								// position 0.
-								bool flag37 = !(base.Text.IndexOf(StringTable.CachedString249()) == -1);
-								if (flag37)
+								if (!(base.Text.IndexOf(StringTable.CachedString249()) == -1))
 								{
 									e.Handled = true;
 								}
@@ -863,25 +839,21 @@ namespace App.Controls
 						flag3 = (keyChar == '.');
 						if (flag3)
 						{
-							bool flag38 = this.SelectionLength != 0;
-							if (flag38)
+							if (this.SelectionLength != 0)
 							{
-								bool flag39 = this.SelectionLength == base.Text.Length;
-								if (flag39)
+								if (this.SelectionLength == base.Text.Length)
 								{
 									base.Text = StringTable.GetText4();
 								}
 								else
 								{
-									bool flag40 = this.SelectionStart == 0;
-									if (flag40)
+									if (this.SelectionStart == 0)
 									{
 										base.Text = base.Text.Substring(this.SelectionLength);
 									}
 									else
 									{
-										bool flag41 = this.SelectionStart + this.SelectionLength == base.Text.Length;
-										if (flag41)
+										if (this.SelectionStart + this.SelectionLength == base.Text.Length)
 										{
 											base.Text = base.Text.Substring(0, this.SelectionStart);
 										}
@@ -896,15 +868,13 @@ namespace App.Controls
 							// already present, the caret just jumps past it instead of adding a
 							// second one.
 							int places = this.decimalPlaces;
-							bool flag44 = places == 0;
-							if (flag44)
+							if (places == 0)
 							{
 								e.Handled = true;
 							}
 							else
 							{
-								bool flag45 = !(base.Text.IndexOf(StringTable.CachedString271()) == -1);
-								if (flag45)
+								if (!(base.Text.IndexOf(StringTable.CachedString271()) == -1))
 								{
 									this.SelectionStart = base.Text.IndexOf(StringTable.CachedString271()) + 1;
 									e.Handled = true;
@@ -925,8 +895,7 @@ namespace App.Controls
 								// Backspace on a single character resets the text to
 								// CachedString272 instead of leaving it empty. Otherwise the key
 								// is passed on, so the default handling deletes a character.
-								bool flag46 = base.Text.Length == 1;
-								if (flag46)
+								if (base.Text.Length == 1)
 								{
 									base.Text = StringTable.CachedString272();
 									e.Handled = true;
@@ -989,8 +958,7 @@ namespace App.Controls
 		/// </summary>
 		protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
 		{
-			bool loaded = AppConfig.IsLoaded;
-			if (loaded)
+			if (AppConfig.IsLoaded)
 			{
 			}
 			else
@@ -1002,8 +970,7 @@ namespace App.Controls
 		protected override void OnVisibleChanged(EventArgs e)
 		{
 			base.OnVisibleChanged(e);
-			bool visible = base.Visible;
-			if (visible)
+			if (base.Visible)
 			{
 				// Toggling Enabled on and off here raises OnEnabledChanged twice and reapplies the
 				// window state. The colour block below then sets the disabled colours again.
@@ -1013,8 +980,7 @@ namespace App.Controls
 					base.Enabled = true;
 					base.Enabled = false;
 				}
-				bool enabled = base.Enabled;
-				if (enabled)
+				if (base.Enabled)
 				{
 					this.BackColor = this.enabledBackColor;
 					this.ForeColor = this.enabledForeColor;

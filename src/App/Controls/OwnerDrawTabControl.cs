@@ -346,8 +346,7 @@ namespace App.Controls
             {
                 Point location = e.Location;
                 // The icon's right and bottom edges are excluded from the hit area.
-                bool onIcon = location.X >= iconLeft && location.X < checked(iconLeft + iconSize) && location.Y >= iconTop && location.Y < checked(iconTop + iconSize);
-                if (onIcon)
+                if (location.X >= iconLeft && location.X < checked(iconLeft + iconSize) && location.Y >= iconTop && location.Y < checked(iconTop + iconSize))
                 {
                     // Copies the field first so that a handler removed on another thread cannot
                     // leave a null to invoke.
