@@ -44,7 +44,7 @@ namespace Branches
 			}
 			else
 			{
-				string text = languageDialog.CaptureFormImage();
+				string text = languageDialog.GetSelectedLanguage();
 				languageDialog.Close();
 				string text2 = Translator.Translate(StringTable.GetString1705(), StringTable.GetString1706(), AppConfig.LastFileName);
 				string text3 = Translator.Translate(StringTable.GetString1705(), StringTable.GetString1707(), AppConfig.LastFileName).Replace(StringTable.GetString1708(), text);

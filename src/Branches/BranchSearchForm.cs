@@ -57,7 +57,7 @@ namespace Branches
 			this.SetBranchCNameColumn(new StyledTextColumn2());
 			this.SetSearchTextBox(new OverwriteTextBox());
 			this.SetSearchLabel(new ScaledLabel());
-			((System.ComponentModel.ISupportInitialize)ApplyFormScaling()).BeginInit();
+			((System.ComponentModel.ISupportInitialize)GetBranchGrid()).BeginInit();
 			this.SuspendLayout();
 			this.GetOkButton().Armed = true;
 			this.GetOkButton().ScalingEnabled = true;
@@ -72,57 +72,57 @@ namespace Branches
 			this.GetOkButton().Text = StringTable.OkButtonText();
 			this.GetOkButton().ToolTipText = StringTable.GetText4();
 			this.GetOkButton().UseVisualStyleBackColor = true;
-			this.GetAppendTitleSuffix().Armed = true;
-			this.GetAppendTitleSuffix().ScalingEnabled = true;
-			this.GetAppendTitleSuffix().DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.GetAppendTitleSuffix().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 136);
-			this.GetAppendTitleSuffix().Location = new System.Drawing.Point(702, 267);
-			this.GetAppendTitleSuffix().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-			this.GetAppendTitleSuffix().Name = StringTable.CancelButtonName();
-			this.GetAppendTitleSuffix().LeftOffset = 0;
-			this.GetAppendTitleSuffix().WidthOffset = 0;
-			this.GetAppendTitleSuffix().Size = new System.Drawing.Size(96, 24);
-			this.GetAppendTitleSuffix().TabIndex = 7;
-			this.GetAppendTitleSuffix().Text = StringTable.CancelButtonText();
-			this.GetAppendTitleSuffix().ToolTipText = StringTable.GetText4();
-			this.GetAppendTitleSuffix().UseVisualStyleBackColor = true;
-			this.ApplyFormScaling().SetStylingEnabled(true);
-			this.ApplyFormScaling().AllowUserToAddRows = false;
-			this.ApplyFormScaling().AllowUserToDeleteRows = false;
-			this.ApplyFormScaling().AllowUserToResizeRows = false;
-			this.ApplyFormScaling().ColumnHeadersHeight = 25;
-			this.ApplyFormScaling().ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-			this.ApplyFormScaling().Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.GetClientHeight(),
-            this.GetClientWidth(),
-            this.CaptureFormImage()});
-			this.ApplyFormScaling().EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
-			this.ApplyFormScaling().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			this.ApplyFormScaling().Location = new System.Drawing.Point(11, 48);
-			this.ApplyFormScaling().Margin = new System.Windows.Forms.Padding(2);
-			this.ApplyFormScaling().MultiSelect = false;
-			this.ApplyFormScaling().Name = StringTable.BranchGridName();
-			this.ApplyFormScaling().ReadOnly = true;
-			this.ApplyFormScaling().RowHeadersWidth = 30;
-			this.ApplyFormScaling().RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-			this.ApplyFormScaling().RowTemplate.Height = 27;
-			this.ApplyFormScaling().SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.ApplyFormScaling().SetLeftOffset(0);
-			this.ApplyFormScaling().SetWidthOffset(0);
-			this.ApplyFormScaling().Size = new System.Drawing.Size(787, 189);
-			this.ApplyFormScaling().TabIndex = 8;
-			this.GetClientHeight().HeaderText = StringTable.CachedString226();
-			this.GetClientHeight().Name = StringTable.BranchCodeColumnName();
-			this.GetClientHeight().ReadOnly = true;
-			this.GetClientHeight().Width = 140;
-			this.GetClientWidth().HeaderText = StringTable.BranchNameHeader();
-			this.GetClientWidth().Name = StringTable.BranchNameColumnName();
-			this.GetClientWidth().ReadOnly = true;
-			this.GetClientWidth().Width = 310;
-			this.CaptureFormImage().HeaderText = StringTable.BranchCNameHeader();
-			this.CaptureFormImage().Name = StringTable.BranchCNameColumnName();
-			this.CaptureFormImage().ReadOnly = true;
-			this.CaptureFormImage().Width = 285;
+			this.GetCancelButton().Armed = true;
+			this.GetCancelButton().ScalingEnabled = true;
+			this.GetCancelButton().DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.GetCancelButton().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 136);
+			this.GetCancelButton().Location = new System.Drawing.Point(702, 267);
+			this.GetCancelButton().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+			this.GetCancelButton().Name = StringTable.CancelButtonName();
+			this.GetCancelButton().LeftOffset = 0;
+			this.GetCancelButton().WidthOffset = 0;
+			this.GetCancelButton().Size = new System.Drawing.Size(96, 24);
+			this.GetCancelButton().TabIndex = 7;
+			this.GetCancelButton().Text = StringTable.CancelButtonText();
+			this.GetCancelButton().ToolTipText = StringTable.GetText4();
+			this.GetCancelButton().UseVisualStyleBackColor = true;
+			this.GetBranchGrid().SetStylingEnabled(true);
+			this.GetBranchGrid().AllowUserToAddRows = false;
+			this.GetBranchGrid().AllowUserToDeleteRows = false;
+			this.GetBranchGrid().AllowUserToResizeRows = false;
+			this.GetBranchGrid().ColumnHeadersHeight = 25;
+			this.GetBranchGrid().ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+			this.GetBranchGrid().Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.GetBranchCodeColumn(),
+            this.GetBranchNameColumn(),
+            this.GetBranchCNameColumn()});
+			this.GetBranchGrid().EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
+			this.GetBranchGrid().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			this.GetBranchGrid().Location = new System.Drawing.Point(11, 48);
+			this.GetBranchGrid().Margin = new System.Windows.Forms.Padding(2);
+			this.GetBranchGrid().MultiSelect = false;
+			this.GetBranchGrid().Name = StringTable.BranchGridName();
+			this.GetBranchGrid().ReadOnly = true;
+			this.GetBranchGrid().RowHeadersWidth = 30;
+			this.GetBranchGrid().RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+			this.GetBranchGrid().RowTemplate.Height = 27;
+			this.GetBranchGrid().SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+			this.GetBranchGrid().SetLeftOffset(0);
+			this.GetBranchGrid().SetWidthOffset(0);
+			this.GetBranchGrid().Size = new System.Drawing.Size(787, 189);
+			this.GetBranchGrid().TabIndex = 8;
+			this.GetBranchCodeColumn().HeaderText = StringTable.CachedString226();
+			this.GetBranchCodeColumn().Name = StringTable.BranchCodeColumnName();
+			this.GetBranchCodeColumn().ReadOnly = true;
+			this.GetBranchCodeColumn().Width = 140;
+			this.GetBranchNameColumn().HeaderText = StringTable.BranchNameHeader();
+			this.GetBranchNameColumn().Name = StringTable.BranchNameColumnName();
+			this.GetBranchNameColumn().ReadOnly = true;
+			this.GetBranchNameColumn().Width = 310;
+			this.GetBranchCNameColumn().HeaderText = StringTable.BranchCNameHeader();
+			this.GetBranchCNameColumn().Name = StringTable.BranchCNameColumnName();
+			this.GetBranchCNameColumn().ReadOnly = true;
+			this.GetBranchCNameColumn().Width = 285;
 			this.GetSearchTextBox().SetEditable(true);
 			this.GetSearchTextBox().BackColor = System.Drawing.SystemColors.Window;
 			this.GetSearchTextBox().SetDefaultBackColor(System.Drawing.SystemColors.Window);
@@ -156,20 +156,20 @@ namespace Branches
 			this.GetSearchLabel().SetHintText(StringTable.GetText4());
 			this.AcceptButton = this.GetOkButton();
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-			this.CancelButton = this.GetAppendTitleSuffix();
+			this.CancelButton = this.GetCancelButton();
 			this.ClientSize = new System.Drawing.Size(809, 302);
 			this.SetClientHeight(302);
 			this.SetClientWidth(809);
 			this.ControlBox = false;
 			this.Controls.Add(this.GetSearchTextBox());
 			this.Controls.Add(this.GetSearchLabel());
-			this.Controls.Add(this.ApplyFormScaling());
-			this.Controls.Add(this.GetAppendTitleSuffix());
+			this.Controls.Add(this.GetBranchGrid());
+			this.Controls.Add(this.GetCancelButton());
 			this.Controls.Add(this.GetOkButton());
 			this.Name = StringTable.BranchSearchFormName();
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = StringTable.BranchSearchFormText();
-			((System.ComponentModel.ISupportInitialize)ApplyFormScaling()).EndInit();
+			((System.ComponentModel.ISupportInitialize)GetBranchGrid()).EndInit();
 			this.ResumeLayout(false);
 		}
 
@@ -199,7 +199,7 @@ namespace Branches
 
 		#region Button_Cancel
 
-		internal new virtual ScalingButton GetAppendTitleSuffix()
+		internal virtual ScalingButton GetCancelButton()
 		{
 			return cancelButton;
 		}
@@ -223,7 +223,7 @@ namespace Branches
 
 		#region Column_BranchCode
 
-		internal new virtual StyledTextColumn2 GetClientHeight()
+		internal virtual StyledTextColumn2 GetBranchCodeColumn()
 		{
 			return branchCodeColumn;
 		}
@@ -238,7 +238,7 @@ namespace Branches
 
 		#region Column_BranchName
 
-		internal new virtual StyledTextColumn2 GetClientWidth()
+		internal virtual StyledTextColumn2 GetBranchNameColumn()
 		{
 			return branchNameColumn;
 		}
@@ -253,7 +253,7 @@ namespace Branches
 
 		#region Column_BranchCName
 
-		internal new virtual StyledTextColumn2 CaptureFormImage()
+		internal virtual StyledTextColumn2 GetBranchCNameColumn()
 		{
 			return branchCNameColumn;
 		}
@@ -268,7 +268,7 @@ namespace Branches
 
 		#region DataGridView_BranchList
 
-		internal new virtual ExtendedDataGrid ApplyFormScaling()
+		internal virtual ExtendedDataGrid GetBranchGrid()
 		{
 			return branchGrid;
 		}
@@ -296,7 +296,7 @@ namespace Branches
 
 		#region Column_Prefix
 
-		internal new virtual StyledTextColumn2 GetExitCode()
+		internal virtual StyledTextColumn2 GetPrefixColumn()
 		{
 			return prefixColumn;
 		}
@@ -366,7 +366,7 @@ namespace Branches
 			// Sorting by the code column here gives the grid a SortedColumn before the first
 			// FilterBranches call. FilterBranches reads sortedColumn.Name and would throw if
 			// SortedColumn were null.
-			this.ApplyFormScaling().Sort(this.ApplyFormScaling().Columns[StringTable.BranchCodeCellKey()], System.ComponentModel.ListSortDirection.Ascending);
+			this.GetBranchGrid().Sort(this.GetBranchGrid().Columns[StringTable.BranchCodeCellKey()], System.ComponentModel.ListSortDirection.Ascending);
 		}
 
 		private void CancelButton_Click(object sender, EventArgs e)
@@ -424,11 +424,11 @@ namespace Branches
 		/// </summary>
 		private void SelectCurrentRow()
 		{
-			if (this.ApplyFormScaling().CurrentRow == null)
+			if (this.GetBranchGrid().CurrentRow == null)
 			{
 				return;
 			}
-			this.selectedCode = this.ApplyFormScaling().CurrentRow.Cells[StringTable.BranchCodeCellKey()].Value.ToString();
+			this.selectedCode = this.GetBranchGrid().CurrentRow.Cells[StringTable.BranchCodeCellKey()].Value.ToString();
 			this.DialogResult = System.Windows.Forms.DialogResult.OK;
 		}
 
@@ -446,24 +446,24 @@ namespace Branches
 						{
 							' '
 						});
-			DataGridViewColumn sortedColumn = this.ApplyFormScaling().SortedColumn;
+			DataGridViewColumn sortedColumn = this.GetBranchGrid().SortedColumn;
 			ListSortDirection direction = ListSortDirection.Ascending;
 
 			// If SortOrder is None, the direction stays Ascending.
-			if (this.ApplyFormScaling().SortOrder == System.Windows.Forms.SortOrder.Ascending)
+			if (this.GetBranchGrid().SortOrder == System.Windows.Forms.SortOrder.Ascending)
 			{
 				ascending = true;
 				direction = System.ComponentModel.ListSortDirection.Ascending;
 			}
 			else
 			{
-				if (this.ApplyFormScaling().SortOrder == System.Windows.Forms.SortOrder.Descending)
+				if (this.GetBranchGrid().SortOrder == System.Windows.Forms.SortOrder.Descending)
 				{
 					ascending = false;
 					direction = System.ComponentModel.ListSortDirection.Descending;
 				}
 			}
-			this.ApplyFormScaling().Rows.Clear();
+			this.GetBranchGrid().Rows.Clear();
 
 			sortKey = sortedColumn.Name.Substring(7);
 			if (!ascending)
@@ -512,16 +512,16 @@ namespace Branches
 				}
 				if (matched)
 				{
-					this.ApplyFormScaling().Rows.Add();
-					this.ApplyFormScaling().Rows[this.ApplyFormScaling().Rows.Count - 1].Cells[StringTable.BranchCodeCellKey()].Value = this.branchTable.Rows[i][1].ToString();
-					this.ApplyFormScaling().Rows[this.ApplyFormScaling().Rows.Count - 1].Cells[StringTable.BranchNameCellKey()].Value = this.branchTable.Rows[i][2].ToString();
-					this.ApplyFormScaling().Rows[this.ApplyFormScaling().Rows.Count - 1].Cells[StringTable.BranchCNameCellKey()].Value = this.branchTable.Rows[i][3].ToString();
+					this.GetBranchGrid().Rows.Add();
+					this.GetBranchGrid().Rows[this.GetBranchGrid().Rows.Count - 1].Cells[StringTable.BranchCodeCellKey()].Value = this.branchTable.Rows[i][1].ToString();
+					this.GetBranchGrid().Rows[this.GetBranchGrid().Rows.Count - 1].Cells[StringTable.BranchNameCellKey()].Value = this.branchTable.Rows[i][2].ToString();
+					this.GetBranchGrid().Rows[this.GetBranchGrid().Rows.Count - 1].Cells[StringTable.BranchCNameCellKey()].Value = this.branchTable.Rows[i][3].ToString();
 					noMatches = false;
 				}
 			}
 			// Re-applies the sort after refilling, because newly added rows are not placed in
 			// sorted order.
-			this.ApplyFormScaling().Sort(sortedColumn, direction);
+			this.GetBranchGrid().Sort(sortedColumn, direction);
 			// OK is disabled when no row matched, so SelectCurrentRow can only be reached by OK
 			// when the grid has rows.
 			this.GetOkButton().Enabled = !noMatches;

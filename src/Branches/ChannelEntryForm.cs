@@ -163,7 +163,7 @@ namespace Branches
 			SetChShortNameLabel(new ScaledLabel());
 			SetEnShortNameTextBox(new OverwriteTextBox());
 			SetEnShortNameLabel(new ScaledLabel());
-			((ISupportInitialize)GetAppendTitleSuffix()).BeginInit();
+			((ISupportInitialize)GetHorizontalLine()).BeginInit();
 			SuspendLayout();
 			GetDescriptionLabel().SetAppendTitleSuffix(true);
 			GetDescriptionLabel().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -176,85 +176,85 @@ namespace Branches
 			GetDescriptionLabel().TabIndex = 0;
 			GetDescriptionLabel().Text = str.CachedString2840();
 			GetDescriptionLabel().SetHintText(str.GetText4());
-			GetAppendTitleSuffix().BackColor = Color.DimGray;
-			GetAppendTitleSuffix().BackgroundImageLayout = ImageLayout.None;
-			GetAppendTitleSuffix().InitialImage = null;
-			GetAppendTitleSuffix().Location = new Point(11, 55);
-			GetAppendTitleSuffix().Margin = new Padding(2);
-			GetAppendTitleSuffix().Name = str.CachedString2841();
-			GetAppendTitleSuffix().WriteStoredMarginX(0);
-			GetAppendTitleSuffix().WriteStoredMarginY(0);
-			GetAppendTitleSuffix().Size = new Size(528, 2);
-			GetAppendTitleSuffix().TabIndex = 2;
-			GetAppendTitleSuffix().TabStop = false;
-			GetClientHeight().Armed = true;
-			GetClientHeight().ScalingEnabled = true;
-			GetClientHeight().Enabled = false;
-			GetClientHeight().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-			GetClientHeight().Location = new Point(343, 297);
-			GetClientHeight().Margin = new Padding(2, 28, 2, 2);
-			GetClientHeight().Name = str.CachedString1901();
-			GetClientHeight().LeftOffset = 0;
-			GetClientHeight().WidthOffset = 0;
-			GetClientHeight().Size = new Size(96, 24);
-			GetClientHeight().TabIndex = 6;
-			GetClientHeight().Text = str.CachedString1114();
-			GetClientHeight().ToolTipText = str.GetText4();
-			GetClientHeight().UseVisualStyleBackColor = true;
-			GetClientWidth().Armed = true;
-			GetClientWidth().ScalingEnabled = true;
-			GetClientWidth().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-			GetClientWidth().Location = new Point(443, 297);
-			GetClientWidth().Margin = new Padding(2, 28, 2, 2);
-			GetClientWidth().Name = str.CachedString1902();
-			GetClientWidth().LeftOffset = 0;
-			GetClientWidth().WidthOffset = 0;
-			GetClientWidth().Size = new Size(96, 24);
-			GetClientWidth().TabIndex = 7;
-			GetClientWidth().Text = str.CachedString1115();
-			GetClientWidth().ToolTipText = str.GetText4();
-			GetClientWidth().UseVisualStyleBackColor = true;
-			CaptureFormImage().SetEditable(false);
-			CaptureFormImage().BackColor = Color.FromArgb(255, 255, 208);
-			CaptureFormImage().SetDefaultBackColor(SystemColors.Window);
-			CaptureFormImage().SetReadOnlyBackColor(Color.FromArgb(255, 255, 208));
-			CaptureFormImage().CharacterCasing = CharacterCasing.Upper;
-			CaptureFormImage().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			CaptureFormImage().ForeColor = SystemColors.WindowText;
-			CaptureFormImage().SetDefaultForeColor(SystemColors.WindowText);
-			CaptureFormImage().SetReadOnlyForeColor(SystemColors.WindowText);
-			CaptureFormImage().SetChangedSinceEnter(false);
-			CaptureFormImage().Location = new Point(162, 93);
-			CaptureFormImage().Margin = new Padding(2);
-			CaptureFormImage().Name = str.CachedString2842();
-			CaptureFormImage().SetLastSelectionStart(0);
-			CaptureFormImage().SetLastSelectionLength(0);
-			CaptureFormImage().Size = new Size(351, 22);
-			CaptureFormImage().TabIndex = 12;
-			CaptureFormImage().SetStoredTag(str.GetText4());
-			CaptureFormImage().WordWrap = false;
-			ApplyFormScaling().SetAppendTitleSuffix(true);
-			ApplyFormScaling().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			ApplyFormScaling().Location = new Point(11, 96);
-			ApplyFormScaling().Margin = new Padding(2);
-			ApplyFormScaling().Name = str.CachedString2843();
-			ApplyFormScaling().SetLeftOffset(0);
-			ApplyFormScaling().SetWidthOffset(0);
-			ApplyFormScaling().Size = new Size(147, 22);
-			ApplyFormScaling().TabIndex = 11;
-			ApplyFormScaling().Text = str.CachedString2334();
-			ApplyFormScaling().SetHintText(str.GetText4());
-			GetExitCode().SetAppendTitleSuffix(true);
-			GetExitCode().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			GetExitCode().Location = new Point(11, 252);
-			GetExitCode().Margin = new Padding(2);
-			GetExitCode().Name = str.CachedString2844();
-			GetExitCode().SetLeftOffset(0);
-			GetExitCode().SetWidthOffset(0);
-			GetExitCode().Size = new Size(147, 22);
-			GetExitCode().TabIndex = 22;
-			GetExitCode().Text = str.CachedString2845();
-			GetExitCode().SetHintText(str.GetText4());
+			GetHorizontalLine().BackColor = Color.DimGray;
+			GetHorizontalLine().BackgroundImageLayout = ImageLayout.None;
+			GetHorizontalLine().InitialImage = null;
+			GetHorizontalLine().Location = new Point(11, 55);
+			GetHorizontalLine().Margin = new Padding(2);
+			GetHorizontalLine().Name = str.CachedString2841();
+			GetHorizontalLine().WriteStoredMarginX(0);
+			GetHorizontalLine().WriteStoredMarginY(0);
+			GetHorizontalLine().Size = new Size(528, 2);
+			GetHorizontalLine().TabIndex = 2;
+			GetHorizontalLine().TabStop = false;
+			GetOkButton().Armed = true;
+			GetOkButton().ScalingEnabled = true;
+			GetOkButton().Enabled = false;
+			GetOkButton().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
+			GetOkButton().Location = new Point(343, 297);
+			GetOkButton().Margin = new Padding(2, 28, 2, 2);
+			GetOkButton().Name = str.CachedString1901();
+			GetOkButton().LeftOffset = 0;
+			GetOkButton().WidthOffset = 0;
+			GetOkButton().Size = new Size(96, 24);
+			GetOkButton().TabIndex = 6;
+			GetOkButton().Text = str.CachedString1114();
+			GetOkButton().ToolTipText = str.GetText4();
+			GetOkButton().UseVisualStyleBackColor = true;
+			GetCancelButton().Armed = true;
+			GetCancelButton().ScalingEnabled = true;
+			GetCancelButton().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
+			GetCancelButton().Location = new Point(443, 297);
+			GetCancelButton().Margin = new Padding(2, 28, 2, 2);
+			GetCancelButton().Name = str.CachedString1902();
+			GetCancelButton().LeftOffset = 0;
+			GetCancelButton().WidthOffset = 0;
+			GetCancelButton().Size = new Size(96, 24);
+			GetCancelButton().TabIndex = 7;
+			GetCancelButton().Text = str.CachedString1115();
+			GetCancelButton().ToolTipText = str.GetText4();
+			GetCancelButton().UseVisualStyleBackColor = true;
+			GetEnNameTextBox().SetEditable(false);
+			GetEnNameTextBox().BackColor = Color.FromArgb(255, 255, 208);
+			GetEnNameTextBox().SetDefaultBackColor(SystemColors.Window);
+			GetEnNameTextBox().SetReadOnlyBackColor(Color.FromArgb(255, 255, 208));
+			GetEnNameTextBox().CharacterCasing = CharacterCasing.Upper;
+			GetEnNameTextBox().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			GetEnNameTextBox().ForeColor = SystemColors.WindowText;
+			GetEnNameTextBox().SetDefaultForeColor(SystemColors.WindowText);
+			GetEnNameTextBox().SetReadOnlyForeColor(SystemColors.WindowText);
+			GetEnNameTextBox().SetChangedSinceEnter(false);
+			GetEnNameTextBox().Location = new Point(162, 93);
+			GetEnNameTextBox().Margin = new Padding(2);
+			GetEnNameTextBox().Name = str.CachedString2842();
+			GetEnNameTextBox().SetLastSelectionStart(0);
+			GetEnNameTextBox().SetLastSelectionLength(0);
+			GetEnNameTextBox().Size = new Size(351, 22);
+			GetEnNameTextBox().TabIndex = 12;
+			GetEnNameTextBox().SetStoredTag(str.GetText4());
+			GetEnNameTextBox().WordWrap = false;
+			GetEnNameLabel().SetAppendTitleSuffix(true);
+			GetEnNameLabel().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			GetEnNameLabel().Location = new Point(11, 96);
+			GetEnNameLabel().Margin = new Padding(2);
+			GetEnNameLabel().Name = str.CachedString2843();
+			GetEnNameLabel().SetLeftOffset(0);
+			GetEnNameLabel().SetWidthOffset(0);
+			GetEnNameLabel().Size = new Size(147, 22);
+			GetEnNameLabel().TabIndex = 11;
+			GetEnNameLabel().Text = str.CachedString2334();
+			GetEnNameLabel().SetHintText(str.GetText4());
+			GetPrefixLabel().SetAppendTitleSuffix(true);
+			GetPrefixLabel().Font = new Font(str.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			GetPrefixLabel().Location = new Point(11, 252);
+			GetPrefixLabel().Margin = new Padding(2);
+			GetPrefixLabel().Name = str.CachedString2844();
+			GetPrefixLabel().SetLeftOffset(0);
+			GetPrefixLabel().SetWidthOffset(0);
+			GetPrefixLabel().Size = new Size(147, 22);
+			GetPrefixLabel().TabIndex = 22;
+			GetPrefixLabel().Text = str.CachedString2845();
+			GetPrefixLabel().SetHintText(str.GetText4());
 			GetChNameTextBox().SetEditable(false);
 			GetChNameTextBox().BackColor = Color.FromArgb(255, 255, 208);
 			GetChNameTextBox().SetDefaultBackColor(SystemColors.Window);
@@ -507,17 +507,17 @@ namespace Branches
 			Controls.Add(GetPrefixTextBox());
 			Controls.Add(GetChNameTextBox());
 			Controls.Add(GetChNameLabel());
-			Controls.Add(GetExitCode());
-			Controls.Add(CaptureFormImage());
-			Controls.Add(ApplyFormScaling());
-			Controls.Add(GetClientWidth());
-			Controls.Add(GetClientHeight());
-			Controls.Add(GetAppendTitleSuffix());
+			Controls.Add(GetPrefixLabel());
+			Controls.Add(GetEnNameTextBox());
+			Controls.Add(GetEnNameLabel());
+			Controls.Add(GetCancelButton());
+			Controls.Add(GetOkButton());
+			Controls.Add(GetHorizontalLine());
 			Controls.Add(GetDescriptionLabel());
 			Name = str.CachedString2865();
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = str.CachedString2866();
-			((ISupportInitialize)GetAppendTitleSuffix()).EndInit();
+			((ISupportInitialize)GetHorizontalLine()).EndInit();
 			ResumeLayout(false);
 		}
 
@@ -532,7 +532,7 @@ namespace Branches
 			_Label_Description01 = value;
 		}
 
-		internal new virtual ThemedPictureBox GetAppendTitleSuffix()
+		internal virtual ThemedPictureBox GetHorizontalLine()
 		{
 			return _PictureBox_HLine;
 		}
@@ -543,7 +543,7 @@ namespace Branches
 			_PictureBox_HLine = value;
 		}
 
-		internal new virtual ScalingButton GetClientHeight()
+		internal virtual ScalingButton GetOkButton()
 		{
 			return _Button_OK;
 		}
@@ -568,7 +568,7 @@ namespace Branches
 			}
 		}
 
-		internal new virtual ScalingButton GetClientWidth()
+		internal virtual ScalingButton GetCancelButton()
 		{
 			return _Button_Cancel;
 		}
@@ -590,7 +590,7 @@ namespace Branches
 			}
 		}
 
-		internal new virtual OverwriteTextBox CaptureFormImage()
+		internal virtual OverwriteTextBox GetEnNameTextBox()
 		{
 			return _TextBox_EnName;
 		}
@@ -612,7 +612,7 @@ namespace Branches
 			}
 		}
 
-		internal new virtual ScaledLabel ApplyFormScaling()
+		internal virtual ScaledLabel GetEnNameLabel()
 		{
 			return _Label_EnName;
 		}
@@ -623,7 +623,7 @@ namespace Branches
 			_Label_EnName = value;
 		}
 
-		internal new virtual ScaledLabel GetExitCode()
+		internal virtual ScaledLabel GetPrefixLabel()
 		{
 			return _Label_Prefix;
 		}
@@ -884,7 +884,7 @@ namespace Branches
 			query.Description = StartupChecks.Scope;
 			query.Note = str.CachedString1360();
 			query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1141(), str.CachedString1362(), str.CachedString2084());
-			query.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), str.CachedString1362()), str.CachedString215(), StartupChecks.ActiveStore.EscapeValue(CaptureFormImage().Text), str.CachedString216());
+			query.Alias = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, str.CachedString1360(), str.CachedString1362()), str.CachedString215(), StartupChecks.ActiveStore.EscapeValue(GetEnNameTextBox().Text), str.CachedString216());
 			query.Destination = str.CachedString2867();
 			DataTable result = StartupChecks.ActiveStore.QueryTable(query);
 			string title;
@@ -926,10 +926,10 @@ namespace Branches
 					// OK is disarmed while the ledger is built so it cannot start a second
 					// creation. It is re-armed only if CreateDatabase reports failure. On success
 					// the dialog closes instead.
-					GetClientHeight().Armed = false;
+					GetOkButton().Armed = false;
 					if (!CreateDatabase(str.CachedString1144() + GetPrefixTextBox().Text.ToLower() + str.CachedString314()))
 					{
-						GetClientHeight().Armed = true;
+						GetOkButton().Armed = true;
 					}
 					else
 					{
@@ -967,7 +967,7 @@ namespace Branches
 				// own file name to this prefix. A name shorter than 11 characters makes the
 				// checked length negative, and Substring then throws.
 				GetPathTextBox().Text = dialog.FileName.Substring(0, checked(dialog.FileName.Length - 11));
-				CaptureFormImage().Text = ToTitleCase(company.GetString(str.CachedString1136()));
+				GetEnNameTextBox().Text = ToTitleCase(company.GetString(str.CachedString1136()));
 				GetEnShortNameTextBox().Text = ToTitleCase(company.GetString(str.CachedString1136()));
 				// When the company name contains the marker string, both Chinese name boxes get
 				// fixed text instead of the source field.
@@ -992,7 +992,7 @@ namespace Branches
 				// The prefix is derived from the path, which is set just above. Moving this line
 				// before the path assignment would derive it from the previous path.
 				GetPrefixTextBox().Text = DerivePrefixFromPath();
-				CaptureFormImage().SetEditable(true);
+				GetEnNameTextBox().SetEditable(true);
 				GetChNameTextBox().SetEditable(true);
 				GetEnShortNameTextBox().SetEditable(true);
 				GetChShortNameTextBox().SetEditable(true);
@@ -1001,7 +1001,7 @@ namespace Branches
 			else
 			{
 				GetPathTextBox().Text = str.GetText4();
-				CaptureFormImage().SetEditable(false);
+				GetEnNameTextBox().SetEditable(false);
 				GetChNameTextBox().SetEditable(false);
 				GetEnShortNameTextBox().SetEditable(false);
 				GetChShortNameTextBox().SetEditable(false);
@@ -1038,7 +1038,7 @@ namespace Branches
 			DataTable company = StartupChecks.ActiveStore.BuildSchemaTable(DataTableLoader.BuildSchema(str.CachedString1141()));
 			company.Rows.Add(new object[0]);
 			company.Rows[0][str.CachedString1142()] = GetPrefixTextBox().Text.ToLower();
-			company.Rows[0][str.CachedString1362()] = CaptureFormImage().Text;
+			company.Rows[0][str.CachedString1362()] = GetEnNameTextBox().Text;
 			company.Rows[0][str.CachedString1363()] = GetChNameTextBox().Text;
 			company.Rows[0][str.CachedString1364()] = GetEnShortNameTextBox().Text;
 			company.Rows[0][str.CachedString1365()] = GetChShortNameTextBox().Text;
@@ -1182,7 +1182,7 @@ namespace Branches
 		{
 			UpdateOkButtonState();
 			GetFiscalDateBox().SetDefaultDate();
-			GetClientWidth().Focus();
+			GetCancelButton().Focus();
 		}
 
 		/// <summary>
@@ -1318,7 +1318,7 @@ namespace Branches
 		private void UpdateOkButtonState()
 		{
 			bool flag = true;
-			if (CaptureFormImage().Text.Trim().Length == 0)
+			if (GetEnNameTextBox().Text.Trim().Length == 0)
 			{
 				flag = false;
 			}
@@ -1340,11 +1340,11 @@ namespace Branches
 			}
 			if (flag)
 			{
-				GetClientHeight().Enabled = true;
+				GetOkButton().Enabled = true;
 			}
 			else
 			{
-				GetClientHeight().Enabled = false;
+				GetOkButton().Enabled = false;
 			}
 		}
 

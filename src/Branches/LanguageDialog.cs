@@ -13,7 +13,7 @@ namespace Branches
 {
     /// <summary>
     /// Dialog that asks for an output language; the caller shows it modally, checks for OK, then
-    /// reads the choice through CaptureFormImage.
+    /// reads the choice through GetSelectedLanguage.
     /// </summary>
     [DesignerGenerated()]
     public class LanguageDialog : ScaledForm
@@ -55,53 +55,53 @@ namespace Branches
             GetButtonOk().Text = StringTable.kL();
             GetButtonOk().ToolTipText = StringTable.GetText4();
             GetButtonOk().UseVisualStyleBackColor = true;
-            GetAppendTitleSuffix().Armed = true;
-            GetAppendTitleSuffix().ScalingEnabled = true;
-            GetAppendTitleSuffix().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)136);
-            GetAppendTitleSuffix().Location = new System.Drawing.Point(181, 78);
-            GetAppendTitleSuffix().Margin = new Padding(2, 28, 2, 2);
-            GetAppendTitleSuffix().Name = StringTable.SP();
-            GetAppendTitleSuffix().LeftOffset = 0;
-            GetAppendTitleSuffix().WidthOffset = 0;
-            GetAppendTitleSuffix().Size = new System.Drawing.Size(110, 24);
-            GetAppendTitleSuffix().TabIndex = 7;
-            GetAppendTitleSuffix().Text = StringTable.kl();
-            GetAppendTitleSuffix().ToolTipText = StringTable.GetText4();
-            GetAppendTitleSuffix().UseVisualStyleBackColor = true;
-            GetClientHeight().SetEnabled(true);
-            GetClientHeight().BackColor = System.Drawing.SystemColors.Window;
-            GetClientHeight().SetNormalBackColor(System.Drawing.SystemColors.Window);
-            GetClientHeight().SetDisabledBackColor(System.Drawing.Color.FromArgb(255, 255, 208));
-            GetClientHeight().DrawMode = DrawMode.OwnerDrawVariable;
-            GetClientHeight().DropDownStyle = ComboBoxStyle.DropDownList;
-            GetClientHeight().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            GetClientHeight().FormattingEnabled = true;
-            GetClientHeight().Location = new System.Drawing.Point(145, 22);
-            GetClientHeight().Margin = new Padding(2);
-            GetClientHeight().Name = StringTable.uN();
-            GetClientHeight().SetLeftOffset(0);
-            GetClientHeight().SetWidthOffset(0);
-            GetClientHeight().Size = new System.Drawing.Size(146, 26);
-            GetClientHeight().TabIndex = 212;
-            GetClientHeight().SetStoredText(StringTable.GetText4());
-            GetClientWidth().SetAppendTitleSuffix(true);
-            GetClientWidth().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            GetClientWidth().Location = new System.Drawing.Point(11, 25);
-            GetClientWidth().Margin = new Padding(2);
-            GetClientWidth().Name = StringTable.un();
-            GetClientWidth().SetLeftOffset(0);
-            GetClientWidth().SetWidthOffset(0);
-            GetClientWidth().Size = new System.Drawing.Size(130, 22);
-            GetClientWidth().TabIndex = 211;
-            GetClientWidth().Text = StringTable.uO();
+            GetButtonCancel().Armed = true;
+            GetButtonCancel().ScalingEnabled = true;
+            GetButtonCancel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)136);
+            GetButtonCancel().Location = new System.Drawing.Point(181, 78);
+            GetButtonCancel().Margin = new Padding(2, 28, 2, 2);
+            GetButtonCancel().Name = StringTable.SP();
+            GetButtonCancel().LeftOffset = 0;
+            GetButtonCancel().WidthOffset = 0;
+            GetButtonCancel().Size = new System.Drawing.Size(110, 24);
+            GetButtonCancel().TabIndex = 7;
+            GetButtonCancel().Text = StringTable.kl();
+            GetButtonCancel().ToolTipText = StringTable.GetText4();
+            GetButtonCancel().UseVisualStyleBackColor = true;
+            GetLanguageComboBox().SetEnabled(true);
+            GetLanguageComboBox().BackColor = System.Drawing.SystemColors.Window;
+            GetLanguageComboBox().SetNormalBackColor(System.Drawing.SystemColors.Window);
+            GetLanguageComboBox().SetDisabledBackColor(System.Drawing.Color.FromArgb(255, 255, 208));
+            GetLanguageComboBox().DrawMode = DrawMode.OwnerDrawVariable;
+            GetLanguageComboBox().DropDownStyle = ComboBoxStyle.DropDownList;
+            GetLanguageComboBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            GetLanguageComboBox().FormattingEnabled = true;
+            GetLanguageComboBox().Location = new System.Drawing.Point(145, 22);
+            GetLanguageComboBox().Margin = new Padding(2);
+            GetLanguageComboBox().Name = StringTable.uN();
+            GetLanguageComboBox().SetLeftOffset(0);
+            GetLanguageComboBox().SetWidthOffset(0);
+            GetLanguageComboBox().Size = new System.Drawing.Size(146, 26);
+            GetLanguageComboBox().TabIndex = 212;
+            GetLanguageComboBox().SetStoredText(StringTable.GetText4());
+            GetLanguageLabel().SetAppendTitleSuffix(true);
+            GetLanguageLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            GetLanguageLabel().Location = new System.Drawing.Point(11, 25);
+            GetLanguageLabel().Margin = new Padding(2);
+            GetLanguageLabel().Name = StringTable.un();
+            GetLanguageLabel().SetLeftOffset(0);
+            GetLanguageLabel().SetWidthOffset(0);
+            GetLanguageLabel().Size = new System.Drawing.Size(130, 22);
+            GetLanguageLabel().TabIndex = 211;
+            GetLanguageLabel().Text = StringTable.uO();
             AutoScaleMode = AutoScaleMode.None;
             base.ClientSize = new System.Drawing.Size(302, 113);
             SetClientHeight(113);
             SetClientWidth(302);
             ControlBox = false;
-            Controls.Add((Control)GetClientHeight());
-            Controls.Add((Control)GetClientWidth());
-            Controls.Add((Control)GetAppendTitleSuffix());
+            Controls.Add((Control)GetLanguageComboBox());
+            Controls.Add((Control)GetLanguageLabel());
+            Controls.Add((Control)GetButtonCancel());
             Controls.Add((Control)GetButtonOk());
             Name = StringTable.aCi();
             StartPosition = FormStartPosition.CenterScreen;
@@ -137,10 +137,10 @@ namespace Branches
         private ScalingButton _buttonCancel;
 
         /// <summary>
-        /// Despite its name this returns the Cancel button; the layout code and the Controls list
-        /// reach that button only through this accessor.
+        /// The layout code and the Controls list reach the Cancel button only through this
+        /// accessor.
         /// </summary>
-        internal new virtual ScalingButton GetAppendTitleSuffix()
+        internal virtual ScalingButton GetButtonCancel()
         {
             return _buttonCancel;
         }
@@ -164,9 +164,9 @@ namespace Branches
         private StyledComboBox _comboBoxLanguage;
 
         /// <summary>
-        /// Returns the language combo box, not a height; it hides a base member of the same name.
+        /// Returns the language combo box.
         /// </summary>
-        internal new virtual StyledComboBox GetClientHeight()
+        internal virtual StyledComboBox GetLanguageComboBox()
         {
             return _comboBoxLanguage;
         }
@@ -180,9 +180,9 @@ namespace Branches
         private ScaledLabel _labelLanguage;
 
         /// <summary>
-        /// Returns the language label, not a width.
+        /// Returns the language label.
         /// </summary>
-        internal new virtual ScaledLabel GetClientWidth()
+        internal virtual ScaledLabel GetLanguageLabel()
         {
             return _labelLanguage;
         }
@@ -205,8 +205,8 @@ namespace Branches
         {
             // The list is filled at load time rather than during layout; SelectedIndex stays at -1
             // until the user picks an item.
-            AppHelpers.FillChoices(GetClientHeight());
-            GetClientHeight().Focus();
+            AppHelpers.FillChoices(GetLanguageComboBox());
+            GetLanguageComboBox().Focus();
         }
 
         private void ButtonOk_Click(object sender, System.EventArgs e)
@@ -224,10 +224,10 @@ namespace Branches
         /// handled; no selection or any later index returns the default from GetText4. The mapping
         /// relies on FillChoices adding items in this same order.
         /// </summary>
-        public new string CaptureFormImage()
+        public string GetSelectedLanguage()
         {
             string language = StringTable.GetText4();
-            switch (GetClientHeight().SelectedIndex)
+            switch (GetLanguageComboBox().SelectedIndex)
             {
                 case 0:
                     {

@@ -13,7 +13,7 @@ namespace Branches
 {
     /// <summary>
     /// Dialog that asks for a printer and an output language; after OK the caller reads
-    /// GetPrinterName and GetExitCode.
+    /// GetPrinterName and GetSelectedLanguage.
     /// </summary>
     [DesignerGenerated()]
     public class PrinterLanguageDialog : ScaledForm
@@ -57,82 +57,82 @@ namespace Branches
             GetButtonOk().Text = StringTable.kL();
             GetButtonOk().ToolTipText = StringTable.GetText4();
             GetButtonOk().UseVisualStyleBackColor = true;
-            GetAppendTitleSuffix().Armed = true;
-            GetAppendTitleSuffix().ScalingEnabled = true;
-            GetAppendTitleSuffix().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)136);
-            GetAppendTitleSuffix().Location = new System.Drawing.Point(323, 108);
-            GetAppendTitleSuffix().Margin = new Padding(2, 28, 2, 2);
-            GetAppendTitleSuffix().Name = StringTable.SP();
-            GetAppendTitleSuffix().LeftOffset = 0;
-            GetAppendTitleSuffix().WidthOffset = 0;
-            GetAppendTitleSuffix().Size = new System.Drawing.Size(110, 24);
-            GetAppendTitleSuffix().TabIndex = 7;
-            GetAppendTitleSuffix().Text = StringTable.kl();
-            GetAppendTitleSuffix().ToolTipText = StringTable.GetText4();
-            GetAppendTitleSuffix().UseVisualStyleBackColor = true;
-            GetClientHeight().SetEnabled(true);
-            GetClientHeight().BackColor = System.Drawing.SystemColors.Window;
-            GetClientHeight().SetNormalBackColor(System.Drawing.SystemColors.Window);
-            GetClientHeight().SetDisabledBackColor(System.Drawing.Color.FromArgb(255, 255, 208));
-            GetClientHeight().DrawMode = DrawMode.OwnerDrawVariable;
-            GetClientHeight().DropDownStyle = ComboBoxStyle.DropDownList;
-            GetClientHeight().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            GetClientHeight().FormattingEnabled = true;
-            GetClientHeight().Location = new System.Drawing.Point(145, 52);
-            GetClientHeight().Margin = new Padding(2);
-            GetClientHeight().Name = StringTable.uu();
-            GetClientHeight().SetLeftOffset(0);
-            GetClientHeight().SetWidthOffset(0);
-            GetClientHeight().Size = new System.Drawing.Size(288, 26);
-            GetClientHeight().Sorted = true;
-            GetClientHeight().TabIndex = 214;
-            GetClientHeight().SetStoredText(StringTable.GetText4());
-            GetClientWidth().SetAppendTitleSuffix(true);
-            GetClientWidth().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            GetClientWidth().Location = new System.Drawing.Point(11, 55);
-            GetClientWidth().Margin = new Padding(2);
-            GetClientWidth().Name = StringTable.uV();
-            GetClientWidth().SetLeftOffset(0);
-            GetClientWidth().SetWidthOffset(0);
-            GetClientWidth().Size = new System.Drawing.Size(130, 22);
-            GetClientWidth().TabIndex = 213;
-            GetClientWidth().Text = StringTable.uv();
-            CaptureFormImage().SetEnabled(true);
-            CaptureFormImage().BackColor = System.Drawing.SystemColors.Window;
-            CaptureFormImage().SetNormalBackColor(System.Drawing.SystemColors.Window);
-            CaptureFormImage().SetDisabledBackColor(System.Drawing.Color.FromArgb(255, 255, 208));
-            CaptureFormImage().DrawMode = DrawMode.OwnerDrawVariable;
-            CaptureFormImage().DropDownStyle = ComboBoxStyle.DropDownList;
-            CaptureFormImage().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            CaptureFormImage().FormattingEnabled = true;
-            CaptureFormImage().Location = new System.Drawing.Point(145, 22);
-            CaptureFormImage().Margin = new Padding(2);
-            CaptureFormImage().Name = StringTable.uN();
-            CaptureFormImage().SetLeftOffset(0);
-            CaptureFormImage().SetWidthOffset(0);
-            CaptureFormImage().Size = new System.Drawing.Size(146, 26);
-            CaptureFormImage().TabIndex = 212;
-            CaptureFormImage().SetStoredText(StringTable.GetText4());
-            ApplyFormScaling().SetAppendTitleSuffix(true);
-            ApplyFormScaling().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            ApplyFormScaling().Location = new System.Drawing.Point(11, 25);
-            ApplyFormScaling().Margin = new Padding(2);
-            ApplyFormScaling().Name = StringTable.un();
-            ApplyFormScaling().SetLeftOffset(0);
-            ApplyFormScaling().SetWidthOffset(0);
-            ApplyFormScaling().Size = new System.Drawing.Size(130, 22);
-            ApplyFormScaling().TabIndex = 211;
-            ApplyFormScaling().Text = StringTable.uO();
+            GetButtonCancel().Armed = true;
+            GetButtonCancel().ScalingEnabled = true;
+            GetButtonCancel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)136);
+            GetButtonCancel().Location = new System.Drawing.Point(323, 108);
+            GetButtonCancel().Margin = new Padding(2, 28, 2, 2);
+            GetButtonCancel().Name = StringTable.SP();
+            GetButtonCancel().LeftOffset = 0;
+            GetButtonCancel().WidthOffset = 0;
+            GetButtonCancel().Size = new System.Drawing.Size(110, 24);
+            GetButtonCancel().TabIndex = 7;
+            GetButtonCancel().Text = StringTable.kl();
+            GetButtonCancel().ToolTipText = StringTable.GetText4();
+            GetButtonCancel().UseVisualStyleBackColor = true;
+            GetPrinterComboBox().SetEnabled(true);
+            GetPrinterComboBox().BackColor = System.Drawing.SystemColors.Window;
+            GetPrinterComboBox().SetNormalBackColor(System.Drawing.SystemColors.Window);
+            GetPrinterComboBox().SetDisabledBackColor(System.Drawing.Color.FromArgb(255, 255, 208));
+            GetPrinterComboBox().DrawMode = DrawMode.OwnerDrawVariable;
+            GetPrinterComboBox().DropDownStyle = ComboBoxStyle.DropDownList;
+            GetPrinterComboBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            GetPrinterComboBox().FormattingEnabled = true;
+            GetPrinterComboBox().Location = new System.Drawing.Point(145, 52);
+            GetPrinterComboBox().Margin = new Padding(2);
+            GetPrinterComboBox().Name = StringTable.uu();
+            GetPrinterComboBox().SetLeftOffset(0);
+            GetPrinterComboBox().SetWidthOffset(0);
+            GetPrinterComboBox().Size = new System.Drawing.Size(288, 26);
+            GetPrinterComboBox().Sorted = true;
+            GetPrinterComboBox().TabIndex = 214;
+            GetPrinterComboBox().SetStoredText(StringTable.GetText4());
+            GetPrinterLabel().SetAppendTitleSuffix(true);
+            GetPrinterLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            GetPrinterLabel().Location = new System.Drawing.Point(11, 55);
+            GetPrinterLabel().Margin = new Padding(2);
+            GetPrinterLabel().Name = StringTable.uV();
+            GetPrinterLabel().SetLeftOffset(0);
+            GetPrinterLabel().SetWidthOffset(0);
+            GetPrinterLabel().Size = new System.Drawing.Size(130, 22);
+            GetPrinterLabel().TabIndex = 213;
+            GetPrinterLabel().Text = StringTable.uv();
+            GetLanguageComboBox().SetEnabled(true);
+            GetLanguageComboBox().BackColor = System.Drawing.SystemColors.Window;
+            GetLanguageComboBox().SetNormalBackColor(System.Drawing.SystemColors.Window);
+            GetLanguageComboBox().SetDisabledBackColor(System.Drawing.Color.FromArgb(255, 255, 208));
+            GetLanguageComboBox().DrawMode = DrawMode.OwnerDrawVariable;
+            GetLanguageComboBox().DropDownStyle = ComboBoxStyle.DropDownList;
+            GetLanguageComboBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            GetLanguageComboBox().FormattingEnabled = true;
+            GetLanguageComboBox().Location = new System.Drawing.Point(145, 22);
+            GetLanguageComboBox().Margin = new Padding(2);
+            GetLanguageComboBox().Name = StringTable.uN();
+            GetLanguageComboBox().SetLeftOffset(0);
+            GetLanguageComboBox().SetWidthOffset(0);
+            GetLanguageComboBox().Size = new System.Drawing.Size(146, 26);
+            GetLanguageComboBox().TabIndex = 212;
+            GetLanguageComboBox().SetStoredText(StringTable.GetText4());
+            GetLanguageLabel().SetAppendTitleSuffix(true);
+            GetLanguageLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            GetLanguageLabel().Location = new System.Drawing.Point(11, 25);
+            GetLanguageLabel().Margin = new Padding(2);
+            GetLanguageLabel().Name = StringTable.un();
+            GetLanguageLabel().SetLeftOffset(0);
+            GetLanguageLabel().SetWidthOffset(0);
+            GetLanguageLabel().Size = new System.Drawing.Size(130, 22);
+            GetLanguageLabel().TabIndex = 211;
+            GetLanguageLabel().Text = StringTable.uO();
             AutoScaleMode = AutoScaleMode.None;
             base.ClientSize = new System.Drawing.Size(444, 143);
             SetClientHeight(143);
             SetClientWidth(444);
             ControlBox = false;
-            Controls.Add((Control)GetClientHeight());
-            Controls.Add((Control)GetClientWidth());
-            Controls.Add((Control)CaptureFormImage());
-            Controls.Add((Control)ApplyFormScaling());
-            Controls.Add((Control)GetAppendTitleSuffix());
+            Controls.Add((Control)GetPrinterComboBox());
+            Controls.Add((Control)GetPrinterLabel());
+            Controls.Add((Control)GetLanguageComboBox());
+            Controls.Add((Control)GetLanguageLabel());
+            Controls.Add((Control)GetButtonCancel());
             Controls.Add((Control)GetButtonOk());
             Name = StringTable.aCj();
             StartPosition = FormStartPosition.CenterScreen;
@@ -168,9 +168,9 @@ namespace Branches
         private ScalingButton _buttonCancel;
 
         /// <summary>
-        /// Returns the Cancel button in spite of its name.
+        /// Returns the Cancel button.
         /// </summary>
-        internal new virtual ScalingButton GetAppendTitleSuffix()
+        internal virtual ScalingButton GetButtonCancel()
         {
             return _buttonCancel;
         }
@@ -197,7 +197,7 @@ namespace Branches
         /// Returns the printer combo box. Sorted is true, so printers appear alphabetically and
         /// their indexes do not follow install order.
         /// </summary>
-        internal new virtual StyledComboBox GetClientHeight()
+        internal virtual StyledComboBox GetPrinterComboBox()
         {
             return _comboBoxPrinter;
         }
@@ -213,7 +213,7 @@ namespace Branches
         /// <summary>
         /// Returns the printer label.
         /// </summary>
-        internal new virtual ScaledLabel GetClientWidth()
+        internal virtual ScaledLabel GetPrinterLabel()
         {
             return _labelPrinter;
         }
@@ -227,9 +227,9 @@ namespace Branches
         private StyledComboBox _comboBoxLanguage;
 
         /// <summary>
-        /// Returns the language combo box, not an image.
+        /// Returns the language combo box.
         /// </summary>
-        internal new virtual StyledComboBox CaptureFormImage()
+        internal virtual StyledComboBox GetLanguageComboBox()
         {
             return _comboBoxLanguage;
         }
@@ -243,9 +243,9 @@ namespace Branches
         private ScaledLabel _labelLanguage;
 
         /// <summary>
-        /// Returns the language label; it does no scaling.
+        /// Returns the language label.
         /// </summary>
-        internal new virtual ScaledLabel ApplyFormScaling()
+        internal virtual ScaledLabel GetLanguageLabel()
         {
             return _labelLanguage;
         }
@@ -264,13 +264,13 @@ namespace Branches
 
         private void PrinterLanguageDialog_Load(object sender, System.EventArgs e)
         {
-            AppHelpers.FillChoices(CaptureFormImage());
+            AppHelpers.FillChoices(GetLanguageComboBox());
             // The list has to be loaded before the default printer can be selected in it; swapping
             // these two calls would leave nothing selected.
-            AppHelpers.LoadPrinterList(GetClientHeight());
-            AppHelpers.SelectDefaultPrinter(GetClientHeight());
+            AppHelpers.LoadPrinterList(GetPrinterComboBox());
+            AppHelpers.SelectDefaultPrinter(GetPrinterComboBox());
             // Focus goes to the language list, because the printer already has its default value.
-            CaptureFormImage().Focus();
+            GetLanguageComboBox().Focus();
         }
 
         private void ButtonCancel_Click(object sender, System.EventArgs e)
@@ -288,10 +288,10 @@ namespace Branches
         /// together if FillChoices changes its order. No selection or an index above 3 returns the
         /// GetText4 default.
         /// </summary>
-        public new string GetExitCode()
+        public string GetSelectedLanguage()
         {
             string language = StringTable.GetText4();
-            switch (CaptureFormImage().SelectedIndex)
+            switch (GetLanguageComboBox().SelectedIndex)
             {
                 case 0:
                     {
@@ -327,7 +327,7 @@ namespace Branches
         /// </summary>
         public string GetPrinterName()
         {
-            string printerName = GetClientHeight().Text;
+            string printerName = GetPrinterComboBox().Text;
             return printerName;
         }
     }

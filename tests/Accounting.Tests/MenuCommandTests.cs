@@ -78,14 +78,14 @@ namespace Accounting.Tests
             using (var form = new ChannelEntryForm())
             {
                 form.Show();
-                Assert.False(form.GetClientHeight().Enabled);
-                form.CaptureFormImage().Text = "Acme";
+                Assert.False(form.GetOkButton().Enabled);
+                form.GetEnNameTextBox().Text = "Acme";
                 form.GetChNameTextBox().Text = "A";
                 form.GetEnShortNameTextBox().Text = "Ac";
                 form.GetChShortNameTextBox().Text = "B";
-                Assert.False(form.GetClientHeight().Enabled);
+                Assert.False(form.GetOkButton().Enabled);
                 form.GetPrefixTextBox().Text = " old ";
-                Assert.True(form.GetClientHeight().Enabled);
+                Assert.True(form.GetOkButton().Enabled);
                 Assert.StartsWith("old", form.ComposeFullName());
             }
         }
@@ -136,12 +136,12 @@ namespace Accounting.Tests
             using (var dialog = new Branches.LanguageDialog())
             {
                 dialog.Show();
-                Assert.Equal(3, dialog.GetClientHeight().Items.Count);
-                Assert.Equal(AppConfig.LastFileName, dialog.CaptureFormImage());
-                dialog.GetClientHeight().SelectedIndex = 1;
-                Assert.Equal(Localization.StringTable.CachedString320(), dialog.CaptureFormImage());
-                dialog.GetClientHeight().SelectedIndex = 3 - 1;
-                Assert.Equal(Localization.StringTable.CachedString290(), dialog.CaptureFormImage());
+                Assert.Equal(3, dialog.GetLanguageComboBox().Items.Count);
+                Assert.Equal(AppConfig.LastFileName, dialog.GetSelectedLanguage());
+                dialog.GetLanguageComboBox().SelectedIndex = 1;
+                Assert.Equal(Localization.StringTable.CachedString320(), dialog.GetSelectedLanguage());
+                dialog.GetLanguageComboBox().SelectedIndex = 3 - 1;
+                Assert.Equal(Localization.StringTable.CachedString290(), dialog.GetSelectedLanguage());
             }
         }
 
