@@ -71,126 +71,126 @@ namespace Branches
 			this.SetFromFiscalDateLabel(new ScaledLabel());
 			this.SetBranchListPanel(new BranchCheckListForm());
 			this.SetBranchListLabel(new ScaledLabel());
-			((System.ComponentModel.ISupportInitialize)this.ClearMenus()).BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.DisclosureLevelBox()).BeginInit();
 			this.SuspendLayout();
 			// 
 			//Button_Reset
 			// 
-			this.RunLayoutSequence().Armed = true;
-			this.RunLayoutSequence().ScalingEnabled = true;
-			this.RunLayoutSequence().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
+			this.ResetButton().Armed = true;
+			this.ResetButton().ScalingEnabled = true;
+			this.ResetButton().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
 			//Button_Reset.Location
-			this.RunLayoutSequence().Location = new System.Drawing.Point(11, 591);
-			this.RunLayoutSequence().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-			this.RunLayoutSequence().Name = StringTable.ResetButtonName();
-			this.RunLayoutSequence().LeftOffset = 0;
-			this.RunLayoutSequence().WidthOffset = 0;
-			this.RunLayoutSequence().Size = new System.Drawing.Size(110, 24);
-			this.RunLayoutSequence().TabIndex = 190;
-			this.RunLayoutSequence().TabStop = false;
-			this.RunLayoutSequence().Text = StringTable.ResetButtonText();
-			this.RunLayoutSequence().ToolTipText = StringTable.GetText4();
-			this.RunLayoutSequence().UseVisualStyleBackColor = true;
+			this.ResetButton().Location = new System.Drawing.Point(11, 591);
+			this.ResetButton().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+			this.ResetButton().Name = StringTable.ResetButtonName();
+			this.ResetButton().LeftOffset = 0;
+			this.ResetButton().WidthOffset = 0;
+			this.ResetButton().Size = new System.Drawing.Size(110, 24);
+			this.ResetButton().TabIndex = 190;
+			this.ResetButton().TabStop = false;
+			this.ResetButton().Text = StringTable.ResetButtonText();
+			this.ResetButton().ToolTipText = StringTable.GetText4();
+			this.ResetButton().UseVisualStyleBackColor = true;
 			// 
 			//Button_Print
 			// 
-			this.ReadFileFilter().Armed = true;
-			this.ReadFileFilter().ScalingEnabled = true;
-			this.ReadFileFilter().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
+			this.PrintButton().Armed = true;
+			this.PrintButton().ScalingEnabled = true;
+			this.PrintButton().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
 			//Button_Print.Location
-			this.ReadFileFilter().Location = new System.Drawing.Point(239, 591);
-			this.ReadFileFilter().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-			this.ReadFileFilter().Name = StringTable.PrintButtonName();
-			this.ReadFileFilter().LeftOffset = 0;
-			this.ReadFileFilter().WidthOffset = 0;
-			this.ReadFileFilter().Size = new System.Drawing.Size(110, 24);
-			this.ReadFileFilter().TabIndex = 189;
-			this.ReadFileFilter().TabStop = false;
-			this.ReadFileFilter().Text = StringTable.PrintButtonText();
-			this.ReadFileFilter().ToolTipText = StringTable.GetText4();
-			this.ReadFileFilter().UseVisualStyleBackColor = true;
+			this.PrintButton().Location = new System.Drawing.Point(239, 591);
+			this.PrintButton().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+			this.PrintButton().Name = StringTable.PrintButtonName();
+			this.PrintButton().LeftOffset = 0;
+			this.PrintButton().WidthOffset = 0;
+			this.PrintButton().Size = new System.Drawing.Size(110, 24);
+			this.PrintButton().TabIndex = 189;
+			this.PrintButton().TabStop = false;
+			this.PrintButton().Text = StringTable.PrintButtonText();
+			this.PrintButton().ToolTipText = StringTable.GetText4();
+			this.PrintButton().UseVisualStyleBackColor = true;
 			// 
 			//ComboBox_Language
 			// 
-			this.ReadTextAppendEnabled().SetEnabled(true);
-			this.ReadTextAppendEnabled().BackColor = System.Drawing.SystemColors.Window;
-			this.ReadTextAppendEnabled().SetNormalBackColor(System.Drawing.SystemColors.Window);
-			this.ReadTextAppendEnabled().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208))));
-			this.ReadTextAppendEnabled().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
-			this.ReadTextAppendEnabled().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.ReadTextAppendEnabled().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
-			this.ReadTextAppendEnabled().ForeColor = System.Drawing.SystemColors.WindowText;
-			this.ReadTextAppendEnabled().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
-			this.ReadTextAppendEnabled().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.ReadTextAppendEnabled().FormattingEnabled = true;
-			this.ReadTextAppendEnabled().SetOwnerDrawEnabled(false);
+			this.LanguageComboBox().SetEnabled(true);
+			this.LanguageComboBox().BackColor = System.Drawing.SystemColors.Window;
+			this.LanguageComboBox().SetNormalBackColor(System.Drawing.SystemColors.Window);
+			this.LanguageComboBox().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208))));
+			this.LanguageComboBox().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+			this.LanguageComboBox().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.LanguageComboBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.LanguageComboBox().ForeColor = System.Drawing.SystemColors.WindowText;
+			this.LanguageComboBox().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
+			this.LanguageComboBox().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
+			this.LanguageComboBox().FormattingEnabled = true;
+			this.LanguageComboBox().SetOwnerDrawEnabled(false);
 			//ComboBox_Language.Location
-			this.ReadTextAppendEnabled().Location = new System.Drawing.Point(175, 203);
-			this.ReadTextAppendEnabled().Margin = new System.Windows.Forms.Padding(2);
-			this.ReadTextAppendEnabled().Name = StringTable.LanguageComboBoxName();
-			this.ReadTextAppendEnabled().SetLeftOffset(0);
-			this.ReadTextAppendEnabled().SetWidthOffset(0);
-			this.ReadTextAppendEnabled().Size = new System.Drawing.Size(146, 26);
-			this.ReadTextAppendEnabled().TabIndex = 208;
-			this.ReadTextAppendEnabled().SetStoredText(StringTable.GetText4());
+			this.LanguageComboBox().Location = new System.Drawing.Point(175, 203);
+			this.LanguageComboBox().Margin = new System.Windows.Forms.Padding(2);
+			this.LanguageComboBox().Name = StringTable.LanguageComboBoxName();
+			this.LanguageComboBox().SetLeftOffset(0);
+			this.LanguageComboBox().SetWidthOffset(0);
+			this.LanguageComboBox().Size = new System.Drawing.Size(146, 26);
+			this.LanguageComboBox().TabIndex = 208;
+			this.LanguageComboBox().SetStoredText(StringTable.GetText4());
 			// 
 			//Label_Language
 			// 
-			this.ResetMenus().SetAppendTitleSuffix(true);
-			this.ResetMenus().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.LanguageLabel().SetAppendTitleSuffix(true);
+			this.LanguageLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
 			//Label_Language.Location
-			this.ResetMenus().Location = new System.Drawing.Point(11, 206);
-			this.ResetMenus().Margin = new System.Windows.Forms.Padding(2);
-			this.ResetMenus().Name = StringTable.LanguageLabelName();
-			this.ResetMenus().SetLeftOffset(0);
-			this.ResetMenus().SetWidthOffset(0);
-			this.ResetMenus().Size = new System.Drawing.Size(160, 22);
-			this.ResetMenus().TabIndex = 207;
-			this.ResetMenus().Text = StringTable.LanguageLabelText();
-			this.ResetMenus().SetHintText(StringTable.GetText4());
+			this.LanguageLabel().Location = new System.Drawing.Point(11, 206);
+			this.LanguageLabel().Margin = new System.Windows.Forms.Padding(2);
+			this.LanguageLabel().Name = StringTable.LanguageLabelName();
+			this.LanguageLabel().SetLeftOffset(0);
+			this.LanguageLabel().SetWidthOffset(0);
+			this.LanguageLabel().Size = new System.Drawing.Size(160, 22);
+			this.LanguageLabel().TabIndex = 207;
+			this.LanguageLabel().Text = StringTable.LanguageLabelText();
+			this.LanguageLabel().SetHintText(StringTable.GetText4());
 			// 
 			//DateBox_EndDate
 			// 
-			this.CanDropFiles().UseDateMask = false;
-			this.CanDropFiles().ControlEnabled = true;
-			this.CanDropFiles().BackColor = System.Drawing.SystemColors.Window;
-			this.CanDropFiles().EnabledBackColor = System.Drawing.SystemColors.Window;
-			this.CanDropFiles().DisabledBackColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208)));
-			this.CanDropFiles().FillMode = DateTextBox.DatePreset.FirstDayOfWeek;
-			this.CanDropFiles().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
-			this.CanDropFiles().ForeColor = System.Drawing.SystemColors.WindowText;
-			this.CanDropFiles().EnabledForeColor = System.Drawing.SystemColors.WindowText;
-			this.CanDropFiles().DisabledForeColor = System.Drawing.SystemColors.WindowText;
-			this.CanDropFiles().DateValue = new System.DateTime((long)0);
-			this.CanDropFiles().SelectOnEnter = false;
+			this.EndDateBox().UseDateMask = false;
+			this.EndDateBox().ControlEnabled = true;
+			this.EndDateBox().BackColor = System.Drawing.SystemColors.Window;
+			this.EndDateBox().EnabledBackColor = System.Drawing.SystemColors.Window;
+			this.EndDateBox().DisabledBackColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208)));
+			this.EndDateBox().FillMode = DateTextBox.DatePreset.FirstDayOfWeek;
+			this.EndDateBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.EndDateBox().ForeColor = System.Drawing.SystemColors.WindowText;
+			this.EndDateBox().EnabledForeColor = System.Drawing.SystemColors.WindowText;
+			this.EndDateBox().DisabledForeColor = System.Drawing.SystemColors.WindowText;
+			this.EndDateBox().DateValue = new System.DateTime((long)0);
+			this.EndDateBox().SelectOnEnter = false;
 			//DateBox_EndDate.Location
-			this.CanDropFiles().Location = new System.Drawing.Point(175, 48);
-			this.CanDropFiles().Margin = new System.Windows.Forms.Padding(2);
-			this.CanDropFiles().MaxLength = 10;
-			this.CanDropFiles().Name = StringTable.EndDateBoxName();
-			this.CanDropFiles().CompactDate = StringTable.GetText4();
-			this.CanDropFiles().LeftInset = 0;
-			this.CanDropFiles().WidthInset = 0;
-			this.CanDropFiles().Size = new System.Drawing.Size(100, 22);
-			this.CanDropFiles().TabIndex = 200;
-			this.CanDropFiles().Text = StringTable.CachedString260();
-			this.CanDropFiles().PlaceholderText = StringTable.GetText4();
-			this.CanDropFiles().WordWrap = false;
+			this.EndDateBox().Location = new System.Drawing.Point(175, 48);
+			this.EndDateBox().Margin = new System.Windows.Forms.Padding(2);
+			this.EndDateBox().MaxLength = 10;
+			this.EndDateBox().Name = StringTable.EndDateBoxName();
+			this.EndDateBox().CompactDate = StringTable.GetText4();
+			this.EndDateBox().LeftInset = 0;
+			this.EndDateBox().WidthInset = 0;
+			this.EndDateBox().Size = new System.Drawing.Size(100, 22);
+			this.EndDateBox().TabIndex = 200;
+			this.EndDateBox().Text = StringTable.CachedString260();
+			this.EndDateBox().PlaceholderText = StringTable.GetText4();
+			this.EndDateBox().WordWrap = false;
 			// 
 			//Label_EndDate
 			// 
-			this.ReadIsScaled().SetAppendTitleSuffix(true);
-			this.ReadIsScaled().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.EndDateLabel().SetAppendTitleSuffix(true);
+			this.EndDateLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
 			//Label_EndDate.Location
-			this.ReadIsScaled().Location = new System.Drawing.Point(11, 51);
-			this.ReadIsScaled().Margin = new System.Windows.Forms.Padding(2);
-			this.ReadIsScaled().Name = StringTable.EndDateLabelName();
-			this.ReadIsScaled().SetLeftOffset(0);
-			this.ReadIsScaled().SetWidthOffset(0);
-			this.ReadIsScaled().Size = new System.Drawing.Size(157, 22);
-			this.ReadIsScaled().TabIndex = 199;
-			this.ReadIsScaled().Text = StringTable.EndDateLabelText();
-			this.ReadIsScaled().SetHintText(StringTable.GetText4());
+			this.EndDateLabel().Location = new System.Drawing.Point(11, 51);
+			this.EndDateLabel().Margin = new System.Windows.Forms.Padding(2);
+			this.EndDateLabel().Name = StringTable.EndDateLabelName();
+			this.EndDateLabel().SetLeftOffset(0);
+			this.EndDateLabel().SetWidthOffset(0);
+			this.EndDateLabel().Size = new System.Drawing.Size(157, 22);
+			this.EndDateLabel().TabIndex = 199;
+			this.EndDateLabel().Text = StringTable.EndDateLabelText();
+			this.EndDateLabel().SetHintText(StringTable.GetText4());
 			// 
 			//DateBox_StartDate
 			// 
@@ -277,143 +277,143 @@ namespace Branches
 			// 
 			//Button_Test
 			// 
-			this.ScaleControlLayout().Armed = true;
-			this.ScaleControlLayout().ScalingEnabled = true;
-			this.ScaleControlLayout().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
+			this.TestButton().Armed = true;
+			this.TestButton().ScalingEnabled = true;
+			this.TestButton().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
 			//Button_Test.Location
-			this.ScaleControlLayout().Location = new System.Drawing.Point(353, 591);
-			this.ScaleControlLayout().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-			this.ScaleControlLayout().Name = StringTable.TestButtonName();
-			this.ScaleControlLayout().LeftOffset = 0;
-			this.ScaleControlLayout().WidthOffset = 0;
-			this.ScaleControlLayout().Size = new System.Drawing.Size(110, 24);
-			this.ScaleControlLayout().TabIndex = 217;
-			this.ScaleControlLayout().TabStop = false;
-			this.ScaleControlLayout().Text = StringTable.TestButtonText();
-			this.ScaleControlLayout().ToolTipText = StringTable.GetText4();
-			this.ScaleControlLayout().UseVisualStyleBackColor = true;
+			this.TestButton().Location = new System.Drawing.Point(353, 591);
+			this.TestButton().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+			this.TestButton().Name = StringTable.TestButtonName();
+			this.TestButton().LeftOffset = 0;
+			this.TestButton().WidthOffset = 0;
+			this.TestButton().Size = new System.Drawing.Size(110, 24);
+			this.TestButton().TabIndex = 217;
+			this.TestButton().TabStop = false;
+			this.TestButton().Text = StringTable.TestButtonText();
+			this.TestButton().ToolTipText = StringTable.GetText4();
+			this.TestButton().UseVisualStyleBackColor = true;
 			// 
 			//Button_Preview
 			// 
-			this.InvokeLayoutHooks().Armed = true;
-			this.InvokeLayoutHooks().ScalingEnabled = true;
-			this.InvokeLayoutHooks().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
+			this.PreviewButton().Armed = true;
+			this.PreviewButton().ScalingEnabled = true;
+			this.PreviewButton().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(136));
 			//Button_Preview.Location
-			this.InvokeLayoutHooks().Location = new System.Drawing.Point(125, 591);
-			this.InvokeLayoutHooks().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-			this.InvokeLayoutHooks().Name = StringTable.PreviewButtonName();
-			this.InvokeLayoutHooks().LeftOffset = 0;
-			this.InvokeLayoutHooks().WidthOffset = 0;
-			this.InvokeLayoutHooks().Size = new System.Drawing.Size(110, 24);
-			this.InvokeLayoutHooks().TabIndex = 218;
-			this.InvokeLayoutHooks().TabStop = false;
-			this.InvokeLayoutHooks().Text = StringTable.PreviewButtonText();
-			this.InvokeLayoutHooks().ToolTipText = StringTable.GetText4();
-			this.InvokeLayoutHooks().UseVisualStyleBackColor = true;
+			this.PreviewButton().Location = new System.Drawing.Point(125, 591);
+			this.PreviewButton().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+			this.PreviewButton().Name = StringTable.PreviewButtonName();
+			this.PreviewButton().LeftOffset = 0;
+			this.PreviewButton().WidthOffset = 0;
+			this.PreviewButton().Size = new System.Drawing.Size(110, 24);
+			this.PreviewButton().TabIndex = 218;
+			this.PreviewButton().TabStop = false;
+			this.PreviewButton().Text = StringTable.PreviewButtonText();
+			this.PreviewButton().ToolTipText = StringTable.GetText4();
+			this.PreviewButton().UseVisualStyleBackColor = true;
 			// 
 			//NumericUpDown_DisclosureLevel
 			// 
-			this.ClearMenus().WriteEnabledState(true);
-			this.ClearMenus().BackColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(255)));
-			this.ClearMenus().WriteEnabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(255))));
-			this.ClearMenus().WriteDisabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208))));
-			this.ClearMenus().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
-			this.ClearMenus().ForeColor = System.Drawing.SystemColors.WindowText;
-			this.ClearMenus().WriteEnabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.ClearMenus().WriteDisabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.ClearMenus().WriteColorsCustomized(false);
+			this.DisclosureLevelBox().WriteEnabledState(true);
+			this.DisclosureLevelBox().BackColor = System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(255)));
+			this.DisclosureLevelBox().WriteEnabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(255))));
+			this.DisclosureLevelBox().WriteDisabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208))));
+			this.DisclosureLevelBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.DisclosureLevelBox().ForeColor = System.Drawing.SystemColors.WindowText;
+			this.DisclosureLevelBox().WriteEnabledForeColor(System.Drawing.SystemColors.WindowText);
+			this.DisclosureLevelBox().WriteDisabledForeColor(System.Drawing.SystemColors.WindowText);
+			this.DisclosureLevelBox().WriteColorsCustomized(false);
 			//NumericUpDown_DisclosureLevel.Location
-			this.ClearMenus().Location = new System.Drawing.Point(175, 124);
-			this.ClearMenus().Margin = new System.Windows.Forms.Padding(2);
-			this.ClearMenus().Maximum = new decimal(new int[] {5, 0, 0, 0});
-			this.ClearMenus().Minimum = new decimal(new int[] {1, 0, 0, 0});
-			this.ClearMenus().Name = StringTable.DisclosureLevelBoxName();
-			this.ClearMenus().ReadOnly = true;
-			this.ClearMenus().WriteStoredOffsetX(0);
-			this.ClearMenus().WriteStoredOffsetY(0);
-			this.ClearMenus().Size = new System.Drawing.Size(60, 25);
-			this.ClearMenus().TabIndex = 248;
-			this.ClearMenus().TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			this.ClearMenus().WriteTag(StringTable.GetText4());
-			this.ClearMenus().Value = new decimal(new int[] {1, 0, 0, 0});
+			this.DisclosureLevelBox().Location = new System.Drawing.Point(175, 124);
+			this.DisclosureLevelBox().Margin = new System.Windows.Forms.Padding(2);
+			this.DisclosureLevelBox().Maximum = new decimal(new int[] {5, 0, 0, 0});
+			this.DisclosureLevelBox().Minimum = new decimal(new int[] {1, 0, 0, 0});
+			this.DisclosureLevelBox().Name = StringTable.DisclosureLevelBoxName();
+			this.DisclosureLevelBox().ReadOnly = true;
+			this.DisclosureLevelBox().WriteStoredOffsetX(0);
+			this.DisclosureLevelBox().WriteStoredOffsetY(0);
+			this.DisclosureLevelBox().Size = new System.Drawing.Size(60, 25);
+			this.DisclosureLevelBox().TabIndex = 248;
+			this.DisclosureLevelBox().TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			this.DisclosureLevelBox().WriteTag(StringTable.GetText4());
+			this.DisclosureLevelBox().Value = new decimal(new int[] {1, 0, 0, 0});
 			// 
 			//Label_DisclosureLevel
 			// 
-			this.HideFileMenu().SetAppendTitleSuffix(true);
-			this.HideFileMenu().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.DisclosureLevelLabel().SetAppendTitleSuffix(true);
+			this.DisclosureLevelLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
 			//Label_DisclosureLevel.Location
-			this.HideFileMenu().Location = new System.Drawing.Point(11, 127);
-			this.HideFileMenu().Margin = new System.Windows.Forms.Padding(2);
-			this.HideFileMenu().Name = StringTable.DisclosureLevelLabelName();
-			this.HideFileMenu().SetLeftOffset(0);
-			this.HideFileMenu().SetWidthOffset(0);
-			this.HideFileMenu().Size = new System.Drawing.Size(157, 22);
-			this.HideFileMenu().TabIndex = 247;
-			this.HideFileMenu().Text = StringTable.DisclosureLevelLabelText();
-			this.HideFileMenu().SetHintText(StringTable.GetText4());
+			this.DisclosureLevelLabel().Location = new System.Drawing.Point(11, 127);
+			this.DisclosureLevelLabel().Margin = new System.Windows.Forms.Padding(2);
+			this.DisclosureLevelLabel().Name = StringTable.DisclosureLevelLabelName();
+			this.DisclosureLevelLabel().SetLeftOffset(0);
+			this.DisclosureLevelLabel().SetWidthOffset(0);
+			this.DisclosureLevelLabel().Size = new System.Drawing.Size(157, 22);
+			this.DisclosureLevelLabel().TabIndex = 247;
+			this.DisclosureLevelLabel().Text = StringTable.DisclosureLevelLabelText();
+			this.DisclosureLevelLabel().SetHintText(StringTable.GetText4());
 			// 
 			//ComboBox_ConfirmStatus
 			// 
-			this.HideAlternateMenu().SetEnabled(true);
-			this.HideAlternateMenu().BackColor = System.Drawing.SystemColors.Window;
-			this.HideAlternateMenu().SetNormalBackColor(System.Drawing.SystemColors.Window);
-			this.HideAlternateMenu().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208))));
-			this.HideAlternateMenu().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
-			this.HideAlternateMenu().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.HideAlternateMenu().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
-			this.HideAlternateMenu().ForeColor = System.Drawing.SystemColors.WindowText;
-			this.HideAlternateMenu().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
-			this.HideAlternateMenu().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.HideAlternateMenu().FormattingEnabled = true;
-			this.HideAlternateMenu().SetOwnerDrawEnabled(false);
+			this.ConfirmStatusComboBox().SetEnabled(true);
+			this.ConfirmStatusComboBox().BackColor = System.Drawing.SystemColors.Window;
+			this.ConfirmStatusComboBox().SetNormalBackColor(System.Drawing.SystemColors.Window);
+			this.ConfirmStatusComboBox().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208))));
+			this.ConfirmStatusComboBox().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+			this.ConfirmStatusComboBox().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.ConfirmStatusComboBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.ConfirmStatusComboBox().ForeColor = System.Drawing.SystemColors.WindowText;
+			this.ConfirmStatusComboBox().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
+			this.ConfirmStatusComboBox().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
+			this.ConfirmStatusComboBox().FormattingEnabled = true;
+			this.ConfirmStatusComboBox().SetOwnerDrawEnabled(false);
 			//ComboBox_ConfirmStatus.Location
-			this.HideAlternateMenu().Location = new System.Drawing.Point(175, 163);
-			this.HideAlternateMenu().Margin = new System.Windows.Forms.Padding(2);
-			this.HideAlternateMenu().Name = StringTable.ConfirmStatusComboBoxName();
-			this.HideAlternateMenu().SetLeftOffset(0);
-			this.HideAlternateMenu().SetWidthOffset(0);
-			this.HideAlternateMenu().Size = new System.Drawing.Size(146, 26);
-			this.HideAlternateMenu().TabIndex = 250;
-			this.HideAlternateMenu().SetStoredText(StringTable.GetText4());
+			this.ConfirmStatusComboBox().Location = new System.Drawing.Point(175, 163);
+			this.ConfirmStatusComboBox().Margin = new System.Windows.Forms.Padding(2);
+			this.ConfirmStatusComboBox().Name = StringTable.ConfirmStatusComboBoxName();
+			this.ConfirmStatusComboBox().SetLeftOffset(0);
+			this.ConfirmStatusComboBox().SetWidthOffset(0);
+			this.ConfirmStatusComboBox().Size = new System.Drawing.Size(146, 26);
+			this.ConfirmStatusComboBox().TabIndex = 250;
+			this.ConfirmStatusComboBox().SetStoredText(StringTable.GetText4());
 			// 
 			//Label_ConfirmStatus
 			// 
-			this.ReadStoredOffsetX().SetAppendTitleSuffix(true);
-			this.ReadStoredOffsetX().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.ConfirmStatusLabel().SetAppendTitleSuffix(true);
+			this.ConfirmStatusLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
 			//Label_ConfirmStatus.Location
-			this.ReadStoredOffsetX().Location = new System.Drawing.Point(11, 166);
-			this.ReadStoredOffsetX().Margin = new System.Windows.Forms.Padding(2);
-			this.ReadStoredOffsetX().Name = StringTable.ConfirmStatusLabelName();
-			this.ReadStoredOffsetX().SetLeftOffset(0);
-			this.ReadStoredOffsetX().SetWidthOffset(0);
-			this.ReadStoredOffsetX().Size = new System.Drawing.Size(160, 22);
-			this.ReadStoredOffsetX().TabIndex = 249;
-			this.ReadStoredOffsetX().Text = StringTable.ConfirmStatusLabelText();
-			this.ReadStoredOffsetX().SetHintText(StringTable.GetText4());
+			this.ConfirmStatusLabel().Location = new System.Drawing.Point(11, 166);
+			this.ConfirmStatusLabel().Margin = new System.Windows.Forms.Padding(2);
+			this.ConfirmStatusLabel().Name = StringTable.ConfirmStatusLabelName();
+			this.ConfirmStatusLabel().SetLeftOffset(0);
+			this.ConfirmStatusLabel().SetWidthOffset(0);
+			this.ConfirmStatusLabel().Size = new System.Drawing.Size(160, 22);
+			this.ConfirmStatusLabel().TabIndex = 249;
+			this.ConfirmStatusLabel().Text = StringTable.ConfirmStatusLabelText();
+			this.ConfirmStatusLabel().SetHintText(StringTable.GetText4());
 			// 
 			//ComboBox_FromFiscalDate
 			// 
-			this.ReadStoredOffsetY().SetEnabled(true);
-			this.ReadStoredOffsetY().BackColor = System.Drawing.SystemColors.Window;
-			this.ReadStoredOffsetY().SetNormalBackColor(System.Drawing.SystemColors.Window);
-			this.ReadStoredOffsetY().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208))));
-			this.ReadStoredOffsetY().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
-			this.ReadStoredOffsetY().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.ReadStoredOffsetY().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
-			this.ReadStoredOffsetY().ForeColor = System.Drawing.SystemColors.WindowText;
-			this.ReadStoredOffsetY().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
-			this.ReadStoredOffsetY().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.ReadStoredOffsetY().FormattingEnabled = true;
-			this.ReadStoredOffsetY().SetOwnerDrawEnabled(false);
+			this.FromFiscalDateComboBox().SetEnabled(true);
+			this.FromFiscalDateComboBox().BackColor = System.Drawing.SystemColors.Window;
+			this.FromFiscalDateComboBox().SetNormalBackColor(System.Drawing.SystemColors.Window);
+			this.FromFiscalDateComboBox().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(255)), ((int)(255)), ((int)(208))));
+			this.FromFiscalDateComboBox().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+			this.FromFiscalDateComboBox().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.FromFiscalDateComboBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9.0f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+			this.FromFiscalDateComboBox().ForeColor = System.Drawing.SystemColors.WindowText;
+			this.FromFiscalDateComboBox().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
+			this.FromFiscalDateComboBox().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
+			this.FromFiscalDateComboBox().FormattingEnabled = true;
+			this.FromFiscalDateComboBox().SetOwnerDrawEnabled(false);
 			//ComboBox_FromFiscalDate.Location
-			this.ReadStoredOffsetY().Location = new System.Drawing.Point(175, 84);
-			this.ReadStoredOffsetY().Margin = new System.Windows.Forms.Padding(2);
-			this.ReadStoredOffsetY().Name = StringTable.FromFiscalDateComboBoxName();
-			this.ReadStoredOffsetY().SetLeftOffset(0);
-			this.ReadStoredOffsetY().SetWidthOffset(0);
-			this.ReadStoredOffsetY().Size = new System.Drawing.Size(146, 26);
-			this.ReadStoredOffsetY().TabIndex = 252;
-			this.ReadStoredOffsetY().SetStoredText(StringTable.GetText4());
+			this.FromFiscalDateComboBox().Location = new System.Drawing.Point(175, 84);
+			this.FromFiscalDateComboBox().Margin = new System.Windows.Forms.Padding(2);
+			this.FromFiscalDateComboBox().Name = StringTable.FromFiscalDateComboBoxName();
+			this.FromFiscalDateComboBox().SetLeftOffset(0);
+			this.FromFiscalDateComboBox().SetWidthOffset(0);
+			this.FromFiscalDateComboBox().Size = new System.Drawing.Size(146, 26);
+			this.FromFiscalDateComboBox().TabIndex = 252;
+			this.FromFiscalDateComboBox().SetStoredText(StringTable.GetText4());
 			// 
 			//Label_FromFiscalDate
 			// 
@@ -469,35 +469,35 @@ namespace Branches
 			// 
 			this.Controls.Add(this.BranchListPanel());
 			this.Controls.Add(this.BranchListLabel());
-			this.Controls.Add(this.ReadStoredOffsetY());
+			this.Controls.Add(this.FromFiscalDateComboBox());
 			this.Controls.Add(this.FromFiscalDateLabel());
-			this.Controls.Add(this.HideAlternateMenu());
-			this.Controls.Add(this.ReadStoredOffsetX());
-			this.Controls.Add(this.ClearMenus());
-			this.Controls.Add(this.HideFileMenu());
-			this.Controls.Add(this.InvokeLayoutHooks());
-			this.Controls.Add(this.ScaleControlLayout());
+			this.Controls.Add(this.ConfirmStatusComboBox());
+			this.Controls.Add(this.ConfirmStatusLabel());
+			this.Controls.Add(this.DisclosureLevelBox());
+			this.Controls.Add(this.DisclosureLevelLabel());
+			this.Controls.Add(this.PreviewButton());
+			this.Controls.Add(this.TestButton());
 			this.Controls.Add(this.PrinterComboBox());
 			this.Controls.Add(this.PrinterLabel());
-			this.Controls.Add(this.ReadTextAppendEnabled());
-			this.Controls.Add(this.ResetMenus());
-			this.Controls.Add(this.CanDropFiles());
-			this.Controls.Add(this.ReadIsScaled());
+			this.Controls.Add(this.LanguageComboBox());
+			this.Controls.Add(this.LanguageLabel());
+			this.Controls.Add(this.EndDateBox());
+			this.Controls.Add(this.EndDateLabel());
 			this.Controls.Add(this.StartDateBox());
 			this.Controls.Add(this.StartDateLabel());
-			this.Controls.Add(this.RunLayoutSequence());
-			this.Controls.Add(this.ReadFileFilter());
+			this.Controls.Add(this.ResetButton());
+			this.Controls.Add(this.PrintButton());
 			this.Name = StringTable.ReportDialogName();
 			this.Padding = new System.Windows.Forms.Padding(9);
 			this.WriteStoredOffsetY(200);
 			this.Size = new System.Drawing.Size(1232, 626);
-			((System.ComponentModel.ISupportInitialize)this.ClearMenus()).EndInit();
+			((System.ComponentModel.ISupportInitialize)this.DisclosureLevelBox()).EndInit();
 			this.ResumeLayout(false);
 
 		}
 		private ScalingButton resetButton;
 
-		internal virtual ScalingButton RunLayoutSequence()
+		internal virtual ScalingButton ResetButton()
 		{
 			 return resetButton;
 		}
@@ -520,7 +520,7 @@ namespace Branches
 		}
 		private ScalingButton printButton;
 
-		internal virtual ScalingButton ReadFileFilter()
+		internal virtual ScalingButton PrintButton()
 		{
 			 return printButton;
 		}
@@ -543,7 +543,7 @@ namespace Branches
 		}
 		private StyledComboBox languageComboBox;
 
-		internal virtual StyledComboBox ReadTextAppendEnabled()
+		internal virtual StyledComboBox LanguageComboBox()
 		{
 			 return languageComboBox;
 		}
@@ -555,7 +555,7 @@ namespace Branches
 		}
 		private ScaledLabel languageLabel;
 
-		internal virtual ScaledLabel ResetMenus()
+		internal virtual ScaledLabel LanguageLabel()
 		{
 			 return languageLabel;
 		}
@@ -567,7 +567,7 @@ namespace Branches
 		}
 		private DateTextBox endDateBox;
 
-		internal virtual DateTextBox CanDropFiles()
+		internal virtual DateTextBox EndDateBox()
 		{
 			 return endDateBox;
 		}
@@ -590,7 +590,7 @@ namespace Branches
 		}
 		private ScaledLabel endDateLabel;
 
-		internal virtual ScaledLabel ReadIsScaled()
+		internal virtual ScaledLabel EndDateLabel()
 		{
 			 return endDateLabel;
 		}
@@ -661,7 +661,7 @@ namespace Branches
 		}
 		private ScalingButton testButton;
 
-		internal virtual ScalingButton ScaleControlLayout()
+		internal virtual ScalingButton TestButton()
 		{
 			 return testButton;
 		}
@@ -684,7 +684,7 @@ namespace Branches
 		}
 		private ScalingButton previewButton;
 
-		internal virtual ScalingButton InvokeLayoutHooks()
+		internal virtual ScalingButton PreviewButton()
 		{
 			 return previewButton;
 		}
@@ -707,7 +707,7 @@ namespace Branches
 		}
 		private ThemedNumericUpDown disclosureLevelBox;
 
-		internal virtual ThemedNumericUpDown ClearMenus()
+		internal virtual ThemedNumericUpDown DisclosureLevelBox()
 		{
 			 return disclosureLevelBox;
 		}
@@ -719,7 +719,7 @@ namespace Branches
 		}
 		private ScaledLabel disclosureLevelLabel;
 
-		internal virtual ScaledLabel HideFileMenu()
+		internal virtual ScaledLabel DisclosureLevelLabel()
 		{
 			 return disclosureLevelLabel;
 		}
@@ -731,7 +731,7 @@ namespace Branches
 		}
 		private StyledComboBox confirmStatusComboBox;
 
-		internal virtual StyledComboBox HideAlternateMenu()
+		internal virtual StyledComboBox ConfirmStatusComboBox()
 		{
 			 return confirmStatusComboBox;
 		}
@@ -743,7 +743,7 @@ namespace Branches
 		}
 		private ScaledLabel confirmStatusLabel;
 
-		internal virtual ScaledLabel ReadStoredOffsetX()
+		internal virtual ScaledLabel ConfirmStatusLabel()
 		{
 			 return confirmStatusLabel;
 		}
@@ -755,7 +755,7 @@ namespace Branches
 		}
 		private StyledComboBox fromFiscalDateComboBox;
 
-		internal virtual StyledComboBox ReadStoredOffsetY()
+		internal virtual StyledComboBox FromFiscalDateComboBox()
 		{
 			 return fromFiscalDateComboBox;
 		}
@@ -869,7 +869,7 @@ namespace Branches
 		}
 		private void EndDateBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(CanDropFiles().IsoDate, StartDateBox().IsoDate, false) < 0)
+			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(EndDateBox().IsoDate, StartDateBox().IsoDate, false) < 0)
 			{
 				//選取範圍錯誤
 				string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.InvalidRangeSection(), StringTable.MessageTitleKey(), AppConfig.LastFileName);
@@ -880,9 +880,9 @@ namespace Branches
 		}
 		private void StartDateBox_Validated(object sender, System.EventArgs e)
 		{
-			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(StartDateBox().IsoDate, CanDropFiles().IsoDate, false) > 0)
+			if (Microsoft.VisualBasic.CompilerServices.Operators.CompareString(StartDateBox().IsoDate, EndDateBox().IsoDate, false) > 0)
 			{
-				CanDropFiles().CompactDate = StartDateBox().IsoDate;
+				EndDateBox().CompactDate = StartDateBox().IsoDate;
 			}
 
 		}
@@ -904,7 +904,7 @@ namespace Branches
 
 				if (! DataStore.DebuggerAttached)
 				{
-					ScaleControlLayout().Visible = false;
+					TestButton().Visible = false;
 				}
 
 				fiscalDateText = AppHelpers.GetFormattedDate(DateHelper.FormatCompactDate(Microsoft.VisualBasic.DateAndTime.Now));
@@ -938,22 +938,22 @@ namespace Branches
 				branchRows = new RowCursor(tables[1]);
 				branchRows.AddIndex(StringTable.BranchSortColumn(), StringTable.GetText4());
 
-				ReadStoredOffsetY().Items.Clear();
-				ReadStoredOffsetY().Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.OptionsSection(), StringTable.DefaultOptionKey(), AppConfig.LastFileName));
+				FromFiscalDateComboBox().Items.Clear();
+				FromFiscalDateComboBox().Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.OptionsSection(), StringTable.DefaultOptionKey(), AppConfig.LastFileName));
 
 				if (periodRows.Count() > 0)
 				{
-					ReadStoredOffsetY().Items.Add(StringTable.CachedString249());
+					FromFiscalDateComboBox().Items.Add(StringTable.CachedString249());
 				}
 				periodRows.MoveFirst();
 				while (!periodRows.IsEof())
 				{
-					ReadStoredOffsetY().Items.Add(DateHelper.FormatDateDefault(periodRows.GetString(StringTable.FiscalDateColumn())));
+					FromFiscalDateComboBox().Items.Add(DateHelper.FormatDateDefault(periodRows.GetString(StringTable.FiscalDateColumn())));
 					periodRows.MoveNext();
 				}
 
-				AppHelpers.PopulateSortOptions(HideAlternateMenu());
-				AppHelpers.FillChoices(ReadTextAppendEnabled());
+				AppHelpers.PopulateSortOptions(ConfirmStatusComboBox());
+				AppHelpers.FillChoices(LanguageComboBox());
 
 				AppHelpers.LoadPrinterList(PrinterComboBox());
 				BranchListPanel().AddCheckBox(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.OptionsSection(), StringTable.AllBranchesKey(), AppConfig.LastFileName), StringTable.GetText4(), Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.OptionsSection(), StringTable.AllBranchesKey(), AppConfig.LastFileName));
@@ -974,19 +974,19 @@ namespace Branches
 			{
 				case  CustomTabPage.TabPageFlag.Slot2:
 
-					RunLayoutSequence().TryClick();
+					ResetButton().TryClick();
 
 					break;
 
 				case  CustomTabPage.TabPageFlag.Slot3:
 
-					InvokeLayoutHooks().TryClick();
+					PreviewButton().TryClick();
 
 					break;
 
 				case  CustomTabPage.TabPageFlag.Slot4:
 
-					ReadFileFilter().TryClick();
+					PrintButton().TryClick();
 
 					break;
 			}
@@ -1642,12 +1642,12 @@ namespace Branches
 		{
 			StartDateBox().ApplyFillMode();
 
-			CanDropFiles().ApplyFillMode();
+			EndDateBox().ApplyFillMode();
 
-			ReadStoredOffsetY().SelectedIndex = 0;
-			ClearMenus().Value = 1;
-			HideAlternateMenu().SelectedIndex = 0;
-			ReadTextAppendEnabled().SelectedIndex = 0;
+			FromFiscalDateComboBox().SelectedIndex = 0;
+			DisclosureLevelBox().Value = 1;
+			ConfirmStatusComboBox().SelectedIndex = 0;
+			LanguageComboBox().SelectedIndex = 0;
 			AppHelpers.SelectDefaultPrinter(PrinterComboBox());
 
 			StartDateBox().Focus();
@@ -1661,23 +1661,23 @@ namespace Branches
 			//起始日期
 			options.SetStartDate(StartDateBox().IsoDate);
 			//截止日期
-			options.SetEndDate(CanDropFiles().IsoDate);
+			options.SetEndDate(EndDateBox().IsoDate);
 
 			//會計年度
-			if (ReadStoredOffsetY().SelectedIndex == 0)
+			if (FromFiscalDateComboBox().SelectedIndex == 0)
 			{
 				options.SetFiscalDate(AppHelpers.GetFormattedDate(StartDateBox().IsoDate));
 			}
 			else
 			{
-				options.SetFiscalDate(DateHelper.ReverseDateParts(ReadStoredOffsetY().Text));
+				options.SetFiscalDate(DateHelper.ReverseDateParts(FromFiscalDateComboBox().Text));
 			}
 
 			//報表揭露階層
-			options.SetCopies(ClearMenus().Value);
+			options.SetCopies(DisclosureLevelBox().Value);
 
 			//查帳確認狀態
-			switch (HideAlternateMenu().SelectedIndex)
+			switch (ConfirmStatusComboBox().SelectedIndex)
 			{
 				case  0:
 
@@ -1699,7 +1699,7 @@ namespace Branches
 			}
 
 			//報表語言
-			switch (ReadTextAppendEnabled().SelectedIndex)
+			switch (LanguageComboBox().SelectedIndex)
 			{
 				case  0:
 

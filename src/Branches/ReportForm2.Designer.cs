@@ -188,120 +188,120 @@ namespace Branches
 			SetAcctNameLabel(new ScaledLabel());
 			this.SetBranchPanel(new BranchCheckListForm());
 			SetBranchLabel(new ScaledLabel());
-			((System.ComponentModel.ISupportInitialize)ClearMenus()).BeginInit();
+			((System.ComponentModel.ISupportInitialize)GetDisclosureLevelBox()).BeginInit();
 			this.SuspendLayout();
 			// 
 			// Button_Reset
 			// 
-			RunLayoutSequence().Armed = true;
-			RunLayoutSequence().ScalingEnabled = true;
-			RunLayoutSequence().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
-			RunLayoutSequence().Location = new System.Drawing.Point(11, 591);
-			RunLayoutSequence().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-			RunLayoutSequence().Name = StringTable.GetText2154();
-			RunLayoutSequence().LeftOffset = 0;
-			RunLayoutSequence().WidthOffset = 0;
-			RunLayoutSequence().Size = new System.Drawing.Size(110, 24);
-			RunLayoutSequence().TabIndex = 190;
-			RunLayoutSequence().TabStop = false;
-			RunLayoutSequence().Text = StringTable.GetText2155();
-			RunLayoutSequence().ToolTipText = StringTable.GetText4();
-			RunLayoutSequence().UseVisualStyleBackColor = true;
+			GetResetButton().Armed = true;
+			GetResetButton().ScalingEnabled = true;
+			GetResetButton().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+			GetResetButton().Location = new System.Drawing.Point(11, 591);
+			GetResetButton().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+			GetResetButton().Name = StringTable.GetText2154();
+			GetResetButton().LeftOffset = 0;
+			GetResetButton().WidthOffset = 0;
+			GetResetButton().Size = new System.Drawing.Size(110, 24);
+			GetResetButton().TabIndex = 190;
+			GetResetButton().TabStop = false;
+			GetResetButton().Text = StringTable.GetText2155();
+			GetResetButton().ToolTipText = StringTable.GetText4();
+			GetResetButton().UseVisualStyleBackColor = true;
 			// 
 			// Button_Print
 			// 
-			ReadFileFilter().Armed = true;
-			ReadFileFilter().ScalingEnabled = true;
-			ReadFileFilter().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
-			ReadFileFilter().Location = new System.Drawing.Point(239, 591);
-			ReadFileFilter().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-			ReadFileFilter().Name = StringTable.GetText2156();
-			ReadFileFilter().LeftOffset = 0;
-			ReadFileFilter().WidthOffset = 0;
-			ReadFileFilter().Size = new System.Drawing.Size(110, 24);
-			ReadFileFilter().TabIndex = 189;
-			ReadFileFilter().TabStop = false;
-			ReadFileFilter().Text = StringTable.GetText2157();
-			ReadFileFilter().ToolTipText = StringTable.GetText4();
-			ReadFileFilter().UseVisualStyleBackColor = true;
+			GetPrintButton().Armed = true;
+			GetPrintButton().ScalingEnabled = true;
+			GetPrintButton().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+			GetPrintButton().Location = new System.Drawing.Point(239, 591);
+			GetPrintButton().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+			GetPrintButton().Name = StringTable.GetText2156();
+			GetPrintButton().LeftOffset = 0;
+			GetPrintButton().WidthOffset = 0;
+			GetPrintButton().Size = new System.Drawing.Size(110, 24);
+			GetPrintButton().TabIndex = 189;
+			GetPrintButton().TabStop = false;
+			GetPrintButton().Text = StringTable.GetText2157();
+			GetPrintButton().ToolTipText = StringTable.GetText4();
+			GetPrintButton().UseVisualStyleBackColor = true;
 			// 
 			// ComboBox_Language
 			// 
-			ReadTextAppendEnabled().SetEnabled(true);
-			ReadTextAppendEnabled().BackColor = System.Drawing.SystemColors.Window;
-			ReadTextAppendEnabled().SetNormalBackColor(System.Drawing.SystemColors.Window);
-			ReadTextAppendEnabled().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208))))));
-			ReadTextAppendEnabled().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
-			ReadTextAppendEnabled().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			ReadTextAppendEnabled().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			ReadTextAppendEnabled().ForeColor = System.Drawing.SystemColors.WindowText;
-			ReadTextAppendEnabled().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
-			ReadTextAppendEnabled().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
-			ReadTextAppendEnabled().FormattingEnabled = true;
-			ReadTextAppendEnabled().SetOwnerDrawEnabled(false);
-			ReadTextAppendEnabled().Location = new System.Drawing.Point(175, 265);
-			ReadTextAppendEnabled().Margin = new System.Windows.Forms.Padding(2);
-			ReadTextAppendEnabled().Name = StringTable.GetText2158();
-			ReadTextAppendEnabled().SetLeftOffset(0);
-			ReadTextAppendEnabled().SetWidthOffset(0);
-			ReadTextAppendEnabled().Size = new System.Drawing.Size(146, 26);
-			ReadTextAppendEnabled().TabIndex = 208;
-			ReadTextAppendEnabled().SetStoredText(StringTable.GetText4());
+			GetLanguageCombo().SetEnabled(true);
+			GetLanguageCombo().BackColor = System.Drawing.SystemColors.Window;
+			GetLanguageCombo().SetNormalBackColor(System.Drawing.SystemColors.Window);
+			GetLanguageCombo().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208))))));
+			GetLanguageCombo().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+			GetLanguageCombo().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			GetLanguageCombo().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			GetLanguageCombo().ForeColor = System.Drawing.SystemColors.WindowText;
+			GetLanguageCombo().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
+			GetLanguageCombo().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
+			GetLanguageCombo().FormattingEnabled = true;
+			GetLanguageCombo().SetOwnerDrawEnabled(false);
+			GetLanguageCombo().Location = new System.Drawing.Point(175, 265);
+			GetLanguageCombo().Margin = new System.Windows.Forms.Padding(2);
+			GetLanguageCombo().Name = StringTable.GetText2158();
+			GetLanguageCombo().SetLeftOffset(0);
+			GetLanguageCombo().SetWidthOffset(0);
+			GetLanguageCombo().Size = new System.Drawing.Size(146, 26);
+			GetLanguageCombo().TabIndex = 208;
+			GetLanguageCombo().SetStoredText(StringTable.GetText4());
 			// 
 			// Label_Language
 			// 
-			ResetMenus().SetAppendTitleSuffix(true);
-			ResetMenus().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			ResetMenus().Location = new System.Drawing.Point(11, 268);
-			ResetMenus().Margin = new System.Windows.Forms.Padding(2);
-			ResetMenus().Name = StringTable.GetText2159();
-			ResetMenus().SetLeftOffset(0);
-			ResetMenus().SetWidthOffset(0);
-			ResetMenus().Size = new System.Drawing.Size(160, 22);
-			ResetMenus().TabIndex = 207;
-			ResetMenus().Text = StringTable.GetText2160();
-			ResetMenus().SetHintText(StringTable.GetText4());
+			GetLanguageLabel().SetAppendTitleSuffix(true);
+			GetLanguageLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			GetLanguageLabel().Location = new System.Drawing.Point(11, 268);
+			GetLanguageLabel().Margin = new System.Windows.Forms.Padding(2);
+			GetLanguageLabel().Name = StringTable.GetText2159();
+			GetLanguageLabel().SetLeftOffset(0);
+			GetLanguageLabel().SetWidthOffset(0);
+			GetLanguageLabel().Size = new System.Drawing.Size(160, 22);
+			GetLanguageLabel().TabIndex = 207;
+			GetLanguageLabel().Text = StringTable.GetText2160();
+			GetLanguageLabel().SetHintText(StringTable.GetText4());
 			// 
 			// DateBox_EndDate
 			// 
-			CanDropFiles().UseDateMask = false;
-			CanDropFiles().ControlEnabled = true;
-			CanDropFiles().BackColor = System.Drawing.SystemColors.Window;
-			CanDropFiles().EnabledBackColor = System.Drawing.SystemColors.Window;
-			CanDropFiles().DisabledBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208)))));
-			CanDropFiles().FillMode = DateTextBox.DatePreset.FirstDayOfWeek;
-			CanDropFiles().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			CanDropFiles().ForeColor = System.Drawing.SystemColors.WindowText;
-			CanDropFiles().EnabledForeColor = System.Drawing.SystemColors.WindowText;
-			CanDropFiles().DisabledForeColor = System.Drawing.SystemColors.WindowText;
-			CanDropFiles().DateValue = new System.DateTime(((long)(0)));
-			CanDropFiles().SelectOnEnter = false;
-			CanDropFiles().Location = new System.Drawing.Point(175, 110);
-			CanDropFiles().Margin = new System.Windows.Forms.Padding(2);
-			CanDropFiles().MaxLength = 10;
-			CanDropFiles().Name = StringTable.GetText2444();
-			CanDropFiles().CompactDate = StringTable.GetText4();
-			CanDropFiles().LeftInset = 0;
-			CanDropFiles().WidthInset = 0;
-			CanDropFiles().Size = new System.Drawing.Size(100, 22);
-			CanDropFiles().TabIndex = 200;
-			CanDropFiles().Text = StringTable.CachedString260();
-			CanDropFiles().PlaceholderText = StringTable.GetText4();
-			CanDropFiles().WordWrap = false;
+			GetEndDateBox().UseDateMask = false;
+			GetEndDateBox().ControlEnabled = true;
+			GetEndDateBox().BackColor = System.Drawing.SystemColors.Window;
+			GetEndDateBox().EnabledBackColor = System.Drawing.SystemColors.Window;
+			GetEndDateBox().DisabledBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208)))));
+			GetEndDateBox().FillMode = DateTextBox.DatePreset.FirstDayOfWeek;
+			GetEndDateBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			GetEndDateBox().ForeColor = System.Drawing.SystemColors.WindowText;
+			GetEndDateBox().EnabledForeColor = System.Drawing.SystemColors.WindowText;
+			GetEndDateBox().DisabledForeColor = System.Drawing.SystemColors.WindowText;
+			GetEndDateBox().DateValue = new System.DateTime(((long)(0)));
+			GetEndDateBox().SelectOnEnter = false;
+			GetEndDateBox().Location = new System.Drawing.Point(175, 110);
+			GetEndDateBox().Margin = new System.Windows.Forms.Padding(2);
+			GetEndDateBox().MaxLength = 10;
+			GetEndDateBox().Name = StringTable.GetText2444();
+			GetEndDateBox().CompactDate = StringTable.GetText4();
+			GetEndDateBox().LeftInset = 0;
+			GetEndDateBox().WidthInset = 0;
+			GetEndDateBox().Size = new System.Drawing.Size(100, 22);
+			GetEndDateBox().TabIndex = 200;
+			GetEndDateBox().Text = StringTable.CachedString260();
+			GetEndDateBox().PlaceholderText = StringTable.GetText4();
+			GetEndDateBox().WordWrap = false;
 			// 
 			// Label_EndDate
 			// 
-			ReadIsScaled().SetAppendTitleSuffix(true);
-			ReadIsScaled().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			ReadIsScaled().Location = new System.Drawing.Point(11, 113);
-			ReadIsScaled().Margin = new System.Windows.Forms.Padding(2);
-			ReadIsScaled().Name = StringTable.GetText2445();
-			ReadIsScaled().SetLeftOffset(0);
-			ReadIsScaled().SetWidthOffset(0);
-			ReadIsScaled().Size = new System.Drawing.Size(157, 22);
-			ReadIsScaled().TabIndex = 199;
-			ReadIsScaled().Text = StringTable.GetText2446();
-			ReadIsScaled().SetHintText(StringTable.GetText4());
+			GetEndDateLabel().SetAppendTitleSuffix(true);
+			GetEndDateLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			GetEndDateLabel().Location = new System.Drawing.Point(11, 113);
+			GetEndDateLabel().Margin = new System.Windows.Forms.Padding(2);
+			GetEndDateLabel().Name = StringTable.GetText2445();
+			GetEndDateLabel().SetLeftOffset(0);
+			GetEndDateLabel().SetWidthOffset(0);
+			GetEndDateLabel().Size = new System.Drawing.Size(157, 22);
+			GetEndDateLabel().TabIndex = 199;
+			GetEndDateLabel().Text = StringTable.GetText2446();
+			GetEndDateLabel().SetHintText(StringTable.GetText4());
 			// 
 			// DateBox_StartDate
 			// 
@@ -384,70 +384,70 @@ namespace Branches
 			// 
 			// Button_Test
 			// 
-			ScaleControlLayout().Armed = true;
-			ScaleControlLayout().ScalingEnabled = true;
-			ScaleControlLayout().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
-			ScaleControlLayout().Location = new System.Drawing.Point(353, 591);
-			ScaleControlLayout().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-			ScaleControlLayout().Name = StringTable.GetText2187();
-			ScaleControlLayout().LeftOffset = 0;
-			ScaleControlLayout().WidthOffset = 0;
-			ScaleControlLayout().Size = new System.Drawing.Size(110, 24);
-			ScaleControlLayout().TabIndex = 217;
-			ScaleControlLayout().TabStop = false;
-			ScaleControlLayout().Text = StringTable.GetText2188();
-			ScaleControlLayout().ToolTipText = StringTable.GetText4();
-			ScaleControlLayout().UseVisualStyleBackColor = true;
+			GetTestButton().Armed = true;
+			GetTestButton().ScalingEnabled = true;
+			GetTestButton().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+			GetTestButton().Location = new System.Drawing.Point(353, 591);
+			GetTestButton().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+			GetTestButton().Name = StringTable.GetText2187();
+			GetTestButton().LeftOffset = 0;
+			GetTestButton().WidthOffset = 0;
+			GetTestButton().Size = new System.Drawing.Size(110, 24);
+			GetTestButton().TabIndex = 217;
+			GetTestButton().TabStop = false;
+			GetTestButton().Text = StringTable.GetText2188();
+			GetTestButton().ToolTipText = StringTable.GetText4();
+			GetTestButton().UseVisualStyleBackColor = true;
 			// 
 			// Button_Preview
 			// 
-			InvokeLayoutHooks().Armed = true;
-			InvokeLayoutHooks().ScalingEnabled = true;
-			InvokeLayoutHooks().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
-			InvokeLayoutHooks().Location = new System.Drawing.Point(125, 591);
-			InvokeLayoutHooks().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-			InvokeLayoutHooks().Name = StringTable.GetText2176();
-			InvokeLayoutHooks().LeftOffset = 0;
-			InvokeLayoutHooks().WidthOffset = 0;
-			InvokeLayoutHooks().Size = new System.Drawing.Size(110, 24);
-			InvokeLayoutHooks().TabIndex = 218;
-			InvokeLayoutHooks().TabStop = false;
-			InvokeLayoutHooks().Text = StringTable.GetText2177();
-			InvokeLayoutHooks().ToolTipText = StringTable.GetText4();
-			InvokeLayoutHooks().UseVisualStyleBackColor = true;
+			GetPreviewButton().Armed = true;
+			GetPreviewButton().ScalingEnabled = true;
+			GetPreviewButton().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+			GetPreviewButton().Location = new System.Drawing.Point(125, 591);
+			GetPreviewButton().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+			GetPreviewButton().Name = StringTable.GetText2176();
+			GetPreviewButton().LeftOffset = 0;
+			GetPreviewButton().WidthOffset = 0;
+			GetPreviewButton().Size = new System.Drawing.Size(110, 24);
+			GetPreviewButton().TabIndex = 218;
+			GetPreviewButton().TabStop = false;
+			GetPreviewButton().Text = StringTable.GetText2177();
+			GetPreviewButton().ToolTipText = StringTable.GetText4();
+			GetPreviewButton().UseVisualStyleBackColor = true;
 			// 
 			// NumericUpDown_DisclosureLevel
 			// 
-			ClearMenus().WriteEnabledState(true);
-			ClearMenus().BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
-			ClearMenus().WriteEnabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255))))));
-			ClearMenus().WriteDisabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208))))));
-			ClearMenus().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			ClearMenus().ForeColor = System.Drawing.SystemColors.WindowText;
-			ClearMenus().WriteEnabledForeColor(System.Drawing.SystemColors.WindowText);
-			ClearMenus().WriteDisabledForeColor(System.Drawing.SystemColors.WindowText);
-			ClearMenus().WriteColorsCustomized(false);
-			ClearMenus().Location = new System.Drawing.Point(175, 186);
-			ClearMenus().Margin = new System.Windows.Forms.Padding(2);
-			ClearMenus().Maximum = new decimal(new int[] {
+			GetDisclosureLevelBox().WriteEnabledState(true);
+			GetDisclosureLevelBox().BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+			GetDisclosureLevelBox().WriteEnabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255))))));
+			GetDisclosureLevelBox().WriteDisabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208))))));
+			GetDisclosureLevelBox().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			GetDisclosureLevelBox().ForeColor = System.Drawing.SystemColors.WindowText;
+			GetDisclosureLevelBox().WriteEnabledForeColor(System.Drawing.SystemColors.WindowText);
+			GetDisclosureLevelBox().WriteDisabledForeColor(System.Drawing.SystemColors.WindowText);
+			GetDisclosureLevelBox().WriteColorsCustomized(false);
+			GetDisclosureLevelBox().Location = new System.Drawing.Point(175, 186);
+			GetDisclosureLevelBox().Margin = new System.Windows.Forms.Padding(2);
+			GetDisclosureLevelBox().Maximum = new decimal(new int[] {
             4,
             0,
             0,
             0});
-			ClearMenus().Minimum = new decimal(new int[] {
+			GetDisclosureLevelBox().Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-			ClearMenus().Name = StringTable.GetText2450();
-			ClearMenus().ReadOnly = true;
-			ClearMenus().WriteStoredOffsetX(0);
-			ClearMenus().WriteStoredOffsetY(0);
-			ClearMenus().Size = new System.Drawing.Size(60, 25);
-			ClearMenus().TabIndex = 248;
-			ClearMenus().TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-			ClearMenus().WriteTag(StringTable.GetText4());
-			ClearMenus().Value = new decimal(new int[] {
+			GetDisclosureLevelBox().Name = StringTable.GetText2450();
+			GetDisclosureLevelBox().ReadOnly = true;
+			GetDisclosureLevelBox().WriteStoredOffsetX(0);
+			GetDisclosureLevelBox().WriteStoredOffsetY(0);
+			GetDisclosureLevelBox().Size = new System.Drawing.Size(60, 25);
+			GetDisclosureLevelBox().TabIndex = 248;
+			GetDisclosureLevelBox().TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+			GetDisclosureLevelBox().WriteTag(StringTable.GetText4());
+			GetDisclosureLevelBox().Value = new decimal(new int[] {
             1,
             0,
             0,
@@ -455,77 +455,77 @@ namespace Branches
 			// 
 			// Label_DisclosureLevel
 			// 
-			HideFileMenu().SetAppendTitleSuffix(true);
-			HideFileMenu().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			HideFileMenu().Location = new System.Drawing.Point(11, 189);
-			HideFileMenu().Margin = new System.Windows.Forms.Padding(2);
-			HideFileMenu().Name = StringTable.GetText2451();
-			HideFileMenu().SetLeftOffset(0);
-			HideFileMenu().SetWidthOffset(0);
-			HideFileMenu().Size = new System.Drawing.Size(157, 22);
-			HideFileMenu().TabIndex = 247;
-			HideFileMenu().Text = StringTable.GetText2452();
-			HideFileMenu().SetHintText(StringTable.GetText4());
+			GetDisclosureLevelLabel().SetAppendTitleSuffix(true);
+			GetDisclosureLevelLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			GetDisclosureLevelLabel().Location = new System.Drawing.Point(11, 189);
+			GetDisclosureLevelLabel().Margin = new System.Windows.Forms.Padding(2);
+			GetDisclosureLevelLabel().Name = StringTable.GetText2451();
+			GetDisclosureLevelLabel().SetLeftOffset(0);
+			GetDisclosureLevelLabel().SetWidthOffset(0);
+			GetDisclosureLevelLabel().Size = new System.Drawing.Size(157, 22);
+			GetDisclosureLevelLabel().TabIndex = 247;
+			GetDisclosureLevelLabel().Text = StringTable.GetText2452();
+			GetDisclosureLevelLabel().SetHintText(StringTable.GetText4());
 			// 
 			// ComboBox_ConfirmStatus
 			// 
-			HideAlternateMenu().SetEnabled(true);
-			HideAlternateMenu().BackColor = System.Drawing.SystemColors.Window;
-			HideAlternateMenu().SetNormalBackColor(System.Drawing.SystemColors.Window);
-			HideAlternateMenu().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208))))));
-			HideAlternateMenu().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
-			HideAlternateMenu().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			HideAlternateMenu().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			HideAlternateMenu().ForeColor = System.Drawing.SystemColors.WindowText;
-			HideAlternateMenu().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
-			HideAlternateMenu().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
-			HideAlternateMenu().FormattingEnabled = true;
-			HideAlternateMenu().SetOwnerDrawEnabled(false);
-			HideAlternateMenu().Location = new System.Drawing.Point(175, 225);
-			HideAlternateMenu().Margin = new System.Windows.Forms.Padding(2);
-			HideAlternateMenu().Name = StringTable.GetText2453();
-			HideAlternateMenu().SetLeftOffset(0);
-			HideAlternateMenu().SetWidthOffset(0);
-			HideAlternateMenu().Size = new System.Drawing.Size(146, 26);
-			HideAlternateMenu().TabIndex = 250;
-			HideAlternateMenu().SetStoredText(StringTable.GetText4());
+			GetConfirmStatusCombo().SetEnabled(true);
+			GetConfirmStatusCombo().BackColor = System.Drawing.SystemColors.Window;
+			GetConfirmStatusCombo().SetNormalBackColor(System.Drawing.SystemColors.Window);
+			GetConfirmStatusCombo().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208))))));
+			GetConfirmStatusCombo().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+			GetConfirmStatusCombo().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			GetConfirmStatusCombo().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			GetConfirmStatusCombo().ForeColor = System.Drawing.SystemColors.WindowText;
+			GetConfirmStatusCombo().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
+			GetConfirmStatusCombo().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
+			GetConfirmStatusCombo().FormattingEnabled = true;
+			GetConfirmStatusCombo().SetOwnerDrawEnabled(false);
+			GetConfirmStatusCombo().Location = new System.Drawing.Point(175, 225);
+			GetConfirmStatusCombo().Margin = new System.Windows.Forms.Padding(2);
+			GetConfirmStatusCombo().Name = StringTable.GetText2453();
+			GetConfirmStatusCombo().SetLeftOffset(0);
+			GetConfirmStatusCombo().SetWidthOffset(0);
+			GetConfirmStatusCombo().Size = new System.Drawing.Size(146, 26);
+			GetConfirmStatusCombo().TabIndex = 250;
+			GetConfirmStatusCombo().SetStoredText(StringTable.GetText4());
 			// 
 			// Label_ConfirmStatus
 			// 
-			ReadStoredOffsetX().SetAppendTitleSuffix(true);
-			ReadStoredOffsetX().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			ReadStoredOffsetX().Location = new System.Drawing.Point(11, 228);
-			ReadStoredOffsetX().Margin = new System.Windows.Forms.Padding(2);
-			ReadStoredOffsetX().Name = StringTable.GetText2454();
-			ReadStoredOffsetX().SetLeftOffset(0);
-			ReadStoredOffsetX().SetWidthOffset(0);
-			ReadStoredOffsetX().Size = new System.Drawing.Size(160, 22);
-			ReadStoredOffsetX().TabIndex = 249;
-			ReadStoredOffsetX().Text = StringTable.GetText2455();
-			ReadStoredOffsetX().SetHintText(StringTable.GetText4());
+			GetConfirmStatusLabel().SetAppendTitleSuffix(true);
+			GetConfirmStatusLabel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			GetConfirmStatusLabel().Location = new System.Drawing.Point(11, 228);
+			GetConfirmStatusLabel().Margin = new System.Windows.Forms.Padding(2);
+			GetConfirmStatusLabel().Name = StringTable.GetText2454();
+			GetConfirmStatusLabel().SetLeftOffset(0);
+			GetConfirmStatusLabel().SetWidthOffset(0);
+			GetConfirmStatusLabel().Size = new System.Drawing.Size(160, 22);
+			GetConfirmStatusLabel().TabIndex = 249;
+			GetConfirmStatusLabel().Text = StringTable.GetText2455();
+			GetConfirmStatusLabel().SetHintText(StringTable.GetText4());
 			// 
 			// ComboBox_FromFiscalDate
 			// 
-			ReadStoredOffsetY().SetEnabled(true);
-			ReadStoredOffsetY().BackColor = System.Drawing.SystemColors.Window;
-			ReadStoredOffsetY().SetNormalBackColor(System.Drawing.SystemColors.Window);
-			ReadStoredOffsetY().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208))))));
-			ReadStoredOffsetY().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
-			ReadStoredOffsetY().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			ReadStoredOffsetY().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			ReadStoredOffsetY().ForeColor = System.Drawing.SystemColors.WindowText;
-			ReadStoredOffsetY().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
-			ReadStoredOffsetY().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
-			ReadStoredOffsetY().FormattingEnabled = true;
-			ReadStoredOffsetY().SetOwnerDrawEnabled(false);
-			ReadStoredOffsetY().Location = new System.Drawing.Point(175, 146);
-			ReadStoredOffsetY().Margin = new System.Windows.Forms.Padding(2);
-			ReadStoredOffsetY().Name = StringTable.GetText2456();
-			ReadStoredOffsetY().SetLeftOffset(0);
-			ReadStoredOffsetY().SetWidthOffset(0);
-			ReadStoredOffsetY().Size = new System.Drawing.Size(146, 26);
-			ReadStoredOffsetY().TabIndex = 252;
-			ReadStoredOffsetY().SetStoredText(StringTable.GetText4());
+			GetFromFiscalDateCombo().SetEnabled(true);
+			GetFromFiscalDateCombo().BackColor = System.Drawing.SystemColors.Window;
+			GetFromFiscalDateCombo().SetNormalBackColor(System.Drawing.SystemColors.Window);
+			GetFromFiscalDateCombo().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208))))));
+			GetFromFiscalDateCombo().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+			GetFromFiscalDateCombo().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			GetFromFiscalDateCombo().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			GetFromFiscalDateCombo().ForeColor = System.Drawing.SystemColors.WindowText;
+			GetFromFiscalDateCombo().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
+			GetFromFiscalDateCombo().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
+			GetFromFiscalDateCombo().FormattingEnabled = true;
+			GetFromFiscalDateCombo().SetOwnerDrawEnabled(false);
+			GetFromFiscalDateCombo().Location = new System.Drawing.Point(175, 146);
+			GetFromFiscalDateCombo().Margin = new System.Windows.Forms.Padding(2);
+			GetFromFiscalDateCombo().Name = StringTable.GetText2456();
+			GetFromFiscalDateCombo().SetLeftOffset(0);
+			GetFromFiscalDateCombo().SetWidthOffset(0);
+			GetFromFiscalDateCombo().Size = new System.Drawing.Size(146, 26);
+			GetFromFiscalDateCombo().TabIndex = 252;
+			GetFromFiscalDateCombo().SetStoredText(StringTable.GetText4());
 			// 
 			// Label_FromFiscalDate
 			// 
@@ -675,34 +675,34 @@ namespace Branches
 			this.Controls.Add(GetSearchButton());
 			this.Controls.Add(GetAcctCodeBox());
 			this.Controls.Add(GetAcctCodeLabel());
-			this.Controls.Add(ReadStoredOffsetY());
+			this.Controls.Add(GetFromFiscalDateCombo());
 			this.Controls.Add(GetFromFiscalDateLabel());
-			this.Controls.Add(HideAlternateMenu());
-			this.Controls.Add(ReadStoredOffsetX());
-			this.Controls.Add(ClearMenus());
-			this.Controls.Add(HideFileMenu());
-			this.Controls.Add(InvokeLayoutHooks());
-			this.Controls.Add(ScaleControlLayout());
+			this.Controls.Add(GetConfirmStatusCombo());
+			this.Controls.Add(GetConfirmStatusLabel());
+			this.Controls.Add(GetDisclosureLevelBox());
+			this.Controls.Add(GetDisclosureLevelLabel());
+			this.Controls.Add(GetPreviewButton());
+			this.Controls.Add(GetTestButton());
 			this.Controls.Add(GetPrinterCombo());
 			this.Controls.Add(GetPrinterLabel());
-			this.Controls.Add(ReadTextAppendEnabled());
-			this.Controls.Add(ResetMenus());
-			this.Controls.Add(CanDropFiles());
-			this.Controls.Add(ReadIsScaled());
+			this.Controls.Add(GetLanguageCombo());
+			this.Controls.Add(GetLanguageLabel());
+			this.Controls.Add(GetEndDateBox());
+			this.Controls.Add(GetEndDateLabel());
 			this.Controls.Add(GetStartDateBox());
 			this.Controls.Add(GetStartDateLabel());
-			this.Controls.Add(RunLayoutSequence());
-			this.Controls.Add(ReadFileFilter());
+			this.Controls.Add(GetResetButton());
+			this.Controls.Add(GetPrintButton());
 			this.Name = StringTable.GetText2459();
 			this.Padding = new System.Windows.Forms.Padding(9);
 			base.WriteStoredOffsetY(200);
 			this.Size = new System.Drawing.Size(1232, 626);
-			((System.ComponentModel.ISupportInitialize)ClearMenus()).EndInit();
+			((System.ComponentModel.ISupportInitialize)GetDisclosureLevelBox()).EndInit();
 			this.ResumeLayout(false);
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual ScalingButton RunLayoutSequence()
+		internal virtual ScalingButton GetResetButton()
 		{
 			ScalingButton control;
 			
@@ -739,7 +739,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual ScalingButton ReadFileFilter()
+		internal virtual ScalingButton GetPrintButton()
 		{
 			ScalingButton control;
 			
@@ -776,7 +776,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual StyledComboBox ReadTextAppendEnabled()
+		internal virtual StyledComboBox GetLanguageCombo()
 		{
 			StyledComboBox control;
 			
@@ -793,7 +793,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual ScaledLabel ResetMenus()
+		internal virtual ScaledLabel GetLanguageLabel()
 		{
 			ScaledLabel control;
 			
@@ -810,7 +810,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual DateTextBox CanDropFiles()
+		internal virtual DateTextBox GetEndDateBox()
 		{
 			DateTextBox control;
 			
@@ -847,7 +847,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual ScaledLabel ReadIsScaled()
+		internal virtual ScaledLabel GetEndDateLabel()
 		{
 			ScaledLabel control;
 			
@@ -952,7 +952,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual ScalingButton ScaleControlLayout()
+		internal virtual ScalingButton GetTestButton()
 		{
 			ScalingButton control;
 			
@@ -989,7 +989,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual ScalingButton InvokeLayoutHooks()
+		internal virtual ScalingButton GetPreviewButton()
 		{
 			ScalingButton control;
 			
@@ -1026,7 +1026,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual ThemedNumericUpDown ClearMenus()
+		internal virtual ThemedNumericUpDown GetDisclosureLevelBox()
 		{
 			ThemedNumericUpDown control;
 			
@@ -1043,7 +1043,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual ScaledLabel HideFileMenu()
+		internal virtual ScaledLabel GetDisclosureLevelLabel()
 		{
 			ScaledLabel control;
 			
@@ -1060,7 +1060,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual StyledComboBox HideAlternateMenu()
+		internal virtual StyledComboBox GetConfirmStatusCombo()
 		{
 			StyledComboBox control;
 			
@@ -1077,7 +1077,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual ScaledLabel ReadStoredOffsetX()
+		internal virtual ScaledLabel GetConfirmStatusLabel()
 		{
 			ScaledLabel control;
 			
@@ -1094,7 +1094,7 @@ namespace Branches
 		}
 		
 		[System.Runtime.CompilerServices.SpecialName()]
-		internal virtual StyledComboBox ReadStoredOffsetY()
+		internal virtual StyledComboBox GetFromFiscalDateCombo()
 		{
 			StyledComboBox control;
 			
@@ -1407,7 +1407,7 @@ namespace Branches
 		
 		private void DateBox_EndDate_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			bool endBeforeStart = Operators.CompareString(this.CanDropFiles().IsoDate, this.GetStartDateBox().IsoDate, false) < 0;
+			bool endBeforeStart = Operators.CompareString(this.GetEndDateBox().IsoDate, this.GetStartDateBox().IsoDate, false) < 0;
 
 			if (endBeforeStart)
 			{
@@ -1422,11 +1422,11 @@ namespace Branches
 		
 		private void DateBox_StartDate_Validated(object sender, System.EventArgs e)
 		{
-			bool startAfterEnd = Operators.CompareString(this.GetStartDateBox().IsoDate, this.CanDropFiles().IsoDate, false) > 0;
+			bool startAfterEnd = Operators.CompareString(this.GetStartDateBox().IsoDate, this.GetEndDateBox().IsoDate, false) > 0;
 
 			if (startAfterEnd)
 			{
-				this.CanDropFiles().CompactDate = this.GetStartDateBox().IsoDate;
+				this.GetEndDateBox().CompactDate = this.GetStartDateBox().IsoDate;
 			}
 		}
 		
@@ -1448,7 +1448,7 @@ namespace Branches
 
 				if (!DataStore.DebuggerAttached)
 				{
-					this.ScaleControlLayout().Visible = false;
+					this.GetTestButton().Visible = false;
 				}
 
 				this.currentDate = AppHelpers.GetFormattedDate(DateHelper.FormatCompactDate(DateAndTime.Now));
@@ -1482,27 +1482,27 @@ namespace Branches
 				var recordFiscalPeriod = new RowCursor(recordSet[0]);
 				accountTypes = new RowCursor(recordSet[1]);
 				accountTypes.AddIndex(StringTable.GetText2229(), StringTable.GetText4());
-				this.ReadStoredOffsetY().Items.Clear();
-				this.ReadStoredOffsetY().Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2466(), StringTable.GetText1738(), AppConfig.LastFileName));
+				this.GetFromFiscalDateCombo().Items.Clear();
+				this.GetFromFiscalDateCombo().Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2466(), StringTable.GetText1738(), AppConfig.LastFileName));
 
 				bool bln = recordFiscalPeriod.Count() > 0;
 
 				if (bln)
 				{
-					this.ReadStoredOffsetY().Items.Add(StringTable.CachedString249());
+					this.GetFromFiscalDateCombo().Items.Add(StringTable.CachedString249());
 				}
 
 				recordFiscalPeriod.MoveFirst();
 
 				while (!recordFiscalPeriod.IsEof())
 				{
-					this.ReadStoredOffsetY().Items.Add(DateHelper.FormatDateDefault(recordFiscalPeriod.GetString(StringTable.GetText1743())));
+					this.GetFromFiscalDateCombo().Items.Add(DateHelper.FormatDateDefault(recordFiscalPeriod.GetString(StringTable.GetText1743())));
 
 					recordFiscalPeriod.MoveNext();
 				}
 
-				AppHelpers.PopulateSortOptions(this.HideAlternateMenu());
-				AppHelpers.FillChoices(this.ReadTextAppendEnabled());
+				AppHelpers.PopulateSortOptions(this.GetConfirmStatusCombo());
+				AppHelpers.FillChoices(this.GetLanguageCombo());
 				AppHelpers.LoadPrinterList(this.GetPrinterCombo());
 				this.GetBranchPanel().AddCheckBox(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2466(), StringTable.GetText2227(), AppConfig.LastFileName), StringTable.GetText4(), Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.GetText2466(), StringTable.GetText2227(), AppConfig.LastFileName));
 
@@ -1525,13 +1525,13 @@ namespace Branches
 			switch (flag)
 			{
 				case CustomTabPage.TabPageFlag.Slot2:
-					this.RunLayoutSequence().TryClick();
+					this.GetResetButton().TryClick();
 					break;
 				case CustomTabPage.TabPageFlag.Slot3:
-					this.InvokeLayoutHooks().TryClick();
+					this.GetPreviewButton().TryClick();
 					break;
 				case CustomTabPage.TabPageFlag.Slot4:
-					this.ReadFileFilter().TryClick();
+					this.GetPrintButton().TryClick();
 					break;
 			}
 		}
@@ -1987,11 +1987,11 @@ namespace Branches
 			this.accountLevel = 0;
 			this.accountFilter = StringTable.GetText4();
 			this.GetStartDateBox().ApplyFillMode();
-			this.CanDropFiles().ApplyFillMode();
-			this.ReadStoredOffsetY().SelectedIndex = 0;
-			this.ClearMenus().Value = decimal.One;
-			this.HideAlternateMenu().SelectedIndex = 0;
-			this.ReadTextAppendEnabled().SelectedIndex = 0;
+			this.GetEndDateBox().ApplyFillMode();
+			this.GetFromFiscalDateCombo().SelectedIndex = 0;
+			this.GetDisclosureLevelBox().Value = decimal.One;
+			this.GetConfirmStatusCombo().SelectedIndex = 0;
+			this.GetLanguageCombo().SelectedIndex = 0;
 			AppHelpers.SelectDefaultPrinter(this.GetPrinterCombo());
 			this.GetAcctCodeBox().Focus();
 		}
@@ -2024,20 +2024,20 @@ namespace Branches
 			criteria.SetAccountLevel(this.accountLevel);
 			criteria.SetFilter(this.accountFilter);
 			criteria.SetFromDate(this.GetStartDateBox().IsoDate);
-			criteria.SetToDate(this.CanDropFiles().IsoDate);
+			criteria.SetToDate(this.GetEndDateBox().IsoDate);
 
-			if (this.ReadStoredOffsetY().SelectedIndex == 0)
+			if (this.GetFromFiscalDateCombo().SelectedIndex == 0)
 			{
 				criteria.SetPeriod(AppHelpers.GetFormattedDate(this.GetStartDateBox().IsoDate));
 			}
 			else
 			{
-				criteria.SetPeriod(DateHelper.ReverseDateParts(this.ReadStoredOffsetY().Text));
+				criteria.SetPeriod(DateHelper.ReverseDateParts(this.GetFromFiscalDateCombo().Text));
 			}
 
-			criteria.SetDisclosureLevel(this.ClearMenus().Value);
+			criteria.SetDisclosureLevel(this.GetDisclosureLevelBox().Value);
 
-			switch (this.HideAlternateMenu().SelectedIndex)
+			switch (this.GetConfirmStatusCombo().SelectedIndex)
 			{
 				case 0:
 
@@ -2053,7 +2053,7 @@ namespace Branches
 					break;
 			}
 
-			switch (this.ReadTextAppendEnabled().SelectedIndex)
+			switch (this.GetLanguageCombo().SelectedIndex)
 			{
 				case 0:
 
