@@ -40,12 +40,12 @@ namespace Branches
 			{
 				return code;
 			}
-			public new void SetStoredText(string value)
+			public void SetCode(string value)
 			{
 				code = value;
 			}
 
-			public new string GetEnabled()
+			public string GetDescription()
 			{
 				return description;
 			}
@@ -54,7 +54,7 @@ namespace Branches
 				description = value;
 			}
 
-			public new int GetScaleTextEnabled()
+			public new int GetSavedIndex()
 			{
 				return savedIndex;
 			}
@@ -90,7 +90,7 @@ namespace Branches
 
 		#region Button_SelectAll
 
-		internal new virtual ScalingButton ReadEnabledState()
+		internal virtual ScalingButton GetSelectAllButton()
 		{
 			return selectAllButton;
 		}
@@ -118,7 +118,7 @@ namespace Branches
 
 		#region Button_UnSelectAll
 
-		internal new virtual ScalingButton ReadEnabledBackColor()
+		internal virtual ScalingButton GetUnselectAllButton()
 		{
 			return unselectAllButton;
 		}
@@ -185,61 +185,61 @@ namespace Branches
 			if (this.buttonsCreated == false)
 			{
 				this.SetSelectAllButton(new ScalingButton());
-				this.ReadEnabledState().Armed = true;
-				this.ReadEnabledState().ScalingEnabled = true;
-				this.ReadEnabledState().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-				this.ReadEnabledState().Location = new Point(0, 0);
-				this.ReadEnabledState().Margin = new Padding(2, 28, 2, 2);
-				this.ReadEnabledState().Name = StringTable.SelectAllButtonName();
-				this.ReadEnabledState().LeftOffset = 0;
-				this.ReadEnabledState().WidthOffset = 0;
-				this.ReadEnabledState().Size = new Size(110, 24);
-				this.ReadEnabledState().TabIndex = 59;
-				this.ReadEnabledState().TabStop = false;
-				this.ReadEnabledState().Text = StringTable.SelectAllButtonText();
-				this.ReadEnabledState().ToolTipText = StringTable.GetText4();
-				this.ReadEnabledState().UseVisualStyleBackColor = true;
-				this.ReadEnabledState().Visible = true;
+				this.GetSelectAllButton().Armed = true;
+				this.GetSelectAllButton().ScalingEnabled = true;
+				this.GetSelectAllButton().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
+				this.GetSelectAllButton().Location = new Point(0, 0);
+				this.GetSelectAllButton().Margin = new Padding(2, 28, 2, 2);
+				this.GetSelectAllButton().Name = StringTable.SelectAllButtonName();
+				this.GetSelectAllButton().LeftOffset = 0;
+				this.GetSelectAllButton().WidthOffset = 0;
+				this.GetSelectAllButton().Size = new Size(110, 24);
+				this.GetSelectAllButton().TabIndex = 59;
+				this.GetSelectAllButton().TabStop = false;
+				this.GetSelectAllButton().Text = StringTable.SelectAllButtonText();
+				this.GetSelectAllButton().ToolTipText = StringTable.GetText4();
+				this.GetSelectAllButton().UseVisualStyleBackColor = true;
+				this.GetSelectAllButton().Visible = true;
 
 				// Pending work is processed before the button is added to Controls, and again
 				// before each later control is added.
 				DataStore.ProcessPending();
 
-				this.Controls.Add(this.ReadEnabledState());
+				this.Controls.Add(this.GetSelectAllButton());
 
 				// Layout positions are scaled by RetryLimit / BatchSize. With a ratio of 1 this
 				// gives (11, 500); with a ratio of 1.5 it gives (17, 750) after rounding. The
 				// Location is set after Controls.Add, so the (0, 0) set earlier is only temporary.
 				int l = (int)Math.Round((11 * DataStore.RetryLimit / (double)DataStore.BatchSize));
 				int m = (int)Math.Round((500 * DataStore.RetryLimit / (double)DataStore.BatchSize));
-				this.ReadEnabledState().Location = new Point(l, m);
+				this.GetSelectAllButton().Location = new Point(l, m);
 
 				this.SetUnselectAllButton(new ScalingButton());
-				this.ReadEnabledBackColor().Armed = true;
-				this.ReadEnabledBackColor().ScalingEnabled = true;
-				this.ReadEnabledBackColor().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-				this.ReadEnabledBackColor().Location = new Point(0, 0);
-				this.ReadEnabledBackColor().Margin = new Padding(2, 28, 2, 2);
-				this.ReadEnabledBackColor().Name = StringTable.UnselectAllButtonName();
-				this.ReadEnabledBackColor().LeftOffset = 0;
-				this.ReadEnabledBackColor().WidthOffset = 0;
-				this.ReadEnabledBackColor().Size = new Size(110, 24);
-				this.ReadEnabledBackColor().TabIndex = 58;
-				this.ReadEnabledBackColor().TabStop = false;
-				this.ReadEnabledBackColor().Text = StringTable.UnselectAllButtonText();
-				this.ReadEnabledBackColor().ToolTipText = StringTable.GetText4();
-				this.ReadEnabledBackColor().UseVisualStyleBackColor = true;
-				this.ReadEnabledBackColor().Visible = true;
+				this.GetUnselectAllButton().Armed = true;
+				this.GetUnselectAllButton().ScalingEnabled = true;
+				this.GetUnselectAllButton().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
+				this.GetUnselectAllButton().Location = new Point(0, 0);
+				this.GetUnselectAllButton().Margin = new Padding(2, 28, 2, 2);
+				this.GetUnselectAllButton().Name = StringTable.UnselectAllButtonName();
+				this.GetUnselectAllButton().LeftOffset = 0;
+				this.GetUnselectAllButton().WidthOffset = 0;
+				this.GetUnselectAllButton().Size = new Size(110, 24);
+				this.GetUnselectAllButton().TabIndex = 58;
+				this.GetUnselectAllButton().TabStop = false;
+				this.GetUnselectAllButton().Text = StringTable.UnselectAllButtonText();
+				this.GetUnselectAllButton().ToolTipText = StringTable.GetText4();
+				this.GetUnselectAllButton().UseVisualStyleBackColor = true;
+				this.GetUnselectAllButton().Visible = true;
 
 				DataStore.ProcessPending();
 
-				this.Controls.Add(this.ReadEnabledBackColor());
+				this.Controls.Add(this.GetUnselectAllButton());
 
 				// The clear-all button sits 114 scaled units to the right of select-all, at the
 				// same height.
 				l = (int)Math.Round((125 * DataStore.RetryLimit / (double)DataStore.BatchSize));
 				m = (int)Math.Round((500 * DataStore.RetryLimit / (double)DataStore.BatchSize));
-				this.ReadEnabledBackColor().Location = new Point(l, m);
+				this.GetUnselectAllButton().Location = new Point(l, m);
 
 				this.buttonsCreated = true;
 			}
@@ -248,7 +248,7 @@ namespace Branches
 			this.checkBoxes[i].SetEnabled(true);
 			this.checkBoxes[i].SetScaleTextEnabled(false);
 			this.checkBoxes[i].AutoSize = true;
-			this.checkBoxes[i].SetStoredText(code);
+			this.checkBoxes[i].SetCode(code);
 			this.itemCodes[i] = code;
 			this.checkBoxes[i].SetDescription(description);
 			this.checkBoxes[i].Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -292,15 +292,15 @@ namespace Branches
 			{
 				int l = (int)Math.Round((11 * DataStore.RetryLimit / (double)DataStore.BatchSize));
 				int m = (int)Math.Round((479 * DataStore.RetryLimit / (double)DataStore.BatchSize));
-				this.ReadEnabledState().Location = new Point(l, m);
+				this.GetSelectAllButton().Location = new Point(l, m);
 
 				l = (int)Math.Round((125 * DataStore.RetryLimit / (double)DataStore.BatchSize));
 				m = (int)Math.Round((479 * DataStore.RetryLimit / (double)DataStore.BatchSize));
-				this.ReadEnabledBackColor().Location = new Point(l, m);
+				this.GetUnselectAllButton().Location = new Point(l, m);
 			}
 		}
 
-		public new string WriteStoredMarginX(int index)
+		public string GetItemCode(int index)
 		{
 			return this.itemCodes[index];
 		}
@@ -334,7 +334,7 @@ namespace Branches
 		/// <summary>
 		/// Returns how many boxes are ticked, from 0 up to checkBoxCount.
 		/// </summary>
-		public new int ReadDisabledBackColor()
+		public int CountChecked()
 		{
 			int i = 0;
 			int j = 0;
@@ -348,7 +348,7 @@ namespace Branches
 			return i;
 		}
 
-		public new void ReadStoredMarginX()
+		public void UncheckAll()
 		{
 			int i = 0;
 			for (i = 0; i <= this.checkBoxCount - 1; i++)
@@ -396,7 +396,7 @@ namespace Branches
 		/// code. The array is cut to the number of ticked boxes, so it has length 0 when none are
 		/// ticked.
 		/// </summary>
-		public new string[] ReadScaledWidth()
+		public string[] GetCheckedItems()
 		{
 			string[] result = new string[1024];
 			int i = 0;
@@ -405,7 +405,7 @@ namespace Branches
 			{
 				if (this.checkBoxes[j].Checked)
 				{
-					result[i] = this.checkBoxes[j].GetEnabled().Trim() + StringTable.CachedString270() + this.checkBoxes[j].GetCode().Trim();
+					result[i] = this.checkBoxes[j].GetDescription().Trim() + StringTable.CachedString270() + this.checkBoxes[j].GetCode().Trim();
 					i++;
 				}
 			}
@@ -440,7 +440,7 @@ namespace Branches
 					{
 						result = result + StringTable.CachedString217() + StartupChecks.DataAccess.OrKeyword() + StringTable.CachedString217();
 					}
-					result = result + StartupChecks.DataAccess.TableColumn(tableName, StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.checkBoxes[k].GetEnabled().Trim()) + StringTable.CachedString216();
+					result = result + StartupChecks.DataAccess.TableColumn(tableName, StringTable.CachedString227()) + StringTable.CachedString215() + StartupChecks.DataAccess.EscapeValue(this.checkBoxes[k].GetDescription().Trim()) + StringTable.CachedString216();
 					hasCondition = true;
 				}
 				else

@@ -818,7 +818,7 @@ namespace Branches
 		private void RunReport(Reports2.ProgressDialog.TaskKind kind)
 		{
 			ReportOptions options = CollectOptions();
-			if (BranchListPanel().ReadDisabledBackColor() == 0)
+			if (BranchListPanel().CountChecked() == 0)
 			{
 				//您尚未選取任何公司 
 				string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NoBranchSelectedSection(), StringTable.MessageTitleKey(), AppConfig.LastFileName);
@@ -844,14 +844,14 @@ namespace Branches
 		}
 		private void ResetButton_Click(object sender, System.EventArgs e)
 		{
-			BranchListPanel().ReadStoredMarginX();
+			BranchListPanel().UncheckAll();
 			ResetInputs();
 		}
 		private void TestButton_Click(object sender, System.EventArgs e)
 		{
 			ReportOptions options = CollectOptions();
 
-			if (BranchListPanel().ReadDisabledBackColor() == 0)
+			if (BranchListPanel().CountChecked() == 0)
 			{
 				//您尚未選取任何公司 
 				string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NoBranchSelectedSection(), StringTable.MessageTitleKey(), AppConfig.LastFileName);
@@ -1656,7 +1656,7 @@ namespace Branches
 		public ReportOptions CollectOptions()
 		{
 			ReportOptions options = new ReportOptions();
-			string[] branches = BranchListPanel().ReadScaledWidth();
+			string[] branches = BranchListPanel().GetCheckedItems();
 
 			//起始日期
 			options.SetStartDate(StartDateBox().IsoDate);

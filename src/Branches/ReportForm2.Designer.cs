@@ -1331,7 +1331,7 @@ namespace Branches
 			}
 			else
 			{
-				bool noBranch = this.GetBranchPanel().ReadDisabledBackColor() == 0;
+				bool noBranch = this.GetBranchPanel().CountChecked() == 0;
 
 				if (noBranch)
 				{
@@ -1363,7 +1363,7 @@ namespace Branches
 		
 		private void Button_Reset_Click(object sender, System.EventArgs e)
 		{
-			GetBranchPanel().ReadStoredMarginX();
+			GetBranchPanel().UncheckAll();
 			ResetForm();
 		}
 		
@@ -1386,7 +1386,7 @@ namespace Branches
 			}
 			else
 			{
-				bool noBranch = this.GetBranchPanel().ReadDisabledBackColor() == 0;
+				bool noBranch = this.GetBranchPanel().CountChecked() == 0;
 
 				if (noBranch)
 				{
@@ -2018,7 +2018,7 @@ namespace Branches
 		public ReportCriteria CollectCriteria()
 		{
 			var criteria = new ReportCriteria();
-			var branches = this.GetBranchPanel().ReadScaledWidth();
+			var branches = this.GetBranchPanel().GetCheckedItems();
 
 			criteria.SetAcctCode(this.GetAcctCodeBox().Text);
 			criteria.SetAccountLevel(this.accountLevel);

@@ -864,7 +864,7 @@ namespace Branches
         {
             var argWorkThreadParam = BuildCriteria();
             // In branch mode, the run stops with a warning when the branch panel reports zero.
-            if (DataShowFormat == ReportMode.Branch & Panel_BranchList.ReadDisabledBackColor() == 0)
+            if (DataShowFormat == ReportMode.Branch & Panel_BranchList.CountChecked() == 0)
             {
                 var text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchWarningSection(), StringTable.BranchWarningTitleKey(), AppConfig.LastFileName);
                 var text2 = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchWarningSection(), StringTable.BranchWarningTextKey(), AppConfig.LastFileName);
@@ -902,7 +902,7 @@ namespace Branches
         private void Button_Test_Click(object sender, EventArgs e)
         {
             var argWorkThreadParam = BuildCriteria();
-            if (DataShowFormat == ReportMode.Branch & Panel_BranchList.ReadDisabledBackColor() == 0)
+            if (DataShowFormat == ReportMode.Branch & Panel_BranchList.CountChecked() == 0)
             {
                 var text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchWarningSection(), StringTable.BranchWarningTitleKey(), AppConfig.LastFileName);
                 var text2 = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchWarningSection(), StringTable.BranchWarningTextKey(), AppConfig.LastFileName);

@@ -1097,7 +1097,7 @@ namespace Reports2
         private void RunReport(ProgressDialog.TaskKind task)
         {
             ReportFilter filter = this.ReadFilter();
-            if (isMultiBranch && BranchListPanel.ReadDisabledBackColor() == 0)
+            if (isMultiBranch && BranchListPanel.CountChecked() == 0)
             {
                 string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchCheckKey(), StringTable.ErrorTitleKey(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchCheckKey(), StringTable.NoBranchSelectedKey(), AppConfig.LastFileName);
@@ -1122,7 +1122,7 @@ namespace Reports2
         private void ResetButton_Click(object sender, EventArgs e)
         {
             if (isMultiBranch)
-                BranchListPanel.ReadStoredMarginX();
+                BranchListPanel.UncheckAll();
             this.ResetForm();
         }
 
@@ -1144,7 +1144,7 @@ namespace Reports2
         private void TestButton_Click(object sender, EventArgs e)
         {
             ReportFilter filter = this.ReadFilter();
-            if (isMultiBranch && BranchListPanel.ReadDisabledBackColor() == 0)
+            if (isMultiBranch && BranchListPanel.CountChecked() == 0)
             {
                 string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchCheckKey(), StringTable.ErrorTitleKey(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchCheckKey(), StringTable.NoBranchSelectedKey(), AppConfig.LastFileName);

@@ -1012,7 +1012,7 @@ public class AccountReportForm2 : FileDropControl
 			return;
 		}
 		// When split by branch, at least one branch must be checked before the report can run.
-		if (showBranches && BranchListPanel().ReadDisabledBackColor() == 0)
+		if (showBranches && BranchListPanel().CountChecked() == 0)
 		{
 			caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.OM(), AppConfig.LastFileName);
 			message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.Vd(), AppConfig.LastFileName);
@@ -1037,7 +1037,7 @@ public class AccountReportForm2 : FileDropControl
 	{
 		if (showBranches)
 		{
-			BranchListPanel().ReadStoredMarginX();
+			BranchListPanel().UncheckAll();
 		}
 		ResetInputs();
 	}
@@ -1058,7 +1058,7 @@ public class AccountReportForm2 : FileDropControl
 			message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.xi(), StringTable.xI(), AppConfig.LastFileName);
 			MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 		}
-		else if (showBranches && BranchListPanel().ReadDisabledBackColor() == 0)
+		else if (showBranches && BranchListPanel().CountChecked() == 0)
 		{
 			caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.OM(), AppConfig.LastFileName);
 			message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.Vd(), AppConfig.LastFileName);

@@ -123,7 +123,7 @@ namespace Reports2
 			ReportRequest request = BuildRequest();
 			if (bool.Parse(IncludeDetails.ToString()) == true)
 			{
-				if (GetPanelBranchList().ReadDisabledBackColor() == 0)
+				if (GetPanelBranchList().CountChecked() == 0)
 				{
 					string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NoBranchSelectedKey(), StringTable.ErrorTitleText(), AppConfig.LastFileName);
 					string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NoBranchSelectedKey(), StringTable.NoBranchSelectedText(), AppConfig.LastFileName);
@@ -149,7 +149,7 @@ namespace Reports2
 		{
 			if (bool.Parse(IncludeDetails.ToString()) == true)
 			{
-				GetPanelBranchList().ReadStoredMarginX();
+				GetPanelBranchList().UncheckAll();
 			}
 
 			ResetControls();
@@ -160,7 +160,7 @@ namespace Reports2
 			ReportRequest request = BuildRequest();
 			if (bool.Parse(IncludeDetails.ToString()) == true)
 			{
-				if (GetPanelBranchList().ReadDisabledBackColor() == 0)
+				if (GetPanelBranchList().CountChecked() == 0)
 				{
 					string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NoBranchSelectedKey(), StringTable.ErrorTitleText(), AppConfig.LastFileName);
 					string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.NoBranchSelectedKey(), StringTable.NoBranchSelectedText(), AppConfig.LastFileName);

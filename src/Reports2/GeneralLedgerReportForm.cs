@@ -1215,7 +1215,7 @@ namespace Reports2
 
             // With branches shown, a value of 0 from the branch panel blocks the run with a
             // message, and no report is built.
-            if (_showBranches && Panel_BranchList.ReadDisabledBackColor() == 0)
+            if (_showBranches && Panel_BranchList.CountChecked() == 0)
             {
                 string msgTitle = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.OM(), AppConfig.LastFileName);
                 string msgSyne = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.Vd(), AppConfig.LastFileName);
@@ -1238,7 +1238,7 @@ namespace Reports2
 
         private void Button_Reset_Click(object sender, EventArgs e)
         {
-            if (_showBranches) { Panel_BranchList.ReadStoredMarginX(); }
+            if (_showBranches) { Panel_BranchList.UncheckAll(); }
             ResetInputs();
         }
 
@@ -1247,7 +1247,7 @@ namespace Reports2
         {
             ReportOptions executeArguments = CollectOptions();
 
-            if (_showBranches && Panel_BranchList.ReadDisabledBackColor() == 0)
+            if (_showBranches && Panel_BranchList.CountChecked() == 0)
             {
                 string msgTitle = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.OM(), AppConfig.LastFileName);
                 string msgSyne = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.Vd(), AppConfig.LastFileName);

@@ -1142,9 +1142,9 @@ namespace Reports2
 
         private bool NoBranchSelected()
         {
-            // Returns true when branches are shown and ReadDisabledBackColor on the branch panel
+            // Returns true when branches are shown and CountChecked on the branch panel
             // returns 0.
-            return this._showBranches && this.BranchSelectorPanel().ReadDisabledBackColor() == 0;
+            return this._showBranches && this.BranchSelectorPanel().CountChecked() == 0;
         }
 
         private void ShowNoBranchMessage()
@@ -1185,7 +1185,7 @@ namespace Reports2
         {
             if (this._showBranches)
             {
-                this.BranchSelectorPanel().ReadStoredMarginX();
+                this.BranchSelectorPanel().UncheckAll();
             }
             this.ResetInputs();
         }

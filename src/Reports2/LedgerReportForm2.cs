@@ -1183,7 +1183,7 @@ namespace Reports2
                 string invalidValue = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.xI(), AppConfig.LastFileName);
                 MessageBox.Show(invalidValue, invalidValueTitle, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
-            else if (_multiBranch == true && BranchListPanel.ReadDisabledBackColor() == 0)
+            else if (_multiBranch == true && BranchListPanel.CountChecked() == 0)
             {
                 string invalidValueTitle = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.OM(), AppConfig.LastFileName);
                 string invalidValue = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.Vd(), AppConfig.LastFileName);
@@ -1220,7 +1220,7 @@ namespace Reports2
         {
             if (_multiBranch == true)
             {
-                BranchListPanel.ReadStoredMarginX();
+                BranchListPanel.UncheckAll();
             }
             ResetForm();
         }
@@ -3290,7 +3290,7 @@ namespace Reports2
                 string invalidValue = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.xi(), StringTable.xI(), AppConfig.LastFileName);
                 MessageBox.Show(invalidValue, invalidValueTitle, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
-            else if (_multiBranch == true && BranchListPanel.ReadDisabledBackColor() == 0)
+            else if (_multiBranch == true && BranchListPanel.CountChecked() == 0)
             {
                 string invalidValueTitle = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.OM(), AppConfig.LastFileName);
                 string invalidValue = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.VD(), StringTable.Vd(), AppConfig.LastFileName);

@@ -878,7 +878,7 @@ namespace Reports2
             ReportParameters info = CollectReportParameters();
             // Branch-restricted users must tick at least one branch. With a count of zero, the
             // report is refused with an error message.
-            if (IsNonApprover && PanelBranchList.ReadDisabledBackColor() == 0)
+            if (IsNonApprover && PanelBranchList.CountChecked() == 0)
             {
                 string MessageBoxTitle = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2190(), StringTable.CachedString1480(), AppConfig.LastFileName);
                 string MessageBoxText = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2190(), StringTable.CachedString2191(), AppConfig.LastFileName);
@@ -902,7 +902,7 @@ namespace Reports2
         {
             if (IsNonApprover)
             {
-                PanelBranchList.ReadStoredMarginX();
+                PanelBranchList.UncheckAll();
             }
             Window_Reset();
         }
@@ -915,7 +915,7 @@ namespace Reports2
         private void ButtonTest_Click(object sender, EventArgs e)
         {
             ReportParameters info = CollectReportParameters();
-            if (IsNonApprover && PanelBranchList.ReadDisabledBackColor() == 0)
+            if (IsNonApprover && PanelBranchList.CountChecked() == 0)
             {
                 string MessageBoxTitle = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2190(), StringTable.CachedString1480(), AppConfig.LastFileName);
                 string MessageBoxText = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CachedString2190(), StringTable.CachedString2191(), AppConfig.LastFileName);

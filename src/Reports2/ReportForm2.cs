@@ -60,7 +60,7 @@ namespace Reports2
             ReportRequest request = CollectRequest();
             // In branch mode, a zero from this call stops the run with a message, and the form is
             // not reset, so the user's choices remain.
-            if (CopiedMode && BranchListPanel.ReadDisabledBackColor() == 0)
+            if (CopiedMode && BranchListPanel.CountChecked() == 0)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchMessageSection(), StringTable.MessageCaptionKey(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchMessageSection(), StringTable.NoBranchSelectedKey(), AppConfig.LastFileName);
@@ -89,7 +89,7 @@ namespace Reports2
         {
             if (CopiedMode)
             {
-                BranchListPanel.ReadStoredMarginX();
+                BranchListPanel.UncheckAll();
             }
             ResetForm();
         }
@@ -97,7 +97,7 @@ namespace Reports2
         private void TestButton_Click(object sender, EventArgs e)
         {
             ReportRequest request = CollectRequest();
-            if (CopiedMode && BranchListPanel.ReadDisabledBackColor() == 0)
+            if (CopiedMode && BranchListPanel.CountChecked() == 0)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchMessageSection(), StringTable.MessageCaptionKey(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.BranchMessageSection(), StringTable.NoBranchSelectedKey(), AppConfig.LastFileName);

@@ -814,9 +814,9 @@ namespace Reports2
         private void ExportJournalExcel(ProgressDialog.TaskKind Type)
         {
             PrintRequest parameter = this.CollectRequest();
-            // In branch mode, when the panel's ReadDisabledBackColor returns 0, a no-branch
+            // In branch mode, when the panel's CountChecked returns 0, a no-branch
             // message is shown and nothing is generated. Both operands of & are always evaluated.
-            if (this.formMode == FormMode.ByBranch & this.BranchListPanel.ReadDisabledBackColor() == 0)
+            if (this.formMode == FormMode.ByBranch & this.BranchListPanel.CountChecked() == 0)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.MessageKeySuffix(), StringTable.MessageCaptionKey(), AppConfig.LastFileName);
                 string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.MessageKeySuffix(), StringTable.NoBranchMessageKey(), AppConfig.LastFileName);
@@ -856,7 +856,7 @@ namespace Reports2
         private void Button_Test_Click(object sender, EventArgs e)
         {
             PrintRequest parameter = this.CollectRequest();
-            if (this.formMode == FormMode.ByBranch & this.BranchListPanel.ReadDisabledBackColor() == 0)
+            if (this.formMode == FormMode.ByBranch & this.BranchListPanel.CountChecked() == 0)
             {
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.MessageKeySuffix(), StringTable.MessageCaptionKey(), AppConfig.LastFileName);
                 string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.MessageKeySuffix(), StringTable.NoBranchMessageKey(), AppConfig.LastFileName);
