@@ -239,11 +239,11 @@ namespace Branches
 			lineTable.Rows.Add();
 			custTable.Rows.Add();
 			historyTable.Rows.Add();
-			ResultsGrid().Rows.Add();
+			InvDetailGrid().Rows.Add();
 
 			// The new grid row's state is applied only after all four row collections have grown,
 			// so the index refers to matching rows.
-			ApplyRowState(ResultsGrid().RowCount - 1);
+			ApplyRowState(InvDetailGrid().RowCount - 1);
 		}
 
 		private void UpdateFieldStates()
@@ -254,10 +254,10 @@ namespace Branches
 
 			// Fields unlock in a chain: tag, then extra, then check, currency, rate and person in
 			// charge. Clearing an earlier field locks every field after it.
-			if (TagTextBox().Text.Trim().Length == 0)
+			if (CustCodeTextBox().Text.Trim().Length == 0)
 			{
-				ExtraTextBox().SetEditable(false);
-				CheckField().ControlEnabled = false;
+				InvoiceNoTextBox().SetEditable(false);
+				DueDateBox().ControlEnabled = false;
 				GetCurrencyBox().SetEnabled(false);
 				GetExchRateBox().SetActive(false);
 				GetInChargeBox().SetEditable(false);
@@ -265,11 +265,11 @@ namespace Branches
 			}
 			else
 			{
-				ExtraTextBox().SetEditable(true);
+				InvoiceNoTextBox().SetEditable(true);
 
-				if (ExtraTextBox().Text.Trim().Length == 0)
+				if (InvoiceNoTextBox().Text.Trim().Length == 0)
 				{
-					CheckField().ControlEnabled = false;
+					DueDateBox().ControlEnabled = false;
 					GetCurrencyBox().SetEnabled(false);
 					GetExchRateBox().SetActive(false);
 					GetInChargeBox().SetEditable(false);
@@ -277,8 +277,8 @@ namespace Branches
 				}
 				else
 				{
-					ExtraTextBox().SetEditable(true);
-					CheckField().ControlEnabled = true;
+					InvoiceNoTextBox().SetEditable(true);
+					DueDateBox().ControlEnabled = true;
 					// categoryEnabled-driven currencyEnabled decides whether the currency can be
 					// chosen at all. Voucher types that leave it false keep the currency box
 					// disabled even after the extra field is filled.
@@ -389,49 +389,49 @@ namespace Branches
 
 			// The placeholders in the label text are replaced once, at load time. Running Load
 			// again would find no placeholders left.
-			IconLabel().Text = IconLabel().Text.Replace(StringTable.ty(), currentCode);
-			UnitLabel().Text = UnitLabel().Text.Replace(StringTable.ty(), currentCode);
-			BadgeLabel().Text = BadgeLabel().Text.Replace(StringTable.tZ(), companyName);
+			CustCodeLabel().Text = CustCodeLabel().Text.Replace(StringTable.ty(), currentCode);
+			CustNameLabel().Text = CustNameLabel().Text.Replace(StringTable.ty(), currentCode);
+			InvoiceNoLabel().Text = InvoiceNoLabel().Text.Replace(StringTable.tZ(), companyName);
 
-			ResultsGrid().Table = this;
+			InvDetailGrid().Table = this;
 
-			ReferenceTextBox().SetEditable(false);
+			CustNameTextBox().SetEditable(false);
 			GetInChargeNameBox().SetEditable(false);
-			FilterBinding().UseSystemColors = false;
-			CodeTextBox().SetEditable(false);
-			NotesTextBox().SetEditable(false);
-			ExportButton().Armed = false;
-			RegionTextBox().SetEditable(false);
-			SearchTextBox().SetEditable(false);
-			PrintButton().Armed = false;
-			EmailTextBox().SetEditable(false);
-			SubmitButton().Armed = false;
-			PreviewPanel().SetActive(false);
-			ZipTextBox().SetEditable(false);
-			PhoneTextBox().SetEditable(false);
-			StreetTextBox().SetEditable(false);
-			CityTextBox().SetEditable(false);
+			AcctNameColumn().UseSystemColors = false;
+			AcctCodeTextBox().SetEditable(false);
+			AcctNameTextBox().SetEditable(false);
+			SearchAcctCodeButton().Armed = false;
+			CostCenterTextBox().SetEditable(false);
+			CostDescriptionTextBox().SetEditable(false);
+			SearchCostCenterButton().Armed = false;
+			ParticularTextBox().SetEditable(false);
+			SearchParticularButton().Armed = false;
+			TotalAmountNumericBox().SetActive(false);
+			LastUserTextBox().SetEditable(false);
+			LastUpdateTextBox().SetEditable(false);
+			ConfirmByTextBox().SetEditable(false);
+			ConfirmAtTextBox().SetEditable(false);
 
 			ResetForm(StringTable.GetText4());
 
-			NameTextBox().Focus();
+			VoucherTypeTextBox().Focus();
 		}
 
 		/// <summary>
-		/// Tries to confirm a pending edit first. The drop is refused while ConfirmButton stays
+		/// Tries to confirm a pending edit first. The drop is refused while SaveButton stays
 		/// armed, meaning an edit is still open or could not be confirmed.
 		/// </summary>
 		public override bool CanAcceptDrop()
 		{
-			ConfirmButton().TryClick();
+			SaveButton().TryClick();
 
-			bool result = ConfirmButton().Armed ? false : base.CanAcceptDrop();
+			bool result = SaveButton().Armed ? false : base.CanAcceptDrop();
 
 			return result;
 		}
 
 		/// <summary>
-		/// Deletes the voucher whose keys are in NameTextBox and AmountTextBox, along with its
+		/// Deletes the voucher whose keys are in VoucherTypeTextBox and VoucherNoTextBox, along with its
 		/// related, line, extra and summary rows. Checks run in this order: rights, open period,
 		/// existence, dependents, confirmation.
 		/// </summary>
@@ -440,9 +440,9 @@ namespace Branches
 			string caption;
 			string message;
 			var node = new SchemaNode();
-			// An empty StreetTextBox selects a different rights code for the check. Without the
+			// An empty ConfirmByTextBox selects a different rights code for the check. Without the
 			// right, the method returns before any message or query runs.
-			var flag = StreetTextBox().Text.Trim().Length == 0;
+			var flag = ConfirmByTextBox().Text.Trim().Length == 0;
 			if (flag)
 			{
 				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.tz(), commandStates.Title, true, true)) return;
@@ -453,9 +453,9 @@ namespace Branches
 			}
 
 			// The voucher date must lie between DefaultFont and DefaultFolder inclusive. These are
-			// compared as strings, so both bounds and ZoneField().IsoDate must use the same sortable
+			// compared as strings, so both bounds and TranDateBox().IsoDate must use the same sortable
 			// format, such as year first, or the check accepts wrong dates.
-			if (Operators.CompareString(ZoneField().IsoDate, AppConfig.DefaultFont, false) < 0 || Operators.CompareString(ZoneField().IsoDate, AppConfig.DefaultFolder, false) > 0)
+			if (Operators.CompareString(TranDateBox().IsoDate, AppConfig.DefaultFont, false) < 0 || Operators.CompareString(TranDateBox().IsoDate, AppConfig.DefaultFolder, false) > 0)
 			{
 				caption = Translate(BuildObjectPath(this) + StringTable.Ua(), StringTable.OM(), AppConfig.LastFileName);
 				message = Translate(BuildObjectPath(this) + StringTable.Ua(), StringTable.UB(), AppConfig.LastFileName);
@@ -469,10 +469,10 @@ namespace Branches
 				node.Note = StringTable.LS();
 				node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
 				var query = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216();
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.CachedString216();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
-						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.CachedString216();
+						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherNoTextBox().Text) + StringTable.CachedString216();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
 						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel) + StringTable.CachedString216();
@@ -486,8 +486,8 @@ namespace Branches
 					message = Translate(BuildObjectPath(this) + StringTable.Ua(), StringTable.Ub(), AppConfig.LastFileName);
 					MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					ResetForm(StringTable.GetText4());
-					NameTextBox().Text = StringTable.GetText4();
-					NameTextBox().Focus();
+					VoucherTypeTextBox().Text = StringTable.GetText4();
+					VoucherTypeTextBox().Focus();
 				}
 				else
 				{
@@ -497,10 +497,10 @@ namespace Branches
 					node.Note = StringTable.LW();
 					node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849(), StringTable.UC());
 					query = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(TagTextBox().Text) + StringTable.CachedString216();
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(CustCodeTextBox().Text) + StringTable.CachedString216();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(ExtraTextBox().Text) + StringTable.CachedString216();
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(InvoiceNoTextBox().Text) + StringTable.CachedString216();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString851()) +
 							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCode) + StringTable.CachedString216();
@@ -520,7 +520,7 @@ namespace Branches
 								.Replace(StringTable.tZ(), companyName)
 								.Replace(StringTable.Ud(), costCenterValue);
 						MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-						AmountTextBox().Focus();
+						VoucherNoTextBox().Focus();
 					}
 					else
 					{
@@ -531,7 +531,7 @@ namespace Branches
 						var flag4 = dialogResult == DialogResult.No;
 						if (flag4)
 						{
-							AmountTextBox().Focus();
+							VoucherNoTextBox().Focus();
 						}
 						else
 						{
@@ -539,41 +539,41 @@ namespace Branches
 							// check and an explicit Yes; the dialog defaults to No (Button2), so
 							// pressing Enter keeps the voucher.
 							var headerDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
-											   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.LoadString430();
+											   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.LoadString430();
 							headerDelete += StartupChecks.ActiveStore.AndKeyword();
 							headerDelete = headerDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
-										   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.LoadString430();
+										   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherNoTextBox().Text) + StringTable.LoadString430();
 							headerDelete += StartupChecks.ActiveStore.AndKeyword();
 							headerDelete = headerDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
 										   StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel) + StringTable.LoadString430();
 							var relatedDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), StringTable.CachedString847()) +
-												StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.LoadString430();
+												StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.LoadString430();
 							relatedDelete += StartupChecks.ActiveStore.AndKeyword();
 							relatedDelete = relatedDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), StringTable.CachedString848()) +
-											StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.LoadString430();
+											StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherNoTextBox().Text) + StringTable.LoadString430();
 							var lineDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), StringTable.CachedString847()) +
-											 StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.LoadString430();
+											 StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.LoadString430();
 							lineDelete += StartupChecks.ActiveStore.AndKeyword();
 							lineDelete = lineDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.tr(), StringTable.CachedString848()) +
-										 StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.LoadString430();
+										 StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherNoTextBox().Text) + StringTable.LoadString430();
 							var extraDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.UF(), StringTable.CachedString847()) +
-											  StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.LoadString430();
+											  StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.LoadString430();
 							extraDelete += StartupChecks.ActiveStore.AndKeyword();
 							extraDelete = extraDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.UF(), StringTable.CachedString848()) +
-										  StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.LoadString430();
+										  StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherNoTextBox().Text) + StringTable.LoadString430();
 							var summaryDelete = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString847()) +
-												StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.LoadString430();
+												StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.LoadString430();
 							summaryDelete += StartupChecks.ActiveStore.AndKeyword();
 							summaryDelete = summaryDelete + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString848()) +
-											StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.LoadString430();
+											StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherNoTextBox().Text) + StringTable.LoadString430();
 							// All five deletes are issued between ActiveStore.BeginBatch() and
 							// ActiveStore.RunBatch(DataSource); keep them inside that bracket so that a
 							// failure partway does not leave a header without its lines or lines
 							// without a header.
 							StartupChecks.ActiveStore.BeginBatch();
 							// Deletion order is header, related rows, lines, extra rows, summary.
-							// Each statement is keyed by the same two values (the NameTextBox and
-							// AmountTextBox text), and only the header delete is also keyed by
+							// Each statement is keyed by the same two values (the VoucherTypeTextBox and
+							// VoucherNoTextBox text), and only the header delete is also keyed by
 							// currencyCodeLabel.
 							StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), headerDelete);
 							StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.Ue(), relatedDelete);
@@ -584,9 +584,9 @@ namespace Branches
 							// The form is reset to the same key that was just deleted, and only
 							// the second key is cleared, so the user can delete another voucher
 							// under the same first key without retyping it.
-							ResetForm(NameTextBox().Text);
-							AmountTextBox().Text = StringTable.GetText4();
-							AmountTextBox().Focus();
+							ResetForm(VoucherTypeTextBox().Text);
+							VoucherNoTextBox().Text = StringTable.GetText4();
+							VoucherNoTextBox().Focus();
 						}
 					}
 				}
@@ -604,7 +604,7 @@ namespace Branches
 			string caption;
 			string message;
 			var node = new SchemaNode();
-			var flag = StreetTextBox().Text.Trim().Length == 0;
+			var flag = ConfirmByTextBox().Text.Trim().Length == 0;
 			if (flag)
 			{
 				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.GetText101(), commandStates.Title, true, true)) return;
@@ -614,7 +614,7 @@ namespace Branches
 				if (!AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, acctCodeValue, StringTable.ss(), commandStates.Title, true, true)) return;
 			}
 
-			if (Operators.CompareString(ZoneField().IsoDate, AppConfig.DefaultFont, false) < 0 || Operators.CompareString(ZoneField().IsoDate, AppConfig.DefaultFolder, false) > 0)
+			if (Operators.CompareString(TranDateBox().IsoDate, AppConfig.DefaultFont, false) < 0 || Operators.CompareString(TranDateBox().IsoDate, AppConfig.DefaultFolder, false) > 0)
 			{
 				caption = Translate(BuildObjectPath(this) + StringTable.Uf(), StringTable.OM(), AppConfig.LastFileName);
 				message = Translate(BuildObjectPath(this) + StringTable.Uf(), StringTable.UB(), AppConfig.LastFileName);
@@ -628,10 +628,10 @@ namespace Branches
 				node.Note = StringTable.LS();
 				node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
 				var query = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216();
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.CachedString216();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) +
-						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.CachedString216();
+						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherNoTextBox().Text) + StringTable.CachedString216();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()) +
 						StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel) + StringTable.CachedString216();
@@ -643,8 +643,8 @@ namespace Branches
 					message = Translate(BuildObjectPath(this) + StringTable.Uf(), StringTable.Ub(), AppConfig.LastFileName);
 					MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					ResetForm(StringTable.GetText4());
-					NameTextBox().Text = StringTable.GetText4();
-					NameTextBox().Focus();
+					VoucherTypeTextBox().Text = StringTable.GetText4();
+					VoucherTypeTextBox().Focus();
 				}
 				else
 				{
@@ -654,10 +654,10 @@ namespace Branches
 					node.Note = StringTable.LW();
 					node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852(), StringTable.UC());
 					query = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString849()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(TagTextBox().Text) + StringTable.CachedString216();
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(CustCodeTextBox().Text) + StringTable.CachedString216();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString852()) +
-							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(ExtraTextBox().Text) + StringTable.CachedString216();
+							StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(InvoiceNoTextBox().Text) + StringTable.CachedString216();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 					query = query + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LW(), StringTable.CachedString853()) +
 							StringTable.UG();
@@ -682,25 +682,25 @@ namespace Branches
 					lineTable.Rows.Add();
 					custTable.Rows.Add();
 					historyTable.Rows.Add();
-					ResultsGrid().Rows.Add();
-					NameTextBox().SetEditable(false);
-					AmountTextBox().SetEditable(false);
-					RefreshButton().Armed = false;
-					ZoneField().ControlEnabled = true;
+					InvDetailGrid().Rows.Add();
+					VoucherTypeTextBox().SetEditable(false);
+					VoucherNoTextBox().SetEditable(false);
+					SearchVoucherNoButton().Armed = false;
+					TranDateBox().ControlEnabled = true;
 					var flag4 = allowEmptyLines;
 					if (flag4)
 					{
-						TagTextBox().SetEditable(false);
-						ResetButton().Armed = false;
-						ExtraTextBox().SetEditable(false);
+						CustCodeTextBox().SetEditable(false);
+						SearchCustCodeButton().Armed = false;
+						InvoiceNoTextBox().SetEditable(false);
 					}
 					else
 					{
-						TagTextBox().SetEditable(true);
-						ResetButton().Armed = true;
-						ExtraTextBox().SetEditable(true);
+						CustCodeTextBox().SetEditable(true);
+						SearchCustCodeButton().Armed = true;
+						InvoiceNoTextBox().SetEditable(true);
 					}
-					CheckField().ControlEnabled = true;
+					DueDateBox().ControlEnabled = true;
 					var flag5 = allowEmptyLines;
 					if (flag5)
 					{
@@ -714,13 +714,13 @@ namespace Branches
 					}
 					GetInChargeBox().SetEditable(true);
 					GetSearchStaffButton().Armed = true;
-					((ExtendedDataGrid)ResultsGrid()).SetStylingEnabled(true);
-					ResultsGrid().ReadOnly = false;
-					ResultsGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
-					ExportButton().Armed = true;
-					PrintButton().Armed = true;
-					SubmitButton().Armed = true;
-					var lastRow = ResultsGrid().Rows.Count - 1;
+					((ExtendedDataGrid)InvDetailGrid()).SetStylingEnabled(true);
+					InvDetailGrid().ReadOnly = false;
+					InvDetailGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
+					SearchAcctCodeButton().Armed = true;
+					SearchCostCenterButton().Armed = true;
+					SearchParticularButton().Armed = true;
+					var lastRow = InvDetailGrid().Rows.Count - 1;
 					var rowIndex = 0;
 					// The loop runs from 0 to RowCount - 1 inclusive. An empty grid skips it, but
 					// the row added above means the grid holds at least one row.
@@ -732,15 +732,15 @@ namespace Branches
 
 					// isEditing and the disabled navigation buttons keep the user inside the edit
 					// session until it is confirmed or cancelled. CanAcceptDrop depends on
-					// ConfirmButton being armed.
+					// SaveButton being armed.
 					isEditing = true;
-					HelpButton().Armed = false;
-					CancelButton().Armed = false;
-					BrowseButton().Armed = false;
-					ClearButton().Armed = false;
-					SearchButton().Armed = false;
-					ConfirmButton().Armed = true;
-					ZoneField().Focus();
+					PreviousButton().Armed = false;
+					NextButton().Armed = false;
+					EditButton().Armed = false;
+					DeleteButton().Armed = false;
+					NewButton().Armed = false;
+					SaveButton().Armed = true;
+					TranDateBox().Focus();
 				}
 			}
 		}
@@ -757,10 +757,10 @@ namespace Branches
 			}
 			else
 			{
-				ResetForm(NameTextBox().Text);
+				ResetForm(VoucherTypeTextBox().Text);
 				headerDirty = true;
 				lookupKey = StringTable.GetText4();
-				NameTextBox().Focus();
+				VoucherTypeTextBox().Focus();
 			}
 		}
 	}

@@ -4,11 +4,10 @@ namespace Branches
 	{
 
 		/// <summary>
-		/// Getter and setter pair exposing saveButton under another name; every control accessor in
-		/// this class follows the same shape, and the name never matches the field it returns, so
-		/// go by the field.
+		/// Getter and setter pair for saveButton; every control accessor in this class follows the
+		/// same shape and is named after the field it returns.
 		/// </summary>
-		virtual internal App.Controls.ScalingButton ConfirmButton() {
+		virtual internal App.Controls.ScalingButton SaveButton() {
 			App.Controls.ScalingButton control = saveButton;
 			return control;
 		}
@@ -17,7 +16,7 @@ namespace Branches
 		/// never interleave their detach and attach steps.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ConfirmButton(App.Controls.ScalingButton value) {
+		virtual internal void SaveButton(App.Controls.ScalingButton value) {
 			// A fresh delegate is built on each call, but removal still works because delegates
 			// with the same target and method compare equal, so the -= below finds and detaches
 			// the handler added by an earlier call.
@@ -38,20 +37,20 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.ScaledLabel TitleLabel() {
+		virtual internal App.Controls.ScaledLabel VoucherTypeLabel() {
 			App.Controls.ScaledLabel control = voucherTypeLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void TitleLabel(App.Controls.ScaledLabel value) {
+		virtual internal void VoucherTypeLabel(App.Controls.ScaledLabel value) {
 			voucherTypeLabel = value;
 		}
-		virtual internal App.Controls.ScalingButton CancelButton() {
+		virtual internal App.Controls.ScalingButton NextButton() {
 			App.Controls.ScalingButton control = nextButton;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void CancelButton(App.Controls.ScalingButton value) {
+		virtual internal void NextButton(App.Controls.ScalingButton value) {
 			// The button in nextButton raises OnSearchClick, not a handler named after the field;
 			// keep this pairing when renaming.
 			var clickHandler =  new System.EventHandler(OnSearchClick);
@@ -65,12 +64,12 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.ScalingButton HelpButton() {
+		virtual internal App.Controls.ScalingButton PreviousButton() {
 			App.Controls.ScalingButton control = previousButton;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void HelpButton(App.Controls.ScalingButton value) {
+		virtual internal void PreviousButton(App.Controls.ScalingButton value) {
 			// previousButton is wired to OnNameSearchClick.
 			var clickHandler =  new System.EventHandler(OnNameSearchClick);
 			var control = previousButton;
@@ -83,12 +82,12 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.ScalingButton BrowseButton() {
+		virtual internal App.Controls.ScalingButton EditButton() {
 			App.Controls.ScalingButton control = editButton;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void BrowseButton(App.Controls.ScalingButton value) {
+		virtual internal void EditButton(App.Controls.ScalingButton value) {
 			// editButton is wired to SaveNewEntry, so pressing it goes through the new-entry save
 			// path.
 			var clickHandler =  new System.EventHandler(SaveNewEntry);
@@ -102,12 +101,12 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.ScalingButton ClearButton() {
+		virtual internal App.Controls.ScalingButton DeleteButton() {
 			App.Controls.ScalingButton control = deleteButton;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ClearButton(App.Controls.ScalingButton value) {
+		virtual internal void DeleteButton(App.Controls.ScalingButton value) {
 			// deleteButton is wired to SaveEntry.
 			var clickHandler =  new System.EventHandler(SaveEntry);
 			var control = deleteButton;
@@ -120,12 +119,12 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.ScalingButton SearchButton() {
+		virtual internal App.Controls.ScalingButton NewButton() {
 			App.Controls.ScalingButton control = newButton;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void SearchButton(App.Controls.ScalingButton value) {
+		virtual internal void NewButton(App.Controls.ScalingButton value) {
 			// newButton is wired to HandleCancel.
 			var clickHandler =  new System.EventHandler(HandleCancel);
 			var control = newButton;
@@ -138,12 +137,12 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.OverwriteTextBox NameTextBox() {
+		virtual internal App.Controls.OverwriteTextBox VoucherTypeTextBox() {
 			App.Controls.OverwriteTextBox control = voucherTypeTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void NameTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void VoucherTypeTextBox(App.Controls.OverwriteTextBox value) {
 			// Four handlers on the voucher type box: Enter, TextChanged, Validating and Validated.
 			// All four must be removed and added as a set, or a swapped box would be left half
 			// wired.
@@ -171,12 +170,12 @@ namespace Branches
 				control.Validating += validatingHandler;
 			}
 		}
-		virtual internal App.Controls.OverwriteTextBox AmountTextBox() {
+		virtual internal App.Controls.OverwriteTextBox VoucherNoTextBox() {
 			App.Controls.OverwriteTextBox control = voucherNoTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void AmountTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void VoucherNoTextBox(App.Controls.OverwriteTextBox value) {
 			// The voucher number box has five handlers; the add order below matches the remove
 			// order above, and any new event must be added to both blocks.
 			var enterHandler =  new System.EventHandler(OnDescriptionChanged);
@@ -206,28 +205,28 @@ namespace Branches
 				control.Validating += validatingHandler;
 			}
 		}
-		virtual internal App.Controls.ScaledLabel StatusLabel() {
+		virtual internal App.Controls.ScaledLabel VoucherNoLabel() {
 			App.Controls.ScaledLabel control = voucherNoLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void StatusLabel(App.Controls.ScaledLabel value) {
+		virtual internal void VoucherNoLabel(App.Controls.ScaledLabel value) {
 			voucherNoLabel = value;
 		}
-		virtual internal App.Controls.ScaledLabel HintLabel() {
+		virtual internal App.Controls.ScaledLabel TranDateLabel() {
 			App.Controls.ScaledLabel control = tranDateLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void HintLabel(App.Controls.ScaledLabel value) {
+		virtual internal void TranDateLabel(App.Controls.ScaledLabel value) {
 			tranDateLabel = value;
 		}
-		virtual internal FilterGrid ResultsGrid() {
+		virtual internal FilterGrid InvDetailGrid() {
 			FilterGrid control = invDetailGrid;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ResultsGrid(FilterGrid value) {
+		virtual internal void InvDetailGrid(FilterGrid value) {
 			// Three grid handlers: CellEndEdit after a cell edit commits, CellValidating before it
 			// commits, and the grid's own cell focus notification.
 			var cellEndEditHandler =  new System.Windows.Forms.DataGridViewCellEventHandler(UpdateRowCells);
@@ -254,133 +253,133 @@ namespace Branches
 				grid.AddCellFocusChanged(cellFocusHandler);
 			}
 		}
-		virtual internal App.Controls.OverwriteTextBox NotesTextBox() {
+		virtual internal App.Controls.OverwriteTextBox AcctNameTextBox() {
 			App.Controls.OverwriteTextBox control = acctNameTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void NotesTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void AcctNameTextBox(App.Controls.OverwriteTextBox value) {
 			// Plain field assignment: the account name box has no handlers of its own here.
 			acctNameTextBox = value;
 		}
-		virtual internal App.Controls.ScaledLabel ErrorLabel() {
+		virtual internal App.Controls.ScaledLabel AcctNameLabel() {
 			App.Controls.ScaledLabel control = acctNameLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ErrorLabel(App.Controls.ScaledLabel value) {
+		virtual internal void AcctNameLabel(App.Controls.ScaledLabel value) {
 			acctNameLabel = value;
 		}
-		virtual internal App.Controls.OverwriteTextBox CodeTextBox() {
+		virtual internal App.Controls.OverwriteTextBox AcctCodeTextBox() {
 			App.Controls.OverwriteTextBox control = acctCodeTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void CodeTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void AcctCodeTextBox(App.Controls.OverwriteTextBox value) {
 			acctCodeTextBox = value;
 		}
-		virtual internal App.Controls.ScaledLabel CaptionLabel() {
+		virtual internal App.Controls.ScaledLabel AcctCodeLabel() {
 			App.Controls.ScaledLabel control = acctCodeLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void CaptionLabel(App.Controls.ScaledLabel value) {
+		virtual internal void AcctCodeLabel(App.Controls.ScaledLabel value) {
 			acctCodeLabel = value;
 		}
-		virtual internal App.Controls.OverwriteTextBox EmailTextBox() {
+		virtual internal App.Controls.OverwriteTextBox ParticularTextBox() {
 			App.Controls.OverwriteTextBox control = particularTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void EmailTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void ParticularTextBox(App.Controls.OverwriteTextBox value) {
 			particularTextBox = value;
 		}
-		virtual internal App.Controls.ScaledLabel SubtitleLabel() {
+		virtual internal App.Controls.ScaledLabel ParticularLabel() {
 			App.Controls.ScaledLabel control = particularLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void SubtitleLabel(App.Controls.ScaledLabel value) {
+		virtual internal void ParticularLabel(App.Controls.ScaledLabel value) {
 			particularLabel = value;
 		}
-		virtual internal App.Controls.ScaledLabel FooterLabel() {
+		virtual internal App.Controls.ScaledLabel TotalAmountLabel() {
 			App.Controls.ScaledLabel control = totalAmountLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void FooterLabel(App.Controls.ScaledLabel value) {
+		virtual internal void TotalAmountLabel(App.Controls.ScaledLabel value) {
 			totalAmountLabel = value;
 		}
-		virtual internal App.Controls.OverwriteTextBox PhoneTextBox() {
+		virtual internal App.Controls.OverwriteTextBox LastUpdateTextBox() {
 			App.Controls.OverwriteTextBox control = lastUpdateTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void PhoneTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void LastUpdateTextBox(App.Controls.OverwriteTextBox value) {
 			lastUpdateTextBox = value;
 		}
-		virtual internal App.Controls.ScaledLabel WarningLabel() {
+		virtual internal App.Controls.ScaledLabel LastUpdateLabel() {
 			App.Controls.ScaledLabel control = lastUpdateLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void WarningLabel(App.Controls.ScaledLabel value) {
+		virtual internal void LastUpdateLabel(App.Controls.ScaledLabel value) {
 			lastUpdateLabel = value;
 		}
-		virtual internal App.Controls.OverwriteTextBox ZipTextBox() {
+		virtual internal App.Controls.OverwriteTextBox LastUserTextBox() {
 			App.Controls.OverwriteTextBox control = lastUserTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ZipTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void LastUserTextBox(App.Controls.OverwriteTextBox value) {
 			lastUserTextBox = value;
 		}
-		virtual internal App.Controls.ScaledLabel InfoLabel() {
+		virtual internal App.Controls.ScaledLabel LastUserLabel() {
 			App.Controls.ScaledLabel control = lastUserLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void InfoLabel(App.Controls.ScaledLabel value) {
+		virtual internal void LastUserLabel(App.Controls.ScaledLabel value) {
 			lastUserLabel = value;
 		}
-		virtual internal App.Controls.OverwriteTextBox CityTextBox() {
+		virtual internal App.Controls.OverwriteTextBox ConfirmAtTextBox() {
 			App.Controls.OverwriteTextBox control = confirmAtTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void CityTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void ConfirmAtTextBox(App.Controls.OverwriteTextBox value) {
 			confirmAtTextBox = value;
 		}
-		virtual internal App.Controls.ScaledLabel NoteLabel() {
+		virtual internal App.Controls.ScaledLabel ConfirmAtLabel() {
 			App.Controls.ScaledLabel control = confirmAtLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void NoteLabel(App.Controls.ScaledLabel value) {
+		virtual internal void ConfirmAtLabel(App.Controls.ScaledLabel value) {
 			confirmAtLabel = value;
 		}
-		virtual internal App.Controls.OverwriteTextBox StreetTextBox() {
+		virtual internal App.Controls.OverwriteTextBox ConfirmByTextBox() {
 			App.Controls.OverwriteTextBox control = confirmByTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void StreetTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void ConfirmByTextBox(App.Controls.OverwriteTextBox value) {
 			confirmByTextBox = value;
 		}
-		virtual internal App.Controls.ScaledLabel PromptLabel() {
+		virtual internal App.Controls.ScaledLabel ConfirmByLabel() {
 			App.Controls.ScaledLabel control = confirmByLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void PromptLabel(App.Controls.ScaledLabel value) {
+		virtual internal void ConfirmByLabel(App.Controls.ScaledLabel value) {
 			confirmByLabel = value;
 		}
-		virtual internal App.Controls.ScalingButton RefreshButton() {
+		virtual internal App.Controls.ScalingButton SearchVoucherNoButton() {
 			App.Controls.ScalingButton control = searchVoucherNoButton;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void RefreshButton(App.Controls.ScalingButton value) {
+		virtual internal void SearchVoucherNoButton(App.Controls.ScalingButton value) {
 			// searchVoucherNoButton is wired to OnCommandJ.
 			var clickHandler =  new System.EventHandler(OnCommandJ);
 			var control = searchVoucherNoButton;
@@ -393,53 +392,53 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.NumericTextBox PreviewPanel() {
+		virtual internal App.Controls.NumericTextBox TotalAmountNumericBox() {
 			App.Controls.NumericTextBox control = totalAmountNumericBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void PreviewPanel(App.Controls.NumericTextBox value) {
+		virtual internal void TotalAmountNumericBox(App.Controls.NumericTextBox value) {
 			// totalAmountNumericBox is a NumericTextBox, assigned with no handlers attached.
 			totalAmountNumericBox = value;
 		}
-		virtual internal App.Controls.OverwriteTextBox SearchTextBox() {
+		virtual internal App.Controls.OverwriteTextBox CostDescriptionTextBox() {
 			App.Controls.OverwriteTextBox control = costDescriptionTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void SearchTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void CostDescriptionTextBox(App.Controls.OverwriteTextBox value) {
 			costDescriptionTextBox = value;
 		}
-		virtual internal App.Controls.ScaledLabel DetailLabel() {
+		virtual internal App.Controls.ScaledLabel CostDescriptionLabel() {
 			App.Controls.ScaledLabel control = costDescriptionLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void DetailLabel(App.Controls.ScaledLabel value) {
+		virtual internal void CostDescriptionLabel(App.Controls.ScaledLabel value) {
 			costDescriptionLabel = value;
 		}
-		virtual internal App.Controls.OverwriteTextBox RegionTextBox() {
+		virtual internal App.Controls.OverwriteTextBox CostCenterTextBox() {
 			App.Controls.OverwriteTextBox control = costCenterTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void RegionTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void CostCenterTextBox(App.Controls.OverwriteTextBox value) {
 			costCenterTextBox = value;
 		}
-		virtual internal App.Controls.ScaledLabel ValueLabel() {
+		virtual internal App.Controls.ScaledLabel CostCenterLabel() {
 			App.Controls.ScaledLabel control = costCenterLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ValueLabel(App.Controls.ScaledLabel value) {
+		virtual internal void CostCenterLabel(App.Controls.ScaledLabel value) {
 			costCenterLabel = value;
 		}
-		virtual internal App.Controls.ScalingButton ExportButton() {
+		virtual internal App.Controls.ScalingButton SearchAcctCodeButton() {
 			App.Controls.ScalingButton control = searchAcctCodeButton;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ExportButton(App.Controls.ScalingButton value) {
+		virtual internal void SearchAcctCodeButton(App.Controls.ScalingButton value) {
 			// searchAcctCodeButton is wired to ActivateFirstColumn, so the account code search
 			// button sends focus to a grid column rather than opening a lookup directly.
 			var clickHandler =  new System.EventHandler(ActivateFirstColumn);
@@ -453,12 +452,12 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.ScalingButton PrintButton() {
+		virtual internal App.Controls.ScalingButton SearchCostCenterButton() {
 			App.Controls.ScalingButton control = searchCostCenterButton;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void PrintButton(App.Controls.ScalingButton value) {
+		virtual internal void SearchCostCenterButton(App.Controls.ScalingButton value) {
 			// searchCostCenterButton is wired to ActivateThirdColumn.
 			var clickHandler =  new System.EventHandler(ActivateThirdColumn);
 			var control = searchCostCenterButton;
@@ -471,12 +470,12 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.ScalingButton SubmitButton() {
+		virtual internal App.Controls.ScalingButton SearchParticularButton() {
 			App.Controls.ScalingButton control = searchParticularButton;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void SubmitButton(App.Controls.ScalingButton value) {
+		virtual internal void SearchParticularButton(App.Controls.ScalingButton value) {
 			// searchParticularButton is wired to ActivateFourthColumn.
 			var clickHandler =  new System.EventHandler(ActivateFourthColumn);
 			var control = searchParticularButton;
@@ -489,12 +488,12 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.DateTextBox ZoneField() {
+		virtual internal App.Controls.DateTextBox TranDateBox() {
 			App.Controls.DateTextBox control = tranDateBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ZoneField(App.Controls.DateTextBox value) {
+		virtual internal void TranDateBox(App.Controls.DateTextBox value) {
 			// The transaction date box validates through ValidateAmountField; cancelling it holds
 			// focus in the date box.
 			var validatingHandler =  new System.ComponentModel.CancelEventHandler(ValidateAmountField);
@@ -508,12 +507,12 @@ namespace Branches
 				control.Validating += validatingHandler;
 			}
 		}
-		virtual internal App.Controls.ScalingButton ResetButton() {
+		virtual internal App.Controls.ScalingButton SearchCustCodeButton() {
 			App.Controls.ScalingButton control = searchCustCodeButton;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ResetButton(App.Controls.ScalingButton value) {
+		virtual internal void SearchCustCodeButton(App.Controls.ScalingButton value) {
 			// searchCustCodeButton is wired to OnCommandH.
 			var clickHandler =  new System.EventHandler(OnCommandH);
 			var control = searchCustCodeButton;
@@ -526,28 +525,28 @@ namespace Branches
 				control.Click += clickHandler;
 			}
 		}
-		virtual internal App.Controls.OverwriteTextBox ReferenceTextBox() {
+		virtual internal App.Controls.OverwriteTextBox CustNameTextBox() {
 			App.Controls.OverwriteTextBox control = custNameTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ReferenceTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void CustNameTextBox(App.Controls.OverwriteTextBox value) {
 			custNameTextBox = value;
 		}
-		virtual internal App.Controls.ScaledLabel UnitLabel() {
+		virtual internal App.Controls.ScaledLabel CustNameLabel() {
 			App.Controls.ScaledLabel control = custNameLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void UnitLabel(App.Controls.ScaledLabel value) {
+		virtual internal void CustNameLabel(App.Controls.ScaledLabel value) {
 			custNameLabel = value;
 		}
-		virtual internal App.Controls.OverwriteTextBox TagTextBox() {
+		virtual internal App.Controls.OverwriteTextBox CustCodeTextBox() {
 			App.Controls.OverwriteTextBox control = custCodeTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void TagTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void CustCodeTextBox(App.Controls.OverwriteTextBox value) {
 			// The customer code box handles KeyPress for lookups and Validating for checking the
 			// code; both are removed from the old box before the field changes.
 			var keyPressHandler =  new System.Windows.Forms.KeyPressEventHandler(OnLookupKeyPress);
@@ -565,66 +564,66 @@ namespace Branches
 				control.Validating += validatingHandler;
 			}
 		}
-		virtual internal App.Controls.ScaledLabel IconLabel() {
+		virtual internal App.Controls.ScaledLabel CustCodeLabel() {
 			App.Controls.ScaledLabel control = custCodeLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void IconLabel(App.Controls.ScaledLabel value) {
+		virtual internal void CustCodeLabel(App.Controls.ScaledLabel value) {
 			custCodeLabel = value;
 		}
 		/// <summary>
 		/// Grid column accessors carry no handlers; cell events come through the grid wiring above.
 		/// </summary>
-		virtual internal App.StyledTextColumn2 SourceBinding() {
+		virtual internal App.StyledTextColumn2 AcctCodeColumn() {
 			App.StyledTextColumn2 column = acctCodeColumn;
 			return column;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void SourceBinding(App.StyledTextColumn2 value) {
+		virtual internal void AcctCodeColumn(App.StyledTextColumn2 value) {
 			acctCodeColumn = value;
 		}
-		virtual internal App.StyledTextColumn2 FilterBinding() {
+		virtual internal App.StyledTextColumn2 AcctNameColumn() {
 			App.StyledTextColumn2 column = acctNameColumn;
 			return column;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void FilterBinding(App.StyledTextColumn2 value) {
+		virtual internal void AcctNameColumn(App.StyledTextColumn2 value) {
 			acctNameColumn = value;
 		}
-		virtual internal App.StyledTextColumn2 SortBinding() {
+		virtual internal App.StyledTextColumn2 CostCenterColumn() {
 			App.StyledTextColumn2 column = costCenterColumn;
 			return column;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void SortBinding(App.StyledTextColumn2 value) {
+		virtual internal void CostCenterColumn(App.StyledTextColumn2 value) {
 			costCenterColumn = value;
 		}
-		virtual internal App.StyledTextColumn2 GroupBinding() {
+		virtual internal App.StyledTextColumn2 ParticularColumn() {
 			App.StyledTextColumn2 column = particularColumn;
 			return column;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void GroupBinding(App.StyledTextColumn2 value) {
+		virtual internal void ParticularColumn(App.StyledTextColumn2 value) {
 			particularColumn = value;
 		}
 		/// <summary>
 		/// fAmountColumn is a NumericTextColumn, the only numeric column exposed here.
 		/// </summary>
-		virtual internal App.NumericTextColumn RowBinding() {
+		virtual internal App.NumericTextColumn FAmountColumn() {
 			App.NumericTextColumn column = fAmountColumn;
 			return column;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void RowBinding(App.NumericTextColumn value) {
+		virtual internal void FAmountColumn(App.NumericTextColumn value) {
 			fAmountColumn = value;
 		}
-		virtual internal App.Controls.OverwriteTextBox ExtraTextBox() {
+		virtual internal App.Controls.OverwriteTextBox InvoiceNoTextBox() {
 			App.Controls.OverwriteTextBox control = invoiceNoTextBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void ExtraTextBox(App.Controls.OverwriteTextBox value) {
+		virtual internal void InvoiceNoTextBox(App.Controls.OverwriteTextBox value) {
 			// The invoice number box is wired to ValidateTitle on Validating; cancelling holds
 			// focus in that box.
 			var validatingHandler =  new System.ComponentModel.CancelEventHandler(ValidateTitle);
@@ -638,20 +637,20 @@ namespace Branches
 				control.Validating += validatingHandler;
 			}
 		}
-		virtual internal App.Controls.ScaledLabel BadgeLabel() {
+		virtual internal App.Controls.ScaledLabel InvoiceNoLabel() {
 			App.Controls.ScaledLabel control = invoiceNoLabel;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void BadgeLabel(App.Controls.ScaledLabel value) {
+		virtual internal void InvoiceNoLabel(App.Controls.ScaledLabel value) {
 			invoiceNoLabel = value;
 		}
-		virtual internal App.Controls.DateTextBox CheckField() {
+		virtual internal App.Controls.DateTextBox DueDateBox() {
 			App.Controls.DateTextBox control = dueDateBox;
 			return control;
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-		virtual internal void CheckField(App.Controls.DateTextBox value) {
+		virtual internal void DueDateBox(App.Controls.DateTextBox value) {
 			// The due date box validates through ValidateDateField, which differs from the handler
 			// on the transaction date box.
 			var validatingHandler =  new System.ComponentModel.CancelEventHandler(ValidateDateField);
@@ -668,7 +667,7 @@ namespace Branches
 		/// <summary>
 		/// Getter only; no setter for dueDateLabel appears in this class.
 		/// </summary>
-		virtual internal App.Controls.ScaledLabel MarkerLabel() {
+		virtual internal App.Controls.ScaledLabel DueDateLabel() {
 			App.Controls.ScaledLabel control = dueDateLabel;
 			return control;
 		}

@@ -380,21 +380,21 @@ namespace Branches
 			query.Description = StartupChecks.SessionToken;
 			query.Note = StringTable.VoucherHeaderTableName();
 			query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848());
-			string where = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216();
+			string where = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.CachedString216();
 			where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 			if (Operators.CompareString(backupPath, StringTable.AutoNoModeThreeDigit(), TextCompare: false) == 0)
 			{
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(ZoneField().IsoDate.Substring(2, 4)) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(TranDateBox().IsoDate.Substring(2, 4)) + StringTable.CachedString216();
 				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(ZoneField().IsoDate.Substring(2, 4) + StringTable.ThreeDigitWildcard()) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(TranDateBox().IsoDate.Substring(2, 4) + StringTable.ThreeDigitWildcard()) + StringTable.CachedString216();
 				serialStart = 4;
 				serialLength = 3;
 			}
 			else if (Operators.CompareString(backupPath, StringTable.AutoNoModeFourDigit(), TextCompare: false) == 0)
 			{
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(ZoneField().IsoDate.Substring(2, 4)) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString857() + StartupChecks.ActiveStore.EscapeValue(TranDateBox().IsoDate.Substring(2, 4)) + StringTable.CachedString216();
 				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(ZoneField().IsoDate.Substring(2, 4) + StringTable.FourDigitWildcard()) + StringTable.CachedString216();
+				where = where + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString859() + StartupChecks.ActiveStore.EscapeValue(TranDateBox().IsoDate.Substring(2, 4) + StringTable.FourDigitWildcard()) + StringTable.CachedString216();
 				serialStart = 4;
 				serialLength = 4;
 			}
@@ -422,12 +422,12 @@ namespace Branches
 				if (Operators.CompareString(backupPath, StringTable.AutoNoModeThreeDigit(), TextCompare: false) == 0)
 				{
 					int padded = checked(1000 + serial);
-					voucherNo = ZoneField().IsoDate.Substring(2, 4) + padded.ToString().Substring(1, 3);
+					voucherNo = TranDateBox().IsoDate.Substring(2, 4) + padded.ToString().Substring(1, 3);
 				}
 				else if (Operators.CompareString(backupPath, StringTable.AutoNoModeFourDigit(), TextCompare: false) == 0)
 				{
 					int padded = checked(10000 + serial);
-					voucherNo = ZoneField().IsoDate.Substring(2, 4) + padded.ToString().Substring(1, 4);
+					voucherNo = TranDateBox().IsoDate.Substring(2, 4) + padded.ToString().Substring(1, 4);
 				}
 				headerTable.Rows[0][StringTable.CachedString848()] = voucherNo;
 				StartupChecks.ActiveStore.BeginBatch(ImportBase.Slot.Slot7);
@@ -439,7 +439,7 @@ namespace Branches
 				query.Description = StartupChecks.SessionToken;
 				query.Note = StringTable.VoucherHeaderTableName();
 				query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305()) + StringTable.GetText37() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.UserColumn());
-				query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(voucherNo) + StringTable.CachedString216();
+				query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.CachedString216() + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword() + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(voucherNo) + StringTable.CachedString216();
 				query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString305());
 				query.Width = 0;
 				query.Precision = 1;
@@ -448,7 +448,7 @@ namespace Branches
 				StartupChecks.ActiveStore.BeginIf(StringTable.LockStatementPrefix() + StartupChecks.ActiveStore.EscapeValue(userName) + StringTable.CachedString216());
 				StartupChecks.ActiveStore.ReturnValue(StringTable.VoucherLockName());
 				StartupChecks.ActiveStore.Else();
-				string lookup = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216();
+				string lookup = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.CachedString216();
 				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
 				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.VoucherHeaderTableName(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(voucherNo) + StringTable.CachedString216();
 				lookup = lookup + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
@@ -480,7 +480,7 @@ namespace Branches
 			{
 				summaryTable.Rows[i][StringTable.CachedString848()] = voucherNo;
 			}
-			AmountTextBox().Text = voucherNo;
+			VoucherNoTextBox().Text = voucherNo;
 		}
 
 		private LocalizedMenuItem ChangeVoucherNoMenu()
@@ -553,56 +553,56 @@ namespace Branches
 		private void InitializeComponent()
 		{
 			components = new Container();
-			ConfirmButton(new ScalingButton());
-			TitleLabel(new ScaledLabel());
-			CancelButton(new ScalingButton());
-			HelpButton(new ScalingButton());
-			BrowseButton(new ScalingButton());
-			ClearButton(new ScalingButton());
-			SearchButton(new ScalingButton());
-			NameTextBox(new OverwriteTextBox());
-			AmountTextBox(new OverwriteTextBox());
-			StatusLabel(new ScaledLabel());
-			HintLabel(new ScaledLabel());
-			ResultsGrid(new FilterGrid());
-			NotesTextBox(new OverwriteTextBox());
-			ErrorLabel(new ScaledLabel());
-			CodeTextBox(new OverwriteTextBox());
-			CaptionLabel(new ScaledLabel());
-			EmailTextBox(new OverwriteTextBox());
-			SubtitleLabel(new ScaledLabel());
-			FooterLabel(new ScaledLabel());
-			PhoneTextBox(new OverwriteTextBox());
-			WarningLabel(new ScaledLabel());
-			ZipTextBox(new OverwriteTextBox());
-			InfoLabel(new ScaledLabel());
-			CityTextBox(new OverwriteTextBox());
-			NoteLabel(new ScaledLabel());
-			StreetTextBox(new OverwriteTextBox());
-			PromptLabel(new ScaledLabel());
-			RefreshButton(new ScalingButton());
-			PreviewPanel(new NumericTextBox());
-			SearchTextBox(new OverwriteTextBox());
-			DetailLabel(new ScaledLabel());
-			RegionTextBox(new OverwriteTextBox());
-			ValueLabel(new ScaledLabel());
-			ExportButton(new ScalingButton());
-			PrintButton(new ScalingButton());
-			SubmitButton(new ScalingButton());
-			ZoneField(new DateTextBox());
-			ResetButton(new ScalingButton());
-			ReferenceTextBox(new OverwriteTextBox());
-			UnitLabel(new ScaledLabel());
-			TagTextBox(new OverwriteTextBox());
-			IconLabel(new ScaledLabel());
-			SourceBinding(new StyledTextColumn2());
-			FilterBinding(new StyledTextColumn2());
-			SortBinding(new StyledTextColumn2());
-			GroupBinding(new StyledTextColumn2());
-			RowBinding(new NumericTextColumn());
-			ExtraTextBox(new OverwriteTextBox());
-			BadgeLabel(new ScaledLabel());
-			CheckField(new DateTextBox());
+			SaveButton(new ScalingButton());
+			VoucherTypeLabel(new ScaledLabel());
+			NextButton(new ScalingButton());
+			PreviousButton(new ScalingButton());
+			EditButton(new ScalingButton());
+			DeleteButton(new ScalingButton());
+			NewButton(new ScalingButton());
+			VoucherTypeTextBox(new OverwriteTextBox());
+			VoucherNoTextBox(new OverwriteTextBox());
+			VoucherNoLabel(new ScaledLabel());
+			TranDateLabel(new ScaledLabel());
+			InvDetailGrid(new FilterGrid());
+			AcctNameTextBox(new OverwriteTextBox());
+			AcctNameLabel(new ScaledLabel());
+			AcctCodeTextBox(new OverwriteTextBox());
+			AcctCodeLabel(new ScaledLabel());
+			ParticularTextBox(new OverwriteTextBox());
+			ParticularLabel(new ScaledLabel());
+			TotalAmountLabel(new ScaledLabel());
+			LastUpdateTextBox(new OverwriteTextBox());
+			LastUpdateLabel(new ScaledLabel());
+			LastUserTextBox(new OverwriteTextBox());
+			LastUserLabel(new ScaledLabel());
+			ConfirmAtTextBox(new OverwriteTextBox());
+			ConfirmAtLabel(new ScaledLabel());
+			ConfirmByTextBox(new OverwriteTextBox());
+			ConfirmByLabel(new ScaledLabel());
+			SearchVoucherNoButton(new ScalingButton());
+			TotalAmountNumericBox(new NumericTextBox());
+			CostDescriptionTextBox(new OverwriteTextBox());
+			CostDescriptionLabel(new ScaledLabel());
+			CostCenterTextBox(new OverwriteTextBox());
+			CostCenterLabel(new ScaledLabel());
+			SearchAcctCodeButton(new ScalingButton());
+			SearchCostCenterButton(new ScalingButton());
+			SearchParticularButton(new ScalingButton());
+			TranDateBox(new DateTextBox());
+			SearchCustCodeButton(new ScalingButton());
+			CustNameTextBox(new OverwriteTextBox());
+			CustNameLabel(new ScaledLabel());
+			CustCodeTextBox(new OverwriteTextBox());
+			CustCodeLabel(new ScaledLabel());
+			AcctCodeColumn(new StyledTextColumn2());
+			AcctNameColumn(new StyledTextColumn2());
+			CostCenterColumn(new StyledTextColumn2());
+			ParticularColumn(new StyledTextColumn2());
+			FAmountColumn(new NumericTextColumn());
+			InvoiceNoTextBox(new OverwriteTextBox());
+			InvoiceNoLabel(new ScaledLabel());
+			DueDateBox(new DateTextBox());
 			SetDueDateLabel(new ScaledLabel());
 			SetCurrencyBox(new StyledComboBox());
 			SetCurrencyLabel(new ScaledLabel());

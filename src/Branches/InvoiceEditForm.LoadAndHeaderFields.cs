@@ -14,7 +14,7 @@ namespace Branches
     public partial class InvoiceEditForm : App.Controls.FileDropControl
     {
         /// <summary>
-        /// Loads the voucher named by NameTextBox and AmountTextBox into the form. Returns false
+        /// Loads the voucher named by VoucherTypeTextBox and VoucherNoTextBox into the form. Returns false
         /// and leaves every table and grid untouched when the header query finds no row; notifyIfMissing only
         /// decides whether the user is told. On success all six tables are cleared and refilled, so
         /// anything held in them beforehand is lost.
@@ -23,27 +23,27 @@ namespace Branches
         {
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
 
-            // Until a voucher is loaded only the two key fields and RefreshButton are usable;
+            // Until a voucher is loaded only the two key fields and SearchVoucherNoButton are usable;
             // every detail field, the staff lookup, the grid and the three action buttons start
             // disabled and read-only. The later validators re-enable them once an edit passes.
-            this.NameTextBox().SetEditable(true);
-            this.AmountTextBox().SetEditable(true);
-            this.RefreshButton().Armed = true;
-            this.ZoneField().ControlEnabled = false;
-            this.TagTextBox().SetEditable(false);
-            this.ResetButton().Armed = false;
-            this.ExtraTextBox().SetEditable(false);
-            this.CheckField().ControlEnabled = false;
+            this.VoucherTypeTextBox().SetEditable(true);
+            this.VoucherNoTextBox().SetEditable(true);
+            this.SearchVoucherNoButton().Armed = true;
+            this.TranDateBox().ControlEnabled = false;
+            this.CustCodeTextBox().SetEditable(false);
+            this.SearchCustCodeButton().Armed = false;
+            this.InvoiceNoTextBox().SetEditable(false);
+            this.DueDateBox().ControlEnabled = false;
             this.GetCurrencyBox().SetEnabled(false);
             this.GetExchRateBox().SetActive(false);
             this.GetInChargeBox().SetEditable(false);
             this.GetSearchStaffButton().Armed = false;
-            ((App.Controls.ExtendedDataGrid)this.ResultsGrid()).SetStylingEnabled(false);
-            this.ResultsGrid().ReadOnly = true;
-            this.ResultsGrid().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.ExportButton().Armed = false;
-            this.PrintButton().Armed = false;
-            this.SubmitButton().Armed = false;
+            ((App.Controls.ExtendedDataGrid)this.InvDetailGrid()).SetStylingEnabled(false);
+            this.InvDetailGrid().ReadOnly = true;
+            this.InvDetailGrid().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.SearchAcctCodeButton().Armed = false;
+            this.SearchCostCenterButton().Armed = false;
+            this.SearchParticularButton().Armed = false;
             // The same SchemaNode is reused for every query in this method, so Reset must run
             // before each new set of Title, Description, Note, Name, Alias and Destination, or
             // settings from the previous query would carry over.
@@ -55,9 +55,9 @@ namespace Branches
             // The filter joins three field-equals-value terms with the same joiner and an AndKeyword() term
             // between each: the name key, the amount key and the currency code. The header,
             // account-detail, line, summary and history queries all select on the same key fields.
-            string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+            string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.VoucherTypeTextBox().Text) + Localization.StringTable.CachedString216();
             filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-            filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+            filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.VoucherNoTextBox().Text) + Localization.StringTable.CachedString216();
             filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LS(), Localization.StringTable.CachedString214()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.currencyCodeLabel) + Localization.StringTable.CachedString216();
             query.Alias = filter;
@@ -98,30 +98,30 @@ namespace Branches
                 this.summaryTable.Clear();
                 this.historyTable.Clear();
                 this.GetCurrencyBox().Items.Clear();
-                this.ResultsGrid().Rows.Clear();
+                this.InvDetailGrid().Rows.Clear();
                 // Only the first header row is copied, so a key that matches several headers shows
                 // the first one returned.
                 this.headerTable.Rows.Add(headerRows.Rows[0].ItemArray);
-                this.ZoneField().CompactDate = this.headerTable.Rows[0][Localization.StringTable.CachedString856()].ToString();
+                this.TranDateBox().CompactDate = this.headerTable.Rows[0][Localization.StringTable.CachedString856()].ToString();
                 query.Reset();
                 query.Title = StartupChecks.DataSource;
                 query.Description = StartupChecks.SessionToken;
                 query.Note = Localization.StringTable.LR();
                 query.Name = StartupChecks.ActiveStore.AllColumns();
-                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.VoucherTypeTextBox().Text) + Localization.StringTable.CachedString216();
                 filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.VoucherNoTextBox().Text) + Localization.StringTable.CachedString216();
                 query.Alias = filter;
                 query.Destination = Localization.StringTable.Ut();
                 this.acctDetailTable = StartupChecks.ActiveStore.QueryTable(query);
                 // acctDetailTable is replaced, not filled, and Rows[0] is read straight away, so
                 // the account-detail query must return at least one row for any voucher whose
                 // header exists.
-                this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
+                this.CustCodeTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
                 // ClientInfo is loaded with the account code so the GetTextValue reads just after
                 // it return that account's fields; the line loop reloads it per line, so
                 // ClientInfo ends up holding the last line's account.
-                StartupChecks.ClientInfo.Refresh(this.TagTextBox().Text);
+                StartupChecks.ClientInfo.Refresh(this.CustCodeTextBox().Text);
 
                 bool hasLzValue;
                 // When the language check fails, hasLzValue is false and the reference falls back to the
@@ -134,15 +134,15 @@ namespace Branches
                 bool useLzValue = hasLzValue;
                 if (useLzValue)
                 {
-                    this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
+                    this.CustNameTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
                 }
                 else
                 {
-                    this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lZ());
+                    this.CustNameTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lZ());
                 }
 
-                this.ExtraTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
-                this.CheckField().CompactDate = this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString();
+                this.InvoiceNoTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
+                this.DueDateBox().CompactDate = this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString();
                 // The currency box gets only the voucher's own currency on load; ValidateCode
                 // rebuilds the list when the account changes.
                 this.GetCurrencyBox().Items.Add(this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()].ToString());
@@ -198,9 +198,9 @@ namespace Branches
                 query.Description = StartupChecks.SessionToken;
                 query.Note = Localization.StringTable.tr();
                 query.Name = StartupChecks.ActiveStore.AllColumns();
-                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.VoucherTypeTextBox().Text) + Localization.StringTable.CachedString216();
                 filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.VoucherNoTextBox().Text) + Localization.StringTable.CachedString216();
                 query.Alias = filter;
                 query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.tr(), Localization.StringTable.CachedString305());
                 query.Destination = Localization.StringTable.Uw();
@@ -208,7 +208,7 @@ namespace Branches
                 // pattern.
                 this.lineTable = StartupChecks.ActiveStore.QueryTable(query);
                 // lastIndex is the last index, so an empty line table gives lastIndex = -1 and the loop body
-                // never runs. CodeTextBox and the other fields filled after the loop read
+                // never runs. AcctCodeTextBox and the other fields filled after the loop read
                 // lineTable.Rows[0] and custTable.Rows[0] directly, so a voucher with no lines
                 // throws there.
                 int lastIndex = this.lineTable.Rows.Count - 1;
@@ -222,13 +222,13 @@ namespace Branches
                     // one custTable row and one grid row, then writes to row index of each. Adding
                     // rows anywhere else would shift the indexes.
                     this.custTable.Rows.Add(new object[0]);
-                    this.ResultsGrid().Rows.Add();
+                    this.InvDetailGrid().Rows.Add();
                     // Grid column 1 is never written here; columns 0, 2, 3 and 4 take the account
                     // code, the lu and lv fields and the amount.
-                    this.ResultsGrid().Rows[index].Cells[0].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[index][Localization.StringTable.CachedString849()]);
-                    this.ResultsGrid().Rows[index].Cells[2].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[index][Localization.StringTable.lu()]);
-                    this.ResultsGrid().Rows[index].Cells[3].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[index][Localization.StringTable.lv()]);
-                    ((App.StyledTextCell) this.ResultsGrid().Rows[index].Cells[4]).NumericValue = Conversions.ToDecimal(this.lineTable.Rows[index][Localization.StringTable.lb()]);
+                    this.InvDetailGrid().Rows[index].Cells[0].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[index][Localization.StringTable.CachedString849()]);
+                    this.InvDetailGrid().Rows[index].Cells[2].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[index][Localization.StringTable.lu()]);
+                    this.InvDetailGrid().Rows[index].Cells[3].Value = RuntimeHelpers.GetObjectValue(this.lineTable.Rows[index][Localization.StringTable.lv()]);
+                    ((App.StyledTextCell) this.InvDetailGrid().Rows[index].Cells[4]).NumericValue = Conversions.ToDecimal(this.lineTable.Rows[index][Localization.StringTable.lb()]);
 
                     bool lineHasLzValue;
                     if (global::App.Translator.IsSupportedLanguage(Localization.StringTable.GetText4())) {
@@ -294,7 +294,7 @@ namespace Branches
                     }
 
                     // Example: line amounts 100.00, 250.50 and -20.00 give runningTotal 330.50,
-                    // the value PreviewPanel shows.
+                    // the value TotalAmountNumericBox shows.
                     this.runningTotal = decimal.Add(this.runningTotal, Conversions.ToDecimal(this.lineTable.Rows[index][Localization.StringTable.lb()]));
                     // The checked block makes the index increment throw on overflow instead of
                     // wrapping.
@@ -309,9 +309,9 @@ namespace Branches
                 query.Description = StartupChecks.SessionToken;
                 query.Note = Localization.StringTable.LW();
                 query.Name = StartupChecks.ActiveStore.AllColumns();
-                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.VoucherTypeTextBox().Text) + Localization.StringTable.CachedString216();
                 filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.VoucherNoTextBox().Text) + Localization.StringTable.CachedString216();
                 query.Alias = filter;
                 query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LW(), Localization.StringTable.CachedString305());
                 query.Destination = Localization.StringTable.Uy();
@@ -321,36 +321,36 @@ namespace Branches
                 query.Description = StartupChecks.SessionToken;
                 query.Note = Localization.StringTable.lT();
                 query.Name = StartupChecks.ActiveStore.AllColumns();
-                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.NameTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString847()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.VoucherTypeTextBox().Text) + Localization.StringTable.CachedString216();
                 filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.AmountTextBox().Text) + Localization.StringTable.CachedString216();
+                filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString848()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.VoucherNoTextBox().Text) + Localization.StringTable.CachedString216();
                 query.Alias = filter;
                 query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.lT(), Localization.StringTable.CachedString305());
                 query.Destination = Localization.StringTable.UZ();
                 this.historyTable = StartupChecks.ActiveStore.QueryTable(query);
-                this.CodeTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
-                this.NotesTextBox().Text = this.custTable.Rows[0][Localization.StringTable.sb()].ToString();
-                this.RegionTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lu()].ToString();
-                this.SearchTextBox().Text = this.custTable.Rows[0][Localization.StringTable.UP()].ToString();
-                this.EmailTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lv()].ToString();
-                this.PreviewPanel().SetValue(this.runningTotal);
-                this.ZipTextBox().Text = this.headerTable.Rows[0][Localization.StringTable.Kl()].ToString();
-                App.Controls.OverwriteTextBox phoneBox = this.PhoneTextBox();
+                this.AcctCodeTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
+                this.AcctNameTextBox().Text = this.custTable.Rows[0][Localization.StringTable.sb()].ToString();
+                this.CostCenterTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lu()].ToString();
+                this.CostDescriptionTextBox().Text = this.custTable.Rows[0][Localization.StringTable.UP()].ToString();
+                this.ParticularTextBox().Text = this.lineTable.Rows[0][Localization.StringTable.lv()].ToString();
+                this.TotalAmountNumericBox().SetValue(this.runningTotal);
+                this.LastUserTextBox().Text = this.headerTable.Rows[0][Localization.StringTable.Kl()].ToString();
+                App.Controls.OverwriteTextBox phoneBox = this.LastUpdateTextBox();
                 System.DateTime date = Conversions.ToDate(this.headerTable.Rows[0][Localization.StringTable.KL()]);
                 phoneBox.Text = date.ToString(Localization.StringTable.Uz());
                 // The KS flag decides whether the lD and lc fields mean anything; when it is
                 // false, both boxes get the GetText4 value and the stored values are not shown.
                 if (Conversions.ToBoolean(this.headerTable.Rows[0][Localization.StringTable.KS()]))
                 {
-                    this.StreetTextBox().Text = this.headerTable.Rows[0][Localization.StringTable.lD()].ToString();
-                    App.Controls.OverwriteTextBox cityBox = this.CityTextBox();
+                    this.ConfirmByTextBox().Text = this.headerTable.Rows[0][Localization.StringTable.lD()].ToString();
+                    App.Controls.OverwriteTextBox cityBox = this.ConfirmAtTextBox();
                     date = Conversions.ToDate(this.headerTable.Rows[0][Localization.StringTable.lc()]);
                     cityBox.Text = date.ToString(Localization.StringTable.Uz());
                 }
                 else
                 {
-                    this.StreetTextBox().Text = Localization.StringTable.GetText4();
-                    this.CityTextBox().Text = Localization.StringTable.GetText4();
+                    this.ConfirmByTextBox().Text = Localization.StringTable.GetText4();
+                    this.ConfirmAtTextBox().Text = Localization.StringTable.GetText4();
                 }
 
                 // Cleared only after every field is filled, so handlers that check isDirty treat
@@ -375,14 +375,14 @@ namespace Branches
             if (cancelled)
             {
                 dialog.Close();
-                this.TagTextBox().Focus();
-                this.TagTextBox().SelectionLength = 0;
+                this.CustCodeTextBox().Focus();
+                this.CustCodeTextBox().SelectionLength = 0;
             }
             else
             {
-                this.TagTextBox().Text = dialog.GetSelectedAccountCode();
+                this.CustCodeTextBox().Text = dialog.GetSelectedAccountCode();
                 dialog.Close();
-                this.TagTextBox().Focus();
+                this.CustCodeTextBox().Focus();
                 // SendKeys posts to whichever control has focus when the key is processed, so the
                 // Focus call above must come first.
                 SendKeys.Send(Localization.StringTable.CachedString245());
@@ -411,22 +411,22 @@ namespace Branches
         private void OpenDescriptionDialog()
         {
             // The voucher search is pre-filtered with the current name key and currency code, and
-            // the chosen voucher number goes into AmountTextBox. On Cancel focus returns to
-            // NameTextBox.
-            VoucherSearchDialog dialog = new VoucherSearchDialog(this.NameTextBox().Text, this.currencyCodeLabel);
+            // the chosen voucher number goes into VoucherNoTextBox. On Cancel focus returns to
+            // VoucherTypeTextBox.
+            VoucherSearchDialog dialog = new VoucherSearchDialog(this.VoucherTypeTextBox().Text, this.currencyCodeLabel);
             bool cancelled = dialog.ShowDialog() == DialogResult.Cancel;
 
             if (cancelled)
             {
                 dialog.Close();
-                this.NameTextBox().Focus();
-                this.NameTextBox().SelectionLength = 0;
+                this.VoucherTypeTextBox().Focus();
+                this.VoucherTypeTextBox().SelectionLength = 0;
             }
             else
             {
-                this.AmountTextBox().Text = dialog.SelectedVoucherNo();
+                this.VoucherNoTextBox().Text = dialog.SelectedVoucherNo();
                 dialog.Close();
-                this.AmountTextBox().Focus();
+                this.VoucherNoTextBox().Focus();
                 SendKeys.Send(Localization.StringTable.CachedString245());
             }
         }
@@ -454,14 +454,14 @@ namespace Branches
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
             // This is an ordinal comparison, so a change only in letter case counts as a new code
             // and goes through the full lookup.
-            bool unchanged = Operators.CompareString(this.TagTextBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString(), false) == 0;
+            bool unchanged = Operators.CompareString(this.CustCodeTextBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString(), false) == 0;
             if (unchanged)
             {
 
             }
             else
             {
-                bool isBlank = this.TagTextBox().Text.Trim().Length == 0;
+                bool isBlank = this.CustCodeTextBox().Text.Trim().Length == 0;
                 string caption, message;
 
                 if (isBlank)
@@ -470,12 +470,12 @@ namespace Branches
                     message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.uA(), Localization.StringTable.ua(), global::App.AppConfig.LastFileName);
                     message = message.Replace(Localization.StringTable.ty(), this.currentCode);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
+                    this.CustCodeTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
                     e.Cancel = true;
                 }
                 else
                 {
-                    StartupChecks.ClientInfo.Refresh(this.TagTextBox().Text);
+                    StartupChecks.ClientInfo.Refresh(this.CustCodeTextBox().Text);
                     // A RowCount of 0 after loading the code is treated as account not found.
                     bool notFound = StartupChecks.ClientInfo.RowCount == 0;
                     if (notFound)
@@ -484,7 +484,7 @@ namespace Branches
                         message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.uB(), global::App.AppConfig.LastFileName);
                         message = message.Replace(Localization.StringTable.ty(), this.currentCode);
                         MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                        this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
+                        this.CustCodeTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
                         e.Cancel = true;
                     }
                     else
@@ -497,7 +497,7 @@ namespace Branches
                             message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.uA(), Localization.StringTable.ub(), global::App.AppConfig.LastFileName);
                             message = message.Replace(Localization.StringTable.ty(), this.currentCode.ToLower());
                             MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                            this.TagTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
+                            this.CustCodeTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()].ToString();
                             e.Cancel = true;
                         }
                         else
@@ -507,14 +507,14 @@ namespace Branches
                             query.Description = StartupChecks.SessionToken;
                             query.Note = Localization.StringTable.CachedString212();
                             query.Name = StartupChecks.ActiveStore.AllColumns();
-                            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.CachedString212(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
+                            query.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.CachedString212(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.CustCodeTextBox().Text) + Localization.StringTable.CachedString216();
                             query.Destination = Localization.StringTable.uC();
                             DataTable accountRows = StartupChecks.ActiveStore.QueryTable(query);
-                            this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()] = this.TagTextBox().Text;
-                            // The Ly date is worked out from the ZoneField value and two integers
+                            this.acctDetailTable.Rows[0][Localization.StringTable.CachedString849()] = this.CustCodeTextBox().Text;
+                            // The Ly date is worked out from the TranDateBox value and two integers
                             // from the account's lP and ln columns, so it changes whenever the
                             // account does.
-                            this.acctDetailTable.Rows[0][Localization.StringTable.Ly()] = global::App.Controls.ReportHelpers.FormatAdjustedDate(this.ZoneField().DateValue, Conversions.ToInteger(accountRows.Rows[0][Localization.StringTable.lP()]), Conversions.ToInteger(accountRows.Rows[0][Localization.StringTable.ln()]));
+                            this.acctDetailTable.Rows[0][Localization.StringTable.Ly()] = global::App.Controls.ReportHelpers.FormatAdjustedDate(this.TranDateBox().DateValue, Conversions.ToInteger(accountRows.Rows[0][Localization.StringTable.lP()]), Conversions.ToInteger(accountRows.Rows[0][Localization.StringTable.ln()]));
                             this.acctDetailTable.Rows[0][Localization.StringTable.CachedString369()] = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.CachedString369());
                             // A new account resets the stored exchange rate to 1, and the rate box
                             // is set to 1 further down to match.
@@ -529,14 +529,14 @@ namespace Branches
                             }
                             if (hasLzValue)
                             {
-                                this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
+                                this.CustNameTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lz());
                             }
                             else
                             {
-                                this.ReferenceTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lZ());
+                                this.CustNameTextBox().Text = StartupChecks.ClientInfo.GetTextValue(Localization.StringTable.lZ());
                             }
 
-                            this.CheckField().CompactDate = this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString();
+                            this.DueDateBox().CompactDate = this.acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString();
                             this.GetCurrencyBox().Items.Clear();
                             // When currency choice is off, the box holds only the account's
                             // currency and is disabled. Otherwise it lists every distinct Lc value
@@ -600,15 +600,15 @@ namespace Branches
             {
                 // The grid and buttons are unlocked only the first time a check passes;
                 // IsStylingEnabled serves as the flag that this has already happened.
-                bool gridLocked = !this.ResultsGrid().IsStylingEnabled();
+                bool gridLocked = !this.InvDetailGrid().IsStylingEnabled();
                 if (gridLocked)
                 {
-                    ((App.Controls.ExtendedDataGrid) this.ResultsGrid()).SetStylingEnabled(true);
-                    this.ResultsGrid().ReadOnly = false;
-                    this.ResultsGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
-                    this.ExportButton().Armed = true;
-                    this.PrintButton().Armed = true;
-                    this.SubmitButton().Armed = true;
+                    ((App.Controls.ExtendedDataGrid) this.InvDetailGrid()).SetStylingEnabled(true);
+                    this.InvDetailGrid().ReadOnly = false;
+                    this.InvDetailGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
+                    this.SearchAcctCodeButton().Armed = true;
+                    this.SearchCostCenterButton().Armed = true;
+                    this.SearchParticularButton().Armed = true;
                 }
             }
             else
@@ -666,11 +666,11 @@ namespace Branches
                 }
                 // On this changed-code path the grid is unlocked but the Export, Print and Submit
                 // buttons are left as they were; only the unchanged-code path above turns them on.
-                if (!this.ResultsGrid().IsStylingEnabled())
+                if (!this.InvDetailGrid().IsStylingEnabled())
                 {
-                    ((App.Controls.ExtendedDataGrid) this.ResultsGrid()).SetStylingEnabled(true);
-                    this.ResultsGrid().ReadOnly = false;
-                    this.ResultsGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
+                    ((App.Controls.ExtendedDataGrid) this.InvDetailGrid()).SetStylingEnabled(true);
+                    this.InvDetailGrid().ReadOnly = false;
+                    this.InvDetailGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
                 }
                 this.UpdateFieldStates();
             }
@@ -680,17 +680,17 @@ namespace Branches
         {
             App.Controls.SchemaNode query = new App.Controls.SchemaNode();
 
-            // Validating handler for the ExtraTextBox value. It must not be blank and must not
+            // Validating handler for the InvoiceNoTextBox value. It must not be blank and must not
             // already be in use. When categoryEnabled is set, that check only looks within the
             // current account code.
-            bool unchanged = Operators.CompareString(this.ExtraTextBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString(), false) == 0;
+            bool unchanged = Operators.CompareString(this.InvoiceNoTextBox().Text, this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString(), false) == 0;
             if (unchanged)
             {
 
             }
             else
             {
-                bool isBlank = this.ExtraTextBox().Text.Trim().Length == 0;
+                bool isBlank = this.InvoiceNoTextBox().Text.Trim().Length == 0;
                 string caption, message;
                 if (isBlank)
                 {
@@ -698,7 +698,7 @@ namespace Branches
                     message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.uF(), global::App.AppConfig.LastFileName);
                     message = message.Replace(Localization.StringTable.tZ(), this.companyName);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    this.ExtraTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
+                    this.InvoiceNoTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
                     e.Cancel = true;
                 }
                 else
@@ -708,11 +708,11 @@ namespace Branches
                     query.Description = StartupChecks.SessionToken;
                     query.Note = Localization.StringTable.LR();
                     query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852());
-                    string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ExtraTextBox().Text) + Localization.StringTable.CachedString216();
+                    string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString852()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.InvoiceNoTextBox().Text) + Localization.StringTable.CachedString216();
                     if (this.categoryEnabled)
                     {
                         filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                        filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.TagTextBox().Text) + Localization.StringTable.CachedString216();
+                        filter = filter + Localization.StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, Localization.StringTable.LR(), Localization.StringTable.CachedString849()) + Localization.StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.CustCodeTextBox().Text) + Localization.StringTable.CachedString216();
                     }
                     query.Alias = filter;
                     // c() is taken as a count of matching rows; any result above zero rejects the
@@ -724,12 +724,12 @@ namespace Branches
                         message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath((object) this) + Localization.StringTable.ue(), Localization.StringTable.uf(), global::App.AppConfig.LastFileName);
                         message = message.Replace(Localization.StringTable.tZ(), this.companyName);
                         MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                        this.ExtraTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
+                        this.InvoiceNoTextBox().Text = this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()].ToString();
                         e.Cancel = true;
                     }
                     else
                     {
-                        this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()] = this.ExtraTextBox().Text;
+                        this.acctDetailTable.Rows[0][Localization.StringTable.CachedString852()] = this.InvoiceNoTextBox().Text;
                         this.UpdateFieldStates();
                     }
                 }
@@ -757,12 +757,12 @@ namespace Branches
 
             if (lockAll)
             {
-                this.HelpButton().Armed = false;
-                this.CancelButton().Armed = false;
-                this.BrowseButton().Armed = false;
-                this.ClearButton().Armed = false;
-                this.SearchButton().Armed = false;
-                this.ConfirmButton().Armed = false;
+                this.PreviousButton().Armed = false;
+                this.NextButton().Armed = false;
+                this.EditButton().Armed = false;
+                this.DeleteButton().Armed = false;
+                this.NewButton().Armed = false;
+                this.SaveButton().Armed = false;
             }
             else
             {
@@ -770,20 +770,20 @@ namespace Branches
                 if (!editing)
                 {
                     bool isKeyMissing;
-                    if (this.NameTextBox().Text.Trim().Length != 0) {
-                        isKeyMissing = this.AmountTextBox().Text.Trim().Length == 0;
+                    if (this.VoucherTypeTextBox().Text.Trim().Length != 0) {
+                        isKeyMissing = this.VoucherNoTextBox().Text.Trim().Length == 0;
                     } else {
                         isKeyMissing = true;
                     }
                     keyMissing = isKeyMissing;
                     if (keyMissing)
                     {
-                        this.HelpButton().Armed = false;
-                        this.CancelButton().Armed = false;
-                        this.BrowseButton().Armed = false;
-                        this.ClearButton().Armed = false;
-                        this.SearchButton().Armed = true;
-                        this.ConfirmButton().Armed = false;
+                        this.PreviousButton().Armed = false;
+                        this.NextButton().Armed = false;
+                        this.EditButton().Armed = false;
+                        this.DeleteButton().Armed = false;
+                        this.NewButton().Armed = true;
+                        this.SaveButton().Armed = false;
                     }
                     else
                     {
@@ -791,29 +791,29 @@ namespace Branches
                         // A key field counts as changed only when it is dirty and the change was
                         // not made by code, so values filled by LoadRecord or a lookup do not lock
                         // the buttons.
-                        if (!(this.NameTextBox().IsDirty() & !this.NameTextBox().IsTextSetByCode())) {
-                            isKeyChanged = this.AmountTextBox().IsDirty() & !this.AmountTextBox().IsTextSetByCode();
+                        if (!(this.VoucherTypeTextBox().IsDirty() & !this.VoucherTypeTextBox().IsTextSetByCode())) {
+                            isKeyChanged = this.VoucherNoTextBox().IsDirty() & !this.VoucherNoTextBox().IsTextSetByCode();
                         } else {
                             isKeyChanged = true;
                         }
                         keyChanged = isKeyChanged;
                         if (keyChanged)
                         {
-                            this.HelpButton().Armed = false;
-                            this.CancelButton().Armed = false;
-                            this.BrowseButton().Armed = false;
-                            this.ClearButton().Armed = false;
-                            this.SearchButton().Armed = false;
-                            this.ConfirmButton().Armed = false;
+                            this.PreviousButton().Armed = false;
+                            this.NextButton().Armed = false;
+                            this.EditButton().Armed = false;
+                            this.DeleteButton().Armed = false;
+                            this.NewButton().Armed = false;
+                            this.SaveButton().Armed = false;
                         }
                         else
                         {
-                            this.HelpButton().Armed = true;
-                            this.CancelButton().Armed = true;
-                            this.BrowseButton().Armed = true;
-                            this.ClearButton().Armed = true;
-                            this.SearchButton().Armed = true;
-                            this.ConfirmButton().Armed = false;
+                            this.PreviousButton().Armed = true;
+                            this.NextButton().Armed = true;
+                            this.EditButton().Armed = true;
+                            this.DeleteButton().Armed = true;
+                            this.NewButton().Armed = true;
+                            this.SaveButton().Armed = false;
                         }
                     }
                 }
@@ -822,15 +822,15 @@ namespace Branches
             // whatever it chose.
             if (global::App.AppConfig.IsPrinting)
             {
-                this.SearchButton().Armed = false;
-                this.ClearButton().Armed = false;
-                this.BrowseButton().Armed = false;
+                this.NewButton().Armed = false;
+                this.DeleteButton().Armed = false;
+                this.EditButton().Armed = false;
             }
         }
 
         /// <summary>
         /// After a description change with a dirty header and auto-numbering allowed, the uG value
-        /// is written into AmountTextBox and a CachedString245 keystroke is queued to move on, as a
+        /// is written into VoucherNoTextBox and a CachedString245 keystroke is queued to move on, as a
         /// lookup would.
         /// </summary>
         private void OnDescriptionChanged(object sender, EventArgs e)
@@ -845,7 +845,7 @@ namespace Branches
             }
             if (canAutoNumber)
             {
-                this.AmountTextBox().Text = Localization.StringTable.uG();
+                this.VoucherNoTextBox().Text = Localization.StringTable.uG();
                 SendKeys.Send(Localization.StringTable.CachedString245());
             }
         }

@@ -147,9 +147,9 @@ namespace Branches
 
                     string Obt_USU = global::App.Utilities.CreateToken();
 
-                    headerTable.Rows[0][Localization.StringTable.MQ()] = ZoneField().YearPart;
-                    headerTable.Rows[0][Localization.StringTable.Mq()] = ZoneField().MonthPart;
-                    headerTable.Rows[0][Localization.StringTable.MR()] = ZoneField().DayPart;
+                    headerTable.Rows[0][Localization.StringTable.MQ()] = TranDateBox().YearPart;
+                    headerTable.Rows[0][Localization.StringTable.Mq()] = TranDateBox().MonthPart;
+                    headerTable.Rows[0][Localization.StringTable.MR()] = TranDateBox().DayPart;
 
                     headerTable.Rows[0][Localization.StringTable.CachedString214()] = currencyCodeLabel;
                     headerTable.Rows[0][Localization.StringTable.KL()] = Obt_FEC;
@@ -282,7 +282,7 @@ namespace Branches
                     // then replaced with upper-case values.
                     string totalText = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.Um(), global::App.AppConfig.LastFileName) + Localization.StringTable.CachedString217() + Microsoft.VisualBasic.CompilerServices.Conversions.ToString(acctDetailTable.Rows[0][Localization.StringTable.CachedString852()]).Trim();
                     totalText = totalText + Localization.StringTable.GetText37() +
-                                                global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.UN(), global::App.AppConfig.LastFileName) + Localization.StringTable.CachedString217() + ReferenceTextBox().Text.Trim();
+                                                global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Un(), Localization.StringTable.UN(), global::App.AppConfig.LastFileName) + Localization.StringTable.CachedString217() + CustNameTextBox().Text.Trim();
 
                     totalText = totalText.Replace(Localization.StringTable.tZ(), companyName.ToUpper());
                     totalText = totalText.Replace(Localization.StringTable.ty(), currentCode.ToUpper());
@@ -382,9 +382,9 @@ namespace Branches
         /// </summary>
         private void ActivateFirstColumn(System.Object sender, EventArgs e)
         {
-            ResultsGrid().Select();
-            ResultsGrid().CurrentCell = ResultsGrid()[0, ResultsGrid().CurrentCell.RowIndex];
-            ((App.Controls.ExtendedDataGrid)ResultsGrid()).SetStyleMode(ResultsGrid().CurrentCell.RowIndex);
+            InvDetailGrid().Select();
+            InvDetailGrid().CurrentCell = InvDetailGrid()[0, InvDetailGrid().CurrentCell.RowIndex];
+            ((App.Controls.ExtendedDataGrid)InvDetailGrid()).SetStyleMode(InvDetailGrid().CurrentCell.RowIndex);
             System.Windows.Forms.SendKeys.Send(Localization.StringTable.CachedString245());
         }
 
@@ -395,9 +395,9 @@ namespace Branches
         /// </summary>
         private void ActivateThirdColumn(System.Object sender, EventArgs e)
         {
-            ResultsGrid().Select();
-            ResultsGrid().CurrentCell = ResultsGrid()[2, ResultsGrid().CurrentCell.RowIndex];
-            ((App.Controls.ExtendedDataGrid)ResultsGrid()).SetLeftOffset(ResultsGrid().CurrentCell.RowIndex);
+            InvDetailGrid().Select();
+            InvDetailGrid().CurrentCell = InvDetailGrid()[2, InvDetailGrid().CurrentCell.RowIndex];
+            ((App.Controls.ExtendedDataGrid)InvDetailGrid()).SetLeftOffset(InvDetailGrid().CurrentCell.RowIndex);
             System.Windows.Forms.SendKeys.Send(Localization.StringTable.CachedString245());
         }
 
@@ -411,9 +411,9 @@ namespace Branches
         /// </summary>
         private void ActivateFourthColumn(System.Object sender, EventArgs e)
         {
-            ResultsGrid().Select();
-            ResultsGrid().CurrentCell = ResultsGrid()[3, ResultsGrid().CurrentCell.RowIndex];
-            ((App.Controls.ExtendedDataGrid)ResultsGrid()).SetWidthOffset(ResultsGrid().CurrentCell.RowIndex);
+            InvDetailGrid().Select();
+            InvDetailGrid().CurrentCell = InvDetailGrid()[3, InvDetailGrid().CurrentCell.RowIndex];
+            ((App.Controls.ExtendedDataGrid)InvDetailGrid()).SetWidthOffset(InvDetailGrid().CurrentCell.RowIndex);
             System.Windows.Forms.SendKeys.Send(Localization.StringTable.CachedString245());
         }
 
@@ -466,12 +466,12 @@ namespace Branches
         {
 
             // If the entered date equals the stored one, the check is skipped.
-            if (Operators.CompareString(CheckField().IsoDate, acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString(), false) == 0)
+            if (Operators.CompareString(DueDateBox().IsoDate, acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString(), false) == 0)
             {
                 return;
             }
 
-            if (DateTime.Compare(Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(CheckField().Text), Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(CheckField().Text)) < 0)
+            if (DateTime.Compare(Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(DueDateBox().Text), Microsoft.VisualBasic.CompilerServices.Conversions.ToDate(DueDateBox().Text)) < 0)
             {
                 string caption;
                 string message;
@@ -479,12 +479,12 @@ namespace Branches
                 message = global::App.Translator.Translate(global::App.Utilities.BuildObjectPath(this) + Localization.StringTable.Up(), Localization.StringTable.UQ(), global::App.AppConfig.LastFileName);
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 
-                CheckField().CompactDate = acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString();
+                DueDateBox().CompactDate = acctDetailTable.Rows[0][Localization.StringTable.Ly()].ToString();
                 e.Cancel = true;
             }
             else
             {
-                acctDetailTable.Rows[0][Localization.StringTable.Ly()] = CheckField().IsoDate;
+                acctDetailTable.Rows[0][Localization.StringTable.Ly()] = DueDateBox().IsoDate;
                 UpdateFieldStates();
             }
         }
@@ -498,12 +498,12 @@ namespace Branches
 
             // An unchanged value needs no check. This also stops the restored value from being
             // checked again.
-            if (Operators.CompareString(ZoneField().IsoDate, Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]), false) == 0)
+            if (Operators.CompareString(TranDateBox().IsoDate, Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]), false) == 0)
             {
                 return;
             }
 
-            if (Operators.CompareString(ZoneField().IsoDate, global::App.AppConfig.DefaultFont, false) < 0)
+            if (Operators.CompareString(TranDateBox().IsoDate, global::App.AppConfig.DefaultFont, false) < 0)
             {
 
                 string caption;
@@ -513,12 +513,12 @@ namespace Branches
 
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 
-                ZoneField().CompactDate = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]);
+                TranDateBox().CompactDate = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]);
                 e.Cancel = true;
                 return;
             }
 
-            if (Operators.CompareString(ZoneField().IsoDate, global::App.AppConfig.DefaultFolder, false) > 0)
+            if (Operators.CompareString(TranDateBox().IsoDate, global::App.AppConfig.DefaultFolder, false) > 0)
             {
                 string caption;
                 string message;
@@ -529,14 +529,14 @@ namespace Branches
 
 
 
-                ZoneField().CompactDate = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]);
+                TranDateBox().CompactDate = Microsoft.VisualBasic.CompilerServices.Conversions.ToString(headerTable.Rows[0][Localization.StringTable.CachedString856()]);
                 e.Cancel = true;
                 return;
 
             }
 
             // The header row is updated only after both bounds have passed.
-            headerTable.Rows[0][Localization.StringTable.CachedString856()] = ZoneField().IsoDate;
+            headerTable.Rows[0][Localization.StringTable.CachedString856()] = TranDateBox().IsoDate;
         }
 
         /// <summary>
@@ -548,22 +548,22 @@ namespace Branches
             switch (flag)
             {
             case App.Controls.CustomTabPage.TabPageFlag.Slot7:
-                BrowseButton().TryClick();
+                EditButton().TryClick();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot8:
-                ClearButton().TryClick();
+                DeleteButton().TryClick();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot9:
-                SearchButton().TryClick();
+                NewButton().TryClick();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot10:
-                ConfirmButton().TryClick();
+                SaveButton().TryClick();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot16:
-                HelpButton().TryClick();
+                PreviousButton().TryClick();
                 break;
             case App.Controls.CustomTabPage.TabPageFlag.Slot17:
-                CancelButton().TryClick();
+                NextButton().TryClick();
                 break;
             }
         }
@@ -615,68 +615,68 @@ namespace Branches
         {
           
             runningTotal = 0m;
-            NameTextBox().Text = code;
-            AmountTextBox().Text = Localization.StringTable.GetText4();
+            VoucherTypeTextBox().Text = code;
+            VoucherNoTextBox().Text = Localization.StringTable.GetText4();
 
-            ZoneField().CompactDate = Localization.StringTable.GetText4();
-            TagTextBox().Text = Localization.StringTable.GetText4();
-            ReferenceTextBox().Text = Localization.StringTable.GetText4();
+            TranDateBox().CompactDate = Localization.StringTable.GetText4();
+            CustCodeTextBox().Text = Localization.StringTable.GetText4();
+            CustNameTextBox().Text = Localization.StringTable.GetText4();
 
-            ExtraTextBox().Text = Localization.StringTable.GetText4();
-            CheckField().CompactDate = Localization.StringTable.GetText4();
+            InvoiceNoTextBox().Text = Localization.StringTable.GetText4();
+            DueDateBox().CompactDate = Localization.StringTable.GetText4();
             GetCurrencyBox().Items.Clear();
             GetExchRateBox().SetValue(0m);
 
             GetInChargeBox().Text = Localization.StringTable.GetText4();
             GetInChargeNameBox().Text = Localization.StringTable.GetText4();
 
-            CodeTextBox().Text = Localization.StringTable.GetText4();
-            NotesTextBox().Text = Localization.StringTable.GetText4();
+            AcctCodeTextBox().Text = Localization.StringTable.GetText4();
+            AcctNameTextBox().Text = Localization.StringTable.GetText4();
 
-            RegionTextBox().Text = Localization.StringTable.GetText4();
-            SearchTextBox().Text = Localization.StringTable.GetText4();
+            CostCenterTextBox().Text = Localization.StringTable.GetText4();
+            CostDescriptionTextBox().Text = Localization.StringTable.GetText4();
 
-            EmailTextBox().Text = Localization.StringTable.GetText4();
-            PreviewPanel().SetValue(0m);
+            ParticularTextBox().Text = Localization.StringTable.GetText4();
+            TotalAmountNumericBox().SetValue(0m);
 
-            ZipTextBox().Text = Localization.StringTable.GetText4();
-            PhoneTextBox().Text = Localization.StringTable.GetText4();
-            StreetTextBox().Text = Localization.StringTable.GetText4();
-            CityTextBox().Text = Localization.StringTable.GetText4();
-            NameTextBox().SetEditable(true);
+            LastUserTextBox().Text = Localization.StringTable.GetText4();
+            LastUpdateTextBox().Text = Localization.StringTable.GetText4();
+            ConfirmByTextBox().Text = Localization.StringTable.GetText4();
+            ConfirmAtTextBox().Text = Localization.StringTable.GetText4();
+            VoucherTypeTextBox().SetEditable(true);
 
 
             // The test reads the code that was just written to the menu text, so an empty or blank
             // code disables both items.
-            if ((NameTextBox().Text.Trim().Length == 0))
+            if ((VoucherTypeTextBox().Text.Trim().Length == 0))
             {
 
-                AmountTextBox().SetEditable(false);
-                RefreshButton().Armed = false;
+                VoucherNoTextBox().SetEditable(false);
+                SearchVoucherNoButton().Armed = false;
 
             } else {
-                AmountTextBox().SetEditable(true);
-                RefreshButton().Armed = true;
+                VoucherNoTextBox().SetEditable(true);
+                SearchVoucherNoButton().Armed = true;
             }
 
-            ZoneField().ControlEnabled = false;
-            TagTextBox().SetEditable(false);
-            ResetButton().Armed = false;
+            TranDateBox().ControlEnabled = false;
+            CustCodeTextBox().SetEditable(false);
+            SearchCustCodeButton().Armed = false;
 
-            ExtraTextBox().SetEditable(false);
-            CheckField().ControlEnabled = false;
+            InvoiceNoTextBox().SetEditable(false);
+            DueDateBox().ControlEnabled = false;
             GetCurrencyBox().SetEnabled(false);
             GetExchRateBox().SetActive(false);
 
             GetInChargeBox().SetEditable(false);
             GetSearchStaffButton().Armed = false;
 
-            ((App.Controls.ExtendedDataGrid)ResultsGrid()).SetStylingEnabled(false);
-            ResultsGrid().ReadOnly = true;
-            ResultsGrid().SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            ExportButton().Armed = false;
-            PrintButton().Armed = false;
-            SubmitButton().Armed = false;
+            ((App.Controls.ExtendedDataGrid)InvDetailGrid()).SetStylingEnabled(false);
+            InvDetailGrid().ReadOnly = true;
+            InvDetailGrid().SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            SearchAcctCodeButton().Armed = false;
+            SearchCostCenterButton().Armed = false;
+            SearchParticularButton().Armed = false;
 
             // isDirty stays true while the tables and grid are cleared and is set back to false
             // once the form is empty.
@@ -691,7 +691,7 @@ namespace Branches
 
             // The currency list is cleared a second time, after the tables are cleared.
             GetCurrencyBox().Items.Clear();
-            ResultsGrid().Rows.Clear();
+            InvDetailGrid().Rows.Clear();
 
 
             isDirty = false;

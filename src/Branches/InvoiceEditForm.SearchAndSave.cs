@@ -18,13 +18,13 @@ namespace Branches
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.LS();
             query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848());
-            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text), StringTable.CachedString216());
+            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             // The comparison with the current number, combined with the Mapping order below, picks
             // the adjacent voucher.
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString229(), StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString229(), StartupChecks.ActiveStore.EscapeValue(VoucherNoTextBox().Text), StringTable.CachedString216());
             query.Alias = condition;
             query.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848());
             // Width 0 and Precision 1 are kept the same in both search handlers.
@@ -38,14 +38,14 @@ namespace Branches
                 var caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.OM(), AppConfig.LastFileName);
                 var message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.Uh(), AppConfig.LastFileName);
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                AmountTextBox().Focus();
+                VoucherNoTextBox().Focus();
             }
             else
             {
                 // The found value is written before focus and the key send, so the keystroke acts
                 // on the new number.
-                AmountTextBox().Text = found;
-                AmountTextBox().Focus();
+                VoucherNoTextBox().Text = found;
+                VoucherNoTextBox().Focus();
                 // Focus must already be on the box, because SendKeys goes to the focused control.
                 SendKeys.Send(StringTable.CachedString245());
             }
@@ -59,13 +59,13 @@ namespace Branches
             query.Description = StartupChecks.SessionToken;
             query.Note = StringTable.LS();
             query.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848());
-            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text), StringTable.CachedString216());
+            var condition = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString214()), StringTable.CachedString215(), StartupChecks.ActiveStore.EscapeValue(currencyCodeLabel), StringTable.CachedString216());
             condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.AndKeyword());
             // This differs from OnSearchClick only in the comparison string here and in the extra
             // ordering term in Mapping, which select the other neighbouring voucher.
-            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString228(), StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text), StringTable.CachedString216());
+            condition = string.Concat(condition, StringTable.CachedString217(), StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString228(), StartupChecks.ActiveStore.EscapeValue(VoucherNoTextBox().Text), StringTable.CachedString216());
             query.Alias = condition;
             query.Mapping = string.Concat(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()), StringTable.CachedString217(), StartupChecks.ActiveStore.DescendingKeyword());
             query.Width = 0;
@@ -76,12 +76,12 @@ namespace Branches
                 var caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.OM(), AppConfig.LastFileName);
                 var message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.Ui(), AppConfig.LastFileName);
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                AmountTextBox().Focus();
+                VoucherNoTextBox().Focus();
             }
             else
             {
-                AmountTextBox().Text = found;
-                AmountTextBox().Focus();
+                VoucherNoTextBox().Text = found;
+                VoucherNoTextBox().Focus();
                 SendKeys.Send(StringTable.CachedString245());
             }
         }
@@ -105,33 +105,33 @@ namespace Branches
             {
                 headerDirty = false;
                 isEditing = false;
-                NameTextBox().SetEditable(true);
-                AmountTextBox().SetEditable(true);
-                RefreshButton().Armed = true;
-                ZoneField().ControlEnabled = false;
-                TagTextBox().SetEditable(false);
-                ResetButton().Armed = false;
-                ExtraTextBox().SetEditable(false);
-                CheckField().ControlEnabled = false;
+                VoucherTypeTextBox().SetEditable(true);
+                VoucherNoTextBox().SetEditable(true);
+                SearchVoucherNoButton().Armed = true;
+                TranDateBox().ControlEnabled = false;
+                CustCodeTextBox().SetEditable(false);
+                SearchCustCodeButton().Armed = false;
+                InvoiceNoTextBox().SetEditable(false);
+                DueDateBox().ControlEnabled = false;
                 GetCurrencyBox().SetEnabled(false);
                 GetExchRateBox().SetActive(false);
                 GetInChargeBox().SetEditable(false);
                 GetSearchStaffButton().Armed = false;
-                ((ExtendedDataGrid)ResultsGrid()).SetStylingEnabled(false);
-                ResultsGrid().ReadOnly = true;
-                ResultsGrid().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                ExportButton().Armed = false;
-                PrintButton().Armed = false;
-                SubmitButton().Armed = false;
+                ((ExtendedDataGrid)InvDetailGrid()).SetStylingEnabled(false);
+                InvDetailGrid().ReadOnly = true;
+                InvDetailGrid().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                SearchAcctCodeButton().Armed = false;
+                SearchCostCenterButton().Armed = false;
+                SearchParticularButton().Armed = false;
                 // When the reload finds nothing, the form is reset for the current key and the
                 // number box is set to GetText4.
                 if (!LoadRecord(false))
                 {
-                    ResetForm(NameTextBox().Text);
-                    AmountTextBox().Text = StringTable.GetText4();
+                    ResetForm(VoucherTypeTextBox().Text);
+                    VoucherNoTextBox().Text = StringTable.GetText4();
                 }
 
-                AmountTextBox().Focus();
+                VoucherNoTextBox().Focus();
             }
         }
 
@@ -208,9 +208,9 @@ namespace Branches
             // table then carries the same KK value for the next concurrency comparison.
             string token = Utilities.CreateToken();
             DataRow detail = acctDetailTable.Rows[0];
-            header[StringTable.MQ()] = ZoneField().YearPart;
-            header[StringTable.Mq()] = ZoneField().MonthPart;
-            header[StringTable.MR()] = ZoneField().DayPart;
+            header[StringTable.MQ()] = TranDateBox().YearPart;
+            header[StringTable.Mq()] = TranDateBox().MonthPart;
+            header[StringTable.MR()] = TranDateBox().DayPart;
             header[StringTable.CachedString214()] = currencyCodeLabel;
             header[StringTable.KL()] = now;
             header[StringTable.Kl()] = AppConfig.AuthToken;
@@ -333,7 +333,7 @@ namespace Branches
                 StringTable.CachedString217(), detail[StringTable.CachedString852()].ToString().Trim());
             description = string.Concat(description, StringTable.GetText37());
             description = string.Concat(description, Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UJ(), StringTable.UN(), AppConfig.LastFileName),
-                StringTable.CachedString217(), ReferenceTextBox().Text.Trim());
+                StringTable.CachedString217(), CustNameTextBox().Text.Trim());
             // The placeholders in the translated text are replaced with the company name and
             // current code in upper case.
             description = description.Replace(StringTable.tZ(), companyName.ToUpper());

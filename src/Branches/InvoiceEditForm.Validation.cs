@@ -16,11 +16,11 @@ namespace Branches
         {
             SchemaNode query = new SchemaNode();
             
-            if (AmountTextBox().Text.Trim().Length == 0)
+            if (VoucherNoTextBox().Text.Trim().Length == 0)
             {
                 ResetForm(StringTable.GetText4());
                 headerDirty = false;
-                NameTextBox().Focus();
+                VoucherTypeTextBox().Focus();
             }
             else
             {
@@ -31,59 +31,59 @@ namespace Branches
                     query.Description = StartupChecks.SessionToken;
                     query.Note = StringTable.LS();
                     query.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847());
-                    string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(NameTextBox().Text) + StringTable.CachedString216();
+                    string filter = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString847()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherTypeTextBox().Text) + StringTable.CachedString216();
                     filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
-                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(AmountTextBox().Text) + StringTable.CachedString216();
+                    filter = filter + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.LS(), StringTable.CachedString848()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(VoucherNoTextBox().Text) + StringTable.CachedString216();
                     query.Alias = filter;
                     if (new decimal(StartupChecks.ActiveStore.ScalarInteger(query)) > 0M)
                     {
                         string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ug(), StringTable.OM(), AppConfig.LastFileName);
                         string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.ug(), StringTable.UO(), AppConfig.LastFileName);
                         MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                        AmountTextBox().Text = StringTable.GetText4();
+                        VoucherNoTextBox().Text = StringTable.GetText4();
                         e.Cancel = true;
                         return;
                     }
                 }
-                NameTextBox().SetEditable(false);
-                AmountTextBox().SetEditable(false);
-                RefreshButton().Armed = false;
-                ZoneField().ControlEnabled = true;
-                TagTextBox().SetEditable(true);
-                ResetButton().Armed = true;
-                ConfirmButton().Armed = true;
+                VoucherTypeTextBox().SetEditable(false);
+                VoucherNoTextBox().SetEditable(false);
+                SearchVoucherNoButton().Armed = false;
+                TranDateBox().ControlEnabled = true;
+                CustCodeTextBox().SetEditable(true);
+                SearchCustCodeButton().Armed = true;
+                SaveButton().Armed = true;
                 isEditing = true;
                 headerTable.Rows.Add();
                 acctDetailTable.Rows.Add();
                 summaryTable.Rows.Add();
                 historyTable.Rows.Add();
                 AddLedgerRows();
-                headerTable.Rows[0][StringTable.CachedString847()] = NameTextBox().Text;
-                headerTable.Rows[0][StringTable.CachedString848()] = AmountTextBox().Text;
+                headerTable.Rows[0][StringTable.CachedString847()] = VoucherTypeTextBox().Text;
+                headerTable.Rows[0][StringTable.CachedString848()] = VoucherNoTextBox().Text;
                 headerTable.Rows[0][StringTable.CachedString856()] = DateHelper.GetTodayCompact();
                 acctDetailTable.Rows[0][StringTable.Ly()] = RuntimeHelpers.GetObjectValue(headerTable.Rows[0][StringTable.CachedString856()]);
-                ZoneField().DateValue = DateHelper.ParseDate(headerTable.Rows[0][StringTable.CachedString856()].ToString());
-                CheckField().DateValue = DateHelper.ParseDate(acctDetailTable.Rows[0][StringTable.Ly()].ToString());
-                ZoneField().Focus();
+                TranDateBox().DateValue = DateHelper.ParseDate(headerTable.Rows[0][StringTable.CachedString856()].ToString());
+                DueDateBox().DateValue = DateHelper.ParseDate(acctDetailTable.Rows[0][StringTable.Ly()].ToString());
+                TranDateBox().Focus();
             }
         }
         
         private void CheckHeaderChanged(object sender, CancelEventArgs e)
         {       
-            if (AmountTextBox().Text.Trim().Length == 0)
+            if (VoucherNoTextBox().Text.Trim().Length == 0)
             {
-                ResetForm(NameTextBox().Text);
+                ResetForm(VoucherTypeTextBox().Text);
             }
             else
             {
-                if ((headerTable.Rows.Count == 1) && (Operators.CompareString(AmountTextBox().Text, headerTable.Rows[0][StringTable.CachedString848()].ToString(), false) == 0))
+                if ((headerTable.Rows.Count == 1) && (Operators.CompareString(VoucherNoTextBox().Text, headerTable.Rows[0][StringTable.CachedString848()].ToString(), false) == 0))
                 {
                     return;
                 }
                 if (!LoadRecord(true))
                 {
-                    AmountTextBox().Text = StringTable.GetText4();
-                    ResetForm(NameTextBox().Text);
+                    VoucherNoTextBox().Text = StringTable.GetText4();
+                    ResetForm(VoucherTypeTextBox().Text);
                     e.Cancel = true;
                 }
                 else
@@ -122,7 +122,7 @@ namespace Branches
 
         private void ValidateHeaderFields(object sender, CancelEventArgs e)
         {      
-            if (NameTextBox().Text.Trim().Length == 0)
+            if (VoucherTypeTextBox().Text.Trim().Length == 0)
             {
                 ResetForm(StringTable.GetText4());
                 headerDirty = false;
@@ -130,50 +130,50 @@ namespace Branches
             }
             else
             {
-                ResetForm(NameTextBox().Text);
+                ResetForm(VoucherTypeTextBox().Text);
             }
         }
         
         private void ValidateCodeChange(object sender, CancelEventArgs e)
         {       
-            if (NameTextBox().Text.Trim().Length == 0)
+            if (VoucherTypeTextBox().Text.Trim().Length == 0)
             {
                 ResetForm(StringTable.GetText4());
             }
             else
             {
-                if ((headerTable.Rows.Count == 1) && (Operators.CompareString(NameTextBox().Text, headerTable.Rows[0][StringTable.CachedString847()].ToString(), false) == 0))
+                if ((headerTable.Rows.Count == 1) && (Operators.CompareString(VoucherTypeTextBox().Text, headerTable.Rows[0][StringTable.CachedString847()].ToString(), false) == 0))
                 {
                     return;
                 }
-                ResetForm(NameTextBox().Text);
+                ResetForm(VoucherTypeTextBox().Text);
             }
         }
         
         private void UpdateRowCells(object sender, DataGridViewCellEventArgs e)
         {
            
-            if (ResultsGrid().SelectionMode != DataGridViewSelectionMode.FullRowSelect)
+            if (InvDetailGrid().SelectionMode != DataGridViewSelectionMode.FullRowSelect)
             {
                 switch (checked(e.ColumnIndex))
                 {
                     case 0:
-                        ResultsGrid().Rows[e.RowIndex].Cells[0].Value = RuntimeHelpers.GetObjectValue(lineTable.Rows[e.RowIndex][StringTable.CachedString849()]);
-                        ResultsGrid().Rows[e.RowIndex].Cells[1].Value = RuntimeHelpers.GetObjectValue(custTable.Rows[e.RowIndex][StringTable.sb()]);
+                        InvDetailGrid().Rows[e.RowIndex].Cells[0].Value = RuntimeHelpers.GetObjectValue(lineTable.Rows[e.RowIndex][StringTable.CachedString849()]);
+                        InvDetailGrid().Rows[e.RowIndex].Cells[1].Value = RuntimeHelpers.GetObjectValue(custTable.Rows[e.RowIndex][StringTable.sb()]);
                         break;
                     case 1:
                         break;
                     case 2:
-                        ResultsGrid().Rows[e.RowIndex].Cells[2].Value = RuntimeHelpers.GetObjectValue(lineTable.Rows[e.RowIndex][StringTable.lu()]);
+                        InvDetailGrid().Rows[e.RowIndex].Cells[2].Value = RuntimeHelpers.GetObjectValue(lineTable.Rows[e.RowIndex][StringTable.lu()]);
                         break;
                     case 3:
-                        ResultsGrid().Rows[e.RowIndex].Cells[3].Value = RuntimeHelpers.GetObjectValue(lineTable.Rows[e.RowIndex][StringTable.lv()]);
+                        InvDetailGrid().Rows[e.RowIndex].Cells[3].Value = RuntimeHelpers.GetObjectValue(lineTable.Rows[e.RowIndex][StringTable.lv()]);
                         break;
                     case 4:
-                        ((StyledTextCell)ResultsGrid().Rows[e.RowIndex].Cells[4]).NumericValue = Conversions.ToDecimal(lineTable.Rows[e.RowIndex][StringTable.lb()]);
+                        ((StyledTextCell)InvDetailGrid().Rows[e.RowIndex].Cells[4]).NumericValue = Conversions.ToDecimal(lineTable.Rows[e.RowIndex][StringTable.lb()]);
                         break;
                 }
-                if ((e.RowIndex == checked(ResultsGrid().Rows.Count - 1)) && (lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString().Trim().Length != 0))
+                if ((e.RowIndex == checked(InvDetailGrid().Rows.Count - 1)) && (lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString().Trim().Length != 0))
                 {
                     AddLedgerRows();
                 }
@@ -198,17 +198,17 @@ namespace Branches
             {
                 descriptionState = false;
             }
-            ((NumericTextCell)ResultsGrid().Rows[rowIndex].Cells[0]).UseDefaultStyle = itemState;
-            ((NumericTextCell)ResultsGrid().Rows[rowIndex].Cells[1]).UseDefaultStyle = nameState;
-            ((NumericTextCell)ResultsGrid().Rows[rowIndex].Cells[2]).UseDefaultStyle = descriptionState;
-            ((NumericTextCell)ResultsGrid().Rows[rowIndex].Cells[3]).UseDefaultStyle = noteState;
-            ((StyledTextCell)ResultsGrid().Rows[rowIndex].Cells[4]).UseDefaultColors = amountState;
+            ((NumericTextCell)InvDetailGrid().Rows[rowIndex].Cells[0]).UseDefaultStyle = itemState;
+            ((NumericTextCell)InvDetailGrid().Rows[rowIndex].Cells[1]).UseDefaultStyle = nameState;
+            ((NumericTextCell)InvDetailGrid().Rows[rowIndex].Cells[2]).UseDefaultStyle = descriptionState;
+            ((NumericTextCell)InvDetailGrid().Rows[rowIndex].Cells[3]).UseDefaultStyle = noteState;
+            ((StyledTextCell)InvDetailGrid().Rows[rowIndex].Cells[4]).UseDefaultColors = amountState;
         }
         
         private void ValidateCellByColumn(object sender, DataGridViewCellValidatingEventArgs e)
         {
             
-            if (ResultsGrid().SelectionMode != DataGridViewSelectionMode.FullRowSelect)
+            if (InvDetailGrid().SelectionMode != DataGridViewSelectionMode.FullRowSelect)
             {
                 switch (checked(e.ColumnIndex))
                 {
@@ -241,23 +241,23 @@ namespace Branches
             {
                 if (lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString().Trim().Length == 0)
                 {
-                    PrintButton().Armed = false;
-                    SubmitButton().Armed = false;
-                    CodeTextBox().Text = StringTable.GetText4();
-                    NotesTextBox().Text = StringTable.GetText4();
-                    RegionTextBox().Text = StringTable.GetText4();
-                    SearchTextBox().Text = StringTable.GetText4();
-                    EmailTextBox().Text = StringTable.GetText4();
+                    SearchCostCenterButton().Armed = false;
+                    SearchParticularButton().Armed = false;
+                    AcctCodeTextBox().Text = StringTable.GetText4();
+                    AcctNameTextBox().Text = StringTable.GetText4();
+                    CostCenterTextBox().Text = StringTable.GetText4();
+                    CostDescriptionTextBox().Text = StringTable.GetText4();
+                    ParticularTextBox().Text = StringTable.GetText4();
                 }
                 else
                 {
-                    PrintButton().Armed = true;
-                    SubmitButton().Armed = true;
-                    CodeTextBox().Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
-                    NotesTextBox().Text = custTable.Rows[e.RowIndex][StringTable.sb()].ToString();
-                    RegionTextBox().Text = lineTable.Rows[e.RowIndex][StringTable.lu()].ToString();
-                    SearchTextBox().Text = custTable.Rows[e.RowIndex][StringTable.UP()].ToString();
-                    EmailTextBox().Text = lineTable.Rows[e.RowIndex][StringTable.lv()].ToString();
+                    SearchCostCenterButton().Armed = true;
+                    SearchParticularButton().Armed = true;
+                    AcctCodeTextBox().Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                    AcctNameTextBox().Text = custTable.Rows[e.RowIndex][StringTable.sb()].ToString();
+                    CostCenterTextBox().Text = lineTable.Rows[e.RowIndex][StringTable.lu()].ToString();
+                    CostDescriptionTextBox().Text = custTable.Rows[e.RowIndex][StringTable.UP()].ToString();
+                    ParticularTextBox().Text = lineTable.Rows[e.RowIndex][StringTable.lv()].ToString();
                 }
             }
         }
@@ -265,16 +265,16 @@ namespace Branches
         private void ValidateItemCell(object sender, DataGridViewCellValidatingEventArgs e)
         {
             
-            string code = ResultsGrid().SearchText;
+            string code = InvDetailGrid().SearchText;
             if (code.Trim().Length != 0)
             {
-                ResultsGrid().SearchText = StringTable.GetText4();
+                InvDetailGrid().SearchText = StringTable.GetText4();
             }
             else
             {
                 code = ((e.FormattedValue == null) ? StringTable.GetText4() : e.FormattedValue.ToString());
             }
-            if (e.RowIndex == checked(ResultsGrid().Rows.Count - 1) && (code.Trim().Length == 0))
+            if (e.RowIndex == checked(InvDetailGrid().Rows.Count - 1) && (code.Trim().Length == 0))
             {
                 return;
             }
@@ -283,7 +283,7 @@ namespace Branches
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                 string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.uh(), AppConfig.LastFileName);
                 MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                ((TextBox)ResultsGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                ((TextBox)InvDetailGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                 e.Cancel = true;
             }
             else
@@ -294,7 +294,7 @@ namespace Branches
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.uI(), AppConfig.LastFileName);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    ((TextBox)ResultsGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                    ((TextBox)InvDetailGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                     e.Cancel = true;
                 }
                 else if (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(StringTable.Ma()), StringTable.CachedString311(), false) != 0)
@@ -302,7 +302,7 @@ namespace Branches
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.ui(), AppConfig.LastFileName);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    ((TextBox)ResultsGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                    ((TextBox)InvDetailGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                     e.Cancel = true;
                 }
                 else if (Operators.CompareString(StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString214()), StringTable.MP(), false) != 0)
@@ -310,25 +310,25 @@ namespace Branches
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uH(), StringTable.uJ(), AppConfig.LastFileName);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    ((TextBox)ResultsGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
+                    ((TextBox)InvDetailGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.CachedString849()].ToString();
                     e.Cancel = true;
                 }
                 else
                 {
-                    CodeTextBox().Text = code;
-                    if (CodeTextBox().Text.Trim().Length != 0)
+                    AcctCodeTextBox().Text = code;
+                    if (AcctCodeTextBox().Text.Trim().Length != 0)
                     {
-                        StartupChecks.ClientInfo.Refresh(CodeTextBox().Text);
+                        StartupChecks.ClientInfo.Refresh(AcctCodeTextBox().Text);
                         if (Translator.IsSupportedLanguage(StringTable.GetText4()) && (StartupChecks.ClientInfo.GetTextValue(StringTable.lz()).Trim().Length != 0))
                         {
-                            NotesTextBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.lz());
+                            AcctNameTextBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.lz());
                         }
                         else
                         {
-                            NotesTextBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.lZ());
+                            AcctNameTextBox().Text = StartupChecks.ClientInfo.GetTextValue(StringTable.lZ());
                         }
                         lineTable.Rows[e.RowIndex][StringTable.CachedString849()] = code;
-                        custTable.Rows[e.RowIndex][StringTable.sb()] = NotesTextBox().Text;
+                        custTable.Rows[e.RowIndex][StringTable.sb()] = AcctNameTextBox().Text;
                         custTable.Rows[e.RowIndex][StringTable.Uo()] = StartupChecks.ClientInfo.GetBoolValue(StringTable.Kr());
                         custTable.Rows[e.RowIndex][StringTable.UM()] = StartupChecks.ClientInfo.GetBoolValue(StringTable.MB());
                         custTable.Rows[e.RowIndex][StringTable.Lc()] = StartupChecks.ClientInfo.GetTextValue(StringTable.CachedString369());
@@ -343,10 +343,10 @@ namespace Branches
             
             SchemaNode query = new SchemaNode();
             string caption;
-            string code = ResultsGrid().Category;
+            string code = InvDetailGrid().Category;
             if (code.Trim().Length != 0)
             {
-                ResultsGrid().Category = StringTable.GetText4();
+                InvDetailGrid().Category = StringTable.GetText4();
             }
             else
             {
@@ -354,8 +354,8 @@ namespace Branches
             }
             if (code.Trim().Length == 0)
             {
-                RegionTextBox().Text = StringTable.GetText4();
-                SearchTextBox().Text = StringTable.GetText4();
+                CostCenterTextBox().Text = StringTable.GetText4();
+                CostDescriptionTextBox().Text = StringTable.GetText4();
                 lineTable.Rows[e.RowIndex][StringTable.lu()] = StringTable.GetText4();
                 custTable.Rows[e.RowIndex][StringTable.UP()] = StringTable.GetText4();
             }
@@ -374,28 +374,28 @@ namespace Branches
                     caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uK(), StringTable.OM(), AppConfig.LastFileName);
                     string text = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.uK(), StringTable.uk(), AppConfig.LastFileName);
                     MessageBox.Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    ((TextBox)ResultsGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.lu()].ToString();
+                    ((TextBox)InvDetailGrid().EditingTextBox()).Text = lineTable.Rows[e.RowIndex][StringTable.lu()].ToString();
                     e.Cancel = true;
                 }
                 else
                 {
-                    RegionTextBox().Text = code;
-                    if (RegionTextBox().Text.Trim().Length == 0)
+                    CostCenterTextBox().Text = code;
+                    if (CostCenterTextBox().Text.Trim().Length == 0)
                     {
-                        SearchTextBox().Text = StringTable.GetText4();
+                        CostDescriptionTextBox().Text = StringTable.GetText4();
                     }
                     else
                     {
                         if (!Translator.IsSupportedLanguage(StringTable.GetText4()) || (table.Rows[0][StringTable.Ux()].ToString().Trim().Length == 0))
                         {
-                            SearchTextBox().Text = table.Rows[0][StringTable.UY()].ToString();
+                            CostDescriptionTextBox().Text = table.Rows[0][StringTable.UY()].ToString();
                         }
                         else
                         {
-                            SearchTextBox().Text = table.Rows[0][StringTable.Ux()].ToString();
+                            CostDescriptionTextBox().Text = table.Rows[0][StringTable.Ux()].ToString();
                         }
                         lineTable.Rows[e.RowIndex][StringTable.lu()] = code;
-                        custTable.Rows[e.RowIndex][StringTable.UP()] = SearchTextBox().Text;
+                        custTable.Rows[e.RowIndex][StringTable.UP()] = CostDescriptionTextBox().Text;
                     }
                     this.ApplyRowState(e.RowIndex);
                 }
@@ -405,16 +405,16 @@ namespace Branches
         private void ValidateNoteCell(object sender, DataGridViewCellValidatingEventArgs e)
         {
            
-            string note = ResultsGrid().Keyword;
+            string note = InvDetailGrid().Keyword;
             if (note.Trim().Length != 0)
             {
-                ResultsGrid().Keyword = StringTable.GetText4();
+                InvDetailGrid().Keyword = StringTable.GetText4();
             }
             else
             {
                 note = (e.FormattedValue == null) ? StringTable.GetText4() : e.FormattedValue.ToString();
             }
-            EmailTextBox().Text = note;
+            ParticularTextBox().Text = note;
             lineTable.Rows[e.RowIndex][StringTable.lv()] = note;
             this.ApplyRowState(e.RowIndex);
         }
@@ -435,7 +435,7 @@ namespace Branches
                 amount = Conversions.ToDecimal(e.FormattedValue);
             }
             runningTotal = decimal.Add(decimal.Subtract(runningTotal, Conversions.ToDecimal(lineTable.Rows[e.RowIndex][StringTable.lb()])), amount);
-            PreviewPanel().SetValue(runningTotal);
+            TotalAmountNumericBox().SetValue(runningTotal);
             lineTable.Rows[e.RowIndex][StringTable.lb()] = amount;
             this.ApplyRowState(e.RowIndex);
         }

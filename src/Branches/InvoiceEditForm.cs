@@ -173,23 +173,23 @@ namespace Branches
         private void ShowTransactionListPanel(int panelIndex)
         {
             VoucherReportForm.VoucherCriteria criteria = new VoucherReportForm.VoucherCriteria();
-            bool useCurrent = BrowseButton().Armed;
+            bool useCurrent = EditButton().Armed;
             if (useCurrent)
             {
-                criteria.SetVoucherType(NameTextBox().Text);
-                criteria.SetStartVoucherNo(AmountTextBox().Text);
-                criteria.SetEndVoucherNo(AmountTextBox().Text);
+                criteria.SetVoucherType(VoucherTypeTextBox().Text);
+                criteria.SetStartVoucherNo(VoucherNoTextBox().Text);
+                criteria.SetEndVoucherNo(VoucherNoTextBox().Text);
             }
             ((VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.PageAt(panelIndex).Controls[0]).LoadCriteria(criteria);
         }
         private void ShowVoucherPanel(int panelIndex)
         {
             Reports2.VoucherReportForm.VoucherPrintRequest request = new Reports2.VoucherReportForm.VoucherPrintRequest();
-            if (BrowseButton().Armed)
+            if (EditButton().Armed)
             {
-                request.VoucherType = NameTextBox().Text;
-                request.StartVoucherNo = AmountTextBox().Text;
-                request.EndVoucherNo = AmountTextBox().Text;
+                request.VoucherType = VoucherTypeTextBox().Text;
+                request.StartVoucherNo = VoucherNoTextBox().Text;
+                request.EndVoucherNo = VoucherNoTextBox().Text;
             }
             ((Reports2.VoucherReportForm)MyServices.Forms.MainForm.CompanyDesktop.PageAt(panelIndex).Controls[0]).SetFieldsFromRequest(request);
         }
@@ -222,13 +222,13 @@ namespace Branches
             this.AutoNoMenu().Checked = !this.AutoNoMenu().Checked;
         }
         /// <summary>
-        /// The permission text differs by whether StreetTextBox is blank or filled, but both paths
+        /// The permission text differs by whether ConfirmByTextBox is blank or filled, but both paths
         /// must pass before the dialog opens.
         /// </summary>
         private void OpenVoucherDialog(object sender, EventArgs e)
         {
             bool denied;
-            if (this.StreetTextBox().Text.Trim().Length == 0)
+            if (this.ConfirmByTextBox().Text.Trim().Length == 0)
             {
                 denied = !AppHelpers.SaveRecordWithDialog(AppConfig.AuthToken, StartupChecks.SessionToken, this.acctCodeValue, Localization.StringTable.GetText101(), this.commandStates.Title, true, true);
             }
@@ -241,15 +241,15 @@ namespace Branches
                 return;
             }
             // Reads row 0 of headerTable, so the header table must hold at least one row here.
-            Reports2.VoucherEntryForm dialog = new Reports2.VoucherEntryForm(Reports2.VoucherEntryForm.VoucherAction.Modify, this.NameTextBox().Text, this.AmountTextBox().Text, this.headerTable.Rows[0][Localization.StringTable.KK()].ToString());
+            Reports2.VoucherEntryForm dialog = new Reports2.VoucherEntryForm(Reports2.VoucherEntryForm.VoucherAction.Modify, this.VoucherTypeTextBox().Text, this.VoucherNoTextBox().Text, this.headerTable.Rows[0][Localization.StringTable.KK()].ToString());
             // On Cancel the dialog is closed and nothing is copied or reloaded.
             if (dialog.ShowDialog() == DialogResult.Cancel)
             {
                 dialog.Close();
                 return;
             }
-            this.NameTextBox().Text = dialog.GetVoucherType();
-            this.AmountTextBox().Text = dialog.GetVoucherNo();
+            this.VoucherTypeTextBox().Text = dialog.GetVoucherType();
+            this.VoucherNoTextBox().Text = dialog.GetVoucherNo();
             dialog.Close();
             // LoadRecord(false) runs after the type and number fields are updated, so it uses the
             // values the dialog returned.
