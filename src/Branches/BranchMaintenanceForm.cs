@@ -503,7 +503,7 @@ namespace Branches
         {
             this.DataGridView_StockList.Select();
             this.DataGridView_StockList.CurrentCell = this.DataGridView_StockList[0, this.DataGridView_StockList.CurrentCell.RowIndex];
-            this.DataGridView_StockList.SetStyleMode(this.DataGridView_StockList.CurrentCell.RowIndex);
+            this.DataGridView_StockList.SearchBranch(this.DataGridView_StockList.CurrentCell.RowIndex);
             global::System.Windows.Forms.SendKeys.Send(StringTable.CachedString245());
         }
 

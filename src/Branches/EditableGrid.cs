@@ -190,7 +190,7 @@ namespace Branches
                 {
                     // Returns a flag; True means it should do the default
                     // process; False means we need to cancel
-                    if (this.SetStyleMode(rownum) == true)
+                    if (this.SearchBranch(rownum) == true)
                     {
                         // The search finished with a code picked, so the key is passed on as a Tab
                         // to move to the next cell.
@@ -213,7 +213,7 @@ namespace Branches
 		/// </summary>
 		/// <param name="theline">Row number we wish to search on</param>
 		/// <remarks></remarks>
-		public new bool SetStyleMode(int theline)
+		public bool SearchBranch(int theline)
 		{
 			// With styling disabled no dialog opens, and the caller treats this the same as a
 			// cancel.

@@ -119,7 +119,7 @@ namespace Branches
             switch (m)
             {
                 case 0:
-                    if (SetStyleMode(n))
+                    if (SearchAccount(n))
                     {
                         return ProcessTabKey(k);
                     }
@@ -130,7 +130,7 @@ namespace Branches
                 case 1:
                     break;
                 case 2:
-                    if (SetLeftOffset(n))
+                    if (SearchCostCenter(n))
                     {
                         return ProcessTabKey(k);
                     }
@@ -139,7 +139,7 @@ namespace Branches
                         return true;
                     }
                 case 3:
-                    if (SetWidthOffset(n))
+                    if (SearchParticular(n))
                     {
                         return ProcessTabKey(k);
                     }
@@ -154,7 +154,7 @@ namespace Branches
         /// Returns false without showing a dialog when styling is disabled. On cancel, searchText
         /// keeps its earlier value.
         /// </summary>
-        public bool SetStyleMode(int k)
+        public bool SearchAccount(int k)
         {
             if (!IsStylingEnabled())
             {
@@ -184,9 +184,9 @@ namespace Branches
             }
         }
         /// <summary>
-        /// Same contract as SetStyleMode, but this one stores the picked cost centre in category.
+        /// Same contract as SearchAccount, but this one stores the picked cost centre in category.
         /// </summary>
-        public bool SetLeftOffset(int k)
+        public bool SearchCostCenter(int k)
         {
             if (!IsStylingEnabled())
             {
@@ -216,9 +216,9 @@ namespace Branches
             }
         }
         /// <summary>
-        /// Same contract as SetStyleMode, but this one stores the chosen particular in keyword.
+        /// Same contract as SearchAccount, but this one stores the chosen particular in keyword.
         /// </summary>
-        public bool SetWidthOffset(int k)
+        public bool SearchParticular(int k)
         {
             if (!IsStylingEnabled())
             {
