@@ -81,13 +81,13 @@ namespace Branches
 			else
 			{
 				ExportForm form = new ExportForm();
-				// The dialog is shown only when GetClientWidth returns true, but its state is read
+				// The dialog is shown only when RunNextStep returns true, but its state is read
 				// and the form closed either way.
-				if (form.GetClientWidth())
+				if (form.RunNextStep())
 				{
 					form.ShowDialog();
 				}
-				state = form.CaptureFormImage();
+				state = form.GetState();
 				form.Close();
 				result = state;
 			}

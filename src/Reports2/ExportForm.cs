@@ -84,8 +84,8 @@ namespace Reports2
 			GetDescriptionLabel().Size = new Size(400, 22);
 			GetDescriptionLabel().TabIndex = 32;
 			GetDescriptionLabel().SetHintText(StringTable.GetText4());
-			GetAppendTitleSuffix().WorkerReportsProgress = true;
-			GetAppendTitleSuffix().WorkerSupportsCancellation = true;
+			GetProgressWorker().WorkerReportsProgress = true;
+			GetProgressWorker().WorkerSupportsCancellation = true;
 			AutoScaleMode = AutoScaleMode.None;
 			ClientSize = new Size(422, 62);
 			SetClientHeight(62);
@@ -112,7 +112,7 @@ namespace Reports2
 		}
 
 		[SpecialName]
-		internal new virtual BackgroundWorker GetAppendTitleSuffix()
+		internal virtual BackgroundWorker GetProgressWorker()
 		{
 			BackgroundWorker result = this.progressWorker;
 			return result;
@@ -162,7 +162,7 @@ namespace Reports2
 			InitializeComponent();
 			// The steps registered here land in the list ahead of those added below. exportItems
 			// and fileNames stay parallel only because every step goes through AddItem.
-			GetClientHeight();
+			AddLaterSteps();
 			AddItem(new ExportItem(UpdateAllColumns), StringTable.StepCode001());
 			AddItem(new ExportItem(RecomputeAndStampRows), StringTable.StepCode002());
 			AddItem(new ExportItem(UpdateSingleColumn), StringTable.StepCode003());
@@ -219,7 +219,7 @@ namespace Reports2
 			AddItem(new ExportItem(RunExport), StringTable.StepCode054());
 		}
 
-		public new void GetClientHeight()
+		public void AddLaterSteps()
 		{
 			AddItem(new ExportItem(RunQuickExport), StringTable.StepCode055());
 			AddItem(new ExportItem(ExportGroupedTables), StringTable.StepCode056());
@@ -369,7 +369,7 @@ namespace Reports2
 		}
 
 		/// <summary>
-		/// Adds a step and its code at the same index in both lists. The scan in GetClientWidth
+		/// Adds a step and its code at the same index in both lists. The scan in RunNextStep
 		/// relies on that pairing.
 		/// </summary>
 		public void AddItem(ExportItem item, string code)
@@ -378,7 +378,7 @@ namespace Reports2
 			fileNames.Add(code);
 		}
 
-		public new bool GetClientWidth()
+		public bool RunNextStep()
 		{
 			checked
 			{
@@ -418,12 +418,12 @@ namespace Reports2
 				currentItem = exportItems[index];
 				// The step runs on the worker thread. OnWorkerCompleted calls back into this
 				// method, so the steps chain one after another until none qualifies.
-				GetAppendTitleSuffix().RunWorkerAsync();
+				GetProgressWorker().RunWorkerAsync();
 				return true;
 			}
 		}
 
-		public new ExportState CaptureFormImage()
+		public ExportState GetState()
 		{
 			ExportState result = currentState;
 			return result;
@@ -438,7 +438,7 @@ namespace Reports2
 
 		public void OnDoWork(object sender, DoWorkEventArgs e)
 		{
-			currentItem(GetAppendTitleSuffix());
+			currentItem(GetProgressWorker());
 		}
 
 		public void OnProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -453,7 +453,7 @@ namespace Reports2
 			case 1:
 				if (pendingPath.Length == 0)
 				{
-					pendingPath = ApplyFormScaling();
+					pendingPath = TakeUpgradeLock();
 					if (pendingPath.Length == 0)
 					{
 						// The flag is only recorded here. The running step is not stopped from
@@ -486,7 +486,7 @@ namespace Reports2
 		{
 			checked
 			{
-				if (!GetClientWidth())
+				if (!RunNextStep())
 				{
 					if (pendingPath.Length != 0)
 					{
@@ -502,7 +502,7 @@ namespace Reports2
 		/// reads back every lock row ordered by the mapping column. If this token comes first, the
 		/// lock is won. Otherwise it returns an empty string after deleting its own row.
 		/// </summary>
-		public new string ApplyFormScaling()
+		public string TakeUpgradeLock()
 		{
 			string token = Utilities.CreateToken();
 			DateTime now = Microsoft.VisualBasic.DateAndTime.Now;
