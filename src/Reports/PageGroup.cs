@@ -80,7 +80,7 @@ namespace Reports
 			this.Size = new System.Drawing.Size(202, 24);
 			this.ResumeLayout(false);
 		}
-		public string IsLocalized()
+		public string GetCaption()
 		{
 			string result = this.HeaderLabel().Text;
 			return result;
@@ -89,12 +89,12 @@ namespace Reports
 		{
 			this.HeaderLabel().Text = caption;
 		}
-		public bool Localize()
+		public bool IsCollapsed()
 		{
 			bool result = this.collapsed;
 			return result;
 		}
-		public void SetTextLocalizable(bool value)
+		public void SetCollapsed(bool value)
 		{
 			this.collapsed = value;
 		}
@@ -132,7 +132,7 @@ namespace Reports
 				this.nextLinkTop += 22;
 			}
 		}
-		public void GetHorizontalPadding()
+		public void RecordHeights()
 		{
 			checked
 			{

@@ -278,13 +278,13 @@ namespace Reports
 			// Heights are measured only after all links exist, because the expanded height depends
 			// on the last link's position.
 			global::App.DataStore.ProcessPending();
-			this.IsLocalized();
+			this.RecordGroupHeights();
 		}
 		/// <summary>
 		/// Makes each group record its collapsed and expanded heights. A group with no links throws
 		/// here.
 		/// </summary>
-		public void IsLocalized()
+		public void RecordGroupHeights()
 		{
 			int lastIndex = checked(groupCount - 1);
 			int index = 0;
@@ -296,7 +296,7 @@ namespace Reports
 				{
 					break;
 				}
-				this.groups[index].GetHorizontalPadding();
+				this.groups[index].RecordHeights();
 				index = checked(index + 1);
 			}
 		}
@@ -322,9 +322,9 @@ namespace Reports
 					{
 						break;
 					}
-					// Localize returns the collapsed flag, so a false value means this group is
+					// IsCollapsed returns the collapsed flag, so a false value means this group is
 					// expanded. Only one expanded group is expected; the last one found wins.
-					if (!this.groups[i].Localize())
+					if (!this.groups[i].IsCollapsed())
 					{
 						expandedIndex = i + 1;
 					}
@@ -412,7 +412,7 @@ namespace Reports
 					{
 						this.groups[i].Top += offset;
 					}
-					this.groups[clickedIndex - 1].SetTextLocalizable(false);
+					this.groups[clickedIndex - 1].SetCollapsed(false);
 				}
 				else
 				{
@@ -451,10 +451,10 @@ namespace Reports
 				this.Refresh();
 				// Flags are updated last: clicked group becomes expanded, the former one
 				// collapsed.
-				this.groups[clickedIndex - 1].SetTextLocalizable(false);
+				this.groups[clickedIndex - 1].SetCollapsed(false);
 				if (expandedIndex != 0)
 				{
-					this.groups[expandedIndex - 1].SetTextLocalizable(true);
+					this.groups[expandedIndex - 1].SetCollapsed(true);
 				}
 			}
 		}
