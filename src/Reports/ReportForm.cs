@@ -74,7 +74,7 @@ namespace Reports
             string message = null;
 
             // The value returned here is discarded.
-            SubsidiaryPanel.ReadEnabledBackColor();
+            SubsidiaryPanel.SaveCheckedItems();
 
             // Set before the dialog is built, because GenerateReport picks the output path from
             // Destination.
@@ -133,7 +133,7 @@ namespace Reports
 
             string message = null;
 
-            SubsidiaryPanel.ReadEnabledBackColor();
+            SubsidiaryPanel.SaveCheckedItems();
 
             // Always previews; the Test button never prints.
             options.Destination = ProgressDialog.TaskKind.None;
@@ -351,7 +351,7 @@ namespace Reports
                     // Position() gives the cursor's current row number. It matches the index of the
                     // checkbox just added only because the panel starts empty and one box is added
                     // per row in the same order.
-                    SubsidiaryPanel.WriteStoredMarginX(selected.Position()).CheckState = System.Windows.Forms.CheckState.Checked;
+                    SubsidiaryPanel.CheckBoxAt(selected.Position()).CheckState = System.Windows.Forms.CheckState.Checked;
                     selected.MoveNext();
                 }
 
@@ -1877,15 +1877,15 @@ namespace Reports
         public ReportOptions CollectParameters()
         {
             var options = new ReportOptions();
-            int last = SubsidiaryPanel.ReadEnabledState() - 1;
+            int last = SubsidiaryPanel.CheckBoxCount() - 1;
 
             for (int i = 0; i <= last; i++)
             {
-                if (SubsidiaryPanel.WriteStoredMarginX(i).CheckState == System.Windows.Forms.CheckState.Checked)
+                if (SubsidiaryPanel.CheckBoxAt(i).CheckState == System.Windows.Forms.CheckState.Checked)
                 {
                     // ReportOptions holds at most 129 subsidiaries; one more checked box would
                     // overflow its array.
-                    options.SetItemAt(options.ItemCount, SubsidiaryPanel.WriteStoredMarginX(i).Text);
+                    options.SetItemAt(options.ItemCount, SubsidiaryPanel.CheckBoxAt(i).Text);
                     options.ItemCount = options.ItemCount + 1;
                 }
             }

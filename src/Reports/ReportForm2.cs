@@ -891,7 +891,7 @@ namespace Reports
 			ReportOptions options = CollectOptions();
 			string msg = null;
 			// 입력
-			SubsidiaryListPanel.ReadEnabledBackColor();
+			SubsidiaryListPanel.SaveCheckedItems();
 			options.OutputMode = kind;
 			// The dialog runs ExportToExcel on a worker. Result and ErrorDetail are read back from
 			// the same options object once the dialog closes.
@@ -933,7 +933,7 @@ namespace Reports
 			ReportOptions options = CollectOptions();
 			string msg = null;
 			// 입력
-			SubsidiaryListPanel.ReadEnabledBackColor();
+			SubsidiaryListPanel.SaveCheckedItems();
 			options.OutputMode = ProgressDialog.TaskKind.OpenWorkbook;
 			// The test path calls the export directly with no worker, so Excel stays visible and
 			// no progress or cancel checks run.
@@ -1066,7 +1066,7 @@ namespace Reports
 				// Accounts from the standard account table start checked. Customer codes added
 				// below start unchecked and are added only when no standard account has the same
 				// code.
-				SubsidiaryListPanel.WriteStoredMarginX(accountRows.Position()).CheckState = CheckState.Checked;
+				SubsidiaryListPanel.CheckBoxAt(accountRows.Position()).CheckState = CheckState.Checked;
 				accountRows.MoveNext();
 			}
 			
@@ -1805,11 +1805,11 @@ namespace Reports
 			// more than 119 accounts goes past the range the export's deletion loop handles.
 			s_Argument.Names(0, StartupChecks.TempPath);
 			s_Argument.Count = 1;
-			int limit = checked(SubsidiaryListPanel.ReadEnabledState() - 1);
+			int limit = checked(SubsidiaryListPanel.CheckBoxCount() - 1);
 			for (int x = 0; x <= limit; x = checked(x + 1)) {
-				if (SubsidiaryListPanel.WriteStoredMarginX(x).CheckState == System.Windows.Forms.CheckState.Checked) {
+				if (SubsidiaryListPanel.CheckBoxAt(x).CheckState == System.Windows.Forms.CheckState.Checked) {
 					
-					s_Argument.Names(s_Argument.Count, SubsidiaryListPanel.WriteStoredMarginX(x).Text);
+					s_Argument.Names(s_Argument.Count, SubsidiaryListPanel.CheckBoxAt(x).Text);
 					s_Argument.Count = checked(s_Argument.Count + 1);
 				}
 			}

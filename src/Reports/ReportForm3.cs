@@ -579,7 +579,7 @@ namespace Reports
 		{
 			ReportForm3.ReportOptions options = this.ClearMenus();
 			string message = null;
-			this.SubsidiaryPanel().ReadEnabledBackColor();
+			this.SubsidiaryPanel().SaveCheckedItems();
 			options.SetDestination(task);
 			ProgressDialog dialog = new ProgressDialog(this._tabPage.Title, task, options);
 			dialog.SetPredicate(new ProgressDialog.WorkerPredicate(this.ExportReport));
@@ -630,7 +630,7 @@ namespace Reports
 		{
 			ReportForm3.ReportOptions options = this.ClearMenus();
 			string message = null;
-			this.SubsidiaryPanel().ReadEnabledBackColor();
+			this.SubsidiaryPanel().SaveCheckedItems();
 			options.SetDestination(ProgressDialog.TaskKind.None);
 			this.ExportReport(options, null, null);
 			if (options.Kind() != ReportForm3.ReportOptions.OptionKind.Default)
@@ -708,7 +708,7 @@ namespace Reports
 					while (!subsidiaries.IsEof())
 					{
 						this.SubsidiaryPanel().AddCheckBox(subsidiaries.GetString(StringTable.Bai()));
-						this.SubsidiaryPanel().WriteStoredMarginX(subsidiaries.Position()).CheckState = CheckState.Checked;
+						this.SubsidiaryPanel().CheckBoxAt(subsidiaries.Position()).CheckState = CheckState.Checked;
 						subsidiaries.MoveNext();
 					}
 					// Branches not yet listed are added unchecked. The first pass takes rows whose
@@ -1236,12 +1236,12 @@ namespace Reports
 			ReportForm3.ReportOptions options = new ReportForm3.ReportOptions();
 			checked
 			{
-				int last = this.SubsidiaryPanel().ReadEnabledState() - 1;
+				int last = this.SubsidiaryPanel().CheckBoxCount() - 1;
 				for (int i = 0; i <= last; i++)
 				{
-					if (this.SubsidiaryPanel().WriteStoredMarginX(i).CheckState == CheckState.Checked)
+					if (this.SubsidiaryPanel().CheckBoxAt(i).CheckState == CheckState.Checked)
 					{
-						options.SetItem(options.ItemCount(), this.SubsidiaryPanel().WriteStoredMarginX(i).Text);
+						options.SetItem(options.ItemCount(), this.SubsidiaryPanel().CheckBoxAt(i).Text);
 						options.SetItemCount(options.ItemCount() + 1);
 					}
 				}

@@ -1216,7 +1216,7 @@ namespace Reports
 				return;
 			}
 			// This is read before the options dialog runs. Its result is not used.
-			SubsidiaryListPanel.ReadEnabledBackColor();
+			SubsidiaryListPanel.SaveCheckedItems();
 			options.ReportKind = kind;
 			// The generation runs inside the progress dialog. The ResultStatus and ErrorDetail
 			// that GenerateReport sets on options are read after it closes.
@@ -1275,7 +1275,7 @@ namespace Reports
 				MessageBox.Show(text, title, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return;
 			}
-			SubsidiaryListPanel.ReadEnabledBackColor();
+			SubsidiaryListPanel.SaveCheckedItems();
 			options.ReportKind = ProgressDialog.TaskKind.None;
 			GenerateReport(options, null, null);
 			if (options.ResultStatus != ReportOptions.ReportState.None)
@@ -1399,7 +1399,7 @@ namespace Reports
 				SubsidiaryListPanel.AddCheckBox(subsidiaries.GetString(StringTable.GetLiteral5477()));
 				// Subsidiaries from the subsidiary table start checked. Accounts added below start
 				// unchecked.
-				SubsidiaryListPanel.WriteStoredMarginX(subsidiaries.Position()).CheckState = CheckState.Checked;
+				SubsidiaryListPanel.CheckBoxAt(subsidiaries.Position()).CheckState = CheckState.Checked;
 				subsidiaries.MoveNext();
 			}
 			accounts.MoveFirst();
@@ -2085,12 +2085,12 @@ namespace Reports
 			ReportOptions options = new ReportOptions();
 			// Each checked box adds its text as the next page name. The pageNames array has 129
 			// slots, so more checked boxes than that would overflow it.
-			int last = checked(SubsidiaryListPanel.ReadEnabledState() - 1);
+			int last = checked(SubsidiaryListPanel.CheckBoxCount() - 1);
 			for (int i = 0; i <= last; i = checked(i + 1))
 			{
-				if (SubsidiaryListPanel.WriteStoredMarginX(i).CheckState == CheckState.Checked)
+				if (SubsidiaryListPanel.CheckBoxAt(i).CheckState == CheckState.Checked)
 				{
-					options.SetPageName(options.SelectedPageCount, ((ButtonBase)SubsidiaryListPanel.WriteStoredMarginX(i)).Text);
+					options.SetPageName(options.SelectedPageCount, ((ButtonBase)SubsidiaryListPanel.CheckBoxAt(i)).Text);
 					options.SelectedPageCount = checked(options.SelectedPageCount + 1);
 				}
 			}

@@ -83,12 +83,12 @@ namespace Reports
             checkBoxCount++;
         }
 
-        public new ScalingCheckBox WriteStoredMarginX(int aKp)
+        public ScalingCheckBox CheckBoxAt(int aKp)
         {
             return checkBoxes[aKp];
         }
 
-        public new int ReadEnabledState()
+        public int CheckBoxCount()
         {
             return checkBoxCount;
         }
@@ -98,7 +98,7 @@ namespace Reports
             Focus();
         }
 
-        public new void ReadEnabledBackColor()
+        public void SaveCheckedItems()
         {
             SchemaNode query = new SchemaNode();
             string str = StartupChecks.TempPath;

@@ -50,7 +50,7 @@ namespace Reports
 			}
 		}
 		
-		internal virtual Timer GetTextLocalizable()
+		internal virtual Timer ShowTimer()
 		{
 			return showTimer;
 		}
@@ -142,7 +142,7 @@ namespace Reports
 				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap75();
 			}
 			// Entering cancels any pending hide.
-			this.GetTextLocalizable().Enabled = true;
+			this.ShowTimer().Enabled = true;
 			this.HideTimer().Enabled = false;
 		}
 		private void ToolBoxButton_MouseLeave(object sender, EventArgs e)
@@ -160,7 +160,7 @@ namespace Reports
 			{
 				this.ToolBoxButton().Image = global::App.Controls.AppResources.GetBitmap74();
 			}
-			this.GetTextLocalizable().Enabled = false;
+			this.ShowTimer().Enabled = false;
 			this.HideTimer().Enabled = true;
 		}
 		private void SlideBar_Load(object sender, EventArgs e)
@@ -325,11 +325,11 @@ namespace Reports
 		{
 			if (this.panelShown)
 			{
-				this.GetTextLocalizable().Enabled = false;
+				this.ShowTimer().Enabled = false;
 			}
 			else
 			{
-				this.GetTextLocalizable().Enabled = false;
+				this.ShowTimer().Enabled = false;
 				this.RevealPageList();
 			}
 		}

@@ -565,10 +565,10 @@ namespace Reports2
         /// </summary>
         private void SynchronizeButton_Click(object sender, EventArgs e)
         {
-            int last = FeatureListPanel.ReadEnabledState() - 1;
+            int last = FeatureListPanel.OptionCount() - 1;
             for (int i = 0; i <= last; i++)
             {
-                CountCheckBox item = FeatureListPanel.WriteStoredMarginX(i);
+                CountCheckBox item = FeatureListPanel.OptionAt(i);
                 // Header items carry an empty value and hold no assignment of their own, so they
                 // are skipped.
                 if (item.GetStoredText().Trim().Length == 0)
@@ -588,10 +588,10 @@ namespace Reports2
                 }
             }
 
-            last = GroupListPanel.ReadEnabledState() - 1;
+            last = GroupListPanel.OptionCount() - 1;
             for (int i = 0; i <= last; i++)
             {
-                CountCheckBox item = GroupListPanel.WriteStoredMarginX(i);
+                CountCheckBox item = GroupListPanel.OptionAt(i);
                 if (item.CheckState == CheckState.Unchecked)
                     continue;
                 ((ScalingCheckBox)item).SetUseAltHandlers(true);
@@ -612,16 +612,16 @@ namespace Reports2
             // A fully ticked company covers every selected user.
             company.SetSavedIndex(checked(markedUserCount + plainUserCount));
             featureCursor.UseIndex(StringTable.CachedString4716());
-            int lastUser = UserListPanel.ReadEnabledState() - 1;
+            int lastUser = UserListPanel.OptionCount() - 1;
             for (int u = 0; u <= lastUser; u++)
             {
-                CountCheckBox user = UserListPanel.WriteStoredMarginX(u);
+                CountCheckBox user = UserListPanel.OptionAt(u);
                 if (user.CheckState == CheckState.Unchecked)
                     continue;
-                int lastFeature = FeatureListPanel.ReadEnabledState() - 1;
+                int lastFeature = FeatureListPanel.OptionCount() - 1;
                 for (int f = 0; f <= lastFeature; f++)
                 {
-                    CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
+                    CountCheckBox feature = FeatureListPanel.OptionAt(f);
                     // Items that pass GetPreviousCheckState carry no company in their key, so a
                     // company change does not affect them.
                     if (feature.GetPreviousCheckState())
@@ -641,16 +641,16 @@ namespace Reports2
             selectedCompanyCount = checked(selectedCompanyCount - 1);
             company.SetSavedIndex(0);
             featureCursor.UseIndex(StringTable.CachedString4716());
-            int lastUser = UserListPanel.ReadEnabledState() - 1;
+            int lastUser = UserListPanel.OptionCount() - 1;
             for (int u = 0; u <= lastUser; u++)
             {
-                CountCheckBox user = UserListPanel.WriteStoredMarginX(u);
+                CountCheckBox user = UserListPanel.OptionAt(u);
                 if (user.CheckState == CheckState.Unchecked)
                     continue;
-                int lastFeature = FeatureListPanel.ReadEnabledState() - 1;
+                int lastFeature = FeatureListPanel.OptionCount() - 1;
                 for (int f = 0; f <= lastFeature; f++)
                 {
-                    CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
+                    CountCheckBox feature = FeatureListPanel.OptionAt(f);
                     if (feature.GetPreviousCheckState())
                         continue;
                     if (featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
@@ -937,17 +937,17 @@ namespace Reports2
         /// </summary>
         private void AssignFeature(CountCheckBox feature)
         {
-            int lastCompany = CompanyListPanel.ReadEnabledState() - 1;
+            int lastCompany = CompanyListPanel.OptionCount() - 1;
             for (int c = 0; c <= lastCompany; c++)
             {
-                CountCheckBox company = CompanyListPanel.WriteStoredMarginX(c);
+                CountCheckBox company = CompanyListPanel.OptionAt(c);
                 if (company.CheckState == CheckState.Unchecked)
                     continue;
                 company.SetSavedIndex(checked(markedUserCount + plainUserCount));
-                int lastUser = UserListPanel.ReadEnabledState() - 1;
+                int lastUser = UserListPanel.OptionCount() - 1;
                 for (int u = 0; u <= lastUser; u++)
                 {
-                    CountCheckBox user = UserListPanel.WriteStoredMarginX(u);
+                    CountCheckBox user = UserListPanel.OptionAt(u);
                     if (user.CheckState == CheckState.Unchecked)
                         continue;
                     featureCursor.UseIndex(StringTable.CachedString4716());
@@ -983,16 +983,16 @@ namespace Reports2
         /// </summary>
         private void RevokeFeature(CountCheckBox feature)
         {
-            int lastCompany = CompanyListPanel.ReadEnabledState() - 1;
+            int lastCompany = CompanyListPanel.OptionCount() - 1;
             for (int c = 0; c <= lastCompany; c++)
             {
-                CountCheckBox company = CompanyListPanel.WriteStoredMarginX(c);
+                CountCheckBox company = CompanyListPanel.OptionAt(c);
                 if (company.CheckState == CheckState.Unchecked)
                     continue;
-                int lastUser = UserListPanel.ReadEnabledState() - 1;
+                int lastUser = UserListPanel.OptionCount() - 1;
                 for (int u = 0; u <= lastUser; u++)
                 {
-                    CountCheckBox user = UserListPanel.WriteStoredMarginX(u);
+                    CountCheckBox user = UserListPanel.OptionAt(u);
                     if (user.CheckState == CheckState.Unchecked)
                         continue;
                     featureCursor.UseIndex(StringTable.CachedString4716());
@@ -1011,10 +1011,10 @@ namespace Reports2
         {
             int level = 0;
             bool inside = false;
-            int last = FeatureListPanel.ReadEnabledState() - 1;
+            int last = FeatureListPanel.OptionCount() - 1;
             for (int i = 0; i <= last; i++)
             {
-                CountCheckBox item = FeatureListPanel.WriteStoredMarginX(i);
+                CountCheckBox item = FeatureListPanel.OptionAt(i);
                 // Items that pass GetPreviousCheckState are skipped, both for the walk and for the
                 // level test. A branch's children are therefore only the company-keyed items.
                 if (item.GetPreviousCheckState())
@@ -1047,10 +1047,10 @@ namespace Reports2
         {
             int level = 0;
             bool inside = false;
-            int last = FeatureListPanel.ReadEnabledState() - 1;
+            int last = FeatureListPanel.OptionCount() - 1;
             for (int i = 0; i <= last; i++)
             {
-                CountCheckBox item = FeatureListPanel.WriteStoredMarginX(i);
+                CountCheckBox item = FeatureListPanel.OptionAt(i);
                 if (item.GetPreviousCheckState())
                     continue;
                 // This uses the same end-of-branch rule as CheckFeatureBranch: stop at the first
@@ -1181,10 +1181,10 @@ namespace Reports2
         /// </summary>
         private void AssignGroup(CountCheckBox group)
         {
-            int last = UserListPanel.ReadEnabledState() - 1;
+            int last = UserListPanel.OptionCount() - 1;
             for (int u = 0; u <= last; u++)
             {
-                CountCheckBox user = UserListPanel.WriteStoredMarginX(u);
+                CountCheckBox user = UserListPanel.OptionAt(u);
                 if (user.CheckState == CheckState.Unchecked || user.GetSavedIndex())
                     continue;
                 groupCursor.UseIndex(StringTable.CachedString1134());
@@ -1213,10 +1213,10 @@ namespace Reports2
         /// </summary>
         private void RevokeGroup(CountCheckBox group)
         {
-            int last = UserListPanel.ReadEnabledState() - 1;
+            int last = UserListPanel.OptionCount() - 1;
             for (int u = 0; u <= last; u++)
             {
-                CountCheckBox user = UserListPanel.WriteStoredMarginX(u);
+                CountCheckBox user = UserListPanel.OptionAt(u);
                 if (user.CheckState == CheckState.Unchecked || user.GetSavedIndex())
                     continue;
                 groupCursor.UseIndex(StringTable.CachedString1134());
@@ -1367,10 +1367,10 @@ namespace Reports2
         private void AssignOwnFeature(CountCheckBox feature)
         {
             featureCursor.UseIndex(StringTable.CachedString4716());
-            int last = UserListPanel.ReadEnabledState() - 1;
+            int last = UserListPanel.OptionCount() - 1;
             for (int u = 0; u <= last; u++)
             {
-                CountCheckBox user = UserListPanel.WriteStoredMarginX(u);
+                CountCheckBox user = UserListPanel.OptionAt(u);
                 if (user.CheckState == CheckState.Unchecked)
                     continue;
                 // The key is looked up with the same company value that the insert below writes,
@@ -1402,10 +1402,10 @@ namespace Reports2
         private void RevokeOwnFeature(CountCheckBox feature)
         {
             featureCursor.UseIndex(StringTable.CachedString4716());
-            int last = UserListPanel.ReadEnabledState() - 1;
+            int last = UserListPanel.OptionCount() - 1;
             for (int u = 0; u <= last; u++)
             {
-                CountCheckBox user = UserListPanel.WriteStoredMarginX(u);
+                CountCheckBox user = UserListPanel.OptionAt(u);
                 if (user.CheckState == CheckState.Unchecked)
                     continue;
                 var found = featureCursor.Seek(new object[] { user.GetStoredText(), StringTable.GetText4(), feature.GetStoredText() });
@@ -1426,36 +1426,36 @@ namespace Reports2
         /// </summary>
         public void RefreshCheckStates()
         {
-            int last = CompanyListPanel.ReadEnabledState() - 1;
+            int last = CompanyListPanel.OptionCount() - 1;
             for (int i = 0; i <= last; i++)
             {
-                CompanyListPanel.WriteStoredMarginX(i).SetWidthOffset(checked(markedUserCount + plainUserCount));
+                CompanyListPanel.OptionAt(i).SetWidthOffset(checked(markedUserCount + plainUserCount));
             }
 
-            last = FeatureListPanel.ReadEnabledState() - 1;
+            last = FeatureListPanel.OptionCount() - 1;
             for (int i = 0; i <= last; i++)
             {
                 // Items that pass GetPreviousCheckState are keyed by user alone, with no company,
                 // so their denominator is not multiplied by the company count.
-                if (!FeatureListPanel.WriteStoredMarginX(i).GetPreviousCheckState())
+                if (!FeatureListPanel.OptionAt(i).GetPreviousCheckState())
                     continue;
-                FeatureListPanel.WriteStoredMarginX(i).SetWidthOffset(checked(markedUserCount + plainUserCount));
+                FeatureListPanel.OptionAt(i).SetWidthOffset(checked(markedUserCount + plainUserCount));
             }
 
-            last = FeatureListPanel.ReadEnabledState() - 1;
+            last = FeatureListPanel.OptionCount() - 1;
             for (int i = 0; i <= last; i++)
             {
-                if (FeatureListPanel.WriteStoredMarginX(i).GetPreviousCheckState())
+                if (FeatureListPanel.OptionAt(i).GetPreviousCheckState())
                     continue;
-                FeatureListPanel.WriteStoredMarginX(i).SetWidthOffset(checked((markedUserCount + plainUserCount) * selectedCompanyCount));
+                FeatureListPanel.OptionAt(i).SetWidthOffset(checked((markedUserCount + plainUserCount) * selectedCompanyCount));
             }
 
-            last = GroupListPanel.ReadEnabledState() - 1;
+            last = GroupListPanel.OptionCount() - 1;
             for (int i = 0; i <= last; i++)
             {
                 // Groups count only plain users, because AssignGroup and RevokeGroup skip users
                 // that pass GetSavedIndex.
-                GroupListPanel.WriteStoredMarginX(i).SetWidthOffset(plainUserCount);
+                GroupListPanel.OptionAt(i).SetWidthOffset(plainUserCount);
             }
         }
 
@@ -1475,13 +1475,13 @@ namespace Reports2
             int level = 2;
             do
             {
-                int last = FeatureListPanel.ReadEnabledState() - 1;
+                int last = FeatureListPanel.OptionCount() - 1;
                 // Items are walked from last to first, so a parent's children have all been seen
                 // before the parent is reached. The parent's value is then decided from the
                 // highest and lowest child values found since the previous parent.
                 for (int i = last; i >= 0; i--)
                 {
-                    CountCheckBox item = FeatureListPanel.WriteStoredMarginX(i);
+                    CountCheckBox item = FeatureListPanel.OptionAt(i);
                     // Full means every selected user (marked plus plain) on every ticked company.
                     // For example, 2 marked plus 1 plain user across 2 companies gives 6. The
                     // checked context throws on overflow instead of wrapping.
@@ -1540,10 +1540,10 @@ namespace Reports2
                 plainUserCount = checked(plainUserCount + 1);
             }
 
-            int lastCompany = CompanyListPanel.ReadEnabledState() - 1;
+            int lastCompany = CompanyListPanel.OptionCount() - 1;
             for (int c = 0; c <= lastCompany; c++)
             {
-                CountCheckBox company = CompanyListPanel.WriteStoredMarginX(c);
+                CountCheckBox company = CompanyListPanel.OptionAt(c);
                 featureCursor.UseIndex(StringTable.CachedString4723());
                 // The user-and-company index finds any unflagged feature row for this pair, which
                 // shows the user already has access to the company.
@@ -1556,10 +1556,10 @@ namespace Reports2
                     if (company.GetEnabled() == 1)
                         selectedCompanyCount = checked(selectedCompanyCount + 1);
                     featureCursor.UseIndex(StringTable.CachedString4716());
-                    int lastFeature = FeatureListPanel.ReadEnabledState() - 1;
+                    int lastFeature = FeatureListPanel.OptionCount() - 1;
                     for (int f = 0; f <= lastFeature; f++)
                     {
-                        CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
+                        CountCheckBox feature = FeatureListPanel.OptionAt(f);
                         if (feature.GetPreviousCheckState())
                             continue;
                         if (featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
@@ -1571,10 +1571,10 @@ namespace Reports2
             // Items that pass GetPreviousCheckState are looked up by user and feature only, using
             // a separate index.
             featureCursor.UseIndex(StringTable.CachedString4725());
-            int last = FeatureListPanel.ReadEnabledState() - 1;
+            int last = FeatureListPanel.OptionCount() - 1;
             for (int f = 0; f <= last; f++)
             {
-                CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
+                CountCheckBox feature = FeatureListPanel.OptionAt(f);
                 if (!feature.GetPreviousCheckState())
                     continue;
                 if (featureCursor.Seek(new object[] { user.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
@@ -1582,10 +1582,10 @@ namespace Reports2
             }
 
             groupCursor.UseIndex(StringTable.CachedString1134());
-            last = GroupListPanel.ReadEnabledState() - 1;
+            last = GroupListPanel.OptionCount() - 1;
             for (int g = 0; g <= last; g++)
             {
-                CountCheckBox group = GroupListPanel.WriteStoredMarginX(g);
+                CountCheckBox group = GroupListPanel.OptionAt(g);
                 if (groupCursor.Seek(new object[] { user.GetStoredText(), group.GetStoredText() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
                     group.GetCheckedPending();
             }
@@ -1606,10 +1606,10 @@ namespace Reports2
                 plainUserCount = checked(plainUserCount - 1);
             }
 
-            int lastCompany = CompanyListPanel.ReadEnabledState() - 1;
+            int lastCompany = CompanyListPanel.OptionCount() - 1;
             for (int c = 0; c <= lastCompany; c++)
             {
-                CountCheckBox company = CompanyListPanel.WriteStoredMarginX(c);
+                CountCheckBox company = CompanyListPanel.OptionAt(c);
                 featureCursor.UseIndex(StringTable.CachedString4723());
                 if (featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
                 {
@@ -1619,10 +1619,10 @@ namespace Reports2
                     if (company.GetEnabled() == 0)
                         selectedCompanyCount = checked(selectedCompanyCount - 1);
                     featureCursor.UseIndex(StringTable.CachedString4716());
-                    int lastFeature = FeatureListPanel.ReadEnabledState() - 1;
+                    int lastFeature = FeatureListPanel.OptionCount() - 1;
                     for (int f = 0; f <= lastFeature; f++)
                     {
-                        CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
+                        CountCheckBox feature = FeatureListPanel.OptionAt(f);
                         if (feature.GetPreviousCheckState())
                             continue;
                         if (featureCursor.Seek(new object[] { user.GetStoredText(), company.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
@@ -1632,10 +1632,10 @@ namespace Reports2
             }
 
             featureCursor.UseIndex(StringTable.CachedString4725());
-            int last = FeatureListPanel.ReadEnabledState() - 1;
+            int last = FeatureListPanel.OptionCount() - 1;
             for (int f = 0; f <= last; f++)
             {
-                CountCheckBox feature = FeatureListPanel.WriteStoredMarginX(f);
+                CountCheckBox feature = FeatureListPanel.OptionAt(f);
                 if (!feature.GetPreviousCheckState())
                     continue;
                 if (featureCursor.Seek(new object[] { user.GetStoredText(), feature.GetStoredText() }) && !featureCursor.GetBoolean(StringTable.CachedString1530()))
@@ -1643,10 +1643,10 @@ namespace Reports2
             }
 
             groupCursor.UseIndex(StringTable.CachedString1134());
-            last = GroupListPanel.ReadEnabledState() - 1;
+            last = GroupListPanel.OptionCount() - 1;
             for (int g = 0; g <= last; g++)
             {
-                CountCheckBox group = GroupListPanel.WriteStoredMarginX(g);
+                CountCheckBox group = GroupListPanel.OptionAt(g);
                 if (groupCursor.Seek(new object[] { user.GetStoredText(), group.GetStoredText() }) && !groupCursor.GetBoolean(StringTable.CachedString1530()))
                     group.GetScaleTextEnabled();
             }

@@ -183,7 +183,7 @@ namespace Reports2
 		/// </summary>
 		public override bool CanCloseForm()
 		{
-			var tabCount = CompanyDesktop.GetTextLocalizable();
+			var tabCount = CompanyDesktop.OpenPageCount();
 			if (tabCount > 0) {
 				string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.atN(), StringTable.atn(), AppConfig.LastFileName);
 				string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.atN(), StringTable.atO(), AppConfig.LastFileName);
@@ -294,7 +294,7 @@ namespace Reports2
 		/// </summary>
 		private void MainForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			if (CompanyDesktop.IsLocalized() != null) {
+			if (CompanyDesktop.OpenTabControl() != null) {
 				if ((!MainActions.ResetViewState(true))) {
 					e.Cancel = true;
 					return;
@@ -358,7 +358,7 @@ namespace Reports2
 			}
 			// With no company tab manager, there is no page to send to, and the key is left
 			// unhandled for normal processing.
-			if ((CompanyDesktop.IsLocalized() == null)) {
+			if ((CompanyDesktop.OpenTabControl() == null)) {
 				return;
 			}
 
@@ -401,7 +401,7 @@ namespace Reports2
 
 			// The selected tab is cast to CustomTabPage, so every page hosted by the company
 			// desktop is expected to be of that type.
-			CustomTabPage page = (CustomTabPage)CompanyDesktop.IsLocalized().SelectedTab;
+			CustomTabPage page = (CustomTabPage)CompanyDesktop.OpenTabControl().SelectedTab;
 			// A page that does not support this slot leaves the key unhandled. The key then
 			// continues to the focused control, and F1 can also reach the About menu shortcut.
 			if (!page.GetFlag(flag)) {

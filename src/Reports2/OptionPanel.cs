@@ -135,12 +135,12 @@ namespace Reports2
             AddOptionCore(text, key, true, false, level);
         }
 
-        public new CountCheckBox WriteStoredMarginX(int index)
+        public CountCheckBox OptionAt(int index)
         {
             return options[index];
         }
 
-        public new int ReadEnabledState()
+        public int OptionCount()
         {
             return optionCount;
         }
@@ -159,7 +159,7 @@ namespace Reports2
             Focus();
         }
 
-        public new bool ReadEnabledBackColor()
+        public bool IsOverflowing()
         {
             return isOverflowing;
         }

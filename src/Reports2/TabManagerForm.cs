@@ -42,13 +42,13 @@ namespace Reports2
 		}
 
 		/// <summary>The number of open pages.</summary>
-		public new int GetTextLocalizable()
+		public int OpenPageCount()
 		{
 			return PageTabs.TabPages.Count;
 		}
 
 		/// <summary>The tab control while at least one page is open, otherwise null.</summary>
-		public new TabControl IsLocalized()
+		public TabControl OpenTabControl()
 		{
 			return PageTabs.TabPages.Count > 0 ? PageTabs : null;
 		}
