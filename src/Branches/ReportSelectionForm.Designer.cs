@@ -855,7 +855,7 @@ public class ReportSelectionForm:FileDropControl
 
 		private void ReportItem_Click(object sender, System.EventArgs e)
 		{
-			int LI_ReportID = ((ShadowPictureBox)sender).GetDisabledImage();
+			int LI_ReportID = ((ShadowPictureBox)sender).GetItemIndex();
 
 			if (Conversions.ToBoolean(!(reportPrograms[LI_ReportID].Trim().Length == 0)))
 			{

@@ -1207,7 +1207,7 @@ namespace Reports
             Slot01().Location = new Point(25, 25);
             Slot01().Margin = new Padding(15, 30, 15, 30);
             Slot01().Name = StringTable.GetLiteral5272();
-            Slot01().SetLeftOffset(0);
+            Slot01().SetTileIndex(0);
             ((ScaledPictureBox)Slot01()).SetLeftOffset(0);
             Slot01().SetWidthOffset(0);
             Slot01().Size = new Size(120, 110);
@@ -1228,7 +1228,7 @@ namespace Reports
             Slot02().Location = new Point(25, 150);
             Slot02().Margin = new Padding(15, 30, 15, 30);
             Slot02().Name = StringTable.GetLiteral5274();
-            Slot02().SetLeftOffset(1);
+            Slot02().SetTileIndex(1);
             ((ScaledPictureBox)Slot02()).SetLeftOffset(0);
             Slot02().SetWidthOffset(0);
             Slot02().Size = new Size(120, 110);
@@ -1249,7 +1249,7 @@ namespace Reports
             Slot03().Location = new Point(25, 275);
             Slot03().Margin = new Padding(15, 30, 15, 30);
             Slot03().Name = StringTable.GetLiteral5276();
-            Slot03().SetLeftOffset(2);
+            Slot03().SetTileIndex(2);
             ((ScaledPictureBox)Slot03()).SetLeftOffset(0);
             Slot03().SetWidthOffset(0);
             Slot03().Size = new Size(120, 110);
@@ -1270,7 +1270,7 @@ namespace Reports
             Slot04().Location = new Point(25, 400);
             Slot04().Margin = new Padding(15, 30, 15, 30);
             Slot04().Name = StringTable.GetLiteral5278();
-            Slot04().SetLeftOffset(3);
+            Slot04().SetTileIndex(3);
             ((ScaledPictureBox)Slot04()).SetLeftOffset(0);
             Slot04().SetWidthOffset(0);
             Slot04().Size = new Size(120, 110);
@@ -1291,7 +1291,7 @@ namespace Reports
             Slot05().Location = new Point(25, 525);
             Slot05().Margin = new Padding(15, 30, 15, 30);
             Slot05().Name = StringTable.GetLiteral5280();
-            Slot05().SetLeftOffset(4);
+            Slot05().SetTileIndex(4);
             ((ScaledPictureBox)Slot05()).SetLeftOffset(0);
             Slot05().SetWidthOffset(0);
             Slot05().Size = new Size(120, 110);
@@ -1312,7 +1312,7 @@ namespace Reports
             Slot06().Location = new Point(160, 25);
             Slot06().Margin = new Padding(15, 30, 15, 30);
             Slot06().Name = StringTable.GetLiteral5282();
-            Slot06().SetLeftOffset(5);
+            Slot06().SetTileIndex(5);
             ((ScaledPictureBox)Slot06()).SetLeftOffset(0);
             Slot06().SetWidthOffset(0);
             Slot06().Size = new Size(120, 110);
@@ -1333,7 +1333,7 @@ namespace Reports
             Slot07().Location = new Point(160, 150);
             Slot07().Margin = new Padding(15, 30, 15, 30);
             Slot07().Name = StringTable.GetLiteral5284();
-            Slot07().SetLeftOffset(6);
+            Slot07().SetTileIndex(6);
             ((ScaledPictureBox)Slot07()).SetLeftOffset(0);
             Slot07().SetWidthOffset(0);
             Slot07().Size = new Size(120, 110);
@@ -1354,7 +1354,7 @@ namespace Reports
             Slot08().Location = new Point(160, 275);
             Slot08().Margin = new Padding(15, 30, 15, 30);
             Slot08().Name = StringTable.GetLiteral5286();
-            Slot08().SetLeftOffset(7);
+            Slot08().SetTileIndex(7);
             ((ScaledPictureBox)Slot08()).SetLeftOffset(0);
             Slot08().SetWidthOffset(0);
             Slot08().Size = new Size(120, 110);
@@ -1375,7 +1375,7 @@ namespace Reports
             Slot09().Location = new Point(160, 400);
             Slot09().Margin = new Padding(15, 30, 15, 30);
             Slot09().Name = StringTable.GetLiteral5288();
-            Slot09().SetLeftOffset(8);
+            Slot09().SetTileIndex(8);
             ((ScaledPictureBox)Slot09()).SetLeftOffset(0);
             Slot09().SetWidthOffset(0);
             Slot09().Size = new Size(120, 110);
@@ -1396,7 +1396,7 @@ namespace Reports
             Slot10().Location = new Point(160, 525);
             Slot10().Margin = new Padding(15, 30, 15, 30);
             Slot10().Name = StringTable.GetLiteral5290();
-            Slot10().SetLeftOffset(9);
+            Slot10().SetTileIndex(9);
             ((ScaledPictureBox)Slot10()).SetLeftOffset(0);
             Slot10().SetWidthOffset(0);
             Slot10().Size = new Size(120, 110);
@@ -1417,7 +1417,7 @@ namespace Reports
             Slot11().Location = new Point(295, 25);
             Slot11().Margin = new Padding(15, 30, 15, 30);
             Slot11().Name = StringTable.GetLiteral5292();
-            Slot11().SetLeftOffset(10);
+            Slot11().SetTileIndex(10);
             ((ScaledPictureBox)Slot11()).SetLeftOffset(0);
             Slot11().SetWidthOffset(0);
             Slot11().Size = new Size(120, 110);
@@ -1438,7 +1438,7 @@ namespace Reports
             Slot12().Location = new Point(295, 150);
             Slot12().Margin = new Padding(15, 30, 15, 30);
             Slot12().Name = StringTable.GetLiteral5294();
-            Slot12().SetLeftOffset(11);
+            Slot12().SetTileIndex(11);
             ((ScaledPictureBox)Slot12()).SetLeftOffset(0);
             Slot12().SetWidthOffset(0);
             Slot12().Size = new Size(120, 110);
@@ -1459,7 +1459,7 @@ namespace Reports
             Slot13().Location = new Point(295, 275);
             Slot13().Margin = new Padding(15, 30, 15, 30);
             Slot13().Name = StringTable.GetLiteral5296();
-            Slot13().SetLeftOffset(12);
+            Slot13().SetTileIndex(12);
             ((ScaledPictureBox)Slot13()).SetLeftOffset(0);
             Slot13().SetWidthOffset(0);
             Slot13().Size = new Size(120, 110);
@@ -1480,7 +1480,7 @@ namespace Reports
             Slot14().Location = new Point(295, 400);
             Slot14().Margin = new Padding(15, 30, 15, 30);
             Slot14().Name = StringTable.GetLiteral5298();
-            Slot14().SetLeftOffset(13);
+            Slot14().SetTileIndex(13);
             ((ScaledPictureBox)Slot14()).SetLeftOffset(0);
             Slot14().SetWidthOffset(0);
             Slot14().Size = new Size(120, 110);
@@ -1501,7 +1501,7 @@ namespace Reports
             Slot15().Location = new Point(295, 525);
             Slot15().Margin = new Padding(15, 30, 15, 30);
             Slot15().Name = StringTable.GetLiteral5300();
-            Slot15().SetLeftOffset(14);
+            Slot15().SetTileIndex(14);
             ((ScaledPictureBox)Slot15()).SetLeftOffset(0);
             Slot15().SetWidthOffset(0);
             Slot15().Size = new Size(120, 110);
@@ -1522,7 +1522,7 @@ namespace Reports
             Slot16().Location = new Point(430, 25);
             Slot16().Margin = new Padding(15, 30, 15, 30);
             Slot16().Name = StringTable.GetLiteral5302();
-            Slot16().SetLeftOffset(15);
+            Slot16().SetTileIndex(15);
             ((ScaledPictureBox)Slot16()).SetLeftOffset(0);
             Slot16().SetWidthOffset(0);
             Slot16().Size = new Size(120, 110);
@@ -1543,7 +1543,7 @@ namespace Reports
             Slot17().Location = new Point(430, 150);
             Slot17().Margin = new Padding(15, 30, 15, 30);
             Slot17().Name = StringTable.GetLiteral5304();
-            Slot17().SetLeftOffset(16);
+            Slot17().SetTileIndex(16);
             ((ScaledPictureBox)Slot17()).SetLeftOffset(0);
             Slot17().SetWidthOffset(0);
             Slot17().Size = new Size(120, 110);
@@ -1564,7 +1564,7 @@ namespace Reports
             Slot18().Location = new Point(430, 275);
             Slot18().Margin = new Padding(15, 30, 15, 30);
             Slot18().Name = StringTable.GetLiteral5306();
-            Slot18().SetLeftOffset(17);
+            Slot18().SetTileIndex(17);
             ((ScaledPictureBox)Slot18()).SetLeftOffset(0);
             Slot18().SetWidthOffset(0);
             Slot18().Size = new Size(120, 110);
@@ -1585,7 +1585,7 @@ namespace Reports
             Slot19().Location = new Point(430, 400);
             Slot19().Margin = new Padding(15, 30, 15, 30);
             Slot19().Name = StringTable.GetLiteral5308();
-            Slot19().SetLeftOffset(18);
+            Slot19().SetTileIndex(18);
             ((ScaledPictureBox)Slot19()).SetLeftOffset(0);
             Slot19().SetWidthOffset(0);
             Slot19().Size = new Size(120, 110);
@@ -1606,7 +1606,7 @@ namespace Reports
             Slot20().Location = new Point(430, 525);
             Slot20().Margin = new Padding(15, 30, 15, 30);
             Slot20().Name = StringTable.GetLiteral5310();
-            Slot20().SetLeftOffset(19);
+            Slot20().SetTileIndex(19);
             ((ScaledPictureBox)Slot20()).SetLeftOffset(0);
             Slot20().SetWidthOffset(0);
             Slot20().Size = new Size(120, 110);
@@ -1627,7 +1627,7 @@ namespace Reports
             Slot21().Location = new Point(565, 25);
             Slot21().Margin = new Padding(15, 30, 15, 30);
             Slot21().Name = StringTable.GetLiteral5312();
-            Slot21().SetLeftOffset(20);
+            Slot21().SetTileIndex(20);
             ((ScaledPictureBox)Slot21()).SetLeftOffset(0);
             Slot21().SetWidthOffset(0);
             Slot21().Size = new Size(120, 110);
@@ -1648,7 +1648,7 @@ namespace Reports
             Slot22().Location = new Point(565, 150);
             Slot22().Margin = new Padding(15, 30, 15, 30);
             Slot22().Name = StringTable.GetLiteral5314();
-            Slot22().SetLeftOffset(21);
+            Slot22().SetTileIndex(21);
             ((ScaledPictureBox)Slot22()).SetLeftOffset(0);
             Slot22().SetWidthOffset(0);
             Slot22().Size = new Size(120, 110);
@@ -1669,7 +1669,7 @@ namespace Reports
             Slot23().Location = new Point(565, 275);
             Slot23().Margin = new Padding(15, 30, 15, 30);
             Slot23().Name = StringTable.GetLiteral5316();
-            Slot23().SetLeftOffset(22);
+            Slot23().SetTileIndex(22);
             ((ScaledPictureBox)Slot23()).SetLeftOffset(0);
             Slot23().SetWidthOffset(0);
             Slot23().Size = new Size(120, 110);
@@ -1690,7 +1690,7 @@ namespace Reports
             Slot24().Location = new Point(565, 400);
             Slot24().Margin = new Padding(15, 30, 15, 30);
             Slot24().Name = StringTable.GetLiteral5318();
-            Slot24().SetLeftOffset(23);
+            Slot24().SetTileIndex(23);
             ((ScaledPictureBox)Slot24()).SetLeftOffset(0);
             Slot24().SetWidthOffset(0);
             Slot24().Size = new Size(120, 110);
@@ -1711,7 +1711,7 @@ namespace Reports
             Slot25().Location = new Point(565, 525);
             Slot25().Margin = new Padding(15, 30, 15, 30);
             Slot25().Name = StringTable.GetLiteral5320();
-            Slot25().SetLeftOffset(24);
+            Slot25().SetTileIndex(24);
             ((ScaledPictureBox)Slot25()).SetLeftOffset(0);
             Slot25().SetWidthOffset(0);
             Slot25().Size = new Size(120, 110);
@@ -1732,7 +1732,7 @@ namespace Reports
             Slot26().Location = new Point(700, 25);
             Slot26().Margin = new Padding(15, 30, 15, 30);
             Slot26().Name = StringTable.GetLiteral5322();
-            Slot26().SetLeftOffset(25);
+            Slot26().SetTileIndex(25);
             ((ScaledPictureBox)Slot26()).SetLeftOffset(0);
             Slot26().SetWidthOffset(0);
             Slot26().Size = new Size(120, 110);
@@ -1753,7 +1753,7 @@ namespace Reports
             Slot27().Location = new Point(700, 150);
             Slot27().Margin = new Padding(15, 30, 15, 30);
             Slot27().Name = StringTable.GetLiteral5324();
-            Slot27().SetLeftOffset(26);
+            Slot27().SetTileIndex(26);
             ((ScaledPictureBox)Slot27()).SetLeftOffset(0);
             Slot27().SetWidthOffset(0);
             Slot27().Size = new Size(120, 110);
@@ -1774,7 +1774,7 @@ namespace Reports
             Slot28().Location = new Point(700, 275);
             Slot28().Margin = new Padding(15, 30, 15, 30);
             Slot28().Name = StringTable.GetLiteral5326();
-            Slot28().SetLeftOffset(27);
+            Slot28().SetTileIndex(27);
             ((ScaledPictureBox)Slot28()).SetLeftOffset(0);
             Slot28().SetWidthOffset(0);
             Slot28().Size = new Size(120, 110);
@@ -1795,7 +1795,7 @@ namespace Reports
             Slot29().Location = new Point(700, 400);
             Slot29().Margin = new Padding(15, 30, 15, 30);
             Slot29().Name = StringTable.GetLiteral5328();
-            Slot29().SetLeftOffset(28);
+            Slot29().SetTileIndex(28);
             ((ScaledPictureBox)Slot29()).SetLeftOffset(0);
             Slot29().SetWidthOffset(0);
             Slot29().Size = new Size(120, 110);
@@ -1816,7 +1816,7 @@ namespace Reports
             Slot30().Location = new Point(700, 525);
             Slot30().Margin = new Padding(15, 30, 15, 30);
             Slot30().Name = StringTable.GetLiteral5330();
-            Slot30().SetLeftOffset(29);
+            Slot30().SetTileIndex(29);
             ((ScaledPictureBox)Slot30()).SetLeftOffset(0);
             Slot30().SetWidthOffset(0);
             Slot30().Size = new Size(120, 110);
@@ -1837,7 +1837,7 @@ namespace Reports
             Slot31().Location = new Point(835, 25);
             Slot31().Margin = new Padding(15, 30, 15, 30);
             Slot31().Name = StringTable.GetLiteral5332();
-            Slot31().SetLeftOffset(30);
+            Slot31().SetTileIndex(30);
             ((ScaledPictureBox)Slot31()).SetLeftOffset(0);
             Slot31().SetWidthOffset(0);
             Slot31().Size = new Size(120, 110);
@@ -1858,7 +1858,7 @@ namespace Reports
             Slot32().Location = new Point(835, 150);
             Slot32().Margin = new Padding(15, 30, 15, 30);
             Slot32().Name = StringTable.GetLiteral5334();
-            Slot32().SetLeftOffset(31);
+            Slot32().SetTileIndex(31);
             ((ScaledPictureBox)Slot32()).SetLeftOffset(0);
             Slot32().SetWidthOffset(0);
             Slot32().Size = new Size(120, 110);
@@ -1878,7 +1878,7 @@ namespace Reports
             Slot33().Location = new Point(835, 275);
             Slot33().Margin = new Padding(15, 30, 15, 30);
             Slot33().Name = StringTable.GetLiteral5335();
-            Slot33().SetLeftOffset(32);
+            Slot33().SetTileIndex(32);
             ((ScaledPictureBox)Slot33()).SetLeftOffset(0);
             Slot33().SetWidthOffset(0);
             Slot33().Size = new Size(120, 110);
@@ -1898,7 +1898,7 @@ namespace Reports
             Slot34().Location = new Point(835, 400);
             Slot34().Margin = new Padding(15, 30, 15, 30);
             Slot34().Name = StringTable.GetLiteral5336();
-            Slot34().SetLeftOffset(33);
+            Slot34().SetTileIndex(33);
             ((ScaledPictureBox)Slot34()).SetLeftOffset(0);
             Slot34().SetWidthOffset(0);
             Slot34().Size = new Size(120, 110);
@@ -1918,7 +1918,7 @@ namespace Reports
             Slot35().Location = new Point(835, 525);
             Slot35().Margin = new Padding(15, 30, 15, 30);
             Slot35().Name = StringTable.GetLiteral5337();
-            Slot35().SetLeftOffset(34);
+            Slot35().SetTileIndex(34);
             ((ScaledPictureBox)Slot35()).SetLeftOffset(0);
             Slot35().SetWidthOffset(0);
             Slot35().Size = new Size(120, 110);
@@ -1938,7 +1938,7 @@ namespace Reports
             Slot36().Location = new Point(970, 25);
             Slot36().Margin = new Padding(15, 30, 15, 30);
             Slot36().Name = StringTable.GetLiteral5338();
-            Slot36().SetLeftOffset(35);
+            Slot36().SetTileIndex(35);
             ((ScaledPictureBox)Slot36()).SetLeftOffset(0);
             Slot36().SetWidthOffset(0);
             Slot36().Size = new Size(120, 110);
@@ -1958,7 +1958,7 @@ namespace Reports
             Slot37().Location = new Point(970, 275);
             Slot37().Margin = new Padding(15, 30, 15, 30);
             Slot37().Name = StringTable.GetLiteral5339();
-            Slot37().SetLeftOffset(36);
+            Slot37().SetTileIndex(36);
             ((ScaledPictureBox)Slot37()).SetLeftOffset(0);
             Slot37().SetWidthOffset(0);
             Slot37().Size = new Size(120, 110);
@@ -1978,7 +1978,7 @@ namespace Reports
             Slot38().Location = new Point(970, 150);
             Slot38().Margin = new Padding(15, 30, 15, 30);
             Slot38().Name = StringTable.GetLiteral5340();
-            Slot38().SetLeftOffset(37);
+            Slot38().SetTileIndex(37);
             ((ScaledPictureBox)Slot38()).SetLeftOffset(0);
             Slot38().SetWidthOffset(0);
             Slot38().Size = new Size(120, 110);
@@ -1998,7 +1998,7 @@ namespace Reports
             Slot39().Location = new Point(970, 400);
             Slot39().Margin = new Padding(15, 30, 15, 30);
             Slot39().Name = StringTable.GetLiteral5341();
-            Slot39().SetLeftOffset(38);
+            Slot39().SetTileIndex(38);
             ((ScaledPictureBox)Slot39()).SetLeftOffset(0);
             Slot39().SetWidthOffset(0);
             Slot39().Size = new Size(120, 110);
@@ -2018,7 +2018,7 @@ namespace Reports
             Slot40().Location = new Point(970, 525);
             Slot40().Margin = new Padding(15, 30, 15, 30);
             Slot40().Name = StringTable.GetLiteral5342();
-            Slot40().SetLeftOffset(39);
+            Slot40().SetTileIndex(39);
             ((ScaledPictureBox)Slot40()).SetLeftOffset(0);
             Slot40().SetWidthOffset(0);
             Slot40().Size = new Size(120, 110);
@@ -2038,7 +2038,7 @@ namespace Reports
             Slot41().Location = new Point(1105, 25);
             Slot41().Margin = new Padding(15, 30, 15, 30);
             Slot41().Name = StringTable.GetLiteral5343();
-            Slot41().SetLeftOffset(40);
+            Slot41().SetTileIndex(40);
             ((ScaledPictureBox)Slot41()).SetLeftOffset(0);
             Slot41().SetWidthOffset(0);
             Slot41().Size = new Size(120, 110);
@@ -2058,7 +2058,7 @@ namespace Reports
             Slot42().Location = new Point(1105, 150);
             Slot42().Margin = new Padding(15, 30, 15, 30);
             Slot42().Name = StringTable.GetLiteral5344();
-            Slot42().SetLeftOffset(41);
+            Slot42().SetTileIndex(41);
             ((ScaledPictureBox)Slot42()).SetLeftOffset(0);
             Slot42().SetWidthOffset(0);
             Slot42().Size = new Size(120, 110);
@@ -2078,7 +2078,7 @@ namespace Reports
             Slot43().Location = new Point(1105, 275);
             Slot43().Margin = new Padding(15, 30, 15, 30);
             Slot43().Name = StringTable.GetLiteral5345();
-            Slot43().SetLeftOffset(42);
+            Slot43().SetTileIndex(42);
             ((ScaledPictureBox)Slot43()).SetLeftOffset(0);
             Slot43().SetWidthOffset(0);
             Slot43().Size = new Size(120, 110);
@@ -2098,7 +2098,7 @@ namespace Reports
             Slot44().Location = new Point(1105, 400);
             Slot44().Margin = new Padding(15, 30, 15, 30);
             Slot44().Name = StringTable.GetLiteral5346();
-            Slot44().SetLeftOffset(43);
+            Slot44().SetTileIndex(43);
             ((ScaledPictureBox)Slot44()).SetLeftOffset(0);
             Slot44().SetWidthOffset(0);
             Slot44().Size = new Size(120, 110);
@@ -2118,7 +2118,7 @@ namespace Reports
             Slot45().Location = new Point(1105, 525);
             Slot45().Margin = new Padding(15, 30, 15, 30);
             Slot45().Name = StringTable.GetLiteral5347();
-            Slot45().SetLeftOffset(44);
+            Slot45().SetTileIndex(44);
             ((ScaledPictureBox)Slot45()).SetLeftOffset(0);
             Slot45().SetWidthOffset(0);
             Slot45().Size = new Size(120, 110);
@@ -3027,9 +3027,9 @@ namespace Reports
 
         private void Tile_Click(object sender, EventArgs e)
         {
-            // GetDisabledImage is read here as the tile's array index. The designer stores an int
-            // through SetLeftOffset, and that int is what identifies the tile when it is clicked.
-            int index = ((StretchPictureBox) sender).GetDisabledImage();
+            // GetTileIndex is read here as the tile's array index. The designer stores an int
+            // through SetTileIndex, and that int is what identifies the tile when it is clicked.
+            int index = ((StretchPictureBox) sender).GetTileIndex();
             // The key comes from _tileKeys, which PlaceTile fills. A tile that was never placed
             // keeps the key the constructor gave it.
             MainActions.LoadRecord(StringTable.LA() + _tileKeys[index] + StringTable.CachedString314());

@@ -932,7 +932,7 @@ namespace Reports
 			this.HintsLabel.Visible = false;
 			((ScaledLabel)this.QuickMenuItem00).SetAppendTitleSuffix(false);
 			this.QuickMenuItem00.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem00.SetLeftOffset(0);
+			this.QuickMenuItem00.SetSlotIndex(0);
 			this.QuickMenuItem00.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem00.Location = new Point(304, 10);
 			this.QuickMenuItem00.Margin = new Padding(2);
@@ -945,7 +945,7 @@ namespace Reports
 			this.QuickMenuItem00.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem01).SetAppendTitleSuffix(false);
 			this.QuickMenuItem01.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem01.SetLeftOffset(0);
+			this.QuickMenuItem01.SetSlotIndex(0);
 			this.QuickMenuItem01.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem01.Location = new Point(354, 10);
 			this.QuickMenuItem01.Margin = new Padding(2);
@@ -958,7 +958,7 @@ namespace Reports
 			this.QuickMenuItem01.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem02).SetAppendTitleSuffix(false);
 			this.QuickMenuItem02.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem02.SetLeftOffset(0);
+			this.QuickMenuItem02.SetSlotIndex(0);
 			this.QuickMenuItem02.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem02.Location = new Point(404, 10);
 			this.QuickMenuItem02.Margin = new Padding(2);
@@ -971,7 +971,7 @@ namespace Reports
 			this.QuickMenuItem02.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem03).SetAppendTitleSuffix(false);
 			this.QuickMenuItem03.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem03.SetLeftOffset(0);
+			this.QuickMenuItem03.SetSlotIndex(0);
 			this.QuickMenuItem03.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem03.Location = new Point(454, 10);
 			this.QuickMenuItem03.Margin = new Padding(2);
@@ -984,7 +984,7 @@ namespace Reports
 			this.QuickMenuItem03.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem04).SetAppendTitleSuffix(false);
 			this.QuickMenuItem04.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem04.SetLeftOffset(0);
+			this.QuickMenuItem04.SetSlotIndex(0);
 			this.QuickMenuItem04.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem04.Location = new Point(504, 10);
 			this.QuickMenuItem04.Margin = new Padding(2);
@@ -997,7 +997,7 @@ namespace Reports
 			this.QuickMenuItem04.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem05).SetAppendTitleSuffix(false);
 			this.QuickMenuItem05.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem05.SetLeftOffset(0);
+			this.QuickMenuItem05.SetSlotIndex(0);
 			this.QuickMenuItem05.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem05.Location = new Point(554, 10);
 			this.QuickMenuItem05.Margin = new Padding(2);
@@ -1010,7 +1010,7 @@ namespace Reports
 			this.QuickMenuItem05.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem06).SetAppendTitleSuffix(false);
 			this.QuickMenuItem06.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem06.SetLeftOffset(0);
+			this.QuickMenuItem06.SetSlotIndex(0);
 			this.QuickMenuItem06.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem06.Location = new Point(604, 10);
 			this.QuickMenuItem06.Margin = new Padding(2);
@@ -1023,7 +1023,7 @@ namespace Reports
 			this.QuickMenuItem06.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem07).SetAppendTitleSuffix(false);
 			this.QuickMenuItem07.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem07.SetLeftOffset(0);
+			this.QuickMenuItem07.SetSlotIndex(0);
 			this.QuickMenuItem07.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem07.Location = new Point(654, 10);
 			this.QuickMenuItem07.Margin = new Padding(2);
@@ -1036,7 +1036,7 @@ namespace Reports
 			this.QuickMenuItem07.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem08).SetAppendTitleSuffix(false);
 			this.QuickMenuItem08.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem08.SetLeftOffset(0);
+			this.QuickMenuItem08.SetSlotIndex(0);
 			this.QuickMenuItem08.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem08.Location = new Point(704, 10);
 			this.QuickMenuItem08.Margin = new Padding(2);
@@ -1049,7 +1049,7 @@ namespace Reports
 			this.QuickMenuItem08.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem09).SetAppendTitleSuffix(false);
 			this.QuickMenuItem09.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem09.SetLeftOffset(0);
+			this.QuickMenuItem09.SetSlotIndex(0);
 			this.QuickMenuItem09.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem09.Location = new Point(754, 10);
 			this.QuickMenuItem09.Margin = new Padding(2);
@@ -1062,7 +1062,7 @@ namespace Reports
 			this.QuickMenuItem09.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem10).SetAppendTitleSuffix(false);
 			this.QuickMenuItem10.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem10.SetLeftOffset(0);
+			this.QuickMenuItem10.SetSlotIndex(0);
 			this.QuickMenuItem10.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem10.Location = new Point(804, 10);
 			this.QuickMenuItem10.Margin = new Padding(2);
@@ -1075,7 +1075,7 @@ namespace Reports
 			this.QuickMenuItem10.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem11).SetAppendTitleSuffix(false);
 			this.QuickMenuItem11.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem11.SetLeftOffset(0);
+			this.QuickMenuItem11.SetSlotIndex(0);
 			this.QuickMenuItem11.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem11.Location = new Point(854, 10);
 			this.QuickMenuItem11.Margin = new Padding(2);
@@ -1088,7 +1088,7 @@ namespace Reports
 			this.QuickMenuItem11.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem12).SetAppendTitleSuffix(false);
 			this.QuickMenuItem12.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem12.SetLeftOffset(0);
+			this.QuickMenuItem12.SetSlotIndex(0);
 			this.QuickMenuItem12.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem12.Location = new Point(904, 10);
 			this.QuickMenuItem12.Margin = new Padding(2);
@@ -1101,7 +1101,7 @@ namespace Reports
 			this.QuickMenuItem12.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem13).SetAppendTitleSuffix(false);
 			this.QuickMenuItem13.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem13.SetLeftOffset(0);
+			this.QuickMenuItem13.SetSlotIndex(0);
 			this.QuickMenuItem13.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem13.Location = new Point(954, 10);
 			this.QuickMenuItem13.Margin = new Padding(2);
@@ -1114,7 +1114,7 @@ namespace Reports
 			this.QuickMenuItem13.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem14).SetAppendTitleSuffix(false);
 			this.QuickMenuItem14.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem14.SetLeftOffset(0);
+			this.QuickMenuItem14.SetSlotIndex(0);
 			this.QuickMenuItem14.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem14.Location = new Point(1004, 10);
 			this.QuickMenuItem14.Margin = new Padding(2);
@@ -1127,7 +1127,7 @@ namespace Reports
 			this.QuickMenuItem14.SetHintText(StringTable.GetText4());
 			((ScaledLabel)this.QuickMenuItem15).SetAppendTitleSuffix(false);
 			this.QuickMenuItem15.Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-			this.QuickMenuItem15.SetLeftOffset(0);
+			this.QuickMenuItem15.SetSlotIndex(0);
 			this.QuickMenuItem15.ImageAlign = ContentAlignment.TopLeft;
 			this.QuickMenuItem15.Location = new Point(1054, 10);
 			this.QuickMenuItem15.Margin = new Padding(2);
@@ -1203,11 +1203,11 @@ namespace Reports
 			TabTextInfo item = (TabTextInfo)e.Data.GetData(typeof(TabTextInfo).ToString());
 			for (int i = 0; i <= _quickMenuItems.GetUpperBound(0); i++)
 			{
-				if (_quickMenuItems[i].GetLeftOffset() != null)
+				if (_quickMenuItems[i].GetTabInfo() != null)
 				{
 					// The match is case-sensitive, while the stored text is upper-cased. Both
 					// sides here come from live entries, not from settings.
-					if (Operators.CompareString(_quickMenuItems[i].GetLeftOffset().PrimaryText, item.PrimaryText, TextCompare: false) == 0)
+					if (Operators.CompareString(_quickMenuItems[i].GetTabInfo().PrimaryText, item.PrimaryText, TextCompare: false) == 0)
 					{
 						break;
 					}
@@ -1526,7 +1526,7 @@ namespace Reports
 		private void RecycleBin_DragDrop(object sender, DragEventArgs e)
 		{
 			DraggableLabel item = (DraggableLabel)e.Data.GetData(typeof(DraggableLabel).ToString());
-			ShiftItemsFrom(item.GetAppendTitleSuffix());
+			ShiftItemsFrom(item.GetSlotIndex());
 		}
 
 		/// <summary>
@@ -1685,7 +1685,7 @@ namespace Reports
 			int upperBound = _quickMenuItems.GetUpperBound(0);
 			for (int i = 0; i <= upperBound; i++)
 			{
-				_quickMenuItems[i].SetLeftOffset(i);
+				_quickMenuItems[i].SetSlotIndex(i);
 				_quickMenuItems[i].Visible = false;
 			}
 		}
@@ -1714,7 +1714,7 @@ namespace Reports
 			int upperBound = _quickMenuItems.GetUpperBound(0);
 			for (int i = 0; i <= upperBound; i++)
 			{
-				if (_quickMenuItems[i].GetLeftOffset() == null)
+				if (_quickMenuItems[i].GetTabInfo() == null)
 				{
 					continue;
 				}
@@ -1756,12 +1756,12 @@ namespace Reports
 		{
 			for (int index = i; index <= _quickMenuItems.GetUpperBound(0) - 1; index++)
 			{
-				if (_quickMenuItems[index + 1].GetLeftOffset() != null)
+				if (_quickMenuItems[index + 1].GetTabInfo() != null)
 				{
-					AppHelpers.SetEntryValue(StringTable.GetLiteral5404() + checked(100 + index).ToString().Substring(1), _quickMenuItems[index + 1].GetLeftOffset().PrimaryText.ToUpper());
+					AppHelpers.SetEntryValue(StringTable.GetLiteral5404() + checked(100 + index).ToString().Substring(1), _quickMenuItems[index + 1].GetTabInfo().PrimaryText.ToUpper());
 					// An empty follower copies the empty marker down instead, so gaps move along
 					// with the items.
-					_quickMenuItems[index].SetTabInfo(_quickMenuItems[index + 1].GetLeftOffset());
+					_quickMenuItems[index].SetTabInfo(_quickMenuItems[index + 1].GetTabInfo());
 				}
 				else
 				{

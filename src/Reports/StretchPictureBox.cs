@@ -6,12 +6,12 @@ namespace Reports
     public class StretchPictureBox : App.Controls.ScaledPictureBox
     {
         /// <summary>
-        /// The offset is set before InitializeComponent, so it is already zero while the layout
+        /// The tile index is set before InitializeComponent, so it is already zero while the layout
         /// properties are applied.
         /// </summary>
         public StretchPictureBox()
         {
-            leftOffset = 0;
+            tileIndex = 0;
 
             InitializeComponent();
         }
@@ -33,15 +33,15 @@ namespace Reports
             this.ResumeLayout(false);
         }
 
-        private int leftOffset;
-        public int GetDisabledImage()
+        private int tileIndex;
+        public int GetTileIndex()
         {
-            int offset = leftOffset;
-            return offset;
+            int index = tileIndex;
+            return index;
         }
-        public void SetLeftOffset(int value)
+        public void SetTileIndex(int value)
         {
-            leftOffset = value;
+            tileIndex = value;
 
         }
     }

@@ -11,7 +11,7 @@ namespace Reports2
 {
     public class DraggableLabel : ScaledLabel
     {
-        private int leftOffset;
+        private int slotIndex;
         private Image normalImage;
         private Image hoverImage;
         private TabTextInfo tabInfo;
@@ -91,15 +91,15 @@ namespace Reports2
             dragArmed = false;
         }
 
-        public int GetAppendTitleSuffix()
+        public int GetSlotIndex()
         {
-            int d = leftOffset;
+            int d = slotIndex;
             return d;
         }
 
-        public void SetLeftOffset(int d)
+        public void SetSlotIndex(int d)
         {
-            leftOffset = d;
+            slotIndex = d;
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace Reports2
             Visible = false;
         }
 
-        public TabTextInfo GetLeftOffset()
+        public TabTextInfo GetTabInfo()
         {
             TabTextInfo d = tabInfo;
             return d;

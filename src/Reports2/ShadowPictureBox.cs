@@ -105,7 +105,7 @@ namespace Reports2
 		/// <summary>
 		/// Returns the index from the last ShowText call, or -1 before any call.
 		/// </summary>
-		public int GetDisabledImage()
+		public int GetItemIndex()
 		{
 			return this.itemIndex;
 		}

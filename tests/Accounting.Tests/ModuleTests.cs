@@ -281,7 +281,7 @@ namespace Accounting.Tests
                 Raise(f, "OnLoad");
                 var slots = f.Controls.OfType<Reports2.ShadowPictureBox>().ToArray();
                 Assert.Equal(15, slots.Length);
-                Assert.All(slots, b => Assert.Equal(-1, b.GetDisabledImage()));
+                Assert.All(slots, b => Assert.Equal(-1, b.GetItemIndex()));
                 Assert.True(f.Controls.OfType<ScalingCheckBox>().Single().Checked);
             }
             finally { App.AppConfig.CachedTable = c0; StartupChecks.MachineId = m0; }
