@@ -103,7 +103,7 @@ namespace Branches
                 dialog.Button3.Visible = true;
             }
 
-            dialog.SetClientHeight(buttonCount);
+            dialog.SetButtonCount(buttonCount);
             dialog.DefaultButton(defaultButton);
             dialog.ShowDialog();
             chosen = dialog.Result();

@@ -472,13 +472,13 @@ namespace Reports
             }
             balanceFill.Destination = StringTable.Bak();
 
-            accountFill = this.WriteFileFilter(StartupChecks.SessionToken);
+            accountFill = this.BuildAccountQuery(StartupChecks.SessionToken);
             int lastAccount = options.ItemCount - 1;
             for (int i = 0; i <= lastAccount; i++)
             {
                 string store = StringTable.LoadString1144() + options.ItemAt(i) + StringTable.CachedString314();
 
-                accountFill.SetChildAt(accountIndex, this.WriteFileFilter(store));
+                accountFill.SetChildAt(accountIndex, this.BuildAccountQuery(store));
                 accountFill.SetFlagAt(accountIndex, true);
 
                 accountIndex += 1;
@@ -790,7 +790,7 @@ namespace Reports
         /// Builds the account query for one store, with the account, category and level 1 to 5
         /// columns, so that accounts from every subsidiary land in one table.
         /// </summary>
-        public SchemaNode WriteFileFilter(string store)
+        public SchemaNode BuildAccountQuery(string store)
         {
             var node = new SchemaNode();
 

@@ -577,7 +577,7 @@ namespace Reports
 		/// </summary>
 		private void RunReport(ProgressDialog.TaskKind task)
 		{
-			ReportForm3.ReportOptions options = this.ClearMenus();
+			ReportForm3.ReportOptions options = this.CollectOptions();
 			string message = null;
 			this.SubsidiaryPanel().SaveCheckedItems();
 			options.SetDestination(task);
@@ -628,7 +628,7 @@ namespace Reports
 		/// </summary>
 		private void OnTestClick(object sender, EventArgs e)
 		{
-			ReportForm3.ReportOptions options = this.ClearMenus();
+			ReportForm3.ReportOptions options = this.CollectOptions();
 			string message = null;
 			this.SubsidiaryPanel().SaveCheckedItems();
 			options.SetDestination(ProgressDialog.TaskKind.None);
@@ -796,14 +796,14 @@ namespace Reports
 			{
 				int childIndex = 0;
 				SchemaNode[] queries = new SchemaNode[2];
-				insertNode = this.WriteFileFilter(StartupChecks.SessionToken);
+				insertNode = this.BuildAccountQuery(StartupChecks.SessionToken);
 				// When ItemCount is 0, last is -1, the loop does not run and only the session
 				// table is used.
 				int last = options.ItemCount() - 1;
 				for (int i = 0; i <= last; i++)
 				{
 					string table = StringTable.LA() + options.GetItem(i) + StringTable.CachedString314();
-					insertNode.SetChildAt(childIndex, this.WriteFileFilter(table));
+					insertNode.SetChildAt(childIndex, this.BuildAccountQuery(table));
 					insertNode.SetFlagAt(childIndex, true);
 					childIndex++;
 				}
@@ -872,7 +872,7 @@ namespace Reports
 			}
 		}
 
-		public SchemaNode WriteFileFilter(string table)
+		public SchemaNode BuildAccountQuery(string table)
 		{
 			SchemaNode node = new SchemaNode();
 			checked
@@ -1231,7 +1231,7 @@ namespace Reports
 		/// at indexes 0..ItemCount-1 of a 129-entry array, so more than 129 checked boxes would
 		/// throw.
 		/// </summary>
-		public ReportForm3.ReportOptions ClearMenus()
+		public ReportForm3.ReportOptions CollectOptions()
 		{
 			ReportForm3.ReportOptions options = new ReportForm3.ReportOptions();
 			checked

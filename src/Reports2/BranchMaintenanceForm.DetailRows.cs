@@ -382,7 +382,7 @@ namespace Reports2
       SendKeys.Send(StringTable.CachedString245());
     }
 
-    public CustomTabPage GetLockStates()
+    public CustomTabPage GetTabPage()
     {
       return this.accessGuard;
     }

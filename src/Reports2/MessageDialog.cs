@@ -135,7 +135,7 @@ namespace Reports2
 		}
 
 		/// <summary>Sets how many buttons are shown, counted from the right.</summary>
-		public new void SetClientHeight(int count)
+		public void SetButtonCount(int count)
 		{
 			buttonCount = count;
 		}

@@ -1101,7 +1101,7 @@ namespace Reports2
         /// below 255 counts as 1 unit and any other character as 2. Text shorter than 20 characters
         /// is returned as one line without being measured.
         /// </summary>
-        public new string[] WriteFileFilter(string text)
+        public string[] SplitRemarkLines(string text)
         {
             int width = 0;
             // A line normally breaks right after one of these characters or after any character
@@ -1272,7 +1272,7 @@ namespace Reports2
                         {
                             remarkPrefix = string.Concat(StringTable.LoadString485(), this.voucherRows.GetString(StringTable.RemarkPrefixColumn()).Trim(), StringTable.CloseBracket());
                         }
-                        string[] remarkLines = this.WriteFileFilter(string.Concat(remarkPrefix, this.voucherRows.GetString(StringTable.RemarkColumn())));
+                        string[] remarkLines = this.SplitRemarkLines(string.Concat(remarkPrefix, this.voucherRows.GetString(StringTable.RemarkColumn())));
                         // For each line, index -2 writes the voucher caption (only for the
                         // voucher's first line), -1 writes the account and amount row, and 0 and
                         // above write the wrapped remark lines under it.

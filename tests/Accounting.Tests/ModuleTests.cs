@@ -138,7 +138,7 @@ namespace Accounting.Tests
         {
             string run = new string('7', 100);
             var print = Open(p => new Reports2.VoucherPrintForm(p, FormMode.Print));
-            Assert.Equal(new[] { run.Substring(0, 44), run.Substring(44, 44), run.Substring(88) }, print.WriteFileFilter(run));
+            Assert.Equal(new[] { run.Substring(0, 44), run.Substring(44, 44), run.Substring(88) }, print.SplitRemarkLines(run));
             var report = Open(p => new Reports2.VoucherReportForm(p, S.CachedString1427()));
             Assert.Equal(new[] { run.Substring(0, 40), run.Substring(40, 40), run.Substring(80) }, report.SeparationMultiUnicodeString(run));
         }
