@@ -50,7 +50,7 @@ namespace Reports2
             this.SetPasswordLabel(new ScaledLabel());
             this.SetLoginNameTextBox(new OverwriteTextBox());
             this.SetLoginNameLabel(new ScaledLabel());
-            ((ISupportInitialize)GetAppendTitleSuffix()).BeginInit();
+            ((ISupportInitialize)HorizontalLine()).BeginInit();
             SuspendLayout();
             // 
             // Label_Description01
@@ -69,111 +69,111 @@ namespace Reports2
             // 
             // PictureBox_HLine
             // 
-            GetAppendTitleSuffix().BackColor = Color.DimGray;
-            GetAppendTitleSuffix().BackgroundImageLayout = ImageLayout.None;
-            GetAppendTitleSuffix().InitialImage = null;
-            GetAppendTitleSuffix().Location = new Point(11, 37);
-            GetAppendTitleSuffix().Margin = new Padding(2, 2, 2, 2);
-            GetAppendTitleSuffix().Name = StringTable.aBq();
-            GetAppendTitleSuffix().WriteStoredMarginX(0);
-            GetAppendTitleSuffix().WriteStoredMarginY(0);
-            GetAppendTitleSuffix().Size = new Size(368, 2);
-            GetAppendTitleSuffix().TabIndex = 2;
-            GetAppendTitleSuffix().TabStop = false;
+            HorizontalLine().BackColor = Color.DimGray;
+            HorizontalLine().BackgroundImageLayout = ImageLayout.None;
+            HorizontalLine().InitialImage = null;
+            HorizontalLine().Location = new Point(11, 37);
+            HorizontalLine().Margin = new Padding(2, 2, 2, 2);
+            HorizontalLine().Name = StringTable.aBq();
+            HorizontalLine().WriteStoredMarginX(0);
+            HorizontalLine().WriteStoredMarginY(0);
+            HorizontalLine().Size = new Size(368, 2);
+            HorizontalLine().TabIndex = 2;
+            HorizontalLine().TabStop = false;
             // 
             // Button_OK
             // 
-            GetClientHeight().Armed = true;
-            GetClientHeight().ScalingEnabled = true;
-            GetClientHeight().Enabled = false;
-            GetClientHeight().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(136));
-            GetClientHeight().Location = new Point(183, 127);
-            GetClientHeight().Margin = new Padding(2, 28, 2, 2);
-            GetClientHeight().Name = StringTable.So();
-            GetClientHeight().LeftOffset = 0;
-            GetClientHeight().WidthOffset = 0;
-            GetClientHeight().Size = new Size(96, 24);
-            GetClientHeight().TabIndex = 6;
-            GetClientHeight().Text = StringTable.kL();
-            GetClientHeight().ToolTipText = StringTable.GetText4();
-            GetClientHeight().UseVisualStyleBackColor = true;
+            OkButton().Armed = true;
+            OkButton().ScalingEnabled = true;
+            OkButton().Enabled = false;
+            OkButton().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(136));
+            OkButton().Location = new Point(183, 127);
+            OkButton().Margin = new Padding(2, 28, 2, 2);
+            OkButton().Name = StringTable.So();
+            OkButton().LeftOffset = 0;
+            OkButton().WidthOffset = 0;
+            OkButton().Size = new Size(96, 24);
+            OkButton().TabIndex = 6;
+            OkButton().Text = StringTable.kL();
+            OkButton().ToolTipText = StringTable.GetText4();
+            OkButton().UseVisualStyleBackColor = true;
             // 
             // Button_Cancel
             // 
-            GetClientWidth().Armed = true;
-            GetClientWidth().ScalingEnabled = true;
-            GetClientWidth().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(136));
-            GetClientWidth().Location = new Point(283, 127);
-            GetClientWidth().Margin = new Padding(2, 28, 2, 2);
-            GetClientWidth().Name = StringTable.SP();
-            GetClientWidth().LeftOffset = 0;
-            GetClientWidth().WidthOffset = 0;
-            GetClientWidth().Size = new Size(96, 24);
-            GetClientWidth().TabIndex = 7;
-            GetClientWidth().Text = StringTable.kl();
-            GetClientWidth().ToolTipText = StringTable.GetText4();
-            GetClientWidth().UseVisualStyleBackColor = true;
+            CancelButtonControl().Armed = true;
+            CancelButtonControl().ScalingEnabled = true;
+            CancelButtonControl().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(136));
+            CancelButtonControl().Location = new Point(283, 127);
+            CancelButtonControl().Margin = new Padding(2, 28, 2, 2);
+            CancelButtonControl().Name = StringTable.SP();
+            CancelButtonControl().LeftOffset = 0;
+            CancelButtonControl().WidthOffset = 0;
+            CancelButtonControl().Size = new Size(96, 24);
+            CancelButtonControl().TabIndex = 7;
+            CancelButtonControl().Text = StringTable.kl();
+            CancelButtonControl().ToolTipText = StringTable.GetText4();
+            CancelButtonControl().UseVisualStyleBackColor = true;
             // 
             // TextBox_Password
             // 
-            CaptureFormImage().SetEditable(true);
-            CaptureFormImage().BackColor = SystemColors.Window;
-            CaptureFormImage().SetDefaultBackColor(SystemColors.Window);
-            CaptureFormImage().SetReadOnlyBackColor(Color.FromArgb(255, 255, 208));
-            CaptureFormImage().CharacterCasing = CharacterCasing.Lower;
-            CaptureFormImage().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
-            CaptureFormImage().ForeColor = SystemColors.WindowText;
-            CaptureFormImage().SetDefaultForeColor(SystemColors.WindowText);
-            CaptureFormImage().SetReadOnlyForeColor(SystemColors.WindowText);
-            CaptureFormImage().SetChangedSinceEnter(false);
-            CaptureFormImage().Location = new Point(143, 75);
-            CaptureFormImage().Margin = new Padding(2, 2, 2, 2);
-            CaptureFormImage().MaxLength = 12;
-            CaptureFormImage().Name = StringTable.aQP();
-            CaptureFormImage().SetLastSelectionStart(0);
-            CaptureFormImage().SetLastSelectionLength(0);
-            CaptureFormImage().Size = new Size(149, 22);
-            CaptureFormImage().TabIndex = 23;
-            CaptureFormImage().SetStoredTag(StringTable.GetText4());
-            CaptureFormImage().UseSystemPasswordChar = true;
-            CaptureFormImage().WordWrap = false;
+            PasswordTextBox().SetEditable(true);
+            PasswordTextBox().BackColor = SystemColors.Window;
+            PasswordTextBox().SetDefaultBackColor(SystemColors.Window);
+            PasswordTextBox().SetReadOnlyBackColor(Color.FromArgb(255, 255, 208));
+            PasswordTextBox().CharacterCasing = CharacterCasing.Lower;
+            PasswordTextBox().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            PasswordTextBox().ForeColor = SystemColors.WindowText;
+            PasswordTextBox().SetDefaultForeColor(SystemColors.WindowText);
+            PasswordTextBox().SetReadOnlyForeColor(SystemColors.WindowText);
+            PasswordTextBox().SetChangedSinceEnter(false);
+            PasswordTextBox().Location = new Point(143, 75);
+            PasswordTextBox().Margin = new Padding(2, 2, 2, 2);
+            PasswordTextBox().MaxLength = 12;
+            PasswordTextBox().Name = StringTable.aQP();
+            PasswordTextBox().SetLastSelectionStart(0);
+            PasswordTextBox().SetLastSelectionLength(0);
+            PasswordTextBox().Size = new Size(149, 22);
+            PasswordTextBox().TabIndex = 23;
+            PasswordTextBox().SetStoredTag(StringTable.GetText4());
+            PasswordTextBox().UseSystemPasswordChar = true;
+            PasswordTextBox().WordWrap = false;
             // 
             // Label_Password
             // 
-            ApplyFormScaling().SetAppendTitleSuffix(true);
-            ApplyFormScaling().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
-            ApplyFormScaling().Location = new Point(11, 78);
-            ApplyFormScaling().Margin = new Padding(2, 2, 2, 2);
-            ApplyFormScaling().Name = StringTable.aQp();
-            ApplyFormScaling().SetLeftOffset(0);
-            ApplyFormScaling().SetWidthOffset(0);
-            ApplyFormScaling().Size = new Size(128, 22);
-            ApplyFormScaling().TabIndex = 22;
-            ApplyFormScaling().Text = StringTable.aCp();
-            ApplyFormScaling().SetHintText(StringTable.GetText4());
+            PasswordLabel().SetAppendTitleSuffix(true);
+            PasswordLabel().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            PasswordLabel().Location = new Point(11, 78);
+            PasswordLabel().Margin = new Padding(2, 2, 2, 2);
+            PasswordLabel().Name = StringTable.aQp();
+            PasswordLabel().SetLeftOffset(0);
+            PasswordLabel().SetWidthOffset(0);
+            PasswordLabel().Size = new Size(128, 22);
+            PasswordLabel().TabIndex = 22;
+            PasswordLabel().Text = StringTable.aCp();
+            PasswordLabel().SetHintText(StringTable.GetText4());
             // 
             // TextBox_LoginName
             // 
-            GetExitCode().SetEditable(true);
-            GetExitCode().BackColor = SystemColors.Window;
-            GetExitCode().SetDefaultBackColor(SystemColors.Window);
-            GetExitCode().SetReadOnlyBackColor(Color.FromArgb(255, 255, 208));
-            GetExitCode().CharacterCasing = CharacterCasing.Lower;
-            GetExitCode().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
-            GetExitCode().ForeColor = SystemColors.WindowText;
-            GetExitCode().SetDefaultForeColor(SystemColors.WindowText);
-            GetExitCode().SetReadOnlyForeColor(SystemColors.WindowText);
-            GetExitCode().SetChangedSinceEnter(false);
-            GetExitCode().Location = new Point(143, 49);
-            GetExitCode().Margin = new Padding(2, 2, 2, 2);
-            GetExitCode().MaxLength = 12;
-            GetExitCode().Name = StringTable.aQQ();
-            GetExitCode().SetLastSelectionStart(0);
-            GetExitCode().SetLastSelectionLength(0);
-            GetExitCode().Size = new Size(149, 22);
-            GetExitCode().TabIndex = 30;
-            GetExitCode().SetStoredTag(StringTable.GetText4());
-            GetExitCode().WordWrap = false;
+            LoginNameTextBox().SetEditable(true);
+            LoginNameTextBox().BackColor = SystemColors.Window;
+            LoginNameTextBox().SetDefaultBackColor(SystemColors.Window);
+            LoginNameTextBox().SetReadOnlyBackColor(Color.FromArgb(255, 255, 208));
+            LoginNameTextBox().CharacterCasing = CharacterCasing.Lower;
+            LoginNameTextBox().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte(0));
+            LoginNameTextBox().ForeColor = SystemColors.WindowText;
+            LoginNameTextBox().SetDefaultForeColor(SystemColors.WindowText);
+            LoginNameTextBox().SetReadOnlyForeColor(SystemColors.WindowText);
+            LoginNameTextBox().SetChangedSinceEnter(false);
+            LoginNameTextBox().Location = new Point(143, 49);
+            LoginNameTextBox().Margin = new Padding(2, 2, 2, 2);
+            LoginNameTextBox().MaxLength = 12;
+            LoginNameTextBox().Name = StringTable.aQQ();
+            LoginNameTextBox().SetLastSelectionStart(0);
+            LoginNameTextBox().SetLastSelectionLength(0);
+            LoginNameTextBox().Size = new Size(149, 22);
+            LoginNameTextBox().TabIndex = 30;
+            LoginNameTextBox().SetStoredTag(StringTable.GetText4());
+            LoginNameTextBox().WordWrap = false;
             // 
             // Label_LoginName
             // 
@@ -193,18 +193,18 @@ namespace Reports2
             SetClientHeight(162);
             SetClientWidth(390);
             ControlBox = false;
-            Controls.Add(GetExitCode());
+            Controls.Add(LoginNameTextBox());
             Controls.Add(LoginNameLabel());
-            Controls.Add(CaptureFormImage());
-            Controls.Add(ApplyFormScaling());
-            Controls.Add(GetClientWidth());
-            Controls.Add(GetClientHeight());
-            Controls.Add(GetAppendTitleSuffix());
+            Controls.Add(PasswordTextBox());
+            Controls.Add(PasswordLabel());
+            Controls.Add(CancelButtonControl());
+            Controls.Add(OkButton());
+            Controls.Add(HorizontalLine());
             Controls.Add(DescriptionLabel());
             Name = StringTable.arh();
             StartPosition = FormStartPosition.CenterScreen;
             Text = StringTable.arI();
-            ((ISupportInitialize)GetAppendTitleSuffix()).EndInit();
+            ((ISupportInitialize)HorizontalLine()).EndInit();
             ResumeLayout(false);
         }
 
@@ -220,7 +220,7 @@ namespace Reports2
             _descriptionLabel = f;
         }
 
-        internal virtual ThemedPictureBox GetAppendTitleSuffix()
+        internal virtual ThemedPictureBox HorizontalLine()
 		{
 			var f = _horizontalLine;
             return f;
@@ -232,7 +232,7 @@ namespace Reports2
             _horizontalLine = f;
         }
 
-        internal virtual ScalingButton GetClientHeight()
+        internal virtual ScalingButton OkButton()
 		{
 			var f = _okButton;
             return f;
@@ -259,7 +259,7 @@ namespace Reports2
             }
         }
 
-        internal virtual ScalingButton GetClientWidth()
+        internal virtual ScalingButton CancelButtonControl()
 		{
 			var f = _cancelButton;
             return f;
@@ -283,7 +283,7 @@ namespace Reports2
             }
         }
 
-        internal virtual OverwriteTextBox CaptureFormImage()
+        internal virtual OverwriteTextBox PasswordTextBox()
 		{
 			var f = _passwordTextBox;
             return f;
@@ -308,7 +308,7 @@ namespace Reports2
             }
         }
 
-        internal virtual ScaledLabel ApplyFormScaling()
+        internal virtual ScaledLabel PasswordLabel()
 		{
 			var f = _passwordLabel;
             return f;
@@ -320,7 +320,7 @@ namespace Reports2
             _passwordLabel = f;
         }
 
-        internal virtual OverwriteTextBox GetExitCode()
+        internal virtual OverwriteTextBox LoginNameTextBox()
 		{
 			var f = _loginNameTextBox;
             return f;
@@ -358,23 +358,23 @@ namespace Reports2
         private void UpdateOkButtonState()
         {
             bool f = true;
-            if (GetExitCode().Text.Length == 0)
+            if (LoginNameTextBox().Text.Length == 0)
             {
                 f = false;
             }
 
-            if (CaptureFormImage().Text.Length == 0)
+            if (PasswordTextBox().Text.Length == 0)
             {
                 f = false;
             }
 
             if (f)
             {
-                GetClientHeight().Enabled = true;
+                OkButton().Enabled = true;
             }
             else
             {
-                GetClientHeight().Enabled = false;
+                OkButton().Enabled = false;
             }
         }
 
@@ -384,13 +384,13 @@ namespace Reports2
             // debugging. TextChanged then enables OK.
             if (DataStore.DebuggerAttached)
             {
-                GetExitCode().Text = StringTable.Or();
-                CaptureFormImage().Text = StringTable.ari();
+                LoginNameTextBox().Text = StringTable.Or();
+                PasswordTextBox().Text = StringTable.ari();
             }
 
             // Focus starts on the login name. Its TabIndex is higher than the password's, so Tab
             // order alone would not put it first.
-            GetExitCode().Focus();
+            LoginNameTextBox().Focus();
         }
 
         /// <summary>
@@ -399,13 +399,13 @@ namespace Reports2
         /// </summary>
         private void PasswordTextBox_TextChanged(object f, EventArgs g)
         {
-            if (CaptureFormImage().Text.Length == 0)
+            if (PasswordTextBox().Text.Length == 0)
             {
-                GetClientHeight().Enabled = false;
+                OkButton().Enabled = false;
             }
             else
             {
-                GetClientHeight().Enabled = true;
+                OkButton().Enabled = true;
             }
         }
 
@@ -420,12 +420,12 @@ namespace Reports2
             h.Description = StartupChecks.Scope;
             h.Note = StringTable.kU();
             h.Name = StartupChecks.ActiveStore.AllColumns();
-            string i = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kW()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(GetExitCode().Text) + StringTable.CachedString216();
+            string i = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kW()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(LoginNameTextBox().Text) + StringTable.CachedString216();
             i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             // The stored credential is the login name, a separator and the password, encrypted
             // together with the shared key and IV. Changing the separator, the order or the casing
             // of either field makes every existing record stop matching.
-            i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(CryptoHelper.EncryptString(GetExitCode().Text + StringTable.kx() + CaptureFormImage().Text, StartupChecks.CipherKey, StartupChecks.CipherIv)) + StringTable.CachedString216();
+            i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(CryptoHelper.EncryptString(LoginNameTextBox().Text + StringTable.kx() + PasswordTextBox().Text, StartupChecks.CipherKey, StartupChecks.CipherIv)) + StringTable.CachedString216();
             i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.AndKeyword();
             i = i + StringTable.CachedString217() + StartupChecks.ActiveStore.NullSafeColumn(StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.Scope, StringTable.kU(), StringTable.kw()));
             h.Alias = i;
@@ -438,13 +438,13 @@ namespace Reports2
                 string k = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.abE(), StringTable.aQT(), AppConfig.LastFileName);
                 string l = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.abE(), StringTable.aQt(), AppConfig.LastFileName);
                 MessageBox.Show(l, k, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                GetExitCode().Text = StringTable.GetText4();
-                CaptureFormImage().Text = StringTable.GetText4();
-                GetExitCode().Focus();
+                LoginNameTextBox().Text = StringTable.GetText4();
+                PasswordTextBox().Text = StringTable.GetText4();
+                LoginNameTextBox().Focus();
             }
             else
             {
-                AppConfig.AuthToken = GetExitCode().Text;
+                AppConfig.AuthToken = LoginNameTextBox().Text;
                 // Only the first matching row is read. Each column must exist in the result, or
                 // the indexer throws before DialogResult is set, so session settings may be left
                 // partly assigned.
