@@ -44,7 +44,7 @@ namespace Reports
             this.SetButtonCancel(new App.Controls.ScalingButton());
             this.SetComboBoxServerType(new App.Controls.StyledComboBox());
             this.SetLabelWarning(new App.Controls.ScaledLabel());
-            ((System.ComponentModel.ISupportInitialize)this.GetClientHeight()).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.GetPictureBoxHLine()).BeginInit();
             this.SuspendLayout();
             // 
             // Label_Description01
@@ -63,102 +63,102 @@ namespace Reports
             // 
             // Label_Description02
             // 
-            this.GetAppendTitleSuffix().SetAppendTitleSuffix(true);
-            this.GetAppendTitleSuffix().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-            this.GetAppendTitleSuffix().Location = new System.Drawing.Point(11, 63);
-            this.GetAppendTitleSuffix().Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
-            this.GetAppendTitleSuffix().Name = Localization.StringTable.GetLiteral4462();
-            this.GetAppendTitleSuffix().SetLeftOffset(0);
-            this.GetAppendTitleSuffix().SetWidthOffset(0);
-            this.GetAppendTitleSuffix().Size = new System.Drawing.Size(368, 40);
-            this.GetAppendTitleSuffix().TabIndex = 1;
-            this.GetAppendTitleSuffix().Text = Localization.StringTable.GetLiteral5429();
-            this.GetAppendTitleSuffix().SetHintText(Localization.StringTable.GetText4());
+            this.GetLabelDescription02().SetAppendTitleSuffix(true);
+            this.GetLabelDescription02().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.GetLabelDescription02().Location = new System.Drawing.Point(11, 63);
+            this.GetLabelDescription02().Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
+            this.GetLabelDescription02().Name = Localization.StringTable.GetLiteral4462();
+            this.GetLabelDescription02().SetLeftOffset(0);
+            this.GetLabelDescription02().SetWidthOffset(0);
+            this.GetLabelDescription02().Size = new System.Drawing.Size(368, 40);
+            this.GetLabelDescription02().TabIndex = 1;
+            this.GetLabelDescription02().Text = Localization.StringTable.GetLiteral5429();
+            this.GetLabelDescription02().SetHintText(Localization.StringTable.GetText4());
             // 
             // PictureBox_HLine
             // 
-            this.GetClientHeight().BackColor = System.Drawing.Color.DimGray;
-            this.GetClientHeight().BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.GetClientHeight().InitialImage = null;
-            this.GetClientHeight().Location = new System.Drawing.Point(11, 107);
-            this.GetClientHeight().Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
-            this.GetClientHeight().Name = Localization.StringTable.GetLiteral2841();
-            this.GetClientHeight().WriteStoredMarginX(0);
-            this.GetClientHeight().WriteStoredMarginY(0);
-            this.GetClientHeight().Size = new System.Drawing.Size(408, 2);
-            this.GetClientHeight().TabIndex = 2;
-            this.GetClientHeight().TabStop = false;
+            this.GetPictureBoxHLine().BackColor = System.Drawing.Color.DimGray;
+            this.GetPictureBoxHLine().BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.GetPictureBoxHLine().InitialImage = null;
+            this.GetPictureBoxHLine().Location = new System.Drawing.Point(11, 107);
+            this.GetPictureBoxHLine().Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
+            this.GetPictureBoxHLine().Name = Localization.StringTable.GetLiteral2841();
+            this.GetPictureBoxHLine().WriteStoredMarginX(0);
+            this.GetPictureBoxHLine().WriteStoredMarginY(0);
+            this.GetPictureBoxHLine().Size = new System.Drawing.Size(408, 2);
+            this.GetPictureBoxHLine().TabIndex = 2;
+            this.GetPictureBoxHLine().TabStop = false;
             // 
             // Label_ServerType
             // 
-            this.GetClientWidth().SetAppendTitleSuffix(true);
-            this.GetClientWidth().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-            this.GetClientWidth().Location = new System.Drawing.Point(11, 122);
-            this.GetClientWidth().Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
-            this.GetClientWidth().Name = Localization.StringTable.GetLiteral5430();
-            this.GetClientWidth().SetLeftOffset(0);
-            this.GetClientWidth().SetWidthOffset(0);
-            this.GetClientWidth().Size = new System.Drawing.Size(138, 22);
-            this.GetClientWidth().TabIndex = 4;
-            this.GetClientWidth().Text = Localization.StringTable.GetLiteral5431();
-            this.GetClientWidth().SetHintText(Localization.StringTable.GetText4());
+            this.GetLabelServerType().SetAppendTitleSuffix(true);
+            this.GetLabelServerType().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.GetLabelServerType().Location = new System.Drawing.Point(11, 122);
+            this.GetLabelServerType().Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
+            this.GetLabelServerType().Name = Localization.StringTable.GetLiteral5430();
+            this.GetLabelServerType().SetLeftOffset(0);
+            this.GetLabelServerType().SetWidthOffset(0);
+            this.GetLabelServerType().Size = new System.Drawing.Size(138, 22);
+            this.GetLabelServerType().TabIndex = 4;
+            this.GetLabelServerType().Text = Localization.StringTable.GetLiteral5431();
+            this.GetLabelServerType().SetHintText(Localization.StringTable.GetText4());
             // 
             // Button_OK
             // 
-            this.CaptureFormImage().Armed = true;
-            this.CaptureFormImage().ScalingEnabled = true;
-            this.CaptureFormImage().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)136);
-            this.CaptureFormImage().Location = new System.Drawing.Point(223, 174);
-            this.CaptureFormImage().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-            this.CaptureFormImage().Name = Localization.StringTable.GetLiteral1901();
-            this.CaptureFormImage().LeftOffset = 0;
-            this.CaptureFormImage().WidthOffset = 0;
-            this.CaptureFormImage().Size = new System.Drawing.Size(96, 24);
-            this.CaptureFormImage().TabIndex = 6;
-            this.CaptureFormImage().Text = Localization.StringTable.GetLiteral1114();
-            this.CaptureFormImage().ToolTipText = Localization.StringTable.GetText4();
-            this.CaptureFormImage().UseVisualStyleBackColor = true;
+            this.GetButtonOk().Armed = true;
+            this.GetButtonOk().ScalingEnabled = true;
+            this.GetButtonOk().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)136);
+            this.GetButtonOk().Location = new System.Drawing.Point(223, 174);
+            this.GetButtonOk().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+            this.GetButtonOk().Name = Localization.StringTable.GetLiteral1901();
+            this.GetButtonOk().LeftOffset = 0;
+            this.GetButtonOk().WidthOffset = 0;
+            this.GetButtonOk().Size = new System.Drawing.Size(96, 24);
+            this.GetButtonOk().TabIndex = 6;
+            this.GetButtonOk().Text = Localization.StringTable.GetLiteral1114();
+            this.GetButtonOk().ToolTipText = Localization.StringTable.GetText4();
+            this.GetButtonOk().UseVisualStyleBackColor = true;
             // 
             // Button_Cancel
             // 
-            this.ApplyFormScaling().Armed = true;
-            this.ApplyFormScaling().ScalingEnabled = true;
-            this.ApplyFormScaling().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)136);
-            this.ApplyFormScaling().Location = new System.Drawing.Point(323, 174);
-            this.ApplyFormScaling().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-            this.ApplyFormScaling().Name = Localization.StringTable.GetLiteral1902();
-            this.ApplyFormScaling().LeftOffset = 0;
-            this.ApplyFormScaling().WidthOffset = 0;
-            this.ApplyFormScaling().Size = new System.Drawing.Size(96, 24);
-            this.ApplyFormScaling().TabIndex = 7;
-            this.ApplyFormScaling().Text = Localization.StringTable.GetLiteral1115();
-            this.ApplyFormScaling().ToolTipText = Localization.StringTable.GetText4();
-            this.ApplyFormScaling().UseVisualStyleBackColor = true;
+            this.GetButtonCancel().Armed = true;
+            this.GetButtonCancel().ScalingEnabled = true;
+            this.GetButtonCancel().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)136);
+            this.GetButtonCancel().Location = new System.Drawing.Point(323, 174);
+            this.GetButtonCancel().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+            this.GetButtonCancel().Name = Localization.StringTable.GetLiteral1902();
+            this.GetButtonCancel().LeftOffset = 0;
+            this.GetButtonCancel().WidthOffset = 0;
+            this.GetButtonCancel().Size = new System.Drawing.Size(96, 24);
+            this.GetButtonCancel().TabIndex = 7;
+            this.GetButtonCancel().Text = Localization.StringTable.GetLiteral1115();
+            this.GetButtonCancel().ToolTipText = Localization.StringTable.GetText4();
+            this.GetButtonCancel().UseVisualStyleBackColor = true;
             // 
             // ComboBox_ServerType
             // 
-            this.GetExitCode().SetEnabled(true);
-            this.GetExitCode().BackColor = System.Drawing.SystemColors.Window;
-            this.GetExitCode().SetNormalBackColor(System.Drawing.SystemColors.Window);
-            this.GetExitCode().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208))))));
-            this.GetExitCode().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
-            this.GetExitCode().DropDownHeight = 120;
-            this.GetExitCode().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.GetExitCode().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-            this.GetExitCode().ForeColor = System.Drawing.SystemColors.WindowText;
-            this.GetExitCode().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
-            this.GetExitCode().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
-            this.GetExitCode().FormattingEnabled = true;
-            this.GetExitCode().SetOwnerDrawEnabled(false);
-            this.GetExitCode().IntegralHeight = false;
-            this.GetExitCode().Location = new System.Drawing.Point(153, 119);
-            this.GetExitCode().Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
-            this.GetExitCode().Name = Localization.StringTable.GetLiteral5432();
-            this.GetExitCode().SetLeftOffset(0);
-            this.GetExitCode().SetWidthOffset(0);
-            this.GetExitCode().Size = new System.Drawing.Size(266, 26);
-            this.GetExitCode().TabIndex = 9;
-            this.GetExitCode().SetStoredText(Localization.StringTable.GetText4());
+            this.GetComboBoxServerType().SetEnabled(true);
+            this.GetComboBoxServerType().BackColor = System.Drawing.SystemColors.Window;
+            this.GetComboBoxServerType().SetNormalBackColor(System.Drawing.SystemColors.Window);
+            this.GetComboBoxServerType().SetDisabledBackColor(System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(208))))));
+            this.GetComboBoxServerType().DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.GetComboBoxServerType().DropDownHeight = 120;
+            this.GetComboBoxServerType().DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.GetComboBoxServerType().Font = new System.Drawing.Font(Localization.StringTable.CachedString241(), 9.0F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+            this.GetComboBoxServerType().ForeColor = System.Drawing.SystemColors.WindowText;
+            this.GetComboBoxServerType().SetNormalForeColor(System.Drawing.SystemColors.WindowText);
+            this.GetComboBoxServerType().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
+            this.GetComboBoxServerType().FormattingEnabled = true;
+            this.GetComboBoxServerType().SetOwnerDrawEnabled(false);
+            this.GetComboBoxServerType().IntegralHeight = false;
+            this.GetComboBoxServerType().Location = new System.Drawing.Point(153, 119);
+            this.GetComboBoxServerType().Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
+            this.GetComboBoxServerType().Name = Localization.StringTable.GetLiteral5432();
+            this.GetComboBoxServerType().SetLeftOffset(0);
+            this.GetComboBoxServerType().SetWidthOffset(0);
+            this.GetComboBoxServerType().Size = new System.Drawing.Size(266, 26);
+            this.GetComboBoxServerType().TabIndex = 9;
+            this.GetComboBoxServerType().SetStoredText(Localization.StringTable.GetText4());
             // 
             // Label_Warning
             // 
@@ -183,17 +183,17 @@ namespace Reports
             this.SetClientWidth(430);
             this.ControlBox = false;
             this.Controls.Add((System.Windows.Forms.Control)GetLabelWarning());
-            this.Controls.Add((System.Windows.Forms.Control)GetExitCode());
-            this.Controls.Add((System.Windows.Forms.Control)ApplyFormScaling());
-            this.Controls.Add((System.Windows.Forms.Control)CaptureFormImage());
-            this.Controls.Add((System.Windows.Forms.Control)GetClientWidth());
-            this.Controls.Add((System.Windows.Forms.Control)this.GetClientHeight());
-            this.Controls.Add((System.Windows.Forms.Control)this.GetAppendTitleSuffix());
+            this.Controls.Add((System.Windows.Forms.Control)GetComboBoxServerType());
+            this.Controls.Add((System.Windows.Forms.Control)GetButtonCancel());
+            this.Controls.Add((System.Windows.Forms.Control)GetButtonOk());
+            this.Controls.Add((System.Windows.Forms.Control)GetLabelServerType());
+            this.Controls.Add((System.Windows.Forms.Control)this.GetPictureBoxHLine());
+            this.Controls.Add((System.Windows.Forms.Control)this.GetLabelDescription02());
             this.Controls.Add((System.Windows.Forms.Control)this.GetLabelDescription01());
             this.Name = Localization.StringTable.GetLiteral5435();
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = Localization.StringTable.GetLiteral5436();
-            ((System.ComponentModel.ISupportInitialize)this.GetClientHeight()).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.GetPictureBoxHLine()).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -214,7 +214,7 @@ namespace Reports
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         [System.Runtime.CompilerServices.AccessedThroughProperty("Label_Description02")]
         private App.Controls.ScaledLabel labelDescription02;
-        internal virtual App.Controls.ScaledLabel GetAppendTitleSuffix()
+        internal virtual App.Controls.ScaledLabel GetLabelDescription02()
         {
             App.Controls.ScaledLabel label = labelDescription02;
             return label;
@@ -227,7 +227,7 @@ namespace Reports
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         [System.Runtime.CompilerServices.AccessedThroughProperty("PictureBox_HLine")]
         private App.Controls.ThemedPictureBox pictureBoxHLine;
-        internal virtual App.Controls.ThemedPictureBox GetClientHeight()
+        internal virtual App.Controls.ThemedPictureBox GetPictureBoxHLine()
         {
             App.Controls.ThemedPictureBox pictureBox = pictureBoxHLine;
             return pictureBox;
@@ -240,7 +240,7 @@ namespace Reports
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         [System.Runtime.CompilerServices.AccessedThroughProperty("Label_ServerType")]
         private App.Controls.ScaledLabel labelServerType;
-        internal virtual App.Controls.ScaledLabel GetClientWidth()
+        internal virtual App.Controls.ScaledLabel GetLabelServerType()
         {
             App.Controls.ScaledLabel label = labelServerType;
             return label;
@@ -253,7 +253,7 @@ namespace Reports
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         [System.Runtime.CompilerServices.AccessedThroughProperty("Button_OK")]
         private App.Controls.ScalingButton buttonOk;
-        internal virtual App.Controls.ScalingButton CaptureFormImage()
+        internal virtual App.Controls.ScalingButton GetButtonOk()
         {
             App.Controls.ScalingButton button = buttonOk;
             return button;
@@ -278,7 +278,7 @@ namespace Reports
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         [System.Runtime.CompilerServices.AccessedThroughProperty("Button_Cancel")]
         private App.Controls.ScalingButton buttonCancel;
-        internal virtual App.Controls.ScalingButton ApplyFormScaling()
+        internal virtual App.Controls.ScalingButton GetButtonCancel()
         {
             App.Controls.ScalingButton button = buttonCancel;
             return button;
@@ -302,7 +302,7 @@ namespace Reports
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         [System.Runtime.CompilerServices.AccessedThroughProperty("ComboBox_ServerType")]
         private App.Controls.StyledComboBox comboBoxServerType;
-        internal virtual App.Controls.StyledComboBox GetExitCode()
+        internal virtual App.Controls.StyledComboBox GetComboBoxServerType()
         {
             App.Controls.StyledComboBox comboBox = comboBoxServerType;
             return comboBox;

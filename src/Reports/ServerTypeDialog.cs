@@ -27,7 +27,7 @@ namespace Reports
             // Default result, returned for indexes 1 and 8, for any index outside 0..13, and for
             // -1 when nothing is selected.
             string path = Localization.StringTable.GetText4();
-            int index = GetExitCode().SelectedIndex;
+            int index = GetComboBoxServerType().SelectedIndex;
             switch (index)
             {
                 case 0:
@@ -126,25 +126,25 @@ namespace Reports
             // Fourteen entries are added in a fixed order; their positions are the indexes
             // GetSelectedServerPath switches on. Each translated entry uses this form's object
             // path plus the same suffix as its key, so all share one translation scope.
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5438(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(Localization.StringTable.CachedString249());
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5439(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5440(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5441(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5442(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5443(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5444(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(Localization.StringTable.CachedString249());
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5445(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5446(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5447(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5448(), App.AppConfig.LastFileName));
-            GetExitCode().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5449(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5438(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(Localization.StringTable.CachedString249());
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5439(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5440(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5441(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5442(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5443(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5444(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(Localization.StringTable.CachedString249());
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5445(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5446(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5447(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5448(), App.AppConfig.LastFileName));
+            GetComboBoxServerType().Items.Add(App.Translator.Translate(App.Utilities.BuildObjectPath((object)this) + Localization.StringTable.GetLiteral5437(), Localization.StringTable.GetLiteral5449(), App.AppConfig.LastFileName));
 
             // Preselecting index 0 guarantees a selection, so OK without touching the list returns
             // the index 0 identifier rather than the default.
-            GetExitCode().SelectedIndex = 0;
-            GetExitCode().Focus();
+            GetComboBoxServerType().SelectedIndex = 0;
+            GetComboBoxServerType().Focus();
         }
 
         /// <summary>
