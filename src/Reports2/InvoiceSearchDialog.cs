@@ -61,120 +61,120 @@ namespace Reports2 {
 			this.ButtonOk().ToolTipText = StringTable.GetText4();
 			this.ButtonOk().UseVisualStyleBackColor = true;
 			//'Button_Cancel
-			this.GetAppendTitleSuffix().Armed = true;
-			this.GetAppendTitleSuffix().ScalingEnabled = true;
-			this.GetAppendTitleSuffix().DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.GetAppendTitleSuffix().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)136);
-			this.GetAppendTitleSuffix().Location = new System.Drawing.Point(275, 232);
-			this.GetAppendTitleSuffix().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-			this.GetAppendTitleSuffix().Name = StringTable.SP();
-			this.GetAppendTitleSuffix().LeftOffset = 0;
-			this.GetAppendTitleSuffix().WidthOffset = 0;
-			this.GetAppendTitleSuffix().Size = new System.Drawing.Size(96, 24);
-			this.GetAppendTitleSuffix().TabIndex = 7;
-			this.GetAppendTitleSuffix().Text = StringTable.kl();
-			this.GetAppendTitleSuffix().ToolTipText = StringTable.GetText4();
-			this.GetAppendTitleSuffix().UseVisualStyleBackColor = true;
+			this.ButtonCancel().Armed = true;
+			this.ButtonCancel().ScalingEnabled = true;
+			this.ButtonCancel().DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.ButtonCancel().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)136);
+			this.ButtonCancel().Location = new System.Drawing.Point(275, 232);
+			this.ButtonCancel().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+			this.ButtonCancel().Name = StringTable.SP();
+			this.ButtonCancel().LeftOffset = 0;
+			this.ButtonCancel().WidthOffset = 0;
+			this.ButtonCancel().Size = new System.Drawing.Size(96, 24);
+			this.ButtonCancel().TabIndex = 7;
+			this.ButtonCancel().Text = StringTable.kl();
+			this.ButtonCancel().ToolTipText = StringTable.GetText4();
+			this.ButtonCancel().UseVisualStyleBackColor = true;
 			//'NumericBox_Settlement
-			this.GetClientHeight().SetAllowNegative(true);
-			this.GetClientHeight().SetActive(true);
-			this.GetClientHeight().BackColor = System.Drawing.SystemColors.Window;
-			this.GetClientHeight().SetEnabledBackColor(System.Drawing.SystemColors.Window);
-			this.GetClientHeight().SetDisabledBackColor(System.Drawing.Color.FromArgb(255, 255, 208));
-			this.GetClientHeight().SetAutoFormat(false);
-			this.GetClientHeight().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-			this.GetClientHeight().ForeColor = System.Drawing.SystemColors.WindowText;
-			this.GetClientHeight().SetEnabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.GetClientHeight().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
-			this.GetClientHeight().SetIsLocked(false);
-			this.GetClientHeight().Location = new System.Drawing.Point(175, 22);
-			this.GetClientHeight().Margin = new System.Windows.Forms.Padding(2);
-			this.GetClientHeight().SetDecimalPlaces(2);
-			this.GetClientHeight().MaxLength = 12;
-			this.GetClientHeight().Name = StringTable.aWS();
-			this.GetClientHeight().SetLeftOffset(0);
-			this.GetClientHeight().SetWidthOffset(0);
-			this.GetClientHeight().Size = new System.Drawing.Size(150, 22);
-			this.GetClientHeight().TabIndex = 30;
-			this.GetClientHeight().Text = StringTable.aWs();
-			this.GetClientHeight().TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.GetClientHeight().SetUserTag(StringTable.GetText4());
-			this.GetClientHeight().SetValue(new decimal(new int[] { 0, 0, 0, 0 }));
-			this.GetClientHeight().WordWrap = false;
+			this.NumSettlement().SetAllowNegative(true);
+			this.NumSettlement().SetActive(true);
+			this.NumSettlement().BackColor = System.Drawing.SystemColors.Window;
+			this.NumSettlement().SetEnabledBackColor(System.Drawing.SystemColors.Window);
+			this.NumSettlement().SetDisabledBackColor(System.Drawing.Color.FromArgb(255, 255, 208));
+			this.NumSettlement().SetAutoFormat(false);
+			this.NumSettlement().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+			this.NumSettlement().ForeColor = System.Drawing.SystemColors.WindowText;
+			this.NumSettlement().SetEnabledForeColor(System.Drawing.SystemColors.WindowText);
+			this.NumSettlement().SetDisabledForeColor(System.Drawing.SystemColors.WindowText);
+			this.NumSettlement().SetIsLocked(false);
+			this.NumSettlement().Location = new System.Drawing.Point(175, 22);
+			this.NumSettlement().Margin = new System.Windows.Forms.Padding(2);
+			this.NumSettlement().SetDecimalPlaces(2);
+			this.NumSettlement().MaxLength = 12;
+			this.NumSettlement().Name = StringTable.aWS();
+			this.NumSettlement().SetLeftOffset(0);
+			this.NumSettlement().SetWidthOffset(0);
+			this.NumSettlement().Size = new System.Drawing.Size(150, 22);
+			this.NumSettlement().TabIndex = 30;
+			this.NumSettlement().Text = StringTable.aWs();
+			this.NumSettlement().TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.NumSettlement().SetUserTag(StringTable.GetText4());
+			this.NumSettlement().SetValue(new decimal(new int[] { 0, 0, 0, 0 }));
+			this.NumSettlement().WordWrap = false;
 			//'Label_Settlement
-			GetClientWidth().SetAppendTitleSuffix(true);
-			GetClientWidth().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-			GetClientWidth().Location = new System.Drawing.Point(11, 25);
-			GetClientWidth().Margin = new System.Windows.Forms.Padding(2);
-			GetClientWidth().Name = StringTable.aWT();
-			GetClientWidth().SetLeftOffset(0);
-			GetClientWidth().SetWidthOffset(0);
-			GetClientWidth().Size = new System.Drawing.Size(160, 22);
-			GetClientWidth().TabIndex = 29;
-			GetClientWidth().Text = StringTable.aWt();
-			GetClientWidth().SetHintText(StringTable.GetText4());
+			LabelSettlement().SetAppendTitleSuffix(true);
+			LabelSettlement().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+			LabelSettlement().Location = new System.Drawing.Point(11, 25);
+			LabelSettlement().Margin = new System.Windows.Forms.Padding(2);
+			LabelSettlement().Name = StringTable.aWT();
+			LabelSettlement().SetLeftOffset(0);
+			LabelSettlement().SetWidthOffset(0);
+			LabelSettlement().Size = new System.Drawing.Size(160, 22);
+			LabelSettlement().TabIndex = 29;
+			LabelSettlement().Text = StringTable.aWt();
+			LabelSettlement().SetHintText(StringTable.GetText4());
 			//'DateBox_DateStart
-			CaptureFormImage().UseDateMask = false;
-			CaptureFormImage().ControlEnabled = true;
-			CaptureFormImage().BackColor = System.Drawing.SystemColors.Window;
-			CaptureFormImage().EnabledBackColor = System.Drawing.SystemColors.Window;
-			CaptureFormImage().DisabledBackColor = System.Drawing.Color.FromArgb(255, 255, 208);
-			CaptureFormImage().FillMode = DateTextBox.DatePreset.Blank;
-			CaptureFormImage().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-			CaptureFormImage().ForeColor = System.Drawing.SystemColors.WindowText;
-			CaptureFormImage().EnabledForeColor = System.Drawing.SystemColors.WindowText;
-			CaptureFormImage().DisabledForeColor = System.Drawing.SystemColors.WindowText;
-			CaptureFormImage().DateValue = new System.DateTime(0L);
-			CaptureFormImage().SelectOnEnter = false;
-			CaptureFormImage().Location = new System.Drawing.Point(175, 94);
-			CaptureFormImage().Margin = new System.Windows.Forms.Padding(2);
-			CaptureFormImage().MaxLength = 10;
-			CaptureFormImage().Name = StringTable.aWU();
-			CaptureFormImage().CompactDate = StringTable.GetText4();
-			CaptureFormImage().LeftInset = 0;
-			CaptureFormImage().WidthInset = 0;
-			CaptureFormImage().Size = new System.Drawing.Size(120, 22);
-			CaptureFormImage().TabIndex = 34;
-			CaptureFormImage().Text = StringTable.CachedString260();
-			CaptureFormImage().PlaceholderText = StringTable.GetText4();
-			CaptureFormImage().WordWrap = false;
+			DateStart().UseDateMask = false;
+			DateStart().ControlEnabled = true;
+			DateStart().BackColor = System.Drawing.SystemColors.Window;
+			DateStart().EnabledBackColor = System.Drawing.SystemColors.Window;
+			DateStart().DisabledBackColor = System.Drawing.Color.FromArgb(255, 255, 208);
+			DateStart().FillMode = DateTextBox.DatePreset.Blank;
+			DateStart().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+			DateStart().ForeColor = System.Drawing.SystemColors.WindowText;
+			DateStart().EnabledForeColor = System.Drawing.SystemColors.WindowText;
+			DateStart().DisabledForeColor = System.Drawing.SystemColors.WindowText;
+			DateStart().DateValue = new System.DateTime(0L);
+			DateStart().SelectOnEnter = false;
+			DateStart().Location = new System.Drawing.Point(175, 94);
+			DateStart().Margin = new System.Windows.Forms.Padding(2);
+			DateStart().MaxLength = 10;
+			DateStart().Name = StringTable.aWU();
+			DateStart().CompactDate = StringTable.GetText4();
+			DateStart().LeftInset = 0;
+			DateStart().WidthInset = 0;
+			DateStart().Size = new System.Drawing.Size(120, 22);
+			DateStart().TabIndex = 34;
+			DateStart().Text = StringTable.CachedString260();
+			DateStart().PlaceholderText = StringTable.GetText4();
+			DateStart().WordWrap = false;
 			//'Label_DateStart
-			ApplyFormScaling().SetAppendTitleSuffix(true);
-			ApplyFormScaling().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-			ApplyFormScaling().Location = new System.Drawing.Point(11, 97);
-			ApplyFormScaling().Margin = new System.Windows.Forms.Padding(2);
-			ApplyFormScaling().Name = StringTable.aWu();
-			ApplyFormScaling().SetLeftOffset(0);
-			ApplyFormScaling().SetWidthOffset(0);
-			ApplyFormScaling().Size = new System.Drawing.Size(160, 22);
-			ApplyFormScaling().TabIndex = 33;
-			ApplyFormScaling().Text = StringTable.aWV();
-			ApplyFormScaling().SetHintText(StringTable.GetText4());
+			LabelDateStart().SetAppendTitleSuffix(true);
+			LabelDateStart().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+			LabelDateStart().Location = new System.Drawing.Point(11, 97);
+			LabelDateStart().Margin = new System.Windows.Forms.Padding(2);
+			LabelDateStart().Name = StringTable.aWu();
+			LabelDateStart().SetLeftOffset(0);
+			LabelDateStart().SetWidthOffset(0);
+			LabelDateStart().Size = new System.Drawing.Size(160, 22);
+			LabelDateStart().TabIndex = 33;
+			LabelDateStart().Text = StringTable.aWV();
+			LabelDateStart().SetHintText(StringTable.GetText4());
 			//'DateBox_DateEnd
-			GetExitCode().UseDateMask = false;
-			GetExitCode().ControlEnabled = true;
-			GetExitCode().BackColor = System.Drawing.SystemColors.Window;
-			GetExitCode().EnabledBackColor = System.Drawing.SystemColors.Window;
-			GetExitCode().DisabledBackColor = System.Drawing.Color.FromArgb(255, 255, 208);
-			GetExitCode().FillMode = DateTextBox.DatePreset.Blank;
-			GetExitCode().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
-			GetExitCode().ForeColor = System.Drawing.SystemColors.WindowText;
-			GetExitCode().EnabledForeColor = System.Drawing.SystemColors.WindowText;
-			GetExitCode().DisabledForeColor = System.Drawing.SystemColors.WindowText;
-			GetExitCode().DateValue = new System.DateTime(0L);
-			GetExitCode().SelectOnEnter = false;
-			GetExitCode().Location = new System.Drawing.Point(175, 120);
-			GetExitCode().Margin = new System.Windows.Forms.Padding(2);
-			GetExitCode().MaxLength = 10;
-			GetExitCode().Name = StringTable.aWv();
-			GetExitCode().CompactDate = StringTable.GetText4();
-			GetExitCode().LeftInset = 0;
-			GetExitCode().WidthInset = 0;
-			GetExitCode().Size = new System.Drawing.Size(120, 22);
-			GetExitCode().TabIndex = 32;
-			GetExitCode().Text = StringTable.CachedString260();
-			GetExitCode().PlaceholderText = StringTable.GetText4();
-			GetExitCode().WordWrap = false;
+			DateEnd().UseDateMask = false;
+			DateEnd().ControlEnabled = true;
+			DateEnd().BackColor = System.Drawing.SystemColors.Window;
+			DateEnd().EnabledBackColor = System.Drawing.SystemColors.Window;
+			DateEnd().DisabledBackColor = System.Drawing.Color.FromArgb(255, 255, 208);
+			DateEnd().FillMode = DateTextBox.DatePreset.Blank;
+			DateEnd().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
+			DateEnd().ForeColor = System.Drawing.SystemColors.WindowText;
+			DateEnd().EnabledForeColor = System.Drawing.SystemColors.WindowText;
+			DateEnd().DisabledForeColor = System.Drawing.SystemColors.WindowText;
+			DateEnd().DateValue = new System.DateTime(0L);
+			DateEnd().SelectOnEnter = false;
+			DateEnd().Location = new System.Drawing.Point(175, 120);
+			DateEnd().Margin = new System.Windows.Forms.Padding(2);
+			DateEnd().MaxLength = 10;
+			DateEnd().Name = StringTable.aWv();
+			DateEnd().CompactDate = StringTable.GetText4();
+			DateEnd().LeftInset = 0;
+			DateEnd().WidthInset = 0;
+			DateEnd().Size = new System.Drawing.Size(120, 22);
+			DateEnd().TabIndex = 32;
+			DateEnd().Text = StringTable.CachedString260();
+			DateEnd().PlaceholderText = StringTable.GetText4();
+			DateEnd().WordWrap = false;
 			//'Label_DateEnd
 			LabelDateEnd().SetAppendTitleSuffix(true);
 			LabelDateEnd().Font = new System.Drawing.Font(StringTable.CachedString241(), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)0);
@@ -298,13 +298,13 @@ namespace Reports2 {
 			this.Controls.Add(LabelInvoiceStart());
 			this.Controls.Add(TextInvoiceEnd());
 			this.Controls.Add(LabelInvoiceEnd());
-			this.Controls.Add(CaptureFormImage());
-			this.Controls.Add(ApplyFormScaling());
-			this.Controls.Add(GetExitCode());
+			this.Controls.Add(DateStart());
+			this.Controls.Add(LabelDateStart());
+			this.Controls.Add(DateEnd());
 			this.Controls.Add(LabelDateEnd());
-			this.Controls.Add(this.GetClientHeight());
-			this.Controls.Add(GetClientWidth());
-			this.Controls.Add(this.GetAppendTitleSuffix());
+			this.Controls.Add(this.NumSettlement());
+			this.Controls.Add(LabelSettlement());
+			this.Controls.Add(this.ButtonCancel());
 			this.Controls.Add(this.ButtonOk());
 			this.Name = StringTable.awb();
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -336,7 +336,7 @@ namespace Reports2 {
 
 		private ScalingButton buttonCancel;
 
-		internal virtual ScalingButton GetAppendTitleSuffix() {
+		internal virtual ScalingButton ButtonCancel() {
 			return buttonCancel;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -355,7 +355,7 @@ namespace Reports2 {
 
 		private NumericTextBox numSettlement;
 
-		internal virtual NumericTextBox GetClientHeight() {
+		internal virtual NumericTextBox NumSettlement() {
 			return numSettlement;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -373,7 +373,7 @@ namespace Reports2 {
 
 		private ScaledLabel labelSettlement;
 
-		internal virtual ScaledLabel GetClientWidth() {
+		internal virtual ScaledLabel LabelSettlement() {
 			return labelSettlement;
 		}
 		/// <summary>
@@ -386,7 +386,7 @@ namespace Reports2 {
 
 		private DateTextBox dateStart;
 
-		internal virtual DateTextBox CaptureFormImage() {
+		internal virtual DateTextBox DateStart() {
 			return dateStart;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -403,7 +403,7 @@ namespace Reports2 {
 
 		private ScaledLabel labelDateStart;
 
-		internal virtual ScaledLabel ApplyFormScaling() {
+		internal virtual ScaledLabel LabelDateStart() {
 			return labelDateStart;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -413,7 +413,7 @@ namespace Reports2 {
 
 		private DateTextBox dateEnd;
 
-		internal virtual DateTextBox GetExitCode() {
+		internal virtual DateTextBox DateEnd() {
 			return dateEnd;
 		}
 		[MethodImpl(MethodImplOptions.Synchronized)]
@@ -558,8 +558,8 @@ namespace Reports2 {
 				settlement.SubtitleText = settlement.PrimarySettledTotal;
 				settlement.ReferenceDate = settlement.PrimaryInterestTotal;
 				settlement.ReferenceName = settlement.PrimaryBalanceTotal;
-				CaptureFormImage().CompactDate = settlement.PrimaryDueTotal;
-				GetExitCode().CompactDate = settlement.PrimarySettledTotal;
+				DateStart().CompactDate = settlement.PrimaryDueTotal;
+				DateEnd().CompactDate = settlement.PrimarySettledTotal;
 				TextInvoiceStart().Text = settlement.PrimaryInterestTotal;
 				TextInvoiceEnd().Text = settlement.PrimaryBalanceTotal;
 			} else if (Operators.CompareString(targetSelector, settlement.SecondaryTypeLabel, false) == 0) {
@@ -568,8 +568,8 @@ namespace Reports2 {
 				settlement.SubtitleText = settlement.SecondarySettledTotal;
 				settlement.ReferenceDate = settlement.SecondaryInterestTotal;
 				settlement.ReferenceName = settlement.SecondaryBalanceTotal;
-				CaptureFormImage().CompactDate = settlement.SecondaryDueTotal;
-				GetExitCode().CompactDate = settlement.SecondarySettledTotal;
+				DateStart().CompactDate = settlement.SecondaryDueTotal;
+				DateEnd().CompactDate = settlement.SecondarySettledTotal;
 				TextInvoiceStart().Text = settlement.SecondaryInterestTotal;
 				TextInvoiceEnd().Text = settlement.SecondaryBalanceTotal;
 			} else if (Operators.CompareString(targetSelector, settlement.ProjectCode, false) == 0) {
@@ -578,8 +578,8 @@ namespace Reports2 {
 				settlement.SubtitleText = settlement.CurrencyName;
 				settlement.ReferenceDate = settlement.Memo;
 				settlement.ReferenceName = settlement.BankCode;
-				CaptureFormImage().CompactDate = settlement.ProjectName;
-				GetExitCode().CompactDate = settlement.CurrencyName;
+				DateStart().CompactDate = settlement.ProjectName;
+				DateEnd().CompactDate = settlement.CurrencyName;
 				TextInvoiceStart().Text = settlement.Memo;
 				TextInvoiceEnd().Text = settlement.BankCode;
 			}
@@ -587,11 +587,11 @@ namespace Reports2 {
 
 		private void DateEnd_Validating(object RuntimeObject, System.ComponentModel.CancelEventArgs e) {
 			// Writes the control's IsoDate form, not its displayed text.
-			settlement.SubtitleText = GetExitCode().IsoDate;
+			settlement.SubtitleText = DateEnd().IsoDate;
 		}
 
 		private void DateStart_Validating(object RuntimeObject, System.ComponentModel.CancelEventArgs e) {
-			settlement.ReferenceCode = CaptureFormImage().IsoDate;
+			settlement.ReferenceCode = DateStart().IsoDate;
 		}
 
 		private void InvoiceSearchDialog_Load(object RuntimeObject, System.EventArgs e) {
@@ -599,7 +599,7 @@ namespace Reports2 {
 			Text = Text + StringTable.Xj() + settlement.FormTitle;
 			// The amount is reset to zero on every load and is never read back from the record, so
 			// the record gets a value only when this box is validated.
-			GetClientHeight().SetValue(decimal.Zero);
+			NumSettlement().SetValue(decimal.Zero);
 			// A type with an empty code gets no combo entry.
 			if (settlement.PrimaryType.Length != 0)
 				ComboInvoiceType().Items.Add(settlement.PrimaryTypeLabel);
@@ -621,13 +621,13 @@ namespace Reports2 {
 				ComboInvoiceType().SelectedIndex = ComboInvoiceType().Items.IndexOf(settlement.ProjectCode);
 			}
 			// Focus starts on the amount, ahead of the type combo.
-			GetClientHeight().Focus();
+			NumSettlement().Focus();
 		}
 
 		private void NumSettlement_Validating(object RuntimeObject, System.ComponentModel.CancelEventArgs e) {
 			// None of the Validating handlers set e.Cancel, so focus always moves on. Whatever the
 			// control holds, even blank, is written to the record.
-			settlement.SettlementAmount = GetClientHeight().GetValue();
+			settlement.SettlementAmount = NumSettlement().GetValue();
 		}
 
 		private void TextInvoiceEnd_Validating(object RuntimeObject, System.ComponentModel.CancelEventArgs e) {
