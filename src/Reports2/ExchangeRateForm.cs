@@ -81,8 +81,8 @@ namespace Reports2
             SetCurrencyColumn(new StyledTextColumn2());
             SetRateColumn(new NumericTextColumn());
             SetRemoveColumn(new ThemedCheckBoxColumn());
-            ((ISupportInitialize)GetAppendTitleSuffix()).BeginInit();
-            ((ISupportInitialize)GetClientWidth()).BeginInit();
+            ((ISupportInitialize)GetHLinePictureBox()).BeginInit();
+            ((ISupportInitialize)GetRateGrid()).BeginInit();
             SuspendLayout();
             // Label_Description01
             GetDescriptionLabel().SetAppendTitleSuffix(true);
@@ -97,126 +97,126 @@ namespace Reports2
             GetDescriptionLabel().Text = StringTable.DescriptionLabelText();
             GetDescriptionLabel().SetHintText(StringTable.GetText4());
             // PictureBox_HLine
-            GetAppendTitleSuffix().BackColor = Color.DimGray;
-            GetAppendTitleSuffix().BackgroundImageLayout = ImageLayout.None;
-            GetAppendTitleSuffix().InitialImage = null;
-            GetAppendTitleSuffix().Location = new Point(11, 37);
-            GetAppendTitleSuffix().Margin = new Padding(2);
-            GetAppendTitleSuffix().Name = StringTable.HLinePictureBoxName();
-            GetAppendTitleSuffix().WriteStoredMarginX(0);
-            GetAppendTitleSuffix().WriteStoredMarginY(0);
-            GetAppendTitleSuffix().Size = new Size(308, 2);
-            GetAppendTitleSuffix().TabIndex = 2;
-            GetAppendTitleSuffix().TabStop = false;
+            GetHLinePictureBox().BackColor = Color.DimGray;
+            GetHLinePictureBox().BackgroundImageLayout = ImageLayout.None;
+            GetHLinePictureBox().InitialImage = null;
+            GetHLinePictureBox().Location = new Point(11, 37);
+            GetHLinePictureBox().Margin = new Padding(2);
+            GetHLinePictureBox().Name = StringTable.HLinePictureBoxName();
+            GetHLinePictureBox().WriteStoredMarginX(0);
+            GetHLinePictureBox().WriteStoredMarginY(0);
+            GetHLinePictureBox().Size = new Size(308, 2);
+            GetHLinePictureBox().TabIndex = 2;
+            GetHLinePictureBox().TabStop = false;
             // Button_Save
-            GetClientHeight().Armed = true;
-            GetClientHeight().ScalingEnabled = true;
-            GetClientHeight().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte("136"));
-            GetClientHeight().Location = new Point(223, 319);
-            GetClientHeight().Margin = new Padding(2, 28, 2, 2);
-            GetClientHeight().Name = StringTable.SaveButtonName();
-            GetClientHeight().LeftOffset = 0;
-            GetClientHeight().WidthOffset = 0;
-            GetClientHeight().Size = new Size(96, 24);
-            GetClientHeight().TabIndex = 7;
-            GetClientHeight().Text = StringTable.SaveText();
-            GetClientHeight().ToolTipText = StringTable.GetText4();
-            GetClientHeight().UseVisualStyleBackColor = true;
+            GetSaveButton().Armed = true;
+            GetSaveButton().ScalingEnabled = true;
+            GetSaveButton().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte("136"));
+            GetSaveButton().Location = new Point(223, 319);
+            GetSaveButton().Margin = new Padding(2, 28, 2, 2);
+            GetSaveButton().Name = StringTable.SaveButtonName();
+            GetSaveButton().LeftOffset = 0;
+            GetSaveButton().WidthOffset = 0;
+            GetSaveButton().Size = new Size(96, 24);
+            GetSaveButton().TabIndex = 7;
+            GetSaveButton().Text = StringTable.SaveText();
+            GetSaveButton().ToolTipText = StringTable.GetText4();
+            GetSaveButton().UseVisualStyleBackColor = true;
             // DataGridView_ExRateList
-            GetClientWidth().SetStylingEnabled(false);
-            GetClientWidth().AllowUserToAddRows = false;
-            GetClientWidth().AllowUserToDeleteRows = false;
-            GetClientWidth().AllowUserToResizeRows = false;
-            GetClientWidth().ColumnHeadersHeight = 25;
-            GetClientWidth().ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            GetClientWidth().Columns.AddRange(new DataGridViewColumn[] { CaptureFormImage(), ApplyFormScaling(), GetExitCode() });
-            GetClientWidth().EditMode = DataGridViewEditMode.EditOnEnter;
-            GetClientWidth().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte("0"));
-            GetClientWidth().Location = new Point(11, 49);
-            GetClientWidth().Margin = new Padding(2);
-            GetClientWidth().MultiSelect = false;
-            GetClientWidth().Name = StringTable.ExRateGridName();
-            GetClientWidth().ReadOnly = true;
-            GetClientWidth().RowHeadersWidth = 30;
-            GetClientWidth().RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            GetClientWidth().RowTemplate.Height = 27;
-            GetClientWidth().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            GetClientWidth().SetLeftOffset(0);
-            GetClientWidth().SetWidthOffset(0);
-            GetClientWidth().Size = new Size(308, 240);
-            GetClientWidth().TabIndex = 176;
+            GetRateGrid().SetStylingEnabled(false);
+            GetRateGrid().AllowUserToAddRows = false;
+            GetRateGrid().AllowUserToDeleteRows = false;
+            GetRateGrid().AllowUserToResizeRows = false;
+            GetRateGrid().ColumnHeadersHeight = 25;
+            GetRateGrid().ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            GetRateGrid().Columns.AddRange(new DataGridViewColumn[] { GetCurrencyColumn(), GetRateColumn(), GetRemoveColumn() });
+            GetRateGrid().EditMode = DataGridViewEditMode.EditOnEnter;
+            GetRateGrid().Font = new Font(StringTable.CachedString241(), 9.0f, FontStyle.Regular, GraphicsUnit.Point, Conversions.ToByte("0"));
+            GetRateGrid().Location = new Point(11, 49);
+            GetRateGrid().Margin = new Padding(2);
+            GetRateGrid().MultiSelect = false;
+            GetRateGrid().Name = StringTable.ExRateGridName();
+            GetRateGrid().ReadOnly = true;
+            GetRateGrid().RowHeadersWidth = 30;
+            GetRateGrid().RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+            GetRateGrid().RowTemplate.Height = 27;
+            GetRateGrid().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            GetRateGrid().SetLeftOffset(0);
+            GetRateGrid().SetWidthOffset(0);
+            GetRateGrid().Size = new Size(308, 240);
+            GetRateGrid().TabIndex = 176;
             // Column_Currency
-            CaptureFormImage().UseSystemColors = true;
-            CaptureFormImage().AllowEditing = true;
-            CaptureFormImage().NormalBackColor = SystemColors.Window;
-            CaptureFormImage().HighlightBackColor = Color.FromArgb(255, 255, 208);
-            CaptureFormImage().InputCasing = CharacterCasing.Upper;
+            GetCurrencyColumn().UseSystemColors = true;
+            GetCurrencyColumn().AllowEditing = true;
+            GetCurrencyColumn().NormalBackColor = SystemColors.Window;
+            GetCurrencyColumn().HighlightBackColor = Color.FromArgb(255, 255, 208);
+            GetCurrencyColumn().InputCasing = CharacterCasing.Upper;
             currencyCellStyle.BackColor = Color.FromArgb(255, 255, 255);
             currencyCellStyle.ForeColor = SystemColors.WindowText;
-            CaptureFormImage().DefaultCellStyle = currencyCellStyle;
-            CaptureFormImage().FormatName = StringTable.CachedString320();
-            CaptureFormImage().NormalForeColor = SystemColors.WindowText;
-            CaptureFormImage().HighlightForeColor = SystemColors.WindowText;
-            CaptureFormImage().HeaderText = StringTable.CurrencyHeader();
-            CaptureFormImage().MaxInputLength = 3;
-            CaptureFormImage().Name = StringTable.CurrencyColumnName();
-            CaptureFormImage().ReadOnly = true;
-            CaptureFormImage().MaxInputLength = 0;
-            CaptureFormImage().SortMode = DataGridViewColumnSortMode.NotSortable;
-            CaptureFormImage().Width = 70;
+            GetCurrencyColumn().DefaultCellStyle = currencyCellStyle;
+            GetCurrencyColumn().FormatName = StringTable.CachedString320();
+            GetCurrencyColumn().NormalForeColor = SystemColors.WindowText;
+            GetCurrencyColumn().HighlightForeColor = SystemColors.WindowText;
+            GetCurrencyColumn().HeaderText = StringTable.CurrencyHeader();
+            GetCurrencyColumn().MaxInputLength = 3;
+            GetCurrencyColumn().Name = StringTable.CurrencyColumnName();
+            GetCurrencyColumn().ReadOnly = true;
+            GetCurrencyColumn().MaxInputLength = 0;
+            GetCurrencyColumn().SortMode = DataGridViewColumnSortMode.NotSortable;
+            GetCurrencyColumn().Width = 70;
             // Column_Rate
-            ApplyFormScaling().IsLocked = false;
-            ApplyFormScaling().UseSystemColors = true;
-            ApplyFormScaling().ShowBorder = true;
-            ApplyFormScaling().SystemBackColor = SystemColors.Window;
-            ApplyFormScaling().CustomBackColor = Color.FromArgb(255, 255, 208);
-            ApplyFormScaling().AllowEmpty = true;
+            GetRateColumn().IsLocked = false;
+            GetRateColumn().UseSystemColors = true;
+            GetRateColumn().ShowBorder = true;
+            GetRateColumn().SystemBackColor = SystemColors.Window;
+            GetRateColumn().CustomBackColor = Color.FromArgb(255, 255, 208);
+            GetRateColumn().AllowEmpty = true;
             rateCellStyle.BackColor = Color.FromArgb(255, 255, 255);
             rateCellStyle.ForeColor = SystemColors.WindowText;
-            ApplyFormScaling().DefaultCellStyle = rateCellStyle;
-            ApplyFormScaling().Format = StringTable.CachedString320();
-            ApplyFormScaling().SystemForeColor = SystemColors.WindowText;
-            ApplyFormScaling().CustomForeColor = SystemColors.WindowText;
-            ApplyFormScaling().HeaderText = StringTable.RateHeader();
-            ApplyFormScaling().Precision = 5;
-            ApplyFormScaling().Name = StringTable.RateColumnName();
-            ApplyFormScaling().ReadOnly = true;
-            ApplyFormScaling().Scale = 0;
-            ApplyFormScaling().SortMode = DataGridViewColumnSortMode.NotSortable;
-            ApplyFormScaling().Width = 140;
+            GetRateColumn().DefaultCellStyle = rateCellStyle;
+            GetRateColumn().Format = StringTable.CachedString320();
+            GetRateColumn().SystemForeColor = SystemColors.WindowText;
+            GetRateColumn().CustomForeColor = SystemColors.WindowText;
+            GetRateColumn().HeaderText = StringTable.RateHeader();
+            GetRateColumn().Precision = 5;
+            GetRateColumn().Name = StringTable.RateColumnName();
+            GetRateColumn().ReadOnly = true;
+            GetRateColumn().Scale = 0;
+            GetRateColumn().SortMode = DataGridViewColumnSortMode.NotSortable;
+            GetRateColumn().Width = 140;
             // Column_Remove
-            GetExitCode().UseDefaultColors = true;
-            GetExitCode().IsThreeState = true;
-            GetExitCode().WindowBackColor = Color.FromArgb(255, 255, 255);
-            GetExitCode().AlternateBackColor = Color.FromArgb(255, 255, 208);
+            GetRemoveColumn().UseDefaultColors = true;
+            GetRemoveColumn().IsThreeState = true;
+            GetRemoveColumn().WindowBackColor = Color.FromArgb(255, 255, 255);
+            GetRemoveColumn().AlternateBackColor = Color.FromArgb(255, 255, 208);
             removeCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             removeCellStyle.BackColor = Color.FromArgb(255, 255, 255);
             removeCellStyle.ForeColor = SystemColors.WindowText;
             removeCellStyle.NullValue = false;
-            GetExitCode().DefaultCellStyle = removeCellStyle;
-            GetExitCode().ValueText = StringTable.CachedString320();
-            GetExitCode().WindowForeColor = SystemColors.WindowText;
-            GetExitCode().AlternateForeColor = SystemColors.WindowText;
-            GetExitCode().HeaderText = StringTable.RemoveHeader();
-            GetExitCode().Name = StringTable.RemoveColumnName();
-            GetExitCode().ReadOnly = true;
-            GetExitCode().MaxLength = 0;
-            GetExitCode().Width = 50;
+            GetRemoveColumn().DefaultCellStyle = removeCellStyle;
+            GetRemoveColumn().ValueText = StringTable.CachedString320();
+            GetRemoveColumn().WindowForeColor = SystemColors.WindowText;
+            GetRemoveColumn().AlternateForeColor = SystemColors.WindowText;
+            GetRemoveColumn().HeaderText = StringTable.RemoveHeader();
+            GetRemoveColumn().Name = StringTable.RemoveColumnName();
+            GetRemoveColumn().ReadOnly = true;
+            GetRemoveColumn().MaxLength = 0;
+            GetRemoveColumn().Width = 50;
             // ExchangeRateForm
             AutoScaleMode = AutoScaleMode.None;
             ClientSize = new Size(330, 354);
             base.SetClientHeight(354);
             this.SetClientWidth(330);
             ControlBox = false;
-            Controls.Add(GetClientWidth());
-            Controls.Add(GetClientHeight());
-            Controls.Add(GetAppendTitleSuffix());
+            Controls.Add(GetRateGrid());
+            Controls.Add(GetSaveButton());
+            Controls.Add(GetHLinePictureBox());
             Controls.Add(GetDescriptionLabel());
             Name = StringTable.ExRateFormName();
             StartPosition = FormStartPosition.CenterScreen;
             Text = StringTable.ExRateFormTitle();
-            ((ISupportInitialize)GetAppendTitleSuffix()).EndInit();
-            ((ISupportInitialize)GetClientWidth()).EndInit();
+            ((ISupportInitialize)GetHLinePictureBox()).EndInit();
+            ((ISupportInitialize)GetRateGrid()).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -232,7 +232,7 @@ namespace Reports2
             _labelDescription01 = value;
         }
 
-        internal virtual ThemedPictureBox GetAppendTitleSuffix()
+        internal virtual ThemedPictureBox GetHLinePictureBox()
         {
             var value = _pictureBoxHLine;
             return value;
@@ -244,7 +244,7 @@ namespace Reports2
             _pictureBoxHLine = value;
         }
 
-        internal virtual ScalingButton GetClientHeight()
+        internal virtual ScalingButton GetSaveButton()
         {
             var value = _buttonSave;
             return value;
@@ -270,7 +270,7 @@ namespace Reports2
             }
         }
 
-        internal virtual ExRateGrid GetClientWidth()
+        internal virtual ExRateGrid GetRateGrid()
         {
             var value = _dataGridViewExRateList;
             return value;
@@ -297,7 +297,7 @@ namespace Reports2
             }
         }
 
-        internal virtual StyledTextColumn2 CaptureFormImage()
+        internal virtual StyledTextColumn2 GetCurrencyColumn()
         {
             var value = _columnCurrency;
             return value;
@@ -309,7 +309,7 @@ namespace Reports2
             _columnCurrency = value;
         }
 
-        internal virtual NumericTextColumn ApplyFormScaling()
+        internal virtual NumericTextColumn GetRateColumn()
         {
             var value = _columnRate;
             return value;
@@ -321,7 +321,7 @@ namespace Reports2
             _columnRate = value;
         }
 
-        internal virtual ThemedCheckBoxColumn GetExitCode()
+        internal virtual ThemedCheckBoxColumn GetRemoveColumn()
         {
             var value = _columnRemove;
             return value;
@@ -462,9 +462,9 @@ namespace Reports2
                 // indices aligned.
                 for (int i = 0, loopTo = j; i <= loopTo; i++)
                 {
-                    GetClientWidth().Rows.Add();
-                    ((NumericTextCell)GetClientWidth().Rows[i].Cells[0]).Value = exRateTable.Rows[i][StringTable.CachedString369()].ToString();
-                    ((StyledTextCell)GetClientWidth().Rows[i].Cells[1]).NumericValue = Conversions.ToDecimal(exRateTable.Rows[i][StringTable.RateField()]);
+                    GetRateGrid().Rows.Add();
+                    ((NumericTextCell)GetRateGrid().Rows[i].Cells[0]).Value = exRateTable.Rows[i][StringTable.CachedString369()].ToString();
+                    ((StyledTextCell)GetRateGrid().Rows[i].Cells[1]).NumericValue = Conversions.ToDecimal(exRateTable.Rows[i][StringTable.RateField()]);
                     // Overwritten on every row, so the last row's stamp wins. An empty table
                     // leaves the constructor value.
                     lastUpdateStamp = exRateTable.Rows[i][StringTable.UpdateStampField()].ToString();
@@ -476,17 +476,17 @@ namespace Reports2
                 // Editing is switched on only after loading. While SelectionMode is FullRowSelect,
                 // both grid handlers ignore events, so the Rows.Add calls above do not trigger
                 // validation.
-                GetClientWidth().SetStylingEnabled(true);
-                GetClientWidth().ReadOnly = false;
-                GetClientWidth().SelectionMode = DataGridViewSelectionMode.CellSelect;
-                GetClientWidth().CurrentCell = GetClientWidth()[0, 0];
+                GetRateGrid().SetStylingEnabled(true);
+                GetRateGrid().ReadOnly = false;
+                GetRateGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
+                GetRateGrid().CurrentCell = GetRateGrid()[0, 0];
                 // Only the loaded rows need this here; AddBlankRow already applied it to the blank
                 // row.
                 int j1 = checked(exRateTable.Rows.Count - 1);
                 for (int i = 0, loopTo1 = j1; i <= loopTo1; i++)
                     ApplyRowEditability(i);
-                GetClientWidth().Focus();
-                GetClientWidth().Rows[0].Cells[0].Selected = true;
+                GetRateGrid().Focus();
+                GetRateGrid().Rows[0].Cells[0].Selected = true;
             }
         }
 
@@ -494,8 +494,8 @@ namespace Reports2
         {
             // An empty value array adds a row holding only the column defaults.
             exRateTable.Rows.Add(new object[] {});
-            GetClientWidth().Rows.Add();
-            ApplyRowEditability(checked(GetClientWidth().RowCount - 1));
+            GetRateGrid().Rows.Add();
+            ApplyRowEditability(checked(GetRateGrid().RowCount - 1));
         }
 
         /// <summary>
@@ -505,7 +505,7 @@ namespace Reports2
         /// </summary>
         private void RateGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            if (GetClientWidth().SelectionMode == DataGridViewSelectionMode.FullRowSelect)
+            if (GetRateGrid().SelectionMode == DataGridViewSelectionMode.FullRowSelect)
             {
             }
             else
@@ -515,7 +515,7 @@ namespace Reports2
                     case 0:
                         {
                             {
-                                var withBlock = GetClientWidth().Rows[e.RowIndex].Cells[0];
+                                var withBlock = GetRateGrid().Rows[e.RowIndex].Cells[0];
                                 withBlock.Value = exRateTable.Rows[e.RowIndex][StringTable.CachedString369()];
                             }
 
@@ -525,7 +525,7 @@ namespace Reports2
                     case 1:
                         {
                             {
-                                var withBlock1 = (StyledTextCell)GetClientWidth().Rows[e.RowIndex].Cells[1];
+                                var withBlock1 = (StyledTextCell)GetRateGrid().Rows[e.RowIndex].Cells[1];
                                 withBlock1.NumericValue = Conversions.ToDecimal(exRateTable.Rows[e.RowIndex][StringTable.RateField()]);
                             }
 
@@ -534,7 +534,7 @@ namespace Reports2
                 }
 
                 // Only the last row triggers this, so exactly one blank row stays at the end.
-                if (e.RowIndex == checked(GetClientWidth().Rows.Count - 1) && exRateTable.Rows[e.RowIndex][StringTable.CachedString369()].ToString().Trim().Length != 0)
+                if (e.RowIndex == checked(GetRateGrid().Rows.Count - 1) && exRateTable.Rows[e.RowIndex][StringTable.CachedString369()].ToString().Trim().Length != 0)
                 {
                     AddBlankRow();
                 }
@@ -557,7 +557,7 @@ namespace Reports2
             }
 
             {
-                var withBlock = GetClientWidth().Rows[rowIndex];
+                var withBlock = GetRateGrid().Rows[rowIndex];
                 {
                     var withBlock1 = (NumericTextCell)withBlock.Cells[0];
                     withBlock1.UseDefaultStyle = currencyEditable;
@@ -577,7 +577,7 @@ namespace Reports2
 
         private void RateGrid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if (GetClientWidth().SelectionMode == DataGridViewSelectionMode.FullRowSelect)
+            if (GetRateGrid().SelectionMode == DataGridViewSelectionMode.FullRowSelect)
             {
             }
             else
@@ -623,7 +623,7 @@ namespace Reports2
             {
                 // Clearing the last row is allowed without a message, because that row is the
                 // placeholder for new entries.
-                if (e.RowIndex == checked(GetClientWidth().Rows.Count - 1) && v.Trim().Length == 0)
+                if (e.RowIndex == checked(GetRateGrid().Rows.Count - 1) && v.Trim().Length == 0)
                 {
                     return;
                 }
@@ -635,7 +635,7 @@ namespace Reports2
                         MessageBox.Show(formatted, withBlock, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                         // Puts the stored code back into the editor before cancelling, so focus
                         // stays on the cell showing the last accepted value.
-                        GetClientWidth().EditingTextBox().Text = exRateTable.Rows[e.RowIndex][StringTable.CachedString369()].ToString();
+                        GetRateGrid().EditingTextBox().Text = exRateTable.Rows[e.RowIndex][StringTable.CachedString369()].ToString();
                         e.Cancel = true;
                     }
                 }
@@ -645,7 +645,7 @@ namespace Reports2
                         var withBlock1 = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CurrencySectionKey(), StringTable.ErrorTitle(), AppConfig.LastFileName);
                         string formatted1 = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.CurrencySectionKey(), StringTable.CurrencyNotAllowedMessage(), AppConfig.LastFileName);
                         MessageBox.Show(formatted1, withBlock1, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                        GetClientWidth().EditingTextBox().Text = exRateTable.Rows[e.RowIndex][StringTable.CachedString369()].ToString();
+                        GetRateGrid().EditingTextBox().Text = exRateTable.Rows[e.RowIndex][StringTable.CachedString369()].ToString();
                         e.Cancel = true;
                     }
                 }
