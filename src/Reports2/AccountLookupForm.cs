@@ -144,7 +144,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		SetMultiWordALabel(new App.Controls.ScaledLabel());
 		SetWildcardALabel(new App.Controls.ScaledLabel());
 		SetWorker(new BackgroundWorker());
-		((ISupportInitialize)ApplyFormScaling()).BeginInit();
+		((ISupportInitialize)GetAccountList()).BeginInit();
 		SuspendLayout();
 		GetButtonOk().Armed = false;
 		GetButtonOk().ScalingEnabled = true;
@@ -160,59 +160,59 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		GetButtonOk().Text = Localization.StringTable.OkButtonText();
 		GetButtonOk().ToolTipText = Localization.StringTable.GetText4();
 		GetButtonOk().UseVisualStyleBackColor = true;
-		GetAppendTitleSuffix().Armed = true;
-		GetAppendTitleSuffix().ScalingEnabled = true;
-		GetAppendTitleSuffix().DialogResult = DialogResult.Cancel;
-		GetAppendTitleSuffix().Font = new Font(Localization.StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-		GetAppendTitleSuffix().HeightOffset = 0;
-		GetAppendTitleSuffix().Location = new Point(702, 319);
-		GetAppendTitleSuffix().Margin = new Padding(2, 28, 2, 2);
-		GetAppendTitleSuffix().Name = Localization.StringTable.CancelButtonName();
-		GetAppendTitleSuffix().LeftOffset = 0;
-		GetAppendTitleSuffix().WidthOffset = 0;
-		GetAppendTitleSuffix().Size = new Size(96, 24);
-		GetAppendTitleSuffix().TabIndex = 7;
-		GetAppendTitleSuffix().Text = Localization.StringTable.CancelButtonText();
-		GetAppendTitleSuffix().ToolTipText = Localization.StringTable.GetText4();
-		GetAppendTitleSuffix().UseVisualStyleBackColor = true;
-		ApplyFormScaling().SetStylingEnabled(true);
-		ApplyFormScaling().AllowUserToAddRows = false;
-		ApplyFormScaling().AllowUserToDeleteRows = false;
-		ApplyFormScaling().AllowUserToResizeRows = false;
-		ApplyFormScaling().ColumnHeadersHeight = 25;
-		ApplyFormScaling().ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-		ApplyFormScaling().Columns.AddRange(GetClientHeight(), GetClientWidth(), CaptureFormImage());
-		ApplyFormScaling().EditMode = DataGridViewEditMode.EditOnEnter;
-		ApplyFormScaling().Font = new Font(Localization.StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		ApplyFormScaling().SetStyleMode(0);
-		ApplyFormScaling().Location = new Point(11, 48);
-		ApplyFormScaling().Margin = new Padding(2);
-		ApplyFormScaling().MultiSelect = false;
-		ApplyFormScaling().Name = Localization.StringTable.AccountListName();
-		ApplyFormScaling().ReadOnly = true;
-		ApplyFormScaling().RowHeadersWidth = 30;
-		ApplyFormScaling().RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-		ApplyFormScaling().RowTemplate.Height = 27;
-		ApplyFormScaling().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-		ApplyFormScaling().SetLeftOffset(0);
-		ApplyFormScaling().SetWidthOffset(0);
-		ApplyFormScaling().Size = new Size(787, 189);
-		ApplyFormScaling().TabIndex = 8;
-		GetClientHeight().HeaderText = Localization.StringTable.AcctCodeHeader();
-		GetClientHeight().Name = Localization.StringTable.AcctCodeColumnName();
-		GetClientHeight().ReadOnly = true;
-		GetClientHeight().SortMode = DataGridViewColumnSortMode.NotSortable;
-		GetClientHeight().Width = 140;
-		GetClientWidth().HeaderText = Localization.StringTable.AcctNameHeader();
-		GetClientWidth().Name = Localization.StringTable.AcctNameColumnName();
-		GetClientWidth().ReadOnly = true;
-		GetClientWidth().SortMode = DataGridViewColumnSortMode.NotSortable;
-		GetClientWidth().Width = 310;
-		CaptureFormImage().HeaderText = Localization.StringTable.AcctCNameHeader();
-		CaptureFormImage().Name = Localization.StringTable.AcctCNameColumnName();
-		CaptureFormImage().ReadOnly = true;
-		CaptureFormImage().SortMode = DataGridViewColumnSortMode.NotSortable;
-		CaptureFormImage().Width = 285;
+		GetButtonCancel().Armed = true;
+		GetButtonCancel().ScalingEnabled = true;
+		GetButtonCancel().DialogResult = DialogResult.Cancel;
+		GetButtonCancel().Font = new Font(Localization.StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
+		GetButtonCancel().HeightOffset = 0;
+		GetButtonCancel().Location = new Point(702, 319);
+		GetButtonCancel().Margin = new Padding(2, 28, 2, 2);
+		GetButtonCancel().Name = Localization.StringTable.CancelButtonName();
+		GetButtonCancel().LeftOffset = 0;
+		GetButtonCancel().WidthOffset = 0;
+		GetButtonCancel().Size = new Size(96, 24);
+		GetButtonCancel().TabIndex = 7;
+		GetButtonCancel().Text = Localization.StringTable.CancelButtonText();
+		GetButtonCancel().ToolTipText = Localization.StringTable.GetText4();
+		GetButtonCancel().UseVisualStyleBackColor = true;
+		GetAccountList().SetStylingEnabled(true);
+		GetAccountList().AllowUserToAddRows = false;
+		GetAccountList().AllowUserToDeleteRows = false;
+		GetAccountList().AllowUserToResizeRows = false;
+		GetAccountList().ColumnHeadersHeight = 25;
+		GetAccountList().ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+		GetAccountList().Columns.AddRange(GetColumnAcctCode(), GetColumnAcctName(), GetColumnAcctCName());
+		GetAccountList().EditMode = DataGridViewEditMode.EditOnEnter;
+		GetAccountList().Font = new Font(Localization.StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+		GetAccountList().SetStyleMode(0);
+		GetAccountList().Location = new Point(11, 48);
+		GetAccountList().Margin = new Padding(2);
+		GetAccountList().MultiSelect = false;
+		GetAccountList().Name = Localization.StringTable.AccountListName();
+		GetAccountList().ReadOnly = true;
+		GetAccountList().RowHeadersWidth = 30;
+		GetAccountList().RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
+		GetAccountList().RowTemplate.Height = 27;
+		GetAccountList().SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+		GetAccountList().SetLeftOffset(0);
+		GetAccountList().SetWidthOffset(0);
+		GetAccountList().Size = new Size(787, 189);
+		GetAccountList().TabIndex = 8;
+		GetColumnAcctCode().HeaderText = Localization.StringTable.AcctCodeHeader();
+		GetColumnAcctCode().Name = Localization.StringTable.AcctCodeColumnName();
+		GetColumnAcctCode().ReadOnly = true;
+		GetColumnAcctCode().SortMode = DataGridViewColumnSortMode.NotSortable;
+		GetColumnAcctCode().Width = 140;
+		GetColumnAcctName().HeaderText = Localization.StringTable.AcctNameHeader();
+		GetColumnAcctName().Name = Localization.StringTable.AcctNameColumnName();
+		GetColumnAcctName().ReadOnly = true;
+		GetColumnAcctName().SortMode = DataGridViewColumnSortMode.NotSortable;
+		GetColumnAcctName().Width = 310;
+		GetColumnAcctCName().HeaderText = Localization.StringTable.AcctCNameHeader();
+		GetColumnAcctCName().Name = Localization.StringTable.AcctCNameColumnName();
+		GetColumnAcctCName().ReadOnly = true;
+		GetColumnAcctCName().SortMode = DataGridViewColumnSortMode.NotSortable;
+		GetColumnAcctCName().Width = 285;
 		GetSearchKeyWordBox().SetEditable(true);
 		GetSearchKeyWordBox().BackColor = SystemColors.Window;
 		GetSearchKeyWordBox().SetDefaultBackColor(SystemColors.Window);
@@ -307,7 +307,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		GetWorker().WorkerSupportsCancellation = true;
 		AcceptButton = GetButtonOk();
 		AutoScaleMode = AutoScaleMode.None;
-		CancelButton = GetAppendTitleSuffix();
+		CancelButton = GetButtonCancel();
 		ClientSize = new Size(809, 354);
 		SetClientHeight(354);
 		SetClientWidth(809);
@@ -319,13 +319,13 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		Controls.Add(GetMoreDataButton());
 		Controls.Add(GetSearchKeyWordBox());
 		Controls.Add(GetSearchKeyWordLabel());
-		Controls.Add(ApplyFormScaling());
-		Controls.Add(GetAppendTitleSuffix());
+		Controls.Add(GetAccountList());
+		Controls.Add(GetButtonCancel());
 		Controls.Add(GetButtonOk());
 		Name = Localization.StringTable.AccountLookupFormName();
 		StartPosition = FormStartPosition.CenterParent;
 		Text = Localization.StringTable.AccountLookupFormTitle();
-		((ISupportInitialize)ApplyFormScaling()).EndInit();
+		((ISupportInitialize)GetAccountList()).EndInit();
 		ResumeLayout(false);
 	}
 
@@ -354,7 +354,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		}
 	}
 
-	internal virtual App.Controls.ScalingButton GetAppendTitleSuffix()
+	internal virtual App.Controls.ScalingButton GetButtonCancel()
 	{
 		return _buttonCancel;
 	}
@@ -374,7 +374,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		}
 	}
 
-	internal virtual App.StyledTextColumn2 GetClientHeight()
+	internal virtual App.StyledTextColumn2 GetColumnAcctCode()
 	{
 		return _columnAcctCode;
 	}
@@ -385,7 +385,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		_columnAcctCode = value;
 	}
 
-	internal virtual App.StyledTextColumn2 GetClientWidth()
+	internal virtual App.StyledTextColumn2 GetColumnAcctName()
 	{
 		return _columnAcctName;
 	}
@@ -396,7 +396,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		_columnAcctName = value;
 	}
 
-	internal virtual App.StyledTextColumn2 CaptureFormImage()
+	internal virtual App.StyledTextColumn2 GetColumnAcctCName()
 	{
 		return _columnAcctCName;
 	}
@@ -407,7 +407,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		_columnAcctCName = value;
 	}
 
-	internal virtual App.Controls.ExtendedDataGrid ApplyFormScaling()
+	internal virtual App.Controls.ExtendedDataGrid GetAccountList()
 	{
 		return _accountList;
 	}
@@ -430,7 +430,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 		}
 	}
 
-	internal virtual App.StyledTextColumn2 GetExitCode()
+	internal virtual App.StyledTextColumn2 GetColumnPrefix()
 	{
 		return _columnPrefix;
 	}
@@ -584,7 +584,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 	/// </summary>
 	private void StoreSelectedAccount()
 	{
-		selectedAccount = ApplyFormScaling().CurrentRow.Cells[Localization.StringTable.SelectedAccountColumn()].Value.ToString();
+		selectedAccount = GetAccountList().CurrentRow.Cells[Localization.StringTable.SelectedAccountColumn()].Value.ToString();
 	}
 
 	/// <summary>
@@ -683,7 +683,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 	/// </summary>
 	private void ButtonOk_Click(object sender, EventArgs e)
 	{
-		if (ApplyFormScaling().Rows.Count != 0 && ApplyFormScaling().CurrentCell.RowIndex >= 0)
+		if (GetAccountList().Rows.Count != 0 && GetAccountList().CurrentCell.RowIndex >= 0)
 		{
 			GetWorker().CancelAsync();
 			StoreSelectedAccount();
@@ -739,7 +739,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 			{
 				sortAscending = !sortAscending;
 			}
-			ApplyFormScaling().AppendHeaderMarker(Localization.StringTable.AcctCodeColumnName(), sortAscending);
+			GetAccountList().AppendHeaderMarker(Localization.StringTable.AcctCodeColumnName(), sortAscending);
 			break;
 		case 1:
 			if (sortColumn != 1)
@@ -751,7 +751,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 			{
 				sortAscending = !sortAscending;
 			}
-			ApplyFormScaling().AppendHeaderMarker(Localization.StringTable.AcctNameColumnName(), sortAscending);
+			GetAccountList().AppendHeaderMarker(Localization.StringTable.AcctNameColumnName(), sortAscending);
 			break;
 		case 2:
 			if (sortColumn != 2)
@@ -763,7 +763,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 			{
 				sortAscending = !sortAscending;
 			}
-			ApplyFormScaling().AppendHeaderMarker(Localization.StringTable.AcctCNameColumnName(), sortAscending);
+			GetAccountList().AppendHeaderMarker(Localization.StringTable.AcctCNameColumnName(), sortAscending);
 			break;
 		}
 		StartSearch();
@@ -774,7 +774,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 	/// </summary>
 	private void AccountList_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
 	{
-		if (ApplyFormScaling().Rows.Count != 0 && e.RowIndex >= 0)
+		if (GetAccountList().Rows.Count != 0 && e.RowIndex >= 0)
 		{
 			GetWorker().CancelAsync();
 			StoreSelectedAccount();
@@ -788,13 +788,13 @@ public class AccountLookupForm : App.Controls.ScaledForm
 	/// </summary>
 	private void AccountLookupForm_Load(object sender, EventArgs e)
 	{
-		ApplyFormScaling().AppendHeaderMarker(Localization.StringTable.AcctCodeColumnName(), true);
+		GetAccountList().AppendHeaderMarker(Localization.StringTable.AcctCodeColumnName(), true);
 		// Columns are bound by DataPropertyName to the captions used in CreateResultTable, not
 		// generated automatically.
-		ApplyFormScaling().AutoGenerateColumns = false;
-		ApplyFormScaling().Columns[0].DataPropertyName = Localization.StringTable.CodeCaption();
-		ApplyFormScaling().Columns[1].DataPropertyName = Localization.StringTable.NameCaption();
-		ApplyFormScaling().Columns[2].DataPropertyName = Localization.StringTable.CNameCaption();
+		GetAccountList().AutoGenerateColumns = false;
+		GetAccountList().Columns[0].DataPropertyName = Localization.StringTable.CodeCaption();
+		GetAccountList().Columns[1].DataPropertyName = Localization.StringTable.NameCaption();
+		GetAccountList().Columns[2].DataPropertyName = Localization.StringTable.CNameCaption();
 		// Both A labels are moved up 3 units, scaled, unless LastFileName equals this string; the
 		// comparison is case-sensitive.
 		if (Operators.CompareString(App.AppConfig.LastFileName, Localization.StringTable.CachedString320(), TextCompare: false) != 0)
@@ -941,7 +941,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 	{
 		// The grid is unbound before its table is replaced, so it does not read a table while it
 		// is being rebuilt.
-		ApplyFormScaling().DataSource = null;
+		GetAccountList().DataSource = null;
 		displayTables[index] = CreateResultTable();
 		// At most rowLimit rows are copied. With 0 rows num is -1 and the loop does not run.
 		int num = Math.Min(queryResults[index].Rows.Count, rowLimit) - 1;
@@ -953,7 +953,7 @@ public class AccountLookupForm : App.Controls.ScaledForm
 			dataRow[Localization.StringTable.CNameCaption()] = queryResults[index].Rows[i][Localization.StringTable.AcctCNameField()].ToString();
 			displayTables[index].Rows.Add(dataRow);
 		}
-		ApplyFormScaling().DataSource = displayTables[index];
+		GetAccountList().DataSource = displayTables[index];
 		// Only true when the query returned the extra row asked for in BuildQuery.
 		if (queryResults[index].Rows.Count > rowLimit)
 		{
