@@ -45,36 +45,36 @@ namespace Reports2
             GetDescriptionLabel().Size = new System.Drawing.Size(508, 22);
             GetDescriptionLabel().TabIndex = 0;
             GetDescriptionLabel().Text = StringTable.atI();
-            GetAppendTitleSuffix().Armed = true;
-            GetAppendTitleSuffix().ScalingEnabled = true;
-            GetAppendTitleSuffix().Font = new System.Drawing.Font(StringTable.CachedString241(), 9, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 136);
-            GetAppendTitleSuffix().Location = new System.Drawing.Point(423, 87);
-            GetAppendTitleSuffix().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
-            GetAppendTitleSuffix().Name = StringTable.SP();
-            GetAppendTitleSuffix().LeftOffset = 0;
-            GetAppendTitleSuffix().WidthOffset = 0;
-            GetAppendTitleSuffix().Size = new System.Drawing.Size(96, 24);
-            GetAppendTitleSuffix().TabIndex = 7;
-            GetAppendTitleSuffix().Text = StringTable.kl();
-            GetAppendTitleSuffix().ToolTipText = StringTable.GetText4();
-            GetAppendTitleSuffix().UseVisualStyleBackColor = true;
-            GetClientHeight().Font = new System.Drawing.Font(StringTable.CachedString241(), 9, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            GetClientHeight().Location = new System.Drawing.Point(11, 37);
-            GetClientHeight().Margin = new System.Windows.Forms.Padding(2);
-            GetClientHeight().Name = StringTable.aBM();
-            GetClientHeight().WriteStoredMarginX(0);
-            GetClientHeight().WriteStoredMarginY(0);
-            GetClientHeight().Size = new System.Drawing.Size(508, 20);
-            GetClientHeight().TabIndex = 31;
-            GetClientWidth().WorkerReportsProgress = true;
-            GetClientWidth().WorkerSupportsCancellation = true;
+            GetCancelButton().Armed = true;
+            GetCancelButton().ScalingEnabled = true;
+            GetCancelButton().Font = new System.Drawing.Font(StringTable.CachedString241(), 9, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 136);
+            GetCancelButton().Location = new System.Drawing.Point(423, 87);
+            GetCancelButton().Margin = new System.Windows.Forms.Padding(2, 28, 2, 2);
+            GetCancelButton().Name = StringTable.SP();
+            GetCancelButton().LeftOffset = 0;
+            GetCancelButton().WidthOffset = 0;
+            GetCancelButton().Size = new System.Drawing.Size(96, 24);
+            GetCancelButton().TabIndex = 7;
+            GetCancelButton().Text = StringTable.kl();
+            GetCancelButton().ToolTipText = StringTable.GetText4();
+            GetCancelButton().UseVisualStyleBackColor = true;
+            GetCompletionBar().Font = new System.Drawing.Font(StringTable.CachedString241(), 9, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            GetCompletionBar().Location = new System.Drawing.Point(11, 37);
+            GetCompletionBar().Margin = new System.Windows.Forms.Padding(2);
+            GetCompletionBar().Name = StringTable.aBM();
+            GetCompletionBar().WriteStoredMarginX(0);
+            GetCompletionBar().WriteStoredMarginY(0);
+            GetCompletionBar().Size = new System.Drawing.Size(508, 20);
+            GetCompletionBar().TabIndex = 31;
+            GetDownloadWorker().WorkerReportsProgress = true;
+            GetDownloadWorker().WorkerSupportsCancellation = true;
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             ClientSize = new System.Drawing.Size(530, 122);
             SetClientHeight(122);
             SetClientWidth(530);
             ControlBox = false;
-            Controls.Add(GetClientHeight());
-            Controls.Add(GetAppendTitleSuffix());
+            Controls.Add(GetCompletionBar());
+            Controls.Add(GetCancelButton());
             Controls.Add(GetDescriptionLabel());
             Name = StringTable.ati();
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -97,7 +97,7 @@ namespace Reports2
 
         private ScalingButton cancelButton;
 
-        internal new virtual ScalingButton GetAppendTitleSuffix()
+        internal virtual ScalingButton GetCancelButton()
         {
             return cancelButton;
         }
@@ -120,7 +120,7 @@ namespace Reports2
 
         private ThemedProgressBar completionBar;
 
-        internal new virtual ThemedProgressBar GetClientHeight()
+        internal virtual ThemedProgressBar GetCompletionBar()
         {
             return completionBar;
         }
@@ -133,7 +133,7 @@ namespace Reports2
 
         private System.ComponentModel.BackgroundWorker downloadWorker;
 
-        internal new virtual System.ComponentModel.BackgroundWorker GetClientWidth()
+        internal virtual System.ComponentModel.BackgroundWorker GetDownloadWorker()
         {
             return downloadWorker;
         }
@@ -313,7 +313,7 @@ namespace Reports2
 
         private void OnDownloadWorkerProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
         {
-            GetClientHeight().Value = e.ProgressPercentage;
+            GetCompletionBar().Value = e.ProgressPercentage;
             if (global::Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.IsPlatformSupported)
             {
                 global::Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.Instance.SetProgressValue(e.ProgressPercentage, 100);
@@ -327,7 +327,7 @@ namespace Reports2
                 global::Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.Instance.SetProgressState(global::Microsoft.WindowsAPICodePack.Taskbar.TaskbarProgressBarState.NoProgress);
             }
 
-            if (e.Cancelled || GetClientHeight().Value < 100)
+            if (e.Cancelled || GetCompletionBar().Value < 100)
             {
                 DialogResult = System.Windows.Forms.DialogResult.Cancel;
             }
@@ -339,8 +339,8 @@ namespace Reports2
 
         private void OnCancelButtonClick(object sender, System.EventArgs e)
         {
-            GetClientWidth().CancelAsync();
-            GetAppendTitleSuffix().Enabled = false;
+            GetDownloadWorker().CancelAsync();
+            GetCancelButton().Enabled = false;
             DialogResult = System.Windows.Forms.DialogResult.Cancel;
         }
 
@@ -351,15 +351,15 @@ namespace Reports2
                 global::Microsoft.WindowsAPICodePack.Taskbar.TaskbarManager.Instance.SetProgressState(global::Microsoft.WindowsAPICodePack.Taskbar.TaskbarProgressBarState.Normal);
             }
 
-            GetClientWidth().RunWorkerAsync();
+            GetDownloadWorker().RunWorkerAsync();
         }
 
-        public new string CaptureFormImage()
+        public string GetExpectedHash()
         {
             return expectedHash;
         }
 
-        public new string ApplyFormScaling()
+        public string GetUpdateFileName()
         {
             return updateFileName;
         }
