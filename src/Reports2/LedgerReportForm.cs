@@ -149,7 +149,7 @@ namespace Reports2
             // 
             // Button_Reset
             // 
-            ScalingButton resetButton = this.RunLayoutSequence();
+            ScalingButton resetButton = this.ResetButton();
             resetButton.Armed = true;
             resetButton.ScalingEnabled = true;
             resetButton.Font = CreateFont(136);
@@ -167,7 +167,7 @@ namespace Reports2
             // 
             // Button_Print
             // 
-            ScalingButton printButton = this.ReadFileFilter();
+            ScalingButton printButton = this.PrintButton();
             printButton.Armed = true;
             printButton.ScalingEnabled = true;
             printButton.Font = CreateFont(136);
@@ -185,7 +185,7 @@ namespace Reports2
             // 
             // ComboBox_Language
             // 
-            StyledComboBox languageCombo = this.ReadTextAppendEnabled();
+            StyledComboBox languageCombo = this.LanguageComboBox();
             languageCombo.SetEnabled(true);
             languageCombo.BackColor = SystemColors.Window;
             languageCombo.SetNormalBackColor(SystemColors.Window);
@@ -209,7 +209,7 @@ namespace Reports2
             // 
             // Label_Language
             // 
-            ScaledLabel languageLabel = this.ResetMenus();
+            ScaledLabel languageLabel = this.LanguageLabel();
             languageLabel.SetAppendTitleSuffix(true);
             languageLabel.Font = CreateFont(0);
             languageLabel.Location = new Point(11, 305);
@@ -224,7 +224,7 @@ namespace Reports2
             // 
             // Button_SearchEndAcctCode
             // 
-            ScalingButton searchEndButton = this.CanDropFiles();
+            ScalingButton searchEndButton = this.SearchEndAcctButton();
             searchEndButton.Armed = true;
             searchEndButton.ScalingEnabled = true;
             searchEndButton.BackColor = Color.Transparent;
@@ -243,7 +243,7 @@ namespace Reports2
             // 
             // TextBox_EndAcctCode
             // 
-            OverwriteTextBox endAcctBox = this.ReadIsScaled();
+            OverwriteTextBox endAcctBox = this.EndAcctCodeTextBox();
             endAcctBox.SetEditable(true);
             endAcctBox.BackColor = SystemColors.Window;
             endAcctBox.SetDefaultBackColor(SystemColors.Window);
@@ -340,7 +340,7 @@ namespace Reports2
             // 
             // DateBox_EndDate
             // 
-            DateTextBox endDateBox = this.ScaleControlLayout();
+            DateTextBox endDateBox = this.EndDateBox();
             endDateBox.UseDateMask = false;
             endDateBox.ControlEnabled = true;
             endDateBox.BackColor = SystemColors.Window;
@@ -368,7 +368,7 @@ namespace Reports2
             // 
             // Label_EndDate
             // 
-            ScaledLabel endDateLabel = this.InvokeLayoutHooks();
+            ScaledLabel endDateLabel = this.EndDateLabel();
             endDateLabel.SetAppendTitleSuffix(true);
             endDateLabel.Font = CreateFont(0);
             endDateLabel.Location = new Point(11, 113);
@@ -383,7 +383,7 @@ namespace Reports2
             // 
             // DateBox_StartDate
             // 
-            DateTextBox startDateBox = this.ClearMenus();
+            DateTextBox startDateBox = this.StartDateBox();
             startDateBox.UseDateMask = false;
             startDateBox.ControlEnabled = true;
             startDateBox.BackColor = SystemColors.Window;
@@ -411,7 +411,7 @@ namespace Reports2
             // 
             // Label_StartDate
             // 
-            ScaledLabel startDateLabel = this.HideFileMenu();
+            ScaledLabel startDateLabel = this.StartDateLabel();
             startDateLabel.SetAppendTitleSuffix(true);
             startDateLabel.Font = CreateFont(0);
             startDateLabel.Location = new Point(11, 87);
@@ -426,7 +426,7 @@ namespace Reports2
             // 
             // ComboBox_Printer
             // 
-            StyledComboBox printerCombo = this.HideAlternateMenu();
+            StyledComboBox printerCombo = this.PrinterComboBox();
             printerCombo.SetEnabled(true);
             printerCombo.BackColor = SystemColors.Window;
             printerCombo.SetNormalBackColor(SystemColors.Window);
@@ -451,7 +451,7 @@ namespace Reports2
             // 
             // Label_Printer
             // 
-            ScaledLabel printerLabel = this.ReadStoredOffsetX();
+            ScaledLabel printerLabel = this.PrinterLabel();
             printerLabel.SetAppendTitleSuffix(true);
             printerLabel.Font = CreateFont(0);
             printerLabel.Location = new Point(11, 335);
@@ -466,7 +466,7 @@ namespace Reports2
             // 
             // Button_Test
             // 
-            ScalingButton testButton = this.ReadStoredOffsetY();
+            ScalingButton testButton = this.TestButton();
             testButton.Armed = true;
             testButton.ScalingEnabled = true;
             testButton.Font = CreateFont(136);
@@ -705,7 +705,7 @@ namespace Reports2
             this.ResumeLayout(false);
         }
 
-        internal virtual ScalingButton RunLayoutSequence()
+        internal virtual ScalingButton ResetButton()
         {
             return this._Button_Reset;
         }
@@ -726,7 +726,7 @@ namespace Reports2
             }
         }
 
-        internal virtual ScalingButton ReadFileFilter()
+        internal virtual ScalingButton PrintButton()
         {
             return this._Button_Print;
         }
@@ -747,7 +747,7 @@ namespace Reports2
             }
         }
 
-        internal virtual StyledComboBox ReadTextAppendEnabled()
+        internal virtual StyledComboBox LanguageComboBox()
         {
             return this._ComboBox_Language;
         }
@@ -758,7 +758,7 @@ namespace Reports2
             this._ComboBox_Language = value;
         }
 
-        internal virtual ScaledLabel ResetMenus()
+        internal virtual ScaledLabel LanguageLabel()
         {
             return this._Label_Language;
         }
@@ -769,7 +769,7 @@ namespace Reports2
             this._Label_Language = value;
         }
 
-        internal virtual ScalingButton CanDropFiles()
+        internal virtual ScalingButton SearchEndAcctButton()
         {
             return this._Button_SearchEndAcctCode;
         }
@@ -790,7 +790,7 @@ namespace Reports2
             }
         }
 
-        internal virtual OverwriteTextBox ReadIsScaled()
+        internal virtual OverwriteTextBox EndAcctCodeTextBox()
         {
             return this._TextBox_EndAcctCode;
         }
@@ -878,7 +878,7 @@ namespace Reports2
             this._Label_StartAcctCode = value;
         }
 
-        internal virtual DateTextBox ScaleControlLayout()
+        internal virtual DateTextBox EndDateBox()
         {
             return this._DateBox_EndDate;
         }
@@ -899,7 +899,7 @@ namespace Reports2
             }
         }
 
-        internal virtual ScaledLabel InvokeLayoutHooks()
+        internal virtual ScaledLabel EndDateLabel()
         {
             return this._Label_EndDate;
         }
@@ -910,7 +910,7 @@ namespace Reports2
             this._Label_EndDate = value;
         }
 
-        internal virtual DateTextBox ClearMenus()
+        internal virtual DateTextBox StartDateBox()
         {
             return this._DateBox_StartDate;
         }
@@ -931,7 +931,7 @@ namespace Reports2
             }
         }
 
-        internal virtual ScaledLabel HideFileMenu()
+        internal virtual ScaledLabel StartDateLabel()
         {
             return this._Label_StartDate;
         }
@@ -942,7 +942,7 @@ namespace Reports2
             this._Label_StartDate = value;
         }
 
-        internal virtual StyledComboBox HideAlternateMenu()
+        internal virtual StyledComboBox PrinterComboBox()
         {
             return this._ComboBox_Printer;
         }
@@ -953,7 +953,7 @@ namespace Reports2
             this._ComboBox_Printer = value;
         }
 
-        internal virtual ScaledLabel ReadStoredOffsetX()
+        internal virtual ScaledLabel PrinterLabel()
         {
             return this._Label_Printer;
         }
@@ -964,7 +964,7 @@ namespace Reports2
             this._Label_Printer = value;
         }
 
-        internal virtual ScalingButton ReadStoredOffsetY()
+        internal virtual ScalingButton TestButton()
         {
             return this._Button_Test;
         }
@@ -1119,10 +1119,10 @@ namespace Reports2
             this._tabPage.Session = this;
             if (!this._showBranches)
             {
-                this.ResetMenus().Top = checked(this.ResetMenus().Top - 40);
-                this.ReadTextAppendEnabled().Top = checked(this.ReadTextAppendEnabled().Top - 40);
-                this.ReadStoredOffsetX().Top = checked(this.ReadStoredOffsetX().Top - 40);
-                this.HideAlternateMenu().Top = checked(this.HideAlternateMenu().Top - 40);
+                this.LanguageLabel().Top = checked(this.LanguageLabel().Top - 40);
+                this.LanguageComboBox().Top = checked(this.LanguageComboBox().Top - 40);
+                this.PrinterLabel().Top = checked(this.PrinterLabel().Top - 40);
+                this.PrinterComboBox().Top = checked(this.PrinterComboBox().Top - 40);
                 this.PrintOptionsLabel().Visible = false;
                 this.PrintOptionsComboBox().Visible = false;
                 this.BranchListLabel().Visible = false;
@@ -1174,7 +1174,7 @@ namespace Reports2
                 // instead.
                 if (action == ProgressDialog.TaskKind.Idle)
                 {
-                    dialog.SetPrinterName(this.HideAlternateMenu().Text);
+                    dialog.SetPrinterName(this.PrinterComboBox().Text);
                 }
                 dialog.ShowDialog();
                 this.ResetInputs();
@@ -1192,7 +1192,7 @@ namespace Reports2
 
         private void Button_SearchEndAcctCode_Click(object sender, EventArgs e)
         {
-            this.LookupAccount(this.ReadIsScaled());
+            this.LookupAccount(this.EndAcctCodeTextBox());
         }
 
         private void Button_SearchStartAcctCode_Click(object sender, EventArgs e)
@@ -1224,7 +1224,7 @@ namespace Reports2
             // IsoDate strings are compared as text, which gives the right date order only because
             // they are fixed-width ISO dates. Cancelling keeps focus in the end date box until the
             // range is valid.
-            if (Operators.CompareString(this.ScaleControlLayout().IsoDate, this.ClearMenus().IsoDate, false) < 0)
+            if (Operators.CompareString(this.EndDateBox().IsoDate, this.StartDateBox().IsoDate, false) < 0)
             {
                 string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DateMessageContext(), StringTable.ErrorTitleKey(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DateMessageContext(), StringTable.InvalidDateRangeKey(), AppConfig.LastFileName);
@@ -1237,9 +1237,9 @@ namespace Reports2
         {
             // Pushes the end date forward to match the start date instead of rejecting the input,
             // so the range never becomes inverted.
-            if (Operators.CompareString(this.ClearMenus().IsoDate, this.ScaleControlLayout().IsoDate, false) > 0)
+            if (Operators.CompareString(this.StartDateBox().IsoDate, this.EndDateBox().IsoDate, false) > 0)
             {
-                this.ScaleControlLayout().CompactDate = this.ClearMenus().IsoDate;
+                this.EndDateBox().CompactDate = this.StartDateBox().IsoDate;
             }
         }
 
@@ -1252,13 +1252,13 @@ namespace Reports2
             switch (flag)
             {
                 case CustomTabPage.TabPageFlag.Slot2:
-                    this.RunLayoutSequence().TryClick();
+                    this.ResetButton().TryClick();
                     break;
                 case CustomTabPage.TabPageFlag.Slot3:
                     this.PreviewButton().TryClick();
                     break;
                 case CustomTabPage.TabPageFlag.Slot4:
-                    this.ReadFileFilter().TryClick();
+                    this.PrintButton().TryClick();
                     break;
             }
         }
@@ -2530,15 +2530,15 @@ namespace Reports2
         private void ResetInputs()
         {
             this.StartAcctCodeTextBox().Text = StringTable.GetText4();
-            this.ReadIsScaled().Text = StringTable.GetText4();
-            this.ClearMenus().ApplyFillMode();
-            this.ScaleControlLayout().ApplyFillMode();
+            this.EndAcctCodeTextBox().Text = StringTable.GetText4();
+            this.StartDateBox().ApplyFillMode();
+            this.EndDateBox().ApplyFillMode();
             ((ComboBox)this.FromFiscalDateComboBox()).SelectedIndex = 0;
             ((ComboBox)this.ConfirmStatusComboBox()).SelectedIndex = 0;
             this.ClosingStockCheckBox().Checked = false;
             ((ComboBox)this.PrintOptionsComboBox()).SelectedIndex = 0;
-            ((ComboBox)this.ReadTextAppendEnabled()).SelectedIndex = 0;
-            AppHelpers.SelectDefaultPrinter(this.HideAlternateMenu());
+            ((ComboBox)this.LanguageComboBox()).SelectedIndex = 0;
+            AppHelpers.SelectDefaultPrinter(this.PrinterComboBox());
             this.StartAcctCodeTextBox().Focus();
         }
 
@@ -2559,13 +2559,13 @@ namespace Reports2
             this.EnableCommandFlags();
             if (!DataStore.DebuggerAttached)
             {
-                this.ReadStoredOffsetY().Visible = false;
+                this.TestButton().Visible = false;
             }
             // Today's date goes through a format-and-parse round trip.
             this._today = AppHelpers.GetFormattedDate(DateHelper.FormatCompactDate(DateAndTime.Now));
             DateTime today = DateHelper.ParseDate(this._today);
             // The start box's PresetText is set to the day after today.
-            this.ClearMenus().PresetText = DateHelper.FormatCompactDate(today.AddDays(1d));
+            this.StartDateBox().PresetText = DateHelper.FormatCompactDate(today.AddDays(1d));
             fiscalQuery.Reset();
             fiscalQuery.Title = StartupChecks.DataSource;
             fiscalQuery.Description = StartupChecks.SessionToken;
@@ -2619,8 +2619,8 @@ namespace Reports2
             this.PrintOptionsComboBox().Items.Add(Translator.Translate(optionContext, StringTable.SummaryOptionKey(), AppConfig.LastFileName));
             this.PrintOptionsComboBox().Items.Add(Translator.Translate(optionContext, StringTable.DetailedOptionKey(), AppConfig.LastFileName));
             AppHelpers.PopulateSortOptions(this.ConfirmStatusComboBox());
-            AppHelpers.FillChoicesWithOption(this.ReadTextAppendEnabled(), true);
-            AppHelpers.LoadPrinterList(this.HideAlternateMenu());
+            AppHelpers.FillChoicesWithOption(this.LanguageComboBox(), true);
+            AppHelpers.LoadPrinterList(this.PrinterComboBox());
             if (this._showBranches)
             {
                 string allBranches = Translator.Translate(optionContext, StringTable.AllBranchesKey(), AppConfig.LastFileName);
@@ -2663,14 +2663,14 @@ namespace Reports2
         {
             ReportSettings settings = new ReportSettings();
             settings.SetStartAcctCode(this.StartAcctCodeTextBox().Text);
-            settings.SetEndAcctCode(this.ReadIsScaled().Text);
-            settings.SetStartDate(this.ClearMenus().IsoDate);
-            settings.SetEndDate(this.ScaleControlLayout().IsoDate);
+            settings.SetEndAcctCode(this.EndAcctCodeTextBox().Text);
+            settings.SetStartDate(this.StartDateBox().IsoDate);
+            settings.SetEndDate(this.EndDateBox().IsoDate);
             // Index 0 means the current fiscal year, which is based on the start date. Any other
             // item is a displayed date turned back with ReverseDateParts.
             if (((ComboBox)this.FromFiscalDateComboBox()).SelectedIndex == 0)
             {
-                settings.SetFiscalFromDate(AppHelpers.GetFormattedDate(this.ClearMenus().IsoDate));
+                settings.SetFiscalFromDate(AppHelpers.GetFormattedDate(this.StartDateBox().IsoDate));
             }
             else
             {
@@ -2700,8 +2700,8 @@ namespace Reports2
             }
             // The language is taken from the combo's index, not its text, so the item order must
             // match what GetModeLabelFor expects.
-            settings.SetLanguage(AppHelpers.GetModeLabelFor(((ComboBox)this.ReadTextAppendEnabled()).SelectedIndex, true));
-            settings.SetPrinter(((ComboBox)this.HideAlternateMenu()).Text);
+            settings.SetLanguage(AppHelpers.GetModeLabelFor(((ComboBox)this.LanguageComboBox()).SelectedIndex, true));
+            settings.SetPrinter(((ComboBox)this.PrinterComboBox()).Text);
             return settings;
         }
 
@@ -2710,7 +2710,7 @@ namespace Reports2
             // Character 27 is Escape. Pressing it in either account box opens the account lookup.
             if (e.KeyChar == (char)27)
             {
-                this.LookupAccount(this.ReadIsScaled());
+                this.LookupAccount(this.EndAcctCodeTextBox());
                 e.Handled = true;
             }
         }
@@ -2730,9 +2730,9 @@ namespace Reports2
         /// </summary>
         private void TextBox_StartAcctCode_Validated(object sender, EventArgs e)
         {
-            if (this.ReadIsScaled().Text.Trim().Length == 0)
+            if (this.EndAcctCodeTextBox().Text.Trim().Length == 0)
             {
-                this.ReadIsScaled().Text = this.StartAcctCodeTextBox().Text;
+                this.EndAcctCodeTextBox().Text = this.StartAcctCodeTextBox().Text;
             }
         }
 

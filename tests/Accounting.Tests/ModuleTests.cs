@@ -173,7 +173,7 @@ namespace Accounting.Tests
         public void LedgerReportWithoutBranchesMovesLanguageAndPrinterIntoThePrintOptionsRow(bool branches, int language, int printer)
         {
             var f = Open(p => new Reports2.LedgerReportForm(p, branches));
-            Assert.Equal(new[] { language, printer }, new[] { f.ReadTextAppendEnabled().Top, f.HideAlternateMenu().Top });
+            Assert.Equal(new[] { language, printer }, new[] { f.LanguageComboBox().Top, f.PrinterComboBox().Top });
             Assert.Equal(branches, Shown(f.BranchSelectorPanel()));
             Assert.Equal(branches, Shown(f.PrintOptionsComboBox()));
         }
