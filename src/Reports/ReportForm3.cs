@@ -176,99 +176,99 @@ namespace Reports
 			this.SetSubsidiaryLabel(new ScaledLabel());
 			this.SetSubsidiaryPanel(new SelectionForm());
 			base.SuspendLayout();
-			this.RunLayoutSequence().Armed = true;
-			this.RunLayoutSequence().ScalingEnabled = true;
+			this.ResetButton().Armed = true;
+			this.ResetButton().ScalingEnabled = true;
 			checked
 			{
-				this.RunLayoutSequence().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-				this.RunLayoutSequence().Location = new Point(11, 591);
-				this.RunLayoutSequence().Margin = new Padding(2, 28, 2, 2);
-				this.RunLayoutSequence().Name = StringTable.uL();
-				this.RunLayoutSequence().LeftOffset = 0;
-				this.RunLayoutSequence().WidthOffset = 0;
-				this.RunLayoutSequence().Size = new Size(110, 24);
-				this.RunLayoutSequence().TabIndex = 190;
-				this.RunLayoutSequence().TabStop = false;
-				this.RunLayoutSequence().Text = StringTable.ul();
-				this.RunLayoutSequence().ToolTipText = StringTable.GetText4();
-				this.RunLayoutSequence().UseVisualStyleBackColor = true;
-				this.ReadFileFilter().Armed = true;
-				this.ReadFileFilter().ScalingEnabled = true;
-				this.ReadFileFilter().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
-				this.ReadFileFilter().Location = new Point(239, 591);
-				this.ReadFileFilter().Margin = new Padding(2, 28, 2, 2);
-				this.ReadFileFilter().Name = StringTable.uM();
-				this.ReadFileFilter().LeftOffset = 0;
-				this.ReadFileFilter().WidthOffset = 0;
-				this.ReadFileFilter().Size = new Size(110, 24);
-				this.ReadFileFilter().TabIndex = 189;
-				this.ReadFileFilter().TabStop = false;
-				this.ReadFileFilter().Text = StringTable.um();
-				this.ReadFileFilter().ToolTipText = StringTable.GetText4();
-				this.ReadFileFilter().UseVisualStyleBackColor = true;
-				this.ReadTextAppendEnabled().SetEnabled(true);
-				this.ReadTextAppendEnabled().BackColor = SystemColors.Window;
-				this.ReadTextAppendEnabled().SetNormalBackColor(SystemColors.Window);
-				this.ReadTextAppendEnabled().SetDisabledBackColor(Color.FromArgb(255, 255, 208));
-				this.ReadTextAppendEnabled().DrawMode = DrawMode.OwnerDrawVariable;
-				this.ReadTextAppendEnabled().DropDownStyle = ComboBoxStyle.DropDownList;
-				this.ReadTextAppendEnabled().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-				this.ReadTextAppendEnabled().ForeColor = SystemColors.WindowText;
-				this.ReadTextAppendEnabled().SetNormalForeColor(SystemColors.WindowText);
-				this.ReadTextAppendEnabled().SetDisabledForeColor(SystemColors.WindowText);
-				this.ReadTextAppendEnabled().FormattingEnabled = true;
-				this.ReadTextAppendEnabled().SetOwnerDrawEnabled(false);
-				this.ReadTextAppendEnabled().Location = new Point(175, 22);
-				this.ReadTextAppendEnabled().Margin = new Padding(2);
-				this.ReadTextAppendEnabled().Name = StringTable.uN();
-				this.ReadTextAppendEnabled().SetLeftOffset(0);
-				this.ReadTextAppendEnabled().SetWidthOffset(0);
-				this.ReadTextAppendEnabled().Size = new Size(146, 26);
-				this.ReadTextAppendEnabled().TabIndex = 208;
-				this.ReadTextAppendEnabled().SetStoredText(StringTable.GetText4());
-				this.ResetMenus().SetAppendTitleSuffix(true);
-				this.ResetMenus().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-				this.ResetMenus().Location = new Point(11, 25);
-				this.ResetMenus().Margin = new Padding(2);
-				this.ResetMenus().Name = StringTable.un();
-				this.ResetMenus().SetLeftOffset(0);
-				this.ResetMenus().SetWidthOffset(0);
-				this.ResetMenus().Size = new Size(160, 22);
-				this.ResetMenus().TabIndex = 207;
-				this.ResetMenus().Text = StringTable.uO();
-				this.ResetMenus().SetHintText(StringTable.GetText4());
-				this.CanDropFiles().SetEnabled(true);
-				this.CanDropFiles().BackColor = SystemColors.Window;
-				this.CanDropFiles().SetNormalBackColor(SystemColors.Window);
-				this.CanDropFiles().SetDisabledBackColor(Color.FromArgb(255, 255, 208));
-				this.CanDropFiles().DrawMode = DrawMode.OwnerDrawVariable;
-				this.CanDropFiles().DropDownStyle = ComboBoxStyle.DropDownList;
-				this.CanDropFiles().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-				this.CanDropFiles().ForeColor = SystemColors.WindowText;
-				this.CanDropFiles().SetNormalForeColor(SystemColors.WindowText);
-				this.CanDropFiles().SetDisabledForeColor(SystemColors.WindowText);
-				this.CanDropFiles().FormattingEnabled = true;
-				this.CanDropFiles().SetOwnerDrawEnabled(false);
-				this.CanDropFiles().Location = new Point(175, 52);
-				this.CanDropFiles().Margin = new Padding(2);
-				this.CanDropFiles().Name = StringTable.uu();
-				this.CanDropFiles().SetLeftOffset(0);
-				this.CanDropFiles().SetWidthOffset(0);
-				this.CanDropFiles().Size = new Size(288, 26);
-				this.CanDropFiles().Sorted = true;
-				this.CanDropFiles().TabIndex = 210;
-				this.CanDropFiles().SetStoredText(StringTable.GetText4());
-				this.ReadIsScaled().SetAppendTitleSuffix(true);
-				this.ReadIsScaled().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-				this.ReadIsScaled().Location = new Point(11, 55);
-				this.ReadIsScaled().Margin = new Padding(2);
-				this.ReadIsScaled().Name = StringTable.uV();
-				this.ReadIsScaled().SetLeftOffset(0);
-				this.ReadIsScaled().SetWidthOffset(0);
-				this.ReadIsScaled().Size = new Size(160, 22);
-				this.ReadIsScaled().TabIndex = 209;
-				this.ReadIsScaled().Text = StringTable.uv();
-				this.ReadIsScaled().SetHintText(StringTable.GetText4());
+				this.ResetButton().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
+				this.ResetButton().Location = new Point(11, 591);
+				this.ResetButton().Margin = new Padding(2, 28, 2, 2);
+				this.ResetButton().Name = StringTable.uL();
+				this.ResetButton().LeftOffset = 0;
+				this.ResetButton().WidthOffset = 0;
+				this.ResetButton().Size = new Size(110, 24);
+				this.ResetButton().TabIndex = 190;
+				this.ResetButton().TabStop = false;
+				this.ResetButton().Text = StringTable.ul();
+				this.ResetButton().ToolTipText = StringTable.GetText4();
+				this.ResetButton().UseVisualStyleBackColor = true;
+				this.PrintButton().Armed = true;
+				this.PrintButton().ScalingEnabled = true;
+				this.PrintButton().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
+				this.PrintButton().Location = new Point(239, 591);
+				this.PrintButton().Margin = new Padding(2, 28, 2, 2);
+				this.PrintButton().Name = StringTable.uM();
+				this.PrintButton().LeftOffset = 0;
+				this.PrintButton().WidthOffset = 0;
+				this.PrintButton().Size = new Size(110, 24);
+				this.PrintButton().TabIndex = 189;
+				this.PrintButton().TabStop = false;
+				this.PrintButton().Text = StringTable.um();
+				this.PrintButton().ToolTipText = StringTable.GetText4();
+				this.PrintButton().UseVisualStyleBackColor = true;
+				this.LanguageBox().SetEnabled(true);
+				this.LanguageBox().BackColor = SystemColors.Window;
+				this.LanguageBox().SetNormalBackColor(SystemColors.Window);
+				this.LanguageBox().SetDisabledBackColor(Color.FromArgb(255, 255, 208));
+				this.LanguageBox().DrawMode = DrawMode.OwnerDrawVariable;
+				this.LanguageBox().DropDownStyle = ComboBoxStyle.DropDownList;
+				this.LanguageBox().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+				this.LanguageBox().ForeColor = SystemColors.WindowText;
+				this.LanguageBox().SetNormalForeColor(SystemColors.WindowText);
+				this.LanguageBox().SetDisabledForeColor(SystemColors.WindowText);
+				this.LanguageBox().FormattingEnabled = true;
+				this.LanguageBox().SetOwnerDrawEnabled(false);
+				this.LanguageBox().Location = new Point(175, 22);
+				this.LanguageBox().Margin = new Padding(2);
+				this.LanguageBox().Name = StringTable.uN();
+				this.LanguageBox().SetLeftOffset(0);
+				this.LanguageBox().SetWidthOffset(0);
+				this.LanguageBox().Size = new Size(146, 26);
+				this.LanguageBox().TabIndex = 208;
+				this.LanguageBox().SetStoredText(StringTable.GetText4());
+				this.LanguageLabel().SetAppendTitleSuffix(true);
+				this.LanguageLabel().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+				this.LanguageLabel().Location = new Point(11, 25);
+				this.LanguageLabel().Margin = new Padding(2);
+				this.LanguageLabel().Name = StringTable.un();
+				this.LanguageLabel().SetLeftOffset(0);
+				this.LanguageLabel().SetWidthOffset(0);
+				this.LanguageLabel().Size = new Size(160, 22);
+				this.LanguageLabel().TabIndex = 207;
+				this.LanguageLabel().Text = StringTable.uO();
+				this.LanguageLabel().SetHintText(StringTable.GetText4());
+				this.PrinterBox().SetEnabled(true);
+				this.PrinterBox().BackColor = SystemColors.Window;
+				this.PrinterBox().SetNormalBackColor(SystemColors.Window);
+				this.PrinterBox().SetDisabledBackColor(Color.FromArgb(255, 255, 208));
+				this.PrinterBox().DrawMode = DrawMode.OwnerDrawVariable;
+				this.PrinterBox().DropDownStyle = ComboBoxStyle.DropDownList;
+				this.PrinterBox().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+				this.PrinterBox().ForeColor = SystemColors.WindowText;
+				this.PrinterBox().SetNormalForeColor(SystemColors.WindowText);
+				this.PrinterBox().SetDisabledForeColor(SystemColors.WindowText);
+				this.PrinterBox().FormattingEnabled = true;
+				this.PrinterBox().SetOwnerDrawEnabled(false);
+				this.PrinterBox().Location = new Point(175, 52);
+				this.PrinterBox().Margin = new Padding(2);
+				this.PrinterBox().Name = StringTable.uu();
+				this.PrinterBox().SetLeftOffset(0);
+				this.PrinterBox().SetWidthOffset(0);
+				this.PrinterBox().Size = new Size(288, 26);
+				this.PrinterBox().Sorted = true;
+				this.PrinterBox().TabIndex = 210;
+				this.PrinterBox().SetStoredText(StringTable.GetText4());
+				this.PrinterLabel().SetAppendTitleSuffix(true);
+				this.PrinterLabel().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+				this.PrinterLabel().Location = new Point(11, 55);
+				this.PrinterLabel().Margin = new Padding(2);
+				this.PrinterLabel().Name = StringTable.uV();
+				this.PrinterLabel().SetLeftOffset(0);
+				this.PrinterLabel().SetWidthOffset(0);
+				this.PrinterLabel().Size = new Size(160, 22);
+				this.PrinterLabel().TabIndex = 209;
+				this.PrinterLabel().Text = StringTable.uv();
+				this.PrinterLabel().SetHintText(StringTable.GetText4());
 				this.TestButton().Armed = true;
 				this.TestButton().ScalingEnabled = true;
 				this.TestButton().Font = new Font(StringTable.CachedString241(), 9f, FontStyle.Regular, GraphicsUnit.Point, 136);
@@ -326,12 +326,12 @@ namespace Reports
 				base.Controls.Add(this.SubsidiaryPanel());
 				base.Controls.Add(this.PreviewButton());
 				base.Controls.Add(this.TestButton());
-				base.Controls.Add(this.CanDropFiles());
-				base.Controls.Add(this.ReadIsScaled());
-				base.Controls.Add(this.ReadTextAppendEnabled());
-				base.Controls.Add(this.ResetMenus());
-				base.Controls.Add(this.RunLayoutSequence());
-				base.Controls.Add(this.ReadFileFilter());
+				base.Controls.Add(this.PrinterBox());
+				base.Controls.Add(this.PrinterLabel());
+				base.Controls.Add(this.LanguageBox());
+				base.Controls.Add(this.LanguageLabel());
+				base.Controls.Add(this.ResetButton());
+				base.Controls.Add(this.PrintButton());
 				this.Name = StringTable.BBe();
 				base.Padding = new Padding(9);
 				base.WriteStoredOffsetY(200);
@@ -344,7 +344,7 @@ namespace Reports
 		[field: AccessedThroughProperty("Button_Reset")]
 		private ScalingButton _Button_Reset;
 
-		internal virtual ScalingButton RunLayoutSequence()
+		internal virtual ScalingButton ResetButton()
 		{
 			ScalingButton button = this._Button_Reset;
 			return button;
@@ -389,7 +389,7 @@ namespace Reports
 		[field: AccessedThroughProperty("Label_Printer")]
 		private ScaledLabel _Label_Printer;
 
-		internal virtual ScalingButton ReadFileFilter()
+		internal virtual ScalingButton PrintButton()
 		{
 			ScalingButton button = this._Button_Print;
 			return button;
@@ -410,7 +410,7 @@ namespace Reports
 			}
 		}
 
-		internal virtual StyledComboBox ReadTextAppendEnabled()
+		internal virtual StyledComboBox LanguageBox()
 		{
 			StyledComboBox comboBox = this._ComboBox_Language;
 			return comboBox;
@@ -422,7 +422,7 @@ namespace Reports
 			this._ComboBox_Language = value;
 		}
 
-		internal virtual ScaledLabel ResetMenus()
+		internal virtual ScaledLabel LanguageLabel()
 		{
 			ScaledLabel label = this._Label_Language;
 			return label;
@@ -434,7 +434,7 @@ namespace Reports
 			this._Label_Language = value;
 		}
 
-		internal virtual StyledComboBox CanDropFiles()
+		internal virtual StyledComboBox PrinterBox()
 		{
 			StyledComboBox comboBox = this._ComboBox_Printer;
 			return comboBox;
@@ -446,7 +446,7 @@ namespace Reports
 			this._ComboBox_Printer = value;
 		}
 
-		internal virtual ScaledLabel ReadIsScaled()
+		internal virtual ScaledLabel PrinterLabel()
 		{
 			ScaledLabel label = this._Label_Printer;
 			return label;
@@ -587,7 +587,7 @@ namespace Reports
 			// printer box.
 			if (task == ProgressDialog.TaskKind.Idle)
 			{
-				dialog.SetPrinterName(this.CanDropFiles().Text);
+				dialog.SetPrinterName(this.PrinterBox().Text);
 			}
 			dialog.ShowDialog();
 			// Default means the export reported no problem. Primary and Secondary pick the message
@@ -701,8 +701,8 @@ namespace Reports
 					// Subsidiaries are marked by name (Bai) so the searches below can tell whether
 					// a branch is already listed.
 					subsidiaries.AddIndex(StringTable.Bai(), StringTable.GetText4());
-					AppHelpers.FillChoices(this.ReadTextAppendEnabled());
-					AppHelpers.LoadPrinterList(this.CanDropFiles());
+					AppHelpers.FillChoices(this.LanguageBox());
+					AppHelpers.LoadPrinterList(this.PrinterBox());
 					// Existing subsidiaries are added first and start checked.
 					subsidiaries.MoveFirst();
 					while (!subsidiaries.IsEof())
@@ -758,7 +758,7 @@ namespace Reports
 				{
 					if (current == CustomTabPage.TabPageFlag.Slot4)
 					{
-						this.ReadFileFilter().TryClick();
+						this.PrintButton().TryClick();
 					}
 				}
 				else
@@ -768,7 +768,7 @@ namespace Reports
 			}
 			else
 			{
-				this.RunLayoutSequence().TryClick();
+				this.ResetButton().TryClick();
 			}
 		}
 
@@ -1221,9 +1221,9 @@ namespace Reports
 
 		private void ResetInputs()
 		{
-			this.ReadTextAppendEnabled().SelectedIndex = 0;
-			AppHelpers.SelectDefaultPrinter(this.CanDropFiles());
-			this.ReadTextAppendEnabled().Focus();
+			this.LanguageBox().SelectedIndex = 0;
+			AppHelpers.SelectDefaultPrinter(this.PrinterBox());
+			this.LanguageBox().Focus();
 		}
 
 		/// <summary>
@@ -1248,7 +1248,7 @@ namespace Reports
 				// Index 0 takes the language from AppConfig.LastFileName, and indexes 1 to 3 map
 				// to fixed languages. Any other index keeps the constructor default, which is the
 				// same value as index 1.
-				int languageIndex = this.ReadTextAppendEnabled().SelectedIndex;
+				int languageIndex = this.LanguageBox().SelectedIndex;
 				if (languageIndex != 0)
 				{
 					if (languageIndex != 1)
@@ -1274,7 +1274,7 @@ namespace Reports
 				{
 					options.SetLanguage(AppConfig.LastFileName);
 				}
-				options.SetPrinter(this.CanDropFiles().Text);
+				options.SetPrinter(this.PrinterBox().Text);
 				return options;
 			}
 		}
