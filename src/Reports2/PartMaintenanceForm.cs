@@ -83,7 +83,7 @@ namespace Reports2
                 node.Description = StartupChecks.SessionToken;
                 node.Note = StringTable.TK();
                 node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-                node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+                node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetPartCodeTextBox().Text) + StringTable.CachedString216();
                 // A zero count means the code in the box no longer exists, so the fields are reset
                 // instead of attempting the delete.
                 if (Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(node)) == 0M)
@@ -92,8 +92,8 @@ namespace Reports2
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Ua(), StringTable.aXx(), AppConfig.LastFileName);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     this.ClearFields();
-                    this.ScaleControlLayout().Text = StringTable.GetText4();
-                    this.ScaleControlLayout().Focus();
+                    this.GetPartCodeTextBox().Text = StringTable.GetText4();
+                    this.GetPartCodeTextBox().Focus();
                 }
                 else
                 {
@@ -102,7 +102,7 @@ namespace Reports2
                     // The default button is No, so pressing Enter does not delete.
                     if (MessageBox.Show(message, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                     {
-                        this.ScaleControlLayout().Focus();
+                        this.GetPartCodeTextBox().Focus();
                     }
                     else
                     {
@@ -115,8 +115,8 @@ namespace Reports2
                         StartupChecks.ActiveStore.DeleteRows(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), expression);
                         StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
                         this.ClearFields();
-                        this.ScaleControlLayout().Text = StringTable.GetText4();
-                        this.ScaleControlLayout().Focus();
+                        this.GetPartCodeTextBox().Text = StringTable.GetText4();
+                        this.GetPartCodeTextBox().Focus();
                     }
                 }
             }
@@ -132,7 +132,7 @@ namespace Reports2
                 node.Description = StartupChecks.SessionToken;
                 node.Note = StringTable.TK();
                 node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-                node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+                node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetPartCodeTextBox().Text) + StringTable.CachedString216();
                 // Edit rechecks that the code still exists before unlocking the description, since
                 // it may have been deleted since it was loaded.
                 if (Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(node)) == 0M)
@@ -141,8 +141,8 @@ namespace Reports2
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.Uf(), StringTable.aXx(), AppConfig.LastFileName);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                     this.ClearFields();
-                    this.ScaleControlLayout().Text = StringTable.GetText4();
-                    this.ScaleControlLayout().Focus();
+                    this.GetPartCodeTextBox().Text = StringTable.GetText4();
+                    this.GetPartCodeTextBox().Focus();
                 }
                 else
                 {
@@ -151,17 +151,17 @@ namespace Reports2
                     this.originalToken = this.partTable.Rows[0][StringTable.KK()].ToString();
                     // While editing, the code box and navigation are locked and only Save stays
                     // armed, so the record being edited cannot change under the edit.
-                    this.ScaleControlLayout().SetEditable(false);
+                    this.GetPartCodeTextBox().SetEditable(false);
                     this.GetSearchButton().Armed = false;
-                    this.ReadTextAppendEnabled().SetEditable(true);
+                    this.GetParticularTextBox().SetEditable(true);
                     this.isEditing = true;
-                    this.ReadTextAppendEnabled().Focus();
-                    this.ReadIsScaled().Armed = false;
-                    this.CanDropFiles().Armed = false;
+                    this.GetParticularTextBox().Focus();
+                    this.GetPreviousButton().Armed = false;
+                    this.GetNextButton().Armed = false;
                     this.GetEditButton().Armed = false;
                     this.GetDeleteButton().Armed = false;
                     this.GetNewButton().Armed = false;
-                    this.RunLayoutSequence().Armed = true;
+                    this.GetSaveButton().Armed = true;
                     this.SetAlternateMenuEnabled(false);
                 }
             }
@@ -249,8 +249,8 @@ namespace Reports2
                 this.isNewRecord = true;
                 // An empty token for a new record; InsertRecord stamps the real one.
                 this.originalToken = StringTable.GetText4();
-                this.ScaleControlLayout().Text = StringTable.GetText4();
-                this.ScaleControlLayout().Focus();
+                this.GetPartCodeTextBox().Text = StringTable.GetText4();
+                this.GetPartCodeTextBox().Focus();
             }
         }
 
@@ -264,7 +264,7 @@ namespace Reports2
             // Next and Previous ask the store for the neighbouring code relative to the current
             // text; an empty result means there is none in that direction.
             node.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString229() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString229() + StartupChecks.ActiveStore.EscapeValue(this.GetPartCodeTextBox().Text) + StringTable.CachedString216();
             node.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
             node.Width = 0;
             node.Precision = 1;
@@ -274,13 +274,13 @@ namespace Reports2
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.OM(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UH(), StringTable.aXy(), AppConfig.LastFileName);
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                this.ScaleControlLayout().Focus();
-                this.ScaleControlLayout().SelectionLength = 0;
+                this.GetPartCodeTextBox().Focus();
+                this.GetPartCodeTextBox().SelectionLength = 0;
             }
             else
             {
-                this.ScaleControlLayout().Text = str;
-                this.ScaleControlLayout().Focus();
+                this.GetPartCodeTextBox().Text = str;
+                this.GetPartCodeTextBox().Focus();
                 // Sends a key to the code box after setting its text so that the box's normal
                 // validation loads the selected record.
                 SendKeys.Send(StringTable.CachedString245());
@@ -295,7 +295,7 @@ namespace Reports2
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.TK();
             node.Name = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString228() + StartupChecks.ActiveStore.EscapeValue(this.GetPartCodeTextBox().Text) + StringTable.CachedString216();
             node.Mapping = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
             node.Width = 0;
             node.Precision = 1;
@@ -305,13 +305,13 @@ namespace Reports2
                 string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.OM(), AppConfig.LastFileName);
                 string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.UI(), StringTable.aXZ(), AppConfig.LastFileName);
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                this.ScaleControlLayout().Focus();
-                this.ScaleControlLayout().SelectionLength = 0;
+                this.GetPartCodeTextBox().Focus();
+                this.GetPartCodeTextBox().SelectionLength = 0;
             }
             else
             {
-                this.ScaleControlLayout().Text = str;
-                this.ScaleControlLayout().Focus();
+                this.GetPartCodeTextBox().Text = str;
+                this.GetPartCodeTextBox().Focus();
                 SendKeys.Send(StringTable.CachedString245());
             }
         }
@@ -338,9 +338,9 @@ namespace Reports2
                 if (!this.LoadRecord(false))
                 {
                     this.ClearFields();
-                    this.ScaleControlLayout().Text = StringTable.GetText4();
+                    this.GetPartCodeTextBox().Text = StringTable.GetText4();
                 }
-                this.ScaleControlLayout().Focus();
+                this.GetPartCodeTextBox().Focus();
             }
             else if ((outcome == SaveOutcome.Discarded) || (outcome == SaveOutcome.Failed))
             {
@@ -349,13 +349,13 @@ namespace Reports2
                 if (!this.LoadRecord(false))
                 {
                     this.ClearFields();
-                    this.ScaleControlLayout().Text = StringTable.GetText4();
+                    this.GetPartCodeTextBox().Text = StringTable.GetText4();
                 }
-                this.ScaleControlLayout().Focus();
+                this.GetPartCodeTextBox().Focus();
             }
             else if ((outcome == SaveOutcome.Cancelled) || (outcome == SaveOutcome.Retried))
             {
-                this.ReadTextAppendEnabled().Focus();
+                this.GetParticularTextBox().Focus();
             }
         }
 
@@ -409,8 +409,8 @@ namespace Reports2
         {
             // Closing or leaving first tries Save; if Save is still armed afterwards the edit is
             // still open, so the drop or close is refused.
-            this.RunLayoutSequence().TryClick();
-            if (this.RunLayoutSequence().Armed)
+            this.GetSaveButton().TryClick();
+            if (this.GetSaveButton().Armed)
             {
                 return false;
             }
@@ -430,7 +430,7 @@ namespace Reports2
             {
                 this.EnableToolbarFlags();
                 this.ClearFields();
-                this.ScaleControlLayout().Focus();
+                this.GetPartCodeTextBox().Focus();
             }
         }
 
@@ -477,7 +477,7 @@ namespace Reports2
         {
             SchemaNode node = new SchemaNode();
             // An empty code abandons the new record and returns to browse state.
-            if (this.ScaleControlLayout().Text.Length == 0)
+            if (this.GetPartCodeTextBox().Text.Length == 0)
             {
                 this.ClearFields();
                 this.isNewRecord = false;
@@ -489,7 +489,7 @@ namespace Reports2
                 node.Description = StartupChecks.SessionToken;
                 node.Note = StringTable.TK();
                 node.Name = StartupChecks.ActiveStore.CountColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX());
-                node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+                node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetPartCodeTextBox().Text) + StringTable.CachedString216();
                 // A count above zero means the code already exists; the text is cleared and focus
                 // is held in the code box by cancelling validation.
                 if (Convert.ToDecimal(StartupChecks.ActiveStore.ScalarInteger(node)) > 0M)
@@ -497,7 +497,7 @@ namespace Reports2
                     string caption = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.axC(), StringTable.OM(), AppConfig.LastFileName);
                     string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.axC(), StringTable.axa(), AppConfig.LastFileName);
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                    this.ScaleControlLayout().Text = StringTable.GetText4();
+                    this.GetPartCodeTextBox().Text = StringTable.GetText4();
                     e.Cancel = true;
                 }
                 else
@@ -507,20 +507,20 @@ namespace Reports2
                     // audit columns by InsertRecord.
                     this.partTable.Clear();
                     this.partTable.Rows.Add(new object[0]);
-                    this.partTable.Rows[0][StringTable.aXX()] = this.ScaleControlLayout().Text;
-                    this.ScaleControlLayout().SetEditable(false);
+                    this.partTable.Rows[0][StringTable.aXX()] = this.GetPartCodeTextBox().Text;
+                    this.GetPartCodeTextBox().SetEditable(false);
                     this.GetSearchButton().Armed = false;
-                    this.ReadTextAppendEnabled().SetEditable(true);
-                    this.RunLayoutSequence().Armed = true;
+                    this.GetParticularTextBox().SetEditable(true);
+                    this.GetSaveButton().Armed = true;
                     this.isEditing = true;
-                    this.ReadTextAppendEnabled().Focus();
+                    this.GetParticularTextBox().Focus();
                 }
             }
         }
 
         private void ValidateExistingPartCode(object sender, CancelEventArgs e)
         {
-            if (this.ScaleControlLayout().Text.Length == 0)
+            if (this.GetPartCodeTextBox().Text.Length == 0)
             {
                 this.ClearFields();
                 this.partTable.Clear();
@@ -532,7 +532,7 @@ namespace Reports2
                 // needed; any other row count forces a lookup.
                 if (this.partTable.Rows.Count == 1)
                 {
-                    unchanged = Operators.CompareString(this.ScaleControlLayout().Text, this.partTable.Rows[0][StringTable.aXX()].ToString(), false) == 0;
+                    unchanged = Operators.CompareString(this.GetPartCodeTextBox().Text, this.partTable.Rows[0][StringTable.aXX()].ToString(), false) == 0;
                 }
                 else
                 {
@@ -548,7 +548,7 @@ namespace Reports2
                 }
                 // The code was not found: the box is emptied and validation cancelled so focus
                 // stays in the code box.
-                this.ScaleControlLayout().Text = StringTable.GetText4();
+                this.GetPartCodeTextBox().Text = StringTable.GetText4();
                 this.ClearFields();
                 e.Cancel = true;
             }
@@ -558,7 +558,7 @@ namespace Reports2
         {
             // Assumes partTable has a row at index 0; that row comes from LoadRecord or
             // ValidateNewPartCode before the description box becomes editable.
-            this.partTable.Rows[0][StringTable.lv()] = this.ReadTextAppendEnabled().Text;
+            this.partTable.Rows[0][StringTable.lv()] = this.GetParticularTextBox().Text;
         }
 
         [DebuggerNonUserCode]
@@ -653,128 +653,128 @@ namespace Reports2
             this.GetDeleteButton().Text = StringTable.Ta();
             this.GetDeleteButton().ToolTipText = StringTable.GetText4();
             this.GetDeleteButton().UseVisualStyleBackColor = true;
-            this.CanDropFiles().Armed = true;
-            this.CanDropFiles().ScalingEnabled = true;
-            this.CanDropFiles().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
-            this.CanDropFiles().HeightOffset = 0;
-            this.CanDropFiles().Location = new Point(0x7d, 0x24f);
-            this.CanDropFiles().Margin = new Padding(2, 0x1c, 2, 2);
-            this.CanDropFiles().Name = StringTable.TB();
-            this.CanDropFiles().LeftOffset = 0;
-            this.CanDropFiles().WidthOffset = 0;
-            this.CanDropFiles().Size = new Size(110, 0x18);
-            this.CanDropFiles().TabIndex = 0x3b;
-            this.CanDropFiles().TabStop = false;
-            this.CanDropFiles().Text = StringTable.Tb();
-            this.CanDropFiles().ToolTipText = StringTable.GetText4();
-            this.CanDropFiles().UseVisualStyleBackColor = true;
-            this.ReadIsScaled().Armed = true;
-            this.ReadIsScaled().ScalingEnabled = true;
-            this.ReadIsScaled().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
-            this.ReadIsScaled().HeightOffset = 0;
-            this.ReadIsScaled().Location = new Point(11, 0x24f);
-            this.ReadIsScaled().Margin = new Padding(2, 0x1c, 2, 2);
-            this.ReadIsScaled().Name = StringTable.TC();
-            this.ReadIsScaled().LeftOffset = 0;
-            this.ReadIsScaled().WidthOffset = 0;
-            this.ReadIsScaled().Size = new Size(110, 0x18);
-            this.ReadIsScaled().TabIndex = 0x3a;
-            this.ReadIsScaled().TabStop = false;
-            this.ReadIsScaled().Text = StringTable.Tc();
-            this.ReadIsScaled().ToolTipText = StringTable.GetText4();
-            this.ReadIsScaled().UseVisualStyleBackColor = true;
-            this.ScaleControlLayout().SetEditable(true);
-            this.ScaleControlLayout().BackColor = SystemColors.Window;
-            this.ScaleControlLayout().SetDefaultBackColor(SystemColors.Window);
-            this.ScaleControlLayout().SetReadOnlyBackColor(Color.FromArgb(0xff, 0xff, 0xd0));
-            this.ScaleControlLayout().CharacterCasing = CharacterCasing.Upper;
-            this.ScaleControlLayout().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.ScaleControlLayout().ForeColor = SystemColors.WindowText;
-            this.ScaleControlLayout().SetDefaultForeColor(SystemColors.WindowText);
-            this.ScaleControlLayout().SetReadOnlyForeColor(SystemColors.WindowText);
-            this.ScaleControlLayout().SetChangedSinceEnter(false);
-            this.ScaleControlLayout().SetCursorPosition(0);
-            this.ScaleControlLayout().Location = new Point(0xaf, 0x16);
-            this.ScaleControlLayout().Margin = new Padding(2);
-            this.ScaleControlLayout().MaxLength = 12;
-            this.ScaleControlLayout().Name = StringTable.aXV();
-            this.ScaleControlLayout().SetLastSelectionStart(0);
-            this.ScaleControlLayout().SetLastSelectionLength(0);
-            this.ScaleControlLayout().Size = new Size(120, 0x16);
-            this.ScaleControlLayout().TabIndex = 0x26;
-            this.ScaleControlLayout().SetStoredTag(StringTable.GetText4());
-            this.ScaleControlLayout().WordWrap = false;
-            this.ResetMenus().SetAppendTitleSuffix(true);
-            this.ResetMenus().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.ResetMenus().Location = new Point(11, 0x19);
-            this.ResetMenus().Margin = new Padding(2);
-            this.ResetMenus().Name = StringTable.aXv();
-            this.ResetMenus().SetLeftOffset(0);
-            this.ResetMenus().SetWidthOffset(0);
-            this.ResetMenus().Size = new Size(160, 0x16);
-            this.ResetMenus().TabIndex = 0x25;
-            this.ResetMenus().Text = StringTable.aXW();
-            this.ResetMenus().SetHintText(StringTable.GetText4());
-            this.ReadTextAppendEnabled().SetEditable(true);
-            this.ReadTextAppendEnabled().BackColor = SystemColors.Window;
-            this.ReadTextAppendEnabled().SetDefaultBackColor(SystemColors.Window);
-            this.ReadTextAppendEnabled().SetReadOnlyBackColor(Color.FromArgb(0xff, 0xff, 0xd0));
-            this.ReadTextAppendEnabled().CharacterCasing = CharacterCasing.Upper;
-            this.ReadTextAppendEnabled().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.ReadTextAppendEnabled().ForeColor = SystemColors.WindowText;
-            this.ReadTextAppendEnabled().SetDefaultForeColor(SystemColors.WindowText);
-            this.ReadTextAppendEnabled().SetReadOnlyForeColor(SystemColors.WindowText);
-            this.ReadTextAppendEnabled().SetChangedSinceEnter(false);
-            this.ReadTextAppendEnabled().SetCursorPosition(0);
-            this.ReadTextAppendEnabled().Location = new Point(0xaf, 0x34);
-            this.ReadTextAppendEnabled().Margin = new Padding(2);
-            this.ReadTextAppendEnabled().MaxLength = 120;
-            this.ReadTextAppendEnabled().Name = StringTable.TP();
-            this.ReadTextAppendEnabled().SetLastSelectionStart(0);
-            this.ReadTextAppendEnabled().SetLastSelectionLength(0);
-            this.ReadTextAppendEnabled().Size = new Size(500, 0x16);
-            this.ReadTextAppendEnabled().TabIndex = 0x24;
-            this.ReadTextAppendEnabled().SetStoredTag(StringTable.GetText4());
-            this.ReadTextAppendEnabled().WordWrap = false;
-            this.ReadFileFilter().SetAppendTitleSuffix(true);
-            this.ReadFileFilter().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.ReadFileFilter().Location = new Point(11, 0x37);
-            this.ReadFileFilter().Margin = new Padding(2);
-            this.ReadFileFilter().Name = StringTable.Tp();
-            this.ReadFileFilter().SetLeftOffset(0);
-            this.ReadFileFilter().SetWidthOffset(0);
-            this.ReadFileFilter().Size = new Size(160, 0x16);
-            this.ReadFileFilter().TabIndex = 0x23;
-            this.ReadFileFilter().Text = StringTable.TQ();
-            this.ReadFileFilter().SetHintText(StringTable.GetText4());
-            this.RunLayoutSequence().Armed = true;
-            this.RunLayoutSequence().ScalingEnabled = true;
-            this.RunLayoutSequence().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
-            this.RunLayoutSequence().HeightOffset = 0;
-            this.RunLayoutSequence().Location = new Point(0x457, 0x24f);
-            this.RunLayoutSequence().Margin = new Padding(2, 0x1c, 2, 2);
-            this.RunLayoutSequence().Name = StringTable.Te();
-            this.RunLayoutSequence().LeftOffset = 200;
-            this.RunLayoutSequence().WidthOffset = 0;
-            this.RunLayoutSequence().Size = new Size(110, 0x18);
-            this.RunLayoutSequence().TabIndex = 0x21;
-            this.RunLayoutSequence().TabStop = false;
-            this.RunLayoutSequence().Text = StringTable.TF();
-            this.RunLayoutSequence().ToolTipText = StringTable.GetText4();
-            this.RunLayoutSequence().UseVisualStyleBackColor = true;
+            this.GetNextButton().Armed = true;
+            this.GetNextButton().ScalingEnabled = true;
+            this.GetNextButton().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.GetNextButton().HeightOffset = 0;
+            this.GetNextButton().Location = new Point(0x7d, 0x24f);
+            this.GetNextButton().Margin = new Padding(2, 0x1c, 2, 2);
+            this.GetNextButton().Name = StringTable.TB();
+            this.GetNextButton().LeftOffset = 0;
+            this.GetNextButton().WidthOffset = 0;
+            this.GetNextButton().Size = new Size(110, 0x18);
+            this.GetNextButton().TabIndex = 0x3b;
+            this.GetNextButton().TabStop = false;
+            this.GetNextButton().Text = StringTable.Tb();
+            this.GetNextButton().ToolTipText = StringTable.GetText4();
+            this.GetNextButton().UseVisualStyleBackColor = true;
+            this.GetPreviousButton().Armed = true;
+            this.GetPreviousButton().ScalingEnabled = true;
+            this.GetPreviousButton().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.GetPreviousButton().HeightOffset = 0;
+            this.GetPreviousButton().Location = new Point(11, 0x24f);
+            this.GetPreviousButton().Margin = new Padding(2, 0x1c, 2, 2);
+            this.GetPreviousButton().Name = StringTable.TC();
+            this.GetPreviousButton().LeftOffset = 0;
+            this.GetPreviousButton().WidthOffset = 0;
+            this.GetPreviousButton().Size = new Size(110, 0x18);
+            this.GetPreviousButton().TabIndex = 0x3a;
+            this.GetPreviousButton().TabStop = false;
+            this.GetPreviousButton().Text = StringTable.Tc();
+            this.GetPreviousButton().ToolTipText = StringTable.GetText4();
+            this.GetPreviousButton().UseVisualStyleBackColor = true;
+            this.GetPartCodeTextBox().SetEditable(true);
+            this.GetPartCodeTextBox().BackColor = SystemColors.Window;
+            this.GetPartCodeTextBox().SetDefaultBackColor(SystemColors.Window);
+            this.GetPartCodeTextBox().SetReadOnlyBackColor(Color.FromArgb(0xff, 0xff, 0xd0));
+            this.GetPartCodeTextBox().CharacterCasing = CharacterCasing.Upper;
+            this.GetPartCodeTextBox().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.GetPartCodeTextBox().ForeColor = SystemColors.WindowText;
+            this.GetPartCodeTextBox().SetDefaultForeColor(SystemColors.WindowText);
+            this.GetPartCodeTextBox().SetReadOnlyForeColor(SystemColors.WindowText);
+            this.GetPartCodeTextBox().SetChangedSinceEnter(false);
+            this.GetPartCodeTextBox().SetCursorPosition(0);
+            this.GetPartCodeTextBox().Location = new Point(0xaf, 0x16);
+            this.GetPartCodeTextBox().Margin = new Padding(2);
+            this.GetPartCodeTextBox().MaxLength = 12;
+            this.GetPartCodeTextBox().Name = StringTable.aXV();
+            this.GetPartCodeTextBox().SetLastSelectionStart(0);
+            this.GetPartCodeTextBox().SetLastSelectionLength(0);
+            this.GetPartCodeTextBox().Size = new Size(120, 0x16);
+            this.GetPartCodeTextBox().TabIndex = 0x26;
+            this.GetPartCodeTextBox().SetStoredTag(StringTable.GetText4());
+            this.GetPartCodeTextBox().WordWrap = false;
+            this.GetPartCodeLabel().SetAppendTitleSuffix(true);
+            this.GetPartCodeLabel().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.GetPartCodeLabel().Location = new Point(11, 0x19);
+            this.GetPartCodeLabel().Margin = new Padding(2);
+            this.GetPartCodeLabel().Name = StringTable.aXv();
+            this.GetPartCodeLabel().SetLeftOffset(0);
+            this.GetPartCodeLabel().SetWidthOffset(0);
+            this.GetPartCodeLabel().Size = new Size(160, 0x16);
+            this.GetPartCodeLabel().TabIndex = 0x25;
+            this.GetPartCodeLabel().Text = StringTable.aXW();
+            this.GetPartCodeLabel().SetHintText(StringTable.GetText4());
+            this.GetParticularTextBox().SetEditable(true);
+            this.GetParticularTextBox().BackColor = SystemColors.Window;
+            this.GetParticularTextBox().SetDefaultBackColor(SystemColors.Window);
+            this.GetParticularTextBox().SetReadOnlyBackColor(Color.FromArgb(0xff, 0xff, 0xd0));
+            this.GetParticularTextBox().CharacterCasing = CharacterCasing.Upper;
+            this.GetParticularTextBox().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.GetParticularTextBox().ForeColor = SystemColors.WindowText;
+            this.GetParticularTextBox().SetDefaultForeColor(SystemColors.WindowText);
+            this.GetParticularTextBox().SetReadOnlyForeColor(SystemColors.WindowText);
+            this.GetParticularTextBox().SetChangedSinceEnter(false);
+            this.GetParticularTextBox().SetCursorPosition(0);
+            this.GetParticularTextBox().Location = new Point(0xaf, 0x34);
+            this.GetParticularTextBox().Margin = new Padding(2);
+            this.GetParticularTextBox().MaxLength = 120;
+            this.GetParticularTextBox().Name = StringTable.TP();
+            this.GetParticularTextBox().SetLastSelectionStart(0);
+            this.GetParticularTextBox().SetLastSelectionLength(0);
+            this.GetParticularTextBox().Size = new Size(500, 0x16);
+            this.GetParticularTextBox().TabIndex = 0x24;
+            this.GetParticularTextBox().SetStoredTag(StringTable.GetText4());
+            this.GetParticularTextBox().WordWrap = false;
+            this.GetParticularLabel().SetAppendTitleSuffix(true);
+            this.GetParticularLabel().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.GetParticularLabel().Location = new Point(11, 0x37);
+            this.GetParticularLabel().Margin = new Padding(2);
+            this.GetParticularLabel().Name = StringTable.Tp();
+            this.GetParticularLabel().SetLeftOffset(0);
+            this.GetParticularLabel().SetWidthOffset(0);
+            this.GetParticularLabel().Size = new Size(160, 0x16);
+            this.GetParticularLabel().TabIndex = 0x23;
+            this.GetParticularLabel().Text = StringTable.TQ();
+            this.GetParticularLabel().SetHintText(StringTable.GetText4());
+            this.GetSaveButton().Armed = true;
+            this.GetSaveButton().ScalingEnabled = true;
+            this.GetSaveButton().Font = new Font(StringTable.CachedString241(), 9.0F, FontStyle.Regular, GraphicsUnit.Point, 0x88);
+            this.GetSaveButton().HeightOffset = 0;
+            this.GetSaveButton().Location = new Point(0x457, 0x24f);
+            this.GetSaveButton().Margin = new Padding(2, 0x1c, 2, 2);
+            this.GetSaveButton().Name = StringTable.Te();
+            this.GetSaveButton().LeftOffset = 200;
+            this.GetSaveButton().WidthOffset = 0;
+            this.GetSaveButton().Size = new Size(110, 0x18);
+            this.GetSaveButton().TabIndex = 0x21;
+            this.GetSaveButton().TabStop = false;
+            this.GetSaveButton().Text = StringTable.TF();
+            this.GetSaveButton().ToolTipText = StringTable.GetText4();
+            this.GetSaveButton().UseVisualStyleBackColor = true;
             Control[] controlArray = new Control[]
             {
                 this.GetSearchButton(),
                 this.GetNewButton(),
                 this.GetEditButton(),
                 this.GetDeleteButton(),
-                this.CanDropFiles(),
-                this.ReadIsScaled(),
-                this.ScaleControlLayout(),
-                this.ResetMenus(),
-                this.ReadTextAppendEnabled(),
-                this.ReadFileFilter(),
-                this.RunLayoutSequence()
+                this.GetNextButton(),
+                this.GetPreviousButton(),
+                this.GetPartCodeTextBox(),
+                this.GetPartCodeLabel(),
+                this.GetParticularTextBox(),
+                this.GetParticularLabel(),
+                this.GetSaveButton()
             };
             this.Controls.AddRange(controlArray);
             this.Name = StringTable.aXw();
@@ -785,7 +785,7 @@ namespace Reports2
         }
 
         [SpecialName]
-        internal virtual ScalingButton RunLayoutSequence()
+        internal virtual ScalingButton GetSaveButton()
         {
             return this.buttonSave;
         }
@@ -806,7 +806,7 @@ namespace Reports2
         }
 
         [SpecialName]
-        internal virtual ScaledLabel ReadFileFilter()
+        internal virtual ScaledLabel GetParticularLabel()
         {
             return this.labelParticular;
         }
@@ -818,7 +818,7 @@ namespace Reports2
         }
 
         [SpecialName]
-        internal virtual OverwriteTextBox ReadTextAppendEnabled()
+        internal virtual OverwriteTextBox GetParticularTextBox()
         {
             return this.textBoxParticular;
         }
@@ -839,7 +839,7 @@ namespace Reports2
         }
 
         [SpecialName]
-        internal virtual ScaledLabel ResetMenus()
+        internal virtual ScaledLabel GetPartCodeLabel()
         {
             return this.labelPartCode;
         }
@@ -851,7 +851,7 @@ namespace Reports2
         }
 
         [SpecialName]
-        internal virtual ScalingButton CanDropFiles()
+        internal virtual ScalingButton GetNextButton()
         {
             return this.buttonNext;
         }
@@ -872,7 +872,7 @@ namespace Reports2
         }
 
         [SpecialName]
-        internal virtual ScalingButton ReadIsScaled()
+        internal virtual ScalingButton GetPreviousButton()
         {
             return this.buttonPrevious;
         }
@@ -977,7 +977,7 @@ namespace Reports2
         }
 
         [SpecialName]
-        internal virtual OverwriteTextBox ScaleControlLayout()
+        internal virtual OverwriteTextBox GetPartCodeTextBox()
         {
             return this.textBoxPartCode;
         }
@@ -1030,15 +1030,15 @@ namespace Reports2
                     return;
 
                 case CustomTabPage.TabPageFlag.Slot10:
-                    this.RunLayoutSequence().TryClick();
+                    this.GetSaveButton().TryClick();
                     return;
 
                 case CustomTabPage.TabPageFlag.Slot16:
-                    this.ReadIsScaled().TryClick();
+                    this.GetPreviousButton().TryClick();
                     return;
 
                 case CustomTabPage.TabPageFlag.Slot17:
-                    this.CanDropFiles().TryClick();
+                    this.GetNextButton().TryClick();
                     return;
             }
         }
@@ -1059,10 +1059,10 @@ namespace Reports2
         /// </summary>
         private void ClearFields()
         {
-            this.ReadTextAppendEnabled().Text = StringTable.GetText4();
-            this.ScaleControlLayout().SetEditable(true);
+            this.GetParticularTextBox().Text = StringTable.GetText4();
+            this.GetPartCodeTextBox().SetEditable(true);
             this.GetSearchButton().Armed = true;
-            this.ReadTextAppendEnabled().SetEditable(false);
+            this.GetParticularTextBox().SetEditable(false);
         }
 
         /// <summary>
@@ -1074,15 +1074,15 @@ namespace Reports2
         {
             bool found;
             SchemaNode node = new SchemaNode();
-            this.ScaleControlLayout().SetEditable(true);
+            this.GetPartCodeTextBox().SetEditable(true);
             this.GetSearchButton().Armed = true;
-            this.ReadTextAppendEnabled().SetEditable(false);
+            this.GetParticularTextBox().SetEditable(false);
             node.Reset();
             node.Title = StartupChecks.DataSource;
             node.Description = StartupChecks.SessionToken;
             node.Note = StringTable.TK();
             node.Name = StartupChecks.ActiveStore.AllColumns();
-            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.ScaleControlLayout().Text) + StringTable.CachedString216();
+            node.Alias = StartupChecks.ActiveStore.QualifiedColumn(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.TK(), StringTable.aXX()) + StringTable.CachedString215() + StartupChecks.ActiveStore.EscapeValue(this.GetPartCodeTextBox().Text) + StringTable.CachedString216();
             node.Destination = StringTable.axB();
             // partTable is replaced here, so any unsaved values in the previous table are dropped.
             this.partTable = StartupChecks.ActiveStore.QueryTable(node);
@@ -1098,7 +1098,7 @@ namespace Reports2
             }
             else
             {
-                this.ReadTextAppendEnabled().Text = this.partTable.Rows[0][StringTable.lv()].ToString();
+                this.GetParticularTextBox().Text = this.partTable.Rows[0][StringTable.lv()].ToString();
                 found = true;
             }
             return found;
@@ -1110,14 +1110,14 @@ namespace Reports2
             if (dialog.ShowDialog() == DialogResult.Cancel)
             {
                 dialog.Close();
-                this.ScaleControlLayout().Focus();
-                this.ScaleControlLayout().SelectionLength = 0;
+                this.GetPartCodeTextBox().Focus();
+                this.GetPartCodeTextBox().SelectionLength = 0;
             }
             else
             {
-                this.ScaleControlLayout().Text = dialog.PartCode;
+                this.GetPartCodeTextBox().Text = dialog.PartCode;
                 dialog.Close();
-                this.ScaleControlLayout().Focus();
+                this.GetPartCodeTextBox().Focus();
                 // Same as in Next and Previous: the sent key makes the code box validate and load
                 // the chosen code.
                 SendKeys.Send(StringTable.CachedString245());
@@ -1146,47 +1146,47 @@ namespace Reports2
             if (this.isNewRecord && !this.isEditing)
             {
                 this.GetSearchButton().Armed = false;
-                this.ReadIsScaled().Armed = false;
-                this.CanDropFiles().Armed = false;
+                this.GetPreviousButton().Armed = false;
+                this.GetNextButton().Armed = false;
                 this.GetEditButton().Armed = false;
                 this.GetDeleteButton().Armed = false;
                 this.GetNewButton().Armed = false;
-                this.RunLayoutSequence().Armed = false;
+                this.GetSaveButton().Armed = false;
                 this.SetAlternateMenuEnabled(false);
             }
             else if (!this.isEditing)
             {
-                if (this.ScaleControlLayout().Text.Length == 0)
+                if (this.GetPartCodeTextBox().Text.Length == 0)
                 {
                     this.GetSearchButton().Armed = true;
-                    this.ReadIsScaled().Armed = false;
-                    this.CanDropFiles().Armed = false;
+                    this.GetPreviousButton().Armed = false;
+                    this.GetNextButton().Armed = false;
                     this.GetEditButton().Armed = false;
                     this.GetDeleteButton().Armed = false;
                     this.GetNewButton().Armed = true;
-                    this.RunLayoutSequence().Armed = false;
+                    this.GetSaveButton().Armed = false;
                     this.SetAlternateMenuEnabled(false);
                 }
-                else if (this.ScaleControlLayout().IsDirty() && !this.ScaleControlLayout().IsTextSetByCode())
+                else if (this.GetPartCodeTextBox().IsDirty() && !this.GetPartCodeTextBox().IsTextSetByCode())
                 {
                     this.GetSearchButton().Armed = true;
-                    this.ReadIsScaled().Armed = false;
-                    this.CanDropFiles().Armed = false;
+                    this.GetPreviousButton().Armed = false;
+                    this.GetNextButton().Armed = false;
                     this.GetEditButton().Armed = false;
                     this.GetDeleteButton().Armed = false;
                     this.GetNewButton().Armed = false;
-                    this.RunLayoutSequence().Armed = false;
+                    this.GetSaveButton().Armed = false;
                     this.SetAlternateMenuEnabled(false);
                 }
                 else
                 {
                     this.GetSearchButton().Armed = true;
-                    this.ReadIsScaled().Armed = true;
-                    this.CanDropFiles().Armed = true;
+                    this.GetPreviousButton().Armed = true;
+                    this.GetNextButton().Armed = true;
                     this.GetEditButton().Armed = true;
                     this.GetDeleteButton().Armed = true;
                     this.GetNewButton().Armed = true;
-                    this.RunLayoutSequence().Armed = false;
+                    this.GetSaveButton().Armed = false;
                     this.SetAlternateMenuEnabled(true);
                 }
             }
