@@ -63,102 +63,102 @@ namespace Reports2
             this.SetLabelFromFiscalDate(new ScaledLabel());
             this.SetPanelBranchList(new BranchCheckListForm());
             this.SetLabelBranchList(new ScaledLabel());
-            ((System.ComponentModel.ISupportInitialize)this.ClearMenus()).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)this.GetNumericDisclosureLevel()).BeginInit();
             this.SuspendLayout();
-            this.RunLayoutSequence().Armed = true;
-            this.RunLayoutSequence().ScalingEnabled = true;
-            this.RunLayoutSequence().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
-            this.RunLayoutSequence().Location = new Point(11, 591);
-            this.RunLayoutSequence().Margin = new Padding(2, 28, 2, 2);
-            this.RunLayoutSequence().Name = Localization.StringTable.ResetButtonName();
-            this.RunLayoutSequence().LeftOffset = 0;
-            this.RunLayoutSequence().WidthOffset = 0;
-            this.RunLayoutSequence().Size = new Size(110, 24);
-            this.RunLayoutSequence().TabIndex = 190;
-            this.RunLayoutSequence().TabStop = false;
-            this.RunLayoutSequence().Text = Localization.StringTable.ResetButtonText();
-            this.RunLayoutSequence().ToolTipText = Localization.StringTable.GetText4();
-            this.RunLayoutSequence().UseVisualStyleBackColor = true;
-            this.ReadFileFilter().Armed = true;
-            this.ReadFileFilter().ScalingEnabled = true;
-            this.ReadFileFilter().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
-            this.ReadFileFilter().Location = new Point(239, 591);
-            this.ReadFileFilter().Margin = new Padding(2, 28, 2, 2);
-            this.ReadFileFilter().Name = Localization.StringTable.PrintButtonName();
-            this.ReadFileFilter().LeftOffset = 0;
-            this.ReadFileFilter().WidthOffset = 0;
-            this.ReadFileFilter().Size = new Size(110, 24);
-            this.ReadFileFilter().TabIndex = 189;
-            this.ReadFileFilter().TabStop = false;
-            this.ReadFileFilter().Text = Localization.StringTable.PrintButtonText();
-            this.ReadFileFilter().ToolTipText = Localization.StringTable.GetText4();
-            this.ReadFileFilter().UseVisualStyleBackColor = true;
-            this.ReadTextAppendEnabled().SetEnabled(true);
-            this.ReadTextAppendEnabled().BackColor = SystemColors.Window;
-            this.ReadTextAppendEnabled().SetNormalBackColor(SystemColors.Window);
-            this.ReadTextAppendEnabled().SetDisabledBackColor(Color.FromArgb(255, 255, 208));
-            this.ReadTextAppendEnabled().DrawMode = DrawMode.OwnerDrawVariable;
-            this.ReadTextAppendEnabled().DropDownStyle = ComboBoxStyle.DropDownList;
-            this.ReadTextAppendEnabled().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.ReadTextAppendEnabled().ForeColor = SystemColors.WindowText;
-            this.ReadTextAppendEnabled().SetNormalForeColor(SystemColors.WindowText);
-            this.ReadTextAppendEnabled().SetDisabledForeColor(SystemColors.WindowText);
-            this.ReadTextAppendEnabled().FormattingEnabled = true;
-            this.ReadTextAppendEnabled().SetOwnerDrawEnabled(false);
-            this.ReadTextAppendEnabled().Location = new Point(175, 203);
-            this.ReadTextAppendEnabled().Margin = new Padding(2);
-            this.ReadTextAppendEnabled().Name = Localization.StringTable.LanguageComboBoxName();
-            this.ReadTextAppendEnabled().SetLeftOffset(0);
-            this.ReadTextAppendEnabled().SetWidthOffset(0);
-            this.ReadTextAppendEnabled().Size = new Size(146, 26);
-            this.ReadTextAppendEnabled().TabIndex = 208;
-            this.ReadTextAppendEnabled().SetStoredText(Localization.StringTable.GetText4());
-            this.ResetMenus().SetAppendTitleSuffix(true);
-            this.ResetMenus().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.ResetMenus().Location = new Point(11, 206);
-            this.ResetMenus().Margin = new Padding(2);
-            this.ResetMenus().Name = Localization.StringTable.LanguageLabelName();
-            this.ResetMenus().SetLeftOffset(0);
-            this.ResetMenus().SetWidthOffset(0);
-            this.ResetMenus().Size = new Size(160, 22);
-            this.ResetMenus().TabIndex = 207;
-            this.ResetMenus().Text = Localization.StringTable.LanguageLabelText();
-            this.ResetMenus().SetHintText(Localization.StringTable.GetText4());
-            this.CanDropFiles().UseDateMask = false;
-            this.CanDropFiles().ControlEnabled = true;
-            this.CanDropFiles().BackColor = SystemColors.Window;
-            this.CanDropFiles().EnabledBackColor = SystemColors.Window;
-            this.CanDropFiles().DisabledBackColor = Color.FromArgb(255, 255, 208);
-            this.CanDropFiles().FillMode = DateTextBox.DatePreset.FirstDayOfWeek;
-            this.CanDropFiles().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.CanDropFiles().ForeColor = SystemColors.WindowText;
-            this.CanDropFiles().EnabledForeColor = SystemColors.WindowText;
-            this.CanDropFiles().DisabledForeColor = SystemColors.WindowText;
-            this.CanDropFiles().DateValue = new DateTime(0L);
-            this.CanDropFiles().SelectOnEnter = false;
-            this.CanDropFiles().Location = new Point(175, 48);
-            this.CanDropFiles().Margin = new Padding(2);
-            this.CanDropFiles().MaxLength = 10;
-            this.CanDropFiles().Name = Localization.StringTable.EndDateBoxName();
-            this.CanDropFiles().CompactDate = Localization.StringTable.GetText4();
-            this.CanDropFiles().LeftInset = 0;
-            this.CanDropFiles().WidthInset = 0;
-            this.CanDropFiles().Size = new Size(100, 22);
-            this.CanDropFiles().TabIndex = 200;
-            this.CanDropFiles().Text = Localization.StringTable.CachedString260();
-            this.CanDropFiles().PlaceholderText = Localization.StringTable.GetText4();
-            this.CanDropFiles().WordWrap = false;
-            this.ReadIsScaled().SetAppendTitleSuffix(true);
-            this.ReadIsScaled().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.ReadIsScaled().Location = new Point(11, 51);
-            this.ReadIsScaled().Margin = new Padding(2);
-            this.ReadIsScaled().Name = Localization.StringTable.EndDateLabelName();
-            this.ReadIsScaled().SetLeftOffset(0);
-            this.ReadIsScaled().SetWidthOffset(0);
-            this.ReadIsScaled().Size = new Size(157, 22);
-            this.ReadIsScaled().TabIndex = 199;
-            this.ReadIsScaled().Text = Localization.StringTable.EndDateLabelText();
-            this.ReadIsScaled().SetHintText(Localization.StringTable.GetText4());
+            this.ResetButton().Armed = true;
+            this.ResetButton().ScalingEnabled = true;
+            this.ResetButton().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
+            this.ResetButton().Location = new Point(11, 591);
+            this.ResetButton().Margin = new Padding(2, 28, 2, 2);
+            this.ResetButton().Name = Localization.StringTable.ResetButtonName();
+            this.ResetButton().LeftOffset = 0;
+            this.ResetButton().WidthOffset = 0;
+            this.ResetButton().Size = new Size(110, 24);
+            this.ResetButton().TabIndex = 190;
+            this.ResetButton().TabStop = false;
+            this.ResetButton().Text = Localization.StringTable.ResetButtonText();
+            this.ResetButton().ToolTipText = Localization.StringTable.GetText4();
+            this.ResetButton().UseVisualStyleBackColor = true;
+            this.PrintButton().Armed = true;
+            this.PrintButton().ScalingEnabled = true;
+            this.PrintButton().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
+            this.PrintButton().Location = new Point(239, 591);
+            this.PrintButton().Margin = new Padding(2, 28, 2, 2);
+            this.PrintButton().Name = Localization.StringTable.PrintButtonName();
+            this.PrintButton().LeftOffset = 0;
+            this.PrintButton().WidthOffset = 0;
+            this.PrintButton().Size = new Size(110, 24);
+            this.PrintButton().TabIndex = 189;
+            this.PrintButton().TabStop = false;
+            this.PrintButton().Text = Localization.StringTable.PrintButtonText();
+            this.PrintButton().ToolTipText = Localization.StringTable.GetText4();
+            this.PrintButton().UseVisualStyleBackColor = true;
+            this.LanguageComboBox().SetEnabled(true);
+            this.LanguageComboBox().BackColor = SystemColors.Window;
+            this.LanguageComboBox().SetNormalBackColor(SystemColors.Window);
+            this.LanguageComboBox().SetDisabledBackColor(Color.FromArgb(255, 255, 208));
+            this.LanguageComboBox().DrawMode = DrawMode.OwnerDrawVariable;
+            this.LanguageComboBox().DropDownStyle = ComboBoxStyle.DropDownList;
+            this.LanguageComboBox().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.LanguageComboBox().ForeColor = SystemColors.WindowText;
+            this.LanguageComboBox().SetNormalForeColor(SystemColors.WindowText);
+            this.LanguageComboBox().SetDisabledForeColor(SystemColors.WindowText);
+            this.LanguageComboBox().FormattingEnabled = true;
+            this.LanguageComboBox().SetOwnerDrawEnabled(false);
+            this.LanguageComboBox().Location = new Point(175, 203);
+            this.LanguageComboBox().Margin = new Padding(2);
+            this.LanguageComboBox().Name = Localization.StringTable.LanguageComboBoxName();
+            this.LanguageComboBox().SetLeftOffset(0);
+            this.LanguageComboBox().SetWidthOffset(0);
+            this.LanguageComboBox().Size = new Size(146, 26);
+            this.LanguageComboBox().TabIndex = 208;
+            this.LanguageComboBox().SetStoredText(Localization.StringTable.GetText4());
+            this.LanguageLabel().SetAppendTitleSuffix(true);
+            this.LanguageLabel().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.LanguageLabel().Location = new Point(11, 206);
+            this.LanguageLabel().Margin = new Padding(2);
+            this.LanguageLabel().Name = Localization.StringTable.LanguageLabelName();
+            this.LanguageLabel().SetLeftOffset(0);
+            this.LanguageLabel().SetWidthOffset(0);
+            this.LanguageLabel().Size = new Size(160, 22);
+            this.LanguageLabel().TabIndex = 207;
+            this.LanguageLabel().Text = Localization.StringTable.LanguageLabelText();
+            this.LanguageLabel().SetHintText(Localization.StringTable.GetText4());
+            this.EndDateBox().UseDateMask = false;
+            this.EndDateBox().ControlEnabled = true;
+            this.EndDateBox().BackColor = SystemColors.Window;
+            this.EndDateBox().EnabledBackColor = SystemColors.Window;
+            this.EndDateBox().DisabledBackColor = Color.FromArgb(255, 255, 208);
+            this.EndDateBox().FillMode = DateTextBox.DatePreset.FirstDayOfWeek;
+            this.EndDateBox().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.EndDateBox().ForeColor = SystemColors.WindowText;
+            this.EndDateBox().EnabledForeColor = SystemColors.WindowText;
+            this.EndDateBox().DisabledForeColor = SystemColors.WindowText;
+            this.EndDateBox().DateValue = new DateTime(0L);
+            this.EndDateBox().SelectOnEnter = false;
+            this.EndDateBox().Location = new Point(175, 48);
+            this.EndDateBox().Margin = new Padding(2);
+            this.EndDateBox().MaxLength = 10;
+            this.EndDateBox().Name = Localization.StringTable.EndDateBoxName();
+            this.EndDateBox().CompactDate = Localization.StringTable.GetText4();
+            this.EndDateBox().LeftInset = 0;
+            this.EndDateBox().WidthInset = 0;
+            this.EndDateBox().Size = new Size(100, 22);
+            this.EndDateBox().TabIndex = 200;
+            this.EndDateBox().Text = Localization.StringTable.CachedString260();
+            this.EndDateBox().PlaceholderText = Localization.StringTable.GetText4();
+            this.EndDateBox().WordWrap = false;
+            this.EndDateLabel().SetAppendTitleSuffix(true);
+            this.EndDateLabel().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.EndDateLabel().Location = new Point(11, 51);
+            this.EndDateLabel().Margin = new Padding(2);
+            this.EndDateLabel().Name = Localization.StringTable.EndDateLabelName();
+            this.EndDateLabel().SetLeftOffset(0);
+            this.EndDateLabel().SetWidthOffset(0);
+            this.EndDateLabel().Size = new Size(157, 22);
+            this.EndDateLabel().TabIndex = 199;
+            this.EndDateLabel().Text = Localization.StringTable.EndDateLabelText();
+            this.EndDateLabel().SetHintText(Localization.StringTable.GetText4());
             this.StartDateBox().UseDateMask = false;
             this.StartDateBox().ControlEnabled = true;
             this.StartDateBox().BackColor = SystemColors.Window;
@@ -226,118 +226,118 @@ namespace Reports2
             this.PrinterLabel().TabIndex = 209;
             this.PrinterLabel().Text = Localization.StringTable.PrinterLabelText();
             this.PrinterLabel().SetHintText(Localization.StringTable.GetText4());
-            this.ScaleControlLayout().Armed = true;
-            this.ScaleControlLayout().ScalingEnabled = true;
-            this.ScaleControlLayout().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
-            this.ScaleControlLayout().Location = new Point(353, 591);
-            this.ScaleControlLayout().Margin = new Padding(2, 28, 2, 2);
-            this.ScaleControlLayout().Name = Localization.StringTable.TestButtonName();
-            this.ScaleControlLayout().LeftOffset = 0;
-            this.ScaleControlLayout().WidthOffset = 0;
-            this.ScaleControlLayout().Size = new Size(110, 24);
-            this.ScaleControlLayout().TabIndex = 217;
-            this.ScaleControlLayout().TabStop = false;
-            this.ScaleControlLayout().Text = Localization.StringTable.TestButtonText();
-            this.ScaleControlLayout().ToolTipText = Localization.StringTable.GetText4();
-            this.ScaleControlLayout().UseVisualStyleBackColor = true;
-            this.InvokeLayoutHooks().Armed = true;
-            this.InvokeLayoutHooks().ScalingEnabled = true;
-            this.InvokeLayoutHooks().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
-            this.InvokeLayoutHooks().Location = new Point(125, 591);
-            this.InvokeLayoutHooks().Margin = new Padding(2, 28, 2, 2);
-            this.InvokeLayoutHooks().Name = Localization.StringTable.PreviewButtonName();
-            this.InvokeLayoutHooks().LeftOffset = 0;
-            this.InvokeLayoutHooks().WidthOffset = 0;
-            this.InvokeLayoutHooks().Size = new Size(110, 24);
-            this.InvokeLayoutHooks().TabIndex = 218;
-            this.InvokeLayoutHooks().TabStop = false;
-            this.InvokeLayoutHooks().Text = Localization.StringTable.PreviewButtonText();
-            this.InvokeLayoutHooks().ToolTipText = Localization.StringTable.GetText4();
-            this.InvokeLayoutHooks().UseVisualStyleBackColor = true;
-            this.ClearMenus().WriteEnabledState(true);
-            this.ClearMenus().BackColor = Color.FromArgb(255, 255, 255);
-            this.ClearMenus().WriteEnabledBackColor(Color.FromArgb(255, 255, 255));
-            this.ClearMenus().WriteDisabledBackColor(Color.FromArgb(255, 255, 208));
-            this.ClearMenus().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.ClearMenus().ForeColor = SystemColors.WindowText;
-            this.ClearMenus().WriteEnabledForeColor(SystemColors.WindowText);
-            this.ClearMenus().WriteDisabledForeColor(SystemColors.WindowText);
-            this.ClearMenus().WriteColorsCustomized(false);
-            this.ClearMenus().Location = new Point(175, 124);
-            this.ClearMenus().Margin = new Padding(2);
-            this.ClearMenus().Maximum = new decimal(new int[] { 5, 0, 0, 0 });
-            this.ClearMenus().Minimum = new decimal(new int[] { 1, 0, 0, 0 });
-            this.ClearMenus().Name = Localization.StringTable.DisclosureLevelSpinnerName();
-            this.ClearMenus().ReadOnly = true;
-            this.ClearMenus().WriteStoredOffsetX(0);
-            this.ClearMenus().WriteStoredOffsetY(0);
-            this.ClearMenus().Size = new Size(60, 25);
-            this.ClearMenus().TabIndex = 248;
-            this.ClearMenus().TextAlign = HorizontalAlignment.Center;
-            this.ClearMenus().WriteTag(Localization.StringTable.GetText4());
-            this.ClearMenus().Value = new decimal(new int[] { 1, 0, 0, 0 });
-            this.HideFileMenu().SetAppendTitleSuffix(true);
-            this.HideFileMenu().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.HideFileMenu().Location = new Point(11, 127);
-            this.HideFileMenu().Margin = new Padding(2);
-            this.HideFileMenu().Name = Localization.StringTable.DisclosureLevelLabelName();
-            this.HideFileMenu().SetLeftOffset(0);
-            this.HideFileMenu().SetWidthOffset(0);
-            this.HideFileMenu().Size = new Size(157, 22);
-            this.HideFileMenu().TabIndex = 247;
-            this.HideFileMenu().Text = Localization.StringTable.DisclosureLevelLabelText();
-            this.HideFileMenu().SetHintText(Localization.StringTable.GetText4());
-            this.HideAlternateMenu().SetEnabled(true);
-            this.HideAlternateMenu().BackColor = SystemColors.Window;
-            this.HideAlternateMenu().SetNormalBackColor(SystemColors.Window);
-            this.HideAlternateMenu().SetDisabledBackColor(Color.FromArgb(255, 255, 208));
-            this.HideAlternateMenu().DrawMode = DrawMode.OwnerDrawVariable;
-            this.HideAlternateMenu().DropDownStyle = ComboBoxStyle.DropDownList;
-            this.HideAlternateMenu().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.HideAlternateMenu().ForeColor = SystemColors.WindowText;
-            this.HideAlternateMenu().SetNormalForeColor(SystemColors.WindowText);
-            this.HideAlternateMenu().SetDisabledForeColor(SystemColors.WindowText);
-            this.HideAlternateMenu().FormattingEnabled = true;
-            this.HideAlternateMenu().SetOwnerDrawEnabled(false);
-            this.HideAlternateMenu().Location = new Point(175, 163);
-            this.HideAlternateMenu().Margin = new Padding(2);
-            this.HideAlternateMenu().Name = Localization.StringTable.ConfirmStatusComboBoxName();
-            this.HideAlternateMenu().SetLeftOffset(0);
-            this.HideAlternateMenu().SetWidthOffset(0);
-            this.HideAlternateMenu().Size = new Size(146, 26);
-            this.HideAlternateMenu().TabIndex = 250;
-            this.HideAlternateMenu().SetStoredText(Localization.StringTable.GetText4());
-            this.ReadStoredOffsetX().SetAppendTitleSuffix(true);
-            this.ReadStoredOffsetX().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.ReadStoredOffsetX().Location = new Point(11, 166);
-            this.ReadStoredOffsetX().Margin = new Padding(2);
-            this.ReadStoredOffsetX().Name = Localization.StringTable.ConfirmStatusLabelName();
-            this.ReadStoredOffsetX().SetLeftOffset(0);
-            this.ReadStoredOffsetX().SetWidthOffset(0);
-            this.ReadStoredOffsetX().Size = new Size(160, 22);
-            this.ReadStoredOffsetX().TabIndex = 249;
-            this.ReadStoredOffsetX().Text = Localization.StringTable.ConfirmStatusLabelText();
-            this.ReadStoredOffsetX().SetHintText(Localization.StringTable.GetText4());
-            this.ReadStoredOffsetY().SetEnabled(true);
-            this.ReadStoredOffsetY().BackColor = SystemColors.Window;
-            this.ReadStoredOffsetY().SetNormalBackColor(SystemColors.Window);
-            this.ReadStoredOffsetY().SetDisabledBackColor(Color.FromArgb(255, 255, 208));
-            this.ReadStoredOffsetY().DrawMode = DrawMode.OwnerDrawVariable;
-            this.ReadStoredOffsetY().DropDownStyle = ComboBoxStyle.DropDownList;
-            this.ReadStoredOffsetY().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            this.ReadStoredOffsetY().ForeColor = SystemColors.WindowText;
-            this.ReadStoredOffsetY().SetNormalForeColor(SystemColors.WindowText);
-            this.ReadStoredOffsetY().SetDisabledForeColor(SystemColors.WindowText);
-            this.ReadStoredOffsetY().FormattingEnabled = true;
-            this.ReadStoredOffsetY().SetOwnerDrawEnabled(false);
-            this.ReadStoredOffsetY().Location = new Point(175, 84);
-            this.ReadStoredOffsetY().Margin = new Padding(2);
-            this.ReadStoredOffsetY().Name = Localization.StringTable.FromFiscalDateComboBoxName();
-            this.ReadStoredOffsetY().SetLeftOffset(0);
-            this.ReadStoredOffsetY().SetWidthOffset(0);
-            this.ReadStoredOffsetY().Size = new Size(146, 26);
-            this.ReadStoredOffsetY().TabIndex = 252;
-            this.ReadStoredOffsetY().SetStoredText(Localization.StringTable.GetText4());
+            this.TestButton().Armed = true;
+            this.TestButton().ScalingEnabled = true;
+            this.TestButton().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
+            this.TestButton().Location = new Point(353, 591);
+            this.TestButton().Margin = new Padding(2, 28, 2, 2);
+            this.TestButton().Name = Localization.StringTable.TestButtonName();
+            this.TestButton().LeftOffset = 0;
+            this.TestButton().WidthOffset = 0;
+            this.TestButton().Size = new Size(110, 24);
+            this.TestButton().TabIndex = 217;
+            this.TestButton().TabStop = false;
+            this.TestButton().Text = Localization.StringTable.TestButtonText();
+            this.TestButton().ToolTipText = Localization.StringTable.GetText4();
+            this.TestButton().UseVisualStyleBackColor = true;
+            this.PreviewButton().Armed = true;
+            this.PreviewButton().ScalingEnabled = true;
+            this.PreviewButton().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
+            this.PreviewButton().Location = new Point(125, 591);
+            this.PreviewButton().Margin = new Padding(2, 28, 2, 2);
+            this.PreviewButton().Name = Localization.StringTable.PreviewButtonName();
+            this.PreviewButton().LeftOffset = 0;
+            this.PreviewButton().WidthOffset = 0;
+            this.PreviewButton().Size = new Size(110, 24);
+            this.PreviewButton().TabIndex = 218;
+            this.PreviewButton().TabStop = false;
+            this.PreviewButton().Text = Localization.StringTable.PreviewButtonText();
+            this.PreviewButton().ToolTipText = Localization.StringTable.GetText4();
+            this.PreviewButton().UseVisualStyleBackColor = true;
+            this.GetNumericDisclosureLevel().WriteEnabledState(true);
+            this.GetNumericDisclosureLevel().BackColor = Color.FromArgb(255, 255, 255);
+            this.GetNumericDisclosureLevel().WriteEnabledBackColor(Color.FromArgb(255, 255, 255));
+            this.GetNumericDisclosureLevel().WriteDisabledBackColor(Color.FromArgb(255, 255, 208));
+            this.GetNumericDisclosureLevel().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.GetNumericDisclosureLevel().ForeColor = SystemColors.WindowText;
+            this.GetNumericDisclosureLevel().WriteEnabledForeColor(SystemColors.WindowText);
+            this.GetNumericDisclosureLevel().WriteDisabledForeColor(SystemColors.WindowText);
+            this.GetNumericDisclosureLevel().WriteColorsCustomized(false);
+            this.GetNumericDisclosureLevel().Location = new Point(175, 124);
+            this.GetNumericDisclosureLevel().Margin = new Padding(2);
+            this.GetNumericDisclosureLevel().Maximum = new decimal(new int[] { 5, 0, 0, 0 });
+            this.GetNumericDisclosureLevel().Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.GetNumericDisclosureLevel().Name = Localization.StringTable.DisclosureLevelSpinnerName();
+            this.GetNumericDisclosureLevel().ReadOnly = true;
+            this.GetNumericDisclosureLevel().WriteStoredOffsetX(0);
+            this.GetNumericDisclosureLevel().WriteStoredOffsetY(0);
+            this.GetNumericDisclosureLevel().Size = new Size(60, 25);
+            this.GetNumericDisclosureLevel().TabIndex = 248;
+            this.GetNumericDisclosureLevel().TextAlign = HorizontalAlignment.Center;
+            this.GetNumericDisclosureLevel().WriteTag(Localization.StringTable.GetText4());
+            this.GetNumericDisclosureLevel().Value = new decimal(new int[] { 1, 0, 0, 0 });
+            this.GetLabelDisclosureLevel().SetAppendTitleSuffix(true);
+            this.GetLabelDisclosureLevel().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.GetLabelDisclosureLevel().Location = new Point(11, 127);
+            this.GetLabelDisclosureLevel().Margin = new Padding(2);
+            this.GetLabelDisclosureLevel().Name = Localization.StringTable.DisclosureLevelLabelName();
+            this.GetLabelDisclosureLevel().SetLeftOffset(0);
+            this.GetLabelDisclosureLevel().SetWidthOffset(0);
+            this.GetLabelDisclosureLevel().Size = new Size(157, 22);
+            this.GetLabelDisclosureLevel().TabIndex = 247;
+            this.GetLabelDisclosureLevel().Text = Localization.StringTable.DisclosureLevelLabelText();
+            this.GetLabelDisclosureLevel().SetHintText(Localization.StringTable.GetText4());
+            this.GetComboConfirmStatus().SetEnabled(true);
+            this.GetComboConfirmStatus().BackColor = SystemColors.Window;
+            this.GetComboConfirmStatus().SetNormalBackColor(SystemColors.Window);
+            this.GetComboConfirmStatus().SetDisabledBackColor(Color.FromArgb(255, 255, 208));
+            this.GetComboConfirmStatus().DrawMode = DrawMode.OwnerDrawVariable;
+            this.GetComboConfirmStatus().DropDownStyle = ComboBoxStyle.DropDownList;
+            this.GetComboConfirmStatus().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.GetComboConfirmStatus().ForeColor = SystemColors.WindowText;
+            this.GetComboConfirmStatus().SetNormalForeColor(SystemColors.WindowText);
+            this.GetComboConfirmStatus().SetDisabledForeColor(SystemColors.WindowText);
+            this.GetComboConfirmStatus().FormattingEnabled = true;
+            this.GetComboConfirmStatus().SetOwnerDrawEnabled(false);
+            this.GetComboConfirmStatus().Location = new Point(175, 163);
+            this.GetComboConfirmStatus().Margin = new Padding(2);
+            this.GetComboConfirmStatus().Name = Localization.StringTable.ConfirmStatusComboBoxName();
+            this.GetComboConfirmStatus().SetLeftOffset(0);
+            this.GetComboConfirmStatus().SetWidthOffset(0);
+            this.GetComboConfirmStatus().Size = new Size(146, 26);
+            this.GetComboConfirmStatus().TabIndex = 250;
+            this.GetComboConfirmStatus().SetStoredText(Localization.StringTable.GetText4());
+            this.GetLabelConfirmStatus().SetAppendTitleSuffix(true);
+            this.GetLabelConfirmStatus().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.GetLabelConfirmStatus().Location = new Point(11, 166);
+            this.GetLabelConfirmStatus().Margin = new Padding(2);
+            this.GetLabelConfirmStatus().Name = Localization.StringTable.ConfirmStatusLabelName();
+            this.GetLabelConfirmStatus().SetLeftOffset(0);
+            this.GetLabelConfirmStatus().SetWidthOffset(0);
+            this.GetLabelConfirmStatus().Size = new Size(160, 22);
+            this.GetLabelConfirmStatus().TabIndex = 249;
+            this.GetLabelConfirmStatus().Text = Localization.StringTable.ConfirmStatusLabelText();
+            this.GetLabelConfirmStatus().SetHintText(Localization.StringTable.GetText4());
+            this.GetComboFromFiscalDate().SetEnabled(true);
+            this.GetComboFromFiscalDate().BackColor = SystemColors.Window;
+            this.GetComboFromFiscalDate().SetNormalBackColor(SystemColors.Window);
+            this.GetComboFromFiscalDate().SetDisabledBackColor(Color.FromArgb(255, 255, 208));
+            this.GetComboFromFiscalDate().DrawMode = DrawMode.OwnerDrawVariable;
+            this.GetComboFromFiscalDate().DropDownStyle = ComboBoxStyle.DropDownList;
+            this.GetComboFromFiscalDate().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.GetComboFromFiscalDate().ForeColor = SystemColors.WindowText;
+            this.GetComboFromFiscalDate().SetNormalForeColor(SystemColors.WindowText);
+            this.GetComboFromFiscalDate().SetDisabledForeColor(SystemColors.WindowText);
+            this.GetComboFromFiscalDate().FormattingEnabled = true;
+            this.GetComboFromFiscalDate().SetOwnerDrawEnabled(false);
+            this.GetComboFromFiscalDate().Location = new Point(175, 84);
+            this.GetComboFromFiscalDate().Margin = new Padding(2);
+            this.GetComboFromFiscalDate().Name = Localization.StringTable.FromFiscalDateComboBoxName();
+            this.GetComboFromFiscalDate().SetLeftOffset(0);
+            this.GetComboFromFiscalDate().SetWidthOffset(0);
+            this.GetComboFromFiscalDate().Size = new Size(146, 26);
+            this.GetComboFromFiscalDate().TabIndex = 252;
+            this.GetComboFromFiscalDate().SetStoredText(Localization.StringTable.GetText4());
             this.GetLabelFromFiscalDate().SetAppendTitleSuffix(true);
             this.GetLabelFromFiscalDate().Font = new Font(Localization.StringTable.CachedString241(), 9, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.GetLabelFromFiscalDate().Location = new Point(11, 87);
@@ -378,29 +378,29 @@ namespace Reports2
             this.GetLabelBranchList().Visible = false;
             this.Controls.Add(this.GetPanelBranchList());
             this.Controls.Add(this.GetLabelBranchList());
-            this.Controls.Add(this.ReadStoredOffsetY());
+            this.Controls.Add(this.GetComboFromFiscalDate());
             this.Controls.Add(this.GetLabelFromFiscalDate());
-            this.Controls.Add(this.HideAlternateMenu());
-            this.Controls.Add(this.ReadStoredOffsetX());
-            this.Controls.Add(this.ClearMenus());
-            this.Controls.Add(this.HideFileMenu());
-            this.Controls.Add(this.InvokeLayoutHooks());
-            this.Controls.Add(this.ScaleControlLayout());
+            this.Controls.Add(this.GetComboConfirmStatus());
+            this.Controls.Add(this.GetLabelConfirmStatus());
+            this.Controls.Add(this.GetNumericDisclosureLevel());
+            this.Controls.Add(this.GetLabelDisclosureLevel());
+            this.Controls.Add(this.PreviewButton());
+            this.Controls.Add(this.TestButton());
             this.Controls.Add(this.PrinterComboBox());
             this.Controls.Add(this.PrinterLabel());
-            this.Controls.Add(this.ReadTextAppendEnabled());
-            this.Controls.Add(this.ResetMenus());
-            this.Controls.Add(this.CanDropFiles());
-            this.Controls.Add(this.ReadIsScaled());
+            this.Controls.Add(this.LanguageComboBox());
+            this.Controls.Add(this.LanguageLabel());
+            this.Controls.Add(this.EndDateBox());
+            this.Controls.Add(this.EndDateLabel());
             this.Controls.Add(this.StartDateBox());
             this.Controls.Add(this.StartDateLabel());
-            this.Controls.Add(this.RunLayoutSequence());
-            this.Controls.Add(this.ReadFileFilter());
+            this.Controls.Add(this.ResetButton());
+            this.Controls.Add(this.PrintButton());
             this.Name = Localization.StringTable.DisclosureReportFormName();
             this.Padding = new Padding(9);
             this.WriteStoredOffsetY(200);
             this.Size = new Size(1232, 626);
-            ((System.ComponentModel.ISupportInitialize)this.ClearMenus()).EndInit();
+            ((System.ComponentModel.ISupportInitialize)this.GetNumericDisclosureLevel()).EndInit();
             this.ResumeLayout(false);
         }
 
@@ -416,7 +416,7 @@ namespace Reports2
         [DebuggerBrowsable(DebuggerBrowsableState.Never), AccessedThroughProperty("Button_Print")]
         private ScalingButton printButton;
 
-        internal virtual ScalingButton RunLayoutSequence()
+        internal virtual ScalingButton ResetButton()
         {
             {
                 return this.resetButton;
@@ -446,7 +446,7 @@ namespace Reports2
             }
         }
 
-        internal virtual ScalingButton ReadFileFilter()
+        internal virtual ScalingButton PrintButton()
         {
             {
                 return this.printButton;
@@ -484,7 +484,7 @@ namespace Reports2
         [DebuggerBrowsable(DebuggerBrowsableState.Never), AccessedThroughProperty("DateBox_EndDate")]
         private DateTextBox endDateBox;
 
-        internal virtual StyledComboBox ReadTextAppendEnabled()
+        internal virtual StyledComboBox LanguageComboBox()
         {
             {
                 return this.languageComboBox;
@@ -499,7 +499,7 @@ namespace Reports2
             }
         }
 
-        internal virtual ScaledLabel ResetMenus()
+        internal virtual ScaledLabel LanguageLabel()
         {
             {
                 return this.languageLabel;
@@ -514,7 +514,7 @@ namespace Reports2
             }
         }
 
-        internal virtual DateTextBox CanDropFiles()
+        internal virtual DateTextBox EndDateBox()
         {
             {
                 return this.endDateBox;
@@ -546,7 +546,7 @@ namespace Reports2
         [DebuggerBrowsable(DebuggerBrowsableState.Never), AccessedThroughProperty("Label_EndDate")]
         private ScaledLabel endDateLabel;
 
-        internal virtual ScaledLabel ReadIsScaled()
+        internal virtual ScaledLabel EndDateLabel()
         {
             {
                 return this.endDateLabel;
@@ -650,7 +650,7 @@ namespace Reports2
         [DebuggerBrowsable(DebuggerBrowsableState.Never), AccessedThroughProperty("Button_Test")]
         private ScalingButton testButton;
 
-        internal virtual ScalingButton ScaleControlLayout()
+        internal virtual ScalingButton TestButton()
         {
             {
                 return this.testButton;
@@ -682,7 +682,7 @@ namespace Reports2
         [DebuggerBrowsable(DebuggerBrowsableState.Never), AccessedThroughProperty("Button_Preview")]
         private ScalingButton buttonPreview;
 
-        internal virtual ScalingButton InvokeLayoutHooks()
+        internal virtual ScalingButton PreviewButton()
         {
             {
                 return this.buttonPreview;

@@ -8,12 +8,12 @@ namespace Reports2
 		private void ResetControls()
 		{
             StartDateBox().ApplyFillMode();
-            CanDropFiles().ApplyFillMode();
+            EndDateBox().ApplyFillMode();
 			// Index 0 of this box makes BuildRequest use the formatted start date as caption.
-			ReadStoredOffsetY().SelectedIndex = 0;
-			ClearMenus().Value = 1;
-			HideAlternateMenu().SelectedIndex = 0;
-			ReadTextAppendEnabled().SelectedIndex = 0;
+			GetComboFromFiscalDate().SelectedIndex = 0;
+			GetNumericDisclosureLevel().Value = 1;
+			GetComboConfirmStatus().SelectedIndex = 0;
+			LanguageComboBox().SelectedIndex = 0;
 			global::Branches.AppHelpers.SelectDefaultPrinter(PrinterComboBox());
             StartDateBox().Focus();
 		}
@@ -22,15 +22,15 @@ namespace Reports2
 		{
 			ReportRequest request = new ReportRequest();
             request.StartValue = StartDateBox().IsoDate;
-            request.EndValue = CanDropFiles().IsoDate;
-			if (ReadStoredOffsetY().SelectedIndex == 0) {
+            request.EndValue = EndDateBox().IsoDate;
+			if (GetComboFromFiscalDate().SelectedIndex == 0) {
 				request.Caption = global::Branches.AppHelpers.GetFormattedDate(StartDateBox().IsoDate);
 			} else {
-				request.Caption = global::App.DateHelper.ReverseDateParts(ReadStoredOffsetY().Text);
+				request.Caption = global::App.DateHelper.ReverseDateParts(GetComboFromFiscalDate().Text);
 			}
-			request.Amount = ClearMenus().Value;
+			request.Amount = GetNumericDisclosureLevel().Value;
 			// Indices other than 0, 1 or 2 leave the constructor's default category in place.
-			switch (HideAlternateMenu().SelectedIndex)
+			switch (GetComboConfirmStatus().SelectedIndex)
 			{
 				case 0:
 					request.Category = global::Localization.StringTable.CachedString238();
@@ -42,7 +42,7 @@ namespace Reports2
 					request.Category = global::Localization.StringTable.CachedString310();
 					break;
 			}
-			request.Mode = global::Branches.AppHelpers.GetModeLabelFor(ReadTextAppendEnabled().SelectedIndex, true);
+			request.Mode = global::Branches.AppHelpers.GetModeLabelFor(LanguageComboBox().SelectedIndex, true);
 			request.Notes = PrinterComboBox().Text;
 			// Month-walk starts at the start date's year and month; StartDateBox().IsoDate is read as
 			// a string whose first four characters are the year and next two the month.
@@ -56,7 +56,7 @@ namespace Reports2
 				// A period is only recorded while its first day is not after the end value;
 				// ordinal comparison works because both sides are fixed-width digit strings in
 				// year-month order.
-				if (string.CompareOrdinal(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396(), CanDropFiles().IsoDate) <= 0)
+				if (string.CompareOrdinal(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396(), EndDateBox().IsoDate) <= 0)
 				{
 					// Count ends as one more than the index of the last month whose start is not
 					// after the end; months past that keep counting but write no slots.
@@ -73,9 +73,9 @@ namespace Reports2
 					}
 					// The last month is clipped to the end value when the range ends before
 					// month's end.
-					if (string.CompareOrdinal(global::App.DateHelper.GetLastDayOfMonth(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396()), CanDropFiles().IsoDate) > 0)
+					if (string.CompareOrdinal(global::App.DateHelper.GetLastDayOfMonth(years.ToString() + (100 + months).ToString().Substring(1) + global::Localization.StringTable.CachedString396()), EndDateBox().IsoDate) > 0)
 					{
-						request.SetSecondSlot(i, CanDropFiles().IsoDate);
+						request.SetSecondSlot(i, EndDateBox().IsoDate);
 					}
 					else
 					{

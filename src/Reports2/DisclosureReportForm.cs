@@ -29,7 +29,7 @@ namespace Reports2
 				current.Click += handler;
 		}
 
-		internal virtual ThemedNumericUpDown ClearMenus() => disclosureLevelSpinner;
+		internal virtual ThemedNumericUpDown GetNumericDisclosureLevel() => disclosureLevelSpinner;
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetNumericDisclosureLevel(ThemedNumericUpDown control)
@@ -37,7 +37,7 @@ namespace Reports2
 			disclosureLevelSpinner = control;
 		}
 
-		internal virtual ScaledLabel HideFileMenu() => disclosureLevelLabel;
+		internal virtual ScaledLabel GetLabelDisclosureLevel() => disclosureLevelLabel;
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetLabelDisclosureLevel(ScaledLabel label)
@@ -45,7 +45,7 @@ namespace Reports2
 			disclosureLevelLabel = label;
 		}
 
-		internal virtual StyledComboBox HideAlternateMenu() => comboConfirmStatus;
+		internal virtual StyledComboBox GetComboConfirmStatus() => comboConfirmStatus;
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetComboConfirmStatus(StyledComboBox comboBox)
@@ -53,7 +53,7 @@ namespace Reports2
 			comboConfirmStatus = comboBox;
 		}
 
-		internal virtual ScaledLabel ReadStoredOffsetX() => confirmStatusLabel;
+		internal virtual ScaledLabel GetLabelConfirmStatus() => confirmStatusLabel;
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetLabelConfirmStatus(ScaledLabel label)
@@ -61,7 +61,7 @@ namespace Reports2
 			confirmStatusLabel = label;
 		}
 
-		internal virtual StyledComboBox ReadStoredOffsetY() => comboFromFiscalDate;
+		internal virtual StyledComboBox GetComboFromFiscalDate() => comboFromFiscalDate;
 
 		[MethodImpl(MethodImplOptions.Synchronized)]
 		internal virtual void SetComboFromFiscalDate(StyledComboBox comboBox)
@@ -177,7 +177,7 @@ namespace Reports2
 
 		private void ValidateDateRange(object sender, CancelEventArgs e)
 		{
-			if (Operators.CompareString(CanDropFiles().IsoDate, StartDateBox().IsoDate, false) < 0)
+			if (Operators.CompareString(EndDateBox().IsoDate, StartDateBox().IsoDate, false) < 0)
 			{
 				string title = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DateRangeKey(), StringTable.ErrorTitleText(), AppConfig.LastFileName);
 				string message = Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.DateRangeKey(), StringTable.DateRangeText(), AppConfig.LastFileName);
@@ -189,9 +189,9 @@ namespace Reports2
 
 		private void OnFromDateChanged(object sender, EventArgs e)
 		{
-			if (Operators.CompareString(StartDateBox().IsoDate, CanDropFiles().IsoDate, false) > 0)
+			if (Operators.CompareString(StartDateBox().IsoDate, EndDateBox().IsoDate, false) > 0)
 			{
-				CanDropFiles().CompactDate = StartDateBox().IsoDate;
+				EndDateBox().CompactDate = StartDateBox().IsoDate;
 			}
 
 		}
@@ -273,7 +273,7 @@ namespace Reports2
 			EnableDefaultCommands();
 			if (!DataStore.DebuggerAttached)
 			{
-				ScaleControlLayout().Visible = false;
+				TestButton().Visible = false;
 			}
 
 			reportCode = AppHelpers.GetFormattedDate(DateHelper.FormatCompactDate(DateAndTime.Now));
@@ -314,22 +314,22 @@ namespace Reports2
 				branchCursor.AddIndex(StringTable.BranchCodeColumn(), StringTable.GetText4());
 			}
 
-			ReadStoredOffsetY().Items.Clear();
-			ReadStoredOffsetY().Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.FormKey(), StringTable.AllText(), AppConfig.LastFileName));
+			GetComboFromFiscalDate().Items.Clear();
+			GetComboFromFiscalDate().Items.Add(Translator.Translate(Utilities.BuildObjectPath(this) + StringTable.FormKey(), StringTable.AllText(), AppConfig.LastFileName));
 			if (fiscalCursor.Count() > 0)
 			{
-				ReadStoredOffsetY().Items.Add(StringTable.CachedString249());
+				GetComboFromFiscalDate().Items.Add(StringTable.CachedString249());
 			}
 
 			fiscalCursor.MoveFirst();
 			while (!fiscalCursor.IsEof())
 			{
-				ReadStoredOffsetY().Items.Add(DateHelper.FormatDateDefault(fiscalCursor.GetString(StringTable.FiscalDateColumn())));
+				GetComboFromFiscalDate().Items.Add(DateHelper.FormatDateDefault(fiscalCursor.GetString(StringTable.FiscalDateColumn())));
 				fiscalCursor.MoveNext();
 			}
 
-			AppHelpers.PopulateSortOptions(HideAlternateMenu());
-			AppHelpers.FillChoicesWithOption(ReadTextAppendEnabled(), true);
+			AppHelpers.PopulateSortOptions(GetComboConfirmStatus());
+			AppHelpers.FillChoicesWithOption(LanguageComboBox(), true);
 			AppHelpers.LoadPrinterList(PrinterComboBox());
 			if (bool.Parse(IncludeDetails.ToString()) == true)
 			{
@@ -350,13 +350,13 @@ namespace Reports2
 			switch (flag)
 			{
 				case CustomTabPage.TabPageFlag.Slot2:
-					RunLayoutSequence().TryClick();
+					ResetButton().TryClick();
 					break;
 				case CustomTabPage.TabPageFlag.Slot3:
-					InvokeLayoutHooks().TryClick();
+					PreviewButton().TryClick();
 					break;
 				case CustomTabPage.TabPageFlag.Slot4:
-					ReadFileFilter().TryClick();
+					PrintButton().TryClick();
 					break;
 			}
 
