@@ -280,9 +280,10 @@ namespace App
 			// ContentType header and its part separators must use the same string.
 			string boundary = StringTable.LoadString624() + Utilities.CreateToken();
 			string str = StringTable.GetText4();
-			// In this method the whole body is built as one string and sent in a single write, so
-			// memory use grows with the total file size.
+			// In this method the whole body is built in memory and sent in a single write, so
+			// memory use grows with the total file size. Texts go in as UTF-8, file bytes as read.
 			byte[] buffer = new byte[4096];
+			MemoryStream body = new MemoryStream();
 			for (int i = 0, loopTo = formData.Length - 1; i <= loopTo; i++)
 			{
 
@@ -296,14 +297,15 @@ namespace App
 							str = str + StringTable.LoadString622();
 							str += StringTable.LoadString596() + formData[i].Name() + StringTable.LoadString598() + Path.GetFileName(formData[i].FilePath()) + StringTable.LoadString599();
 							str = str + StringTable.GetCachedString626();
+							byte[] head = Encoding.UTF8.GetBytes(str);
+							body.Write(head, 0, head.Length);
+							str = StringTable.GetText4();
 							FileStream fs = File.OpenRead(formData[i].Value());
 							int offset;
 							do
 							{
 								offset = fs.Read(buffer, 0, buffer.Length);
-								// File bytes are decoded as UTF-8 text and appended to the body
-								// string.
-								str = str + Encoding.UTF8.GetString(buffer, 0, offset);
+								body.Write(buffer, 0, offset);
 							}
 							while (!(offset == 0));
 							fs.Close();
@@ -321,7 +323,9 @@ namespace App
 				}
 			}
 			str = str + StringTable.LoadString595() + boundary + StringTable.LoadString623();
-			byte[] bytes = Encoding.UTF8.GetBytes(str);
+			byte[] tail = Encoding.UTF8.GetBytes(str);
+			body.Write(tail, 0, tail.Length);
+			byte[] bytes = body.ToArray();
 
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 			request.ContentType = StringTable.LoadString593() + boundary;
