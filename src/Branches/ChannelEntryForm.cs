@@ -1351,7 +1351,8 @@ namespace Branches
 		/// <summary>
 		/// Every import follows the same pattern. It reads a dBase file under the chosen folder
 		/// into new rows, then suspends, clears, fills and resumes the target table. Clearing first
-		/// means a rerun replaces the rows rather than adding to them.
+		/// means a rerun replaces the rows rather than adding to them. The extra detail and item
+		/// imports do not clear: they add to the tables the detail and item imports just filled.
 		/// </summary>
 		private void ImportCodeTable(string databaseName, DateTime timestamp)
 		{
@@ -1807,7 +1808,6 @@ namespace Branches
 				source.MoveNext();
 			}
 			StartupChecks.ActiveStore.SuspendTable(StartupChecks.DataSource, databaseName, str.CachedString2889());
-			StartupChecks.ActiveStore.ClearTable(StartupChecks.DataSource, databaseName, str.CachedString2889());
 			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, databaseName, str.CachedString2889(), table);
 			StartupChecks.ActiveStore.ResumeTable(StartupChecks.DataSource, databaseName, str.CachedString2889());
 		}
@@ -1842,7 +1842,6 @@ namespace Branches
 				source.MoveNext();
 			}
 			StartupChecks.ActiveStore.SuspendTable(StartupChecks.DataSource, databaseName, str.CachedString1178());
-			StartupChecks.ActiveStore.ClearTable(StartupChecks.DataSource, databaseName, str.CachedString1178());
 			StartupChecks.ActiveStore.InsertRows(StartupChecks.DataSource, databaseName, str.CachedString1178(), table);
 			StartupChecks.ActiveStore.ResumeTable(StartupChecks.DataSource, databaseName, str.CachedString1178());
 		}
