@@ -664,13 +664,16 @@ namespace Branches
                     this.acctDetailTable.Rows[0][Localization.StringTable.lm()] = this.GetInChargeBox().Text;
                     this.GetInChargeNameBox().Text = Localization.StringTable.GetText4();
                 }
-                // On this changed-code path the grid is unlocked but the Export, Print and Submit
-                // buttons are left as they were; only the unchanged-code path above turns them on.
+                // As on the unchanged-code path above, the grid and the three action buttons are
+                // unlocked together the first time a check passes.
                 if (!this.InvDetailGrid().IsStylingEnabled())
                 {
                     ((App.Controls.ExtendedDataGrid) this.InvDetailGrid()).SetStylingEnabled(true);
                     this.InvDetailGrid().ReadOnly = false;
                     this.InvDetailGrid().SelectionMode = DataGridViewSelectionMode.CellSelect;
+                    this.SearchAcctCodeButton().Armed = true;
+                    this.SearchCostCenterButton().Armed = true;
+                    this.SearchParticularButton().Armed = true;
                 }
                 this.UpdateFieldStates();
             }

@@ -395,5 +395,31 @@ namespace Accounting.Tests
                 Assert.True(bar.HintsLabel.Visible);
             }
         }
+
+        [Fact]
+        public void InvoiceEntry_AChangedStaffCodeThatPassesArmsTheDetailSearchButtons()
+        {
+            // The constructor stops at DataTableLoader.BuildSchema (the field catalogue is a hidden
+            // resource) after FileDropControl has queued the control; it is laid out from there and
+            // given the one account-detail row, locked grid and disarmed buttons a load leaves.
+            int queued = DataStore.PendingActions.Count;
+            Assert.Throws<NullReferenceException>(() => new InvoiceEditForm(new App.Controls.CustomTabPage("Arial", 9f), ""));
+            var form = (InvoiceEditForm)DataStore.PendingActions.FindLast(a => a.Value is InvoiceEditForm).Value;
+            DataStore.PendingActions.RemoveRange(queued, DataStore.PendingActions.Count - queued);
+            using (form)
+            {
+                Call(form, "InitializeComponent");
+                var detail = new System.Data.DataTable();
+                detail.Columns.Add(Localization.StringTable.lm());
+                detail.Rows.Add("S1");
+                form.GetType().GetField("acctDetailTable", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, detail);
+                form.InvDetailGrid().SetStylingEnabled(false);
+                form.SearchAcctCodeButton().Armed = form.SearchCostCenterButton().Armed = form.SearchParticularButton().Armed = false;
+                form.GetInChargeBox().Text = "";
+                Call(form, "ValidateName", form.GetInChargeBox(), new System.ComponentModel.CancelEventArgs());
+                Assert.True(form.InvDetailGrid().IsStylingEnabled());
+                Assert.True(form.SearchAcctCodeButton().Armed && form.SearchCostCenterButton().Armed && form.SearchParticularButton().Armed);
+            }
+        }
     }
 }
