@@ -431,8 +431,16 @@ namespace Reports2
                             return;
                         }
 
-                        StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExRateTableName(), exRateTable);
-                        StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
+                        try
+                        {
+                            StartupChecks.ActiveStore.SaveTable(StartupChecks.DataSource, StartupChecks.SessionToken, StringTable.ExRateTableName(), exRateTable);
+                            StartupChecks.ActiveStore.RunBatch(StartupChecks.DataSource);
+                        }
+                        catch
+                        {
+                            StartupChecks.ActiveStore.CancelBatch();
+                            throw;
+                        }
                         DialogResult = DialogResult.OK;
                     }
                 }
